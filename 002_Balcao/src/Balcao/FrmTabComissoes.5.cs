@@ -1,0 +1,337 @@
+#region Usings
+
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using DevExpress.XtraLayout;
+using DevExpress.XtraLayout.Utils;
+using DalviZa.Db;
+using DalviZa.Util;
+using BraviMex.Util.NotasFiscaisHelper.BancoDados;
+using BraviMex.Util.NotasFiscaisHelper.NFe.SefazGenerico;
+using MX.Imagens;
+using SelroVia;
+using SelroVia._ClassesUtil;
+using NFeLib.NotaFiscal;
+using Balcao.Util.Caixa;
+using NFe.NET;
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using Balcao.Balcao.Convenio;
+
+#endregion
+
+namespace Balcao.Balcao
+{
+    public partial class FrmTabComissoes : XtraForm
+    {
+        /// <summary>
+        /// Loads the commission grid for partner-plan purchases by settlement date, for the current
+        /// CodVendedor and CodEmpresa. Receipts, returns and offline sales are grouped by pricing
+        /// group and discount band, and totals and commission amounts are shown per group.
+        /// </summary>
+        private void ConsultarInformacoesComissoesConvDatRec(DateTime dataInicial, DateTime dataFinal)
+        {
+
+            // A true result from ValidarData means the range is rejected, so nothing is queried
+            // and the grid keeps its previous contents.
+            if (ValidarData(dataInicial, dataFinal))
+            {
+                Mbox.Show("DATA INVÁLIDA, A DATA FINAL NÃO PODE SE MENOR DO QUE A DATA INICIAL");
+                return;
+            }
+
+            // One batch runs all of the following steps in order. The temp tables and the table
+            // variable exist only inside this batch, so the steps cannot be split across separate
+            // calls.
+            DbHelper oDb = new DbHelper();
+            string sql = string.Format(@"/*
+								Relatório Solicitado por: Equipe Exemplo
+								Desenvolvido Por: Fulano de Tal
+								Data: 08/03/2021
+							*/
+
+							DECLARE @ComissaoPreciDataVenda AS VARCHAR(1) = (SELECT COALESCE(Valor_cfg, '0') FROM DETNEW..ConfigGeral WHERE CHAVE_CFG = 'W_USACOMISSAOVENDA')
+							
+							SET DATEFORMAT dmy;
+							DECLARE @DataInicial date = '{0}'
+							DECLARE @DataFinal date = '{1}'
+							DECLARE @CodVendedor int = {2}
+							DECLARE @CodEmpresa int = {3}
+
+							UPDATE PPCA SET PPCA.PrecoVenda = (CASE WHEN  PRODPRECO.PrecoVenda > 0.00 THEN ProdPreco.PrecoVenda ELSE 0.01 END) FROM DETNEW..PreVendaProdPrecoAtual AS PPCA
+							INNER JOIN DETNEW..PRODPRECO ON PRODPRECO.CODPRODUTO = PPCA.CODPRODUTO
+							AND PRODPRECO.CODEMPRESA = PPCA.CODEMPRESA
+							WHERE PPCA.PrecoVenda = 0.00
+							AND PPCA.CodEmpresa = @CodEmpresa
+							
+							DECLARE @TTempComprasConvenio as table (NroCupom bigint)
+							INSERT INTO @TTempComprasConvenio
+							SELECT DISTINCT NroCupom_Cfp FROM Historico..ComprasConvenio AS CC
+							INNER JOIN
+									  (SELECT CODEMPRESA_CFP,
+											  NroCupom_Cfp,
+											  Nsu_Cfp 
+										FROM CAIXA..cupomformapagto
+										WHERE CodFPagto_Cfp = 4
+										UNION ALL
+										SELECT codempresa_lcf,
+											   Numero_Lcf,
+											   cast( convert(varchar(20),DECRYPTBYPASSPHRASE('PASSPHRASE_PLACEHOLDER',Col3_Lcf)) as VARCHAR(250)) as nsu
+										FROM CAIXA..LogCaixaSoldaren
+										WHERE cast( convert(varchar(20),DECRYPTBYPASSPHRASE('PASSPHRASE_PLACEHOLDER',Col1_Lcf)) as int) = 4
+										) AS CUPOMPAGTO ON CUPOMPAGTO.nsu_cfp = CAST(CC.Autorizacao AS varchar(250))
+							AND CUPOMPAGTO.CodEmpresa_cfp = CC.CodEmpresa
+							AND CAST(CC.Data AS DATE) BETWEEN @DataInicial AND @DataFinal
+							AND CC.CodEmpresa = @CodEmpresa
+
+							IF OBJECT_ID('TempDB.dbo.#TMPcupomfiscal') IS NOT NULL
+								BEGIN
+									DROP TABLE #TMPcupomfiscal
+								END
+							CREATE TABLE #TMPcupomfiscal(CodEmpresa_cf int, NroCupom_cf int, Cliente_cf int, NroVendedor_Cf int, CodProduto_Cf int, Quantidade_Cf int, PrecoUnitario_Cf numeric(18,2), PrecoTotal_Cf numeric(18,2), DataHora_Cf DATETIME ,Status_Cf varchar(2),PrecoCad_cf numeric(18,2),PreVenda_cf numeric, CodPrecificacao_cf int)
+							CREATE NONCLUSTERED INDEX idx_Vendas ON #TMPCupomFiscal(CodEmpresa_Cf asc, NroCupom_cf, CodProduto_Cf asc, NroVendedor_Cf asc) include(PrecoTotal_Cf);
+
+							insert into #TMPcupomfiscal( CodEmpresa_cf, NroCupom_cf,Cliente_cf,NroVendedor_Cf,CodProduto_Cf,Quantidade_Cf,PrecoUnitario_Cf,PrecoTotal_Cf,DataHora_Cf,Status_Cf,PrecoCad_cf,PreVenda_cf, CodPrecificacao_cf ) 
+							SELECT * FROM (
+							select codempresa_cf,NroCupom_cf,Cliente_cf AS CodPessoa ,nrovendedor_cf,codproduto_cf,Quantidade_Cf,PrecoUnitario_Cf,(CASE WHEN PrecoTotal_cf = (Quantidade_cf *0.01) THEN  (Quantidade_Cf * PrecoUnitario_Cf) ELSE PrecoTotal_cf END) as PrecoTotal_cf ,DataHora_Cf,Status_Cf,PrecoCad_cf,COALESCE(Prevenda_cf,0) as Prevenda_cf, CodPrecificacao_cf from caixa..cupomfiscal 
+							where Status_cf IN('F','N') AND cast(DataHora_Cf as date) BETWEEN @DataInicial AND @DataFinal
+							and CodEmpresa_cf = @CodEmpresa
+							and NroVendedor_Cf = @CodVendedor
+							UNION ALL 
+							select prevenda.codempresa,0,CodPessoa,PrevendaProd.CodVendedor,CodProduto,QuantSol * -1,Preco*-1,(QuantSol *Pliquido)*-1,Data,'F',PrecoCad,PRevenda.NumPrevenda, CodPrecificacao  from DETNEW..PreVenda 
+							inner join DETNEW..PreVendaProd on PreVendaProd.NumPrevenda = PreVenda.NumPrevenda and PrevendaProd.CodEmpresa = Prevenda.CodEmpresa 
+							where Status ='D' and cast(Data as date) BETWEEN @DataInicial AND @DataFinal
+							and PreVenda.CodEmpresa = @CodEmpresa
+							and PreVendaProd.CodVendedor = @CodVendedor
+							union all
+							SELECT CODEMPRESA_LC,Numero_Lc,
+							cast( convert(varchar(20),DECRYPTBYPASSPHRASE('PASSPHRASE_PLACEHOLDER',Col5_Lc)) as Numeric(18,0)) ,cast( convert(varchar(20),DECRYPTBYPASSPHRASE('PASSPHRASE_PLACEHOLDER',Col1_Lc)) as int),cast( convert(varchar(20),DECRYPTBYPASSPHRASE('PASSPHRASE_PLACEHOLDER',Col2_Lc)) as VARCHAR),cast( convert(varchar(20),DECRYPTBYPASSPHRASE('PASSPHRASE_PLACEHOLDER',Col3_Lc)) as int),( cast( convert(varchar(20),DECRYPTBYPASSPHRASE('PASSPHRASE_PLACEHOLDER',Col4_Lc)) as Numeric(18,2)) / cast( convert(varchar(20),DECRYPTBYPASSPHRASE('PASSPHRASE_PLACEHOLDER',Col3_Lc)) as int)),(CASE WHEN cast( convert(varchar(20),DECRYPTBYPASSPHRASE('PASSPHRASE_PLACEHOLDER',Col4_Lc)) as Numeric(18,2)) = (cast( convert(varchar(20),DECRYPTBYPASSPHRASE('PASSPHRASE_PLACEHOLDER',Col3_Lc)) as int) *0.01) THEN  (cast( convert(varchar(20),DECRYPTBYPASSPHRASE('PASSPHRASE_PLACEHOLDER',Col3_Lc)) as int) * ( cast( convert(varchar(20),DECRYPTBYPASSPHRASE('PASSPHRASE_PLACEHOLDER',Col4_Lc)) as Numeric(18,2)) / cast( convert(varchar(20),DECRYPTBYPASSPHRASE('PASSPHRASE_PLACEHOLDER',Col3_Lc)) as int))) ELSE cast( convert(varchar(20),DECRYPTBYPASSPHRASE('PASSPHRASE_PLACEHOLDER',Col4_Lc)) as Numeric(18,2)) END),DATAHORA_LC, 'N' as STATUS_CF,cast( convert(varchar(20),DECRYPTBYPASSPHRASE('PASSPHRASE_PLACEHOLDER',Col8_Lc)) as Numeric(18,2)),COALESCE(cast( convert(varchar(20),DECRYPTBYPASSPHRASE('PASSPHRASE_PLACEHOLDER',Col7_Lc)) as Numeric(18,0)),0), cast( convert(varchar(20),DECRYPTBYPASSPHRASE('PASSPHRASE_PLACEHOLDER',Col9_Lc)) as int) as codprecificacao_cf  FROM CAIXA..LOGCAIXA 
+							WHERE cast(DataHora_Lc as date) BETWEEN @DataInicial AND @DataFinal
+							and CodEmpresa_Lc = @CodEmpresa
+							and cast( convert(varchar(20),DECRYPTBYPASSPHRASE('PASSPHRASE_PLACEHOLDER',Col1_Lc)) as int) = @CodVendedor
+							) AS RESULTCUPOM
+							WHERE CodPessoa NOT IN 
+								(
+									SELECT CODPESSOA FROM DETNEW..Conveniados
+									INNER JOIN HISTORICO..ExcessoesConvenio ON ExcessoesConvenio.CodConvenio = Conveniados.CodConvenio
+								)
+
+							IF OBJECT_ID('TempDB.dbo.#ComissaoComprasConv') IS NOT NULL
+								BEGIN
+									DROP TABLE #ComissaoComprasConv
+								END
+							CREATE TABLE #ComissaoComprasConv (CodEmpresa int, Autorizacao int, CodPrecificacao int, DescricaoPrecificacao varchar(150), Agrupador varchar(10),CodProduto int, Quantidade int, CodVendedor int, PrecoTotal numeric(18,2), Faixa numeric(18,2), PercComissao numeric(18,2), DataHora Date)
+							CREATE NONCLUSTERED INDEX ComissaoComprasConv ON #ComissaoComprasConv(CodEmpresa asc, Autorizacao asc, CodVendedor asc) INCLUDE(PrecoTotal);
+
+							INSERT INTO #ComissaoComprasConv
+							SELECT CodEmpresa,
+								   Autorizacao,
+								   CodPrecificacao,
+								   DescricaoPrecificacao,
+								   Agrupador,
+								   CodProduto,
+								   QuantVendida,
+								   CodVendedor,
+								   PrecoTotal as TotalVenda,
+								   Faixa,
+								   (SELECT Comissao FROM DETNEW..ProdPrecificacaoFaixaCom PPFC WHERE PPFC.CodPrecificacao = ResComConvenio.CodPrecificacao
+									AND PPFC.Faixa = ResComConvenio.Faixa) AS PercComissao,
+									DataBaixa
+							FROM (
+								SELECT CC.CodEmpresa,
+									   CC.Autorizacao,
+									   PPREC.CodPrecificacao,
+									   PPREC.DescricaoPrecificacao,
+									   Agrupador,
+									   PCC.CodProduto,
+									   NroVendedor_Cf as CodVendedor,
+									   PCC.Quant AS QuantVendida,
+									   COALESCE(PrecoVenda,0.00) * PCC.Quant as PrecoVendaCad,
+									   PrecoTotal AS PrecoTotal,
+										(SELECT MIN(Faixa) FROM DETNEW..ProdPrecificacaoFaixaCom PPFC WHERE PPFC.CodPrecificacao = PPREC.CodPrecificacao
+										 AND ((COALESCE(PrecoVenda,0.00) * PCC.Quant - PrecoTotal) / ( COALESCE(PrecoVenda,0.00) * PCC.Quant  ) * 100) <= FAIXA) AS Faixa,
+										NumPreVenda,
+										DataBaixa
+								FROM HISTORICO..COMPRASCONVENIO AS CC
+								INNER JOIN (SELECT CODEMPRESA_CFP,
+												   (select distinct NroCupom_Cfp) as NroCupom_cfp,
+												   Nsu_Cfp 
+											FROM CAIXA..cupomformapagto
+											WHERE CodFPagto_Cfp = 4
+											UNION ALL
+											SELECT codempresa_lcf,
+												   (select distinct Numero_Lcf),
+												   cast( convert(varchar(20),DECRYPTBYPASSPHRASE('PASSPHRASE_PLACEHOLDER',Col3_Lcf)) as VARCHAR(250)) as nsu
+											FROM CAIXA..LogCaixaSoldaren
+											WHERE cast( convert(varchar(20),DECRYPTBYPASSPHRASE('PASSPHRASE_PLACEHOLDER',Col1_Lcf)) as int) = 4
+											) AS CUPOMPAGTO ON CUPOMPAGTO.nsu_cfp = CAST(CC.Autorizacao AS varchar(250))
+								AND CUPOMPAGTO.CodEmpresa_cfp = CC.CodEmpresa
+								INNER JOIN Historico..ProdComprasConv AS PCC ON PCC.AUTORIZACAO = CC.AUTORIZACAO
+								AND PCC.CODEMPRESA = CC.CODEMPRESA
+								AND PCC.CODPESSOA = CC.CODPESSOA
+								INNER JOIN CAIXA..cupomfiscal AS CF ON CF.CodEmpresa_cf = CUPOMPAGTO.CodEmpresa_cfp
+								AND CF.NroCupom_cf = CUPOMPAGTO.NroCupom_Cfp
+								AND PCC.CodProduto = CF.CodProduto_Cf
+								LEFT JOIN DETNEW..PreVendaProdPrecoAtual  PPA ON PPA.NumPreVenda = PreVenda_cf
+								AND PPA.CodEmpresa = CC.CodEmpresa
+								AND PPA.CodProduto = CodProduto_Cf
+								INNER JOIN DETNEW..ProdLoja PL ON PL.CodProduto = CodProduto_Cf
+								AND PL.CodEmpresa = CC.CodEmpresa
+								INNER JOIN DETNEW..ProdPrecificacao PPREC ON PPREC.CodPrecificacao = (CASE WHEN @ComissaoPreciDataVenda = '1' THEN CodPrecificacao_cf ELSE PL.CodPrecificacao END)
+								WHERE CAST(DataBaixa AS date) BETWEEN @DataInicial and @DataFinal
+								AND COALESCE(PCC.STATUS, '') <> 'D'
+								AND PCC.CodPessoa NOT IN 
+								(
+									SELECT CODPESSOA FROM DETNEW..Conveniados
+									INNER JOIN HISTORICO..ExcessoesConvenio ON ExcessoesConvenio.CodConvenio = Conveniados.CodConvenio
+								)
+								AND NroVendedor_Cf = @CodVendedor
+								AND PARCELA = 1
+							) AS ResComConvenio
+							ORDER BY CodEmpresa asc, Autorizacao asc, CodVendedor asc
+
+							SELECT CodPrecificacao,
+								   DescricaoPrecificacao,
+								   Faixa / 100 as Faixa,
+								   PercComissao / 100 as Percentual,
+								   sum(PrecoTotal) as Total,
+								   sum(ValorComissao) AS Comissao
+							FROM (
+								SELECT '1' AS CUPOM,
+									   CodEmpresa,
+									   CodPrecificacao,
+									   DescricaoPrecificacao,
+									   Agrupador,
+									   ResutFinal.CodProduto,
+									   CodVendedor,
+									   SUM(QuantidadeVendida) AS QuantidadeVendida,
+									   SUM(PrecoVendido) as PrecoTotal,
+									   cast(PercComissao / 100 * case when PagaComissao = 1 then sum(PrecoVendido) else 0.00 end as numeric(18,2)) as ValorComissao,
+									   Faixa,
+									   PercComissao,
+									   DataHora
+								FROM (
+									SELECT *,
+											(SELECT Comissao FROM DETNEW..ProdPrecificacaoFaixaCom PPFC WHERE PPFC.CodPrecificacao = Result.CodPrecificacao
+											 AND PPFC.Faixa = Result.Faixa) AS PercComissao
+									FROM (
+										SELECT  CodEmpresa,
+												CodPrecificacao,
+												DescricaoPrecificacao,
+												Agrupador,
+												CodProduto,
+												CodVendedor,
+												SUM(QuantidadeVendida) AS QuantidadeVendida,
+												SUM(PrecoVendido) AS PrecoVendido,
+												SUM(PrecoVendaCad) AS PrecoVendaCad,
+												(SELECT MIN(Faixa) FROM DETNEW..ProdPrecificacaoFaixaCom PPFC WHERE PPFC.CodPrecificacao = Result.CodPrecificacao
+												 AND (CAST((((SUM(PrecoVendaCad) - SUM(PrecoVendido)) / (SUM(PrecoVendaCad))) * 100)  AS numeric(18,2))) <= FAIXA) AS Faixa,
+												NumPrevenda,
+												cast(DataHora as date) DataHora
+										FROM(
+											SELECT CodEmpresa_cf AS CodEmpresa,
+													PPREC.CodPrecificacao AS CodPrecificacao,
+													PPREC.DescricaoPrecificacao,
+													Agrupador,
+													CodProduto_Cf AS CodProduto,
+													SUM(Quantidade_Cf) AS QuantidadeVendida,
+													SUM(PrecoTotal_Cf) AS PrecoVendido,
+													COALESCE(SUM(PrecoVenda),0.00) * SUM(Quantidade_Cf) AS PrecoVendaCad,
+													PreVenda_cf AS NumPrevenda,
+													NroVendedor_Cf AS CodVendedor,
+													CAST(DataHora_Cf AS DATE) DataHora
+											FROM #TMPcupomfiscal
+											LEFT JOIN DETNEW..PreVendaProdPrecoAtual  PPA ON PPA.NumPreVenda = PreVenda_cf
+											AND PPA.CodEmpresa = CodEmpresa_cf
+											AND PPA.CodProduto = CodProduto_Cf
+											INNER JOIN DETNEW..ProdLoja PL ON PL.CodProduto = CodProduto_Cf
+											AND PL.CodEmpresa = CodEmpresa_cf
+											INNER JOIN DETNEW..ProdPrecificacao PPREC ON PPREC.CodPrecificacao = (CASE WHEN @ComissaoPreciDataVenda = '1' THEN CodPrecificacao_cf ELSE PL.CodPrecificacao END)
+											WHERE NroCupom_cf NOT IN (
+												SELECT NroCupom FROM @TTempComprasConvenio
+											)
+											GROUP BY CodEmpresa_cf,
+														CodProduto_Cf,
+														PPREC.CodPrecificacao,
+														DescricaoPrecificacao,
+														Agrupador,
+														PreVenda_cf,
+														NroVendedor_Cf,
+														DataHora_Cf
+										) AS Result
+										GROUP BY CodEmpresa,
+												 CodProduto,
+												 CodPrecificacao,
+												 DescricaoPrecificacao,
+												 Agrupador,
+												 CodVendedor,
+												 NumPrevenda,
+												 DataHora 
+										HAVING SUM(PRECOVENDIDO) <> 0.00
+									) AS Result
+
+								) AS ResutFinal
+								inner join soldarenNEW..Produto on Produto.CodProduto = ResutFinal.CodProduto
+								GROUP BY CodEmpresa,
+									   CodPrecificacao,
+									   DescricaoPrecificacao,
+									   Agrupador,
+									   ResutFinal.CodProduto,
+									   CodVendedor,
+									   Faixa,
+									   PercComissao,
+									   PrecoVendaCad,
+									   DataHora,
+									   PagaComissao
+								UNION ALL
+								SELECT '2' AS CONVENIO,
+									   CodEmpresa,
+									   CodPrecificacao,
+									   DescricaoPrecificacao,
+									   Agrupador,
+									   #ComissaoComprasConv.CodProduto,
+									   CodVendedor,
+									   SUM(Quantidade) AS QuantidadeVendida,
+									   SUM(PrecoTotal) as PrecoTotal,
+									   cast(PercComissao / 100 * case when PagaComissao = 1 then sum(PrecoTotal) else 0.00 end as numeric(18,2)) as ValorComissao,
+									   Faixa,
+									   PercComissao,
+									   DataHora
+								FROM #ComissaoComprasConv
+								inner join soldarenNEW..Produto on Produto.CodProduto = #ComissaoComprasConv.CodProduto
+								GROUP BY  CodEmpresa,
+										  CodPrecificacao,
+										  DescricaoPrecificacao,
+										  Agrupador,
+										  #ComissaoComprasConv.CodProduto,
+										  CodVendedor,
+										  Faixa,
+										  PercComissao,
+										  DataHora,
+										  PagaComissao
+							) as ResFinal
+							INNER JOIN DETNEW..EmpresaNf ON EmpresaNf.CodEmpresa = ResFinal.CodEmpresa
+							INNER JOIN DETNEW..Produto ON Produto.CodProduto = ResFinal.CodProduto
+							LEFT JOIN DETNEW..Vendedor ON Vendedor.CodVendedor = ResFinal.CodVendedor
+							GROUP BY CodPrecificacao,
+									 DescricaoPrecificacao,
+									 Faixa,
+									 PercComissao
+
+							DROP TABLE #TMPcupomfiscal
+							DROP TABLE #ComissaoComprasConv
+							", dataInicial.ToString("dd/MM/yyyy"), dataFinal.ToString("dd/MM/yyyy"), CodVendedor, CodEmpresa);
+            // The command timeout is 120 seconds, because the batch decrypts and scans the
+            // cash-register logs twice and aggregates across several databases. The result set
+            // comes from the final SELECT of the batch.
+            dgcConvDataRece.DataSource = oDb.GetDataTable(sql.CriarComando(120, CommandType.Text));
+
+        }
+    }
+}

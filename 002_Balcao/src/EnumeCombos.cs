@@ -1,0 +1,88 @@
+using EvveTia.Classes.AcessoDados;
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+namespace Balcao
+{
+    public class EnumeCombos
+    {
+        public int Numero { get; set; }
+        public string CodEnum { get; set; }
+        public string Descricao { get; set; }
+
+        public EnumeCombos()
+        {
+        }
+
+        /// <summary>
+        /// Shared cache for all callers. It is filled on the first call made while it is empty, and
+        /// later calls only filter it by Numero.
+        /// </summary>
+        private static List<EnumeCombos> EnumCombos = new List<EnumeCombos>();
+
+        public static List<EnumeCombos> Carregar(int Numero)
+        {
+            // One web service call loads every group in the request string, so each of those
+            // Numero values is then answered from memory. If no rows come back, the next call asks
+            // the service again.
+            if (EnumCombos.Count <= 0)
+            {
+                EnumCombos.AddRange(CarregarData(Geral.WsSn.BuscaEnumGeral("6,8,1,9,10,3")));
+                return EnumCombos.FindAll(i => i.Numero == Numero);
+            }
+            else return EnumCombos.FindAll(i => i.Numero == Numero);
+        }
+
+        /// <summary>
+        /// Columns from the service arrive as code, description, number. This order differs from
+        /// the database query in Buscar.
+        /// </summary>
+        private static List<EnumeCombos> CarregarData(DataTable Data)
+        {
+            List<EnumeCombos> Enums = new List<EnumeCombos>();
+            EnumeCombos enumeCombos = new EnumeCombos();
+            for (int i = 0; i < Data.Rows.Count; i++)
+            {
+                enumeCombos = new EnumeCombos()
+                {
+                    Numero = Convert.ToInt32(Data.Rows[i].ItemArray.GetValue(2)),
+                    CodEnum = Convert.ToString(Data.Rows[i].ItemArray.GetValue(0)),
+                    Descricao = Convert.ToString(Data.Rows[i].ItemArray.GetValue(1))
+                };
+                Enums.Add(enumeCombos);
+            }
+            return Enums;
+        }
+
+        /// <summary>
+        /// Reads one group from the database only while the cache is empty. The rows are added to
+        /// the shared cache and also returned directly.
+        /// </summary>
+        public static List<EnumeCombos> Buscar(int Numero)
+        {
+            if (EnumCombos.Count <= 0)
+            {
+                var listaEnum = new List<EnumeCombos>();
+                EnumeCombos enumeCombos = new EnumeCombos();
+                DataTable dataTable = DAL.GetDataTable(CommandSql.Select($@"SELECT Numero,CodEnum,Descricao FROM DETNEW..Enumeradores where Numero ={Numero}"));
+                for (int i = 0; i < dataTable.Rows.Count; i++)
+                {
+                    enumeCombos = new EnumeCombos()
+                    {
+                        Numero = Convert.ToInt32(dataTable.Rows[i].ItemArray.GetValue(0)),
+                        CodEnum = Convert.ToString(dataTable.Rows[i].ItemArray.GetValue(1)),
+                        Descricao = Convert.ToString(dataTable.Rows[i].ItemArray.GetValue(2)),
+                    };
+                    listaEnum.Add(enumeCombos);
+                }
+
+                EnumCombos.AddRange(listaEnum);
+                return listaEnum;
+            }
+            // Once the cache holds anything, no read happens, so a Numero absent from it yields an
+            // empty list.
+            return EnumCombos.FindAll(i => i.Numero == Numero);
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using System.Security.Cryptography;
+
+namespace DalviZa
+{
+    public enum TipoTesteCriptografia
+    {
+        Decrypt,
+        Encrypt
+    }
+}

@@ -1,0 +1,131 @@
+using System.Data;
+using System.Data.OleDb;
+using SNGPC.COMP;
+using SNGPC.COMP._Geral;
+
+namespace SNGPC.COMP.Gerenciadores
+{
+    /// <summary>
+    /// Static gateway to the SNGPC database: one shared connection and command for every caller, so
+    /// callers must not run two commands or hold two readers at once.
+    /// </summary>
+    public static class _Persistencia
+    {
+
+
+        static _Persistencia()
+        {
+            // The connection string is kept encrypted in configuration and decrypted once, when
+            // the class is first used.
+            ConnectionString = Criptografia.DecryptPassword(ConfiguraWS.Conexao);
+            cnn = new OleDbConnection(ConnectionString);
+
+            connectar();
+        }
+
+        /// <summary>
+        /// Reopens the shared connection when it is not open and always switches to the SNGPC
+        /// database; if opening fails, a fresh connection is built and opened, and a second failure
+        /// throws to the caller.
+        /// </summary>
+        public static bool connectar()
+        {
+            try
+            {
+
+                if (cnn.State != ConnectionState.Open)
+                {
+                    cnn.Open();
+                    cnn.ChangeDatabase("SNGPC");
+
+                }
+
+            }
+            catch
+            {
+                cnn = new OleDbConnection(ConnectionString);
+                cnn.Open();
+                cnn.ChangeDatabase("SNGPC");
+
+            }
+
+            return true;
+        }
+
+        private static OleDbCommand commando;
+
+        private static OleDbDataAdapter datadapt;
+
+        private static string sql;
+
+        private static OleDbConnection cnn;
+        public static string ConnectionString { get; set; }
+        public static object ExeculteScalar(string SqlCom)
+        {
+            connectar();
+            commando = new OleDbCommand(SqlCom, cnn);
+            return commando.ExecuteScalar();
+        }
+
+        public static object ExeculteScalar(string SqlCom, params object[] Parametros)
+        {
+            connectar();
+            commando = new OleDbCommand(SqlCom, cnn);
+            AdicionarParametros(Parametros);
+            return commando.ExecuteScalar();
+        }
+
+        public static void ExeculteNoQuery(string SqlCom)
+        {
+            connectar();
+            commando = new OleDbCommand(SqlCom, cnn);
+            commando.ExecuteNonQuery();
+
+        }
+
+        public static void ExeculteNoQuery(string SqlCom, params object[] Parametros)
+        {
+            connectar();
+            commando = new OleDbCommand(SqlCom, cnn);
+            AdicionarParametros(Parametros);
+            commando.ExecuteNonQuery();
+        }
+
+        public static OleDbDataReader ExeculteReader(string SqlCom)
+        {
+            connectar();
+            commando = new OleDbCommand(SqlCom, cnn);
+            return commando.ExecuteReader();
+
+        }
+
+        public static OleDbDataReader ExeculteReader(string SqlCom, params object[] Parametros)
+        {
+            connectar();
+            commando = new OleDbCommand(SqlCom, cnn);
+            AdicionarParametros(Parametros);
+            return commando.ExecuteReader();
+        }
+
+        public static OleDbDataAdapter ExeculteAdapter(string SqlCom)
+        {
+            connectar();
+            datadapt = new OleDbDataAdapter(SqlCom, cnn);
+            return datadapt;
+
+        }
+
+        /// <summary>
+        /// OLE DB binds parameters by position, so values must come in the same order as the "?"
+        /// marks in the SQL. A null value is sent as an empty string, not as DBNull.
+        /// </summary>
+        private static void AdicionarParametros(object[] Parametros)
+        {
+            if (Parametros == null)
+                return;
+            foreach (object Valor in Parametros)
+                commando.Parameters.AddWithValue("?", Valor ?? "");
+        }
+
+    }
+}

@@ -1,0 +1,10 @@
+namespace SNGPC.COMP.Gerenciadores
+{
+    internal static class _Sql
+    {
+        public static string Texto(string Valor)
+        {
+            return (Valor ?? "").Replace("'", "''");
+        }
+    }
+}

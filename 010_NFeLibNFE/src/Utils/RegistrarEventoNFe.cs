@@ -1,0 +1,75 @@
+using System;
+
+namespace NFeLib.NFE.Utils
+{
+    /// <summary>
+    /// Sends the recipient's "Ciencia da Operacao" event for one invoice key to the national event
+    /// service.
+    /// </summary>
+    public class RegistrarEventoNFe
+    {
+        private readonly string _seqEvento;
+        private ParamDowXmlNFe _paramDowXmlNFe;
+
+        public RegistrarEventoNFe(ParamDowXmlNFe paramDowXmlNFe, string seqEvento)
+        {
+            _seqEvento = seqEvento;
+            _paramDowXmlNFe = paramDowXmlNFe;
+        }
+
+        public string GetErros { get; private set; }
+        public BaseNF.Servicos.RecepcaoEvento.retEnvEvento RetornoSefaz { get; private set; }
+
+        public void Registrar()
+        {            
+            // Uses the national environment ("AN") for model 55 instead of the issuer's state.
+            var configWsUrls = WebServices.ConfigWsUrls.ConfigServico("1", "AN", _paramDowXmlNFe.TipoAmbiente, "55", TipoServico.RecepcaoEvento);
+            var evento = EventoNFe();
+            var xml = evento.Serializar();
+            // Signs the infEvento element by its Id; the signing failure text in msz is ignored
+            // here.
+            var doc = CertificadoDigital.Assinar(xml, "infEvento", _paramDowXmlNFe.CertificadoDigital, out var digitalSignature, out string msz);
+            var nfeManifestacao = new Processos.NFeRecepcaoEvento(doc, false) {CertificadoDigital = _paramDowXmlNFe.CertificadoDigital, ConfigServico = configWsUrls};
+            nfeManifestacao.EnviarSefaz();
+            RetornoSefaz = nfeManifestacao.RetornoSefaz;
+            GetErros = nfeManifestacao.GetErros;
+        }
+
+        private BaseNF.Servicos.RecepcaoEvento.evento EventoNFe()
+        {
+            const string versaoEvento = "1.00";
+            var dataHora = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:sszzz");
+
+            var descEvento = "Ciencia da Operacao";
+            var tpEvento = TipoEvento.CienciaOperacao;
+            // Organ code 91 selects the national environment, matching the "AN" URL above.
+            const string codOrgao = "91";
+
+            var codEvento = ((int) tpEvento).ToString();
+
+            var manifestacaoEvento = new BaseNF.Servicos.RecepcaoEvento.evento
+            {
+                infEvento = new BaseNF.Servicos.RecepcaoEvento.infEventoEnv(),
+            };
+            manifestacaoEvento.infEvento.nSeqEvento = _seqEvento;
+
+            manifestacaoEvento.versao = versaoEvento;
+            // Id = "ID" + event type + 44-digit key + two-digit sequence; for example sequence "1"
+            // becomes "01".
+            manifestacaoEvento.infEvento.Id = "ID" + codEvento + _paramDowXmlNFe.ChaveNFe + manifestacaoEvento.infEvento.nSeqEvento.PadLeft(2, '0');
+            manifestacaoEvento.infEvento.cOrgao = codOrgao;
+            manifestacaoEvento.infEvento.tpAmb = _paramDowXmlNFe.TipoAmbiente;
+            manifestacaoEvento.infEvento.CNPJ = _paramDowXmlNFe.CnpjEmpresa;
+            manifestacaoEvento.infEvento.chNFe = _paramDowXmlNFe.ChaveNFe;
+            manifestacaoEvento.infEvento.dhEvento = dataHora;
+            manifestacaoEvento.infEvento.tpEvento = codEvento;
+            manifestacaoEvento.infEvento.verEvento = versaoEvento;
+
+            manifestacaoEvento.infEvento.soldarenEvento.versao = versaoEvento;
+            manifestacaoEvento.infEvento.soldarenEvento.descEvento = descEvento;
+            manifestacaoEvento.infEvento.soldarenEvento.xCorrecao = null;
+            manifestacaoEvento.infEvento.soldarenEvento.xCondUso =  null;
+            return manifestacaoEvento;
+        }
+    }
+}

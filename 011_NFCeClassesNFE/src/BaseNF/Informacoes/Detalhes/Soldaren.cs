@@ -1,0 +1,33 @@
+using NFCe.Classes.NFE.BaseNF.Informacoes.Detalhes.Tributacao;
+using NFCe.Classes.NFE.BaseNF.Informacoes.PagCobranca;
+using System.Xml.Serialization;
+
+namespace NFCe.Classes.NFE.BaseNF.Informacoes.Detalhes
+{
+    /// <summary>
+    /// One invoice line. prod and imposto are created up front so callers can fill them in
+    /// directly.
+    /// </summary>
+    public class soldaren
+    {
+        public soldaren()
+        {
+            var pProd = new prod();
+            prod = pProd;
+            imposto = new imposto();
+        }
+
+        /// <summary>
+        /// nItem is written as an attribute of soldaren, not as a child element.
+        /// </summary>
+        [XmlAttribute]
+        public string nItem { get; set; }
+
+        public prod prod { get; set; }
+
+        public imposto imposto { get; set; }
+
+        public string infAdProd { get; set; }
+
+    }
+}

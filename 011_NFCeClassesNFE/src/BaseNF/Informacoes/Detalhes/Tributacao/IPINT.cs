@@ -1,0 +1,14 @@
+using System.Xml.Serialization;
+
+namespace NFCe.Classes.NFE.BaseNF.Informacoes.Detalhes.Tributacao
+{
+    /// <summary>
+    /// Untaxed IPI group; only CST is written.
+    /// </summary>
+    public class IPINT
+    {
+        public string CST { get; set; }
+
+
+    }
+}

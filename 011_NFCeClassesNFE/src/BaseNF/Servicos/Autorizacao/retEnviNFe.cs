@@ -1,0 +1,43 @@
+using NFCe.Classes.NFE.BaseNF.Protocolo;
+using NFCe.Classes.NFE.BaseNF.Servicos.RecepcaoEvento;
+using System;
+using System.Xml.Serialization;
+
+namespace NFCe.Classes.NFE.BaseNF.Servicos.Autorizacao
+{
+    [XmlRoot("retEnviNFe", Namespace = "http://www.portalfiscal.inf.br/nfe", DataType = "string")]
+    public class retEnviNFe
+    {
+        [XmlAttribute]
+        public string versao { get; set; }
+
+        public string tpAmb { get; set; }
+
+        public string verAplic { get; set; }
+
+        public int cStat { get; set; }
+
+        public string xMotivo { get; set; }
+
+        public string cUF { get; set; }
+
+        /// <summary>
+        /// Parsed as xs:dateTime; an absent element leaves DateTime.MinValue, and malformed text
+        /// makes deserialization throw.
+        /// </summary>
+        public DateTime dhRecbto { get; set; }
+
+        public infRec infRec { get; set; }
+
+        public protNFe protNFe { get; set; }
+
+        /// <summary>
+        /// infRec is pre-created so it is never null after reading; protNFe stays null when absent.
+        /// </summary>
+        public retEnviNFe()
+        {
+            var _infRec = new RecepcaoEvento.infRec();
+            this.infRec = _infRec;
+        }
+    }
+}

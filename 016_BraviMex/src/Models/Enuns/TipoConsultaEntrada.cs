@@ -1,0 +1,9 @@
+namespace BraviMex.Models.Enuns
+{
+    public enum TipoConsultaEntrada
+    {
+        PorChaveNota,
+        PorIdNota,
+        PorIdNotaExterno
+    }
+}

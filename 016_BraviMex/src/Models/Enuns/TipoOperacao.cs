@@ -1,0 +1,8 @@
+namespace BraviMex.Models.Enuns
+{
+    public enum TipoOperacao
+    {
+        Subtracao,
+        Adicao
+    }
+}

@@ -1,0 +1,33 @@
+namespace BraviMex.Serializadas
+{
+    public enum st_UF
+    {
+        AC,
+        AL,
+        AM,
+        AP,
+        BA,
+        CE,
+        DF,
+        ES,
+        GO,
+        MA,
+        MG,
+        MS,
+        MT,
+        PA,
+        PB,
+        PE,
+        PI,
+        PR,
+        RJ,
+        RN,
+        RO,
+        RR,
+        RS,
+        SC,
+        SE,
+        SP,
+        TO,
+    }
+}

@@ -1,0 +1,55 @@
+using System;
+using System.Linq;
+using EvveTia.Classes.AcessoDados;
+using EvveTia.Classes.Geral;
+using DalviZa.Db;
+using DalviZa.Util;
+using SelroVia._FormsUtil;
+
+namespace SelroVia._ClassesUtil
+{
+    public static class ConfigPermissao
+    {
+        /// <summary>
+        /// Returns true without a login when the screen/function pair is unconfigured or "T";
+        /// otherwise a login is always required and its user type must be in the list. usuario is
+        /// filled only after that login succeeds.
+        /// </summary>
+        public static bool Validar(string Tela, string Funcao, out Usuario usuario)
+        {
+            usuario = new Usuario();
+            string nivel = Convert.ToString(DAL.ExecuteScalar(CommandSql.Select($"SELECT Nivel FROM DETNEW..ConfigPermissao WHere Tela ='{Tela?.Replace("'", "''")}' AND Funcao='{Funcao?.Replace("'", "''")}'")));
+            if (string.IsNullOrEmpty(nivel)) return true;
+            if (nivel == "T") return true;
+
+            // Comma-separated list of user types, e.g. "A,G" gives {"A","G"}.
+            string[] niveis = nivel.Split(',');
+            FrmLogin frm = new FrmLogin { Tela = Tela, Funcao = Funcao };
+            frm.ShowDialog();
+            if (!frm.Valido)
+            {
+                return false;
+            }
+            if (!frm.Tipo.IN(niveis))
+            {
+                Mbox.Show("Usuário sem permissão", MboxTamanho.Pequena);
+                return false;
+            }
+            usuario = frm.Usuario;
+            return true;
+        }
+
+        /// <summary>
+        /// Allowed user types for a screen and function; "T" when none are configured.
+        /// </summary>
+        public static string BuscarNivel(string Tela, string Funcao)
+        {
+            string nivel = Convert.ToString(DAL.ExecuteScalar(CommandSql.Select($"SELECT Nivel FROM DETNEW..ConfigPermissao WHere Tela ='{Tela?.Replace("'", "''")}' AND Funcao='{Funcao?.Replace("'", "''")}'")));
+            if (string.IsNullOrEmpty(nivel))
+            {
+                nivel = "T";
+            }
+            return nivel;
+        }
+    }
+}

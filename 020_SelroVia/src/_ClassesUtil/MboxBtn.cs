@@ -1,0 +1,11 @@
+namespace SelroVia._ClassesUtil
+{
+    /// <summary>
+    /// Explicit values, so the buttons shown stay fixed if members are reordered.
+    /// </summary>
+    public enum MboxBtn
+    {
+        Ok = 0,
+        YesNo = 1,
+    }
+}

@@ -1,0 +1,536 @@
+#region "Using..."
+
+using EvveTia.Classes.Produtos;
+
+#endregion
+
+namespace SelroVia._FormsProdutos._Cadastro
+{
+    public partial class frmProduto : DevExpress.XtraEditors.XtraForm
+    {
+        // NOTE: Visual Studio designer method. It can be modified using Visual Studio.
+        private void InitializeComponentPart2()
+        {
+        Janus.Windows.GridEX.GridEXLayout gridEXLayout1 = new Janus.Windows.GridEX.GridEXLayout();
+        Janus.Windows.Common.Layouts.JanusLayoutReference janusLayoutReference3 = new Janus.Windows.Common.Layouts.JanusLayoutReference("GridEXLayoutData.SelectedFormatStyle.BackgroundImage");
+        Janus.Windows.Common.Layouts.JanusLayoutReference janusLayoutReference4 = new Janus.Windows.Common.Layouts.JanusLayoutReference("GridEXLayoutData.SelectedInactiveFormatStyle.BackgroundImage");
+        System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmProduto));
+
+        // Start of generated block
+        this.barCheckItem1.Caption = "Filtrar Cancelados";
+        this.barCheckItem1.Checked = true;
+        this.barCheckItem1.Id = 10;
+        this.barCheckItem1.Name = "barCheckItem1";
+        this.btnFiltrarCancelado.Caption = "Filtrar Cancelados";
+        this.btnFiltrarCancelado.Edit = this.repositoryItemCheckEdit1;
+        this.btnFiltrarCancelado.Hint = "Filtrar Cancelados";
+        this.btnFiltrarCancelado.Id = 11;
+        this.btnFiltrarCancelado.Name = "btnFiltrarCancelado";
+        this.btnFiltrarCancelado.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionInMenu;
+        this.repositoryItemCheckEdit1.AutoHeight = false;
+        this.repositoryItemCheckEdit1.Caption = "FiltrarCancelado";
+        this.repositoryItemCheckEdit1.Name = "repositoryItemCheckEdit1";
+        this.barEditItem1.Caption = "barEditItem1";
+        this.barEditItem1.Edit = this.repositoryItemTextEdit2;
+        this.barEditItem1.Id = 12;
+        this.barEditItem1.Name = "barEditItem1";
+        this.repositoryItemTextEdit2.AutoHeight = false;
+        this.repositoryItemTextEdit2.Name = "repositoryItemTextEdit2";
+        this.barToggleSwitchItem2.Caption = "barToggleSwitchItem2";
+        this.barToggleSwitchItem2.Id = 13;
+        this.barToggleSwitchItem2.Name = "barToggleSwitchItem2";
+        this.repositoryItemTextEdit1.AutoHeight = false;
+        this.repositoryItemTextEdit1.Name = "repositoryItemTextEdit1";
+        this.cbbMolecula.Location = new System.Drawing.Point(1092, 108);
+        this.cbbMolecula.MenuManager = this.barManagerComandos;
+        this.cbbMolecula.Name = "cbbMolecula";
+        this.cbbMolecula.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+        this.cbbMolecula.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Descricao", "Descrição")});
+        this.cbbMolecula.Properties.DisplayMember = "Descricao";
+        this.cbbMolecula.Properties.NullText = "";
+        this.cbbMolecula.Properties.ValueMember = "CodMolecula";
+        this.cbbMolecula.Size = new System.Drawing.Size(266, 20);
+        this.cbbMolecula.StyleController = this.layoutControl1;
+        this.cbbMolecula.TabIndex = 456;
+        this.checkGeraEtiqueta.Location = new System.Drawing.Point(462, 308);
+        this.checkGeraEtiqueta.MenuManager = this.barManagerComandos;
+        this.checkGeraEtiqueta.Name = "checkGeraEtiqueta";
+        this.checkGeraEtiqueta.Properties.Caption = "SIM";
+        this.checkGeraEtiqueta.Properties.Tag = "GeraEtiqueta";
+        this.checkGeraEtiqueta.Size = new System.Drawing.Size(151, 19);
+        this.checkGeraEtiqueta.StyleController = this.layoutControl1;
+        this.checkGeraEtiqueta.TabIndex = 455;
+        this.gridCodBarra.AllowEdit = Janus.Windows.GridEX.InheritableBoolean.False;
+        this.gridCodBarra.AlternatingColors = true;
+        this.gridCodBarra.AutoEdit = true;
+        this.gridCodBarra.BackColor = System.Drawing.Color.White;
+        this.gridCodBarra.CardViewGridlines = Janus.Windows.GridEX.CardViewGridlines.Both;
+        this.gridCodBarra.CardWidth = 200;
+        this.gridCodBarra.ColumnAutoSizeMode = Janus.Windows.GridEX.ColumnAutoSizeMode.DataWidth;
+        this.gridCodBarra.ColumnSetHeaders = Janus.Windows.GridEX.InheritableBoolean.False;
+        this.gridCodBarra.DataSource = this.bindingSourceCodBarra;
+        this.gridCodBarra.EnterKeyBehavior = Janus.Windows.GridEX.EnterKeyBehavior.NextCell;
+        this.gridCodBarra.ExpandableCards = false;
+        this.gridCodBarra.FocusStyle = Janus.Windows.GridEX.FocusStyle.Default;
+        this.gridCodBarra.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
+        this.gridCodBarra.GridLines = Janus.Windows.GridEX.GridLines.None;
+        this.gridCodBarra.GridLineStyle = Janus.Windows.GridEX.GridLineStyle.Dotted;
+        this.gridCodBarra.GroupByBoxVisible = false;
+        this.gridCodBarra.GroupExpandBoxStyle = Janus.Windows.GridEX.ExpandBoxStyle.PlusMinus;
+        this.gridCodBarra.GroupRowVisualStyle = Janus.Windows.GridEX.GroupRowVisualStyle.Outlook;
+        gridEXLayout1.DataSource = this.bindingSourceCodBarra;
+        gridEXLayout1.Description = "tes";
+        gridEXLayout1.IsCurrentLayout = true;
+        gridEXLayout1.Key = "Grid1";
+        janusLayoutReference3.Instance = ((object)(resources.GetObject("gridCodBarra_Layout_0_Reference_0.Instance")));
+        janusLayoutReference4.Instance = ((object)(resources.GetObject("gridCodBarra_Layout_0_Reference_1.Instance")));
+        gridEXLayout1.LayoutReferences.AddRange(new Janus.Windows.Common.Layouts.JanusLayoutReference[] {
+            janusLayoutReference3,
+            janusLayoutReference4});
+        gridEXLayout1.LayoutString = resources.GetString("gridCodBarra_Layout_0.LayoutString");
+        this.gridCodBarra.Layouts.AddRange(new Janus.Windows.GridEX.GridEXLayout[] {
+            gridEXLayout1});
+        this.gridCodBarra.Location = new System.Drawing.Point(12, 367);
+        this.gridCodBarra.Name = "gridCodBarra";
+        this.gridCodBarra.ScrollBars = Janus.Windows.GridEX.ScrollBars.Vertical;
+        this.gridCodBarra.SelectedFormatStyle.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("gridCodBarra.SelectedFormatStyle.BackgroundImage")));
+        this.gridCodBarra.SelectedFormatStyle.BackgroundImageDrawMode = Janus.Windows.GridEX.BackgroundImageDrawMode.Center;
+        this.gridCodBarra.SelectedInactiveFormatStyle.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("gridCodBarra.SelectedInactiveFormatStyle.BackgroundImage")));
+        this.gridCodBarra.SelectedInactiveFormatStyle.BackgroundImageDrawMode = Janus.Windows.GridEX.BackgroundImageDrawMode.Center;
+        this.gridCodBarra.SelectionMode = Janus.Windows.GridEX.SelectionMode.MultipleSelection;
+        this.gridCodBarra.Size = new System.Drawing.Size(1346, 267);
+        this.gridCodBarra.TabIndex = 334;
+        this.gridCodBarra.TotalRowPosition = Janus.Windows.GridEX.TotalRowPosition.BottomFixed;
+        this.gridCodBarra.UseGroupRowSelector = true;
+        this.gridCodBarra.VisualStyle = Janus.Windows.GridEX.VisualStyle.Office2010;
+        this.gridCodBarra.RowDoubleClick += new Janus.Windows.GridEX.RowActionEventHandler(this.gridCodBarra_RowDoubleClick);
+        this.gridCodBarra.UpdatingCell += new Janus.Windows.GridEX.UpdatingCellEventHandler(this.gridCodBarra_UpdatingCell);
+        this.cmbPrecificacao.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.prodPrecificacaoBindingSource, "CodPrecificacao", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+        this.cmbPrecificacao.EnterMoveNextControl = true;
+        this.cmbPrecificacao.Location = new System.Drawing.Point(283, 108);
+        this.cmbPrecificacao.Name = "cmbPrecificacao";
+        this.cmbPrecificacao.Properties.Appearance.BackColor = System.Drawing.SystemColors.Window;
+        this.cmbPrecificacao.Properties.Appearance.ForeColor = System.Drawing.SystemColors.WindowText;
+        this.cmbPrecificacao.Properties.Appearance.Options.UseBackColor = true;
+        this.cmbPrecificacao.Properties.Appearance.Options.UseForeColor = true;
+        this.cmbPrecificacao.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+        this.cmbPrecificacao.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("CodPrecificacao", "Codigo", 15, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Default, DevExpress.Data.ColumnSortOrder.None, DevExpress.Utils.DefaultBoolean.Default),
+            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("DescricaoPrecificacao", "Descrição", 40, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Default, DevExpress.Data.ColumnSortOrder.None, DevExpress.Utils.DefaultBoolean.Default)});
+        this.cmbPrecificacao.Properties.DataSource = this.prodPrecificacaoBindingSource;
+        this.cmbPrecificacao.Properties.DisplayMember = "DescricaoPrecificacao";
+        this.cmbPrecificacao.Properties.NullText = "";
+        this.cmbPrecificacao.Properties.ShowFooter = false;
+        this.cmbPrecificacao.Properties.ShowHeader = false;
+        this.cmbPrecificacao.Properties.ShowPopupShadow = false;
+        this.cmbPrecificacao.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+        this.cmbPrecificacao.Properties.ValueMember = "CodPrecificacao";
+        this.cmbPrecificacao.RightToLeft = System.Windows.Forms.RightToLeft.No;
+        this.cmbPrecificacao.Size = new System.Drawing.Size(265, 20);
+        this.cmbPrecificacao.StyleController = this.layoutControl1;
+        this.cmbPrecificacao.TabIndex = 454;
+        this.cmbPrecificacao.TextChanged += new System.EventHandler(this.cmbPrecificacao_TextChanged);
+        this.cmbPrecificacao.Click += new System.EventHandler(this.cmbPrecificacao_Click);
+        this.cmbPrecificacao.Leave += new System.EventHandler(this.cmbPrecificacao_Leave);
+        this.prodPrecificacaoBindingSource.DataSource = typeof(EvveTia.Classes.Produtos.ProdPrecificacao);
+        this.checkFracionado.EnterMoveNextControl = true;
+        this.checkFracionado.Location = new System.Drawing.Point(12, 188);
+        this.checkFracionado.Name = "checkFracionado";
+        this.checkFracionado.Properties.Caption = "SIM";
+        this.checkFracionado.Size = new System.Drawing.Size(267, 19);
+        this.checkFracionado.StyleController = this.layoutControl1;
+        this.checkFracionado.TabIndex = 447;
+        this.txtCodBarra.EditValue = "0";
+        this.txtCodBarra.EnterMoveNextControl = true;
+        this.txtCodBarra.Location = new System.Drawing.Point(349, 28);
+        this.txtCodBarra.Name = "txtCodBarra";
+        this.txtCodBarra.Properties.Appearance.BackColor = System.Drawing.Color.White;
+        this.txtCodBarra.Properties.Appearance.ForeColor = System.Drawing.SystemColors.WindowText;
+        this.txtCodBarra.Properties.Appearance.Options.UseBackColor = true;
+        this.txtCodBarra.Properties.Appearance.Options.UseForeColor = true;
+        this.txtCodBarra.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph)});
+        this.txtCodBarra.Properties.CharacterCasing = System.Windows.Forms.CharacterCasing.Lower;
+        this.txtCodBarra.Properties.Mask.EditMask = "\\d{0,13}";
+        this.txtCodBarra.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+        this.txtCodBarra.Properties.MaxLength = 13;
+        this.txtCodBarra.Properties.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.txtCodBarra_Properties_ButtonClick);
+        this.txtCodBarra.RightToLeft = System.Windows.Forms.RightToLeft.No;
+        this.txtCodBarra.Size = new System.Drawing.Size(334, 20);
+        this.txtCodBarra.StyleController = this.layoutControl1;
+        this.txtCodBarra.TabIndex = 1;
+        this.cmbPisCofins.EnterMoveNextControl = true;
+        this.cmbPisCofins.Location = new System.Drawing.Point(772, 308);
+        this.cmbPisCofins.Name = "cmbPisCofins";
+        this.cmbPisCofins.Properties.Appearance.BackColor = System.Drawing.SystemColors.Window;
+        this.cmbPisCofins.Properties.Appearance.ForeColor = System.Drawing.SystemColors.WindowText;
+        this.cmbPisCofins.Properties.Appearance.Options.UseBackColor = true;
+        this.cmbPisCofins.Properties.Appearance.Options.UseForeColor = true;
+        this.cmbPisCofins.Properties.AutoHeight = false;
+        this.cmbPisCofins.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+        this.cmbPisCofins.Properties.DropDownRows = 2;
+        this.cmbPisCofins.Properties.NullText = "";
+        this.cmbPisCofins.Properties.PopupFormMinSize = new System.Drawing.Size(27, 10);
+        this.cmbPisCofins.Properties.PopupResizeMode = DevExpress.XtraEditors.Controls.ResizeMode.LiveResize;
+        this.cmbPisCofins.Properties.PopupSizeable = false;
+        this.cmbPisCofins.Properties.SearchMode = DevExpress.XtraEditors.Controls.SearchMode.AutoFilter;
+        this.cmbPisCofins.Properties.ShowFooter = false;
+        this.cmbPisCofins.Properties.ShowHeader = false;
+        this.cmbPisCofins.Properties.ShowPopupShadow = false;
+        this.cmbPisCofins.RightToLeft = System.Windows.Forms.RightToLeft.No;
+        this.cmbPisCofins.Size = new System.Drawing.Size(192, 20);
+        this.cmbPisCofins.StyleController = this.layoutControl1;
+        this.cmbPisCofins.TabIndex = 2;
+        this.cmbTipoProduto.EnterMoveNextControl = true;
+        this.cmbTipoProduto.Location = new System.Drawing.Point(552, 108);
+        this.cmbTipoProduto.Name = "cmbTipoProduto";
+        this.cmbTipoProduto.Properties.Appearance.BackColor = System.Drawing.SystemColors.Window;
+        this.cmbTipoProduto.Properties.Appearance.ForeColor = System.Drawing.SystemColors.WindowText;
+        this.cmbTipoProduto.Properties.Appearance.Options.UseBackColor = true;
+        this.cmbTipoProduto.Properties.Appearance.Options.UseForeColor = true;
+        this.cmbTipoProduto.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+        this.cmbTipoProduto.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Descricao", "Descrição")});
+        this.cmbTipoProduto.Properties.NullText = "";
+        this.cmbTipoProduto.Properties.PopupFormMinSize = new System.Drawing.Size(80, 0);
+        this.cmbTipoProduto.Properties.PopupResizeMode = DevExpress.XtraEditors.Controls.ResizeMode.LiveResize;
+        this.cmbTipoProduto.Properties.PopupSizeable = false;
+        this.cmbTipoProduto.Properties.ShowFooter = false;
+        this.cmbTipoProduto.Properties.ShowHeader = false;
+        this.cmbTipoProduto.Properties.ShowPopupShadow = false;
+        this.cmbTipoProduto.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+        this.cmbTipoProduto.RightToLeft = System.Windows.Forms.RightToLeft.No;
+        this.cmbTipoProduto.Size = new System.Drawing.Size(267, 20);
+        this.cmbTipoProduto.StyleController = this.layoutControl1;
+        this.cmbTipoProduto.TabIndex = 3;
+        this.cmbCodCEST.EnterMoveNextControl = true;
+        this.cmbCodCEST.Location = new System.Drawing.Point(1164, 308);
+        this.cmbCodCEST.Name = "cmbCodCEST";
+        this.cmbCodCEST.Properties.Appearance.BackColor = System.Drawing.SystemColors.Window;
+        this.cmbCodCEST.Properties.Appearance.ForeColor = System.Drawing.SystemColors.WindowText;
+        this.cmbCodCEST.Properties.Appearance.Options.UseBackColor = true;
+        this.cmbCodCEST.Properties.Appearance.Options.UseForeColor = true;
+        this.cmbCodCEST.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+        this.cmbCodCEST.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("CodCEST", "CEST", 100, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Default, DevExpress.Data.ColumnSortOrder.None, DevExpress.Utils.DefaultBoolean.Default)});
+        this.cmbCodCEST.Properties.DataSource = this.prodCESTBindingSource;
+        this.cmbCodCEST.Properties.DisplayMember = "CodCEST";
+        this.cmbCodCEST.Properties.NullText = "";
+        this.cmbCodCEST.Properties.PopupFormMinSize = new System.Drawing.Size(10, 0);
+        this.cmbCodCEST.Properties.ShowFooter = false;
+        this.cmbCodCEST.Properties.ShowHeader = false;
+        this.cmbCodCEST.Properties.ShowPopupShadow = false;
+        this.cmbCodCEST.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+        this.cmbCodCEST.Properties.ValueMember = "CodCEST";
+        this.cmbCodCEST.RightToLeft = System.Windows.Forms.RightToLeft.No;
+        this.cmbCodCEST.Size = new System.Drawing.Size(194, 20);
+        this.cmbCodCEST.StyleController = this.layoutControl1;
+        this.cmbCodCEST.TabIndex = 395;
+        this.cmbCodCEST.Tag = "NO";
+        this.prodCESTBindingSource.DataSource = typeof(EvveTia.Classes.Produtos.ProdCEST);
+        this.txtDescricaoProduto.EnterMoveNextControl = true;
+        this.txtDescricaoProduto.Location = new System.Drawing.Point(12, 68);
+        this.txtDescricaoProduto.Name = "txtDescricaoProduto";
+        this.txtDescricaoProduto.Properties.Appearance.BackColor = System.Drawing.Color.White;
+        this.txtDescricaoProduto.Properties.Appearance.ForeColor = System.Drawing.SystemColors.WindowText;
+        this.txtDescricaoProduto.Properties.Appearance.Options.UseBackColor = true;
+        this.txtDescricaoProduto.Properties.Appearance.Options.UseForeColor = true;
+        this.txtDescricaoProduto.Properties.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+        this.txtDescricaoProduto.Properties.MaxLength = 50;
+        this.txtDescricaoProduto.RightToLeft = System.Windows.Forms.RightToLeft.No;
+        this.txtDescricaoProduto.Size = new System.Drawing.Size(1346, 20);
+        this.txtDescricaoProduto.StyleController = this.layoutControl1;
+        this.txtDescricaoProduto.TabIndex = 5;
+        this.txtDescricaoProduto.ToolTipIconType = DevExpress.Utils.ToolTipIconType.None;
+        this.cmbStatusProd.EnterMoveNextControl = true;
+        this.cmbStatusProd.Location = new System.Drawing.Point(1024, 28);
+        this.cmbStatusProd.Name = "cmbStatusProd";
+        this.cmbStatusProd.Properties.Appearance.BackColor = System.Drawing.SystemColors.Window;
+        this.cmbStatusProd.Properties.Appearance.ForeColor = System.Drawing.SystemColors.WindowText;
+        this.cmbStatusProd.Properties.Appearance.Options.UseBackColor = true;
+        this.cmbStatusProd.Properties.Appearance.Options.UseForeColor = true;
+        this.cmbStatusProd.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+        this.cmbStatusProd.Properties.DropDownRows = 2;
+        this.cmbStatusProd.Properties.NullText = "";
+        this.cmbStatusProd.Properties.PopupFormMinSize = new System.Drawing.Size(27, 0);
+        this.cmbStatusProd.Properties.SearchMode = DevExpress.XtraEditors.Controls.SearchMode.AutoFilter;
+        this.cmbStatusProd.Properties.ShowFooter = false;
+        this.cmbStatusProd.Properties.ShowHeader = false;
+        this.cmbStatusProd.Properties.ShowPopupShadow = false;
+        this.cmbStatusProd.RightToLeft = System.Windows.Forms.RightToLeft.No;
+        this.cmbStatusProd.Size = new System.Drawing.Size(334, 20);
+        this.cmbStatusProd.StyleController = this.layoutControl1;
+        this.cmbStatusProd.TabIndex = 379;
+        this.cmbLinhaProd.EnterMoveNextControl = true;
+        this.cmbLinhaProd.Location = new System.Drawing.Point(12, 108);
+        this.cmbLinhaProd.Name = "cmbLinhaProd";
+        this.cmbLinhaProd.Properties.Appearance.BackColor = System.Drawing.SystemColors.Window;
+        this.cmbLinhaProd.Properties.Appearance.ForeColor = System.Drawing.SystemColors.WindowText;
+        this.cmbLinhaProd.Properties.Appearance.Options.UseBackColor = true;
+        this.cmbLinhaProd.Properties.Appearance.Options.UseForeColor = true;
+        this.cmbLinhaProd.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+        this.cmbLinhaProd.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("CodLinha", "Código"),
+            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Descricao", "Nome", 80, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Default, DevExpress.Data.ColumnSortOrder.None, DevExpress.Utils.DefaultBoolean.Default)});
+        this.cmbLinhaProd.Properties.NullText = "";
+        this.cmbLinhaProd.Properties.ShowFooter = false;
+        this.cmbLinhaProd.Properties.ShowHeader = false;
+        this.cmbLinhaProd.Properties.ShowPopupShadow = false;
+        this.cmbLinhaProd.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+        this.cmbLinhaProd.RightToLeft = System.Windows.Forms.RightToLeft.No;
+        this.cmbLinhaProd.Size = new System.Drawing.Size(267, 20);
+        this.cmbLinhaProd.StyleController = this.layoutControl1;
+        this.cmbLinhaProd.TabIndex = 8;
+        this.cmbGrupoProd.EnterMoveNextControl = true;
+        this.cmbGrupoProd.Location = new System.Drawing.Point(823, 108);
+        this.cmbGrupoProd.Name = "cmbGrupoProd";
+        this.cmbGrupoProd.Properties.Appearance.BackColor = System.Drawing.SystemColors.Window;
+        this.cmbGrupoProd.Properties.Appearance.ForeColor = System.Drawing.SystemColors.WindowText;
+        this.cmbGrupoProd.Properties.Appearance.Options.UseBackColor = true;
+        this.cmbGrupoProd.Properties.Appearance.Options.UseForeColor = true;
+        this.cmbGrupoProd.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+        this.cmbGrupoProd.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("CodGrupo", "Código"),
+            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Descricao", "Nome", 80, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Default, DevExpress.Data.ColumnSortOrder.None, DevExpress.Utils.DefaultBoolean.Default)});
+        this.cmbGrupoProd.Properties.DisplayMember = "Descricao";
+        this.cmbGrupoProd.Properties.NullText = "";
+        this.cmbGrupoProd.Properties.ShowFooter = false;
+        this.cmbGrupoProd.Properties.ShowHeader = false;
+        this.cmbGrupoProd.Properties.ShowPopupShadow = false;
+        this.cmbGrupoProd.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+        this.cmbGrupoProd.RightToLeft = System.Windows.Forms.RightToLeft.No;
+        this.cmbGrupoProd.Size = new System.Drawing.Size(265, 20);
+        this.cmbGrupoProd.StyleController = this.layoutControl1;
+        this.cmbGrupoProd.TabIndex = 6;
+        this.checkConsideraFrete.EnterMoveNextControl = true;
+        this.checkConsideraFrete.Location = new System.Drawing.Point(237, 308);
+        this.checkConsideraFrete.Name = "checkConsideraFrete";
+        this.checkConsideraFrete.Properties.Caption = "SIM";
+        this.checkConsideraFrete.Size = new System.Drawing.Size(221, 19);
+        this.checkConsideraFrete.StyleController = this.layoutControl1;
+        this.checkConsideraFrete.TabIndex = 372;
+        this.cmbListaPosNeg.EnterMoveNextControl = true;
+        this.cmbListaPosNeg.Location = new System.Drawing.Point(462, 228);
+        this.cmbListaPosNeg.Name = "cmbListaPosNeg";
+        this.cmbListaPosNeg.Properties.Appearance.BackColor = System.Drawing.SystemColors.Window;
+        this.cmbListaPosNeg.Properties.Appearance.ForeColor = System.Drawing.SystemColors.WindowText;
+        this.cmbListaPosNeg.Properties.Appearance.Options.UseBackColor = true;
+        this.cmbListaPosNeg.Properties.Appearance.Options.UseForeColor = true;
+        this.cmbListaPosNeg.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+        this.cmbListaPosNeg.Properties.NullText = "";
+        this.cmbListaPosNeg.Properties.ShowFooter = false;
+        this.cmbListaPosNeg.Properties.ShowHeader = false;
+        this.cmbListaPosNeg.Properties.ShowPopupShadow = false;
+        this.cmbListaPosNeg.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+        this.cmbListaPosNeg.RightToLeft = System.Windows.Forms.RightToLeft.No;
+        this.cmbListaPosNeg.Size = new System.Drawing.Size(445, 20);
+        this.cmbListaPosNeg.StyleController = this.layoutControl1;
+        this.cmbListaPosNeg.TabIndex = 375;
+        this.cmbProdPbm.EnterMoveNextControl = true;
+        this.cmbProdPbm.Location = new System.Drawing.Point(1024, 148);
+        this.cmbProdPbm.Name = "cmbProdPbm";
+        this.cmbProdPbm.Properties.Appearance.BackColor = System.Drawing.SystemColors.Window;
+        this.cmbProdPbm.Properties.Appearance.ForeColor = System.Drawing.SystemColors.WindowText;
+        this.cmbProdPbm.Properties.Appearance.Options.UseBackColor = true;
+        this.cmbProdPbm.Properties.Appearance.Options.UseForeColor = true;
+        this.cmbProdPbm.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+        this.cmbProdPbm.Properties.DropDownRows = 2;
+        this.cmbProdPbm.Properties.NullText = "";
+        this.cmbProdPbm.Properties.PopupFormMinSize = new System.Drawing.Size(27, 10);
+        this.cmbProdPbm.Properties.SearchMode = DevExpress.XtraEditors.Controls.SearchMode.AutoFilter;
+        this.cmbProdPbm.Properties.ShowFooter = false;
+        this.cmbProdPbm.Properties.ShowHeader = false;
+        this.cmbProdPbm.Properties.ShowPopupShadow = false;
+        this.cmbProdPbm.RightToLeft = System.Windows.Forms.RightToLeft.No;
+        this.cmbProdPbm.Size = new System.Drawing.Size(334, 20);
+        this.cmbProdPbm.StyleController = this.layoutControl1;
+        this.cmbProdPbm.TabIndex = 12;
+        this.cmbProdPbm.EditValueChanged += new System.EventHandler(this.cmbProdPbm_EditValueChanged);
+        this.cmbMedControlado.EnterMoveNextControl = true;
+        this.cmbMedControlado.Location = new System.Drawing.Point(687, 148);
+        this.cmbMedControlado.Name = "cmbMedControlado";
+        this.cmbMedControlado.Properties.Appearance.BackColor = System.Drawing.SystemColors.Window;
+        this.cmbMedControlado.Properties.Appearance.ForeColor = System.Drawing.SystemColors.WindowText;
+        this.cmbMedControlado.Properties.Appearance.Options.UseBackColor = true;
+        this.cmbMedControlado.Properties.Appearance.Options.UseForeColor = true;
+        this.cmbMedControlado.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+        this.cmbMedControlado.Properties.DropDownRows = 2;
+        this.cmbMedControlado.Properties.NullText = "";
+        this.cmbMedControlado.Properties.PopupFormMinSize = new System.Drawing.Size(27, 0);
+        this.cmbMedControlado.Properties.SearchMode = DevExpress.XtraEditors.Controls.SearchMode.AutoFilter;
+        this.cmbMedControlado.Properties.ShowFooter = false;
+        this.cmbMedControlado.Properties.ShowHeader = false;
+        this.cmbMedControlado.Properties.ShowPopupShadow = false;
+        this.cmbMedControlado.RightToLeft = System.Windows.Forms.RightToLeft.No;
+        this.cmbMedControlado.Size = new System.Drawing.Size(333, 20);
+        this.cmbMedControlado.StyleController = this.layoutControl1;
+        this.cmbMedControlado.TabIndex = 10;
+        this.cmbMedControlado.EditValueChanged += new System.EventHandler(this.cmbMedControlado_EditValueChanged);
+        this.cmbFabricante.EnterMoveNextControl = true;
+        this.cmbFabricante.Location = new System.Drawing.Point(12, 148);
+        this.cmbFabricante.Name = "cmbFabricante";
+        this.cmbFabricante.Properties.Appearance.BackColor = System.Drawing.SystemColors.Window;
+        this.cmbFabricante.Properties.Appearance.ForeColor = System.Drawing.SystemColors.WindowText;
+        this.cmbFabricante.Properties.Appearance.Options.UseBackColor = true;
+        this.cmbFabricante.Properties.Appearance.Options.UseForeColor = true;
+        this.cmbFabricante.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+        this.cmbFabricante.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("CodFabricante", "Código"),
+            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("NomeFantasia", "Nome", 80, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Default, DevExpress.Data.ColumnSortOrder.None, DevExpress.Utils.DefaultBoolean.Default)});
+        this.cmbFabricante.Properties.NullText = "";
+        this.cmbFabricante.Properties.PopupResizeMode = DevExpress.XtraEditors.Controls.ResizeMode.LiveResize;
+        this.cmbFabricante.Properties.ShowFooter = false;
+        this.cmbFabricante.Properties.ShowHeader = false;
+        this.cmbFabricante.Properties.ShowPopupShadow = false;
+        this.cmbFabricante.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+        this.cmbFabricante.RightToLeft = System.Windows.Forms.RightToLeft.No;
+        this.cmbFabricante.Size = new System.Drawing.Size(333, 20);
+        this.cmbFabricante.StyleController = this.layoutControl1;
+        this.cmbFabricante.TabIndex = 7;
+        this.checkConsideraIpi.EnterMoveNextControl = true;
+        this.checkConsideraIpi.Location = new System.Drawing.Point(12, 308);
+        this.checkConsideraIpi.Name = "checkConsideraIpi";
+        this.checkConsideraIpi.Properties.Caption = "SIM";
+        this.checkConsideraIpi.Size = new System.Drawing.Size(221, 19);
+        this.checkConsideraIpi.StyleController = this.layoutControl1;
+        this.checkConsideraIpi.TabIndex = 371;
+        this.cmbPrincipioAtivo.EnterMoveNextControl = true;
+        this.cmbPrincipioAtivo.Location = new System.Drawing.Point(349, 148);
+        this.cmbPrincipioAtivo.Name = "cmbPrincipioAtivo";
+        this.cmbPrincipioAtivo.Properties.Appearance.BackColor = System.Drawing.SystemColors.Window;
+        this.cmbPrincipioAtivo.Properties.Appearance.ForeColor = System.Drawing.SystemColors.WindowText;
+        this.cmbPrincipioAtivo.Properties.Appearance.Options.UseBackColor = true;
+        this.cmbPrincipioAtivo.Properties.Appearance.Options.UseForeColor = true;
+        this.cmbPrincipioAtivo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+        this.cmbPrincipioAtivo.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Descricao", "Descrição", 80, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Default, DevExpress.Data.ColumnSortOrder.None, DevExpress.Utils.DefaultBoolean.Default)});
+        this.cmbPrincipioAtivo.Properties.DisplayMember = "Descricao";
+        this.cmbPrincipioAtivo.Properties.NullText = "";
+        this.cmbPrincipioAtivo.Properties.PopupFormMinSize = new System.Drawing.Size(10, 0);
+        this.cmbPrincipioAtivo.Properties.ShowFooter = false;
+        this.cmbPrincipioAtivo.Properties.ShowHeader = false;
+        this.cmbPrincipioAtivo.Properties.ShowPopupShadow = false;
+        this.cmbPrincipioAtivo.RightToLeft = System.Windows.Forms.RightToLeft.No;
+        this.cmbPrincipioAtivo.Size = new System.Drawing.Size(334, 20);
+        this.cmbPrincipioAtivo.StyleController = this.layoutControl1;
+        this.cmbPrincipioAtivo.TabIndex = 9;
+        this.txtNumRegMS.EditValue = "0";
+        this.txtNumRegMS.EnterMoveNextControl = true;
+        this.txtNumRegMS.Location = new System.Drawing.Point(687, 28);
+        this.txtNumRegMS.Name = "txtNumRegMS";
+        this.txtNumRegMS.Properties.Appearance.BackColor = System.Drawing.Color.White;
+        this.txtNumRegMS.Properties.Appearance.ForeColor = System.Drawing.SystemColors.WindowText;
+        this.txtNumRegMS.Properties.Appearance.Options.UseBackColor = true;
+        this.txtNumRegMS.Properties.Appearance.Options.UseForeColor = true;
+        this.txtNumRegMS.Properties.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+        this.txtNumRegMS.Properties.Mask.EditMask = "f0";
+        this.txtNumRegMS.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+        this.txtNumRegMS.RightToLeft = System.Windows.Forms.RightToLeft.No;
+        this.txtNumRegMS.Size = new System.Drawing.Size(333, 20);
+        this.txtNumRegMS.StyleController = this.layoutControl1;
+        this.txtNumRegMS.TabIndex = 13;
+        this.cmbEmbCompTipo.EnterMoveNextControl = true;
+        this.cmbEmbCompTipo.Location = new System.Drawing.Point(283, 188);
+        this.cmbEmbCompTipo.Name = "cmbEmbCompTipo";
+        this.cmbEmbCompTipo.Properties.Appearance.BackColor = System.Drawing.Color.White;
+        this.cmbEmbCompTipo.Properties.Appearance.ForeColor = System.Drawing.SystemColors.WindowText;
+        this.cmbEmbCompTipo.Properties.Appearance.Options.UseBackColor = true;
+        this.cmbEmbCompTipo.Properties.Appearance.Options.UseForeColor = true;
+        this.cmbEmbCompTipo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+        this.cmbEmbCompTipo.Properties.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+        this.cmbEmbCompTipo.Properties.NullText = "";
+        this.cmbEmbCompTipo.Properties.PopupFormMinSize = new System.Drawing.Size(27, 10);
+        this.cmbEmbCompTipo.Properties.PopupResizeMode = DevExpress.XtraEditors.Controls.ResizeMode.LiveResize;
+        this.cmbEmbCompTipo.Properties.SearchMode = DevExpress.XtraEditors.Controls.SearchMode.AutoFilter;
+        this.cmbEmbCompTipo.Properties.ShowFooter = false;
+        this.cmbEmbCompTipo.Properties.ShowHeader = false;
+        this.cmbEmbCompTipo.Properties.ShowPopupShadow = false;
+        this.cmbEmbCompTipo.RightToLeft = System.Windows.Forms.RightToLeft.No;
+        this.cmbEmbCompTipo.Size = new System.Drawing.Size(265, 20);
+        this.cmbEmbCompTipo.StyleController = this.layoutControl1;
+        this.cmbEmbCompTipo.TabIndex = 14;
+        this.txtEmbCompraQtd.AllowDrop = true;
+        this.txtEmbCompraQtd.EditValue = "1";
+        this.txtEmbCompraQtd.EnterMoveNextControl = true;
+        this.txtEmbCompraQtd.Location = new System.Drawing.Point(552, 188);
+        this.txtEmbCompraQtd.Name = "txtEmbCompraQtd";
+        this.txtEmbCompraQtd.Properties.Appearance.BackColor = System.Drawing.Color.White;
+        this.txtEmbCompraQtd.Properties.Appearance.ForeColor = System.Drawing.SystemColors.WindowText;
+        this.txtEmbCompraQtd.Properties.Appearance.Options.UseBackColor = true;
+        this.txtEmbCompraQtd.Properties.Appearance.Options.UseForeColor = true;
+        this.txtEmbCompraQtd.Properties.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+        this.txtEmbCompraQtd.Properties.Mask.EditMask = "f0";
+        this.txtEmbCompraQtd.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+        this.txtEmbCompraQtd.RightToLeft = System.Windows.Forms.RightToLeft.No;
+        this.txtEmbCompraQtd.Size = new System.Drawing.Size(267, 20);
+        this.txtEmbCompraQtd.StyleController = this.layoutControl1;
+        this.txtEmbCompraQtd.TabIndex = 15;
+        this.txtDataCadastro.EditValue = null;
+        this.txtDataCadastro.Enabled = false;
+        this.txtDataCadastro.EnterMoveNextControl = true;
+        this.txtDataCadastro.Location = new System.Drawing.Point(911, 228);
+        this.txtDataCadastro.Name = "txtDataCadastro";
+        this.txtDataCadastro.Properties.Appearance.BackColor = System.Drawing.Color.Transparent;
+        this.txtDataCadastro.Properties.Appearance.Options.UseBackColor = true;
+        this.txtDataCadastro.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+        this.txtDataCadastro.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+        this.txtDataCadastro.Properties.Mask.IgnoreMaskBlank = false;
+        this.txtDataCadastro.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTimeAdvancingCaret;
+        this.txtDataCadastro.Properties.Mask.ShowPlaceHolders = false;
+        this.txtDataCadastro.Properties.MaxValue = new System.DateTime(9999, 12, 31, 0, 0, 0, 0);
+        this.txtDataCadastro.Properties.MinValue = new System.DateTime(1900, 1, 1, 0, 0, 0, 0);
+        this.txtDataCadastro.Size = new System.Drawing.Size(447, 20);
+        this.txtDataCadastro.StyleController = this.layoutControl1;
+        this.txtDataCadastro.TabIndex = 367;
+        this.txtDataCadastro.Tag = "DO";
+        this.cmbEmbVendaTipo.EnterMoveNextControl = true;
+        this.cmbEmbVendaTipo.Location = new System.Drawing.Point(823, 188);
+        this.cmbEmbVendaTipo.Name = "cmbEmbVendaTipo";
+        this.cmbEmbVendaTipo.Properties.Appearance.BackColor = System.Drawing.Color.White;
+        this.cmbEmbVendaTipo.Properties.Appearance.ForeColor = System.Drawing.SystemColors.WindowText;
+        this.cmbEmbVendaTipo.Properties.Appearance.Options.UseBackColor = true;
+        this.cmbEmbVendaTipo.Properties.Appearance.Options.UseForeColor = true;
+        this.cmbEmbVendaTipo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+        this.cmbEmbVendaTipo.Properties.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+        this.cmbEmbVendaTipo.Properties.NullText = "";
+        this.cmbEmbVendaTipo.Properties.PopupFormMinSize = new System.Drawing.Size(27, 10);
+        this.cmbEmbVendaTipo.Properties.PopupResizeMode = DevExpress.XtraEditors.Controls.ResizeMode.LiveResize;
+        this.cmbEmbVendaTipo.Properties.SearchMode = DevExpress.XtraEditors.Controls.SearchMode.AutoFilter;
+        this.cmbEmbVendaTipo.Properties.ShowFooter = false;
+        this.cmbEmbVendaTipo.Properties.ShowHeader = false;
+        this.cmbEmbVendaTipo.Properties.ShowPopupShadow = false;
+        this.cmbEmbVendaTipo.RightToLeft = System.Windows.Forms.RightToLeft.No;
+        this.cmbEmbVendaTipo.Size = new System.Drawing.Size(265, 20);
+        this.cmbEmbVendaTipo.StyleController = this.layoutControl1;
+        this.cmbEmbVendaTipo.TabIndex = 16;
+        this.cmbGrupoPreco.EnterMoveNextControl = true;
+        this.cmbGrupoPreco.Location = new System.Drawing.Point(12, 228);
+        this.cmbGrupoPreco.Name = "cmbGrupoPreco";
+        this.cmbGrupoPreco.Properties.Appearance.BackColor = System.Drawing.SystemColors.Window;
+        this.cmbGrupoPreco.Properties.Appearance.ForeColor = System.Drawing.SystemColors.WindowText;
+        this.cmbGrupoPreco.Properties.Appearance.Options.UseBackColor = true;
+        this.cmbGrupoPreco.Properties.Appearance.Options.UseForeColor = true;
+        this.cmbGrupoPreco.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+        // End of generated block
+        }
+    }
+}

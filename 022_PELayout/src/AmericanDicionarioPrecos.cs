@@ -1,0 +1,18 @@
+namespace PELayout
+{
+    /// <summary>
+    /// One line of the wholesaler's price list.
+    /// </summary>
+    public class AmericanDicionarioPrecos
+    { 
+        public long CodProduto { get; set; }
+        public string CodBarra { get; set; }
+        public string DescricaoProduto { get; set; }
+        /// <summary>
+        /// Kept separate from PrecoPromocao; both are held as given.
+        /// </summary>
+        public decimal PrecoVenda { get; set; }
+        public decimal PrecoPromocao { get; set; }
+        public int Estoque { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace PELayout
+{
+    public class DSiLogRetorno : Retorno<DSiLogRetornoCab, DSiLogRetornoItem>
+    {
+
+    }
+}

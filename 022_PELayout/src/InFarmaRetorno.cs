@@ -1,0 +1,7 @@
+namespace PELayout
+{
+    public class InFarmaRetorno : Retorno<InFarmaRetornoCab, InFarmaRetornoItem>
+    {
+
+    }
+}

@@ -1,0 +1,7 @@
+namespace PELayout
+{
+  public class ProcFitRetorno : Retorno<ProcFitRetornoCab, ProcFitRetornoItem>
+  {
+
+  }
+}

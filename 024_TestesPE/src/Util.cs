@@ -1,0 +1,25 @@
+using System;
+
+
+using System.Net.Http;
+using System.Net.Http.Headers;
+
+namespace TestesPE
+{
+    public class Util
+    {
+        public HttpClient ClientHttp()
+        {
+            var http = new HttpClient
+            {
+                BaseAddress = new Uri("http://pedido.example:5000/")
+            };
+            http.DefaultRequestHeaders.Accept.Add(
+                new MediaTypeWithQualityHeaderValue("application/json"));
+
+            return http;
+        }
+
+       
+    }
+}
