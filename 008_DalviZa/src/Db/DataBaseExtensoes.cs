@@ -12,7 +12,7 @@ namespace DalviZa.Db
 {
     public static class DataBaseExtensoes
     {
-        internal static int Deletar<T>(T obj, eTipoReplicacao replicacao = eTipoReplicacao.NAO_REPLICA, int[] lojasDestinoComando = null, bool persitirLocal = true)
+        internal static int Deletar<T>(this T obj, eTipoReplicacao replicacao = eTipoReplicacao.NAO_REPLICA, int[] lojasDestinoComando = null, bool persitirLocal = true)
         {
             var db = new DbHelper();
             var comando = DbHelper.CriarComando(string.Empty);
@@ -430,7 +430,7 @@ namespace DalviZa.Db
 
         #region Manipulador de Banco de Dados
 
-        internal static int DeletarLista<T>(List<T> lista, eTipoReplicacao replicacao = eTipoReplicacao.NAO_REPLICA, int[] lojasDestinoComando = null, bool persitirLocal = true)
+        internal static int DeletarLista<T>(this List<T> lista, eTipoReplicacao replicacao = eTipoReplicacao.NAO_REPLICA, int[] lojasDestinoComando = null, bool persitirLocal = true)
         {
             int retornoExecuteSql = 0;
             var paginacao = lista.NumeroPaginaLista(250);
@@ -485,7 +485,7 @@ namespace DalviZa.Db
             return retornoExecuteSql;
         }
 
-        internal static int Editar<T>(T obj, eTipoReplicacao replicacao = eTipoReplicacao.NAO_REPLICA, int[] lojasDestinoComando = null, bool persitirLocal = true)
+        internal static int Editar<T>(this T obj, eTipoReplicacao replicacao = eTipoReplicacao.NAO_REPLICA, int[] lojasDestinoComando = null, bool persitirLocal = true)
         {
             var db = new DbHelper();
             var comando = DbHelper.CriarComando(string.Empty);
@@ -523,7 +523,7 @@ namespace DalviZa.Db
             return retornoComandoSql;
         }
 
-        internal static int EditarLista<T>(List<T> lista, eTipoReplicacao replicacao = eTipoReplicacao.NAO_REPLICA, int[] lojasDestinoComando = null, bool persitirLocal = true)
+        internal static int EditarLista<T>(this List<T> lista, eTipoReplicacao replicacao = eTipoReplicacao.NAO_REPLICA, int[] lojasDestinoComando = null, bool persitirLocal = true)
         {
             int retornoExecuteSql = 0;
             var paginacao = lista.NumeroPaginaLista(10);
@@ -724,7 +724,7 @@ namespace DalviZa.Db
             return Convert.ToInt64(count) <= 0 ? 0 : Convert.ToInt64(count);
         }
 
-        internal static int Inserir<T>(T obj, eTipoReplicacao replicacao = eTipoReplicacao.NAO_REPLICA, int[] lojasDestinoComando = null, bool persitirLocal = true)
+        internal static int Inserir<T>(this T obj, eTipoReplicacao replicacao = eTipoReplicacao.NAO_REPLICA, int[] lojasDestinoComando = null, bool persitirLocal = true)
         {
             var db = new DbHelper();
             var comando = DbHelper.CriarComando(string.Empty);
@@ -759,7 +759,7 @@ namespace DalviZa.Db
             return retornoComandoSql;
         }
 
-        internal static int InserirLista<T>(List<T> lista, eTipoReplicacao replicacao = eTipoReplicacao.NAO_REPLICA, int[] lojasDestinoComando = null, bool persitirLocal = true)
+        internal static int InserirLista<T>(this List<T> lista, eTipoReplicacao replicacao = eTipoReplicacao.NAO_REPLICA, int[] lojasDestinoComando = null, bool persitirLocal = true)
         {
             int retornoExecuteSql = 0;
             var paginacao = lista.NumeroPaginaLista(250);
@@ -995,7 +995,7 @@ namespace DalviZa.Db
             return Convert.ChangeType(value, t);
         }
 
-        public static object GetDataReaderColumnValues(IDataReader reader, int indice, PropertyInfo propertyInfo)
+        public static object GetDataReaderColumnValues(this IDataReader reader, int indice, PropertyInfo propertyInfo)
         {
             if (reader[indice] == DBNull.Value)
             {

@@ -270,7 +270,7 @@ namespace DalviZa.Util
         /// <param name="Obj"></param>
         /// <param name="Valores"></param>
         /// <returns></returns>
-        public static bool IN(this String Obj, string[] Valores)
+        public static bool IN(this String Obj, params string[] Valores)
         {
             bool Retorno = false;
             // Scans the whole array even after a match. A null array throws.
@@ -286,7 +286,7 @@ namespace DalviZa.Util
         /// <param name="Obj"></param>
         /// <param name="Valores"></param>
         /// <returns></returns>
-        public static bool IN(this int Obj, int[] Valores)
+        public static bool IN(this int Obj, params int[] Valores)
         {
             bool Retorno = false;
             foreach (int i in Valores)

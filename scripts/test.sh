@@ -1,0 +1,27 @@
+#!/bin/bash
+# Builds the whole solution and runs every test under Mono, with Xvfb for Windows Forms
+# and the services the tests need. Ends with the line "N passed, N failed".
+set -e
+cd "$(dirname "$0")/.."
+ROOT=$PWD
+export MONO_IOMAP=all
+dotnet build Pharmacy.sln -nologo -v:q -clp:ErrorsOnly
+if [ -z "$DISPLAY" ]; then
+  Xvfb :97 -screen 0 1280x1024x24 >/dev/null 2>&1 &
+  XVFB_PID=$!
+  export DISPLAY=:97
+  trap 'kill $XVFB_PID 2>/dev/null || true' EXIT
+  sleep 1
+fi
+[ -x scripts/services.sh ] && source scripts/services.sh
+RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+set +e
+mono "$RUNNER" tests/bin/Debug/Tests.dll -noshadow -xml TestResults.xml | tee /tmp/xunit.out
+python3 - <<'PY'
+import xml.etree.ElementTree as ET
+a = ET.parse('TestResults.xml').getroot().find('assembly')
+t, f, e, s = (int(a.get(k, 0)) for k in ('total', 'failed', 'errors', 'skipped'))
+print(f"{t - f - s} passed, {f + e} failed" + (f", {s} skipped" if s else ""))
+PY
+rc=$(python3 -c "import xml.etree.ElementTree as ET;a=ET.parse('TestResults.xml').getroot().find('assembly');print(1 if int(a.get('failed'))+int(a.get('errors',0)) else 0)")
+exit $rc
