@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 
 
 using System.Net.Http;
@@ -12,7 +13,7 @@ namespace TestesPE
         {
             var http = new HttpClient
             {
-                BaseAddress = new Uri("http://pedido.example:5000/")
+                BaseAddress = new Uri(ConfigurationManager.AppSettings["UrlApiPE"] ?? "http://pedido.example:5000/")
             };
             http.DefaultRequestHeaders.Accept.Add(
                 new MediaTypeWithQualityHeaderValue("application/json"));
