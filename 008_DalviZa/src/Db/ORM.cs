@@ -19,7 +19,13 @@ namespace DalviZa.Db
         NAO_REPLICA = 0,
         INTEGRACAO = 1,
         GERAL = 2,
-        SELECIONADO = 3
+        SELECIONADO = 3,
+        // Names that 016 BraviMex passes: no replication, or replication to every store.
+        Nenhuma = NAO_REPLICA,
+        eTRNull = NAO_REPLICA,
+        Manual = GERAL,
+        Automatico = GERAL,
+        Administrativo = GERAL
     }
 
 
