@@ -5,6 +5,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -44,21 +45,35 @@ namespace Janus.Windows.GridEX
 
         public void RemoveFilter() => ApplyFilter(null);
 
+        /// <summary>The fields of the rows of a data source (table, list source, typed list or list of objects).</summary>
+        static PropertyDescriptorCollection ItemProperties(object source, string member)
+        {
+            if (source is DataSet ds) source = !string.IsNullOrEmpty(member) && ds.Tables.Contains(member) ? ds.Tables[member] : ds.Tables.Count > 0 ? ds.Tables[0] : null;
+            if (source is IListSource ls) source = ls.GetList();
+            if (source is ITypedList tl) return tl.GetItemProperties(null);
+            if (source is BindingSource bs) return bs.GetItemProperties(null);
+            if (source is IList list)
+            {
+                var t = list.GetType();
+                var itemType = t.IsArray ? t.GetElementType()
+                    : t.GetInterfaces().Concat(new[] { t }).Where(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IList<>)).Select(i => i.GetGenericArguments()[0]).FirstOrDefault();
+                if (itemType != null && itemType != typeof(object)) return TypeDescriptor.GetProperties(itemType);
+                return list.Count > 0 && list[0] != null ? TypeDescriptor.GetProperties(list[0]) : null;
+            }
+            return null;
+        }
+
         internal void AddSourceColumns(object source, string member)
         {
             if (source == null) return;
-            PropertyDescriptorCollection props;
-            try { props = ListBindingHelper.GetListItemProperties(source, member, null); }
-            catch (ArgumentException) { return; }
+            var props = ItemProperties(source, member);
+            if (props == null) return;
             foreach (PropertyDescriptor p in props)
             {
                 if (typeof(IList).IsAssignableFrom(p.PropertyType) && p.PropertyType != typeof(byte[])) continue;
                 var col = Columns.FindByMember(p.Name) ?? Columns.FindByKey(p.Name);
                 if (col == null)
-                {
-                    col = Columns.Add(p.Name, p.PropertyType == typeof(bool) || p.PropertyType == typeof(bool?) ? ColumnType.CheckBox : ColumnType.Text);
-                    col.DataMember = p.Name;
-                }
+                    Columns.Add(new GridEXColumn(p.Name, p.PropertyType == typeof(bool) || p.PropertyType == typeof(bool?) ? ColumnType.CheckBox : ColumnType.Text));
                 else if (string.IsNullOrEmpty(col.DataMember)) col.DataMember = p.Name;
             }
         }
@@ -153,6 +168,7 @@ namespace Janus.Windows.GridEX
             GridColumn = MakeGridColumn(columnType, editType);
             GridColumn.Name = this.key;
             GridColumn.HeaderText = this.key;
+            GridColumn.DataPropertyName = this.key;
         }
         public GridEXColumn(string key, ColumnType columnType, EditType editType) : this(key, columnType) { EditType = editType; }
 
@@ -189,9 +205,33 @@ namespace Janus.Windows.GridEX
         }
 
         public GridEXTable Table { get; private set; }
-        public string Key { get => key; set { key = value ?? ""; GridColumn.Name = key; } }
+        public string Key
+        {
+            get => key;
+            set
+            {
+                if (DataMember == key) DataMember = value ?? "";
+                if (Caption == key) Caption = value ?? "";
+                key = value ?? "";
+                GridColumn.Name = key;
+            }
+        }
         public string Caption { get => GridColumn.HeaderText; set => GridColumn.HeaderText = value; }
-        public string DataMember { get => GridColumn.DataPropertyName; set => GridColumn.DataPropertyName = value ?? ""; }
+        /// <summary>The field of the data source that the column shows.</summary>
+        public string DataMember
+        {
+            get => GridColumn.DataPropertyName;
+            set
+            {
+                var dgv = GridColumn.DataGridView;
+                if (dgv == null || dgv.DataSource == null) { GridColumn.DataPropertyName = value ?? ""; return; }
+                // a bound grid takes a new field only for a column that it is given again
+                int i = GridColumn.Index;
+                dgv.Columns.RemoveAt(i);
+                GridColumn.DataPropertyName = value ?? "";
+                dgv.Columns.Insert(i, GridColumn);
+            }
+        }
         public bool Visible { get => GridColumn.Visible; set => GridColumn.Visible = value; }
         public int Width { get => GridColumn.Width; set => GridColumn.Width = Math.Max(value, GridColumn.MinimumWidth); }
         public int Index => Table?.Columns.IndexOf(this) ?? -1;
