@@ -23,7 +23,8 @@ namespace DevComponents.DotNetBar
                 f.KeyPreview = true;
                 f.KeyDown += (fs, fe) =>
                 {
-                    if (!c.IsDisposed && c.Visible && c.Enabled && handler(fe.KeyData)) { fe.Handled = true; fe.SuppressKeyPress = true; }
+                    // a key that the form's own handler took is not passed on
+                    if (!fe.Handled && !c.IsDisposed && c.Visible && c.Enabled && handler(fe.KeyData)) { fe.Handled = true; fe.SuppressKeyPress = true; }
                 };
             };
             c.HandleCreated += hook;
@@ -132,7 +133,10 @@ namespace DevComponents.DotNetBar
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
-            if (selected == null) { var first = Strip.Items.Cast<BaseItem>().FirstOrDefault(i => PanelOf(i) != null && i.Visible); if (first != null) Select(first); }
+            if (selected != null) return;
+            var tabs = Strip.Items.Cast<BaseItem>().Where(i => PanelOf(i) != null && i.Visible).ToList();
+            var first = tabs.FirstOrDefault(i => i is ButtonItem b && b.Checked) ?? tabs.FirstOrDefault();
+            if (first != null) Select(first);
         }
 
         internal virtual Control PanelOf(BaseItem item) => null;
