@@ -76,7 +76,7 @@ namespace DevComponents.DotNetBar
                 if (!value)
                 {
                     ExpandedBounds = Bounds;
-                    if (CollapseDirection == eCollapseDirection.LeftToRight || CollapseDirection == eCollapseDirection.RightToLeft) Width = titleHeight;
+                    if (CollapseDirection == eCollapseDirection.LeftToRight || CollapseDirection == eCollapseDirection.RightToLeft || Dock == DockStyle.Left || Dock == DockStyle.Right) Width = titleHeight;
                     else Height = titleHeight;
                 }
                 else if (!ExpandedBounds.IsEmpty) Size = ExpandedBounds.Size;

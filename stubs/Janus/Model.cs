@@ -433,7 +433,10 @@ namespace Janus.Windows.GridEX
         public void Delete()
         {
             if (Row.IsNewRow || Row.Index < 0) return;
-            if (Row.DataBoundItem is System.Data.DataRowView v) v.Delete();
+            var item = Row.DataBoundItem;
+            var cm = grid.DataSource == null ? null : grid.BindingContext?[grid.DataSource, grid.DataMember] as CurrencyManager;
+            if (item is System.Data.DataRowView v) v.Delete();
+            else if (cm?.List is IList list && !(list is IBindingList) && !list.IsFixedSize && !list.IsReadOnly) { list.Remove(item); cm.Refresh(); }
             else grid.Rows.Remove(Row);
         }
 
