@@ -23,7 +23,7 @@ namespace DevComponents.Editors
         public override string ToString() => Text;
     }
 
-    /// <summary>Integer input with optional up/down buttons between MinValue and MaxValue.</summary>
+    /// <summary>Integer input with up/down buttons between MinValue and MaxValue.</summary>
     public class IntegerInput : NumericUpDown
     {
         public IntegerInput() { Minimum = int.MinValue; Maximum = int.MaxValue; DecimalPlaces = 0; }
@@ -32,7 +32,7 @@ namespace DevComponents.Editors
         public int MinValue { get => (int)Minimum; set => Minimum = value; }
         public int MaxValue { get => (int)Maximum; set => Maximum = value; }
         public new int Value { get => (int)base.Value; set => base.Value = Math.Max(Minimum, Math.Min(Maximum, value)); }
-        public bool ShowUpDown { get => Controls.Count > 0 && Controls[0].Visible; set { if (Controls.Count > 0) Controls[0].Visible = value; } }
+        public bool ShowUpDown { get; set; } = true;
         public string WatermarkText { get; set; } = "";
     }
 }

@@ -201,7 +201,7 @@ namespace Janus.Windows.GridEX
         internal void ApplyReadOnly()
         {
             if (grid == null) return;
-            GridColumn.ReadOnly = editType == EditType.NoEdit || !Selectable;
+            GridColumn.ReadOnly = editType == EditType.NoEdit || !Selectable || !grid.EditAllowed;
         }
 
         public GridEXTable Table { get; private set; }
