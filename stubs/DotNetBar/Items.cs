@@ -301,7 +301,22 @@ namespace DevComponents.DotNetBar
         Control control;
         public ControlContainerItem() { }
         public ControlContainerItem(string name) { Name = name; }
-        public Control Control { get => control; set { control = value; } }
+        public Control Control
+        {
+            get => control;
+            set
+            {
+                control = value;
+                // a bar that already laid the item out shows the new control in its place
+                if (View != null && View != value && View.Parent is ItemHost host)
+                {
+                    var old = View;
+                    View = null;
+                    host.Controls.Remove(old);
+                    host.RecalcLayout();
+                }
+            }
+        }
         public bool AllowItemResize { get; set; }
         public eMenuVisibility MenuVisibility { get; set; }
         internal override Control CreateView() => control ?? new Panel { Size = Size.Empty };
