@@ -22,12 +22,22 @@ namespace EvveTia.Classes.AcessoDados
         /// <summary>
         /// Serviço de integração (WsIntegrador.asmx) do servidor de PBM.
         /// </summary>
-        public static WsIntegrador WsIntegra { get; } = new WsIntegrador();
+        public static WsIntegrador WsIntegra
+        {
+            get { return _wsIntegra ?? (_wsIntegra = new WsIntegrador()); }
+        }
+
+        private static WsIntegrador _wsIntegra;
 
         /// <summary>
         /// Serviço geral do servidor (WsGeral.asmx): atualizações e replicação.
         /// </summary>
-        public static WsGeral Replic { get; } = new WsGeral();
+        public static WsGeral Replic
+        {
+            get { return _replic ?? (_replic = new WsGeral()); }
+        }
+
+        private static WsGeral _replic;
 
         private static DbHelper Db()
         {
