@@ -34,7 +34,7 @@ namespace DalviZa.Util
         /// </summary>
         /// <param name="textBase64"></param>
         /// <returns></returns>
-        public static string DecompressGZip(String textBase64)
+        public static string DecompressGZip(this String textBase64)
         {
             // Expects Base64 of a GZip stream, as produced by CompresGZip; other text throws
             // FormatException here.
@@ -61,7 +61,7 @@ namespace DalviZa.Util
         /// <summary>
         /// Same as the Base64 overload, but takes the raw GZip bytes directly.
         /// </summary>
-        public static string DecompressGZip(Byte[] bytes)
+        public static string DecompressGZip(this Byte[] bytes)
         {
             byte[] conteudoCompactado = bytes;
             Byte[] conteudoDescompactado;

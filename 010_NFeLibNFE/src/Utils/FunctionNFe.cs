@@ -16,7 +16,7 @@ namespace NFeLib.NFE.Utils
         /// </summary>
         /// <param name="objectToSerialize"></param>
         /// <returns></returns>
-        public static XmlDocument Serializar(object objectToSerialize, String strUrl = null)
+        public static XmlDocument Serializar(this object objectToSerialize, String strUrl = null)
         {
             //Cria um namespace sem prefixos.
             XmlSerializerNamespaces ns = new XmlSerializerNamespaces();
@@ -45,7 +45,7 @@ namespace NFeLib.NFE.Utils
         /// <typeparam name="T"></typeparam>
         /// <param name="xml"></param>
         /// <returns></returns>
-        public static T DeserializarNFe<T>(string xml) where T : class, new()
+        public static T DeserializarNFe<T>(this string xml) where T : class, new()
         {
             T result = new T();
             StringReader stringReader = new StringReader(xml);

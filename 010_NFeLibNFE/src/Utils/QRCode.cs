@@ -75,6 +75,27 @@ namespace NFeLib.NFE.Utils
             this.AddLinkQRCode();
         }
         /// <summary>
+        /// Same as the 3-argument form, with the QR code address given by the caller (the
+        /// terminal's configuration); the consultation address is the same one.
+        /// </summary>
+        public void GerarQRCodeXml(string identificadorCSC, string tokenCSC, string urlQrCode, XmlDocument XmlDocAssinado)
+        {
+            this._xmlDocAssinado = XmlDocAssinado;
+            this._ns = new XmlNamespaceManager(_xmlDocAssinado.NameTable);
+            this._ns.AddNamespace("n", "http://www.portalfiscal.inf.br/nfe");
+            this._ns.AddNamespace("s", "http://www.w3.org/2000/09/xmldsig#");
+            this.TipoEmissao = this.GetValueXML("n:NFe/n:infNFe/n:ide/n:tpEmis");
+            this.UrlConsultaQrcode = urlQrCode;
+            this.UrlConsultaChave = urlQrCode;
+            this.IdentificadorCSC = identificadorCSC.Trim();
+            this.TokenCSC = tokenCSC.Trim();
+
+            this.Populate();
+            this.GerarLinkConsulta();
+            this.AddLinkQRCode();
+        }
+
+        /// <summary>
         /// Copies every field from another instance and returns only the link; no XML is read or
         /// changed, so it works without a signed document.
         /// </summary>

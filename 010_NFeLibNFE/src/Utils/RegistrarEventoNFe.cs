@@ -23,7 +23,7 @@ namespace NFeLib.NFE.Utils
         public void Registrar()
         {            
             // Uses the national environment ("AN") for model 55 instead of the issuer's state.
-            var configWsUrls = WebServices.ConfigWsUrls.ConfigServico("1", "AN", _paramDowXmlNFe.TipoAmbiente, "55", TipoServico.RecepcaoEvento);
+            var configWsUrls = WebServices.ConfigWsUrls.ConfigServico("1", "AN", _paramDowXmlNFe.TipoAmbiente, "55", TipoServico.NFeRecepcaoEvento);
             var evento = EventoNFe();
             var xml = evento.Serializar();
             // Signs the infEvento element by its Id; the signing failure text in msz is ignored

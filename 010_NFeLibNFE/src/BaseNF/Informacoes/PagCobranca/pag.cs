@@ -1,0 +1,56 @@
+using System.Collections.Generic;
+using System.Xml.Serialization;
+
+namespace NFeLib.NFE.BaseNF.Informacoes.PagCobranca
+{
+    /// <summary>Payments: one soldarenPag per form of payment, and the change given.</summary>
+    public class pag
+    {
+        [XmlElement("soldarenPag")]
+        public List<soldarenPag> soldarenPag { get; set; }
+        public decimal? vTroco { get; set; }
+        public bool ShouldSerializevTroco() { return vTroco != null; }
+    }
+
+    public class soldarenPag
+    {
+        public string indPag { get; set; }
+        public string tPag { get; set; }
+        public decimal vPag { get; set; }
+        public card card { get; set; }
+    }
+
+    /// <summary>Card data of a card payment (tPag 03/04).</summary>
+    public class card
+    {
+        public string tpIntegra { get; set; }
+        public string CNPJ { get; set; }
+        public bool ShouldSerializeCNPJ() { return !string.IsNullOrEmpty(CNPJ); }
+        public string tBand { get; set; }
+        public string cAut { get; set; }
+        public bool ShouldSerializecAut() { return !string.IsNullOrEmpty(cAut); }
+    }
+
+    /// <summary>Billing: invoice and its instalments.</summary>
+    public class cobr
+    {
+        public fat fat { get; set; }
+        [XmlElement("dup")]
+        public List<dup> dup { get; set; }
+    }
+
+    public class fat
+    {
+        public string nFat { get; set; }
+        public decimal vOrig { get; set; }
+        public decimal vDesc { get; set; }
+        public decimal vLiq { get; set; }
+    }
+
+    public class dup
+    {
+        public string nDup { get; set; }
+        public string dVenc { get; set; }
+        public decimal vDup { get; set; }
+    }
+}

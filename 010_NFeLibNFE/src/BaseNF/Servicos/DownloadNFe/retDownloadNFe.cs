@@ -1,0 +1,16 @@
+using System.Xml.Serialization;
+
+namespace NFeLib.NFE.BaseNF.Servicos.DownloadNFe
+{
+    [XmlRoot("retDownloadNFe", Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public class retDownloadNFe
+    {
+        [XmlAttribute]
+        public string versao { get; set; }
+        public string tpAmb { get; set; }
+        public string verAplic { get; set; }
+        public string cStat { get; set; }
+        public string xMotivo { get; set; }
+        public string dhResp { get; set; }
+    }
+}
