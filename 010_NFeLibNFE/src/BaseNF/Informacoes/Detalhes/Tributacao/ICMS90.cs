@@ -80,6 +80,6 @@ namespace NFeLib.NFE.BaseNF.Informacoes.Detalhes.Tributacao
         /// Only code in this assembly can set pMVAST. It has no rounding or serialization switch
         /// here.
         /// </summary>
-        public decimal? pMVAST { get; internal set; }
+        public decimal? pMVAST { get; set; }
     }
 }
