@@ -2,7 +2,7 @@ namespace SNGPC.COMP.Gerenciadores
 {
     using System;
     using System.Data;
-    using System.Data.OleDb;
+    using System.Data.SqlClient;
 
     public class Site
     {

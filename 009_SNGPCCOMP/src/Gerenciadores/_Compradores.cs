@@ -3,7 +3,7 @@ namespace SNGPC.COMP.Gerenciadores
     using System;
     using System.Collections.Generic;
     using System.Data;
-    using System.Data.OleDb;
+    using System.Data.SqlClient;
 
     public class _Compradores
     {

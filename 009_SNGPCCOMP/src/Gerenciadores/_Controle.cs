@@ -15,24 +15,18 @@ namespace SNGPC.COMP.Gerenciadores
         private OleDbDataReader DatProd;
 
         /// <summary>
-        /// Zips a file in c:\SOLDAREN\SNGPC by running winrar.exe through cmd.exe, then blocks until it
-        /// exits. The caller passes only a bare file name, and winrar.exe must be reachable from
-        /// that folder or from PATH.
+        /// Zips a file in c:\SOLDAREN\SNGPC into "<name>.ZIP" beside it, which the caller reads
+        /// right after this returns. The caller passes only a bare file name.
         /// </summary>
         public static void CreateZipFile(string fileName)
         {
             // Remove a extensão .xml do nome do arquivo
             fileName = fileName.Replace(".xml", "");
 
-            ProcessStartInfo info = new ProcessStartInfo("cmd.exe");
-            info.WorkingDirectory = @"c:\" + "SOLDAREN" + @"\SNGPC\";
-            // "-afzip" makes WinRAR write a ZIP archive rather than RAR. Callers then read
-            // "<name>.ZIP"; the case difference does not matter on Windows file systems.
-            info.Arguments = @" /c winrar.exe a -afzip " + fileName + ".zip " + fileName + ".xml";
-            Process P = Process.Start(info);
-            // The wait is required because the caller reads the archive bytes right after this
-            // returns.
-            P.WaitForExit();
+            string pasta = @"c:\" + "SOLDAREN" + @"\SNGPC\";
+            File.Delete(pasta + fileName + ".ZIP");
+            using (ZipArchive zip = ZipFile.Open(pasta + fileName + ".ZIP", ZipArchiveMode.Create))
+                zip.CreateEntryFromFile(pasta + fileName + ".xml", fileName + ".xml");
         }
 
         public string ValidacoesInventario(int Loja,int NumInventario)

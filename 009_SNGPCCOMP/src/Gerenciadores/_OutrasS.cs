@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Data.OleDb;
 using SNGPC.COMP;
-using SNGPC.COMP._Geral;
+using static SNGPC.COMP.Gerenciadores._Geral;
 namespace SNGPC.COMP.Gerenciadores
 {
     /// <summary>

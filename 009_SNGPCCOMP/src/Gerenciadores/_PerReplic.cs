@@ -1,7 +1,7 @@
 using System.Data;
 using System.Data.OleDb;
 using SNGPC.COMP;
-using SNGPC.COMP._Geral;
+using static SNGPC.COMP.Gerenciadores._Geral;
 
 namespace SNGPC.COMP.Gerenciadores
 {
@@ -15,7 +15,7 @@ namespace SNGPC.COMP.Gerenciadores
         
         static _PerReplic()
         {
-            ConnectionString = Criptografia.DecryptPassword(ConfiguraWS.Conexao);
+            ConnectionString = Criptografia.DecryptPassword(ConfiguraWS.Conexao).Replace("Provider=SQLOLEDB.1;", "");
             cnn = new OleDbConnection(ConnectionString);
             
             connectar();

@@ -1,7 +1,7 @@
 using System.Data;
 using System.Data.OleDb;
 using SNGPC.COMP;
-using SNGPC.COMP._Geral;
+using static SNGPC.COMP.Gerenciadores._Geral;
 
 namespace SNGPC.COMP.Gerenciadores
 {
@@ -17,7 +17,7 @@ namespace SNGPC.COMP.Gerenciadores
         {
             // The connection string is kept encrypted in configuration and decrypted once, when
             // the class is first used.
-            ConnectionString = Criptografia.DecryptPassword(ConfiguraWS.Conexao);
+            ConnectionString = Criptografia.DecryptPassword(ConfiguraWS.Conexao).Replace("Provider=SQLOLEDB.1;", "");
             cnn = new OleDbConnection(ConnectionString);
 
             connectar();
@@ -116,15 +116,21 @@ namespace SNGPC.COMP.Gerenciadores
         }
 
         /// <summary>
-        /// OLE DB binds parameters by position, so values must come in the same order as the "?"
-        /// marks in the SQL. A null value is sent as an empty string, not as DBNull.
+        /// Values come in the same order as the "?" marks in the SQL; each mark in turn becomes the
+        /// named parameter @p0, @p1... that SqlClient binds. A null value is sent as an empty
+        /// string, not as DBNull.
         /// </summary>
         private static void AdicionarParametros(object[] Parametros)
         {
             if (Parametros == null)
                 return;
+            int i = 0;
             foreach (object Valor in Parametros)
-                commando.Parameters.AddWithValue("?", Valor ?? "");
+            {
+                int marca = commando.CommandText.IndexOf('?');
+                commando.CommandText = commando.CommandText.Substring(0, marca) + "@p" + i + commando.CommandText.Substring(marca + 1);
+                commando.Parameters.AddWithValue("@p" + i++, Valor ?? "");
+            }
         }
 
     }

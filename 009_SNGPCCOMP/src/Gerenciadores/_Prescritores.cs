@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 using SNGPC.COMP;
-using SNGPC.COMP._Geral;
+using static SNGPC.COMP.Gerenciadores._Geral;
 
 namespace SNGPC.COMP.Gerenciadores
 {

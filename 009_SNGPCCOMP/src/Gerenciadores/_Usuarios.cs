@@ -44,7 +44,7 @@ namespace SNGPC.COMP.Gerenciadores
         {
             Senha = "";
             Loja = 0;
-            System.Data.OleDb.OleDbDataReader Dr = _Persistencia.ExeculteReader("Select Login_Usr,Senha_Usr,Loja_Usr FROM Usuarios WHere Login_usr ='"+_Sql.Texto(Login)+"'");
+            OleDbDataReader Dr = _Persistencia.ExeculteReader("Select Login_Usr,Senha_Usr,Loja_Usr FROM Usuarios WHere Login_usr ='"+_Sql.Texto(Login)+"'");
             if(Dr.HasRows)
             {
                 Dr.Read();

@@ -1,0 +1,4 @@
+namespace SNGPC.COMP {
+    public class ct_SaidaInsumoTransferencia : EntityBase<ct_SaidaInsumoTransferencia> {
+    }
+}

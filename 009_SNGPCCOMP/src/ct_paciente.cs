@@ -1,0 +1,4 @@
+namespace SNGPC.COMP {
+    public class ct_paciente : EntityBase<ct_paciente> {
+    }
+}
