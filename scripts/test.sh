@@ -7,11 +7,12 @@ ROOT=$PWD
 export MONO_IOMAP=all
 dotnet build Pharmacy.sln -nologo -v:q -clp:ErrorsOnly
 if [ -z "$DISPLAY" ]; then
-  Xvfb :97 -screen 0 1280x1024x24 >/dev/null 2>&1 &
+  DISPLAY_FILE=$(mktemp)
+  Xvfb -displayfd 3 -screen 0 1280x1024x24 3>"$DISPLAY_FILE" >/dev/null 2>&1 &
   XVFB_PID=$!
-  export DISPLAY=:97
   trap 'kill $XVFB_PID 2>/dev/null || true' EXIT
-  sleep 1
+  for _ in $(seq 50); do [ -s "$DISPLAY_FILE" ] && break; sleep 0.1; done
+  export DISPLAY=:$(head -1 "$DISPLAY_FILE")
 fi
 [ -x scripts/services.sh ] && source scripts/services.sh
 RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
