@@ -1,3 +1,4 @@
+using ValdaRo.Controls.Metods;
 using System;
 using System.Reflection;
 using System.ComponentModel;
@@ -283,8 +284,8 @@ namespace ValdaRo.Controls.Docking
             internal set 
             { 
                 fIsHidden = value;
-                // The toggle arrow reflects the state: Right while collapsed, Left while shown.
-                fHeader.ToggleButton.ToggleButtonDirection = value ? ToggleButtonDirection.Right : ToggleButtonDirection.Left;
+                // The pin reflects the state: lying down while collapsed, upright while shown.
+                fHeader.ToggleButton.ToggleButtonDirection = value ? ToggleButtonDirection.Horisontal : ToggleButtonDirection.Vertical;
             }
         }
 

@@ -1,3 +1,4 @@
+using ValdaRo.Controls.Metods;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

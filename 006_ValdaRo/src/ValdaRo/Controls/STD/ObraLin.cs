@@ -1,3 +1,4 @@
+using ValdaRo.Controls.Metods;
 namespace ValdaRo.Controls.STD
 {
     using System;

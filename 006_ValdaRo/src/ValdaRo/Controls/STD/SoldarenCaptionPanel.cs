@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using ValdaRo.Functions;
 
 namespace ValdaRo.Controls.STD {
 	public class SoldarenCaptionPanel : SoldarenPanel {

@@ -1,3 +1,4 @@
+using ValdaRo.Controls.Metods;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;

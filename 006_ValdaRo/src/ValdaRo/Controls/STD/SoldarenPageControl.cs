@@ -7,7 +7,6 @@ using ValdaRo.Controls.Popup;
 using System.Collections.Generic;
 using System.Linq;
 using ValdaRo.Collection;
-using ValdaRo.Helpers;
 using System.ComponentModel.Design.Serialization;
 using System.Drawing.Drawing2D;
 using System.ComponentModel.Design;
@@ -145,7 +144,7 @@ namespace ValdaRo.Controls.STD
                     // was.
                     if (value == TabAlignment.Left || value == TabAlignment.Right) throw new NotImplementedException();
                     else fAligment = value;
-                    foreach (SoldarenPage p in fPages) p.Tab.HeaderType = (value == TabAlignment.Top) ? HeaderType.Top : HeaderType.Botton;
+                    foreach (SoldarenPage p in fPages) p.Tab.HeaderType = (value == TabAlignment.Top) ? HeaderType.TopHeader : HeaderType.BottomHeader;
 
                     this.UpdateBounds();
                     OnResize(EventArgs.Empty);
@@ -515,7 +514,7 @@ namespace ValdaRo.Controls.STD
             page.Tab.DesignMode = this.DesignMode;
             page.UseVisualStyle = UseVisualStyle;
             page.VisualStyle = VisualStyle;
-            page.Tab.HeaderType = (Aligment == TabAlignment.Top) ? HeaderType.Top : HeaderType.Botton;
+            page.Tab.HeaderType = (Aligment == TabAlignment.Top) ? HeaderType.TopHeader : HeaderType.BottomHeader;
             page.Tab.CloseButton.Visible = fAllowClose;
             page.Tab.CloseButton.Enabled = !DesignMode;
 
