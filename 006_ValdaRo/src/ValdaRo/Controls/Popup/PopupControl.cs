@@ -142,7 +142,7 @@ namespace ValdaRo.Controls.Popup
         protected override void OnLayout(LayoutEventArgs levent)
         {
             base.OnLayout(levent);
-            fCloseButton.Location = new Point(Width - fCloseButton.Width - 2, 2);
+            if (fCloseButton != null) fCloseButton.Location = new Point(Width - fCloseButton.Width - 2, 2);
         }
 
         protected override void OnPaint(PaintEventArgs e)

@@ -34,7 +34,6 @@ namespace ValdaRo.Controls.STD
             fBorderColor = SystemColors.ControlDark;
             fAllowDrawFocus = true;
             fRoundVal = 2;
-            fToolTip = new ToolTipClass();
             UseVisualStyleBackColor = true;
         }
 
@@ -42,7 +41,7 @@ namespace ValdaRo.Controls.STD
         public virtual bool UseVisualStyle
         {
             get { return fUseVisualStyle; }
-            set { fUseVisualStyle = value; fToolTip.UseVisualStyle = value; Invalidate(); }
+            set { fUseVisualStyle = value; if (fToolTip != null) fToolTip.UseVisualStyle = value; Invalidate(); }
         }
 
         [Browsable(false)]
@@ -54,13 +53,26 @@ namespace ValdaRo.Controls.STD
             {
                 if (value == null) return;
                 fVisualStyle = value;
-                fToolTip.VisualStyle = value;
+                if (fToolTip != null) fToolTip.VisualStyle = value;
                 Invalidate();
             }
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public ToolTipClass ToolTip { get { return fToolTip; } }
+        public ToolTipClass ToolTip
+        {
+            get
+            {
+                // Made on first use: a hint window per control would cost a window each.
+                if (fToolTip == null)
+                {
+                    fToolTip = new ToolTipClass();
+                    fToolTip.VisualStyle = fVisualStyle;
+                    fToolTip.UseVisualStyle = fUseVisualStyle;
+                }
+                return fToolTip;
+            }
+        }
 
         /// <summary>
         /// The face is left out and what the parent shows behind the button stays visible.
@@ -141,20 +153,20 @@ namespace ValdaRo.Controls.STD
         {
             MouseInControl = false;
             Invalidate();
-            fToolTip.Close();
+            if (fToolTip != null) fToolTip.Close();
             base.OnMouseLeave(e);
         }
 
         protected override void OnMouseHover(EventArgs e)
         {
             base.OnMouseHover(e);
-            fToolTip.Show();
+            if (fToolTip != null) fToolTip.Show();
         }
 
         protected override void OnMouseDown(MouseEventArgs mevent)
         {
             if (mevent.Button == MouseButtons.Left) { ButtonDown = true; Invalidate(); }
-            fToolTip.Close();
+            if (fToolTip != null) fToolTip.Close();
             base.OnMouseDown(mevent);
         }
 
@@ -284,7 +296,7 @@ namespace ValdaRo.Controls.STD
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing) fToolTip.Dispose();
+            if (disposing && fToolTip != null) fToolTip.Dispose();
             base.Dispose(disposing);
         }
     }

@@ -39,7 +39,6 @@ namespace ValdaRo.Controls.STD
             fBorder = true;
             fBorderColor = Color.DarkGray;
             fRoundVal = 2;
-            fToolTip = new ToolTipClass();
         }
 
         public SoldarenPanel(IContainer container) : this()
@@ -51,7 +50,7 @@ namespace ValdaRo.Controls.STD
         public virtual bool UseVisualStyle
         {
             get { return fUseVisualStyle; }
-            set { fUseVisualStyle = value; fToolTip.UseVisualStyle = value; Invalidate(); }
+            set { fUseVisualStyle = value; if (fToolTip != null) fToolTip.UseVisualStyle = value; Invalidate(); }
         }
 
         [Browsable(false)]
@@ -63,7 +62,7 @@ namespace ValdaRo.Controls.STD
             {
                 if (value == null) return;
                 fVisualStyle = value;
-                fToolTip.VisualStyle = value;
+                if (fToolTip != null) fToolTip.VisualStyle = value;
                 // Child controls that take a style follow the panel that holds them.
                 foreach (Control c in Controls)
                     if (c is IVisualStyle vs) vs.VisualStyle = value;
@@ -141,7 +140,17 @@ namespace ValdaRo.Controls.STD
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public virtual ToolTipClass ToolTip
         {
-            get { return fToolTip; }
+            get
+            {
+                // Made on first use: a hint window per control would cost a window each.
+                if (fToolTip == null)
+                {
+                    fToolTip = new ToolTipClass();
+                    fToolTip.VisualStyle = fVisualStyle;
+                    fToolTip.UseVisualStyle = fUseVisualStyle;
+                }
+                return fToolTip;
+            }
         }
 
         /// <summary>
@@ -208,18 +217,18 @@ namespace ValdaRo.Controls.STD
         protected override void OnMouseHover(EventArgs e)
         {
             base.OnMouseHover(e);
-            fToolTip.Show();
+            if (fToolTip != null) fToolTip.Show();
         }
 
         protected override void OnMouseLeave(EventArgs e)
         {
             base.OnMouseLeave(e);
-            fToolTip.Close();
+            if (fToolTip != null) fToolTip.Close();
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing) fToolTip.Dispose();
+            if (disposing && fToolTip != null) fToolTip.Dispose();
             base.Dispose(disposing);
         }
     }
