@@ -477,6 +477,16 @@ namespace ValdaRo.Controls.Docking
 
         #endregion
 
+        /// <summary>
+        /// A container docked into a parent shows itself while it holds a form to show.
+        /// </summary>
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (!TopLevel && Parent != null && !Visible && fDockingForms.Any(f => f.InternalVisible && !f.IsMinimize))
+                Visible = true;
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
