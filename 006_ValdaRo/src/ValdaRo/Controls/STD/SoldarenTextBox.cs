@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
@@ -24,6 +25,14 @@ namespace ValdaRo.Controls.STD
         public SoldarenTextBox(IContainer container) : this()
         {
             container.Add(this);
+        }
+
+        /// <summary>
+        /// One line high, as a text box.
+        /// </summary>
+        protected override Size DefaultSize
+        {
+            get { return new Size(100, 21); }
         }
 
         /// <summary>
