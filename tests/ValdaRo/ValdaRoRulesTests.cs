@@ -188,6 +188,28 @@ namespace Tests.ValdaRo
         }
 
         [Fact]
+        public void Image_box_fits_zooms_by_steps_and_centres_a_small_image()
+        {
+            Ui.Run(() =>
+            {
+                using (Bitmap atlas = new Bitmap(400, 200))
+                using (Cyotek.Windows.Forms.ImageBox box = new Cyotek.Windows.Forms.ImageBox { Size = new Size(200, 200), AutoScroll = false })
+                {
+                    box.Image = atlas;
+                    box.ZoomToFit();
+                    Assert.Equal(50, box.Zoom);
+                    Assert.Equal(new Rectangle(0, 50, 200, 100), box.GetImageViewPort());
+
+                    box.ZoomIn();
+                    Assert.Equal(67, box.Zoom);
+                    box.ZoomOut();
+                    box.ZoomOut();
+                    Assert.Equal(33, box.Zoom);
+                }
+            });
+        }
+
+        [Fact]
         public void Group_buttons_keep_one_down_and_the_expander_hides_its_contents()
         {
             Ui.Run(() =>

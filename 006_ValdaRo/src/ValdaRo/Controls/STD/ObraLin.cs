@@ -1389,6 +1389,9 @@ namespace ValdaRo.Controls.STD
 
             if (disposing)
             {
+                // The hover timer is in no container, so it is stopped here or it would tick on a
+                // disposed control.
+                timer1.Dispose();
                 if (fToolTipClass != null)
                     fToolTipClass.Dispose();
             }
