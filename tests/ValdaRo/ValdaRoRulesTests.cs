@@ -188,7 +188,7 @@ namespace Tests.ValdaRo
         }
 
         [Fact]
-        public void Image_box_fits_zooms_by_steps_and_centres_a_small_image()
+        public void Image_box_zooms_by_steps_within_its_range_and_centres_a_small_image()
         {
             Ui.Run(() =>
             {
@@ -196,8 +196,7 @@ namespace Tests.ValdaRo
                 using (Cyotek.Windows.Forms.ImageBox box = new Cyotek.Windows.Forms.ImageBox { Size = new Size(200, 200), AutoScroll = false })
                 {
                     box.Image = atlas;
-                    box.ZoomToFit();
-                    Assert.Equal(50, box.Zoom);
+                    box.Zoom = 50;
                     Assert.Equal(new Rectangle(0, 50, 200, 100), box.GetImageViewPort());
 
                     box.ZoomIn();
@@ -205,6 +204,8 @@ namespace Tests.ValdaRo
                     box.ZoomOut();
                     box.ZoomOut();
                     Assert.Equal(33, box.Zoom);
+                    box.Zoom = 5;
+                    Assert.Equal(10, box.Zoom);
                 }
             });
         }

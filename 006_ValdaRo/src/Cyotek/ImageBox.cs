@@ -1,3 +1,5 @@
+// Stand-in for the Cyotek ImageBox control, an outside library that no package registry serves:
+// written from what 002's atlas screen (frmListaBulario) uses, beside the ImageBox enums 006 holds.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -95,16 +97,6 @@ namespace Cyotek.Windows.Forms
         {
             for (int i = ZoomLevels.Length - 1; i >= 0; i--)
                 if (ZoomLevels[i] < fZoom) { Zoom = ZoomLevels[i]; return; }
-        }
-
-        /// <summary>
-        /// Chooses the zoom at which the whole image fits the control.
-        /// </summary>
-        public void ZoomToFit()
-        {
-            if (fImage == null || fImage.Width == 0 || fImage.Height == 0) return;
-            double fit = Math.Min((double)ClientSize.Width / fImage.Width, (double)ClientSize.Height / fImage.Height);
-            Zoom = (int)(fit * 100);
         }
 
         /// <summary>
