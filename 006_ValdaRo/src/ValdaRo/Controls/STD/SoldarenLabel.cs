@@ -15,13 +15,12 @@ namespace ValdaRo.Controls.STD
     {
         private VisualStyleBase fVisualStyle;
         private bool fUseVisualStyle;
-        private readonly ToolTipClass fToolTip;
+        private ToolTipClass fToolTip;
 
         public SoldarenLabel()
         {
             fVisualStyle = new VS2010VisualStyle();
             fUseVisualStyle = true;
-            fToolTip = new ToolTipClass();
         }
 
         public SoldarenLabel(IContainer container) : this()
@@ -33,7 +32,7 @@ namespace ValdaRo.Controls.STD
         public bool UseVisualStyle
         {
             get { return fUseVisualStyle; }
-            set { fUseVisualStyle = value; fToolTip.UseVisualStyle = value; Invalidate(); }
+            set { fUseVisualStyle = value; if (fToolTip != null) fToolTip.UseVisualStyle = value; Invalidate(); }
         }
 
         [Browsable(false)]
@@ -41,11 +40,24 @@ namespace ValdaRo.Controls.STD
         public VisualStyleBase VisualStyle
         {
             get { return fVisualStyle; }
-            set { if (value != null) { fVisualStyle = value; fToolTip.VisualStyle = value; Invalidate(); } }
+            set { if (value != null) { fVisualStyle = value; if (fToolTip != null) fToolTip.VisualStyle = value; Invalidate(); } }
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public ToolTipClass ToolTip { get { return fToolTip; } }
+        public ToolTipClass ToolTip
+        {
+            get
+            {
+                // Made on first use, as for the library's buttons and panels.
+                if (fToolTip == null)
+                {
+                    fToolTip = new ToolTipClass();
+                    fToolTip.VisualStyle = fVisualStyle;
+                    fToolTip.UseVisualStyle = fUseVisualStyle;
+                }
+                return fToolTip;
+            }
+        }
 
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -68,18 +80,18 @@ namespace ValdaRo.Controls.STD
         protected override void OnMouseHover(EventArgs e)
         {
             base.OnMouseHover(e);
-            fToolTip.Show();
+            if (fToolTip != null) fToolTip.Show();
         }
 
         protected override void OnMouseLeave(EventArgs e)
         {
             base.OnMouseLeave(e);
-            fToolTip.Close();
+            if (fToolTip != null) fToolTip.Close();
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing) fToolTip.Dispose();
+            if (disposing && fToolTip != null) fToolTip.Dispose();
             base.Dispose(disposing);
         }
     }
