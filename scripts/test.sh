@@ -15,9 +15,13 @@ if [ -z "$DISPLAY" ]; then
   export DISPLAY=:$(head -1 "$DISPLAY_FILE")
 fi
 [ -x scripts/services.sh ] && source scripts/services.sh
+# Stand-ins that a test started and a crashed run left behind are stopped at the end.
+trap 'pkill -f "$ROOT/stubs/[^ ]*/bin/" 2>/dev/null; kill $XVFB_PID 2>/dev/null || true' EXIT
 RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 set +e
-mono "$RUNNER" tests/bin/Debug/Tests.dll -noshadow -xml TestResults.xml | tee /tmp/xunit.out
+rm -f TestResults.xml
+timeout 2400 mono "$RUNNER" tests/bin/Debug/Tests.dll -noshadow -xml TestResults.xml | tee /tmp/xunit.out
+[ -f TestResults.xml ] || { echo "the test run did not finish"; echo "0 passed, 1 failed"; exit 1; }
 python3 - <<'PY'
 import xml.etree.ElementTree as ET
 a = ET.parse('TestResults.xml').getroot().find('assembly')

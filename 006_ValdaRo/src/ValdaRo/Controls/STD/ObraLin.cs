@@ -1,3 +1,4 @@
+using ValdaRo.Controls.Metods;
 namespace ValdaRo.Controls.STD
 {
     using System;
@@ -1388,6 +1389,9 @@ namespace ValdaRo.Controls.STD
 
             if (disposing)
             {
+                // The hover timer is in no container, so it is stopped here or it would tick on a
+                // disposed control.
+                timer1.Dispose();
                 if (fToolTipClass != null)
                     fToolTipClass.Dispose();
             }
