@@ -1,0 +1,490 @@
+// Stand-in for Microsoft SQL Server: rewrites one T-SQL statement into PostgreSQL.
+// Names: [x], Db..T, Db.dbo.T, dbo.T, #temp, @table variables. Forms: TOP, ISNULL, CONVERT/CAST
+// with SQL Server types and date styles, DATEADD/DATEDIFF/DATEPART/YEAR/MONTH/DAY, LEN, CHARINDEX,
+// REPLICATE, SPACE, IIF, NEWID, OBJECT_ID, FOR XML PATH(''), table hints, SELECT ... INTO #t,
+// CREATE TABLE with IDENTITY, @variables as parameters ($n). String `+`, GETDATE, date arithmetic
+// and the encryption functions are PostgreSQL functions and operators in tsql.sql.
+using System.Text;
+
+namespace SqlServer;
+
+class Grp
+{
+    public List<object> Items = new();
+}
+
+class Translator
+{
+    readonly Session s;
+    public readonly List<string> Params = new();
+    public Translator(Session session) { s = session; }
+
+    static readonly HashSet<string> PgReserved = new(StringComparer.OrdinalIgnoreCase)
+    {
+        "analyse", "analyze", "array", "asymmetric", "both", "do", "freeze", "ilike", "isnull", "lateral", "leading",
+        "limit", "localtime", "localtimestamp", "notnull", "offset", "only", "placing", "returning", "similar",
+        "symmetric", "trailing", "variadic", "verbose", "window", "concurrently", "tablesample", "overlaps",
+        "binary", "collation", "current_catalog", "current_role", "current_schema", "natural"
+    };
+
+    static readonly Dictionary<int, string> DateStyles = new()
+    {
+        [1] = "MM/DD/YY", [101] = "MM/DD/YYYY", [2] = "YY.MM.DD", [102] = "YYYY.MM.DD", [3] = "DD/MM/YY", [103] = "DD/MM/YYYY",
+        [4] = "DD.MM.YY", [104] = "DD.MM.YYYY", [5] = "DD-MM-YY", [105] = "DD-MM-YYYY", [106] = "DD Mon YYYY",
+        [8] = "HH24:MI:SS", [108] = "HH24:MI:SS", [10] = "MM-DD-YY", [110] = "MM-DD-YYYY", [11] = "YY/MM/DD", [111] = "YYYY/MM/DD",
+        [12] = "YYMMDD", [112] = "YYYYMMDD", [14] = "HH24:MI:SS:MS", [114] = "HH24:MI:SS:MS", [20] = "YYYY-MM-DD HH24:MI:SS",
+        [120] = "YYYY-MM-DD HH24:MI:SS", [21] = "YYYY-MM-DD HH24:MI:SS.MS", [121] = "YYYY-MM-DD HH24:MI:SS.MS",
+        [23] = "YYYY-MM-DD", [126] = "YYYY-MM-DD\"T\"HH24:MI:SS.MS", [127] = "YYYY-MM-DD\"T\"HH24:MI:SS.MS"
+    };
+
+    // ---- tree --------------------------------------------------------------------------------
+
+    public static Grp Tree(List<Tok> tokens)
+    {
+        var stack = new Stack<Grp>();
+        var cur = new Grp();
+        foreach (var k in tokens)
+        {
+            if (k.IsOp("(")) { stack.Push(cur); var g = new Grp(); cur.Items.Add(g); cur = g; }
+            else if (k.IsOp(")")) { if (stack.Count > 0) cur = stack.Pop(); }
+            else cur.Items.Add(k);
+        }
+        return stack.Count > 0 ? stack.Last() : cur;
+    }
+
+    static Tok T(object o) => o as Tok;
+    static bool IsW(object o, string w) => o is Tok k && k.Is(w);
+    static Tok Raw(string s) => new(K.Raw, s);
+
+    public static List<List<object>> SplitCommas(List<object> items)
+    {
+        var r = new List<List<object>> { new() };
+        foreach (var o in items)
+            if (o is Tok k && k.IsOp(",")) r.Add(new());
+            else r[^1].Add(o);
+        return r;
+    }
+
+    static List<object> JoinCommas(IEnumerable<List<object>> parts)
+    {
+        var r = new List<object>();
+        foreach (var part in parts)
+        {
+            if (r.Count > 0) r.Add(new Tok(K.Op, ","));
+            r.AddRange(part);
+        }
+        return r;
+    }
+
+    // ---- names -------------------------------------------------------------------------------
+
+    public static string Ident(string name)
+    {
+        if (name.StartsWith("#")) name = "tmp_" + name.TrimStart('#');
+        name = name.ToLowerInvariant();
+        bool simple = name.Length > 0 && (char.IsLetter(name[0]) || name[0] == '_') && name.All(ch => char.IsLetterOrDigit(ch) || ch == '_' || ch == '$');
+        return simple && !PgReserved.Contains(name) ? name : "\"" + name.Replace("\"", "\"\"") + "\"";
+    }
+
+    /// <summary>Db..T, Db.dbo.T, Server.Db.dbo.T, dbo.T and alias.col as one PostgreSQL name.</summary>
+    static string MultiPart(List<string> parts)
+    {
+        if (parts.Count >= 3) parts = new List<string> { parts[^3], parts[^1] };
+        else if (parts.Count == 2 && parts[0].Equals("dbo", StringComparison.OrdinalIgnoreCase)) parts = new List<string> { parts[1] };
+        return string.Join(".", parts.Select(x => x == "*" ? "*" : Ident(x)));
+    }
+
+    public static string ObjectName(string literal) =>
+        literal.StartsWith("tempdb", StringComparison.OrdinalIgnoreCase) && literal.Contains('#')
+            ? "pg_temp." + Ident(literal.Substring(literal.IndexOf('#')))
+            : MultiPart(SplitDots(literal));
+
+    static List<string> SplitDots(string name)
+    {
+        var toks = Lexer.Lex(name);
+        var parts = new List<string> { "" };
+        foreach (var k in toks)
+            if (k.IsOp(".")) parts.Add("");
+            else parts[^1] = k.S;
+        return parts;
+    }
+
+    /// <summary>Joins dotted names into one Raw token and maps temp tables and table variables.</summary>
+    List<object> Names(List<object> items)
+    {
+        var r = new List<object>();
+        for (int i = 0; i < items.Count; i++)
+        {
+            var o = items[i];
+            if (o is Grp g) { r.Add(new Grp { Items = Names(g.Items) }); continue; }
+            var k = (Tok)o;
+            if (k.K == K.Var && s.TableVars.Contains(k.S)) { r.Add(Raw(TableVar(k.S))); continue; }
+            bool nameStart = k.K == K.Quoted || (k.K == K.Word && (i + 1 < items.Count && IsDot(items[i + 1]) || k.S.StartsWith("#")));
+            if (!nameStart && !(k.IsOp(".") && i + 1 < items.Count && IsDot(items[i + 1]))) { r.Add(k); continue; }
+            var parts = new List<string>();
+            if (k.IsOp(".")) parts.Add("");
+            else { parts.Add(k.S); i++; }
+            while (i < items.Count && IsDot(items[i]))
+            {
+                i++;
+                if (i < items.Count && items[i] is Tok n && (n.K == K.Word || n.K == K.Quoted || n.IsOp("*"))) { parts.Add(n.S); i++; }
+                else parts.Add("");
+            }
+            i--;
+            r.Add(Raw(MultiPart(parts)));
+        }
+        return r;
+    }
+
+    static bool IsDot(object o) => o is Tok k && k.IsOp(".");
+    public static string TableVar(string name) => "tmp_var_" + name.TrimStart('@').ToLowerInvariant();
+
+    // ---- types -------------------------------------------------------------------------------
+
+    /// <summary>A T-SQL type (name and its arguments' text) as a PostgreSQL type.</summary>
+    public static string MapType(string name, string args, bool column)
+    {
+        switch (name.ToLowerInvariant())
+        {
+            case "int": case "integer": return "integer";
+            case "bigint": return "bigint";
+            case "smallint": return "smallint";
+            case "tinyint": return column ? "ttinyint" : "smallint";
+            case "bit": return column ? "tbit" : "tbit";
+            case "decimal": case "numeric": case "dec": return "numeric" + (args ?? "(18,0)");
+            case "money": return "numeric(19,4)";
+            case "smallmoney": return "numeric(10,4)";
+            case "float": return args != null && int.TryParse(args.Trim('(', ')'), out int f) && f <= 24 ? "real" : "double precision";
+            case "real": return "real";
+            case "datetime": case "smalldatetime": case "datetime2": return "timestamp(3)";
+            case "datetimeoffset": return "timestamptz";
+            case "date": return "date";
+            case "time": return "time";
+            case "char": case "nchar": case "varchar": case "nvarchar": case "text": case "ntext": case "sysname": case "xml": case "sql_variant": return "citext";
+            case "binary": case "varbinary": case "image": case "timestamp": case "rowversion": return "bytea";
+            case "uniqueidentifier": return "uuid";
+            default: return name;
+        }
+    }
+
+    static bool IsCharType(string name) => name.ToLowerInvariant() is "char" or "nchar" or "varchar" or "nvarchar" or "text" or "ntext" or "sysname";
+    static bool IsDateType(string name) => name.ToLowerInvariant() is "datetime" or "smalldatetime" or "datetime2" or "date";
+
+    /// <summary>Reads a type at items[i] (a word and maybe a group), returning the word and its argument text.</summary>
+    (string name, string args, int next) ReadType(List<object> items, int i)
+    {
+        string name = ((Tok)items[i]).S;
+        string args = null;
+        i++;
+        if (i < items.Count && items[i] is Grp g)
+        {
+            args = "(" + string.Join(",", SplitCommas(g.Items).Select(p => string.Join("", p.Select(x => ((Tok)x).S)))) + ")";
+            i++;
+        }
+        if (args != null && args.Equals("(max)", StringComparison.OrdinalIgnoreCase)) args = null;
+        return (name, args, i);
+    }
+
+    // ---- expressions -------------------------------------------------------------------------
+
+    /// <summary>Rewrites one level (and the levels inside it).</summary>
+    List<object> Level(List<object> items)
+    {
+        items = ForXml(items);
+        var r = new List<object>();
+        for (int i = 0; i < items.Count; i++)
+        {
+            var o = items[i];
+            if (o is Grp g)
+            {
+                // (NOLOCK) style hints
+                if (g.Items.Count > 0 && g.Items.All(x => x is Tok k && (k.K == K.Word || k.IsOp(","))) && g.Items.Any(x => IsW(x, "NOLOCK")))
+                    continue;
+                r.Add(new Grp { Items = Level(g.Items) });
+                continue;
+            }
+            var t = (Tok)o;
+            var next = i + 1 < items.Count ? items[i + 1] : null;
+            if (t.K == K.Word && next is Grp args && Function(t, args, r)) { i++; continue; }
+            if (t.Is("WITH") && next is Grp hints && hints.Items.Count > 0 && hints.Items.All(x => x is Tok k && (k.K == K.Word || k.IsOp(",")))
+                && !(r.Count == 0)) { i++; continue; }
+            if (t.Is("AS") && next is Tok alias && alias.K == K.Str) { r.Add(t); r.Add(new Tok(K.Quoted, alias.S)); i++; continue; }
+            if (t.Is("TOP") && r.Count > 0 && (IsW(r[^1], "SELECT") || IsW(r[^1], "DISTINCT") || IsW(r[^1], "ALL")))
+            {
+                var n = items[++i];
+                if (i + 1 < items.Count && IsW(items[i + 1], "PERCENT")) { i++; continue; }
+                if (i + 2 < items.Count && IsW(items[i + 1], "WITH") && IsW(items[i + 2], "TIES")) i += 2;
+                int end = i + 1;
+                int depth = 0;
+                while (end < items.Count && !(depth == 0 && (IsW(items[end], "UNION") || IsW(items[end], "EXCEPT") || IsW(items[end], "INTERSECT") || IsW(items[end], "FOR") || IsW(items[end], "OPTION")))) end++;
+                var limit = new List<object> { Raw("LIMIT"), n is Grp ng ? new Grp { Items = Level(ng.Items) } : n };
+                items = items.Take(end).Concat(limit).Concat(items.Skip(end)).ToList();
+                continue;
+            }
+            if (t.Is("COLLATE") && next is Tok) { i++; continue; }
+            if (t.K == K.Var) { r.Add(Variable(t)); continue; }
+            if (t.K == K.Str) { r.Add(t); continue; }
+            if (t.K == K.Num && t.S.StartsWith("0x", StringComparison.OrdinalIgnoreCase)) { r.Add(Raw("'\\x" + t.S.Substring(2) + "'::bytea")); continue; }
+            r.Add(t);
+        }
+        return r;
+    }
+
+    object Variable(Tok t)
+    {
+        switch (t.S.ToUpperInvariant())
+        {
+            case "@@ROWCOUNT": return Raw(s.RowCount.ToString());
+            case "@@IDENTITY": return Raw("scope_identity()");
+            case "@@ERROR": return Raw(s.ErrorNumber.ToString());
+            case "@@TRANCOUNT": return Raw(s.InTran ? "1" : "0");
+            case "@@SPID": return Raw("1");
+            case "@@FETCH_STATUS": return Raw("-1");
+            case "@@VERSION": return new Tok(K.Str, "Microsoft SQL Server stand-in on PostgreSQL");
+        }
+        if (s.TableVars.Contains(t.S)) return Raw(TableVar(t.S));
+        if (!s.Vars.ContainsKey(t.S)) throw new SqlError(137, $"Must declare the scalar variable \"{t.S}\".");
+        int idx = Params.FindIndex(x => x.Equals(t.S, StringComparison.OrdinalIgnoreCase));
+        if (idx < 0) { Params.Add(t.S); idx = Params.Count - 1; }
+        return Raw("$" + (idx + 1));
+    }
+
+    List<object> Args(Grp g) => SplitCommas(g.Items).Select(a => Level(a)).ToList().Aggregate(new List<object>(), (acc, a) => { if (acc.Count > 0) acc.Add(new Tok(K.Op, ",")); acc.AddRange(a); return acc; });
+
+    static Grp G(params object[] items) => new() { Items = items.SelectMany(x => x is List<object> l ? l : new List<object> { x }).ToList() };
+
+    /// <summary>Rewrites a function call; false leaves it as it is.</summary>
+    bool Function(Tok name, Grp g, List<object> r)
+    {
+        var a = SplitCommas(g.Items);
+        switch (name.U)
+        {
+            case "ISNULL": r.Add(Raw("COALESCE")); r.Add(G(Args(g))); return true;
+            case "LEN": r.Add(Raw("len")); r.Add(G(Args(g))); return true;
+            case "DATALENGTH": r.Add(Raw("octet_length")); r.Add(G(Args(g))); return true;
+            case "NEWID": r.Add(Raw("gen_random_uuid()")); return true;
+            case "REPLICATE": r.Add(Raw("repeat")); r.Add(G(Args(g))); return true;
+            case "SPACE": r.Add(Raw("repeat")); r.Add(G(new Tok(K.Str, " "), new Tok(K.Op, ","), Level(a[0]))); return true;
+            case "YEAR": case "MONTH": case "DAY":
+                r.Add(Raw("datepart")); r.Add(G(new Tok(K.Str, name.S.ToLowerInvariant()), new Tok(K.Op, ","), Level(a[0]))); return true;
+            case "DATEADD": case "DATEDIFF": case "DATEPART": case "DATENAME":
+            {
+                var part = new Tok(K.Str, string.Join("", a[0].Select(x => ((Tok)x).S)).ToLowerInvariant());
+                var rest = JoinCommas(a.Skip(1).Select(x => Level(x)));
+                r.Add(Raw(name.S.ToLowerInvariant() == "datename" ? "datepart" : name.S.ToLowerInvariant()));
+                r.Add(G(part, new Tok(K.Op, ","), rest));
+                return true;
+            }
+            case "IIF":
+                r.Add(G(Raw("CASE WHEN"), Level(a[0]), Raw("THEN"), Level(a[1]), Raw("ELSE"), Level(a[2]), Raw("END")));
+                return true;
+            case "OBJECT_ID":
+                if (a[0].Count == 1 && a[0][0] is Tok lit && lit.K == K.Str)
+                {
+                    r.Add(Raw("CAST(CAST(to_regclass(")); r.Add(new Tok(K.Str, ObjectName(lit.S))); r.Add(Raw(") AS oid) AS integer)"));
+                    return true;
+                }
+                return false;
+            case "CAST":
+            {
+                int asAt = g.Items.FindLastIndex(x => IsW(x, "AS"));
+                if (asAt < 0) return false;
+                var expr = g.Items.Take(asAt).ToList();
+                var (tn, targs, _) = ReadType(g.Items, asAt + 1);
+                r.Add(Cast(Level(expr), tn, targs));
+                return true;
+            }
+            case "CONVERT":
+            {
+                var (tn, targs, _) = ReadType(a[0], 0);
+                var expr = Level(a[1]);
+                int style = a.Count > 2 && a[2].Count == 1 && a[2][0] is Tok st && int.TryParse(st.S, out int sv) ? sv : -1;
+                if (style >= 0 && DateStyles.TryGetValue(style, out var fmt))
+                {
+                    if (IsCharType(tn))
+                    {
+                        var call = G(Raw("to_char"), G(Raw("CAST"), G(expr, Raw("AS timestamp")), new Tok(K.Op, ","), new Tok(K.Str, fmt)));
+                        r.Add(Cast(new List<object> { call }, tn, targs));
+                        return true;
+                    }
+                    if (IsDateType(tn))
+                    {
+                        r.Add(Raw("to_timestamp")); r.Add(G(Raw("CAST"), G(expr, Raw("AS text")), new Tok(K.Op, ","), new Tok(K.Str, fmt)));
+                        r.Add(Raw("::" + MapType(tn, null, false)));
+                        return true;
+                    }
+                }
+                r.Add(Cast(expr, tn, targs));
+                return true;
+            }
+            case "DECRYPTBYPASSPHRASE": case "ENCRYPTBYPASSPHRASE":
+                r.Add(Raw(name.S.ToLowerInvariant())); r.Add(G(Args(g))); return true;
+            case "SCOPE_IDENTITY": case "IDENT_CURRENT":
+                r.Add(Raw("scope_identity()")); return true;
+        }
+        return false;
+    }
+
+    object Cast(List<object> expr, string type, string args)
+    {
+        string lower = type.ToLowerInvariant();
+        if (lower == "bit") return G(Raw("CAST"), G(Raw("CAST"), G(expr, Raw("AS integer")), Raw("AS boolean")));
+        if (lower is "varchar" or "nvarchar" or "char" or "nchar" && args != null && int.TryParse(args.Trim('(', ')'), out int n))
+            return G(Raw("CAST"), G(Raw("left"), G(Raw("CAST"), G(expr, Raw("AS text")), new Tok(K.Op, ","), Raw(n.ToString())), Raw("AS citext")));
+        if (IsCharType(type) && expr.Count == 1 && expr[0] is Tok f && f.K == K.Raw && f.S == "decryptbypassphrase")
+            return G(Raw("CAST"), G(Raw("convert_from"), G(expr), Raw("AS citext")));
+        if (IsCharType(type) && expr.Count == 2 && expr[0] is Tok d && d.S == "decryptbypassphrase")
+            return G(Raw("CAST"), G(Raw("convert_from"), G(expr, new Tok(K.Op, ","), new Tok(K.Str, "UTF8")), Raw("AS citext")));
+        return G(Raw("CAST"), G(expr, Raw("AS " + MapType(type, args, false))));
+    }
+
+    /// <summary>(SELECT expr FROM ... [ORDER BY o] FOR XML PATH('')) as string_agg(expr, '' ORDER BY o).</summary>
+    List<object> ForXml(List<object> items)
+    {
+        int forAt = items.FindIndex(x => IsW(x, "FOR"));
+        if (forAt < 0 || forAt + 2 >= items.Count || !IsW(items[forAt + 1], "XML") || !IsW(items[forAt + 2], "PATH") || !IsW(items[0], "SELECT")) return items;
+        int fromAt = items.FindIndex(x => IsW(x, "FROM"));
+        int orderAt = items.FindIndex(x => IsW(x, "ORDER"));
+        var list = items.Skip(1).Take((fromAt < 0 ? forAt : fromAt) - 1).ToList();
+        int asAt = list.FindLastIndex(x => IsW(x, "AS"));
+        if (asAt > 0) list = list.Take(asAt).ToList();
+        var order = orderAt > 0 ? items.Skip(orderAt).Take(forAt - orderAt).ToList() : new List<object>();
+        var body = fromAt < 0 ? new List<object>() : items.Skip(fromAt).Take((orderAt > 0 ? orderAt : forAt) - fromAt).ToList();
+        var agg = G(Raw("CAST"), G(list, Raw("AS text")), new Tok(K.Op, ","), new Tok(K.Str, ""));
+        agg.Items.AddRange(order);
+        var r = new List<object> { items[0], Raw("string_agg"), agg };
+        r.AddRange(body);
+        return r;
+    }
+
+    // ---- statements --------------------------------------------------------------------------
+
+    /// <summary>The PostgreSQL text of one simple statement.</summary>
+    public string Statement(List<Tok> tokens)
+    {
+        var items = Names(Tree(tokens).Items);
+        string first = items.Count > 0 && items[0] is Tok f ? f.U : "";
+        if (first == "CREATE" && items.Count > 2 && IsW(items[1], "TABLE")) items = CreateTable(items);
+        else if (first == "ALTER" && items.Count > 3 && IsW(items[1], "TABLE")) items = AlterTable(items);
+        else
+        {
+            if (first == "DELETE" && items.Count > 1 && !IsW(items[1], "FROM")) items.Insert(1, Raw("FROM"));
+            if (first == "INSERT" && items.Count > 1 && !IsW(items[1], "INTO")) items.Insert(1, Raw("INTO"));
+            if (first == "SELECT")
+            {
+                int into = items.FindIndex(x => IsW(x, "INTO"));
+                if (into > 0 && into + 1 < items.Count && items[into + 1] is Tok tt && tt.K == K.Raw && tt.S.StartsWith("tmp_")) items.Insert(into + 1, Raw("TEMP"));
+            }
+            if (first == "UPDATE") items = UpdateSet(items);
+            if (first == "CREATE" || first == "DROP") items = items.Where(x => !IsW(x, "CLUSTERED") && !IsW(x, "NONCLUSTERED")).ToList();
+            items = Level(items);
+        }
+        return Emit(items);
+    }
+
+    /// <summary>SET t.col = ... loses the qualifier, which PostgreSQL refuses there.</summary>
+    static List<object> UpdateSet(List<object> items)
+    {
+        int setAt = items.FindIndex(x => IsW(x, "SET"));
+        if (setAt < 0) return items;
+        bool start = true;
+        for (int i = setAt + 1; i < items.Count; i++)
+        {
+            if (IsW(items[i], "FROM") || IsW(items[i], "WHERE") || IsW(items[i], "OUTPUT")) break;
+            if (start && items[i] is Tok k && k.K == K.Raw && k.S.Contains('.') && !k.S.StartsWith("$"))
+                items[i] = Raw(k.S.Substring(k.S.LastIndexOf('.') + 1));
+            start = items[i] is Tok c && c.IsOp(",");
+        }
+        return items;
+    }
+
+    List<object> CreateTable(List<object> items)
+    {
+        var name = (Tok)items[2];
+        int gi = items.FindIndex(x => x is Grp);
+        if (gi < 0) return Level(items);
+        var cols = ColumnDefs(((Grp)items[gi]).Items);
+        var r = new List<object> { Raw("CREATE"), Raw(name.S.StartsWith("tmp_") || name.S.StartsWith("pg_temp.") ? "TEMP TABLE" : "TABLE"), name, cols };
+        return r;
+    }
+
+    /// <summary>A CREATE TABLE column list: types mapped, IDENTITY made a generated column.</summary>
+    public Grp ColumnDefs(List<object> items)
+    {
+        var defs = new List<List<object>>();
+        foreach (var d in SplitCommas(items))
+        {
+            if (d.Count == 0) continue;
+            var r = new List<object>();
+            int i = 0;
+            bool constraint = d[0] is Tok c0 && (c0.Is("CONSTRAINT") || c0.Is("PRIMARY") || c0.Is("UNIQUE") || c0.Is("FOREIGN") || c0.Is("CHECK") || c0.Is("INDEX"));
+            if (!constraint)
+            {
+                var col = (Tok)d[0];
+                Session.RememberName(col.S);
+                r.Add(col.K == K.Raw ? col : Raw(Ident(col.S)));
+                var (tn, targs, next) = ReadType(d, 1);
+                r.Add(Raw(MapType(tn, targs, true)));
+                i = next;
+            }
+            for (; i < d.Count; i++)
+            {
+                var o = d[i];
+                if (IsW(o, "CLUSTERED") || IsW(o, "NONCLUSTERED") || IsW(o, "ROWGUIDCOL") || IsW(o, "SPARSE")) continue;
+                if (IsW(o, "IDENTITY")) { if (i + 1 < d.Count && d[i + 1] is Grp) i++; r.Add(Raw("GENERATED BY DEFAULT AS IDENTITY")); continue; }
+                if (IsW(o, "COLLATE")) { i++; continue; }
+                if (IsW(o, "NOT") && i + 2 < d.Count && IsW(d[i + 1], "FOR") && IsW(d[i + 2], "REPLICATION")) { i += 2; continue; }
+                if (IsW(o, "WITH") && i + 1 < d.Count && d[i + 1] is Grp) { i++; continue; }
+                if (IsW(o, "ON") && i + 1 < d.Count && (IsW(d[i + 1], "PRIMARY") || d[i + 1] is Tok q && q.K == K.Raw)) { i++; continue; }
+                if (IsW(o, "ASC") || IsW(o, "DESC")) continue;
+                if (o is Grp g) { r.Add(new Grp { Items = Level(g.Items.Where(x => !IsW(x, "ASC") && !IsW(x, "DESC")).ToList()) }); continue; }
+                r.AddRange(Level(new List<object> { o }));
+            }
+            defs.Add(r);
+        }
+        return new Grp { Items = JoinCommas(defs) };
+    }
+
+    List<object> AlterTable(List<object> items)
+    {
+        var head = items.Take(3).ToList();
+        var rest = items.Skip(3).ToList();
+        if (IsW(rest[0], "ADD") && !(rest.Count > 1 && (IsW(rest[1], "CONSTRAINT") || IsW(rest[1], "PRIMARY") || IsW(rest[1], "FOREIGN") || IsW(rest[1], "UNIQUE") || IsW(rest[1], "CHECK"))))
+        {
+            var defs = SplitCommas(ColumnDefs(rest.Skip(1).ToList()).Items);
+            return head.Concat(JoinCommas(defs.Select(d => new List<object> { Raw("ADD COLUMN") }.Concat(d).ToList()))).ToList();
+        }
+        if (IsW(rest[0], "ALTER") && IsW(rest[1], "COLUMN"))
+        {
+            var (tn, targs, _) = ReadType(rest, 3);
+            return head.Concat(new object[] { Raw("ALTER COLUMN"), rest[2], Raw("TYPE " + MapType(tn, targs, true)) }).ToList();
+        }
+        return Level(items);
+    }
+
+    // ---- text --------------------------------------------------------------------------------
+
+    public static string Emit(List<object> items)
+    {
+        var sb = new StringBuilder();
+        Emit(items, sb);
+        return sb.ToString();
+    }
+
+    static void Emit(List<object> items, StringBuilder sb)
+    {
+        foreach (var o in items)
+        {
+            if (o is Grp g) { sb.Append('('); Emit(g.Items, sb); sb.Append(')'); continue; }
+            var k = (Tok)o;
+            if (sb.Length > 0 && sb[^1] != '(' && !k.IsOp(",") && !k.IsOp(".") && !(sb[^1] == '.')) sb.Append(' ');
+            switch (k.K)
+            {
+                case K.Str: sb.Append('\'').Append(k.S.Replace("'", "''")).Append('\''); break;
+                case K.Quoted: sb.Append(Ident(k.S)); break;
+                case K.Word: sb.Append(PgReserved.Contains(k.S) || k.S.StartsWith("#") ? Ident(k.S) : k.S); break;
+                default: sb.Append(k.S); break;
+            }
+        }
+    }
+}
