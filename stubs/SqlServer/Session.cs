@@ -729,7 +729,7 @@ class Session : IDisposable
             var k = t[i];
             if (k.K is K.Word or K.Quoted && !(i + 1 < t.Count && t[i + 1].IsOp("(")))
                 d.TryAdd(k.S.ToLowerInvariant(), k.S);
-            if (k.K == K.Str && i > 0 && t[i - 1].Is("AS")) d.TryAdd(k.S.ToLowerInvariant(), k.S);
+            if (k.K == K.Str && (i > 0 && t[i - 1].Is("AS") || i + 1 < t.Count && t[i + 1].IsOp("="))) d.TryAdd(k.S.ToLowerInvariant(), k.S);
         }
         return d;
     }

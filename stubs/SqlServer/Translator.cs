@@ -119,7 +119,8 @@ class Translator
             if (o is Grp g) { r.Add(new Grp { Items = Names(g.Items) }); continue; }
             var k = (Tok)o;
             if (k.K == K.Var && s.TableVars.Contains(k.S)) { r.Add(Raw(TableVar(k.S))); continue; }
-            bool nameStart = k.K == K.Quoted || (k.K == K.Word && (i + 1 < items.Count && IsDot(items[i + 1]) || k.S.StartsWith("#")));
+            bool dotted = i + 1 < items.Count && IsDot(items[i + 1]);
+            bool nameStart = (k.K == K.Quoted && dotted) || (k.K == K.Word && (dotted || k.S.StartsWith("#")));
             if (!nameStart && !(k.IsOp(".") && i + 1 < items.Count && IsDot(items[i + 1]))) { r.Add(k); continue; }
             var parts = new List<string>();
             if (k.IsOp(".")) parts.Add("");
@@ -190,7 +191,7 @@ class Translator
     /// <summary>Rewrites one level (and the levels inside it).</summary>
     List<object> Level(List<object> items)
     {
-        items = ForXml(items);
+        items = ForXml(SelectAliases(items));
         var r = new List<object>();
         for (int i = 0; i < items.Count; i++)
         {
@@ -205,6 +206,15 @@ class Translator
             }
             var t = (Tok)o;
             var next = i + 1 < items.Count ? items[i + 1] : null;
+            bool window = i + 2 < items.Count && IsW(items[i + 2], "OVER");
+            if ((t.Is("COUNT") || t.Is("COUNT_BIG")) && next is Grp cg && !window)
+            {
+                r.Add(Raw("CAST"));
+                r.Add(G(Raw("count"), G(Args(cg)), Raw(t.Is("COUNT") ? "AS integer" : "AS bigint")));
+                i++;
+                continue;
+            }
+            if (t.Is("SUM") && next is Grp sg) { r.Add(Raw("tsql_sum")); r.Add(G(Args(sg))); i++; continue; }
             if (t.K == K.Word && next is Grp args && Function(t, args, r)) { i++; continue; }
             if (t.Is("WITH") && next is Grp hints && hints.Items.Count > 0 && hints.Items.All(x => x is Tok k && (k.K == K.Word || k.IsOp(",")))
                 && !(r.Count == 0)) { i++; continue; }
@@ -226,6 +236,34 @@ class Translator
             if (t.K == K.Str) { r.Add(t); continue; }
             if (t.K == K.Num && t.S.StartsWith("0x", StringComparison.OrdinalIgnoreCase)) { r.Add(Raw("'\\x" + t.S.Substring(2) + "'::bytea")); continue; }
             r.Add(t);
+        }
+        return r;
+    }
+
+    /// <summary>SELECT Name = expr as SELECT expr AS Name.</summary>
+    static List<object> SelectAliases(List<object> items)
+    {
+        var r = new List<object>(items);
+        for (int i = 0; i < r.Count; i++)
+        {
+            if (!IsW(r[i], "SELECT")) continue;
+            int j = i + 1;
+            while (j < r.Count && (IsW(r[j], "DISTINCT") || IsW(r[j], "ALL") || IsW(r[j], "TOP") || (IsW(r[j - 1], "TOP") && (r[j] is Grp || r[j] is Tok { K: K.Num })))) j++;
+            bool start = true;
+            for (; j < r.Count; j++)
+            {
+                if (r[j] is Tok w && w.K == K.Word && w.U is "FROM" or "INTO" or "WHERE" or "GROUP" or "ORDER" or "UNION" or "HAVING" or "FOR" or "SELECT" or "EXCEPT" or "INTERSECT") break;
+                if (start && r[j] is Tok n && n.K is K.Word or K.Quoted or K.Str && j + 1 < r.Count && r[j + 1] is Tok eq && eq.IsOp("="))
+                {
+                    int end = j + 2;
+                    while (end < r.Count && !(r[end] is Tok c && c.IsOp(",")) && !(r[end] is Tok k && k.K == K.Word && k.U is "FROM" or "INTO" or "WHERE" or "GROUP" or "ORDER" or "UNION" or "HAVING")) end++;
+                    var expr = r.Skip(j + 2).Take(end - j - 2).ToList();
+                    r.RemoveRange(j, end - j);
+                    r.InsertRange(j, expr.Concat(new object[] { Raw("AS"), new Tok(K.Quoted, n.S) }));
+                    j += expr.Count + 1;
+                }
+                start = r[j] is Tok cm && cm.IsOp(",");
+            }
         }
         return r;
     }
@@ -338,24 +376,85 @@ class Translator
         return G(Raw("CAST"), G(expr, Raw("AS " + MapType(type, args, false))));
     }
 
-    /// <summary>(SELECT expr FROM ... [ORDER BY o] FOR XML PATH('')) as string_agg(expr, '' ORDER BY o).</summary>
+    /// <summary>SELECT ... FOR XML PATH('row'), ROOT('r'), TYPE as xmlagg over the rows' elements: a named
+    /// column is an element (none when NULL), '@name' an attribute, an unnamed one text or nested XML.</summary>
     List<object> ForXml(List<object> items)
     {
         int forAt = items.FindIndex(x => IsW(x, "FOR"));
-        if (forAt < 0 || forAt + 2 >= items.Count || !IsW(items[forAt + 1], "XML") || !IsW(items[forAt + 2], "PATH") || !IsW(items[0], "SELECT")) return items;
+        if (forAt < 0 || forAt + 3 >= items.Count || !IsW(items[forAt + 1], "XML") || !IsW(items[forAt + 2], "PATH") || !IsW(items[0], "SELECT")) return items;
+        string row = ((Grp)items[forAt + 3]).Items.OfType<Tok>().FirstOrDefault()?.S ?? "row";
+        string root = null;
+        bool type = false;
+        for (int i = forAt + 4; i < items.Count; i++)
+        {
+            if (IsW(items[i], "ROOT")) root = i + 1 < items.Count && items[i + 1] is Grp rg ? rg.Items.OfType<Tok>().FirstOrDefault()?.S ?? "root" : "root";
+            if (IsW(items[i], "TYPE")) type = true;
+        }
+        int start = 1;
+        while (start < forAt && (IsW(items[start], "DISTINCT") || IsW(items[start], "TOP") || items[start] is Grp || items[start] is Tok nt && nt.K == K.Num)) start++;
         int fromAt = items.FindIndex(x => IsW(x, "FROM"));
         int orderAt = items.FindIndex(x => IsW(x, "ORDER"));
-        var list = items.Skip(1).Take((fromAt < 0 ? forAt : fromAt) - 1).ToList();
-        int asAt = list.FindLastIndex(x => IsW(x, "AS"));
-        if (asAt > 0) list = list.Take(asAt).ToList();
-        var order = orderAt > 0 ? items.Skip(orderAt).Take(forAt - orderAt).ToList() : new List<object>();
-        var body = fromAt < 0 ? new List<object>() : items.Skip(fromAt).Take((orderAt > 0 ? orderAt : forAt) - fromAt).ToList();
-        var agg = G(Raw("CAST"), G(list, Raw("AS text")), new Tok(K.Op, ","), new Tok(K.Str, ""));
-        agg.Items.AddRange(order);
-        var r = new List<object> { items[0], Raw("string_agg"), agg };
-        r.AddRange(body);
+        int listEnd = fromAt > 0 ? fromAt : orderAt > 0 ? orderAt : forAt;
+        var attributes = new List<object>();
+        var content = new List<List<object>>();
+        foreach (var item in SplitCommas(items.Skip(start).Take(listEnd - start).ToList()))
+        {
+            string alias = null;
+            var expr = item;
+            int asAt = item.FindLastIndex(x => IsW(x, "AS"));
+            if (asAt > 0 && asAt == item.Count - 2) { alias = ((Tok)item[^1]).S; expr = item.Take(asAt).ToList(); }
+            else if (item.Count == 2 && item[1] is Tok q && (q.K == K.Quoted || q.K == K.Str)) { alias = q.S; expr = item.Take(1).ToList(); }
+            else if (item.Count == 1 && item[0] is Tok c && c.K is K.Word or K.Raw or K.Quoted) alias = c.S.Substring(c.S.LastIndexOf('.') + 1).Trim('"');
+            var e = Level(expr);
+            if (alias != null && alias.StartsWith("@")) { attributes.Add(G(e, Raw("AS " + Quote(alias.Substring(1))))); continue; }
+            if (alias == null || alias is "text()" or "data()" or "*")
+            {
+                bool xml = expr.Count == 1 && expr[0] is Grp sub && sub.Items.Any(x => IsW(x, "XML")) && sub.Items.Any(x => IsW(x, "TYPE"));
+                content.Add(xml ? e : new List<object> { Raw("tsql_xmltext"), G(Raw("CAST"), G(e, Raw("AS text"))) });
+                continue;
+            }
+            content.Add(new List<object> { Raw("xmlforest"), G(e, Raw("AS " + Quote(alias))) });
+        }
+        var rowXml = new List<object> { Raw("xmlconcat"), G(JoinCommas(content)) };
+        if (row != "")
+        {
+            var parts = new List<object> { Raw("name " + Quote(row)) };
+            if (attributes.Count > 0) { parts.Add(new Tok(K.Op, ",")); parts.Add(Raw("xmlattributes")); parts.Add(G(JoinCommas(attributes.Select(x => new List<object> { x })))); }
+            parts.Add(new Tok(K.Op, ","));
+            parts.AddRange(rowXml);
+            rowXml = new List<object> { Raw("xmlelement"), G(parts) };
+        }
+        var inner = items.Take(start).ToList();
+        inner.AddRange(rowXml);
+        inner.Add(Raw("AS tsql_xml_row"));
+        var order = new List<object> { Raw("ORDER BY") };
+        if (orderAt > 0)
+        {
+            var keys = SplitCommas(items.Skip(orderAt + 2).Take(forAt - orderAt - 2).ToList());
+            for (int k = 0; k < keys.Count; k++)
+            {
+                bool desc = keys[k].Count > 1 && IsW(keys[k][^1], "DESC");
+                var key = keys[k].Where(x => !IsW(x, "ASC") && !IsW(x, "DESC")).ToList();
+                inner.Add(new Tok(K.Op, ","));
+                inner.AddRange(Level(key));
+                inner.Add(Raw($"AS tsql_xml_ord{k}"));
+                if (k > 0) order.Add(new Tok(K.Op, ","));
+                order.Add(Raw($"tsql_xml_ord{k}" + (desc ? " DESC" : "")));
+            }
+        }
+        if (fromAt > 0) inner.AddRange(Level(items.Skip(fromAt).Take((orderAt > fromAt ? orderAt : forAt) - fromAt).ToList()));
+        var agg = new List<object> { Raw("xmlagg"), G(new object[] { Raw("tsql_xml_row") }.Concat(order.Count > 1 ? order : new List<object>()).ToArray()) };
+        if (root != null) agg = new List<object> { Raw("xmlelement"), G(Raw("name " + Quote(root)), new Tok(K.Op, ","), agg) };
+        var result = type ? agg : new List<object> { Raw("CAST"), G(agg, Raw("AS text")) };
+        var r = new List<object> { Raw("SELECT") };
+        r.AddRange(result);
+        r.Add(Raw("FROM"));
+        r.Add(new Grp { Items = inner });
+        r.Add(Raw("AS tsql_xml"));
         return r;
     }
+
+    static string Quote(string name) => "\"" + name.Replace("\"", "\"\"") + "\"";
 
     // ---- statements --------------------------------------------------------------------------
 
@@ -375,7 +474,8 @@ class Translator
                 int into = items.FindIndex(x => IsW(x, "INTO"));
                 if (into > 0 && into + 1 < items.Count && items[into + 1] is Tok tt && tt.K == K.Raw && tt.S.StartsWith("tmp_")) items.Insert(into + 1, Raw("TEMP"));
             }
-            if (first == "UPDATE") items = UpdateSet(items);
+            if (first == "UPDATE") items = JoinedTarget(UpdateSet(items), items.FindIndex(x => IsW(x, "SET")), "FROM");
+            if (first == "DELETE") items = JoinedTarget(items, 2, "USING");
             if (first == "CREATE" || first == "DROP") items = items.Where(x => !IsW(x, "CLUSTERED") && !IsW(x, "NONCLUSTERED")).ToList();
             items = Level(items);
         }
@@ -396,6 +496,47 @@ class Translator
             start = items[i] is Tok c && c.IsOp(",");
         }
         return items;
+    }
+
+    /// <summary>UPDATE x SET ... FROM a x JOIN b ON ... WHERE w (and DELETE x FROM ...): PostgreSQL names the target
+    /// once, so it leaves the FROM list and the inner joins' conditions join the WHERE.</summary>
+    static List<object> JoinedTarget(List<object> items, int after, string keyword)
+    {
+        if (after < 0) return items;
+        int fromAt = items.FindIndex(after + 1, x => IsW(x, "FROM"));
+        if (fromAt < 0) return items;
+        int whereAt = items.FindIndex(fromAt, x => IsW(x, "WHERE") || IsW(x, "OPTION"));
+        int end = whereAt < 0 ? items.Count : whereAt;
+        var target = (Tok)items[keyword == "USING" ? 2 : 1];
+        var refs = new List<List<object>> { new() };
+        var conds = new List<List<object>> { null };
+        bool inCond = false;
+        for (int i = fromAt + 1; i < end; i++)
+        {
+            var x = items[i];
+            if (IsW(x, "LEFT") || IsW(x, "RIGHT") || IsW(x, "FULL") || IsW(x, "CROSS") || IsW(x, "OUTER") || IsW(x, "APPLY")) return items;
+            if (IsW(x, "INNER")) continue;
+            if (IsW(x, "JOIN") || (x is Tok c && c.IsOp(",") && !inCond)) { refs.Add(new()); conds.Add(null); inCond = false; continue; }
+            if (IsW(x, "ON")) { conds[^1] = new(); inCond = true; continue; }
+            (inCond ? conds[^1] : refs[^1]).Add(x);
+        }
+        string Last(string n) => n.Substring(n.LastIndexOf('.') + 1).Trim('"');
+        int t = refs.FindIndex(r => r.Count > 0 && r[^1] is Tok a && a.S.Equals(target.S, StringComparison.OrdinalIgnoreCase) && r.Count > 1);
+        if (t < 0) t = refs.FindIndex(r => r.Count > 0 && r[0] is Tok n && Last(n.S).Equals(Last(target.S), StringComparison.OrdinalIgnoreCase));
+        if (t < 0) return items;
+        var result = items.Take(keyword == "USING" ? 2 : 1).ToList();
+        result.AddRange(refs[t]);
+        if (keyword == "FROM") result.AddRange(items.Skip(after).Take(fromAt - after));
+        var rest = refs.Where((r, i) => i != t).ToList();
+        if (rest.Count > 0) { result.Add(Raw(keyword)); result.AddRange(JoinCommas(rest)); }
+        var where = conds.Where(c => c != null).Select(c => new List<object> { new Grp { Items = c } }).ToList();
+        if (whereAt >= 0 && IsW(items[whereAt], "WHERE")) where.Add(new List<object> { new Grp { Items = items.Skip(whereAt + 1).ToList() } });
+        if (where.Count > 0)
+        {
+            result.Add(Raw("WHERE"));
+            for (int i = 0; i < where.Count; i++) { if (i > 0) result.Add(Raw("AND")); result.AddRange(where[i]); }
+        }
+        return result;
     }
 
     List<object> CreateTable(List<object> items)

@@ -71,3 +71,16 @@ CREATE OR REPLACE FUNCTION public.encryptbypassphrase(text, text) RETURNS bytea 
   'SELECT pgp_sym_encrypt_bytea(convert_to($2, ''UTF8''), $1)';
 CREATE OR REPLACE FUNCTION public.decryptbypassphrase(text, bytea) RETURNS bytea LANGUAGE plpgsql AS
   'BEGIN RETURN pgp_sym_decrypt_bytea($2, $1); EXCEPTION WHEN others THEN RETURN NULL; END';
+
+-- FOR XML PATH: text of a column without a name, escaped
+CREATE OR REPLACE FUNCTION public.tsql_xmltext(text) RETURNS xml LANGUAGE sql IMMUTABLE AS
+  $$SELECT replace(replace(replace($1, '&', '&amp;'), '<', '&lt;'), '>', '&gt;')::xml$$;
+
+-- SUM keeps SQL Server's result type (int for int)
+DO $$ BEGIN
+  CREATE AGGREGATE public.tsql_sum(integer) (SFUNC = int4pl, STYPE = integer);
+  CREATE AGGREGATE public.tsql_sum(bigint) (SFUNC = int8pl, STYPE = bigint);
+  CREATE AGGREGATE public.tsql_sum(numeric) (SFUNC = numeric_add, STYPE = numeric);
+  CREATE AGGREGATE public.tsql_sum(double precision) (SFUNC = float8pl, STYPE = double precision);
+  CREATE AGGREGATE public.tsql_sum(real) (SFUNC = float4pl, STYPE = real);
+EXCEPTION WHEN duplicate_function OR duplicate_object THEN NULL; END $$;
