@@ -132,6 +132,16 @@ class Translator
                 else parts.Add("");
             }
             i--;
+            string last = parts[^1].ToLowerInvariant();
+            string catalog = last == "sysobjects" ? $"SELECT c.relname::citext AS name, (CASE c.relkind WHEN 'r' THEN 'U' WHEN 'v' THEN 'V' ELSE 'S' END)::citext AS xtype, c.oid::integer AS id FROM pg_class c WHERE c.relnamespace = {(parts.Count >= 3 ? "'" + Ident(parts[^3]) + "'" : "current_schema()")}::regnamespace"
+                : last == "procedures" && parts.Count >= 2 && parts[^2].Equals("sys", StringComparison.OrdinalIgnoreCase) ? "SELECT p.proname::citext AS name FROM pg_proc p WHERE p.pronamespace = current_schema()::regnamespace" : null;
+            if (catalog != null)
+            {
+                bool aliased = i + 1 < items.Count && items[i + 1] is Tok al && (al.K == K.Quoted || al.K == K.Word && !(al.U is "WHERE" or "ORDER" or "GROUP" or "INNER" or "LEFT" or "RIGHT" or "JOIN" or "ON" or "UNION" or "CROSS" or "FULL"));
+                r.Add(new Grp { Items = new List<object> { Raw(catalog) } });
+                if (!aliased) r.Add(Raw("AS " + Ident(last)));
+                continue;
+            }
             r.Add(Raw(MultiPart(parts)));
         }
         return r;
@@ -191,7 +201,7 @@ class Translator
     /// <summary>Rewrites one level (and the levels inside it).</summary>
     List<object> Level(List<object> items)
     {
-        items = ForXml(SelectAliases(items));
+        items = UnionBranches(ForXml(SelectAliases(items)));
         var r = new List<object>();
         for (int i = 0; i < items.Count; i++)
         {
@@ -367,13 +377,37 @@ class Translator
     {
         string lower = type.ToLowerInvariant();
         if (lower == "bit") return G(Raw("CAST"), G(Raw("CAST"), G(expr, Raw("AS integer")), Raw("AS boolean")));
+        if (IsCharType(type) && expr.Count == 2 && expr[0] is Tok d && d.S == "decryptbypassphrase")
+            expr = new List<object> { Raw("convert_from"), G(expr, new Tok(K.Op, ","), new Tok(K.Str, "UTF8")) };
         if (lower is "varchar" or "nvarchar" or "char" or "nchar" && args != null && int.TryParse(args.Trim('(', ')'), out int n))
             return G(Raw("CAST"), G(Raw("left"), G(Raw("CAST"), G(expr, Raw("AS text")), new Tok(K.Op, ","), Raw(n.ToString())), Raw("AS citext")));
-        if (IsCharType(type) && expr.Count == 1 && expr[0] is Tok f && f.K == K.Raw && f.S == "decryptbypassphrase")
-            return G(Raw("CAST"), G(Raw("convert_from"), G(expr), Raw("AS citext")));
-        if (IsCharType(type) && expr.Count == 2 && expr[0] is Tok d && d.S == "decryptbypassphrase")
-            return G(Raw("CAST"), G(Raw("convert_from"), G(expr, new Tok(K.Op, ","), new Tok(K.Str, "UTF8")), Raw("AS citext")));
         return G(Raw("CAST"), G(expr, Raw("AS " + MapType(type, args, false))));
+    }
+
+    /// <summary>SELECT TOP n ... UNION SELECT TOP m ...: each TOP branch in parentheses, where its LIMIT can stand.</summary>
+    static List<object> UnionBranches(List<object> items)
+    {
+        var cuts = new List<int>();
+        for (int i = 0; i < items.Count; i++)
+            if (IsW(items[i], "UNION") || IsW(items[i], "EXCEPT") || IsW(items[i], "INTERSECT")) cuts.Add(i);
+        if (cuts.Count == 0) return items;
+        var r = new List<object>();
+        int start = 0;
+        foreach (int cut in cuts.Append(items.Count))
+        {
+            int b = start;
+            while (b < cut && (IsW(items[b], "UNION") || IsW(items[b], "ALL") || IsW(items[b], "EXCEPT") || IsW(items[b], "INTERSECT"))) r.Add(items[b++]);
+            int sel = items.FindIndex(b, cut - b, x => IsW(x, "SELECT"));
+            bool top = sel >= 0 && sel + 1 < cut && (IsW(items[sel + 1], "TOP") || IsW(items[sel + 1], "DISTINCT") && sel + 2 < cut && IsW(items[sel + 2], "TOP"));
+            if (top)
+            {
+                r.AddRange(items.Skip(b).Take(sel - b));
+                r.Add(new Grp { Items = items.Skip(sel).Take(cut - sel).ToList() });
+            }
+            else r.AddRange(items.Skip(b).Take(cut - b));
+            start = cut;
+        }
+        return r;
     }
 
     /// <summary>SELECT ... FOR XML PATH('row'), ROOT('r'), TYPE as xmlagg over the rows' elements: a named
