@@ -165,13 +165,14 @@ class Translator
             case "decimal": case "numeric": case "dec": return "numeric" + (args ?? "(18,0)");
             case "money": return "numeric(19,4)";
             case "smallmoney": return "numeric(10,4)";
+            case "xml": return column ? "citext" : "xml";
             case "float": return args != null && int.TryParse(args.Trim('(', ')'), out int f) && f <= 24 ? "real" : "double precision";
             case "real": return "real";
             case "datetime": case "smalldatetime": case "datetime2": return "timestamp(3)";
             case "datetimeoffset": return "timestamptz";
             case "date": return "date";
             case "time": return "time";
-            case "char": case "nchar": case "varchar": case "nvarchar": case "text": case "ntext": case "sysname": case "xml": case "sql_variant": return "citext";
+            case "char": case "nchar": case "varchar": case "nvarchar": case "text": case "ntext": case "sysname": case "sql_variant": return "citext";
             case "binary": case "varbinary": case "image": case "timestamp": case "rowversion": return "bytea";
             case "uniqueidentifier": return "uuid";
             default: return name;
@@ -430,7 +431,7 @@ class Translator
         int orderAt = items.FindIndex(x => IsW(x, "ORDER"));
         int listEnd = fromAt > 0 ? fromAt : orderAt > 0 ? orderAt : forAt;
         var attributes = new List<object>();
-        var content = new List<List<object>>();
+        var named = new List<(string alias, List<object> e)>();
         foreach (var item in SplitCommas(items.Skip(start).Take(listEnd - start).ToList()))
         {
             string alias = null;
@@ -440,15 +441,10 @@ class Translator
             else if (item.Count == 2 && item[1] is Tok q && (q.K == K.Quoted || q.K == K.Str)) { alias = q.S; expr = item.Take(1).ToList(); }
             else if (item.Count == 1 && item[0] is Tok c && c.K is K.Word or K.Raw or K.Quoted) alias = c.S.Substring(c.S.LastIndexOf('.') + 1).Trim('"');
             var e = Level(expr);
-            if (alias != null && alias.StartsWith("@")) { attributes.Add(G(e, Raw("AS " + Quote(alias.Substring(1))))); continue; }
-            if (alias == null || alias is "text()" or "data()" or "*")
-            {
-                bool xml = expr.Count == 1 && expr[0] is Grp sub && sub.Items.Any(x => IsW(x, "XML")) && sub.Items.Any(x => IsW(x, "TYPE"));
-                content.Add(xml ? e : new List<object> { Raw("tsql_xmltext"), G(Raw("CAST"), G(e, Raw("AS text"))) });
-                continue;
-            }
-            content.Add(new List<object> { Raw("xmlforest"), G(e, Raw("AS " + Quote(alias))) });
+            if (alias != null && alias.StartsWith("@")) attributes.Add(G(e, Raw("AS " + Quote(alias.Substring(1)))));
+            else named.Add((alias is "text()" or "data()" or "*" ? null : alias, e));
         }
+        var content = XmlContent(named);
         var rowXml = new List<object> { Raw("xmlconcat"), G(JoinCommas(content)) };
         if (row != "")
         {
@@ -486,6 +482,30 @@ class Translator
         r.Add(new Grp { Items = inner });
         r.Add(Raw("AS tsql_xml"));
         return r;
+    }
+
+    /// <summary>The row's content: a named column as an element, 'a/b' as b inside a (consecutive columns share a),
+    /// an unnamed one as its text, or as itself when it is XML.</summary>
+    static List<List<object>> XmlContent(List<(string alias, List<object> e)> items)
+    {
+        var content = new List<List<object>>();
+        for (int i = 0; i < items.Count; i++)
+        {
+            var (alias, e) = items[i];
+            if (alias == null) { content.Add(new List<object> { Raw("tsql_xmltext"), G(e) }); continue; }
+            int slash = alias.IndexOf('/');
+            if (slash < 0) { content.Add(new List<object> { Raw("xmlforest"), G(e, Raw("AS " + Quote(alias))) }); continue; }
+            string head = alias.Substring(0, slash);
+            var group = new List<(string, List<object>)>();
+            while (i < items.Count && items[i].alias != null && items[i].alias.StartsWith(head + "/"))
+            {
+                group.Add((items[i].alias.Substring(slash + 1), items[i].e));
+                i++;
+            }
+            i--;
+            content.Add(new List<object> { Raw("xmlelement"), G(Raw("name " + Quote(head)), new Tok(K.Op, ","), Raw("xmlconcat"), G(JoinCommas(XmlContent(group)))) });
+        }
+        return content;
     }
 
     static string Quote(string name) => "\"" + name.Replace("\"", "\"\"") + "\"";

@@ -72,9 +72,12 @@ CREATE OR REPLACE FUNCTION public.encryptbypassphrase(text, text) RETURNS bytea 
 CREATE OR REPLACE FUNCTION public.decryptbypassphrase(text, bytea) RETURNS bytea LANGUAGE plpgsql AS
   'BEGIN RETURN pgp_sym_decrypt_bytea($2, $1); EXCEPTION WHEN others THEN RETURN NULL; END';
 
--- FOR XML PATH: text of a column without a name, escaped
+-- FOR XML PATH: a column without a name: its text escaped, or itself when it is XML
 CREATE OR REPLACE FUNCTION public.tsql_xmltext(text) RETURNS xml LANGUAGE sql IMMUTABLE AS
   $$SELECT replace(replace(replace($1, '&', '&amp;'), '<', '&lt;'), '>', '&gt;')::xml$$;
+CREATE OR REPLACE FUNCTION public.tsql_xmltext(xml) RETURNS xml LANGUAGE sql IMMUTABLE AS 'SELECT $1';
+CREATE OR REPLACE FUNCTION public.tsql_xmltext(numeric) RETURNS xml LANGUAGE sql IMMUTABLE AS 'SELECT $1::text::xml';
+CREATE OR REPLACE FUNCTION public.tsql_xmltext(timestamp) RETURNS xml LANGUAGE sql IMMUTABLE AS $$SELECT to_char($1, 'YYYY-MM-DD"T"HH24:MI:SS')::xml$$;
 
 -- SUM keeps SQL Server's result type (int for int)
 DO $$ BEGIN
