@@ -234,6 +234,7 @@ class Parser
             {
                 string u = k.U;
                 var prev = r[^1];
+                if (u == "VALUES") seenSelect = true;
                 if (u == "CASE") cases++;
                 else if (u == "END" && cases > 0) { cases--; r.Add(k); p++; continue; }
                 else if (u == "ELSE" && cases > 0) { r.Add(k); p++; continue; }

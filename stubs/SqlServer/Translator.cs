@@ -134,7 +134,7 @@ class Translator
             i--;
             string last = parts[^1].ToLowerInvariant();
             string catalog = last == "sysobjects" ? $"SELECT c.relname::citext AS name, (CASE c.relkind WHEN 'r' THEN 'U' WHEN 'v' THEN 'V' ELSE 'S' END)::citext AS xtype, c.oid::integer AS id FROM pg_class c WHERE c.relnamespace = {(parts.Count >= 3 ? "'" + Ident(parts[^3]) + "'" : "current_schema()")}::regnamespace"
-                : last == "procedures" && parts.Count >= 2 && parts[^2].Equals("sys", StringComparison.OrdinalIgnoreCase) ? "SELECT p.proname::citext AS name FROM pg_proc p WHERE p.pronamespace = current_schema()::regnamespace" : null;
+                : parts.Count >= 2 && parts[^2].ToLowerInvariant() is "sys" or "information_schema" ? Catalog(parts[^2].ToLowerInvariant() + "." + last) : null;
             if (catalog != null)
             {
                 bool aliased = i + 1 < items.Count && items[i + 1] is Tok al && (al.K == K.Quoted || al.K == K.Word && !(al.U is "WHERE" or "ORDER" or "GROUP" or "INNER" or "LEFT" or "RIGHT" or "JOIN" or "ON" or "UNION" or "CROSS" or "FULL"));
@@ -146,6 +146,17 @@ class Translator
         }
         return r;
     }
+
+    /// <summary>The catalog views that the code reads, over PostgreSQL's catalog of the current database (schema).</summary>
+    static string Catalog(string view) => view switch
+    {
+        "sys.procedures" => "SELECT p.proname::citext AS name FROM pg_proc p WHERE p.pronamespace = current_schema()::regnamespace",
+        "sys.databases" => "SELECT n.nspname::citext AS name, n.oid::integer AS database_id FROM pg_namespace n WHERE n.nspname NOT LIKE 'pg\\_%' AND n.nspname <> 'information_schema'",
+        "sys.tables" => "SELECT c.relname::citext AS name, c.oid::integer AS object_id FROM pg_class c WHERE c.relkind = 'r' AND c.relnamespace = current_schema()::regnamespace",
+        "information_schema.tables" => "SELECT current_schema()::citext AS TABLE_CATALOG, 'dbo'::citext AS TABLE_SCHEMA, table_name::citext AS TABLE_NAME, (CASE table_type WHEN 'VIEW' THEN 'VIEW' ELSE 'BASE TABLE' END)::citext AS TABLE_TYPE FROM information_schema.tables WHERE table_schema = current_schema()",
+        "information_schema.columns" => "SELECT current_schema()::citext AS TABLE_CATALOG, 'dbo'::citext AS TABLE_SCHEMA, table_name::citext AS TABLE_NAME, column_name::citext AS COLUMN_NAME, ordinal_position::integer AS ORDINAL_POSITION, is_nullable::citext AS IS_NULLABLE, data_type::citext AS DATA_TYPE FROM information_schema.columns WHERE table_schema = current_schema()",
+        _ => null
+    };
 
     static bool IsDot(object o) => o is Tok k && k.IsOp(".");
     public static string TableVar(string name) => "tmp_var_" + name.TrimStart('@').ToLowerInvariant();
@@ -368,6 +379,10 @@ class Translator
             }
             case "DECRYPTBYPASSPHRASE": case "ENCRYPTBYPASSPHRASE":
                 r.Add(Raw(name.S.ToLowerInvariant())); r.Add(G(Args(g))); return true;
+            case "DB_NAME": r.Add(new Tok(K.Str, s.Db)); return true;
+            case "DB_ID":
+                r.Add(Raw("CAST(CAST(to_regnamespace(lower(")); r.Add(G(Args(g))); r.Add(Raw(")) AS oid) AS integer)"));
+                return true;
             case "SCOPE_IDENTITY": case "IDENT_CURRENT":
                 r.Add(Raw("scope_identity()")); return true;
         }
@@ -517,6 +532,7 @@ class Translator
     {
         var items = Names(Tree(tokens).Items);
         string first = items.Count > 0 && items[0] is Tok f ? f.U : "";
+        if (first == "CREATE" && items.Count > 2 && IsW(items[1], "DATABASE")) return "CREATE SCHEMA IF NOT EXISTS " + Emit(items.Skip(2).Take(1).ToList());
         if (first == "CREATE" && items.Count > 2 && IsW(items[1], "TABLE")) items = CreateTable(items);
         else if (first == "ALTER" && items.Count > 3 && IsW(items[1], "TABLE")) items = AlterTable(items);
         else

@@ -87,3 +87,7 @@ DO $$ BEGIN
   CREATE AGGREGATE public.tsql_sum(double precision) (SFUNC = float8pl, STYPE = double precision);
   CREATE AGGREGATE public.tsql_sum(real) (SFUNC = float4pl, STYPE = real);
 EXCEPTION WHEN duplicate_function OR duplicate_object THEN NULL; END $$;
+
+CREATE OR REPLACE FUNCTION public.serverproperty(text) RETURNS citext LANGUAGE sql IMMUTABLE AS $$
+  SELECT (CASE lower($1) WHEN 'engineedition' THEN '3' WHEN 'productversion' THEN '15.0.2000.5' WHEN 'edition' THEN 'Developer Edition'
+    WHEN 'servername' THEN '127.0.0.1' WHEN 'collation' THEN 'SQL_Latin1_General_CP1_CI_AS' ELSE NULL END)::citext $$;
