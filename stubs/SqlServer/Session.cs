@@ -724,13 +724,14 @@ class Session : IDisposable
     static Dictionary<string, string> StatementNames(List<Tok> t)
     {
         var d = new Dictionary<string, string>();
-        for (int i = 0; i < t.Count; i++)
-        {
-            var k = t[i];
-            if (k.K is K.Word or K.Quoted && !(i + 1 < t.Count && t[i + 1].IsOp("(")))
-                d.TryAdd(k.S.ToLowerInvariant(), k.S);
-            if (k.K == K.Str && (i > 0 && t[i - 1].Is("AS") || i + 1 < t.Count && t[i + 1].IsOp("="))) d.TryAdd(k.S.ToLowerInvariant(), k.S);
-        }
+        for (int pass = 0; pass < 2; pass++)
+            for (int i = 0; i < t.Count; i++)
+            {
+                var k = t[i];
+                bool alias = i > 0 && t[i - 1].Is("AS") || i + 1 < t.Count && t[i + 1].IsOp("=");
+                if (pass == 0 && alias && k.K is K.Word or K.Quoted or K.Str || pass == 1 && k.K is K.Word or K.Quoted && !(i + 1 < t.Count && t[i + 1].IsOp("(")))
+                    d.TryAdd(k.S.ToLowerInvariant(), k.S);
+            }
         return d;
     }
 

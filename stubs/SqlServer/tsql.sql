@@ -91,3 +91,11 @@ EXCEPTION WHEN duplicate_function OR duplicate_object THEN NULL; END $$;
 CREATE OR REPLACE FUNCTION public.serverproperty(text) RETURNS citext LANGUAGE sql IMMUTABLE AS $$
   SELECT (CASE lower($1) WHEN 'engineedition' THEN '3' WHEN 'productversion' THEN '15.0.2000.5' WHEN 'edition' THEN 'Developer Edition'
     WHEN 'servername' THEN '127.0.0.1' WHEN 'collation' THEN 'SQL_Latin1_General_CP1_CI_AS' ELSE NULL END)::citext $$;
+
+-- a number compared with a text column converts, as SQL Server converts between them
+DO $$ BEGIN
+  CREATE CAST (integer AS citext) WITH INOUT AS IMPLICIT;
+  CREATE CAST (bigint AS citext) WITH INOUT AS IMPLICIT;
+  CREATE CAST (smallint AS citext) WITH INOUT AS IMPLICIT;
+  CREATE CAST (numeric AS citext) WITH INOUT AS IMPLICIT;
+EXCEPTION WHEN duplicate_object THEN NULL; END $$;
