@@ -1,17 +1,29 @@
--- Historico: replication history and the stores that commands replicate to.
+-- Historico: the user action log, the replication queue that DalviZa's DbHelper writes and the
+-- stores that commands replicate to.
+CREATE TABLE LogSistema (
+    CodLog int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CodEmpresa int NULL,
+    DataHora datetime NULL,
+    Acao varchar(100) NULL,
+    Usuario varchar(30) NULL,
+    Tela varchar(100) NULL,
+    Descricao varchar(max) NULL,
+    Valor real NULL,
+    Assinado bit NULL
+);
+
 CREATE TABLE ComandoReplicacao (
     Indice bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
     IdLoja int NOT NULL,
     ScriptSql varchar(max) NULL,
-    GuidReplicacao varchar(36) NULL,
+    GuidReplicacao varchar(40) NULL,
     DataCriacao datetime NOT NULL DEFAULT (GETDATE()),
     SyncOk bit NOT NULL DEFAULT (0),
     Status bit NOT NULL DEFAULT (0)
-)
-GO
+);
+
 CREATE TABLE ConexaoReplicacao (
     IdLoja int NOT NULL PRIMARY KEY,
     UrlConexao varchar(max) NULL,
     IsIntegracao bit NOT NULL DEFAULT (0)
-)
-GO
+);
