@@ -3,23 +3,38 @@ using System.Configuration;
 using System.Data;
 using DalviZa;
 using DalviZa.Db;
+using System.Linq;
+using System.Runtime.CompilerServices;
 using Xunit;
+
+// The tests share one database and DbHelper's static connection settings, which DbHelper copies once
+// when it is first used: test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Tests.DalviZa
 {
     /// <summary>
-    /// DalviZa's helpers against the SQL Server stand-in, connected the way the programs connect them:
-    /// UrlBanco from the ConnectionString setting, replication targets from Historico..ConexaoReplicacao.
+    /// DalviZa's helpers against the SQL Server stand-in, connected the way the programs connect them at
+    /// their start, before anything uses DbHelper: UrlBanco from the ConnectionString setting, replication
+    /// targets from Historico..ConexaoReplicacao (store 2 is the tests' target).
     /// </summary>
     public static class Banco
     {
-        static Banco()
+        [ModuleInitializer]
+        internal static void Iniciar()
         {
             DataBaseHelper.UrlBanco = ConfigurationManager.ConnectionStrings["ConnectionString"].ConnectionString;
-            var db = new DataBaseHelper();
-            db.AddParametros("@IdLoja", 2);
-            db.ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM Historico..ConexaoReplicacao WHERE IdLoja = @IdLoja) INSERT INTO Historico..ConexaoReplicacao (IdLoja, UrlConexao, IsIntegracao) VALUES (@IdLoja, 'loja2', 0)");
-            DataBaseHelper._conexoesReplicacoes = ConexaoReplicacao.GetListConexaoReplic();
+            try
+            {
+                var db = new DataBaseHelper();
+                db.AddParametros("@IdLoja", 2);
+                db.ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM Historico..ConexaoReplicacao WHERE IdLoja = @IdLoja) INSERT INTO Historico..ConexaoReplicacao (IdLoja, UrlConexao, IsIntegracao) VALUES (@IdLoja, 'loja2', 0)");
+                DataBaseHelper._conexoesReplicacoes = ConexaoReplicacao.GetListConexaoReplic();
+            }
+            catch (Exception)
+            {
+                // No server: the database tests fail on their own calls; the other tests run.
+            }
         }
 
         public static DbHelper Db() => new DbHelper();
@@ -117,8 +132,8 @@ namespace Tests.DalviZa
 
             Assert.Equal(1, Banco.Db().ExecuteNonQuery(comando, eTipoReplicacao.GERAL));
 
-            var consulta = DbHelper.CriarComando("SELECT TOP 1 IdLoja, ScriptSql, GuidReplicacao FROM Historico..ComandoReplicacao ORDER BY Indice DESC");
-            var linha = (DataRow)Assert.Single(Banco.Db().GetDataTable(consulta).Rows);
+            var consulta = DbHelper.CriarComando("SELECT IdLoja, ScriptSql, GuidReplicacao FROM Historico..ComandoReplicacao");
+            var linha = Banco.Db().GetDataTable(consulta).Rows.Cast<DataRow>().Single(r => ((string)r["ScriptSql"]).Decrypt().Contains(chave));
             Assert.Equal(2, linha["IdLoja"]);
             Assert.Equal($"INSERT INTO DetNew..ConfigGeral (Chave_Cfg, Valor_Cfg) VALUES ('{chave}','replicado'); ", ((string)linha["ScriptSql"]).Decrypt());
             Assert.True(Guid.TryParse((string)linha["GuidReplicacao"], out _));
@@ -135,4 +150,11 @@ namespace Tests.DalviZa
             Assert.Equal(antes, Convert.ToInt64(Banco.Db().ExecuteScalar(DbHelper.CriarComando("SELECT COUNT(*) FROM Historico..ComandoReplicacao"))));
         }
     }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>The compiler's module initializer marker, which .NET Framework 4.8 does not declare.</summary>
+    [AttributeUsage(AttributeTargets.Method)]
+    internal sealed class ModuleInitializerAttribute : Attribute { }
 }
