@@ -42,6 +42,9 @@ class Session : IDisposable
 
     /// <summary>Column names as the schema wrote them, by lower-case name.</summary>
     static readonly ConcurrentDictionary<string, string> SchemaNames = new();
+    static readonly ConcurrentQueue<(string, string)> NewNames = new();
+    /// <summary>Names that earlier statements wrote (temp tables, SELECT INTO), by lower-case name.</summary>
+    static readonly ConcurrentDictionary<string, string> SeenNames = new();
     static readonly ConcurrentDictionary<uint, Dictionary<short, string>> Domains = new();
     static bool namesLoaded;
 
@@ -50,7 +53,7 @@ class Session : IDisposable
     public static void RememberName(string name)
     {
         if (name.StartsWith("$")) return;
-        SchemaNames.TryAdd(name.ToLowerInvariant(), name);
+        if (SchemaNames.TryAdd(name.ToLowerInvariant(), name)) NewNames.Enqueue((name.ToLowerInvariant(), name));
     }
 
     // ---- protocol ----------------------------------------------------------------------------
@@ -682,7 +685,7 @@ class Session : IDisposable
         string first = t[0].U ?? "";
         bool ddl = first is "CREATE" or "ALTER" or "DROP" or "TRUNCATE" || t.Any(k => k.Is("INTO")) && first == "SELECT";
         var names = StatementNames(t);
-        foreach (var kv in names) SchemaNames.TryAdd(kv.Key, kv.Value);
+        foreach (var kv in names) SeenNames.TryAdd(kv.Key, kv.Value);
         bool wrote = false;
         try
         {
@@ -707,15 +710,13 @@ class Session : IDisposable
         }
     }
 
-    static void SaveNames()
+    void SaveNames()
     {
-        using var c = new NpgsqlConnection(Program.PgConn);
-        c.Open();
-        foreach (var kv in SchemaNames)
+        while (NewNames.TryDequeue(out var n))
         {
-            using var cmd = new NpgsqlCommand("INSERT INTO public.tsql_names VALUES ($1, $2) ON CONFLICT DO NOTHING", c);
-            cmd.Parameters.Add(new NpgsqlParameter { Value = kv.Key });
-            cmd.Parameters.Add(new NpgsqlParameter { Value = kv.Value });
+            using var cmd = new NpgsqlCommand("INSERT INTO public.tsql_names VALUES ($1, $2) ON CONFLICT DO NOTHING", pg);
+            cmd.Parameters.Add(new NpgsqlParameter { Value = n.Item1 });
+            cmd.Parameters.Add(new NpgsqlParameter { Value = n.Item2 });
             cmd.ExecuteNonQuery();
         }
     }
@@ -742,7 +743,7 @@ class Session : IDisposable
         for (int i = 0; i < reader.FieldCount; i++)
         {
             string pgName = reader.GetName(i);
-            string name = names.TryGetValue(pgName, out var n) ? n : SchemaNames.TryGetValue(pgName, out n) ? n : "";
+            string name = names.TryGetValue(pgName, out var n) || SchemaNames.TryGetValue(pgName, out n) || SeenNames.TryGetValue(pgName, out n) ? n : "";
             var col = new TdsWriter.Column { Name = name, Kind = TdsWriter.KindOf(reader.GetFieldType(i)) };
             var type = reader.GetFieldType(i);
             col.Size = type == typeof(long) ? 8 : type == typeof(short) ? 2 : type == typeof(byte) ? 1 : 4;
