@@ -37,6 +37,9 @@ class Session : IDisposable
     public int ErrorNumber;
     public Dictionary<string, Var> Vars = new(StringComparer.OrdinalIgnoreCase);
     public HashSet<string> TableVars = new(StringComparer.OrdinalIgnoreCase);
+    /// <summary>Temp tables that end with the batch: table variables, and #tables made inside sp_executesql.</summary>
+    readonly List<string> batchTemps = new();
+    bool rpcBatch;
     TdsWriter w;
     byte doneToken;
 
@@ -309,6 +312,7 @@ class Session : IDisposable
         if (parameters != null)
             foreach (var p in parameters)
                 Vars[p.name] = new Var { Type = p.type, Value = p.value, Output = p.output };
+        rpcBatch = rpc;
         try
         {
             Exec(Parser.Parse(sql));
@@ -328,6 +332,10 @@ class Session : IDisposable
 
     void Final(bool rpc, ushort status)
     {
+        foreach (var t in batchTemps)
+            try { Pg($"DROP TABLE IF EXISTS {t}"); } catch (PostgresException) { }
+        batchTemps.Clear();
+        TableVars.Clear();
         if (!rpc) { w.Done(0xFD, status, 0, 0); return; }
         w.ReturnStatus(status == 0 ? 0 : -6);
         int ord = 0;
@@ -498,6 +506,7 @@ class Session : IDisposable
             if (type.Is("TABLE"))
             {
                 TableVars.Add(name);
+                batchTemps.Add(Translator.TableVar(name));
                 var tr = new Translator(this);
                 Pg($"DROP TABLE IF EXISTS {Translator.TableVar(name)}");
                 Pg($"CREATE TEMP TABLE {Translator.TableVar(name)} {Translator.Emit(new List<object> { tr.ColumnDefs(((Grp)d[i + 1]).Items) })}");
@@ -619,6 +628,8 @@ class Session : IDisposable
     {
         var tr = new Translator(this);
         string sql = tr.Statement(tokens);
+        var temp = System.Text.RegularExpressions.Regex.Match(sql, @"^(CREATE TEMP TABLE|SELECT .* INTO TEMP) (tmp_\w+)", System.Text.RegularExpressions.RegexOptions.Singleline);
+        if (rpcBatch && temp.Success) batchTemps.Add(temp.Groups[2].Value);
         for (int attempt = 0; ; attempt++)
         {
             if (InTran) Pg("SAVEPOINT tsql_statement");
