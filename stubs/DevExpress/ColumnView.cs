@@ -1,0 +1,759 @@
+// Stands in for the commercial DevExpress library (DevExpress.XtraGrid.Views.Base.ColumnView): the rows
+// of the data source in view order, their cells by column, focus, selection, summaries and editing.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public class ColumnViewOptionsBehavior
+    {
+        public bool Editable { get; set; } = true;
+        public bool ReadOnly { get; set; }
+        public DefaultBoolean AllowAddRows { get; set; }
+        public DefaultBoolean AllowDeleteRows { get; set; }
+        public bool AutoPopulateColumns { get; set; } = true;
+        public bool AutoSelectAllInEditor { get; set; } = true;
+        public bool AutoExpandAllGroups { get; set; }
+        public DefaultBoolean AllowFixedGroups { get; set; }
+        public DefaultBoolean AllowPartialGroups { get; set; }
+        public bool ImmediateUpdateRowPosition { get; set; } = true;
+        public bool FocusLeaveOnTab { get; set; }
+        public bool CopyToClipboardWithColumnHeaders { get; set; } = true;
+        public EditorShowMode EditorShowMode { get; set; }
+        public DevExpress.XtraGrid.Views.Grid.GridEditingMode EditingMode { get; set; }
+        public bool AllowIncrementalSearch { get; set; }
+        public bool AutoUpdateTotalSummary { get; set; } = true;
+        public bool KeepFocusedRowOnUpdate { get; set; } = true;
+        public bool SmartVertScrollBar { get; set; } = true;
+    }
+    public class ColumnViewOptionsSelection
+    {
+        public bool MultiSelect { get; set; }
+        public DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode MultiSelectMode { get; set; }
+        public bool EnableAppearanceFocusedCell { get; set; } = true;
+        public bool EnableAppearanceFocusedRow { get; set; } = true;
+        public bool EnableAppearanceHideSelection { get; set; } = true;
+        public string CheckBoxSelectorField { get; set; }
+        public DefaultBoolean ShowCheckBoxSelectorInGroupRow { get; set; }
+        public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; }
+        public DefaultBoolean ShowCheckBoxSelectorInPrintExport { get; set; }
+        public bool UseIndicatorForSelection { get; set; } = true;
+        public bool InvertSelection { get; set; }
+        public int CheckBoxSelectorColumnWidth { get; set; }
+        public bool ResetSelectionClickOutsideCheckboxSelector { get; set; }
+    }
+    public class ColumnViewOptionsView
+    {
+        public bool ShowGroupPanel { get; set; } = true;
+        public bool ShowFooter { get; set; }
+        public bool ShowViewCaption { get; set; }
+        public bool ColumnAutoWidth { get; set; } = true;
+        public bool ShowAutoFilterRow { get; set; }
+        public bool ShowIndicator { get; set; } = true;
+        public bool ShowColumnHeaders { get; set; } = true;
+        public DefaultBoolean ShowHorizontalLines { get; set; }
+        public DefaultBoolean ShowVerticalLines { get; set; }
+        public bool ShowGroupedColumns { get; set; }
+        public bool ShowDetailButtons { get; set; } = true;
+        public bool ShowChildrenInGroupPanel { get; set; }
+        public bool EnableAppearanceEvenRow { get; set; }
+        public bool EnableAppearanceOddRow { get; set; }
+        public bool RowAutoHeight { get; set; }
+        public DefaultBoolean ColumnHeaderAutoHeight { get; set; }
+        public bool AllowCellMerge { get; set; }
+        public bool AllowHtmlDrawHeaders { get; set; }
+        public bool AllowHtmlDrawGroups { get; set; }
+        public bool ShowPreview { get; set; }
+        public bool ShowButtons { get; set; } = true;
+        public DefaultBoolean ShowErrorPanel { get; set; }
+        public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
+        public DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode GroupFooterShowMode { get; set; }
+        public DevExpress.XtraGrid.Views.Grid.NewItemRowPosition NewItemRowPosition { get; set; }
+        public DevExpress.XtraGrid.Views.Grid.GridBestFitMode BestFitMode { get; set; }
+        public bool ShowCardCaption { get; set; } = true;
+        public bool ShowCardExpandButton { get; set; } = true;
+        public bool ShowHeaderPanel { get; set; } = true;
+        public bool ShowLines { get; set; } = true;
+        public bool ShowQuickCustomizeButton { get; set; } = true;
+        public bool ShowCardFieldBorders { get; set; }
+        public DevExpress.XtraGrid.Views.Layout.LayoutViewMode ViewMode { get; set; }
+    }
+    public class ColumnViewOptionsFilter
+    {
+        public bool AllowFilterEditor { get; set; } = true;
+        public bool AllowColumnMRUFilterList { get; set; } = true;
+        public bool AllowMRUFilterList { get; set; } = true;
+        public DefaultBoolean AllowAutoFilterConditionChange { get; set; }
+        public bool AllowFilterIncrementalSearch { get; set; } = true;
+        public bool ShowAllTableValuesInFilterPopup { get; set; }
+        public bool UseNewCustomFilterDialog { get; set; }
+        public bool ShowAllTableValuesInCheckedFilterPopup { get; set; }
+    }
+    public class ColumnViewOptionsFind
+    {
+        public bool AlwaysVisible { get; set; }
+        public bool AllowFindPanel { get; set; } = true;
+        public int FindDelay { get; set; } = 1000;
+        public string FindFilterColumns { get; set; } = "*";
+        public FindMode FindMode { get; set; }
+        public bool ShowCloseButton { get; set; } = true;
+        public bool ShowFindButton { get; set; } = true;
+        public bool ShowClearButton { get; set; } = true;
+        public bool HighlightFindResults { get; set; } = true;
+        public string FindNullPrompt { get; set; }
+        public DefaultBoolean ShowSearchNavButtons { get; set; }
+    }
+    public class ColumnViewOptionsCustomization
+    {
+        public bool AllowSort { get; set; } = true;
+        public bool AllowFilter { get; set; } = true;
+        public bool AllowGroup { get; set; } = true;
+        public bool AllowColumnMoving { get; set; } = true;
+        public bool AllowColumnResizing { get; set; } = true;
+        public bool AllowQuickHideColumns { get; set; } = true;
+        public bool AllowRowSizing { get; set; }
+    }
+    public class ColumnViewOptionsMenu
+    {
+        public bool EnableColumnMenu { get; set; } = true;
+        public bool EnableGroupPanelMenu { get; set; } = true;
+        public bool EnableFooterMenu { get; set; } = true;
+        public bool EnableGroupRowMenu { get; set; } = true;
+        public bool ShowAutoFilterRowItem { get; set; } = true;
+        public bool ShowGroupSortSummaryItems { get; set; } = true;
+        public DefaultBoolean ShowConditionalFormattingItem { get; set; }
+    }
+    public class ColumnViewOptionsPrint
+    {
+        public bool PrintHeader { get; set; } = true;
+        public bool PrintFooter { get; set; } = true;
+        public bool PrintGroupFooter { get; set; } = true;
+        public bool PrintDetails { get; set; }
+        public bool ExpandAllDetails { get; set; }
+        public bool UsePrintStyles { get; set; } = true;
+        public bool AutoWidth { get; set; } = true;
+        public bool PrintHorzLines { get; set; } = true;
+        public bool PrintVertLines { get; set; } = true;
+        public bool PrintFilterInfo { get; set; }
+        public bool PrintPreview { get; set; }
+        public bool PrintSelectedRowsOnly { get; set; }
+        public bool EnableAppearanceEvenRow { get; set; }
+        public bool EnableAppearanceOddRow { get; set; }
+        public bool AllowMultilineHeaders { get; set; }
+        public bool PrintCardCaption { get; set; } = true;
+        public DevExpress.XtraCharts.Printing.PrintSizeMode SizeMode { get; set; }
+        public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
+    }
+    public class ColumnViewOptionsDetail
+    {
+        public bool EnableMasterViewMode { get; set; } = true;
+        public bool ShowDetailTabs { get; set; } = true;
+        public bool SmartDetailExpand { get; set; } = true;
+        public bool EnableDetailToolTip { get; set; }
+        public bool AllowOnlyOneMasterRowExpanded { get; set; }
+        public bool AllowExpandEmptyDetails { get; set; }
+        public bool AllowZoomDetail { get; set; } = true;
+        public bool AutoZoomDetail { get; set; }
+    }
+    public class ColumnViewOptionsLayout
+    {
+        public bool StoreAllOptions { get; set; }
+        public bool StoreAppearance { get; set; }
+        public bool StoreDataSettings { get; set; } = true;
+        public bool StoreVisualOptions { get; set; } = true;
+        public ColumnViewOptionsLayoutColumns Columns { get; } = new ColumnViewOptionsLayoutColumns();
+    }
+    public class ColumnViewOptionsLayoutColumns
+    {
+        public bool AddNewColumns { get; set; } = true;
+        public bool RemoveOldColumns { get; set; } = true;
+        public bool StoreAllOptions { get; set; }
+        public bool StoreAppearance { get; set; }
+        public bool StoreLayout { get; set; } = true;
+    }
+    public class ColumnViewOptionsImageLoad { public bool AsyncLoad { get; set; } }
+    public class ColumnViewOptionsEditForm { public DefaultBoolean ShowUpdateCancelPanel { get; set; } public int ColumnCount { get; set; } = 3; public string FormCaptionFormat { get; set; } }
+    public class ColumnViewOptionsScrollAnnotations { public DefaultBoolean ShowFocusedRow { get; set; } public DefaultBoolean ShowSelectedRows { get; set; } public DefaultBoolean ShowErrors { get; set; } }
+    public class ColumnViewOptionsClipboard { public DefaultBoolean CopyColumnHeaders { get; set; } public DefaultBoolean AllowCopy { get; set; } }
+    public class ColumnViewOptionsHint { public bool ShowColumnHeaderHints { get; set; } = true; public bool ShowCellHints { get; set; } = true; public bool ShowFooterHints { get; set; } = true; }
+    public class ColumnViewOptionsNavigation { public bool AutoFocusNewRow { get; set; } public bool AutoMoveRowFocus { get; set; } = true; public bool EnterMoveNextColumn { get; set; } public bool UseTabKey { get; set; } = true; public bool UseOfficePageNavigation { get; set; } = true; }
+
+    /// <summary>A view with columns over the data source's rows.</summary>
+    public abstract class ColumnView : BaseView
+    {
+        IList source = new object[0];
+        IBindingList bound;
+        readonly List<int> order = new List<int>();
+        readonly HashSet<object> selected = new HashSet<object>();
+        readonly Dictionary<object, Dictionary<GridColumn, object>> unbound = new Dictionary<object, Dictionary<GridColumn, object>>();
+        readonly Dictionary<object, Dictionary<GridColumn, string>> columnErrors = new Dictionary<object, Dictionary<GridColumn, string>>();
+        int focusedRowHandle = GridControl.InvalidRowHandle; GridColumn focusedColumn;
+        int updateLevel; string activeFilter = ""; string findText = "";
+        protected ColumnView() { Columns = new GridColumnCollection(this); }
+        protected ColumnView(GridControl grid) : this() { grid.MainView = this; }
+        public GridColumnCollection Columns { get; }
+        public List<GridColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+        public GridColumnSortInfoCollection SortInfo { get; }  = new GridColumnSortInfoCollection();
+        public GridFormatRuleCollection FormatRules { get; } = new GridFormatRuleCollection();
+        public List<GridFormatRule> FormatConditions { get; } = new List<GridFormatRule>();
+        public ColumnViewOptionsBehavior OptionsBehavior { get; } = new ColumnViewOptionsBehavior();
+        public ColumnViewOptionsSelection OptionsSelection { get; } = new ColumnViewOptionsSelection();
+        public ColumnViewOptionsView OptionsView { get; } = new ColumnViewOptionsView();
+        public ColumnViewOptionsFilter OptionsFilter { get; } = new ColumnViewOptionsFilter();
+        public ColumnViewOptionsFind OptionsFind { get; } = new ColumnViewOptionsFind();
+        public ColumnViewOptionsCustomization OptionsCustomization { get; } = new ColumnViewOptionsCustomization();
+        public ColumnViewOptionsMenu OptionsMenu { get; } = new ColumnViewOptionsMenu();
+        public ColumnViewOptionsPrint OptionsPrint { get; } = new ColumnViewOptionsPrint();
+        public ColumnViewOptionsDetail OptionsDetail { get; } = new ColumnViewOptionsDetail();
+        public ColumnViewOptionsLayout OptionsLayout { get; } = new ColumnViewOptionsLayout();
+        public ColumnViewOptionsImageLoad OptionsImageLoad { get; } = new ColumnViewOptionsImageLoad();
+        public ColumnViewOptionsEditForm OptionsEditForm { get; } = new ColumnViewOptionsEditForm();
+        public ColumnViewOptionsScrollAnnotations OptionsScrollAnnotations { get; } = new ColumnViewOptionsScrollAnnotations();
+        public ColumnViewOptionsClipboard OptionsClipboard { get; } = new ColumnViewOptionsClipboard();
+        public ColumnViewOptionsHint OptionsHint { get; } = new ColumnViewOptionsHint();
+        public ColumnViewOptionsNavigation OptionsNavigation { get; } = new ColumnViewOptionsNavigation();
+        public bool Editable => OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;
+        public string GroupFormat { get; set; }
+        public int RowCount => order.Count;
+        public int DataRowCount => order.Count;
+        public int SelectedRowsCount => GetSelectedRows().Length;
+        public int GroupCount => 0;
+        public IList DataSource => source;
+        public int TopRowIndex { get; set; }
+        public bool IsEditing => ActiveEditor != null;
+        public BaseEdit ActiveEditor { get; protected set; }
+        public object EditingValue { get => ActiveEditor?.EditValue; set { if (ActiveEditor != null) ActiveEditor.EditValue = value; } }
+        public bool EditingValueModified => ActiveEditor != null && ActiveEditor.IsModified;
+
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
+        public event FocusedColumnChangedEventHandler FocusedColumnChanged;
+        public event FocusedRowObjectChangedEventHandler FocusedRowObjectChanged;
+        public event CellValueChangedEventHandler CellValueChanged;
+        public event CellValueChangedEventHandler CellValueChanging;
+        public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+        public event RowFilterEventHandler CustomRowFilter;
+        public event CustomSummaryEventHandler CustomSummaryCalculate;
+        public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
+        public event EventHandler ColumnFilterChanged;
+        public event EventHandler EndSorting;
+        public event EventHandler StartSorting;
+        public event EventHandler RowCountChanged;
+        public event EventHandler ShownEditor;
+        public event EventHandler HiddenEditor;
+        public event CancelEventHandler ShowingEditor;
+        public event BaseContainerValidateEditorEventHandler ValidatingEditor;
+        public event InvalidValueExceptionEventHandler InvalidValueException;
+        public event ValidateRowEventHandler ValidateRow;
+        public event InvalidRowExceptionEventHandler InvalidRowException;
+        public event RowObjectEventHandler RowUpdated;
+        public event DevExpress.XtraGrid.Views.Grid.InitNewRowEventHandler InitNewRow;
+        public event CustomRowCellEditEventHandler CustomRowCellEdit;
+        public event CustomRowCellEditEventHandler CustomRowCellEditForEditing;
+        public event CustomColumnDataEventHandler CustomUnboundColumnData;
+        public event FilterControlEventHandler FilterEditorCreated;
+
+        internal int NextVisibleIndex() => Columns.Count(c => c.Visible);
+        internal int NextSortIndex() => Columns.Count(c => c.SortOrder != ColumnSortOrder.None) - 1;
+
+        // ---- data ----
+        internal override void LoadDataSource()
+        {
+            if (bound != null) bound.ListChanged -= OnListChanged;
+            source = ListSourceHelper.GetList(GridControl?.DataSource is DataSet ds && !string.IsNullOrEmpty(GridControl.DataMember) ? ds.Tables[GridControl.DataMember] : GridControl?.DataSource);
+            bound = source as IBindingList;
+            if (bound != null) bound.ListChanged += OnListChanged;
+            if (Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns && GridControl?.DataSource != null) PopulateColumns();
+            selected.Clear(); unbound.Clear();
+            Rebuild(keepFocus: false);
+            RaiseDataSourceChanged();
+        }
+        void OnListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.ItemChanged && updateLevel == 0) { OnDataChanged(); return; }
+            if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted) { OnDataChanged(); return; }
+            if (updateLevel == 0) Rebuild(keepFocus: true);
+        }
+        public void PopulateColumns()
+        {
+            Columns.Clear();
+            foreach (var name in ListSourceHelper.GetFieldNames(GridControl?.DataSource)) Columns.AddVisible(name);
+        }
+        public void PopulateColumns(object dataSource)
+        {
+            Columns.Clear();
+            foreach (var name in ListSourceHelper.GetFieldNames(dataSource)) Columns.AddVisible(name);
+        }
+        public override void RefreshData() => Rebuild(keepFocus: true);
+        public void RefreshRow(int rowHandle) => OnDataChanged();
+        public override void BeginUpdate() { updateLevel++; }
+        public override void EndUpdate() { if (updateLevel > 0) updateLevel--; if (updateLevel == 0) Rebuild(true); }
+        public void BeginSort() => BeginUpdate();
+        public void EndSort() => EndUpdate();
+        public void BeginSelection() { }
+        public void EndSelection() { SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs()); }
+        public void CancelSelection() { }
+
+        /// <summary>Recomputes the view order: the source's rows that pass the filters, sorted by the sorted columns.</summary>
+        void Rebuild(bool keepFocus)
+        {
+            object focusedRow = keepFocus ? GetRow(focusedRowHandle) : null;
+            int oldCount = order.Count;
+            order.Clear();
+            HashSet<DataRow> filtered = null;
+            if (!string.IsNullOrEmpty(activeFilter) && source is DataView dv)
+            {
+                try { filtered = new HashSet<DataRow>(dv.Table.Select(activeFilter)); }
+                catch (Exception) { filtered = null; }
+            }
+            var findColumns = VisibleColumns;
+            for (int i = 0; i < source.Count; i++)
+            {
+                var row = source[i];
+                if (filtered != null && row is DataRowView rv && !filtered.Contains(rv.Row)) continue;
+                if (CustomRowFilter != null)
+                {
+                    var e = new RowFilterEventArgs(i) { Visible = true };
+                    CustomRowFilter(this, e);
+                    if (e.Handled && !e.Visible) continue;
+                }
+                if (findText.Length > 0 && !findColumns.Any(c => GetDisplayText(row, i, c).IndexOf(findText, StringComparison.CurrentCultureIgnoreCase) >= 0)) continue;
+                order.Add(i);
+            }
+            var sorted = Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex)
+                .Concat(Columns.Where(c => c.SortOrder != ColumnSortOrder.None && c.GroupIndex < 0).OrderBy(c => c.SortIndex)).ToList();
+            if (sorted.Count > 0)
+            {
+                StartSorting?.Invoke(this, EventArgs.Empty);
+                var keys = order.ToList();
+                keys.Sort((a, b) =>
+                {
+                    foreach (var c in sorted)
+                    {
+                        int r = ListSourceHelper.Compare(GetListValue(a, c), GetListValue(b, c));
+                        if (r != 0) return c.SortOrder == ColumnSortOrder.Descending ? -r : r;
+                    }
+                    return a.CompareTo(b);
+                });
+                order.Clear(); order.AddRange(keys);
+                EndSorting?.Invoke(this, EventArgs.Empty);
+            }
+            foreach (var r in selected.ToList()) if (IndexOfRow(r) < 0) selected.Remove(r);
+            int newFocus = focusedRow != null ? IndexOfRow(focusedRow) : -1;
+            if (newFocus < 0) newFocus = order.Count > 0 ? Math.Min(Math.Max(keepFocus ? focusedRowHandle : 0, 0), order.Count - 1) : GridControl.InvalidRowHandle;
+            CalculateSummaries();
+            OnRowsRebuilt();
+            if (oldCount != order.Count) RowCountChanged?.Invoke(this, EventArgs.Empty);
+            SetFocusedRow(newFocus, force: !keepFocus);
+        }
+        int IndexOfRow(object row) { for (int h = 0; h < order.Count; h++) if (ReferenceEquals(source[order[h]], row) || (source[order[h]] is DataRowView a && row is DataRowView b && a.Row == b.Row)) return h; return -1; }
+        protected virtual void OnRowsRebuilt() { }
+        protected virtual void OnDataChanged() { CalculateSummaries(); Invalidate(); }
+        internal Type GetColumnType(GridColumn c) => c.UnboundType != UnboundColumnType.Bound ? UnboundTypeOf(c.UnboundType) : ListSourceHelper.GetFieldType(GridControl?.DataSource, c.FieldName) ?? typeof(object);
+        static Type UnboundTypeOf(UnboundColumnType t) => t == UnboundColumnType.Decimal ? typeof(decimal) : t == UnboundColumnType.Integer ? typeof(int) : t == UnboundColumnType.DateTime ? typeof(DateTime) : t == UnboundColumnType.Boolean ? typeof(bool) : t == UnboundColumnType.String ? typeof(string) : typeof(object);
+
+        // ---- rows and cells ----
+        public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < order.Count;
+        public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
+        public bool IsGroupRow(int rowHandle) => false;
+        public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
+        public bool IsFilterRow(int rowHandle) => rowHandle == GridControl.AutoFilterRowHandle;
+        public bool IsLastRow => focusedRowHandle == order.Count - 1;
+        public bool IsFirstRow => focusedRowHandle == 0;
+        public bool IsLastVisibleRow => IsLastRow;
+        public int GetDataSourceRowIndex(int rowHandle) => IsValidRowHandle(rowHandle) ? order[rowHandle] : -1;
+        public int GetRowHandle(int dataSourceIndex) { int h = order.IndexOf(dataSourceIndex); return h < 0 ? GridControl.InvalidRowHandle : h; }
+        public int GetVisibleRowHandle(int visibleIndex) => IsValidRowHandle(visibleIndex) ? visibleIndex : GridControl.InvalidRowHandle;
+        public int GetVisibleIndex(int rowHandle) => IsValidRowHandle(rowHandle) ? rowHandle : -1;
+        public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? source[order[rowHandle]] : null;
+        public DataRow GetDataRow(int rowHandle) => GetRow(rowHandle) is DataRowView v ? v.Row : GetRow(rowHandle) as DataRow;
+        public object GetFocusedRow() => GetRow(focusedRowHandle);
+        public DataRow GetFocusedDataRow() => GetDataRow(focusedRowHandle);
+        public object GetRowCellValue(int rowHandle, GridColumn column) => column == null || !IsValidRowHandle(rowHandle) ? null : GetListValue(order[rowHandle], column);
+        public object GetRowCellValue(int rowHandle, string fieldName) => GetRowCellValue(rowHandle, ColumnFor(fieldName));
+        public object GetListSourceRowCellValue(int listSourceRow, GridColumn column) => listSourceRow >= 0 && listSourceRow < source.Count ? GetListValue(listSourceRow, column) : null;
+        public object GetListSourceRowCellValue(int listSourceRow, string fieldName) => GetListSourceRowCellValue(listSourceRow, ColumnFor(fieldName));
+        public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(focusedRowHandle, column);
+        public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(focusedRowHandle, fieldName);
+        public object GetFocusedValue() => GetRowCellValue(focusedRowHandle, focusedColumn);
+        public string GetFocusedDisplayText() => GetRowCellDisplayText(focusedRowHandle, focusedColumn);
+        public string GetRowCellDisplayText(int rowHandle, GridColumn column) => column == null || !IsValidRowHandle(rowHandle) ? "" : GetDisplayText(source[order[rowHandle]], order[rowHandle], column);
+        public string GetRowCellDisplayText(int rowHandle, string fieldName) => GetRowCellDisplayText(rowHandle, ColumnFor(fieldName));
+        public string GetFocusedRowCellDisplayText(GridColumn column) => GetRowCellDisplayText(focusedRowHandle, column);
+        public string GetFocusedRowCellDisplayText(string fieldName) => GetRowCellDisplayText(focusedRowHandle, fieldName);
+        /// <summary>A column by FieldName; a field with no column is read through a hidden one.</summary>
+        GridColumn ColumnFor(string fieldName)
+        {
+            var c = Columns.ColumnByFieldName(fieldName);
+            if (c != null) return c;
+            return new GridColumn { FieldName = fieldName, View = null };
+        }
+        object GetListValue(int listIndex, GridColumn column)
+        {
+            var row = source[listIndex];
+            if (column.UnboundType != UnboundColumnType.Bound || (column.View == this && !HasField(column.FieldName) && column.FieldName.Length > 0 && CustomUnboundColumnData != null))
+            {
+                if (CustomUnboundColumnData != null)
+                {
+                    var e = new CustomColumnDataEventArgs(column, listIndex, row, null, true);
+                    CustomUnboundColumnData(this, e);
+                    if (e.Value != null) return e.Value;
+                }
+                return unbound.TryGetValue(row, out var d) && d.TryGetValue(column, out var v) ? v : null;
+            }
+            return ListSourceHelper.GetValue(row, column.FieldName);
+        }
+        bool HasField(string field) => ListSourceHelper.GetFieldType(GridControl?.DataSource, field) != null;
+        internal string GetDisplayText(object row, int listIndex, GridColumn column)
+        {
+            object value = GetListValue(listIndex, column);
+            string text;
+            var edit = column.ColumnEdit;
+            if (edit != null && !(edit is RepositoryItemCheckEdit)) text = edit.GetDisplayText(value);
+            else if (column.DisplayFormat.FormatType != FormatType.None) text = column.DisplayFormat.GetDisplayText(value);
+            else text = value == null || value is DBNull ? "" : value is DateTime dt && dt.TimeOfDay == TimeSpan.Zero ? dt.ToShortDateString() : Convert.ToString(value, CultureInfo.CurrentCulture);
+            if (CustomColumnDisplayText != null) { var e = new CustomColumnDisplayTextEventArgs(listIndex, column, value, text); CustomColumnDisplayText(this, e); text = e.DisplayText; }
+            return text;
+        }
+
+        /// <summary>Writes a cell's value to the data source and raises CellValueChanged.</summary>
+        public void SetRowCellValue(int rowHandle, GridColumn column, object value)
+        {
+            if (column == null || !IsValidRowHandle(rowHandle)) return;
+            int listIndex = order[rowHandle];
+            var row = source[listIndex];
+            CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
+            updateLevel++;
+            try
+            {
+                if (column.UnboundType != UnboundColumnType.Bound || !ListSourceHelper.SetValue(row, column.FieldName, value))
+                {
+                    if (!unbound.TryGetValue(row, out var d)) unbound[row] = d = new Dictionary<GridColumn, object>();
+                    d[column] = value;
+                    if (CustomUnboundColumnData != null) CustomUnboundColumnData(this, new CustomColumnDataEventArgs(column, listIndex, row, value, false));
+                }
+            }
+            finally { updateLevel--; }
+            CalculateSummaries();
+            Invalidate();
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
+        }
+        public void SetRowCellValue(int rowHandle, string fieldName, object value) => SetRowCellValue(rowHandle, ColumnFor(fieldName), value);
+        public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(focusedRowHandle, column, value);
+        public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(focusedRowHandle, fieldName, value);
+        public void SetFocusedValue(object value) => SetRowCellValue(focusedRowHandle, focusedColumn, value);
+        public void SetColumnError(GridColumn column, string errorText) { var r = GetFocusedRow(); if (r == null) return; if (!columnErrors.TryGetValue(r, out var d)) columnErrors[r] = d = new Dictionary<GridColumn, string>(); if (string.IsNullOrEmpty(errorText)) d.Remove(column ?? new GridColumn()); else d[column ?? new GridColumn()] = errorText; }
+        public string GetColumnError(GridColumn column) { var r = GetFocusedRow(); return r != null && columnErrors.TryGetValue(r, out var d) && d.TryGetValue(column, out var s) ? s : ""; }
+        public bool HasColumnErrors => columnErrors.Values.Any(d => d.Count > 0);
+        public void ClearColumnErrors() => columnErrors.Clear();
+        public bool UpdateCurrentRow()
+        {
+            CloseEditor();
+            var row = GetFocusedRow();
+            if (row == null) return true;
+            var e = new ValidateRowEventArgs(focusedRowHandle, row);
+            ValidateRow?.Invoke(this, e);
+            if (!e.Valid) { InvalidRowException?.Invoke(this, new InvalidRowExceptionEventArgs(e.ErrorText)); return false; }
+            if (row is DataRowView v && v.IsEdit) v.EndEdit();
+            RowUpdated?.Invoke(this, new RowObjectEventArgs(focusedRowHandle, row));
+            return true;
+        }
+        public void AddNewRow()
+        {
+            if (bound == null || !bound.AllowNew) return;
+            var row = bound.AddNew();
+            if (row is DataRowView v) v.EndEdit();
+            Rebuild(true);
+            int h = IndexOfRow(row);
+            SetFocusedRow(h, false);
+            InitNewRow?.Invoke(this, new DevExpress.XtraGrid.Views.Grid.InitNewRowEventArgs(h));
+        }
+        public void DeleteRow(int rowHandle)
+        {
+            var row = GetRow(rowHandle);
+            if (row == null) return;
+            if (row is DataRowView v) v.Delete();
+            else if (!source.IsReadOnly && !source.IsFixedSize) source.Remove(row);
+            Rebuild(true);
+        }
+        public void DeleteSelectedRows() { foreach (var r in GetSelectedRows().Select(GetRow).ToList()) { int h = IndexOfRow(r); if (h >= 0) DeleteRow(h); } }
+        public int LocateByValue(string fieldName, object value) { var c = ColumnFor(fieldName); for (int h = 0; h < order.Count; h++) if (ListSourceHelper.ValuesEqual(GetListValue(order[h], c), value)) return h; return GridControl.InvalidRowHandle; }
+        public int LocateByValue(int startRowHandle, GridColumn column, object value) { for (int h = Math.Max(0, startRowHandle); h < order.Count; h++) if (ListSourceHelper.ValuesEqual(GetListValue(order[h], column), value)) return h; return GridControl.InvalidRowHandle; }
+        public int LocateByDisplayText(int startRowHandle, GridColumn column, string text) { for (int h = Math.Max(0, startRowHandle); h < order.Count; h++) if (GetRowCellDisplayText(h, column) == text) return h; return GridControl.InvalidRowHandle; }
+
+        // ---- focus ----
+        public int FocusedRowHandle { get => focusedRowHandle; set => SetFocusedRow(value, false); }
+        public GridColumn FocusedColumn
+        {
+            get => focusedColumn;
+            set { if (focusedColumn == value) return; var prev = focusedColumn; focusedColumn = value; OnFocusedCellMoved(); FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(prev, value)); }
+        }
+        internal void SetFocusedRow(int handle, bool force)
+        {
+            if (handle != GridControl.InvalidRowHandle && handle != GridControl.NewItemRowHandle && handle != GridControl.AutoFilterRowHandle)
+                handle = order.Count == 0 ? GridControl.InvalidRowHandle : Math.Max(0, Math.Min(handle, order.Count - 1));
+            if (handle == focusedRowHandle && !force) return;
+            CloseEditor();
+            int prev = focusedRowHandle;
+            focusedRowHandle = handle;
+            if (focusedColumn == null) focusedColumn = VisibleColumns.FirstOrDefault();
+            OnFocusedCellMoved();
+            if (prev != handle || force)
+            {
+                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, handle));
+                FocusedRowObjectChanged?.Invoke(this, new FocusedRowObjectChangedEventArgs(handle, GetRow(handle)));
+            }
+        }
+        protected virtual void OnFocusedCellMoved() { }
+        public void MoveFirst() => FocusedRowHandle = 0;
+        public void MoveLast() => FocusedRowHandle = order.Count - 1;
+        public void MoveNext() { if (focusedRowHandle < order.Count - 1) FocusedRowHandle = focusedRowHandle + 1; }
+        public void MovePrev() { if (focusedRowHandle > 0) FocusedRowHandle = focusedRowHandle - 1; }
+        public void MoveBy(int delta) => FocusedRowHandle = focusedRowHandle + delta;
+        public void MoveNextPage() => MoveBy(10);
+        public void MovePrevPage() => MoveBy(-10);
+        public void MakeRowVisible(int rowHandle) { }
+        public void MakeRowVisible(int rowHandle, bool invalidate) { }
+        public void MakeColumnVisible(GridColumn column) { }
+
+        // ---- selection ----
+        public int[] GetSelectedRows()
+        {
+            if (!OptionsSelection.MultiSelect) return IsValidRowHandle(focusedRowHandle) ? new[] { focusedRowHandle } : new int[0];
+            var l = new List<int>();
+            for (int h = 0; h < order.Count; h++) if (selected.Contains(source[order[h]])) l.Add(h);
+            return l.ToArray();
+        }
+        public bool IsRowSelected(int rowHandle) => OptionsSelection.MultiSelect ? IsValidRowHandle(rowHandle) && selected.Contains(source[order[rowHandle]]) : rowHandle == focusedRowHandle;
+        public void SelectRow(int rowHandle) { if (IsValidRowHandle(rowHandle) && selected.Add(source[order[rowHandle]])) OnSelectionChanged(SelectionChangedAction.Add, rowHandle); }
+        public void UnselectRow(int rowHandle) { if (IsValidRowHandle(rowHandle) && selected.Remove(source[order[rowHandle]])) OnSelectionChanged(SelectionChangedAction.Remove, rowHandle); }
+        public void SelectRows(int start, int end) { for (int h = Math.Min(start, end); h <= Math.Max(start, end); h++) if (IsValidRowHandle(h)) selected.Add(source[order[h]]); OnSelectionChanged(SelectionChangedAction.Refresh, GridControl.InvalidRowHandle); }
+        public void SelectAll() { for (int h = 0; h < order.Count; h++) selected.Add(source[order[h]]); OnSelectionChanged(SelectionChangedAction.Refresh, GridControl.InvalidRowHandle); }
+        public void ClearSelection() { if (selected.Count == 0) return; selected.Clear(); OnSelectionChanged(SelectionChangedAction.Refresh, GridControl.InvalidRowHandle); }
+        public void InvertRowSelection(int rowHandle) { if (IsRowSelected(rowHandle)) UnselectRow(rowHandle); else SelectRow(rowHandle); }
+        protected virtual void OnSelectionChanged(SelectionChangedAction action, int rowHandle)
+        {
+            if (OptionsSelection.MultiSelect && OptionsSelection.CheckBoxSelectorField is string f && f.Length > 0 && IsValidRowHandle(rowHandle))
+                ListSourceHelper.SetValue(GetRow(rowHandle), f, action == SelectionChangedAction.Add);
+            if (OptionsView.ShowFooter) CalculateSummaries();
+            Invalidate();
+            SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs(action, rowHandle));
+        }
+
+        // ---- filter, sort, find ----
+        public string ActiveFilterString { get => activeFilter; set { activeFilter = value ?? ""; Rebuild(true); ColumnFilterChanged?.Invoke(this, EventArgs.Empty); } }
+        public DevExpress.Data.Filtering.CriteriaOperator ActiveFilterCriteria { get => DevExpress.Data.Filtering.CriteriaOperator.Parse(activeFilter); set => ActiveFilterString = DevExpress.Data.Filtering.CriteriaOperator.ToString(value); }
+        public ViewFilter ActiveFilter => new ViewFilter(this);
+        public bool ActiveFilterEnabled { get; set; } = true;
+        public void ClearColumnsFilter() { foreach (var c in Columns) c.FilterInfo = new ColumnFilterInfo(); ActiveFilterString = ""; }
+        public void ApplyColumnsFilter() => Rebuild(true);
+        public string FindFilterText { get => findText; set => ApplyFindFilter(value); }
+        public void ApplyFindFilter(string text) { findText = text ?? ""; Rebuild(true); }
+        public void ShowFindPanel() { }
+        public void HideFindPanel() { }
+        public void ClearSorting() { foreach (var c in Columns) { c.SortIndex = -1; } foreach (var c in Columns) if (c.SortOrder != ColumnSortOrder.None) c.SortOrder = ColumnSortOrder.None; Rebuild(true); }
+        public void ClearGrouping() { foreach (var c in Columns) if (c.GroupIndex >= 0) c.GroupIndex = -1; }
+        public void ExpandAllGroups() { }
+        public void CollapseAllGroups() { }
+        public void ExpandGroupRow(int rowHandle) { }
+        public void CollapseGroupRow(int rowHandle) { }
+        public void BestFitColumns() { }
+        public void BestFitColumns(bool all) { }
+        public void ShowCustomization() { }
+        public void HideCustomization() { }
+        public void ShowFilterEditor(GridColumn column) { }
+
+        // ---- summaries ----
+        /// <summary>Computes every footer and group summary over the view's rows (or the selected ones when asked).</summary>
+        internal void CalculateSummaries()
+        {
+            foreach (var c in Columns)
+                foreach (var s in c.Summary) s.SummaryValue = Summarize(s, c);
+            foreach (var s in GroupSummaryItems()) s.SummaryValue = Summarize(s, null);
+            OnSummariesChanged();
+        }
+        protected virtual IEnumerable<GridSummaryItem> GroupSummaryItems() { yield break; }
+        protected virtual void OnSummariesChanged() { }
+        object Summarize(GridSummaryItem s, GridColumn owner)
+        {
+            if (s.SummaryType == SummaryItemType.None) return null;
+            var column = string.IsNullOrEmpty(s.FieldName) ? owner : ColumnFor(s.FieldName);
+            IEnumerable<int> handles = Enumerable.Range(0, order.Count);
+            if (s.Mode == SummaryMode.Selection && OptionsSelection.MultiSelect) handles = GetSelectedRows();
+            if (s.SummaryType == SummaryItemType.Custom)
+            {
+                var e = new CustomSummaryEventArgs { Item = s, SummaryProcess = CustomSummaryProcess.Start, RowHandle = GridControl.InvalidRowHandle };
+                CustomSummaryCalculate?.Invoke(this, e);
+                foreach (var h in handles)
+                {
+                    e.SummaryProcess = CustomSummaryProcess.Calculate; e.RowHandle = h; e.Row = GetRow(h); e.FieldValue = column == null ? null : GetRowCellValue(h, column);
+                    CustomSummaryCalculate?.Invoke(this, e);
+                }
+                e.SummaryProcess = CustomSummaryProcess.Finalize; e.RowHandle = GridControl.InvalidRowHandle; e.Row = null; e.FieldValue = null;
+                CustomSummaryCalculate?.Invoke(this, e);
+                return e.TotalValue;
+            }
+            var values = handles.Select(h => column == null ? null : GetRowCellValue(h, column)).ToList();
+            if (s.SummaryType == SummaryItemType.Count) return values.Count;
+            var nums = values.Where(v => v != null && !(v is DBNull)).ToList();
+            switch (s.SummaryType)
+            {
+                case SummaryItemType.Sum: return nums.Sum(v => ToDecimal(v));
+                case SummaryItemType.Average: return nums.Count == 0 ? 0m : nums.Average(v => ToDecimal(v));
+                case SummaryItemType.Min: return nums.Count == 0 ? null : nums.Aggregate((a, b) => ListSourceHelper.Compare(a, b) <= 0 ? a : b);
+                case SummaryItemType.Max: return nums.Count == 0 ? null : nums.Aggregate((a, b) => ListSourceHelper.Compare(a, b) >= 0 ? a : b);
+            }
+            return null;
+        }
+        static decimal ToDecimal(object v) { try { return Convert.ToDecimal(v, CultureInfo.CurrentCulture); } catch (Exception) { return 0m; } }
+        public void UpdateTotalSummary() => CalculateSummaries();
+        public void UpdateSummary() => CalculateSummaries();
+        public void UpdateGroupSummary() => CalculateSummaries();
+
+        // ---- editing ----
+        /// <summary>Whether the focused cell may be edited: the view, the column and ShowingEditor agree.</summary>
+        protected bool CanEdit(GridColumn c)
+        {
+            if (c == null || !Editable || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly || !IsValidRowHandle(focusedRowHandle)) return false;
+            var e = new CancelEventArgs();
+            ShowingEditor?.Invoke(this, e);
+            return !e.Cancel;
+        }
+        /// <summary>The repository item that edits a cell: the column's, or one a handler gives.</summary>
+        public RepositoryItem GetRowCellRepositoryItem(int rowHandle, GridColumn column)
+        {
+            var item = column?.ColumnEdit;
+            if (CustomRowCellEdit != null) { var e = new CustomRowCellEditEventArgs(rowHandle, column, item); CustomRowCellEdit(this, e); item = e.RepositoryItem; }
+            return item;
+        }
+        internal RepositoryItem GetEditingItem(int rowHandle, GridColumn column)
+        {
+            var item = GetRowCellRepositoryItem(rowHandle, column);
+            if (CustomRowCellEditForEditing != null) { var e = new CustomRowCellEditEventArgs(rowHandle, column, item); CustomRowCellEditForEditing(this, e); item = e.RepositoryItem; }
+            return item;
+        }
+        public virtual void ShowEditor() { }
+        public void ShowEditorByKey(KeyEventArgs e) => ShowEditor();
+        public void ShowEditorByKeyPress(KeyPressEventArgs e) => ShowEditor();
+        public void ShowEditorByMouse() => ShowEditor();
+        public virtual void HideEditor() { if (ActiveEditor == null) return; var ed = ActiveEditor; ActiveEditor = null; RemoveEditor(ed); HiddenEditor?.Invoke(this, EventArgs.Empty); }
+        /// <summary>Validates the active editor's value and writes it to the cell.</summary>
+        public bool PostEditor()
+        {
+            if (ActiveEditor == null || editingColumn == null) return true;
+            var e = new BaseContainerValidateEditorEventArgs(ActiveEditor.EditValue);
+            ValidatingEditor?.Invoke(this, e);
+            if (!e.Valid)
+            {
+                var ie = new InvalidValueExceptionEventArgs(e.ErrorText, null, e.Value) { ExceptionMode = ExceptionMode.DisplayError };
+                InvalidValueException?.Invoke(this, ie);
+                if (ie.ExceptionMode == ExceptionMode.DisplayError && !string.IsNullOrEmpty(ie.ErrorText)) MessageBox.Show(ie.ErrorText);
+                return ie.ExceptionMode == ExceptionMode.Ignore;
+            }
+            var old = GetRowCellValue(editingRow, editingColumn);
+            if (!ListSourceHelper.ValuesEqual(old, e.Value)) SetRowCellValue(editingRow, editingColumn, e.Value ?? DBNull.Value);
+            return true;
+        }
+        public bool CloseEditor() { if (ActiveEditor == null) return true; bool ok = PostEditor(); if (ok || true) HideEditor(); return ok; }
+        public void CancelUpdateCurrentRow() { HideEditor(); if (GetFocusedRow() is DataRowView v && v.IsEdit) v.CancelEdit(); }
+        protected int editingRow; protected GridColumn editingColumn;
+        protected void StartEditing(BaseEdit editor, int rowHandle, GridColumn column)
+        {
+            editingRow = rowHandle; editingColumn = column;
+            ActiveEditor = editor;
+            ShownEditor?.Invoke(this, EventArgs.Empty);
+        }
+        protected virtual void RemoveEditor(BaseEdit editor) { }
+        internal void RaiseCellValueChanging(int rowHandle, GridColumn column, object value) => CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
+
+        // ---- export and print ----
+        List<string[]> Table(bool withHeader)
+        {
+            var cols = VisibleColumns;
+            var rows = new List<string[]>();
+            if (withHeader) rows.Add(cols.Select(c => c.Caption).ToArray());
+            for (int h = 0; h < order.Count; h++) rows.Add(cols.Select(c => GetRowCellDisplayText(h, c)).ToArray());
+            if (OptionsView.ShowFooter) rows.Add(cols.Select(c => string.Join(" ", c.Summary.Select(s => s.SummaryText))).ToArray());
+            return rows;
+        }
+        public void ExportToCsv(string path) => File.WriteAllLines(path, Table(true).Select(r => string.Join(";", r.Select(v => "\"" + (v ?? "").Replace("\"", "\"\"") + "\""))), Encoding.UTF8);
+        public void ExportToText(string path) => ExportToCsv(path);
+        public void ExportToHtml(string path) => File.WriteAllText(path, DevExpress.XtraPrinting.SimpleDocument.ToHtml(ViewCaption, Table(true)), Encoding.UTF8);
+        public void ExportToXls(string path) => ExportToXlsx(path);
+        public void ExportToXls(string path, object options) => ExportToXlsx(path);
+        public void ExportToXlsx(string path, object options) => ExportToXlsx(path);
+        /// <summary>Writes the rows as shown to a spreadsheet file.</summary>
+        public void ExportToXlsx(string path) => DevExpress.XtraPrinting.SimpleDocument.WriteXlsx(path, Table(true));
+        public void ExportToPdf(string path) => DevExpress.XtraPrinting.SimpleDocument.WritePdf(path, ViewCaption ?? "", Table(true));
+        public override void ShowPrintPreview() { RaisePrintInitialize(); DevExpress.XtraPrinting.SimpleDocument.ShowPreview(ViewCaption ?? Name ?? "", Table(true)); }
+        public override void Print() { RaisePrintInitialize(); DevExpress.XtraPrinting.SimpleDocument.Print(ViewCaption ?? "", Table(true)); }
+        public void ShowRibbonPrintPreview() => ShowPrintPreview();
+        public void CopyToClipboard() { var t = Table(OptionsClipboard.CopyColumnHeaders != DefaultBoolean.False); var sel = GetSelectedRows(); var text = string.Join(Environment.NewLine, t.Select(r => string.Join("\t", r))); if (text.Length > 0) try { Clipboard.SetText(text); } catch (Exception) { } }
+    }
+
+    [Flags] public enum GridRowCellState { Default = 0, Dirty = 1, Focused = 2, Selected = 4, GridFocused = 8, Pressed = 16, Hot = 32, Even = 64, Odd = 128, FocusedAndGridFocused = 10 }
+    public class ViewFilter
+    {
+        readonly ColumnView view;
+        internal ViewFilter(ColumnView view) { this.view = view; }
+        public bool IsEmpty => string.IsNullOrEmpty(view.ActiveFilterString);
+        public void Clear() => view.ActiveFilterString = "";
+        public string Expression => view.ActiveFilterString;
+        public void Add(GridColumn column, ColumnFilterInfo info) { column.FilterInfo = info; Rebuild(); }
+        void Rebuild() => view.ActiveFilterString = string.Join(" AND ", view.Columns.Where(c => !string.IsNullOrEmpty(c.FilterInfo?.FilterString)).Select(c => "(" + c.FilterInfo.FilterString + ")"));
+    }
+    public class GridColumnSortInfoCollection : DevExpress.XtraEditors.Controls.Collection<GridColumnSortInfo>
+    {
+        public void ClearAndAddRange(GridColumnSortInfo[] items) { Clear(); foreach (var i in items) { i.Column.SortOrder = i.SortOrder; Add(i); } }
+        public void ClearAndAddRange(GridColumnSortInfo[] items, int groupCount) => ClearAndAddRange(items);
+        public new void Add(GridColumnSortInfo item) { base.Add(item); if (item.Column != null && item.Column.SortOrder != item.SortOrder) item.Column.SortOrder = item.SortOrder; }
+    }
+    public class FocusedRowObjectChangedEventArgs : EventArgs
+    {
+        public FocusedRowObjectChangedEventArgs(int rowHandle, object row) { FocusedRowHandle = rowHandle; Row = row; }
+        public int FocusedRowHandle { get; }
+        public object Row { get; }
+    }
+    public delegate void FocusedRowObjectChangedEventHandler(object sender, FocusedRowObjectChangedEventArgs e);
+    public class CustomColumnDataEventArgs : EventArgs
+    {
+        public CustomColumnDataEventArgs(GridColumn column, int listSourceRow, object row, object value, bool isGet) { Column = column; ListSourceRowIndex = listSourceRow; Row = row; Value = value; IsGetData = isGet; }
+        public GridColumn Column { get; }
+        public int ListSourceRowIndex { get; }
+        public object Row { get; }
+        public object Value { get; set; }
+        public bool IsGetData { get; }
+        public bool IsSetData => !IsGetData;
+    }
+    public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);
+    public class RowCellCustomDrawEventArgs : EventArgs
+    {
+        public RowCellCustomDrawEventArgs(Graphics g, Rectangle bounds, AppearanceObject appearance, int rowHandle, GridColumn column, object value, string text)
+        { Graphics = g; Bounds = bounds; Appearance = appearance; RowHandle = rowHandle; Column = column; CellValue = value; DisplayText = text; Cache = new DevExpress.Utils.Drawing.GraphicsCache(g); }
+        public Graphics Graphics { get; }
+        public DevExpress.Utils.Drawing.GraphicsCache Cache { get; }
+        public Rectangle Bounds { get; }
+        public AppearanceObject Appearance { get; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object CellValue { get; }
+        public string DisplayText { get; set; }
+        public bool Handled { get; set; }
+        public void DefaultDraw() { }
+    }
+    public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
+}

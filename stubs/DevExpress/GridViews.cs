@@ -1,0 +1,268 @@
+// Stands in for the commercial DevExpress library (DevExpress.XtraGrid.Views): the views that show a
+// GridControl's data source. A ColumnView keeps the rows of the source in view order (filtered,
+// sorted); a row handle is a position in that order. GridView draws them through a DataGridView.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using DevExpress.XtraGrid.Views.Base;
+
+namespace DevExpress.XtraGrid
+{
+    public class GridControl : UserControl, ISupportInitialize
+    {
+        public event KeyEventHandler EditorKeyDown;
+        internal void RaiseEditorKeyDown(KeyEventArgs e) => EditorKeyDown?.Invoke(this, e);
+
+        public const int InvalidRowHandle = -2147483648;
+        public const int NewItemRowHandle = -2147483647;
+        public const int AutoFilterRowHandle = -2147483646;
+        object dataSource; BaseView mainView;
+        internal readonly DataGridView Grid;
+        internal readonly Label Footer;
+        public GridControl()
+        {
+            Grid = new DataGridView
+            {
+                Dock = DockStyle.Fill, VirtualMode = true, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
+                AllowUserToResizeRows = false, AutoGenerateColumns = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect,
+                MultiSelect = false, RowHeadersWidth = 24, BackgroundColor = SystemColors.Window, BorderStyle = System.Windows.Forms.BorderStyle.None
+            };
+            Footer = new Label { Dock = DockStyle.Bottom, Height = 20, Visible = false, TextAlign = ContentAlignment.MiddleRight, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
+            Controls.Add(Grid);
+            Controls.Add(Footer);
+            Size = new Size(400, 200);
+        }
+        public GridLevelTree LevelTree { get; } = new GridLevelTree();
+        public List<BaseView> ViewCollection { get; } = new List<BaseView>();
+        public List<BaseView> Views => ViewCollection;
+        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+        public object MenuManager { get; set; }
+        public ToolTipController ToolTipController { get; set; }
+        public bool UseEmbeddedNavigator { get; set; }
+        public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
+        public bool ShowOnlyPredefinedDetails { get; set; }
+        public string DataMember { get; set; }
+        public event EventHandler DataSourceChanged;
+        public BaseView FocusedView { get => MainView; set { } }
+        public BaseView DefaultView => MainView;
+        public BaseView MainView
+        {
+            get => mainView;
+            set
+            {
+                mainView = value;
+                if (value != null) { if (!ViewCollection.Contains(value)) ViewCollection.Add(value); value.SetGridControl(this); value.LoadDataSource(); }
+            }
+        }
+        [Bindable(true)]
+        public object DataSource
+        {
+            get => dataSource;
+            set { dataSource = value; foreach (var v in ViewCollection) if (v is ColumnView c) c.LoadDataSource(); DataSourceChanged?.Invoke(this, EventArgs.Empty); }
+        }
+        public void RefreshDataSource() { foreach (var v in ViewCollection) if (v is ColumnView c) c.LoadDataSource(); }
+        public void BeginUpdate() { }
+        public void EndUpdate() { MainView?.RefreshData(); }
+        public void BeginInit() { }
+        public void EndInit() { foreach (var v in ViewCollection) v.SetGridControl(this); MainView?.LoadDataSource(); }
+        public void ForceInitialize() { }
+        public void ExportToXlsx(string path) => (MainView as ColumnView)?.ExportToXlsx(path);
+        public void ExportToXlsx(string path, object options) => ExportToXlsx(path);
+        public void ExportToXls(string path) => (MainView as ColumnView)?.ExportToXls(path);
+        public void ExportToXls(string path, object options) => ExportToXls(path);
+        public void ExportToCsv(string path) => (MainView as ColumnView)?.ExportToCsv(path);
+        public void ExportToPdf(string path) => (MainView as ColumnView)?.ExportToPdf(path);
+        public void ExportToHtml(string path) => (MainView as ColumnView)?.ExportToHtml(path);
+        public void ExportToText(string path) => ExportToCsv(path);
+        public void ShowPrintPreview() => MainView?.ShowPrintPreview();
+        public void ShowRibbonPrintPreview() => MainView?.ShowPrintPreview();
+        public void Print() => MainView?.Print();
+        public bool IsPrintingAvailable => true;
+        public BaseView GetViewAt(Point p) => MainView;
+        internal new void OnKeyDown(KeyEventArgs e) => base.OnKeyDown(e);
+        internal new void OnKeyPress(KeyPressEventArgs e) => base.OnKeyPress(e);
+        internal new void OnDoubleClick(EventArgs e) => base.OnDoubleClick(e);
+        internal new void OnClick(EventArgs e) => base.OnClick(e);
+        internal new void OnMouseDown(MouseEventArgs e) => base.OnMouseDown(e);
+        internal new void OnMouseUp(MouseEventArgs e) => base.OnMouseUp(e);
+        internal new void OnMouseMove(MouseEventArgs e) => base.OnMouseMove(e);
+    }
+    public class ControlNavigator {
+        public System.Windows.Forms.Padding Margin { get; set; }
+ public NavigatorButtons Buttons { get; } = new NavigatorButtons(); public string TextStringFormat { get; set; } }
+    public class NavigatorButtons { public NavigatorButton Append { get; } = new NavigatorButton(); public NavigatorButton Remove { get; } = new NavigatorButton(); public NavigatorButton Edit { get; } = new NavigatorButton(); public NavigatorButton EndEdit { get; } = new NavigatorButton(); public NavigatorButton CancelEdit { get; } = new NavigatorButton(); }
+    public class NavigatorButton { public bool Visible { get; set; } = true; public bool Enabled { get; set; } = true; }
+    public class RepositoryItemCollection : List<RepositoryItem>
+    {
+        public void AddRange(RepositoryItem[] items) { base.AddRange(items); }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public enum ShowFilterPanelMode { Default, ShowAlways, Never, ApplyButton }
+    public enum ScrollVisibility { Auto, Always, Never }
+    public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
+
+    public class FocusedRowChangedEventArgs : EventArgs
+    {
+        public FocusedRowChangedEventArgs(int prev, int focused) { PrevFocusedRowHandle = prev; FocusedRowHandle = focused; }
+        public int PrevFocusedRowHandle { get; }
+        public int FocusedRowHandle { get; }
+    }
+    public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+    public class FocusedColumnChangedEventArgs : EventArgs
+    {
+        public FocusedColumnChangedEventArgs(GridColumn prev, GridColumn focused) { PrevFocusedColumn = prev; FocusedColumn = focused; }
+        public GridColumn PrevFocusedColumn { get; }
+        public GridColumn FocusedColumn { get; }
+    }
+    public delegate void FocusedColumnChangedEventHandler(object sender, FocusedColumnChangedEventArgs e);
+    public class CellValueChangedEventArgs : EventArgs
+    {
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object Value { get; }
+    }
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+    public class CustomColumnDisplayTextEventArgs : EventArgs
+    {
+        public CustomColumnDisplayTextEventArgs(int listSourceRow, GridColumn column, object value, string text) { ListSourceRowIndex = listSourceRow; Column = column; Value = value; DisplayText = text; }
+        public int ListSourceRowIndex { get; }
+        public int GroupRowHandle { get; set; }
+        public bool IsForGroupRow { get; set; }
+        public GridColumn Column { get; }
+        public object Value { get; }
+        public string DisplayText { get; set; }
+    }
+    public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
+    public class RowFilterEventArgs : EventArgs
+    {
+        public RowFilterEventArgs(int listSourceRow) { ListSourceRow = listSourceRow; }
+        public int ListSourceRow { get; }
+        public bool Visible { get; set; }
+        public bool Handled { get; set; }
+    }
+    public delegate void RowFilterEventHandler(object sender, RowFilterEventArgs e);
+    public class FilterControlEventArgs : EventArgs { public bool ShowFilterEditor { get; set; } = true; public FilterControlSettings FilterControl { get; } = new FilterControlSettings(); }
+    public class FilterControlSettings { public bool ShowOperandTypeIcon { get; set; } public bool ShowGroupCommandsIcon { get; set; } public bool ShowDateTimeConstants { get; set; } = true; }
+    public delegate void FilterControlEventHandler(object sender, FilterControlEventArgs e);
+    public class PrintInitializeEventArgs : EventArgs { public object PrintingSystem { get; set; } public object Link { get; set; } }
+    public delegate void PrintInitializeEventHandler(object sender, PrintInitializeEventArgs e);
+    public class ValidateRowEventArgs : EventArgs
+    {
+        public ValidateRowEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; }
+        public int RowHandle { get; }
+        public object Row { get; }
+        public bool Valid { get; set; } = true;
+        public string ErrorText { get; set; }
+    }
+    public delegate void ValidateRowEventHandler(object sender, ValidateRowEventArgs e);
+    public class RowObjectEventArgs : EventArgs
+    {
+        public RowObjectEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; }
+        public int RowHandle { get; }
+        public object Row { get; }
+    }
+    public delegate void RowObjectEventHandler(object sender, RowObjectEventArgs e);
+    public class InvalidRowExceptionEventArgs : EventArgs
+    {
+        public InvalidRowExceptionEventArgs(string errorText) { ErrorText = errorText; }
+        public string ErrorText { get; set; }
+        public string WindowCaption { get; set; }
+        public ExceptionMode ExceptionMode { get; set; } = ExceptionMode.DisplayError;
+    }
+    public delegate void InvalidRowExceptionEventHandler(object sender, InvalidRowExceptionEventArgs e);
+    public class CustomRowCellEditEventArgs : EventArgs
+    {
+        public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem item) { RowHandle = rowHandle; Column = column; RepositoryItem = item; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public RepositoryItem RepositoryItem { get; set; }
+        public object CellValue { get; set; }
+    }
+    public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
+    public class CellValueChangingEventHandlerHolder { }
+
+    /// <summary>A view of a GridControl.</summary>
+    public abstract class BaseView : Component, ISupportInitialize
+    {
+        GridControl gridControl;
+        public GridControl GridControl { get => gridControl; set { if (value != null && gridControl != value) SetGridControl(value); } }
+        internal virtual void SetGridControl(GridControl grid) { gridControl = grid; }
+        internal virtual void LoadDataSource() { }
+        public string Name { get; set; }
+        public string ViewCaption { get; set; }
+        public string LevelName { get; set; }
+        public object Tag { get; set; }
+        public bool IsDetailView => false;
+        public BaseView ParentView => null;
+        public BaseView SourceView => null;
+        public int SourceRowHandle => -1;
+        public event EventHandler Click;
+        public event EventHandler DoubleClick;
+        public event KeyEventHandler KeyDown;
+        public event KeyEventHandler KeyUp;
+        public event KeyPressEventHandler KeyPress;
+        public event MouseEventHandler MouseDown;
+        public event MouseEventHandler MouseUp;
+        public event MouseEventHandler MouseMove;
+        public event EventHandler GotFocus;
+        public event EventHandler LostFocus;
+        public event EventHandler DataSourceChanged;
+        public event EventHandler Layout;
+        public event PrintInitializeEventHandler PrintInitialize;
+        internal void RaiseClick(EventArgs e) { Click?.Invoke(this, e); GridControl?.OnClick(e); }
+        internal void RaiseDoubleClick(EventArgs e) { DoubleClick?.Invoke(this, e); GridControl?.OnDoubleClick(e); }
+        internal void RaiseKeyDown(KeyEventArgs e) { KeyDown?.Invoke(this, e); if (!e.Handled) GridControl?.OnKeyDown(e); }
+        internal void RaiseKeyUp(KeyEventArgs e) => KeyUp?.Invoke(this, e);
+        internal void RaiseKeyPress(KeyPressEventArgs e) { KeyPress?.Invoke(this, e); if (!e.Handled) GridControl?.OnKeyPress(e); }
+        internal void RaiseMouseDown(MouseEventArgs e) { MouseDown?.Invoke(this, e); GridControl?.OnMouseDown(e); }
+        internal void RaiseMouseUp(MouseEventArgs e) { MouseUp?.Invoke(this, e); GridControl?.OnMouseUp(e); }
+        internal void RaiseMouseMove(MouseEventArgs e) { MouseMove?.Invoke(this, e); GridControl?.OnMouseMove(e); }
+        internal void RaiseGotFocus() => GotFocus?.Invoke(this, EventArgs.Empty);
+        internal void RaiseDataSourceChanged() => DataSourceChanged?.Invoke(this, EventArgs.Empty);
+        public virtual void RefreshData() { }
+        public virtual void LayoutChanged() { }
+        public virtual void ShowPrintPreview() { }
+        public virtual void Print() { }
+        public void BeginInit() { }
+        public virtual void EndInit() { }
+        public virtual void BeginUpdate() { }
+        public virtual void EndUpdate() { }
+        public void BeginDataUpdate() => BeginUpdate();
+        public void EndDataUpdate() => EndUpdate();
+        public void Focus() => GridControl?.Focus();
+        public bool IsFocusedView => GridControl != null && GridControl.ContainsFocus;
+        public void Invalidate() => GridControl?.Grid.Invalidate();
+        public void InvalidateRow(int rowHandle) => Invalidate();
+        public void InvalidateRows() => Invalidate();
+        public void InvalidateRowCell(int rowHandle, GridColumn column) => Invalidate();
+        public void InvalidateFooter() => LayoutChanged();
+        public void SaveLayoutToXml(string path) { }
+        public void RestoreLayoutFromXml(string path) { }
+        public void SaveLayoutToStream(Stream s) { }
+        public void RestoreLayoutFromStream(Stream s) { }
+        public void SaveLayoutToRegistry(string path) { }
+        public void RestoreLayoutFromRegistry(string path) { }
+        internal void RaisePrintInitialize() => PrintInitialize?.Invoke(this, new PrintInitializeEventArgs());
+    }
+}
