@@ -372,6 +372,7 @@ namespace DevExpress.XtraBars
                 Control host = bar.StandaloneBarDockControl ?? DockControls.FirstOrDefault(d => d.Dock == bar.Strip.Dock && d.Parent != null) ?? form;
                 host.Controls.Add(bar.Strip);
             }
+            foreach (var old in bar.Strip.Items.Cast<ToolStripItem>().ToList()) old.Dispose();
             bar.Strip.Items.Clear();
             foreach (var link in bar.ItemLinks) { if (link.BeginGroup && bar.Strip.Items.Count > 0) bar.Strip.Items.Add(new ToolStripSeparator()); bar.Strip.Items.Add(ToolItem(link.Item, link)); }
         }

@@ -405,7 +405,7 @@ namespace DevExpress.XtraGrid.Views.Base
         object GetListValue(int listIndex, GridColumn column)
         {
             var row = source[listIndex];
-            if (column.UnboundType != UnboundColumnType.Bound || (column.View == this && !HasField(column.FieldName) && column.FieldName.Length > 0 && CustomUnboundColumnData != null))
+            if (column.UnboundType != UnboundColumnType.Bound || (CustomUnboundColumnData != null && column.View == this && column.FieldName.Length > 0 && !HasField(column.FieldName)))
             {
                 if (CustomUnboundColumnData != null)
                 {

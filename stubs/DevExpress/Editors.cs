@@ -289,7 +289,7 @@ namespace DevExpress.XtraEditors
         }
         protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
         {
-            if (Properties.AutoHeight && !(this is MemoEdit) && box != null) height = box.PreferredHeight;
+            if (box != null && !(this is MemoEdit) && Properties.AutoHeight) height = box.PreferredHeight;
             base.SetBoundsCore(x, y, width, height, specified);
         }
     }
@@ -389,12 +389,17 @@ namespace DevExpress.XtraEditors
             if (qe.Cancel || !Properties.RaiseQueryPopUp(this)) return;
             var content = CreatePopupControl();
             if (content == null) return;
-            dropDown?.Dispose();
             dropDown = new ToolStripDropDown { AutoSize = false, Padding = Padding.Empty };
             var host = new ToolStripControlHost(content) { AutoSize = false, Size = content.Size, Margin = Padding.Empty, Padding = Padding.Empty };
             dropDown.Items.Add(host);
             dropDown.Size = content.Size;
-            dropDown.Closed += (s, e) => { var a = new ClosedEventArgs(PopupCloseMode.Normal); Properties.RaiseClosed(this, a); Closed?.Invoke(this, a); };
+            var dd = dropDown;
+            dropDown.Closed += (s, e) =>
+            {
+                var a = new ClosedEventArgs(PopupCloseMode.Normal); Properties.RaiseClosed(this, a); Closed?.Invoke(this, a);
+                // Disposed here on the UI thread: a drop-down left to the finalizer disposes its hosted control there.
+                if (IsHandleCreated) BeginInvoke((Action)(() => { dd.Dispose(); if (dropDown == dd) dropDown = null; })); else dd.Dispose();
+            };
             Properties.RaisePopup(this);
             Popup?.Invoke(this, EventArgs.Empty);
             if (IsHandleCreated) dropDown.Show(this, new Point(0, Height));

@@ -301,7 +301,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (Appearance.FocusedRow.Options.UseBackColor) grid.DefaultCellStyle.SelectionBackColor = Appearance.FocusedRow.BackColor;
                 if (Appearance.FocusedRow.Options.UseForeColor) grid.DefaultCellStyle.SelectionForeColor = Appearance.FocusedRow.ForeColor;
                 if (OptionsView.EnableAppearanceOddRow) Appearance.OddRow.ApplyTo(grid.AlternatingRowsDefaultCellStyle);
-                grid.RowCount = RowCount;
+                grid.RowCount = grid.Columns.Count == 0 ? 0 : RowCount;
             }
             finally { syncing = false; }
             OnSummariesChanged();
@@ -311,7 +311,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (grid == null) return;
             syncing = true;
-            try { if (grid.RowCount != RowCount) { if (RowCount == 0) grid.Rows.Clear(); grid.RowCount = RowCount; } grid.Invalidate(); }
+            try { int n = grid.Columns.Count == 0 ? 0 : RowCount; if (grid.RowCount != n) { if (n == 0) grid.Rows.Clear(); grid.RowCount = n; } grid.Invalidate(); }
             finally { syncing = false; }
         }
         protected override void OnDataChanged() { base.OnDataChanged(); grid?.Invalidate(); }

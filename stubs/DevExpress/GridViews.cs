@@ -75,13 +75,13 @@ namespace DevExpress.XtraGrid
         public object DataSource
         {
             get => dataSource;
-            set { dataSource = value; foreach (var v in ViewCollection) if (v is ColumnView c) c.LoadDataSource(); DataSourceChanged?.Invoke(this, EventArgs.Empty); }
+            set { dataSource = value; MainView?.LoadDataSource(); DataSourceChanged?.Invoke(this, EventArgs.Empty); }
         }
-        public void RefreshDataSource() { foreach (var v in ViewCollection) if (v is ColumnView c) c.LoadDataSource(); }
+        public void RefreshDataSource() { MainView?.LoadDataSource(); }
         public void BeginUpdate() { }
         public void EndUpdate() { MainView?.RefreshData(); }
         public void BeginInit() { }
-        public void EndInit() { foreach (var v in ViewCollection) v.SetGridControl(this); MainView?.LoadDataSource(); }
+        public void EndInit() { MainView?.SetGridControl(this); MainView?.LoadDataSource(); }
         public void ForceInitialize() { }
         public void ExportToXlsx(string path) => (MainView as ColumnView)?.ExportToXlsx(path);
         public void ExportToXlsx(string path, object options) => ExportToXlsx(path);

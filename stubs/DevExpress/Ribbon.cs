@@ -136,6 +136,7 @@ namespace DevExpress.XtraBars.Ribbon
             syncing = true;
             try
             {
+                foreach (var old in tabs.TabPages.Cast<TabPage>().ToList()) old.Dispose();
                 tabs.TabPages.Clear();
                 foreach (var p in Pages.Where(x => x.Visible))
                 {
@@ -164,7 +165,7 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonStatusBar() { Dock = DockStyle.Bottom; Height = 24; Controls.Add(strip); ItemLinks.CollectionChanged += (s, e) => Rebuild(); }
         public RibbonControl Ribbon { get; set; }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
-        void Rebuild() { strip.Items.Clear(); foreach (var l in ItemLinks) { if (Ribbon != null && l.Item.Manager == null) l.Item.Manager = Ribbon.Manager; strip.Items.Add(BarManager.ToolItem(l.Item, l)); } }
+        void Rebuild() { foreach (var old in strip.Items.Cast<ToolStripItem>().ToList()) old.Dispose(); strip.Items.Clear(); foreach (var l in ItemLinks) { if (Ribbon != null && l.Item.Manager == null) l.Item.Manager = Ribbon.Manager; strip.Items.Add(BarManager.ToolItem(l.Item, l)); } }
     }
 
     /// <summary>A form with a ribbon.</summary>

@@ -242,7 +242,16 @@ namespace DevExpress.Utils
 
 namespace DevExpress.Utils.Svg
 {
+    /// <summary>Reads an SvgImage from a resource's text: the stand-in keeps every vector image blank.</summary>
+    public class SvgImageConverter : TypeConverter
+    {
+        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) => sourceType == typeof(string) || sourceType == typeof(byte[]) || base.CanConvertFrom(context, sourceType);
+        public override object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value) => value is string || value is byte[] ? new SvgImage() : base.ConvertFrom(context, culture, value);
+        public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType) => destinationType == typeof(string) || base.CanConvertTo(context, destinationType);
+        public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType) => destinationType == typeof(string) ? "" : base.ConvertTo(context, culture, value, destinationType);
+    }
     /// <summary>A vector image; the stand-in keeps it as a blank bitmap.</summary>
+    [TypeConverter(typeof(SvgImageConverter))]
     public class SvgImage
     {
         public SvgImage() { }
