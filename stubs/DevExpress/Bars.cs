@@ -20,32 +20,22 @@ namespace DevExpress.XtraBars
     [Flags] public enum BarLinkUserDefines { None = 0, Caption = 1, PaintStyle = 2, Width = 4, LeftMargin = 8, KeyTip = 16, Glyph = 32 }
     public enum BarAutoPopupMode { Default, All, OnlyMenu, None }
     public enum BarButtonStyle { Default, Check, DropDown, CheckDropDown }
-    public enum BarItemBorderStyle { Default, None, Single }
 
     public class BarShortcut
     {
         public BarShortcut() { }
         public BarShortcut(Keys key) { Key = key; }
-        public BarShortcut(Keys key1, Keys key2) { Key = key1; }
-        public BarShortcut(Shortcut s) { Key = (Keys)s; }
         public Keys Key { get; }
         public bool IsExist => Key != Keys.None;
-        public static BarShortcut Empty => new BarShortcut();
         public override string ToString() => Key == Keys.None ? "" : new KeysConverter().ConvertToString(Key);
     }
 
     public class BarItemImageOptions
     {
         public Image DisabledLargeImage { get; set; }
-        public Image DisabledImage { get; set; }
-
         public Image Image { get; set; }
         public Image LargeImage { get; set; }
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
-        public Size SvgImageSize { get; set; }
-        public int ImageIndex { get; set; } = -1;
-        public int LargeImageIndex { get; set; } = -1;
-        public DefaultBoolean AllowGlyphSkinning { get; set; }
     }
     public class BarItemAppearances : StateAppearances { }
 
@@ -61,7 +51,6 @@ namespace DevExpress.XtraBars
     public class BarItem : Component
     {
         public List<BarItemLink> Links { get; } = new List<BarItemLink>();
-
         string caption = ""; bool enabled = true; BarItemVisibility visibility;
         public BarItem() { }
         public BarManager Manager { get; set; }
@@ -72,34 +61,19 @@ namespace DevExpress.XtraBars
         public BarItemVisibility Visibility { get => visibility; set { visibility = value; Changed(); } }
         public object Tag { get; set; }
         public string Hint { get; set; }
-        public string Description { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public BarShortcut ItemShortcut { get; set; } = new BarShortcut();
-        public string ShortcutKeyDisplayString { get; set; }
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
-        public Image Glyph { get => ImageOptions.Image; set => ImageOptions.Image = value; }
-        public Image LargeGlyph { get => ImageOptions.LargeImage; set => ImageOptions.LargeImage = value; }
-        public int ImageIndex { get => ImageOptions.ImageIndex; set => ImageOptions.ImageIndex = value; }
-        public int LargeImageIndex { get => ImageOptions.LargeImageIndex; set => ImageOptions.LargeImageIndex = value; }
         public BarItemPaintStyle PaintStyle { get; set; }
         public BarItemCaptionAlignment CaptionAlignment { get; set; }
         public BarItemLinkAlignment Alignment { get; set; }
         public BarItemAppearances ItemAppearance { get; } = new BarItemAppearances();
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public BarItemAppearances ItemInMenuAppearance { get; } = new BarItemAppearances();
-        public DevExpress.XtraBars.Ribbon.RibbonItemStyles RibbonStyle { get; set; }
-        public int Width { get; set; }
         public Size Size { get; set; }
-        public BarItemBorderStyle Border { get; set; }
-        public DefaultBoolean AllowHtmlText { get; set; }
-        public bool CausesValidation { get; set; }
         public string AccessibleName { get; set; }
         public string AccessibleDescription { get; set; }
-        public AccessibleRole AccessibleRole { get; set; }
         public bool Visible => Visibility != BarItemVisibility.Never && Visibility != BarItemVisibility.OnlyInCustomizing;
         public event ItemClickEventHandler ItemClick;
         public event ItemClickEventHandler ItemPress;
-        public event ItemClickEventHandler ItemDoubleClick;
         internal event EventHandler ChangedInternal;
         protected void Changed() => ChangedInternal?.Invoke(this, EventArgs.Empty);
         /// <summary>Raises the click as the user's click does: on the item, then on its manager.</summary>
@@ -113,10 +87,6 @@ namespace DevExpress.XtraBars
             Manager?.RaiseItemClick(e);
         }
         protected virtual void OnClick() { }
-        public void BeginUpdate() { }
-        public void EndUpdate() { }
-        public void Refresh() => Changed();
-        public void ResetSuperTip() => SuperTip = null;
         public override string ToString() => Caption;
     }
 
@@ -124,15 +94,9 @@ namespace DevExpress.XtraBars
     {
         bool down;
         public BarButtonItem() { }
-        public BarButtonItem(BarManager manager, string caption) { Manager = manager; Caption = caption; manager?.Items.Add(this); }
-        public BarButtonItem(BarManager manager, string caption, int imageIndex) : this(manager, caption) { ImageIndex = imageIndex; }
         public BarButtonStyle ButtonStyle { get; set; }
         public Component DropDownControl { get; set; }
         public bool ActAsDropDown { get; set; }
-        public bool DropDownEnabled { get; set; } = true;
-        public bool AllowAllUp { get; set; }
-        public int GroupIndex { get; set; }
-        public bool RememberLastCommand { get; set; }
         public bool Down { get => down; set { if (down == value) return; down = value; DownChanged?.Invoke(this, new ItemClickEventArgs(this, null)); Changed(); } }
         public event ItemClickEventHandler DownChanged;
         protected override void OnClick() { if (ButtonStyle == BarButtonStyle.Check || ButtonStyle == BarButtonStyle.CheckDropDown) Down = !Down; }
@@ -140,48 +104,30 @@ namespace DevExpress.XtraBars
     public class BarLargeButtonItem : BarButtonItem
     {
         public BarLargeButtonItem() { }
-        public BarLargeButtonItem(BarManager manager, string caption) : base(manager, caption) { }
-        public Size MinSize { get; set; }
     }
     public class BarCheckItem : BarItem
     {
         bool isChecked;
         public BarCheckItem() { }
-        public BarCheckItem(BarManager manager, bool isChecked) { Manager = manager; this.isChecked = isChecked; }
         public bool Checked { get => isChecked; set { if (isChecked == value) return; isChecked = value; CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null)); Changed(); } }
         public bool BindableChecked { get => Checked; set => Checked = value; }
-        public CheckBoxVisibility CheckBoxVisibility { get; set; }
-        public int GroupIndex { get; set; }
         public event ItemClickEventHandler CheckedChanged;
         protected override void OnClick() => Checked = !Checked;
     }
-    public enum CheckBoxVisibility { None, BeforeText, AfterText }
+
     public class BarToggleSwitchItem : BarCheckItem { }
-    public class BarStaticItem : BarItem
-    {
-        public BarStaticItemSize AutoSize { get; set; }
-        public StringAlignment TextAlignment { get; set; }
-        public int LeftIndent { get; set; }
-        public int RightIndent { get; set; }
-        public bool AllowRightClickInMenu { get; set; }
-    }
-    public enum BarStaticItemSize { None, Content, Spring }
-    public class BarHeaderItem : BarItem { public DefaultBoolean MultiColumn { get; set; } }
+    public class BarStaticItem : BarItem { }
+
+    public class BarHeaderItem : BarItem { }
     public class BarSubItem : BarItem
     {
         public BarSubItem() { }
-        public BarSubItem(BarManager manager, string caption) { Manager = manager; Caption = caption; manager?.Items.Add(this); }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
-        public BarMenuAppearance MenuAppearance { get; } = new BarMenuAppearance();
-        public DefaultBoolean MultiColumn { get; set; }
         public event EventHandler Popup;
-        public event EventHandler CloseUp;
-        public void AddItem(BarItem item) => ItemLinks.Add(item);
-        public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
         internal void RaisePopup() => Popup?.Invoke(this, EventArgs.Empty);
     }
-    public class BarMenuAppearance { public AppearanceObject HeaderItemAppearance { get; } = new AppearanceObject(); public AppearanceObject MenuCaption { get; } = new AppearanceObject(); public AppearanceObject SideStrip { get; } = new AppearanceObject(); }
+
     /// <summary>An editor on a bar: holds an EditValue edited with its repository item.</summary>
     public class BarEditItem : BarItem
     {
@@ -189,20 +135,12 @@ namespace DevExpress.XtraBars
         public RepositoryItem Edit { get; set; }
         public object EditValue { get => editValue; set { if (Equals(editValue, value)) return; editValue = value; EditValueChanged?.Invoke(this, EventArgs.Empty); Changed(); } }
         public int EditWidth { get; set; }
-        public int EditHeight { get; set; }
-        public bool AutoFillWidth { get; set; }
         public event EventHandler EditValueChanged;
-        public event EventHandler ShownEditor;
-        public event EventHandler HiddenEditor;
     }
-    public class BarButtonGroup : BarItem { public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection(); }
-    public class BarListItem : BarItem { public List<string> Strings { get; } = new List<string>(); public int DataIndex { get; set; } = -1; public event EventHandler ListItemClick; }
-    public class SkinBarSubItem : BarSubItem { }
+
     public class SkinDropDownButtonItem : BarButtonItem { }
     public class SkinPaletteDropDownButtonItem : BarButtonItem { }
     public class SkinPaletteRibbonGalleryBarItem : BarItem { }
-    public class BarMdiChildrenListItem : BarItem { }
-    public class BarDockingMenuItem : BarItem { }
 
     /// <summary>An item placed on a bar, menu or ribbon group.</summary>
     public class BarItemLink
@@ -210,27 +148,15 @@ namespace DevExpress.XtraBars
         public BarItemLink(BarItem item) { Item = item; }
         public BarItem Item { get; }
         public bool BeginGroup { get; set; }
-        public bool Visible { get; set; } = true;
-        public string Caption { get => Item.Caption; set => Item.Caption = value; }
         public BarItemPaintStyle PaintStyle { get; set; }
         public BarLinkUserDefines UserDefine { get; set; }
-        public int Width { get; set; }
-        public string KeyTip { get; set; }
-        public bool Enabled => Item.Enabled;
-        public object Data { get; set; }
         public BarItemLinkCollection Links { get; internal set; }
-        public void Focus() { }
     }
     public class BarItemLinkCollection : List<BarItemLink>
     {
         public event EventHandler CollectionChanged;
         public BarItemLink Add(BarItem item) { var l = new BarItemLink(item) { Links = this }; item.Links.Add(l); base.Add(l); CollectionChanged?.Invoke(this, EventArgs.Empty); return l; }
         public BarItemLink Add(BarItem item, bool beginGroup) { var l = Add(item); l.BeginGroup = beginGroup; return l; }
-        public BarItemLink Add(BarItem item, string keyTip) { var l = Add(item); l.KeyTip = keyTip; return l; }
-        public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
-        public void Remove(BarItem item) { RemoveAll(l => l.Item == item); CollectionChanged?.Invoke(this, EventArgs.Empty); }
-        public new void Clear() { base.Clear(); CollectionChanged?.Invoke(this, EventArgs.Empty); }
-        public BarItemLink Insert(int index, BarItem item) { var l = new BarItemLink(item) { Links = this }; item.Links.Add(l); base.Insert(index, l); CollectionChanged?.Invoke(this, EventArgs.Empty); return l; }
     }
 
     /// <summary>How the designer lists a bar's items: each entry becomes a link of the bar.</summary>
@@ -243,7 +169,6 @@ namespace DevExpress.XtraBars
         public LinkPersistInfo(BarLinkUserDefines defines, bool beginGroup, BarItem item, bool visible) : this(defines, item, beginGroup) { }
         public LinkPersistInfo(BarLinkUserDefines defines, BarItem item, string caption, bool beginGroup, bool visible, bool mostRecentlyUsed, int width) : this(defines, item, beginGroup) { Width = width; }
         public LinkPersistInfo(BarLinkUserDefines defines, BarItem item, string caption, bool beginGroup, bool visible, bool mostRecentlyUsed, int width, Image glyph, BarItemPaintStyle paintStyle) : this(defines, item, beginGroup) { PaintStyle = paintStyle; Width = width; }
-        public LinkPersistInfo(BarLinkUserDefines defines, BarItem item, string caption, bool beginGroup, bool visible, bool mostRecentlyUsed, int width, Image glyph, BarItemPaintStyle paintStyle, string keyTip, string dropDownKeyTip) : this(defines, item, caption, beginGroup, visible, mostRecentlyUsed, width, glyph, paintStyle) { }
         public BarItem Item { get; }
         public bool BeginGroup { get; }
         public BarLinkUserDefines UserDefine { get; }
@@ -266,11 +191,7 @@ namespace DevExpress.XtraBars
         public bool DrawBorder { get; set; } = true;
         public bool DrawDragBorder { get; set; } = true;
         public bool DrawSizeGrip { get; set; }
-        public bool MultiLine { get; set; }
-        public bool AllowRename { get; set; }
-        public bool RotateWhenVertical { get; set; } = true;
         public BarAutoPopupMode AutoPopupMode { get; set; }
-        public bool AllowCollapse { get; set; }
     }
 
     /// <summary>A toolbar, menu bar or status bar of a BarManager, shown as a ToolStrip on the form.</summary>
@@ -278,8 +199,6 @@ namespace DevExpress.XtraBars
     {
         internal ToolStrip Strip;
         public Bar() { ItemLinks.CollectionChanged += (s, e) => Manager?.RebuildBar(this); LinksPersistInfo.Added += (s, e) => { foreach (var i in LinksPersistInfo) { var l = ItemLinks.Add(i.Item, i.BeginGroup); l.PaintStyle = i.PaintStyle; l.UserDefine = i.UserDefine; } }; }
-        public Bar(BarManager manager) : this() { Manager = manager; manager?.Bars.Add(this); }
-        public Bar(BarManager manager, string name) : this(manager) { BarName = name; }
         public BarManager Manager { get; internal set; }
         public string BarName { get; set; }
         public string Text { get; set; }
@@ -287,21 +206,15 @@ namespace DevExpress.XtraBars
         public int DockRow { get; set; }
         public int DockCol { get; set; }
         public Point FloatLocation { get; set; }
-        public Size FloatSize { get; set; }
         public BarCanDockStyle CanDockStyle { get; set; } = BarCanDockStyle.All;
         public bool Visible { get => visible; set { visible = value; if (Strip != null) Strip.Visible = value; } }
         bool visible = true;
         public BarOptions OptionsBar { get; } = new BarOptions();
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
-        public StateAppearances BarAppearance { get; } = new StateAppearances();
         public BarDockControl StandaloneBarDockControl { get; set; }
         public bool IsMainMenu => Manager?.MainMenu == this;
         public bool IsStatusBar => Manager?.StatusBar == this;
-        public void AddItem(BarItem item) => ItemLinks.Add(item);
-        public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
-        public void ApplyDockRowCol() { }
-        public void Reset() { }
     }
 
     /// <summary>The area of a form where a dock side's bars stand.</summary>
@@ -310,14 +223,12 @@ namespace DevExpress.XtraBars
         public BarManager Manager { get; set; }
         public BarDockControl() { AutoSize = true; AutoSizeMode = AutoSizeMode.GrowAndShrink; }
     }
-    public class StandaloneBarDockControl : BarDockControl { }
 
     /// <summary>Holds the bars and items of a form; raises ItemClick for any of its items.</summary>
     public class BarManager : Component, ISupportInitialize
     {
         public BarManagerOptionsLayout OptionsLayout { get; } = new BarManagerOptionsLayout();
         public bool ShowCloseButton { get; set; }
-
         Control form;
         public BarManager() { Items.Added += (s, e) => { foreach (var i in Items) if (i.Manager == null) i.Manager = this; }; }
         public BarManager(IContainer container) : this() { container?.Add(this); }
@@ -333,26 +244,12 @@ namespace DevExpress.XtraBars
         public bool AllowQuickCustomization { get; set; } = true;
         public bool AllowShowToolbarsPopup { get; set; } = true;
         public bool AllowMoveBarOnToolbar { get; set; } = true;
-        public bool ShowScreenTipsInToolbars { get; set; } = true;
-        public bool ShowFullMenus { get; set; }
-        public bool ShowFullMenusAfterDelay { get; set; }
         public bool CloseButtonAffectAllTabs { get; set; }
-        public object Images { get; set; }
-        public object LargeImages { get; set; }
-        public ToolTipController ToolTipController { get; set; }
-        public bool TransparentEditors { get; set; }
-        public bool UseAltKeyForMenu { get; set; } = true;
-        public bool UseF10KeyForMenu { get; set; } = true;
         public event ItemClickEventHandler ItemClick;
         public event ItemClickEventHandler ItemPress;
         internal void RaiseItemClick(ItemClickEventArgs e) { ItemPress?.Invoke(this, e); ItemClick?.Invoke(this, e); }
         public void BeginInit() { }
         public void EndInit() { foreach (var b in Bars) b.Manager = this; foreach (var i in Items) if (i.Manager == null) i.Manager = this; if (form != null && form.IsHandleCreated) RebuildAll(); }
-        public void BeginUpdate() { }
-        public void EndUpdate() => RebuildAll();
-        public void ForceInitialize() { }
-        public void ForceLinkCreate() { }
-        public void SetPopupContextMenu(Control c, PopupMenu menu) { if (c != null) c.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right) menu?.ShowPopup(c.PointToScreen(e.Location)); }; }
         /// <summary>Processes a key as a shortcut of one of its items.</summary>
         public bool ProcessShortcut(Keys keys)
         {
@@ -416,13 +313,11 @@ namespace DevExpress.XtraBars
             return mi;
         }
     }
-    public class BarList : List<Bar> { public void AddRange(Bar[] bars) { base.AddRange(bars); } }
+    public class BarList : List<Bar> { }
     public class BarItems : List<BarItem>
     {
         public event EventHandler Added;
-        public new void Add(BarItem item) { base.Add(item); Added?.Invoke(this, EventArgs.Empty); }
         public void AddRange(BarItem[] items) { base.AddRange(items); Added?.Invoke(this, EventArgs.Empty); }
-        public BarItem this[string name] => this.FirstOrDefault(i => i.Name == name);
     }
 
     /// <summary>A context menu of bar items.</summary>
@@ -436,16 +331,9 @@ namespace DevExpress.XtraBars
         public string Name { get; set; }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
-        public BarMenuAppearance MenuAppearance { get; } = new BarMenuAppearance();
-        public string MenuCaption { get; set; }
-        public bool ShowCaption { get; set; }
-        public DefaultBoolean MultiColumn { get; set; }
         public event CancelEventHandler BeforePopup;
         public event EventHandler Popup;
         public event EventHandler CloseUp;
-        public void AddItem(BarItem item) => ItemLinks.Add(item);
-        public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
-        public void ClearLinks() => ItemLinks.Clear();
         public bool Visible { get; private set; }
         /// <summary>Opens the menu at a screen point; a click on an entry raises that item's ItemClick.</summary>
         public void ShowPopup(Point screenPoint)
@@ -461,17 +349,6 @@ namespace DevExpress.XtraBars
             Visible = true;
             menu.Show(screenPoint);
         }
-        public void ShowPopup(BarManager manager, Point screenPoint) { Manager = manager; ShowPopup(screenPoint); }
-        public void HidePopup() { Visible = false; }
-    }
-    public class PopupControlContainer : Panel
-    {
-        public BarManager Manager { get; set; }
-        public object Ribbon { get; set; }
-        public bool ShowCloseButton { get; set; }
-        public bool ShowSizeGrip { get; set; }
-        public void ShowPopup(Point p) { }
-        public void HidePopup() { }
     }
 }
 
@@ -482,7 +359,6 @@ namespace DevExpress.XtraBars.Docking2010
     public enum ButtonStyle { PushButton, CheckButton }
     public class BaseButtonEventArgs : EventArgs
     {
-        public BaseButtonEventArgs(DevExpress.XtraEditors.ButtonPanel.IBaseButton button) { Button = button; }
         public DevExpress.XtraEditors.ButtonPanel.IBaseButton Button { get; }
     }
     public delegate void BaseButtonEventHandler(object sender, BaseButtonEventArgs e);

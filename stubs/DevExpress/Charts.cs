@@ -13,52 +13,45 @@ namespace DevExpress.XtraCharts
     public enum ViewType { Bar, Line, Pie, Doughnut, Area, Point, StackedBar, Spline }
     public enum FillMode { Empty, Solid, Gradient, Hatch }
     public enum ScaleMode { Automatic, Continuous, Manual }
-    public enum LegendAlignmentHorizontal { Left, LeftOutside, Center, Right, RightOutside }
-    public enum LegendAlignmentVertical { Top, TopOutside, Center, Bottom, BottomOutside }
 
     public class SeriesPoint
     {
         public SeriesPoint() { }
         public SeriesPoint(object argument, params double[] values) { Argument = Convert.ToString(argument); Values = values; }
-        public SeriesPoint(object argument, params object[] values) { Argument = Convert.ToString(argument); Values = values.Select(v => Convert.ToDouble(v)).ToArray(); }
         public string Argument { get; set; }
         public double[] Values { get; set; } = new double[0];
-        public Color Color { get; set; }
     }
-    public class SeriesPointCollection : List<SeriesPoint> { public void AddRange(SeriesPoint[] p) => base.AddRange(p); public SeriesPoint Add(object arg, double value) { var p = new SeriesPoint(arg, value); Add(p); return p; } }
-    public class SeriesViewBase { public Color Color { get; set; } public FillStyle FillStyle { get; } = new FillStyle(); public bool ColorEach { get; set; } public ChartBorder Border { get; } = new ChartBorder(); public object Colorizer { get; set; } }
-    public class ChartBorder { public DevExpress.Utils.DefaultBoolean Visibility { get; set; } public Color Color { get; set; } public int Thickness { get; set; } }
+    public class SeriesPointCollection : List<SeriesPoint> { }
+    public class SeriesViewBase { public FillStyle FillStyle { get; } = new FillStyle(); public ChartBorder Border { get; } = new ChartBorder(); public object Colorizer { get; set; } }
+    public class ChartBorder { public DevExpress.Utils.DefaultBoolean Visibility { get; set; } public Color Color { get; set; } }
     public class FillStyle { public FillMode FillMode { get; set; } }
-    public class SideBySideBarSeriesView : SeriesViewBase { public double BarWidth { get; set; } }
-    public class BarSeriesView : SideBySideBarSeriesView { }
-    public class LineSeriesView : SeriesViewBase { }
+    public class SideBySideBarSeriesView : SeriesViewBase { }
+
     public class PieSeriesView : SeriesViewBase { }
-    public class DoughnutSeriesView : PieSeriesView { }
-    public class SeriesLabelBase { public string TextPattern { get; set; } public Font Font { get; set; } public Color TextColor { get; set; } public ChartBorder Border { get; } = new ChartBorder(); public DevExpress.Utils.DefaultBoolean LineVisibility { get; set; } public object Tag { get; set; } public StringAlignment TextAlignment { get; set; } }
+
+    public class SeriesLabelBase { public ChartBorder Border { get; } = new ChartBorder(); public DevExpress.Utils.DefaultBoolean LineVisibility { get; set; } public object Tag { get; set; } public StringAlignment TextAlignment { get; set; } }
     public class SideBySideBarSeriesLabel : SeriesLabelBase { }
     public class PieSeriesLabel : SeriesLabelBase { }
-    public class ChartTitle { public string Text { get; set; } public Font Font { get; set; } public Color TextColor { get; set; } public bool Visible { get; set; } = true; public object Tag { get; set; } public StringAlignment Alignment { get; set; } public DevExpress.Utils.DefaultBoolean Visibility { get; set; } }
+    public class ChartTitle { public string Text { get; set; } public Font Font { get; set; } public Color TextColor { get; set; } public bool Visible { get; set; } = true; public object Tag { get; set; } public StringAlignment Alignment { get; set; } }
     public class ChartTitleCollection : List<ChartTitle> { public void AddRange(ChartTitle[] t) => base.AddRange(t); }
     public class KeyColorColorizer { }
     public class SeriesKeyColorColorizer { }
-    public class Legend { public bool Visible { get; set; } = true; public LegendAlignmentHorizontal AlignmentHorizontal { get; set; } public LegendAlignmentVertical AlignmentVertical { get; set; } public ChartBorder Border { get; } = new ChartBorder(); public Size MarkerSize { get; set; } public string Name { get; set; } public object Tag { get; set; } public ChartTitle Title { get; } = new ChartTitle(); public DevExpress.Utils.DefaultBoolean Visibility { get; set; } }
+    public class Legend { public ChartBorder Border { get; } = new ChartBorder(); public Size MarkerSize { get; set; } public string Name { get; set; } public object Tag { get; set; } public ChartTitle Title { get; } = new ChartTitle(); public DevExpress.Utils.DefaultBoolean Visibility { get; set; } }
     public class Diagram { }
-    public class XYDiagram : Diagram { public Axis AxisX { get; } = new Axis(); public Axis AxisY { get; } = new Axis(); public bool Rotated { get; set; } public XYDiagramPane DefaultPane { get; } = new XYDiagramPane(); }
+    public class XYDiagram : Diagram { public Axis AxisX { get; } = new Axis(); public Axis AxisY { get; } = new Axis(); public XYDiagramPane DefaultPane { get; } = new XYDiagramPane(); }
     public class XYDiagramPane { public Color BackColor { get; set; } public ChartTitle Title { get; } = new ChartTitle(); }
     public class ToolTipRelativePosition { public int OffsetX { get; set; } public int OffsetY { get; set; } }
-    public class ChartToolTipOptions { public bool ShowForSeries { get; set; } public bool ShowForPoints { get; set; } = true; public ToolTipRelativePosition ToolTipPosition { get; set; } }
+    public class ChartToolTipOptions { public bool ShowForSeries { get; set; } public ToolTipRelativePosition ToolTipPosition { get; set; } }
     public class CrosshairAxisLabelOptions { public string Pattern { get; set; } }
     public class NumericScaleOptions { public bool AutoGrid { get; set; } = true; public ScaleMode ScaleMode { get; set; } }
-    public class ChartHitInfo { public Series Series { get; set; } public SeriesPoint SeriesPoint { get; set; } public bool InSeries => Series != null; }
-    public class Axis { public AxisTitle Title { get; } = new AxisTitle(); public AxisLabel Label { get; } = new AxisLabel(); public CrosshairAxisLabelOptions CrosshairAxisLabelOptions { get; } = new CrosshairAxisLabelOptions(); public int MinorCount { get; set; } public NumericScaleOptions NumericScaleOptions { get; } = new NumericScaleOptions(); public string VisibleInPanesSerializable { get; set; } }
+    public class ChartHitInfo { public Series Series { get; set; } }
+    public class Axis { public AxisTitle Title { get; } = new AxisTitle(); public CrosshairAxisLabelOptions CrosshairAxisLabelOptions { get; } = new CrosshairAxisLabelOptions(); public int MinorCount { get; set; } public NumericScaleOptions NumericScaleOptions { get; } = new NumericScaleOptions(); public string VisibleInPanesSerializable { get; set; } }
     public class AxisTitle { public string Text { get; set; } }
-    public class AxisLabel { public string TextPattern { get; set; } public int Angle { get; set; } }
 
     /// <summary>A series: points given directly, or read from the chart's data source by argument and value members.</summary>
     public class Series
     {
         public Series() { }
-        public Series(string name, ViewType viewType) { Name = name; ViewType = viewType; }
         public string Name { get; set; }
         public ViewType ViewType { get; set; }
         public SeriesViewBase View { get; set; }
@@ -112,10 +105,6 @@ namespace DevExpress.XtraCharts
         public ChartHitInfo CalcHitInfo(Point p) => new ChartHitInfo { Series = Series.FirstOrDefault() };
         public void BeginInit() { }
         public void EndInit() => Invalidate();
-        public void RefreshData() => Invalidate();
-        public void ClearCache() { }
-        public void ShowPrintPreview() { }
-        public void ExportToImage(string path, System.Drawing.Imaging.ImageFormat format) { using (var b = new Bitmap(Math.Max(Width, 1), Math.Max(Height, 1))) { DrawToBitmap(b, ClientRectangle); b.Save(path, format); } }
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);

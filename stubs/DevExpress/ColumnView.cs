@@ -24,38 +24,22 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public DefaultBoolean AllowAddRows { get; set; }
         public DefaultBoolean AllowDeleteRows { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;
-        public bool AutoSelectAllInEditor { get; set; } = true;
         public bool AutoExpandAllGroups { get; set; }
         public DefaultBoolean AllowFixedGroups { get; set; }
         public DefaultBoolean AllowPartialGroups { get; set; }
-        public bool ImmediateUpdateRowPosition { get; set; } = true;
-        public bool FocusLeaveOnTab { get; set; }
-        public bool CopyToClipboardWithColumnHeaders { get; set; } = true;
-        public EditorShowMode EditorShowMode { get; set; }
         public DevExpress.XtraGrid.Views.Grid.GridEditingMode EditingMode { get; set; }
-        public bool AllowIncrementalSearch { get; set; }
-        public bool AutoUpdateTotalSummary { get; set; } = true;
-        public bool KeepFocusedRowOnUpdate { get; set; } = true;
-        public bool SmartVertScrollBar { get; set; } = true;
     }
     public class ColumnViewOptionsSelection
     {
         public bool MultiSelect { get; set; }
         public DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode MultiSelectMode { get; set; }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool EnableAppearanceFocusedRow { get; set; } = true;
-        public bool EnableAppearanceHideSelection { get; set; } = true;
         public string CheckBoxSelectorField { get; set; }
         public DefaultBoolean ShowCheckBoxSelectorInGroupRow { get; set; }
         public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; }
-        public DefaultBoolean ShowCheckBoxSelectorInPrintExport { get; set; }
         public bool UseIndicatorForSelection { get; set; } = true;
-        public bool InvertSelection { get; set; }
-        public int CheckBoxSelectorColumnWidth { get; set; }
-        public bool ResetSelectionClickOutsideCheckboxSelector { get; set; }
     }
     public class ColumnViewOptionsView
     {
@@ -66,43 +50,16 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ShowAutoFilterRow { get; set; }
         public bool ShowIndicator { get; set; } = true;
         public bool ShowColumnHeaders { get; set; } = true;
-        public DefaultBoolean ShowHorizontalLines { get; set; }
-        public DefaultBoolean ShowVerticalLines { get; set; }
-        public bool ShowGroupedColumns { get; set; }
-        public bool ShowDetailButtons { get; set; } = true;
-        public bool ShowChildrenInGroupPanel { get; set; }
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
-        public bool RowAutoHeight { get; set; }
-        public DefaultBoolean ColumnHeaderAutoHeight { get; set; }
-        public bool AllowCellMerge { get; set; }
-        public bool AllowHtmlDrawHeaders { get; set; }
-        public bool AllowHtmlDrawGroups { get; set; }
-        public bool ShowPreview { get; set; }
-        public bool ShowButtons { get; set; } = true;
-        public DefaultBoolean ShowErrorPanel { get; set; }
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
         public DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode GroupFooterShowMode { get; set; }
         public DevExpress.XtraGrid.Views.Grid.NewItemRowPosition NewItemRowPosition { get; set; }
         public DevExpress.XtraGrid.Views.Grid.GridBestFitMode BestFitMode { get; set; }
-        public bool ShowCardCaption { get; set; } = true;
-        public bool ShowCardExpandButton { get; set; } = true;
-        public bool ShowHeaderPanel { get; set; } = true;
-        public bool ShowLines { get; set; } = true;
-        public bool ShowQuickCustomizeButton { get; set; } = true;
-        public bool ShowCardFieldBorders { get; set; }
-        public DevExpress.XtraGrid.Views.Layout.LayoutViewMode ViewMode { get; set; }
     }
     public class ColumnViewOptionsFilter
     {
-        public bool AllowFilterEditor { get; set; } = true;
-        public bool AllowColumnMRUFilterList { get; set; } = true;
-        public bool AllowMRUFilterList { get; set; } = true;
         public DefaultBoolean AllowAutoFilterConditionChange { get; set; }
-        public bool AllowFilterIncrementalSearch { get; set; } = true;
-        public bool ShowAllTableValuesInFilterPopup { get; set; }
-        public bool UseNewCustomFilterDialog { get; set; }
-        public bool ShowAllTableValuesInCheckedFilterPopup { get; set; }
     }
     public class ColumnViewOptionsFind
     {
@@ -111,53 +68,25 @@ namespace DevExpress.XtraGrid.Views.Base
         public int FindDelay { get; set; } = 1000;
         public string FindFilterColumns { get; set; } = "*";
         public FindMode FindMode { get; set; }
-        public bool ShowCloseButton { get; set; } = true;
-        public bool ShowFindButton { get; set; } = true;
-        public bool ShowClearButton { get; set; } = true;
-        public bool HighlightFindResults { get; set; } = true;
-        public string FindNullPrompt { get; set; }
-        public DefaultBoolean ShowSearchNavButtons { get; set; }
     }
     public class ColumnViewOptionsCustomization
     {
         public bool AllowSort { get; set; } = true;
         public bool AllowFilter { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
-        public bool AllowColumnMoving { get; set; } = true;
-        public bool AllowColumnResizing { get; set; } = true;
         public bool AllowQuickHideColumns { get; set; } = true;
-        public bool AllowRowSizing { get; set; }
     }
     public class ColumnViewOptionsMenu
     {
         public bool EnableColumnMenu { get; set; } = true;
         public bool EnableGroupPanelMenu { get; set; } = true;
         public bool EnableFooterMenu { get; set; } = true;
-        public bool EnableGroupRowMenu { get; set; } = true;
-        public bool ShowAutoFilterRowItem { get; set; } = true;
-        public bool ShowGroupSortSummaryItems { get; set; } = true;
-        public DefaultBoolean ShowConditionalFormattingItem { get; set; }
     }
     public class ColumnViewOptionsPrint
     {
-        public bool PrintHeader { get; set; } = true;
         public bool PrintFooter { get; set; } = true;
-        public bool PrintGroupFooter { get; set; } = true;
         public bool PrintDetails { get; set; }
         public bool ExpandAllDetails { get; set; }
         public bool UsePrintStyles { get; set; } = true;
-        public bool AutoWidth { get; set; } = true;
-        public bool PrintHorzLines { get; set; } = true;
-        public bool PrintVertLines { get; set; } = true;
-        public bool PrintFilterInfo { get; set; }
-        public bool PrintPreview { get; set; }
-        public bool PrintSelectedRowsOnly { get; set; }
-        public bool EnableAppearanceEvenRow { get; set; }
-        public bool EnableAppearanceOddRow { get; set; }
-        public bool AllowMultilineHeaders { get; set; }
-        public bool PrintCardCaption { get; set; } = true;
-        public DevExpress.XtraCharts.Printing.PrintSizeMode SizeMode { get; set; }
-        public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
     }
     public class ColumnViewOptionsDetail
     {
@@ -166,32 +95,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool SmartDetailExpand { get; set; } = true;
         public bool EnableDetailToolTip { get; set; }
         public bool AllowOnlyOneMasterRowExpanded { get; set; }
-        public bool AllowExpandEmptyDetails { get; set; }
-        public bool AllowZoomDetail { get; set; } = true;
-        public bool AutoZoomDetail { get; set; }
     }
-    public class ColumnViewOptionsLayout
-    {
-        public bool StoreAllOptions { get; set; }
-        public bool StoreAppearance { get; set; }
-        public bool StoreDataSettings { get; set; } = true;
-        public bool StoreVisualOptions { get; set; } = true;
-        public ColumnViewOptionsLayoutColumns Columns { get; } = new ColumnViewOptionsLayoutColumns();
-    }
-    public class ColumnViewOptionsLayoutColumns
-    {
-        public bool AddNewColumns { get; set; } = true;
-        public bool RemoveOldColumns { get; set; } = true;
-        public bool StoreAllOptions { get; set; }
-        public bool StoreAppearance { get; set; }
-        public bool StoreLayout { get; set; } = true;
-    }
-    public class ColumnViewOptionsImageLoad { public bool AsyncLoad { get; set; } }
-    public class ColumnViewOptionsEditForm { public DefaultBoolean ShowUpdateCancelPanel { get; set; } public int ColumnCount { get; set; } = 3; public string FormCaptionFormat { get; set; } }
-    public class ColumnViewOptionsScrollAnnotations { public DefaultBoolean ShowFocusedRow { get; set; } public DefaultBoolean ShowSelectedRows { get; set; } public DefaultBoolean ShowErrors { get; set; } }
-    public class ColumnViewOptionsClipboard { public DefaultBoolean CopyColumnHeaders { get; set; } public DefaultBoolean AllowCopy { get; set; } }
-    public class ColumnViewOptionsHint { public bool ShowColumnHeaderHints { get; set; } = true; public bool ShowCellHints { get; set; } = true; public bool ShowFooterHints { get; set; } = true; }
-    public class ColumnViewOptionsNavigation { public bool AutoFocusNewRow { get; set; } public bool AutoMoveRowFocus { get; set; } = true; public bool EnterMoveNextColumn { get; set; } public bool UseTabKey { get; set; } = true; public bool UseOfficePageNavigation { get; set; } = true; }
+
+    public class ColumnViewOptionsClipboard { public DefaultBoolean CopyColumnHeaders { get; set; } }
 
     /// <summary>A view with columns over the data source's rows.</summary>
     public abstract class ColumnView : BaseView
@@ -210,7 +116,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public List<GridColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
         public GridColumnSortInfoCollection SortInfo { get; }  = new GridColumnSortInfoCollection();
         public GridFormatRuleCollection FormatRules { get; } = new GridFormatRuleCollection();
-        public List<GridFormatRule> FormatConditions { get; } = new List<GridFormatRule>();
         public ColumnViewOptionsBehavior OptionsBehavior { get; } = new ColumnViewOptionsBehavior();
         public ColumnViewOptionsSelection OptionsSelection { get; } = new ColumnViewOptionsSelection();
         public ColumnViewOptionsView OptionsView { get; } = new ColumnViewOptionsView();
@@ -220,26 +125,15 @@ namespace DevExpress.XtraGrid.Views.Base
         public ColumnViewOptionsMenu OptionsMenu { get; } = new ColumnViewOptionsMenu();
         public ColumnViewOptionsPrint OptionsPrint { get; } = new ColumnViewOptionsPrint();
         public ColumnViewOptionsDetail OptionsDetail { get; } = new ColumnViewOptionsDetail();
-        public ColumnViewOptionsLayout OptionsLayout { get; } = new ColumnViewOptionsLayout();
-        public ColumnViewOptionsImageLoad OptionsImageLoad { get; } = new ColumnViewOptionsImageLoad();
-        public ColumnViewOptionsEditForm OptionsEditForm { get; } = new ColumnViewOptionsEditForm();
-        public ColumnViewOptionsScrollAnnotations OptionsScrollAnnotations { get; } = new ColumnViewOptionsScrollAnnotations();
         public ColumnViewOptionsClipboard OptionsClipboard { get; } = new ColumnViewOptionsClipboard();
-        public ColumnViewOptionsHint OptionsHint { get; } = new ColumnViewOptionsHint();
-        public ColumnViewOptionsNavigation OptionsNavigation { get; } = new ColumnViewOptionsNavigation();
         public bool Editable => OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;
-        public string GroupFormat { get; set; }
         public int RowCount => order.Count;
         public int DataRowCount => order.Count;
         public int SelectedRowsCount => GetSelectedRows().Length;
         public int GroupCount => 0;
         public IList DataSource => source;
         public int TopRowIndex { get; set; }
-        public bool IsEditing => ActiveEditor != null;
         public BaseEdit ActiveEditor { get; protected set; }
-        public object EditingValue { get => ActiveEditor?.EditValue; set { if (ActiveEditor != null) ActiveEditor.EditValue = value; } }
-        public bool EditingValueModified => ActiveEditor != null && ActiveEditor.IsModified;
-
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event FocusedColumnChangedEventHandler FocusedColumnChanged;
         public event FocusedRowObjectChangedEventHandler FocusedRowObjectChanged;
@@ -261,15 +155,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public event ValidateRowEventHandler ValidateRow;
         public event InvalidRowExceptionEventHandler InvalidRowException;
         public event RowObjectEventHandler RowUpdated;
-        public event DevExpress.XtraGrid.Views.Grid.InitNewRowEventHandler InitNewRow;
         public event CustomRowCellEditEventHandler CustomRowCellEdit;
         public event CustomRowCellEditEventHandler CustomRowCellEditForEditing;
         public event CustomColumnDataEventHandler CustomUnboundColumnData;
         public event FilterControlEventHandler FilterEditorCreated;
-
         internal int NextVisibleIndex() => Columns.Count(c => c.Visible);
         internal int NextSortIndex() => Columns.Count(c => c.SortOrder != ColumnSortOrder.None) - 1;
-
         // ---- data ----
         internal override void LoadDataSource()
         {
@@ -293,20 +184,8 @@ namespace DevExpress.XtraGrid.Views.Base
             Columns.Clear();
             foreach (var name in ListSourceHelper.GetFieldNames(GridControl?.DataSource)) Columns.AddVisible(name);
         }
-        public void PopulateColumns(object dataSource)
-        {
-            Columns.Clear();
-            foreach (var name in ListSourceHelper.GetFieldNames(dataSource)) Columns.AddVisible(name);
-        }
         public override void RefreshData() => Rebuild(keepFocus: true);
         public void RefreshRow(int rowHandle) => OnDataChanged();
-        public override void BeginUpdate() { updateLevel++; }
-        public override void EndUpdate() { if (updateLevel > 0) updateLevel--; if (updateLevel == 0) Rebuild(true); }
-        public void BeginSort() => BeginUpdate();
-        public void EndSort() => EndUpdate();
-        public void BeginSelection() { }
-        public void EndSelection() { SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs()); }
-        public void CancelSelection() { }
 
         /// <summary>Recomputes the view order: the source's rows that pass the filters, sorted by the sorted columns.</summary>
         void Rebuild(bool keepFocus)
@@ -365,36 +244,20 @@ namespace DevExpress.XtraGrid.Views.Base
         protected virtual void OnDataChanged() { CalculateSummaries(); Invalidate(); }
         internal Type GetColumnType(GridColumn c) => c.UnboundType != UnboundColumnType.Bound ? UnboundTypeOf(c.UnboundType) : ListSourceHelper.GetFieldType(GridControl?.DataSource, c.FieldName) ?? typeof(object);
         static Type UnboundTypeOf(UnboundColumnType t) => t == UnboundColumnType.Decimal ? typeof(decimal) : t == UnboundColumnType.Integer ? typeof(int) : t == UnboundColumnType.DateTime ? typeof(DateTime) : t == UnboundColumnType.Boolean ? typeof(bool) : t == UnboundColumnType.String ? typeof(string) : typeof(object);
-
         // ---- rows and cells ----
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < order.Count;
         public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
-        public bool IsGroupRow(int rowHandle) => false;
-        public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
-        public bool IsFilterRow(int rowHandle) => rowHandle == GridControl.AutoFilterRowHandle;
         public bool IsLastRow => focusedRowHandle == order.Count - 1;
-        public bool IsFirstRow => focusedRowHandle == 0;
         public bool IsLastVisibleRow => IsLastRow;
-        public int GetDataSourceRowIndex(int rowHandle) => IsValidRowHandle(rowHandle) ? order[rowHandle] : -1;
-        public int GetRowHandle(int dataSourceIndex) { int h = order.IndexOf(dataSourceIndex); return h < 0 ? GridControl.InvalidRowHandle : h; }
-        public int GetVisibleRowHandle(int visibleIndex) => IsValidRowHandle(visibleIndex) ? visibleIndex : GridControl.InvalidRowHandle;
-        public int GetVisibleIndex(int rowHandle) => IsValidRowHandle(rowHandle) ? rowHandle : -1;
         public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? source[order[rowHandle]] : null;
         public DataRow GetDataRow(int rowHandle) => GetRow(rowHandle) is DataRowView v ? v.Row : GetRow(rowHandle) as DataRow;
         public object GetFocusedRow() => GetRow(focusedRowHandle);
-        public DataRow GetFocusedDataRow() => GetDataRow(focusedRowHandle);
         public object GetRowCellValue(int rowHandle, GridColumn column) => column == null || !IsValidRowHandle(rowHandle) ? null : GetListValue(order[rowHandle], column);
         public object GetRowCellValue(int rowHandle, string fieldName) => GetRowCellValue(rowHandle, ColumnFor(fieldName));
-        public object GetListSourceRowCellValue(int listSourceRow, GridColumn column) => listSourceRow >= 0 && listSourceRow < source.Count ? GetListValue(listSourceRow, column) : null;
-        public object GetListSourceRowCellValue(int listSourceRow, string fieldName) => GetListSourceRowCellValue(listSourceRow, ColumnFor(fieldName));
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(focusedRowHandle, column);
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(focusedRowHandle, fieldName);
         public object GetFocusedValue() => GetRowCellValue(focusedRowHandle, focusedColumn);
-        public string GetFocusedDisplayText() => GetRowCellDisplayText(focusedRowHandle, focusedColumn);
         public string GetRowCellDisplayText(int rowHandle, GridColumn column) => column == null || !IsValidRowHandle(rowHandle) ? "" : GetDisplayText(source[order[rowHandle]], order[rowHandle], column);
-        public string GetRowCellDisplayText(int rowHandle, string fieldName) => GetRowCellDisplayText(rowHandle, ColumnFor(fieldName));
-        public string GetFocusedRowCellDisplayText(GridColumn column) => GetRowCellDisplayText(focusedRowHandle, column);
-        public string GetFocusedRowCellDisplayText(string fieldName) => GetRowCellDisplayText(focusedRowHandle, fieldName);
         /// <summary>A column by FieldName; a field with no column is read through a hidden one.</summary>
         GridColumn ColumnFor(string fieldName)
         {
@@ -429,7 +292,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (CustomColumnDisplayText != null) { var e = new CustomColumnDisplayTextEventArgs(listIndex, column, value, text); CustomColumnDisplayText(this, e); text = e.DisplayText; }
             return text;
         }
-
         /// <summary>Writes a cell's value to the data source and raises CellValueChanged.</summary>
         public void SetRowCellValue(int rowHandle, GridColumn column, object value)
         {
@@ -452,14 +314,6 @@ namespace DevExpress.XtraGrid.Views.Base
             Invalidate();
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
         }
-        public void SetRowCellValue(int rowHandle, string fieldName, object value) => SetRowCellValue(rowHandle, ColumnFor(fieldName), value);
-        public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(focusedRowHandle, column, value);
-        public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(focusedRowHandle, fieldName, value);
-        public void SetFocusedValue(object value) => SetRowCellValue(focusedRowHandle, focusedColumn, value);
-        public void SetColumnError(GridColumn column, string errorText) { var r = GetFocusedRow(); if (r == null) return; if (!columnErrors.TryGetValue(r, out var d)) columnErrors[r] = d = new Dictionary<GridColumn, string>(); if (string.IsNullOrEmpty(errorText)) d.Remove(column ?? new GridColumn()); else d[column ?? new GridColumn()] = errorText; }
-        public string GetColumnError(GridColumn column) { var r = GetFocusedRow(); return r != null && columnErrors.TryGetValue(r, out var d) && d.TryGetValue(column, out var s) ? s : ""; }
-        public bool HasColumnErrors => columnErrors.Values.Any(d => d.Count > 0);
-        public void ClearColumnErrors() => columnErrors.Clear();
         public bool UpdateCurrentRow()
         {
             CloseEditor();
@@ -472,16 +326,6 @@ namespace DevExpress.XtraGrid.Views.Base
             RowUpdated?.Invoke(this, new RowObjectEventArgs(focusedRowHandle, row));
             return true;
         }
-        public void AddNewRow()
-        {
-            if (bound == null || !bound.AllowNew) return;
-            var row = bound.AddNew();
-            if (row is DataRowView v) v.EndEdit();
-            Rebuild(true);
-            int h = IndexOfRow(row);
-            SetFocusedRow(h, false);
-            InitNewRow?.Invoke(this, new DevExpress.XtraGrid.Views.Grid.InitNewRowEventArgs(h));
-        }
         public void DeleteRow(int rowHandle)
         {
             var row = GetRow(rowHandle);
@@ -490,11 +334,8 @@ namespace DevExpress.XtraGrid.Views.Base
             else if (!source.IsReadOnly && !source.IsFixedSize) source.Remove(row);
             Rebuild(true);
         }
-        public void DeleteSelectedRows() { foreach (var r in GetSelectedRows().Select(GetRow).ToList()) { int h = IndexOfRow(r); if (h >= 0) DeleteRow(h); } }
         public int LocateByValue(string fieldName, object value) { var c = ColumnFor(fieldName); for (int h = 0; h < order.Count; h++) if (ListSourceHelper.ValuesEqual(GetListValue(order[h], c), value)) return h; return GridControl.InvalidRowHandle; }
         public int LocateByValue(int startRowHandle, GridColumn column, object value) { for (int h = Math.Max(0, startRowHandle); h < order.Count; h++) if (ListSourceHelper.ValuesEqual(GetListValue(order[h], column), value)) return h; return GridControl.InvalidRowHandle; }
-        public int LocateByDisplayText(int startRowHandle, GridColumn column, string text) { for (int h = Math.Max(0, startRowHandle); h < order.Count; h++) if (GetRowCellDisplayText(h, column) == text) return h; return GridControl.InvalidRowHandle; }
-
         // ---- focus ----
         public int FocusedRowHandle { get => focusedRowHandle; set => SetFocusedRow(value, false); }
         public GridColumn FocusedColumn
@@ -520,16 +361,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         protected virtual void OnFocusedCellMoved() { }
         public void MoveFirst() => FocusedRowHandle = 0;
-        public void MoveLast() => FocusedRowHandle = order.Count - 1;
         public void MoveNext() { if (focusedRowHandle < order.Count - 1) FocusedRowHandle = focusedRowHandle + 1; }
-        public void MovePrev() { if (focusedRowHandle > 0) FocusedRowHandle = focusedRowHandle - 1; }
-        public void MoveBy(int delta) => FocusedRowHandle = focusedRowHandle + delta;
-        public void MoveNextPage() => MoveBy(10);
-        public void MovePrevPage() => MoveBy(-10);
-        public void MakeRowVisible(int rowHandle) { }
-        public void MakeRowVisible(int rowHandle, bool invalidate) { }
-        public void MakeColumnVisible(GridColumn column) { }
-
         // ---- selection ----
         public int[] GetSelectedRows()
         {
@@ -541,7 +373,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool IsRowSelected(int rowHandle) => OptionsSelection.MultiSelect ? IsValidRowHandle(rowHandle) && selected.Contains(source[order[rowHandle]]) : rowHandle == focusedRowHandle;
         public void SelectRow(int rowHandle) { if (IsValidRowHandle(rowHandle) && selected.Add(source[order[rowHandle]])) OnSelectionChanged(SelectionChangedAction.Add, rowHandle); }
         public void UnselectRow(int rowHandle) { if (IsValidRowHandle(rowHandle) && selected.Remove(source[order[rowHandle]])) OnSelectionChanged(SelectionChangedAction.Remove, rowHandle); }
-        public void SelectRows(int start, int end) { for (int h = Math.Min(start, end); h <= Math.Max(start, end); h++) if (IsValidRowHandle(h)) selected.Add(source[order[h]]); OnSelectionChanged(SelectionChangedAction.Refresh, GridControl.InvalidRowHandle); }
         public void SelectAll() { for (int h = 0; h < order.Count; h++) selected.Add(source[order[h]]); OnSelectionChanged(SelectionChangedAction.Refresh, GridControl.InvalidRowHandle); }
         public void ClearSelection() { if (selected.Count == 0) return; selected.Clear(); OnSelectionChanged(SelectionChangedAction.Refresh, GridControl.InvalidRowHandle); }
         public void InvertRowSelection(int rowHandle) { if (IsRowSelected(rowHandle)) UnselectRow(rowHandle); else SelectRow(rowHandle); }
@@ -553,30 +384,18 @@ namespace DevExpress.XtraGrid.Views.Base
             Invalidate();
             SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs(action, rowHandle));
         }
-
         // ---- filter, sort, find ----
         public string ActiveFilterString { get => activeFilter; set { activeFilter = value ?? ""; Rebuild(true); ColumnFilterChanged?.Invoke(this, EventArgs.Empty); } }
         public DevExpress.Data.Filtering.CriteriaOperator ActiveFilterCriteria { get => DevExpress.Data.Filtering.CriteriaOperator.Parse(activeFilter); set => ActiveFilterString = DevExpress.Data.Filtering.CriteriaOperator.ToString(value); }
         public ViewFilter ActiveFilter => new ViewFilter(this);
-        public bool ActiveFilterEnabled { get; set; } = true;
         public void ClearColumnsFilter() { foreach (var c in Columns) c.FilterInfo = new ColumnFilterInfo(); ActiveFilterString = ""; }
-        public void ApplyColumnsFilter() => Rebuild(true);
-        public string FindFilterText { get => findText; set => ApplyFindFilter(value); }
         public void ApplyFindFilter(string text) { findText = text ?? ""; Rebuild(true); }
         public void ShowFindPanel() { }
-        public void HideFindPanel() { }
         public void ClearSorting() { foreach (var c in Columns) { c.SortIndex = -1; } foreach (var c in Columns) if (c.SortOrder != ColumnSortOrder.None) c.SortOrder = ColumnSortOrder.None; Rebuild(true); }
         public void ClearGrouping() { foreach (var c in Columns) if (c.GroupIndex >= 0) c.GroupIndex = -1; }
         public void ExpandAllGroups() { }
-        public void CollapseAllGroups() { }
-        public void ExpandGroupRow(int rowHandle) { }
-        public void CollapseGroupRow(int rowHandle) { }
         public void BestFitColumns() { }
         public void BestFitColumns(bool all) { }
-        public void ShowCustomization() { }
-        public void HideCustomization() { }
-        public void ShowFilterEditor(GridColumn column) { }
-
         // ---- summaries ----
         /// <summary>Computes every footer and group summary over the view's rows (or the selected ones when asked).</summary>
         internal void CalculateSummaries()
@@ -620,10 +439,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return null;
         }
         static decimal ToDecimal(object v) { try { return Convert.ToDecimal(v, CultureInfo.CurrentCulture); } catch (Exception) { return 0m; } }
-        public void UpdateTotalSummary() => CalculateSummaries();
-        public void UpdateSummary() => CalculateSummaries();
-        public void UpdateGroupSummary() => CalculateSummaries();
-
         // ---- editing ----
         /// <summary>Whether the focused cell may be edited: the view, the column and ShowingEditor agree.</summary>
         protected bool CanEdit(GridColumn c)
@@ -647,9 +462,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return item;
         }
         public virtual void ShowEditor() { }
-        public void ShowEditorByKey(KeyEventArgs e) => ShowEditor();
-        public void ShowEditorByKeyPress(KeyPressEventArgs e) => ShowEditor();
-        public void ShowEditorByMouse() => ShowEditor();
         public virtual void HideEditor() { if (ActiveEditor == null) return; var ed = ActiveEditor; ActiveEditor = null; RemoveEditor(ed); HiddenEditor?.Invoke(this, EventArgs.Empty); }
         /// <summary>Validates the active editor's value and writes it to the cell.</summary>
         public bool PostEditor()
@@ -669,7 +481,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return true;
         }
         public bool CloseEditor() { if (ActiveEditor == null) return true; bool ok = PostEditor(); if (ok || true) HideEditor(); return ok; }
-        public void CancelUpdateCurrentRow() { HideEditor(); if (GetFocusedRow() is DataRowView v && v.IsEdit) v.CancelEdit(); }
         protected int editingRow; protected GridColumn editingColumn;
         protected void StartEditing(BaseEdit editor, int rowHandle, GridColumn column)
         {
@@ -679,7 +490,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         protected virtual void RemoveEditor(BaseEdit editor) { }
         internal void RaiseCellValueChanging(int rowHandle, GridColumn column, object value) => CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
-
         // ---- export and print ----
         List<string[]> Table(bool withHeader)
         {
@@ -690,18 +500,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (OptionsView.ShowFooter) rows.Add(cols.Select(c => string.Join(" ", c.Summary.Select(s => s.SummaryText))).ToArray());
             return rows;
         }
-        public void ExportToCsv(string path) => File.WriteAllLines(path, Table(true).Select(r => string.Join(";", r.Select(v => "\"" + (v ?? "").Replace("\"", "\"\"") + "\""))), Encoding.UTF8);
-        public void ExportToText(string path) => ExportToCsv(path);
-        public void ExportToHtml(string path) => File.WriteAllText(path, DevExpress.XtraPrinting.SimpleDocument.ToHtml(ViewCaption, Table(true)), Encoding.UTF8);
-        public void ExportToXls(string path) => ExportToXlsx(path);
-        public void ExportToXls(string path, object options) => ExportToXlsx(path);
-        public void ExportToXlsx(string path, object options) => ExportToXlsx(path);
-        /// <summary>Writes the rows as shown to a spreadsheet file.</summary>
-        public void ExportToXlsx(string path) => DevExpress.XtraPrinting.SimpleDocument.WriteXlsx(path, Table(true));
-        public void ExportToPdf(string path) => DevExpress.XtraPrinting.SimpleDocument.WritePdf(path, ViewCaption ?? "", Table(true));
         public override void ShowPrintPreview() { RaisePrintInitialize(); DevExpress.XtraPrinting.SimpleDocument.ShowPreview(ViewCaption ?? Name ?? "", Table(true)); }
         public override void Print() { RaisePrintInitialize(); DevExpress.XtraPrinting.SimpleDocument.Print(ViewCaption ?? "", Table(true)); }
-        public void ShowRibbonPrintPreview() => ShowPrintPreview();
         public void CopyToClipboard() { var t = Table(OptionsClipboard.CopyColumnHeaders != DefaultBoolean.False); var sel = GetSelectedRows(); var text = string.Join(Environment.NewLine, t.Select(r => string.Join("\t", r))); if (text.Length > 0) try { Clipboard.SetText(text); } catch (Exception) { } }
     }
 
@@ -710,18 +510,10 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         readonly ColumnView view;
         internal ViewFilter(ColumnView view) { this.view = view; }
-        public bool IsEmpty => string.IsNullOrEmpty(view.ActiveFilterString);
         public void Clear() => view.ActiveFilterString = "";
-        public string Expression => view.ActiveFilterString;
-        public void Add(GridColumn column, ColumnFilterInfo info) { column.FilterInfo = info; Rebuild(); }
         void Rebuild() => view.ActiveFilterString = string.Join(" AND ", view.Columns.Where(c => !string.IsNullOrEmpty(c.FilterInfo?.FilterString)).Select(c => "(" + c.FilterInfo.FilterString + ")"));
     }
-    public class GridColumnSortInfoCollection : DevExpress.XtraEditors.Controls.Collection<GridColumnSortInfo>
-    {
-        public void ClearAndAddRange(GridColumnSortInfo[] items) { Clear(); foreach (var i in items) { i.Column.SortOrder = i.SortOrder; Add(i); } }
-        public void ClearAndAddRange(GridColumnSortInfo[] items, int groupCount) => ClearAndAddRange(items);
-        public new void Add(GridColumnSortInfo item) { base.Add(item); if (item.Column != null && item.Column.SortOrder != item.SortOrder) item.Column.SortOrder = item.SortOrder; }
-    }
+    public class GridColumnSortInfoCollection : DevExpress.XtraEditors.Controls.Collection<GridColumnSortInfo> { }
     public class FocusedRowObjectChangedEventArgs : EventArgs
     {
         public FocusedRowObjectChangedEventArgs(int rowHandle, object row) { FocusedRowHandle = rowHandle; Row = row; }
@@ -737,7 +529,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Row { get; }
         public object Value { get; set; }
         public bool IsGetData { get; }
-        public bool IsSetData => !IsGetData;
     }
     public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);
     public class RowCellCustomDrawEventArgs : EventArgs
@@ -753,7 +544,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object CellValue { get; }
         public string DisplayText { get; set; }
         public bool Handled { get; set; }
-        public void DefaultDraw() { }
     }
     public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
 }

@@ -39,19 +39,14 @@ namespace DevExpress.DashboardCommon
         public Measure SortByMeasure { get; set; }
         public DimensionSortOrder SortOrder { get; set; }
         public DimensionTopNOptions TopNOptions { get; } = new DimensionTopNOptions();
-
         public Dimension() { }
-        public Dimension(string dataMember) { DataMember = dataMember; }
         public DateTimeGroupInterval DateTimeGroupInterval { get; set; }
     }
     public class Measure : DataItem
     {
         public string Expression { get; set; }
         public GridWindowDefinition WindowDefinition { get; set; }
-
         public Measure() { }
-        public Measure(string dataMember) { DataMember = dataMember; }
-        public Measure(string dataMember, SummaryType summaryType) : this(dataMember) { SummaryType = summaryType; }
         public SummaryType SummaryType { get; set; }
     }
     public class DataItemRepository
@@ -61,7 +56,7 @@ namespace DevExpress.DashboardCommon
         public void Add(DataItem item, string id) { item.UniqueId = id; items.Add(item); }
         public IEnumerable<DataItem> Items => items;
     }
-    public class InteractivityOptions { public bool IgnoreMasterFilters { get; set; } public bool IsDrillDownEnabled { get; set; } }
+    public class InteractivityOptions { public bool IgnoreMasterFilters { get; set; } }
     public class CalculatedField { public string DataMember { get; set; } public string Expression { get; set; } public string Name { get; set; } }
     public class CalculatedFieldCollection : List<CalculatedField> { public void AddRange(CalculatedField[] f) => base.AddRange(f); }
     public interface IDashboardDataSource { string Name { get; set; } string ComponentName { get; set; } }
@@ -69,7 +64,6 @@ namespace DevExpress.DashboardCommon
     public class DashboardSqlDataSource : DevExpress.DataAccess.Sql.SqlDataSource, IDashboardDataSource
     {
         public DashboardSqlDataSource() { }
-        public DashboardSqlDataSource(string name, string connectionName) : base(connectionName) { Name = name; }
         public CalculatedFieldCollection CalculatedFields { get; } = new CalculatedFieldCollection();
     }
     public class DataSourceCollection : List<IDashboardDataSource> { public void AddRange(IDashboardDataSource[] d) => base.AddRange(d); }
@@ -78,7 +72,6 @@ namespace DevExpress.DashboardCommon
     {
         public Dashboard Dashboard { get; internal set; }
         public string FilterString { get; set; }
-
         public string ComponentName { get; set; }
         public string Name { get; set; }
         public bool ShowCaption { get; set; } = true;
@@ -91,27 +84,24 @@ namespace DevExpress.DashboardCommon
         internal virtual IEnumerable<Dimension> Dimensions => DataItemRepository.Items.OfType<Dimension>();
         internal virtual IEnumerable<Measure> Measures => DataItemRepository.Items.OfType<Measure>();
     }
-    public class GridColumnTotal { public GridColumnTotal() { } public GridColumnTotal(GridColumnTotalType type) { TotalType = type; } public GridColumnTotalType TotalType { get; set; } }
+    public class GridColumnTotal { public GridColumnTotal() { } public GridColumnTotalType TotalType { get; set; } }
     public class GridColumnTotalCollection : List<GridColumnTotal> { public void AddRange(GridColumnTotal[] t) => base.AddRange(t); }
     public abstract class GridColumnBase
     {
         public void AddDataItem(string name, DataItem item) { if (this is GridDimensionColumn d && item is Dimension x) d.Dimension = x; else if (this is GridMeasureColumn m && item is Measure y) m.Measure = y; }
-
         public string Name { get; set; }
         public GridColumnFixedWidthType WidthType { get; set; }
         public double Weight { get; set; }
-        public double FixedWidth { get; set; }
         public GridColumnTotalCollection Totals { get; } = new GridColumnTotalCollection();
     }
-    public class GridDimensionColumn : GridColumnBase { public GridDimensionColumn() { } public GridDimensionColumn(Dimension d) { Dimension = d; } public Dimension Dimension { get; set; } }
-    public class GridMeasureColumn : GridColumnBase { public GridMeasureColumn() { } public GridMeasureColumn(Measure m) { Measure = m; } public Measure Measure { get; set; } }
+    public class GridDimensionColumn : GridColumnBase { public GridDimensionColumn() { } public Dimension Dimension { get; set; } }
+    public class GridMeasureColumn : GridColumnBase { public GridMeasureColumn() { } public Measure Measure { get; set; } }
     public class GridWindowDefinition { }
     public class GridColumnCollection : List<GridColumnBase> { public void AddRange(GridColumnBase[] c) => base.AddRange(c); }
-    public class GridOptions { public GridColumnWidthMode ColumnWidthMode { get; set; } public bool ShowHorizontalLines { get; set; } = true; public bool AllowGridCellMerge { get; set; } public bool EnableBandedRows { get; set; } }
+    public class GridOptions { public GridColumnWidthMode ColumnWidthMode { get; set; } public bool EnableBandedRows { get; set; } }
     public class GridDashboardItem : DashboardItem
     {
         public GridItemFormatRuleCollection FormatRules { get; } = new GridItemFormatRuleCollection();
-
         public GridColumnCollection Columns { get; } = new GridColumnCollection();
         public GridOptions GridOptions { get; } = new GridOptions();
         internal override IEnumerable<Dimension> Dimensions => Columns.OfType<GridDimensionColumn>().Select(c => c.Dimension).Where(d => d != null);
@@ -120,7 +110,6 @@ namespace DevExpress.DashboardCommon
     public class ListBoxDashboardItem : DashboardItem
     {
         public bool EnableSearch { get; set; }
-
         public List<Dimension> FilterDimensions { get; } = new DimensionList();
         internal override IEnumerable<Dimension> Dimensions => FilterDimensions;
         internal override IEnumerable<Measure> Measures => Enumerable.Empty<Measure>();
@@ -172,8 +161,8 @@ namespace DevExpress.DashboardCommon
     public class AppearanceSettings : StyleSettingsBase { public FormatConditionAppearanceType AppearanceType { get; set; } }
     public abstract class FormatConditionBase { public StyleSettingsBase StyleSettings { get; set; } }
     public class FormatConditionTopBottom : FormatConditionBase { public decimal Rank { get; set; } public DashboardFormatConditionValueType RankType { get; set; } public DashboardFormatConditionTopBottomType TopBottom { get; set; } }
-    public class FormatConditionExpression : FormatConditionBase { public string Expression { get; set; } }
-    public class GridItemFormatRule { public string Name { get; set; } public bool Enabled { get; set; } = true; public FormatConditionBase Condition { get; set; } public DataItem DataItem { get; set; } public DataItem DataItemApplyTo { get; set; } }
+    public class FormatConditionExpression : FormatConditionBase { }
+    public class GridItemFormatRule { public string Name { get; set; } public bool Enabled { get; set; } = true; public FormatConditionBase Condition { get; set; } public DataItem DataItem { get; set; } }
     public class GridItemFormatRuleCollection : List<GridItemFormatRule> { public void AddRange(GridItemFormatRule[] r) => base.AddRange(r); }
     public class DashboardItemCollection : List<DashboardItem>
     {
@@ -183,41 +172,34 @@ namespace DevExpress.DashboardCommon
         public void AddRange(DashboardItem[] items) { foreach (var i in items) Add(i); }
     }
     public enum DimensionSortOrder { Ascending, Descending, None }
-    public class DimensionTopNOptions { public int Count { get; set; } = 5; public bool Enabled { get; set; } public Measure Measure { get; set; } public bool ShowOthers { get; set; } }
+    public class DimensionTopNOptions { public int Count { get; set; } = 5; public bool Enabled { get; set; } public Measure Measure { get; set; } }
 
     public class DashboardParameter
     {
         public DashboardParameter() { }
-        public DashboardParameter(string name, Type type, object value) { Name = name; Type = type; Value = value; }
         public string Name { get; set; }
         public string Description { get; set; }
         public Type Type { get; set; }
         public object Value { get; set; }
         public bool Visible { get; set; } = true;
-        public bool AllowMultiselect { get; set; }
-        public bool AllowNull { get; set; }
-        public object LookUpSettings { get; set; }
     }
     public class DashboardParameterCollection : List<DashboardParameter>
     {
         public DashboardParameter FindFirst(Predicate<DashboardParameter> match) => Find(match);
-
         public void AddRange(DashboardParameter[] p) => base.AddRange(p);
-        public DashboardParameter this[string name] => this.FirstOrDefault(p => p.Name == name);
     }
     public abstract class DashboardLayoutNode { public double Weight { get; set; } public DashboardItem DashboardItem { get; set; } }
-    public class DashboardLayoutItem : DashboardLayoutNode { public DashboardLayoutItem() { } public DashboardLayoutItem(DashboardItem item, double weight) { DashboardItem = item; Weight = weight; } }
+    public class DashboardLayoutItem : DashboardLayoutNode { public DashboardLayoutItem() { } }
     public class DashboardLayoutGroup : DashboardLayoutNode
     {
         public DashboardLayoutGroup() { }
-        public DashboardLayoutGroup(DashboardLayoutGroupOrientation orientation, double weight, params DashboardLayoutNode[] children) { Orientation = orientation; Weight = weight; ChildNodes.AddRange(children); }
         public DashboardLayoutGroupOrientation Orientation { get; set; }
         public DashboardLayoutNodeCollection ChildNodes { get; } = new DashboardLayoutNodeCollection();
     }
     public class DashboardLayoutNodeCollection : List<DashboardLayoutNode> { public void AddRange(DashboardLayoutNode[] n) => base.AddRange(n); }
     public class DashboardTitle {
         public bool ShowMasterFilterState { get; set; }
- public string Text { get; set; } public bool Visible { get; set; } = true; public bool ShowParametersButton { get; set; } = true; }
+ public string Text { get; set; } }
 
     /// <summary>A dashboard: items, data sources, parameters and layout.</summary>
     public class Dashboard : Component, ISupportInitialize
@@ -230,10 +212,6 @@ namespace DevExpress.DashboardCommon
         public DashboardTitle Title { get; } = new DashboardTitle();
         public void BeginInit() { }
         public void EndInit() { }
-        public void BeginUpdate() { }
-        public void EndUpdate() { }
-        public void SaveToXml(string path) { }
-        public void LoadFromXml(string path) { }
     }
 }
 namespace DevExpress.DashboardCommon.ViewModel { internal class NamespaceAnchor { } }
@@ -249,13 +227,10 @@ namespace DevExpress.DashboardWin
         public bool AutoScroll { get => panel.AutoScroll; set => panel.AutoScroll = value; }
         public event EventHandler Load;
         protected override void OnCreateControl() { base.OnCreateControl(); Load?.Invoke(this, EventArgs.Empty); }
-
         Dashboard dashboard;
         readonly TableLayoutPanel panel = new TableLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
         public DashboardViewer() { Controls.Add(panel); }
         public Dashboard Dashboard { get => dashboard; set { dashboard = value; DashboardChanged?.Invoke(this, EventArgs.Empty); ReloadData(); } }
-        public Type DashboardSource { get; set; }
-        public bool AllowPrintDashboard { get; set; } = true;
         public bool AllowPrintDashboardItems { get; set; } = true;
         public event EventHandler DashboardChanged;
         public event EventHandler DashboardLoaded;

@@ -22,14 +22,9 @@ namespace DevExpress.Data
         public CustomSummaryProcess SummaryProcess { get; set; }
         public object FieldValue { get; set; }
         public object TotalValue { get; set; }
-        public bool TotalValueReady { get; set; }
         public int RowHandle { get; set; }
         public object Row { get; set; }
-        public int GroupLevel { get; set; }
-        public int GroupRowHandle { get; set; }
         public bool IsTotalSummary { get; set; } = true;
-        public bool IsGroupSummary => !IsTotalSummary;
-        public object GetValue(string fieldName) => ListSourceHelper.GetValue(Row, fieldName);
     }
     public delegate void CustomSummaryEventHandler(object sender, CustomSummaryEventArgs e);
 
@@ -41,16 +36,6 @@ namespace DevExpress.Data
         public int ControllerRow { get; }
     }
     public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
-
-    public class UnboundColumnDataEventArgs : EventArgs
-    {
-        public object Value { get; set; }
-        public bool IsGetData { get; set; }
-        public bool IsSetData => !IsGetData;
-        public int ListSourceRowIndex { get; set; }
-        public object Row { get; set; }
-        public DevExpress.XtraGrid.Columns.GridColumn Column { get; set; }
-    }
 
     /// <summary>Reads the rows and fields of a data source (DataTable, DataView, DataSet, BindingSource, list).</summary>
     internal static class ListSourceHelper
@@ -68,7 +53,6 @@ namespace DevExpress.Data
                 default: return new[] { source };
             }
         }
-
         public static IEnumerable<string> GetFieldNames(object source)
         {
             var list = GetList(source);
@@ -76,7 +60,6 @@ namespace DevExpress.Data
             if (list.Count > 0 && list[0] != null)
                 foreach (PropertyDescriptor p in TypeDescriptor.GetProperties(list[0])) yield return p.Name;
         }
-
         public static object GetValue(object row, string field)
         {
             if (row == null || string.IsNullOrEmpty(field)) return null;
@@ -89,7 +72,6 @@ namespace DevExpress.Data
             var p = FindProperty(row, field);
             return p?.GetValue(row);
         }
-
         public static bool SetValue(object row, string field, object value)
         {
             if (row == null || string.IsNullOrEmpty(field)) return false;
@@ -104,7 +86,6 @@ namespace DevExpress.Data
             p.SetValue(row, ToType(value, p.PropertyType));
             return true;
         }
-
         public static Type GetFieldType(object source, string field)
         {
             var list = GetList(source);
@@ -113,13 +94,11 @@ namespace DevExpress.Data
             if (list.Count > 0 && list[0] != null) return FindProperty(list[0], field)?.PropertyType;
             return null;
         }
-
         static PropertyDescriptor FindProperty(object row, string field)
         {
             var props = TypeDescriptor.GetProperties(row);
             return props.Find(field, true);
         }
-
         public static object ToType(object value, Type type)
         {
             if (value == null || value is DBNull) return type != null && type.IsValueType && Nullable.GetUnderlyingType(type) == null && type != typeof(object) ? null : null;
@@ -133,7 +112,6 @@ namespace DevExpress.Data
             }
             catch (Exception) { return value; }
         }
-
         public static bool ValuesEqual(object a, object b)
         {
             if (a == null || a is DBNull) return b == null || b is DBNull;
@@ -143,7 +121,6 @@ namespace DevExpress.Data
             return string.Equals(Convert.ToString(a, CultureInfo.InvariantCulture), Convert.ToString(b, CultureInfo.InvariantCulture), StringComparison.OrdinalIgnoreCase);
         }
         public static bool IsNumber(object o) => o is int || o is long || o is short || o is decimal || o is double || o is float || o is byte;
-
         public static int Compare(object a, object b)
         {
             bool an = a == null || a is DBNull, bn = b == null || b is DBNull;
@@ -177,9 +154,6 @@ namespace DevExpress.Data.Filtering
             return Convert.ToString(v, CultureInfo.InvariantCulture);
         }
         public static CriteriaOperator Or(params CriteriaOperator[] operands) => Join(" OR ", operands);
-        public static CriteriaOperator And(params CriteriaOperator[] operands) => Join(" AND ", operands);
-        public static CriteriaOperator Or(IEnumerable<CriteriaOperator> operands) => Join(" OR ", new List<CriteriaOperator>(operands).ToArray());
-        public static CriteriaOperator And(IEnumerable<CriteriaOperator> operands) => Join(" AND ", new List<CriteriaOperator>(operands).ToArray());
         static CriteriaOperator Join(string op, CriteriaOperator[] operands)
         {
             var parts = new List<string>();
@@ -190,8 +164,7 @@ namespace DevExpress.Data.Filtering
         public override string ToString() => Text;
     }
     public enum BinaryOperatorType { Equal, NotEqual, Greater, Less, LessOrEqual, GreaterOrEqual, Like }
-    public class OperandProperty : CriteriaOperator { public OperandProperty(string name) { Text = "[" + name + "]"; } }
-    public class OperandValue : CriteriaOperator { public OperandValue(object v) { Text = Literal(v); } }
+
     public class BinaryOperator : CriteriaOperator
     {
         public BinaryOperator(string property, object value) : this(property, value, BinaryOperatorType.Equal) { }

@@ -25,7 +25,7 @@ namespace DevExpress.DataAccess
             return s;
         }
     }
-    public abstract class DataConnectionBase { public string Name { get; set; } public string ConnectionString { get; set; } }
+    public abstract class DataConnectionBase { public string ConnectionString { get; set; } }
 }
 
 namespace DevExpress.DataAccess.Sql
@@ -33,14 +33,13 @@ namespace DevExpress.DataAccess.Sql
     public class QueryParameter
     {
         public QueryParameter() { }
-        public QueryParameter(string name, Type type, object value) { Name = name; Type = type; Value = value; }
         public string Name { get; set; }
         public Type Type { get; set; }
         public object Value { get; set; }
     }
     public class SqlDataConnection : DevExpress.DataAccess.DataConnectionBase { }
-    public class SqlDataSourceConnectionOptions { public int CommandTimeout { get; set; } = 30; public bool CloseConnection { get; set; } = true; }
-    public class QueryParameterCollection : List<QueryParameter> { public void AddRange(QueryParameter[] p) => base.AddRange(p); }
+    public class SqlDataSourceConnectionOptions { public int CommandTimeout { get; set; } = 30; }
+    public class QueryParameterCollection : List<QueryParameter> { }
     public abstract class SqlQuery
     {
         public string Name { get; set; }
@@ -50,7 +49,6 @@ namespace DevExpress.DataAccess.Sql
     public class CustomSqlQuery : SqlQuery
     {
         public CustomSqlQuery() { }
-        public CustomSqlQuery(string name, string sql) { Name = name; Sql = sql; }
         public string Sql { get; set; }
         internal override string Text => Sql;
     }
@@ -62,10 +60,7 @@ namespace DevExpress.DataAccess.Sql
         public bool DisableCustomQueryValidation { get; set; }
         public SqlDataConnection Connection { get; } = new SqlDataConnection();
         public SqlDataSourceConnectionOptions ConnectionOptions { get; } = new SqlDataSourceConnectionOptions();
-
         public SqlDataSource() { }
-        public SqlDataSource(string connectionName) { ConnectionName = connectionName; }
-        public SqlDataSource(IContainer container) { container?.Add(this); }
         public string ConnectionName { get; set; }
         public string Name { get; set; }
         public string ComponentName { get; set; }
@@ -82,7 +77,6 @@ namespace DevExpress.DataAccess.Sql
             if ((ConnectionName ?? "").Contains("=")) return ConnectionName;
             return ConfigurationManager.ConnectionStrings.Count > 0 ? ConfigurationManager.ConnectionStrings[ConfigurationManager.ConnectionStrings.Count - 1].ConnectionString : null;
         }
-        public void Fill() => Fill(new Dictionary<string, object>());
         public void Fill(IDictionary<string, object> parameters)
         {
             Result.Tables.Clear();

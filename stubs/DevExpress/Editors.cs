@@ -32,16 +32,10 @@ namespace DevExpress.XtraEditors
     {
         public IStyleController StyleController { get; set; }
         public object MenuManager { get; set; }
-
         public BaseControl() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public BorderStyles BorderStyle { get; set; }
         public string ToolTip { get; set; }
-        public string ToolTipTitle { get; set; }
         public ToolTipIconType ToolTipIconType { get; set; }
         public ToolTipController ToolTipController { get; set; }
-        public SuperToolTip SuperTip { get; set; }
-        public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
     }
 
     /// <summary>An editor: holds EditValue and raises EditValueChanging/EditValueChanged.</summary>
@@ -51,8 +45,6 @@ namespace DevExpress.XtraEditors
         public BaseEdit() { properties = CreateRepositoryItem(); properties.OwnerEdit = this; }
         protected virtual RepositoryItem CreateRepositoryItem() => new RepositoryItem();
         public RepositoryItem Properties => properties;
-        /// <summary>Takes the settings of a repository item (used when the grid edits a cell).</summary>
-        public void AssignProperties(RepositoryItem item) { properties.Assign(item); properties.OwnerEdit = this; OnPropertiesChanged(); }
         /// <summary>Works on a grid column's repository item itself, so that its handlers get this editor's events.</summary>
         internal void UseRepositoryItem(RepositoryItem item) { if (properties.GetType().IsInstanceOfType(item)) { properties = item; item.OwnerEdit = this; } OnPropertiesChanged(); }
         protected virtual void OnPropertiesChanged() { UpdateDisplay(); }
@@ -60,19 +52,13 @@ namespace DevExpress.XtraEditors
         public event ChangingEventHandler EditValueChanging;
         public event InvalidValueExceptionEventHandler InvalidValue;
         public event ConvertEditValueEventHandler ParseEditValue;
-        public event ConvertEditValueEventHandler FormatEditValue;
         public event CustomDisplayTextEventHandler CustomDisplayText;
         public event EventHandler Modified;
         public bool IsModified { get; set; }
         public bool ReadOnly { get => properties.ReadOnly; set { properties.ReadOnly = value; OnReadOnlyChanged(); } }
         protected virtual void OnReadOnlyChanged() { }
-        public string ErrorText { get; set; }
-        public ErrorIconAlignment ErrorIconAlignment { get; set; }
-        public Image ErrorIcon { get; set; }
         public bool EnterMoveNextControl { get; set; }
         public object OldEditValue { get; private set; }
-        public bool IsEditorActive => Focused || ContainsFocus;
-
         [Bindable(true)]
         public virtual object EditValue
         {
@@ -111,7 +97,6 @@ namespace DevExpress.XtraEditors
         }
         protected object ParseValue(object v) { v = properties.RaiseParse(this, v); if (ParseEditValue != null) { var e = new ConvertEditValueEventArgs(v); ParseEditValue(this, e); v = e.Value; } return v; }
         protected void RaiseInvalidValue(string text, Exception ex, object value) => InvalidValue?.Invoke(this, new InvalidValueExceptionEventArgs(text, ex, value));
-        public virtual bool DoValidate() { var e = new CancelEventArgs(); OnValidating(e); return !e.Cancel; }
         protected override void OnValidating(CancelEventArgs e) { base.OnValidating(e); properties.RaiseValidating(this, e); }
         protected override void OnKeyDown(KeyEventArgs e)
         {
@@ -130,12 +115,10 @@ namespace DevExpress.XtraEditors
         public virtual void Reset() { EditValue = null; }
         public virtual void ShowPopup() { }
         public virtual void ClosePopup() { }
-        public virtual void CancelPopup() { ClosePopup(); }
         public virtual bool IsPopupOpen => false;
         public void BeginInit() { }
         public void EndInit() { UpdateDisplay(); }
         public void RefreshEditValue() => UpdateDisplay();
-        public void SendKey(object message, KeyPressEventArgs e) => OnKeyPress(e);
     }
 
     /// <summary>A one-line text editor on a TextBox; its mask turns typed text into the EditValue.</summary>
@@ -162,19 +145,9 @@ namespace DevExpress.XtraEditors
         }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTextEdit();
         public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)base.Properties;
-        public TextBox MaskBox => box;
         public override string Text { get => box.Text; set { if (box.Text != value) { box.Text = value ?? ""; if (!box.Focused) UpdateDisplay(); } } }
         public int SelectionStart { get => box.SelectionStart; set => box.SelectionStart = value; }
-        public int SelectionLength { get => box.SelectionLength; set => box.SelectionLength = value; }
-        public string SelectedText { get => box.SelectedText; set => box.SelectedText = value; }
         public override void SelectAll() => box.SelectAll();
-        public void DeselectAll() => box.DeselectAll();
-        public void Select(int start, int length) => box.Select(start, length);
-        public void ScrollToCaret() => box.ScrollToCaret();
-        public void Copy() => box.Copy();
-        public void Paste() => box.Paste();
-        public void Cut() => box.Cut();
-        public void Undo() => box.Undo();
         public override bool Focused => box.Focused || base.Focused;
         public new bool Focus() => box.Focus();
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); if (!box.Focused) box.Focus(); }
@@ -198,7 +171,6 @@ namespace DevExpress.XtraEditors
             else if (p.Mask.MaskType == MaskType.Numeric && p.Appearance.TextOptions.HAlignment == HorzAlignment.Default) box.TextAlign = HorizontalAlignment.Right;
             p.Appearance.ApplyTo(box);
         }
-
         /// <summary>Shows the value: edit text while focused, display text otherwise.</summary>
         public override void UpdateDisplay()
         {
@@ -226,7 +198,6 @@ namespace DevExpress.XtraEditors
                 return base.DisplayText;
             }
         }
-
         /// <summary>Turns the typed text into the EditValue by the mask's kind.</summary>
         protected virtual void TextToValue()
         {
@@ -520,7 +491,6 @@ namespace DevExpress.XtraEditors
             set => EditValue = value >= 0 && value < Properties.Items.Count ? ItemValue(Properties.Items[value]) : null;
         }
         protected virtual object ItemValue(object item) => item;
-        public object SelectedItem { get => SelectedIndex >= 0 ? Properties.Items[SelectedIndex] : EditValue; set => EditValue = value is ImageComboBoxItem i ? i.Value : value; }
         protected override void OnEditValueChanged()
         {
             base.OnEditValueChanged();
@@ -541,7 +511,6 @@ namespace DevExpress.XtraEditors
     public class ImageComboBoxEdit : ComboBoxEdit
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemImageComboBox();
-        public new RepositoryItemImageComboBox Properties => (RepositoryItemImageComboBox)base.Properties;
         protected override object ItemValue(object item) => item is ImageComboBoxItem i ? i.Value : item;
     }
 
@@ -553,7 +522,6 @@ namespace DevExpress.XtraEditors
         public LookUpEditBase() { Properties.DataSourceChanged += (s, e) => UpdateDisplay(); }
         public object GetSelectedDataRow() => Properties.GetRowByKeyValue(EditValue);
         public object GetColumnValue(string fieldName) { var r = GetSelectedDataRow(); return r == null ? null : Properties.GetRowValue(r, fieldName); }
-        public object GetColumnValue(LookUpColumnInfo column) => GetColumnValue(column.FieldName);
         public int ItemIndex
         {
             get { var rows = Properties.GetRows(); var r = GetSelectedDataRow(); return r == null ? -1 : rows.IndexOf(r); }
@@ -616,7 +584,6 @@ namespace DevExpress.XtraEditors
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemLookUpEdit();
         public new RepositoryItemLookUpEdit Properties => (RepositoryItemLookUpEdit)base.Properties;
-        public object GetDataSourceRowByKeyValue(object key) => Properties.GetRowByKeyValue(key);
         protected override IEnumerable<string> PopupColumns()
         {
             bool any = false;
@@ -647,8 +614,6 @@ namespace DevExpress.XtraEditors
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemCheckedComboBoxEdit();
         public new RepositoryItemCheckedComboBoxEdit Properties => (RepositoryItemCheckedComboBoxEdit)base.Properties;
-        public void CheckAll() { foreach (var i in Properties.Items) i.CheckState = CheckState.Checked; RefreshValue(); }
-        public void SetEditValue(object value) => EditValue = value;
         void RefreshValue() => EditValue = Properties.GetCheckedText();
         public override object EditValue
         {
@@ -691,7 +656,6 @@ namespace DevExpress.XtraEditors
         public event EventHandler CheckedChanged;
         public event EventHandler CheckStateChanged;
         public bool Checked { get => Properties.IsChecked(EditValue); set => EditValue = value ? Properties.ValueChecked : Properties.ValueUnchecked; }
-        public CheckState CheckState { get => Checked ? CheckState.Checked : CheckState.Unchecked; set => Checked = value == CheckState.Checked; }
         public override string Text { get => Properties.Caption; set { Properties.Caption = value; check.Text = value; } }
         protected override void OnReadOnlyChanged() => check.AutoCheck = !ReadOnly;
         protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); check.Enabled = Enabled; }
@@ -709,13 +673,11 @@ namespace DevExpress.XtraEditors
             CheckedChanged?.Invoke(this, EventArgs.Empty);
             CheckStateChanged?.Invoke(this, EventArgs.Empty);
         }
-        public void Toggle() => Checked = !Checked;
     }
 
     public class ToggleSwitch : CheckEdit
     {
         public bool AutoSizeInLayoutControl { get; set; }
-
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemToggleSwitch();
         public new RepositoryItemToggleSwitch Properties => (RepositoryItemToggleSwitch)base.Properties;
         public bool IsOn { get => Checked; set => Checked = value; }
@@ -729,13 +691,7 @@ namespace DevExpress.XtraEditors
         public MemoEdit() { box.Multiline = true; box.ScrollBars = ScrollBars.Vertical; box.AcceptsReturn = true; Size = new Size(100, 96); }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoEdit();
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
-        public string[] Lines { get => box.Lines; set => box.Lines = value; }
         protected override void ApplySettings() { base.ApplySettings(); box.ScrollBars = Properties.ScrollBars; box.WordWrap = Properties.WordWrap; }
-    }
-    public class MemoExEdit : PopupBaseEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoExEdit();
-        public new RepositoryItemMemoExEdit Properties => (RepositoryItemMemoExEdit)base.Properties;
     }
 
     /// <summary>Radio buttons, one per item; EditValue is the chosen item's value.</summary>
@@ -774,22 +730,12 @@ namespace DevExpress.XtraEditors
         readonly PictureBox pic = new PictureBox { Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.Zoom };
         public PictureEdit() { Controls.Add(pic); pic.Click += (s, e) => OnClick(e); pic.DoubleClick += (s, e) => OnDoubleClick(e); }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemPictureEdit();
-        public new RepositoryItemPictureEdit Properties => (RepositoryItemPictureEdit)base.Properties;
-        public Image Image { get => EditValue as Image; set => EditValue = value; }
         public override void UpdateDisplay()
         {
             if (EditValue is Image i) pic.Image = i;
             else if (EditValue is byte[] b && b.Length > 0) { try { pic.Image = Image.FromStream(new System.IO.MemoryStream(b)); } catch (ArgumentException) { pic.Image = null; } }
             else pic.Image = null;
         }
-        public void LoadImage() { using (var d = new OpenFileDialog()) if (d.ShowDialog() == DialogResult.OK) Image = Image.FromFile(d.FileName); }
-    }
-
-    public class HyperLinkEdit : ButtonEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemHyperLinkEdit();
-        public new RepositoryItemHyperLinkEdit Properties => (RepositoryItemHyperLinkEdit)base.Properties;
-        public event OpenLinkEventHandler OpenLink;
     }
 
     public class ProgressBarControl : BaseEdit
@@ -800,13 +746,5 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemProgressBar Properties => (RepositoryItemProgressBar)base.Properties;
         public int Position { get => Convert.ToInt32(EditValue ?? 0); set => EditValue = value; }
         public override void UpdateDisplay() { bar.Minimum = Properties.Minimum; bar.Maximum = Math.Max(Properties.Maximum, Properties.Minimum); bar.Value = Math.Max(bar.Minimum, Math.Min(bar.Maximum, Position)); }
-        public void Increment(int v) => Position += v;
-        public void PerformStep() => Position += 1;
-    }
-    public class MarqueeProgressBarControl : BaseEdit
-    {
-        public MarqueeProgressBarControl() { Controls.Add(new ProgressBar { Dock = DockStyle.Fill, Style = ProgressBarStyle.Marquee }); }
-        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMarqueeProgressBar();
-        public new RepositoryItemMarqueeProgressBar Properties => (RepositoryItemMarqueeProgressBar)base.Properties;
     }
 }

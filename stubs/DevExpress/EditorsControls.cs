@@ -20,16 +20,12 @@ namespace DevExpress.XtraEditors.Controls
     public enum CheckBoxStyle { Default, CheckBox, Radio, SvgCheckBox1, SvgCheckBox2, SvgToggle1, UserDefined }
     public enum PaintStyles { Default, Light }
     public enum BestFitMode { None, BestFit, BestFitResizePopup }
-    public enum ShowDropDown { Never, SingleClick, DoubleClick }
+
     public enum PopupCloseMode { Normal, Immediate, ButtonClick, Cancel, CloseUpKey }
-    public enum PictureSizeMode { Clip, Stretch, Zoom, Squeeze, StretchHorizontal, StretchVertical }
 
     public class EditorButtonImageOptions
     {
         public Image Image { get; set; }
-        public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
-        public Size SvgImageSize { get; set; }
-        public DevExpress.XtraEditors.ImageLocation Location { get; set; }
     }
 
     /// <summary>A button of a ButtonEdit; a click raises the editor's ButtonClick with it.</summary>
@@ -40,34 +36,23 @@ namespace DevExpress.XtraEditors.Controls
         public EditorButton(ButtonPredefines kind, string caption) : this(kind) { Caption = caption; }
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
             DevExpress.XtraEditors.ImageLocation imageLocation, Image image, KeyShortcut shortcut, SerializableAppearanceObject appearance,
-            string toolTip, object tag, SuperToolTip superTip, ToolTipAnchor anchor) : this(kind, caption)
-        { Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft; ImageOptions.Image = image; Shortcut = shortcut; ToolTip = toolTip; Tag = tag; SuperTip = superTip; }
-        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
-            DevExpress.XtraEditors.ImageLocation imageLocation, Image image, KeyShortcut shortcut, SerializableAppearanceObject appearance,
             string toolTip, object tag, SuperToolTip superTip, bool enableImageTransparency) : this(kind, caption)
         { Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft; ImageOptions.Image = image; Shortcut = shortcut; ToolTip = toolTip; Tag = tag; SuperTip = superTip; }
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
             EditorButtonImageOptions imageOptions, KeyShortcut shortcut, SerializableAppearanceObject appearance, SerializableAppearanceObject appearanceHovered,
             SerializableAppearanceObject appearancePressed, SerializableAppearanceObject appearanceDisabled, string toolTip, object tag, SuperToolTip superTip, ToolTipAnchor anchor) : this(kind, caption)
         { Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft; ImageOptions = imageOptions ?? new EditorButtonImageOptions(); Shortcut = shortcut; ToolTip = toolTip; Tag = tag; SuperTip = superTip; }
-        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
-            EditorButtonImageOptions imageOptions, KeyShortcut shortcut, SerializableAppearanceObject appearance, SerializableAppearanceObject appearanceHovered,
-            SerializableAppearanceObject appearancePressed, SerializableAppearanceObject appearanceDisabled, string toolTip, object tag, SuperToolTip superTip, ToolTipAnchor anchor, object reserved)
-            : this(kind, caption, width, enabled, visible, isLeft, imageOptions, shortcut, appearance, appearanceHovered, appearancePressed, appearanceDisabled, toolTip, tag, superTip, anchor) { }
         public ButtonPredefines Kind { get; set; } = ButtonPredefines.Ellipsis;
         public string Caption { get; set; } = "";
         public int Width { get; set; } = -1;
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
         public bool IsLeft { get; set; }
-        public bool IsDefaultButton { get; set; }
         public string ToolTip { get; set; }
         public object Tag { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public KeyShortcut Shortcut { get; set; }
-        public Image Image { get => ImageOptions.Image; set => ImageOptions.Image = value; }
         public EditorButtonImageOptions ImageOptions { get; set; } = new EditorButtonImageOptions();
-        public SerializableAppearanceObject Appearance { get; } = new SerializableAppearanceObject();
         public int Index { get; internal set; }
         /// <summary>The text its face shows: the caption, else a sign for its kind.</summary>
         public string FaceText
@@ -108,8 +93,6 @@ namespace DevExpress.XtraEditors.Controls
         protected override void RemoveItem(int index) { base.RemoveItem(index); OnChanged(); }
         protected override void SetItem(int index, T item) { base.SetItem(index, item); OnChanged(); }
         protected override void ClearItems() { base.ClearItems(); OnChanged(); }
-        public void BeginUpdate() { }
-        public void EndUpdate() { }
     }
 
     public class ButtonPressedEventArgs : EventArgs
@@ -131,7 +114,6 @@ namespace DevExpress.XtraEditors.Controls
     {
         public ConvertEditValueEventArgs(object value) { Value = value; }
         public object Value { get; set; }
-        public bool Handled { get; set; }
     }
     public delegate void ConvertEditValueEventHandler(object sender, ConvertEditValueEventArgs e);
 
@@ -150,14 +132,12 @@ namespace DevExpress.XtraEditors.Controls
         public Exception Exception { get; }
         public object Value { get; }
         public ExceptionMode ExceptionMode { get; set; }
-        public string WindowCaption { get; set; }
-        public string WindowText { get; set; }
     }
     public delegate void InvalidValueExceptionEventHandler(object sender, InvalidValueExceptionEventArgs e);
 
     public class BaseContainerValidateEditorEventArgs : EventArgs
     {
-        public BaseContainerValidateEditorEventArgs(object value) { Value = value; }
+        public BaseContainerValidateEditorEventArgs(object value = null) { Value = value; }
         public object Value { get; set; }
         public bool Valid { get; set; } = true;
         public string ErrorText { get; set; }
@@ -191,17 +171,8 @@ namespace DevExpress.XtraEditors.Controls
         public CloseUpEventArgs(object value, bool accept) { Value = value; AcceptValue = accept; }
         public object Value { get; set; }
         public bool AcceptValue { get; set; }
-        public PopupCloseMode CloseMode { get; set; }
     }
     public delegate void CloseUpEventHandler(object sender, CloseUpEventArgs e);
-
-    public class ProcessNewValueEventArgs : EventArgs
-    {
-        public ProcessNewValueEventArgs(object value) { DisplayValue = value; }
-        public object DisplayValue { get; set; }
-        public bool Handled { get; set; }
-    }
-    public delegate void ProcessNewValueEventHandler(object sender, ProcessNewValueEventArgs e);
 
     /// <summary>A column of a look-up's drop-down list.</summary>
     public class LookUpColumnInfo
@@ -229,7 +200,6 @@ namespace DevExpress.XtraEditors.Controls
     public class LookUpColumnInfoCollection : Collection<LookUpColumnInfo>
     {
         public LookUpColumnInfo this[string fieldName] { get { foreach (var c in this) if (string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase)) return c; return null; } }
-        public LookUpColumnInfo Add(string fieldName) { var c = new LookUpColumnInfo(fieldName); Add(c); return c; }
     }
 
     public class ComboBoxItemCollection : Collection<object>
@@ -241,11 +211,8 @@ namespace DevExpress.XtraEditors.Controls
     public class ImageComboBoxItem
     {
         public ImageComboBoxItem() { }
-        public ImageComboBoxItem(string description, object value) { Description = description; Value = value; }
-        public ImageComboBoxItem(string description, object value, int imageIndex) : this(description, value) { ImageIndex = imageIndex; }
         public string Description { get; set; }
         public object Value { get; set; }
-        public int ImageIndex { get; set; } = -1;
         public override string ToString() => Description;
     }
 
@@ -253,12 +220,9 @@ namespace DevExpress.XtraEditors.Controls
     {
         public RadioGroupItem() { }
         public RadioGroupItem(object value, string description) { Value = value; Description = description; }
-        public RadioGroupItem(object value, string description, bool enabled) : this(value, description) { Enabled = enabled; }
-        public RadioGroupItem(object value, string description, bool enabled, object tag) : this(value, description, enabled) { Tag = tag; }
         public object Value { get; set; }
         public string Description { get; set; }
         public bool Enabled { get; set; } = true;
-        public object Tag { get; set; }
         public override string ToString() => Description;
     }
     public class RadioGroupItemCollection : Collection<RadioGroupItem>
@@ -272,15 +236,9 @@ namespace DevExpress.XtraEditors.Controls
     {
         public CheckedListBoxItem() { }
         public CheckedListBoxItem(object value) { Value = value; }
-        public CheckedListBoxItem(object value, bool isChecked) : this(value) { CheckState = isChecked ? CheckState.Checked : CheckState.Unchecked; }
-        public CheckedListBoxItem(object value, string description) : this(value) { Description = description; }
-        public CheckedListBoxItem(object value, string description, CheckState state) : this(value, description) { CheckState = state; }
-        public CheckedListBoxItem(object value, string description, CheckState state, bool enabled) : this(value, description, state) { Enabled = enabled; }
         public object Value { get; set; }
         public string Description { get; set; }
         public CheckState CheckState { get; set; }
-        public bool Enabled { get; set; } = true;
-        public object Tag { get; set; }
         public override string ToString() => Description ?? Convert.ToString(Value);
     }
     public class CheckedListBoxItemCollection : Collection<CheckedListBoxItem>
@@ -288,10 +246,6 @@ namespace DevExpress.XtraEditors.Controls
         public event EventHandler CollectionChanged;
         protected override void OnChanged() => CollectionChanged?.Invoke(this, EventArgs.Empty);
         public CheckedListBoxItem Add(object value) { var i = new CheckedListBoxItem(value); Add(i); return i; }
-        public CheckedListBoxItem Add(object value, string description) { var i = new CheckedListBoxItem(value, description); Add(i); return i; }
-        public CheckedListBoxItem Add(object value, bool isChecked) { var i = new CheckedListBoxItem(value, isChecked); Add(i); return i; }
-        public CheckedListBoxItem Add(object value, string description, CheckState state, bool enabled) { var i = new CheckedListBoxItem(value, description, state, enabled); Add(i); return i; }
-        public void AddRange(CheckedListBoxItem[] items) { foreach (var i in items) Add(i); }
         /// <summary>The checked items' values joined by the separator.</summary>
         public object GetCheckedValues()
         {
@@ -305,7 +259,6 @@ namespace DevExpress.XtraEditors.Controls
 namespace DevExpress.XtraEditors.Mask
 {
     public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom, TimeSpan, DateOnly, TimeOnly }
-    public enum AutoCompleteType { Default, None, Strong, Optimistic }
 
     /// <summary>An editor's input mask: what the editor accepts and how it shows its value.</summary>
     public class MaskProperties
@@ -316,10 +269,6 @@ namespace DevExpress.XtraEditors.Mask
         public bool ShowPlaceHolders { get; set; } = true;
         public bool IgnoreMaskBlank { get; set; } = true;
         public bool SaveLiteral { get; set; } = true;
-        public bool BeepOnError { get; set; }
-        public char PlaceHolder { get; set; } = '_';
-        public AutoCompleteType AutoComplete { get; set; }
-        public System.Globalization.CultureInfo Culture { get; set; }
         public void Assign(MaskProperties other) { MaskType = other.MaskType; EditMask = other.EditMask; UseMaskAsDisplayFormat = other.UseMaskAsDisplayFormat; }
     }
 }

@@ -13,9 +13,6 @@ namespace DevExpress.XtraGrid.Columns
 {
     public enum FixedStyle { None, Left, Right }
     public enum AutoFilterCondition { Default, Like, Equals, Contains, BeginsWith, EndsWith }
-    public enum ColumnSortMode { Default, Value, DisplayText, Custom }
-    public enum ColumnGroupInterval { Default, Value, Date, DateMonth, DateYear, Alphabetical, DisplayText, DateRange }
-    public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedCell, ShowForFocusedRow, ShowOnlyInEditor }
 
     public class OptionsColumn
     {
@@ -23,35 +20,22 @@ namespace DevExpress.XtraGrid.Columns
         public bool ReadOnly { get; set; }
         public bool AllowFocus { get; set; } = true;
         public bool AllowMove { get; set; } = true;
-        public bool AllowSize { get; set; } = true;
         public DefaultBoolean AllowSort { get; set; }
         public DefaultBoolean AllowGroup { get; set; }
         public DefaultBoolean AllowMerge { get; set; }
         public bool AllowIncrementalSearch { get; set; } = true;
-        public bool AllowShowHide { get; set; } = true;
         public DefaultBoolean Printable { get; set; }
-        public bool FixedWidth { get; set; }
-        public bool ShowCaption { get; set; } = true;
-        public bool ShowInCustomizationForm { get; set; } = true;
-        public bool ShowInExpressionEditor { get; set; } = true;
-        public bool TabStop { get; set; } = true;
     }
     public class OptionsColumnFilter
     {
         public bool AllowFilter { get; set; } = true;
-        public bool AllowAutoFilter { get; set; } = true;
         public AutoFilterCondition AutoFilterCondition { get; set; }
-        public bool ImmediateUpdateAutoFilter { get; set; } = true;
-        public DefaultBoolean AllowFilterModeChanging { get; set; }
     }
     public class ColumnFilterInfo
     {
         public ColumnFilterInfo() { }
         public ColumnFilterInfo(string filterString) { FilterString = filterString; }
-        public ColumnFilterInfo(string filterString, string displayText) : this(filterString) { DisplayText = displayText; }
         public string FilterString { get; set; } = "";
-        public string DisplayText { get; set; }
-        public static ColumnFilterInfo Empty => new ColumnFilterInfo();
     }
 
     /// <summary>A grid column: shows its FieldName's value under its Caption, formatted by DisplayFormat or its ColumnEdit.</summary>
@@ -59,18 +43,15 @@ namespace DevExpress.XtraGrid.Columns
     {
         public FormatInfo GroupFormat { get; } = new FormatInfo();
         public bool ShowUnboundExpressionMenu { get; set; }
-
         int visibleIndex = -1; bool visible; ColumnSortOrder sortOrder; int groupIndex = -1; string caption; RepositoryItem columnEdit; GridSummaryItem summaryItem;
         public GridColumn() { Summary = new GridColumnSummaryItemCollection(this); }
         public string Name { get; set; } = "";
         public string FieldName { get; set; } = "";
         public string Caption { get => caption ?? FieldName; set { caption = value; Changed(); } }
-        public string CustomizationCaption { get; set; }
         public string ToolTip { get; set; }
         public object Tag { get; set; }
         public ColumnView View { get; internal set; }
         public int AbsoluteIndex => View == null ? -1 : View.Columns.IndexOf(this);
-        public int ColumnHandle => AbsoluteIndex;
         public bool Visible
         {
             get => visible;
@@ -94,17 +75,13 @@ namespace DevExpress.XtraGrid.Columns
         public FixedStyle Fixed { get; set; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public RepositoryItem ColumnEdit { get => columnEdit; set { columnEdit = value; Changed(); } }
-        public RepositoryItem RealColumnEdit => columnEdit;
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public ColumnSortOrder SortOrder { get => sortOrder; set { sortOrder = value; if (value != ColumnSortOrder.None && SortIndex < 0) SortIndex = View == null ? 0 : View.NextSortIndex(); if (value == ColumnSortOrder.None) SortIndex = -1; View?.RefreshData(); } }
         public int SortIndex { get; set; } = -1;
-        public ColumnSortMode SortMode { get; set; }
         public int GroupIndex { get => groupIndex; set { groupIndex = value; View?.RefreshData(); } }
-        public ColumnGroupInterval GroupInterval { get; set; }
-        public ShowButtonModeEnum ShowButtonMode { get; set; }
         public ColumnFilterInfo FilterInfo { get; set; } = new ColumnFilterInfo();
         public GridColumnSummaryItemCollection Summary { get; }
         /// <summary>The column's first footer summary.</summary>
@@ -113,17 +90,8 @@ namespace DevExpress.XtraGrid.Columns
             get { if (Summary.Count == 0) Summary.Add(new GridColumnSummaryItem(SummaryItemType.None, FieldName, "")); return Summary[0]; }
         }
         public UnboundColumnType UnboundType { get; set; }
-        public Type UnboundDataType { get; set; }
         public string UnboundExpression { get; set; }
-        public Type ColumnType => View?.GetColumnType(this) ?? typeof(object);
-        public string Description { get; set; }
-        public Image Image { get; set; }
         public GridColumnImageOptions ImageOptions { get; } = new GridColumnImageOptions();
-        public bool IsUnbound => UnboundType != UnboundColumnType.Bound;
-        public void BestFit() { }
-        public string GetTextCaption() => Caption;
-        public string GetCaption() => Caption;
-        public bool ReadOnly => OptionsColumn.ReadOnly;
         void Changed() => View?.LayoutChanged();
         public override string ToString() => Caption;
     }
@@ -150,7 +118,6 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumn ColumnByName(string name) { foreach (var c in this) if (string.Equals(c.Name, name, StringComparison.OrdinalIgnoreCase)) return c; return null; }
         public GridColumn AddField(string fieldName) { var c = new GridColumn { FieldName = fieldName, Name = "col" + fieldName }; Add(c); return c; }
         public GridColumn AddVisible(string fieldName) { var c = AddField(fieldName); c.Visible = true; return c; }
-        public GridColumn AddVisible(string fieldName, string caption) { var c = AddVisible(fieldName); c.Caption = caption; return c; }
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
         protected override void InsertItem(int index, GridColumn item) { item.View = view; base.InsertItem(index, item); }
         protected override void OnChanged() => view?.LayoutChanged();
@@ -165,7 +132,6 @@ namespace DevExpress.XtraGrid
     public class GridSummaryItem
     {
         public IFormatProvider Format { get; set; }
-
         public GridSummaryItem() { }
         public GridSummaryItem(SummaryItemType type, string fieldName, string displayFormat) { SummaryType = type; FieldName = fieldName; DisplayFormat = displayFormat ?? ""; }
         public GridSummaryItem(SummaryItemType type, string fieldName, string displayFormat, object tag) : this(type, fieldName, displayFormat) { Tag = tag; }
@@ -182,7 +148,6 @@ namespace DevExpress.XtraGrid
             if (string.IsNullOrEmpty(DisplayFormat)) return Convert.ToString(value);
             try { return string.Format(DisplayFormat, value); } catch (FormatException) { return Convert.ToString(value); }
         }
-        public void SetSummary(SummaryItemType type, string format) { SummaryType = type; DisplayFormat = format ?? ""; }
     }
     public class GridColumnSummaryItem : GridSummaryItem
     {
@@ -196,7 +161,6 @@ namespace DevExpress.XtraGrid
     {
         public GridGroupSummaryItem() { }
         public GridGroupSummaryItem(SummaryItemType type, string fieldName, Columns.GridColumn showInColumn, string displayFormat) : base(type, fieldName, displayFormat) { ShowInColumn = showInColumn; }
-        public GridGroupSummaryItem(SummaryItemType type, string fieldName, Columns.GridColumn showInColumn, string displayFormat, object tag) : this(type, fieldName, showInColumn, displayFormat) { Tag = tag; }
         public Columns.GridColumn ShowInColumn { get; set; }
         public Columns.GridColumn ShowInGroupColumnFooter { get; set; }
     }
@@ -205,13 +169,10 @@ namespace DevExpress.XtraGrid
         readonly Columns.GridColumn column;
         public GridColumnSummaryItemCollection(Columns.GridColumn column) { this.column = column; }
         protected override void InsertItem(int index, GridColumnSummaryItem item) { item.Column = column; if (string.IsNullOrEmpty(item.FieldName)) item.FieldName = column.FieldName; base.InsertItem(index, item); }
-        public GridColumnSummaryItem Add(SummaryItemType type, string fieldName, string displayFormat) { var i = new GridColumnSummaryItem(type, fieldName, displayFormat); Add(i); return i; }
         public void AddRange(GridSummaryItem[] items) { foreach (var i in items) Add(i as GridColumnSummaryItem ?? new GridColumnSummaryItem(i.SummaryType, i.FieldName, i.DisplayFormat, i.Tag)); }
     }
     public class GridGroupSummaryItemCollection : DevExpress.XtraEditors.Controls.Collection<GridSummaryItem>
     {
-        public GridGroupSummaryItem Add(SummaryItemType type, string fieldName, Columns.GridColumn showInColumn, string displayFormat) { var i = new GridGroupSummaryItem(type, fieldName, showInColumn, displayFormat); Add(i); return i; }
-        public GridGroupSummaryItem Add(SummaryItemType type, string fieldName, Columns.GridColumn showInColumn) => Add(type, fieldName, showInColumn, "");
         public void AddRange(GridSummaryItem[] items) { foreach (var i in items) Add(i); }
     }
 
@@ -230,8 +191,6 @@ namespace DevExpress.XtraGrid
     public class GridFormatRuleCollection : DevExpress.XtraEditors.Controls.Collection<GridFormatRule>
     {
         public GridFormatRule Find(Predicate<GridFormatRule> match) { foreach (var r in this) if (match(r)) return r; return null; }
-
-        public GridFormatRule this[string name] { get { foreach (var r in this) if (r.Name == name) return r; return null; } }
     }
 
     public class GridLevelNode
@@ -240,9 +199,6 @@ namespace DevExpress.XtraGrid
         public BaseView LevelTemplate { get; set; }
         public GridLevelNodeCollection Nodes { get; } = new GridLevelNodeCollection();
     }
-    public class GridLevelNodeCollection : DevExpress.XtraEditors.Controls.Collection<GridLevelNode>
-    {
-        public GridLevelNode Add(string relationName, BaseView template) { var n = new GridLevelNode { RelationName = relationName, LevelTemplate = template }; Add(n); return n; }
-    }
+    public class GridLevelNodeCollection : DevExpress.XtraEditors.Controls.Collection<GridLevelNode> { }
     public class GridLevelTree : GridLevelNode { }
 }

@@ -32,25 +32,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         public AppearanceObject EvenRow { get; } = new AppearanceObject();
         public AppearanceObject OddRow { get; } = new AppearanceObject();
         public AppearanceObject FocusedRow { get; } = new AppearanceObject();
-        public AppearanceObject FocusedCell { get; } = new AppearanceObject();
         public AppearanceObject SelectedRow { get; } = new AppearanceObject();
-        public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
-        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
-        public AppearanceObject GroupFooter { get; } = new AppearanceObject();
-        public AppearanceObject GroupRow { get; } = new AppearanceObject();
-        public AppearanceObject GroupPanel { get; } = new AppearanceObject();
         public AppearanceObject ViewCaption { get; } = new AppearanceObject();
-        public AppearanceObject Empty { get; } = new AppearanceObject();
-        public AppearanceObject Preview { get; } = new AppearanceObject();
-        public AppearanceObject TopNewRow { get; } = new AppearanceObject();
-        public AppearanceObject FilterPanel { get; } = new AppearanceObject();
     }
 
     public class RowStyleEventArgs : EventArgs
     {
         public GridRowCellState State { get; set; }
-
         public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) { RowHandle = rowHandle; Appearance = appearance; }
         public int RowHandle { get; }
         public AppearanceObject Appearance { get; }
@@ -96,41 +85,21 @@ namespace DevExpress.XtraGrid.Views.Grid
         public Rectangle Bounds { get; }
         public int RowHandle { get; }
         public IndicatorObjectInfoArgs Info { get; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool Handled { get; set; }
     }
-    public class IndicatorObjectInfoArgs { public int RowHandle { get; set; } public string DisplayText { get; set; } public int ImageIndex { get; set; } = -1; public bool IsRowIndicator => RowHandle >= 0; }
+    public class IndicatorObjectInfoArgs { public int RowHandle { get; set; } public string DisplayText { get; set; } public int ImageIndex { get; set; } = -1; }
     public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
     public class CustomMasterRowEventArgs : EventArgs
     {
-        public CustomMasterRowEventArgs(int rowHandle, int relationIndex) { RowHandle = rowHandle; RelationIndex = relationIndex; }
         public int RowHandle { get; }
-        public int RelationIndex { get; }
-        public bool Allow { get; set; } = true;
     }
     public delegate void CustomMasterRowEventHandler(object sender, CustomMasterRowEventArgs e);
-    public class MasterRowGetChildListEventArgs : EventArgs { public int RowHandle { get; set; } public int RelationIndex { get; set; } public System.Collections.IList ChildList { get; set; } }
-    public delegate void MasterRowGetChildListEventHandler(object sender, MasterRowGetChildListEventArgs e);
-    public class MasterRowGetRelationCountEventArgs : EventArgs { public int RowHandle { get; set; } public int RelationCount { get; set; } }
-    public delegate void MasterRowGetRelationCountEventHandler(object sender, MasterRowGetRelationCountEventArgs e);
-    public class MasterRowGetRelationNameEventArgs : EventArgs { public int RowHandle { get; set; } public int RelationIndex { get; set; } public string RelationName { get; set; } }
-    public delegate void MasterRowGetRelationNameEventHandler(object sender, MasterRowGetRelationNameEventArgs e);
-    public class InitNewRowEventArgs : EventArgs { public InitNewRowEventArgs(int rowHandle) { RowHandle = rowHandle; } public int RowHandle { get; } }
-    public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
-    public class EditFormPreparedEventArgs : EventArgs
-    {
-        public EditFormPreparedEventArgs(Control panel) { Panel = panel; }
-        public Control Panel { get; }
-        public Dictionary<GridColumn, Control> BindableControls { get; } = new Dictionary<GridColumn, Control>();
-    }
+
+    public class EditFormPreparedEventArgs : EventArgs { }
     public delegate void EditFormPreparedEventHandler(object sender, EditFormPreparedEventArgs e);
     public class EditFormValidateEditorEventArgs : DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs
     {
-        public EditFormValidateEditorEventArgs(GridColumn column, object value) : base(value) { Column = column; }
         public GridColumn Column { get; }
     }
-    public class CalcRowHeightEventArgs : EventArgs { public int RowHandle { get; set; } public int RowHeight { get; set; } }
-    public delegate void RowHeightEventHandler(object sender, CalcRowHeightEventArgs e);
 
     /// <summary>The table view: one row per data row, one column per visible GridColumn, a footer with the summaries.</summary>
     public class GridView : ColumnView
@@ -141,44 +110,25 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridViewAppearances PaintAppearance => Appearance;
         public object SourceRow => null;
         public GroupFooterShowMode GroupFooterShowMode { get => OptionsView.GroupFooterShowMode; set => OptionsView.GroupFooterShowMode = value; }
-
         DataGridView grid; bool syncing;
         public GridView() { }
-        public GridView(GridControl grid) : base(grid) { }
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
-        public GridViewAppearances AppearancePrint { get; } = new GridViewAppearances();
         public GridGroupSummaryItemCollection GroupSummary { get; } = new GridGroupSummaryItemCollection();
         public DrawFocusRectStyle FocusRectStyle { get; set; }
-        public int RowHeight { get; set; } = -1;
-        public int ColumnPanelRowHeight { get; set; } = -1;
-        public int FooterPanelHeight { get; set; } = -1;
         public int IndicatorWidth { get; set; } = -1;
-        public int GroupRowHeight { get; set; } = -1;
         public int FixedLineWidth { get; set; } = 2;
-        public int HorzScrollStep { get; set; }
         public ScrollVisibility HorzScrollVisibility { get; set; }
-        public ScrollVisibility VertScrollVisibility { get; set; }
-        public string PreviewFieldName { get; set; }
-        public string NewItemRowText { get; set; }
         public string GroupPanelText { get; set; }
         public event RowStyleEventHandler RowStyle;
         public event RowCellStyleEventHandler RowCellStyle;
         public event RowCellCustomDrawEventHandler CustomDrawCell;
-        public event RowCellCustomDrawEventHandler CustomDrawFooterCell;
         public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
         public event RowClickEventHandler RowClick;
         public event RowCellClickEventHandler RowCellClick;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
-        public event CustomMasterRowEventHandler MasterRowExpanding;
         public event CustomMasterRowEventHandler MasterRowExpanded;
-        public event CustomMasterRowEventHandler MasterRowEmpty;
-        public event MasterRowGetChildListEventHandler MasterRowGetChildList;
-        public event MasterRowGetRelationCountEventHandler MasterRowGetRelationCount;
-        public event MasterRowGetRelationNameEventHandler MasterRowGetRelationName;
         public event EditFormPreparedEventHandler EditFormPrepared;
-        public event RowHeightEventHandler CalcRowHeight;
         public event EventHandler TopRowChanged;
-
         protected override IEnumerable<GridSummaryItem> GroupSummaryItems() => GroupSummary;
         public GridHitInfo CalcHitInfo(Point p)
         {
@@ -191,18 +141,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             else hit.HitTest = GridHitTest.EmptyRow;
             return hit;
         }
-        public GridHitInfo CalcHitInfo(int x, int y) => CalcHitInfo(new Point(x, y));
         public void SelectCell(int rowHandle, GridColumn column) { FocusedRowHandle = rowHandle; FocusedColumn = column; SelectRow(rowHandle); }
-        public void UnselectCell(int rowHandle, GridColumn column) => UnselectRow(rowHandle);
-        public void SetMasterRowExpanded(int rowHandle, bool expanded) { }
-        public bool GetMasterRowExpanded(int rowHandle) => false;
-        public void ExpandMasterRow(int rowHandle) { }
-        public void CollapseMasterRow(int rowHandle) { }
-        public void CollapseAllDetails() { }
-        public void ShowEditForm() => ShowEditor();
-        public void CloseEditForm() => CloseEditor();
-        public void FocusInvalidRow() { }
-
         // ---- drawing ----
         internal override void SetGridControl(GridControl gc)
         {
@@ -266,11 +205,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.Scroll += (s, e) => { if (e.ScrollOrientation == ScrollOrientation.VerticalScroll) { TopRowIndex = grid.FirstDisplayedScrollingRowIndex; TopRowChanged?.Invoke(this, EventArgs.Empty); } };
             LayoutChanged();
         }
-
         List<GridColumn> shown = new List<GridColumn>();
         GridColumn ColumnAt(int index) => index >= 0 && index < shown.Count ? shown[index] : null;
         bool CheckSelector => OptionsSelection.MultiSelect && OptionsSelection.MultiSelectMode == GridMultiSelectMode.CheckBoxRowSelect;
-
         /// <summary>Rebuilds the DataGridView's columns from the visible GridColumns.</summary>
         public override void LayoutChanged()
         {
@@ -344,7 +281,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!OptionsView.ShowFooter) return;
             footer.Text = string.Join("    ", VisibleColumns.SelectMany(c => c.Summary).Where(s => s.SummaryType != SummaryItemType.None).Select(s => s.SummaryText));
         }
-
         AppearanceObject CellAppearance(int h, GridColumn c)
         {
             var a = new AppearanceObject();
@@ -386,7 +322,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             try { return row.Table.Select(expression).Contains(row); }
             catch (Exception) { return false; }
         }
-
         void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             var c = ColumnAt(e.ColumnIndex);
@@ -471,7 +406,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             else if (e.KeyCode == Keys.Space && CheckSelector) { InvertRowSelection(FocusedRowHandle); e.Handled = true; }
             else if (e.KeyCode == Keys.Delete && e.Control && OptionsBehavior.AllowDeleteRows == DefaultBoolean.True) { DeleteRow(FocusedRowHandle); e.Handled = true; }
         }
-
         /// <summary>Opens the column's editor over the focused cell.</summary>
         public override void ShowEditor()
         {
@@ -522,13 +456,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public Point HitPoint { get; set; }
         public bool InRow => HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator || HitTest == GridHitTest.Row;
         public bool InRowCell => HitTest == GridHitTest.RowCell;
-        public bool InDataRow => InRow && RowHandle >= 0;
         public bool InColumn => HitTest == GridHitTest.Column;
-        public bool InColumnPanel => HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnPanel;
-        public bool InGroupPanel => HitTest == GridHitTest.GroupPanel;
-        public bool InGroupRow => false;
-        public bool InFooter => HitTest == GridHitTest.Footer;
-        public bool IsValid => HitTest != GridHitTest.None;
     }
-    public class GridViewInfo { }
 }

@@ -28,7 +28,6 @@ namespace DevExpress.XtraGrid
     {
         public event KeyEventHandler EditorKeyDown;
         internal void RaiseEditorKeyDown(KeyEventArgs e) => EditorKeyDown?.Invoke(this, e);
-
         public const int InvalidRowHandle = -2147483648;
         public const int NewItemRowHandle = -2147483647;
         public const int AutoFilterRowHandle = -2147483646;
@@ -50,18 +49,14 @@ namespace DevExpress.XtraGrid
         }
         public GridLevelTree LevelTree { get; } = new GridLevelTree();
         public List<BaseView> ViewCollection { get; } = new List<BaseView>();
-        public List<BaseView> Views => ViewCollection;
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public object MenuManager { get; set; }
         public ToolTipController ToolTipController { get; set; }
-        public bool UseEmbeddedNavigator { get; set; }
         public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
-        public bool ShowOnlyPredefinedDetails { get; set; }
         public string DataMember { get; set; }
         public event EventHandler DataSourceChanged;
         public BaseView FocusedView { get => MainView; set { } }
-        public BaseView DefaultView => MainView;
         public BaseView MainView
         {
             get => mainView;
@@ -78,23 +73,11 @@ namespace DevExpress.XtraGrid
             set { dataSource = value; MainView?.LoadDataSource(); DataSourceChanged?.Invoke(this, EventArgs.Empty); }
         }
         public void RefreshDataSource() { MainView?.LoadDataSource(); }
-        public void BeginUpdate() { }
-        public void EndUpdate() { MainView?.RefreshData(); }
         public void BeginInit() { }
         public void EndInit() { MainView?.SetGridControl(this); MainView?.LoadDataSource(); }
-        public void ForceInitialize() { }
-        public void ExportToXlsx(string path) => (MainView as ColumnView)?.ExportToXlsx(path);
-        public void ExportToXlsx(string path, object options) => ExportToXlsx(path);
-        public void ExportToXls(string path) => (MainView as ColumnView)?.ExportToXls(path);
-        public void ExportToXls(string path, object options) => ExportToXls(path);
-        public void ExportToCsv(string path) => (MainView as ColumnView)?.ExportToCsv(path);
-        public void ExportToPdf(string path) => (MainView as ColumnView)?.ExportToPdf(path);
-        public void ExportToHtml(string path) => (MainView as ColumnView)?.ExportToHtml(path);
-        public void ExportToText(string path) => ExportToCsv(path);
         public void ShowPrintPreview() => MainView?.ShowPrintPreview();
         public void ShowRibbonPrintPreview() => MainView?.ShowPrintPreview();
         public void Print() => MainView?.Print();
-        public bool IsPrintingAvailable => true;
         public BaseView GetViewAt(Point p) => MainView;
         internal new void OnKeyDown(KeyEventArgs e) => base.OnKeyDown(e);
         internal new void OnKeyPress(KeyPressEventArgs e) => base.OnKeyPress(e);
@@ -106,9 +89,8 @@ namespace DevExpress.XtraGrid
     }
     public class ControlNavigator {
         public System.Windows.Forms.Padding Margin { get; set; }
- public NavigatorButtons Buttons { get; } = new NavigatorButtons(); public string TextStringFormat { get; set; } }
-    public class NavigatorButtons { public NavigatorButton Append { get; } = new NavigatorButton(); public NavigatorButton Remove { get; } = new NavigatorButton(); public NavigatorButton Edit { get; } = new NavigatorButton(); public NavigatorButton EndEdit { get; } = new NavigatorButton(); public NavigatorButton CancelEdit { get; } = new NavigatorButton(); }
-    public class NavigatorButton { public bool Visible { get; set; } = true; public bool Enabled { get; set; } = true; }
+}
+
     public class RepositoryItemCollection : List<RepositoryItem>
     {
         public void AddRange(RepositoryItem[] items) { base.AddRange(items); }
@@ -119,7 +101,6 @@ namespace DevExpress.XtraGrid.Views.Base
 {
     public enum ShowFilterPanelMode { Default, ShowAlways, Never, ApplyButton }
     public enum ScrollVisibility { Auto, Always, Never }
-    public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
 
     public class FocusedRowChangedEventArgs : EventArgs
     {
@@ -147,8 +128,6 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         public CustomColumnDisplayTextEventArgs(int listSourceRow, GridColumn column, object value, string text) { ListSourceRowIndex = listSourceRow; Column = column; Value = value; DisplayText = text; }
         public int ListSourceRowIndex { get; }
-        public int GroupRowHandle { get; set; }
-        public bool IsForGroupRow { get; set; }
         public GridColumn Column { get; }
         public object Value { get; }
         public string DisplayText { get; set; }
@@ -162,10 +141,10 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool Handled { get; set; }
     }
     public delegate void RowFilterEventHandler(object sender, RowFilterEventArgs e);
-    public class FilterControlEventArgs : EventArgs { public bool ShowFilterEditor { get; set; } = true; public FilterControlSettings FilterControl { get; } = new FilterControlSettings(); }
-    public class FilterControlSettings { public bool ShowOperandTypeIcon { get; set; } public bool ShowGroupCommandsIcon { get; set; } public bool ShowDateTimeConstants { get; set; } = true; }
+    public class FilterControlEventArgs : EventArgs { public FilterControlSettings FilterControl { get; } = new FilterControlSettings(); }
+    public class FilterControlSettings { public bool ShowOperandTypeIcon { get; set; } }
     public delegate void FilterControlEventHandler(object sender, FilterControlEventArgs e);
-    public class PrintInitializeEventArgs : EventArgs { public object PrintingSystem { get; set; } public object Link { get; set; } }
+    public class PrintInitializeEventArgs : EventArgs { public object PrintingSystem { get; set; } }
     public delegate void PrintInitializeEventHandler(object sender, PrintInitializeEventArgs e);
     public class ValidateRowEventArgs : EventArgs
     {
@@ -187,8 +166,6 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         public InvalidRowExceptionEventArgs(string errorText) { ErrorText = errorText; }
         public string ErrorText { get; set; }
-        public string WindowCaption { get; set; }
-        public ExceptionMode ExceptionMode { get; set; } = ExceptionMode.DisplayError;
     }
     public delegate void InvalidRowExceptionEventHandler(object sender, InvalidRowExceptionEventArgs e);
     public class CustomRowCellEditEventArgs : EventArgs
@@ -197,10 +174,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public int RowHandle { get; }
         public GridColumn Column { get; }
         public RepositoryItem RepositoryItem { get; set; }
-        public object CellValue { get; set; }
     }
     public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
-    public class CellValueChangingEventHandlerHolder { }
 
     /// <summary>A view of a GridControl.</summary>
     public abstract class BaseView : Component, ISupportInitialize
@@ -211,12 +186,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal virtual void LoadDataSource() { }
         public string Name { get; set; }
         public string ViewCaption { get; set; }
-        public string LevelName { get; set; }
         public object Tag { get; set; }
-        public bool IsDetailView => false;
-        public BaseView ParentView => null;
-        public BaseView SourceView => null;
-        public int SourceRowHandle => -1;
         public event EventHandler Click;
         public event EventHandler DoubleClick;
         public event KeyEventHandler KeyDown;
@@ -226,9 +196,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public event MouseEventHandler MouseUp;
         public event MouseEventHandler MouseMove;
         public event EventHandler GotFocus;
-        public event EventHandler LostFocus;
         public event EventHandler DataSourceChanged;
-        public event EventHandler Layout;
         public event PrintInitializeEventHandler PrintInitialize;
         internal void RaiseClick(EventArgs e) { Click?.Invoke(this, e); GridControl?.OnClick(e); }
         internal void RaiseDoubleClick(EventArgs e) { DoubleClick?.Invoke(this, e); GridControl?.OnDoubleClick(e); }
@@ -246,23 +214,10 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void Print() { }
         public void BeginInit() { }
         public virtual void EndInit() { }
-        public virtual void BeginUpdate() { }
-        public virtual void EndUpdate() { }
-        public void BeginDataUpdate() => BeginUpdate();
-        public void EndDataUpdate() => EndUpdate();
         public void Focus() => GridControl?.Focus();
-        public bool IsFocusedView => GridControl != null && GridControl.ContainsFocus;
         public void Invalidate() => GridControl?.Grid.Invalidate();
-        public void InvalidateRow(int rowHandle) => Invalidate();
-        public void InvalidateRows() => Invalidate();
-        public void InvalidateRowCell(int rowHandle, GridColumn column) => Invalidate();
-        public void InvalidateFooter() => LayoutChanged();
-        public void SaveLayoutToXml(string path) { }
-        public void RestoreLayoutFromXml(string path) { }
         public void SaveLayoutToStream(Stream s) { }
         public void RestoreLayoutFromStream(Stream s) { }
-        public void SaveLayoutToRegistry(string path) { }
-        public void RestoreLayoutFromRegistry(string path) { }
         internal void RaisePrintInitialize() => PrintInitialize?.Invoke(this, new PrintInitializeEventArgs());
     }
 }

@@ -12,8 +12,6 @@ namespace DevExpress.Utils.Menu
         public DXMenuItem() { }
         public DXMenuItem(string caption) { Caption = caption; }
         public DXMenuItem(string caption, EventHandler click) : this(caption) { if (click != null) Click += click; }
-        public DXMenuItem(string caption, EventHandler click, Image image) : this(caption, click) { Image = image; }
-        public DXMenuItem(string caption, EventHandler click, Image image, Image disabledImage) : this(caption, click, image) { }
         public string Caption { get; set; }
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
@@ -21,7 +19,6 @@ namespace DevExpress.Utils.Menu
         public object Tag { get; set; }
         public Image Image { get; set; }
         public DXMenuItemImageOptions ImageOptions { get; } = new DXMenuItemImageOptions();
-        public Keys Shortcut { get; set; }
         public event EventHandler Click;
         public void GenerateClickEvent() { if (Enabled) Click?.Invoke(this, EventArgs.Empty); }
         internal virtual ToolStripItem ToToolItem()
@@ -31,11 +28,10 @@ namespace DevExpress.Utils.Menu
             return i;
         }
     }
-    public class DXMenuItemImageOptions { public Image Image { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } }
+    public class DXMenuItemImageOptions { public Image Image { get; set; } }
     public class DXMenuCheckItem : DXMenuItem
     {
         public DXMenuCheckItem() { }
-        public DXMenuCheckItem(string caption) : base(caption) { }
         public DXMenuCheckItem(string caption, bool isChecked) : base(caption) { Checked = isChecked; }
         public DXMenuCheckItem(string caption, bool isChecked, Image image, EventHandler checkedChanged) : this(caption, isChecked) { Image = image; if (checkedChanged != null) CheckedChanged += checkedChanged; }
         public bool Checked { get; set; }
@@ -50,7 +46,6 @@ namespace DevExpress.Utils.Menu
     public class DXSubMenuItem : DXMenuItem
     {
         public DXSubMenuItem() { }
-        public DXSubMenuItem(string caption) : base(caption) { }
         public DXMenuItemCollection Items { get; } = new DXMenuItemCollection();
         internal override ToolStripItem ToToolItem()
         {
@@ -112,19 +107,9 @@ namespace DevExpress.XtraGrid.Services.Implementation { internal class Namespace
 namespace DevExpress.XtraGrid.Views.Printing { internal class NamespaceAnchor { } }
 namespace DevExpress.XtraGrid.Views.Base.ViewInfo { internal class NamespaceAnchor { } }
 namespace DevExpress.XtraGrid.Views.WinExplorer.Events { internal class NamespaceAnchor { } }
-namespace DevExpress.XtraGrid.Views.Card { public class CardView : DevExpress.XtraGrid.Views.Base.ColumnView { } }
+namespace DevExpress.XtraGrid.Views.Card { internal class NamespaceAnchor { } }
 namespace DevExpress.XtraGrid.Views.Card.ViewInfo { internal class NamespaceAnchor { } }
-namespace DevExpress.XtraGrid.Views.Tile { public class TileView : DevExpress.XtraGrid.Views.Base.ColumnView { } }
-namespace DevExpress.XtraGrid.Views.Layout
-{
-    public enum LayoutViewMode { SingleRecord, Row, Column, MultiRow, MultiColumn, Carousel }
-    /// <summary>A card view; the stand-in shows its rows as the table view does.</summary>
-    public class LayoutView : DevExpress.XtraGrid.Views.Grid.GridView
-    {
-        public LayoutView() { }
-        public LayoutView(GridControl grid) : base(grid) { }
-    }
-    public class LayoutViewColumn : DevExpress.XtraGrid.Columns.GridColumn { }
-}
+namespace DevExpress.XtraGrid.Views.Tile { internal class NamespaceAnchor { } }
+namespace DevExpress.XtraGrid.Views.Layout { internal class NamespaceAnchor { } }
 namespace DevExpress.XtraGrid.Views.Layout.ViewInfo { internal class NamespaceAnchor { } }
 namespace DevExpress.XtraGrid.Views.Layout.Events { internal class NamespaceAnchor { } }

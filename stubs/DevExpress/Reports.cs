@@ -18,20 +18,15 @@ namespace DevExpress.XtraReports.UI
 {
     public class XRControl : Component
     {
-        public string Name { get; set; }
         public string Text { get; set; } = "";
         public float LeftF { get; set; }
         public float TopF { get; set; }
         public float WidthF { get; set; } = 100;
         public float HeightF { get; set; } = 23;
-        public SizeF SizeF { get => new SizeF(WidthF, HeightF); set { WidthF = value.Width; HeightF = value.Height; } }
         public Font Font { get; set; }
-        public Color ForeColor { get; set; }
-        public Color BackColor { get; set; }
         public BorderSide Borders { get; set; }
         public TextAlignment TextAlignment { get; set; }
         public bool Visible { get; set; } = true;
-        public object Tag { get; set; }
         public XRControlCollection Controls { get; } = new XRControlCollection();
         public List<XRBinding> DataBindings { get; } = new List<XRBinding>();
         /// <summary>The text shown for a row: "[Field]" parts replaced by the row's values, then bindings.</summary>
@@ -42,7 +37,7 @@ namespace DevExpress.XtraReports.UI
             return t;
         }
     }
-    public class XRControlCollection : List<XRControl> { public void AddRange(XRControl[] items) => base.AddRange(items); }
+    public class XRControlCollection : List<XRControl> { }
     public class XRBinding
     {
         public XRBinding(string propertyName, object dataSource, string dataMember) { PropertyName = propertyName; DataSource = dataSource; DataMember = dataMember; }
@@ -52,19 +47,16 @@ namespace DevExpress.XtraReports.UI
         public string DataMember { get; }
         public string FormatString { get; }
     }
-    public class XRLabel : XRControl { public bool CanGrow { get; set; } = true; public bool Multiline { get; set; } }
+    public class XRLabel : XRControl { }
     public class XRLine : XRControl { internal override string Render(object row) => new string('-', 40); }
-    public class XRPageInfo : XRControl { }
 
     public abstract class Band : XRControl { }
     public class DetailBand : Band { }
     public class PageHeaderBand : Band { }
     public class PageFooterBand : Band { }
     public class ReportHeaderBand : Band { }
-    public class ReportFooterBand : Band { }
-    public class TopMarginBand : Band { }
-    public class BottomMarginBand : Band { }
-    public class BandCollection : List<Band> { public void AddRange(Band[] bands) => base.AddRange(bands); }
+
+    public class BandCollection : List<Band> { }
 
     /// <summary>A report over a data source: the header bands once, the detail band once per row.</summary>
     public class XtraReport : Component
@@ -77,21 +69,10 @@ namespace DevExpress.XtraReports.UI
         public BandCollection Bands { get; } = new BandCollection();
         public Margins Margins { get; set; } = new Margins(20, 20, 20, 20);
         public bool Landscape { get; set; }
-        public PaperKind PaperKind { get; set; } = PaperKind.A4;
         public int PageWidth => Landscape ? 1169 : 827;
-        public int PageHeight => Landscape ? 827 : 1169;
-        public Font Font { get; set; }
         public PrintingSystemBase PrintingSystem { get; private set; }
-        public ParameterCollection Parameters { get; } = new ParameterCollection();
-        public bool RequestParameters { get; set; } = true;
         /// <summary>Reads a saved layout; a layout this stand-in cannot read leaves the report listing every field.</summary>
         public void LoadLayoutFromXml(Stream stream) { layoutLoaded = true; }
-        public void LoadLayoutFromXml(string path) { layoutLoaded = true; }
-        public void LoadLayout(Stream stream) { layoutLoaded = true; }
-        public void LoadLayout(string path) { layoutLoaded = true; }
-        public void SaveLayoutToXml(Stream stream) { }
-        public void SaveLayoutToXml(string path) { File.WriteAllText(path, "<XtraReport />"); }
-        public void SaveLayout(string path) => SaveLayoutToXml(path);
         bool layoutLoaded;
         /// <summary>Builds the pages' text from the bands over the data source's rows.</summary>
         public void CreateDocument()
@@ -116,39 +97,10 @@ namespace DevExpress.XtraReports.UI
             PrintingSystem.Rows = rows; PrintingSystem.Title = string.IsNullOrEmpty(title) ? DisplayName ?? Name ?? "" : title;
             PrintingSystem.PageSettings.Landscape = Landscape;
         }
-        public void ShowPreview() { CreateDocument(); SimpleDocument.ShowPreview(PrintingSystem.Title, PrintingSystem.Rows); }
-        public void ShowPreviewDialog() => ShowPreview();
-        public void ShowRibbonPreview() => ShowPreview();
-        public void ShowRibbonPreviewDialog() => ShowPreview();
-        public void Print() { CreateDocument(); SimpleDocument.Print(PrintingSystem.Title, PrintingSystem.Rows); }
         public void Print(string printerName) { CreateDocument(); SimpleDocument.Print(PrintingSystem.Title, PrintingSystem.Rows, printerName); }
-        public void ExportToPdf(string path) { CreateDocument(); PrintingSystem.ExportToPdf(path); }
-        public void ExportToPdf(Stream stream) { var tmp = Path.GetTempFileName(); ExportToPdf(tmp); var b = File.ReadAllBytes(tmp); stream.Write(b, 0, b.Length); File.Delete(tmp); }
-        public void ExportToXlsx(string path) { CreateDocument(); PrintingSystem.ExportToXlsx(path); }
-        public void ExportToXls(string path) => ExportToXlsx(path);
-        public void ExportToHtml(string path) { CreateDocument(); PrintingSystem.ExportToHtml(path); }
-    }
-    public class ParameterCollection : List<DevExpress.XtraReports.Parameters.Parameter> { }
-
-    /// <summary>Previews a report.</summary>
-    public class ReportPrintTool : IDisposable
-    {
-        readonly XtraReport report;
-        public ReportPrintTool(XtraReport report) { this.report = report; }
-        public void ShowPreview() => report.ShowPreview();
-        public void ShowPreviewDialog() => report.ShowPreview();
-        public void ShowRibbonPreview() => report.ShowPreview();
-        public void ShowRibbonPreviewDialog() => report.ShowPreview();
-        public void Print() => report.Print();
-        public void Print(string printer) => report.Print(printer);
-        public PrintingSystemBase PrintingSystem => report.PrintingSystem;
-        public void Dispose() { }
     }
 }
-namespace DevExpress.XtraReports.Parameters
-{
-    public class Parameter { public string Name { get; set; } public object Value { get; set; } public Type Type { get; set; } public string Description { get; set; } public bool Visible { get; set; } = true; }
-}
+namespace DevExpress.XtraReports.Parameters { internal class NamespaceAnchor { } }
 namespace DevExpress.XtraReports.Design { internal class NamespaceAnchor { } }
 namespace DevExpress.XtraReports.Native { internal class NamespaceAnchor { } }
 namespace DevExpress.XtraReports { internal class NamespaceAnchor { } }

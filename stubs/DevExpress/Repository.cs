@@ -24,17 +24,14 @@ namespace DevExpress.XtraEditors.Repository
         public string AccessibleDescription { get; set; }
         public BorderStyles BorderStyle { get; set; }
         public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
-        public int EditValueChangedDelay { get; set; }
         public string NullText { get; set; } = "";
         public DefaultBoolean AllowNullInput { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public BaseEdit OwnerEdit { get; internal set; }
-        public virtual string EditorTypeName => "BaseEdit";
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
         public event KeyEventHandler KeyDown;
@@ -62,7 +59,6 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseLeave(object s) => Leave?.Invoke(s, EventArgs.Empty);
         internal object RaiseParse(object s, object v) { if (ParseEditValue == null) return v; var e = new ConvertEditValueEventArgs(v); ParseEditValue(s, e); return e.Value; }
         internal object RaiseFormat(object s, object v) { if (FormatEditValue == null) return v; var e = new ConvertEditValueEventArgs(v); FormatEditValue(s, e); return e.Value; }
-
         /// <summary>The text this editor shows for a value: its display format, or the custom text that a handler gives.</summary>
         public virtual string GetDisplayText(object value)
         {
@@ -70,20 +66,16 @@ namespace DevExpress.XtraEditors.Repository
             if (CustomDisplayText != null) { var e = new CustomDisplayTextEventArgs(value, text); CustomDisplayText(this, e); text = e.DisplayText; }
             return text;
         }
-        public virtual string GetDisplayText(FormatInfo format, object value) => GetDisplayText(value);
         /// <summary>Makes a standalone editor that uses these settings (used by the grid's in-place editing).</summary>
         public virtual BaseEdit CreateEditor() => new TextEdit();
         public void BeginInit() { }
         public void EndInit() { }
-        public void BeginUpdate() { }
-        public void EndUpdate() { }
         public void ForceInitialize() { }
         public virtual void Assign(RepositoryItem item)
         {
             ReadOnly = item.ReadOnly; NullText = item.NullText; DisplayFormat.Assign(item.DisplayFormat); EditFormat.Assign(item.EditFormat);
             Appearance.Assign(item.Appearance);
         }
-        public virtual RepositoryItem Clone() { var r = (RepositoryItem)Activator.CreateInstance(GetType()); r.Assign(this); return r; }
     }
 
     public class RepositoryItemTextEdit : RepositoryItem
@@ -97,10 +89,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool NullValuePromptShowForEmptyValue { get; set; }
         public bool ShowNullValuePromptWhenFocused { get; set; }
         public bool HideSelection { get; set; } = true;
-        public HorzAlignment GlyphAlignment { get; set; }
-        public ContextMenu ContextMenu { get; set; }
-        public ContextMenuStrip ContextMenuStrip { get; set; }
-        public override string EditorTypeName => "TextEdit";
         public override BaseEdit CreateEditor() => new TextEdit();
         public override string GetDisplayText(object value)
         {
@@ -127,7 +115,6 @@ namespace DevExpress.XtraEditors.Repository
         public event ButtonPressedEventHandler ButtonClick;
         public event ButtonPressedEventHandler ButtonPressed;
         internal void RaiseButtonClick(object s, ButtonPressedEventArgs e) { ButtonPressed?.Invoke(s, e); ButtonClick?.Invoke(s, e); }
-        public override string EditorTypeName => "ButtonEdit";
         public override BaseEdit CreateEditor() => new ButtonEdit();
         public override void Assign(RepositoryItem item)
         {
@@ -143,9 +130,6 @@ namespace DevExpress.XtraEditors.Repository
         public ResizeMode PopupResizeMode { get; set; }
         public bool PopupSizeable { get; set; } = true;
         public Size PopupFormMinSize { get; set; }
-        public Size PopupFormSize { get; set; }
-        public ShowDropDown ShowDropDown { get; set; } = ShowDropDown.SingleClick;
-        public bool ImmediatePopup { get; set; }
         public event EventHandler Popup;
         public event CancelEventHandler QueryPopUp;
         public event CloseUpEventHandler CloseUp;
@@ -160,18 +144,14 @@ namespace DevExpress.XtraEditors.Repository
     {
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
         public int DropDownRows { get; set; } = 7;
-        public bool Sorted { get; set; }
-        public bool AutoComplete { get; set; } = true;
         public event EventHandler SelectedIndexChanged;
         public event EventHandler SelectedValueChanged;
         internal void RaiseSelectedIndexChanged(object s) { SelectedIndexChanged?.Invoke(s, EventArgs.Empty); SelectedValueChanged?.Invoke(s, EventArgs.Empty); }
-        public override string EditorTypeName => "ComboBoxEdit";
         public override BaseEdit CreateEditor() => new ComboBoxEdit();
         public override void Assign(RepositoryItem item) { base.Assign(item); if (item is RepositoryItemComboBox c) { Items.Clear(); foreach (var i in c.Items) Items.Add(i); } }
     }
     public class RepositoryItemImageComboBox : RepositoryItemComboBox
     {
-        public ImageList SmallImages { get; set; }
         public override string GetDisplayText(object value)
         {
             foreach (var o in Items) if (o is ImageComboBoxItem i && Equals(i.Value, value)) return i.Description;
@@ -183,10 +163,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
         public bool WordWrap { get; set; } = true;
-        public bool AcceptsReturn { get; set; } = true;
-        public bool AcceptsTab { get; set; }
-        public int LinesCount { get; set; }
-        public override string EditorTypeName => "MemoEdit";
         public override BaseEdit CreateEditor() => new MemoEdit();
     }
 
@@ -197,9 +173,6 @@ namespace DevExpress.XtraEditors.Repository
         public decimal MaxValue { get; set; }
         public decimal Increment { get; set; } = 1;
         public bool IsFloatValue { get; set; } = true;
-        public bool AllowMouseWheel { get; set; } = true;
-        public SpinStyles SpinStyle { get; set; }
-        public override string EditorTypeName => "SpinEdit";
         public override BaseEdit CreateEditor() => new SpinEdit();
         /// <summary>A value kept within MinValue..MaxValue when a range is set.</summary>
         public decimal Clamp(decimal v)
@@ -211,7 +184,6 @@ namespace DevExpress.XtraEditors.Repository
         }
         public override void Assign(RepositoryItem item) { base.Assign(item); if (item is RepositoryItemSpinEdit s) { MinValue = s.MinValue; MaxValue = s.MaxValue; Increment = s.Increment; IsFloatValue = s.IsFloatValue; } }
     }
-    public enum SpinStyles { Vertical, Horizontal }
 
     public class RepositoryItemDateEdit : RepositoryItemPopupBase
     {
@@ -220,14 +192,8 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemButtonEdit VistaTimeProperties { get; } = new RepositoryItemButtonEdit();
         public VistaCalendarViewStyle VistaCalendarViewStyle { get; set; }
         public VistaCalendarInitialViewStyle VistaCalendarInitialViewStyle { get; set; }
-        public DefaultBoolean VistaDisplayMode { get; set; }
-        public DefaultBoolean VistaEditTime { get; set; }
-        public bool ShowClear { get; set; } = true;
-        public bool ShowToday { get; set; } = true;
         public DateTime MinValue { get; set; } = DateTime.MinValue;
         public DateTime MaxValue { get; set; } = DateTime.MinValue;
-        public DevExpress.XtraEditors.Repository.CalendarView CalendarView { get; set; }
-        public override string EditorTypeName => "DateEdit";
         public override BaseEdit CreateEditor() => new DateEdit();
         public override string GetDisplayText(object value)
         {
@@ -235,7 +201,6 @@ namespace DevExpress.XtraEditors.Repository
             return base.GetDisplayText(value);
         }
     }
-    public enum CalendarView { Default, Classic, Vista, TouchUI }
 
     public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
     {
@@ -246,21 +211,15 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemCheckEdit : RepositoryItem
     {
         public CheckEditImageOptions ImageOptions { get; } = new CheckEditImageOptions();
-
         public string Caption { get; set; } = "";
         public object ValueChecked { get; set; } = true;
         public object ValueUnchecked { get; set; } = false;
         public object ValueGrayed { get; set; }
-        public bool AllowGrayed { get; set; }
-        public CheckBoxStyle CheckBoxOptions_Style { get; set; }
-        public CheckBoxStyle CheckStyle { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
-        public HorzAlignment GlyphVAlignment { get; set; }
         public CheckEditCheckBoxOptions CheckBoxOptions { get; } = new CheckEditCheckBoxOptions();
         public event EventHandler CheckedChanged;
         public event EventHandler CheckStateChanged;
         internal void RaiseCheckedChanged(object s) { CheckedChanged?.Invoke(s, EventArgs.Empty); CheckStateChanged?.Invoke(s, EventArgs.Empty); }
-        public override string EditorTypeName => "CheckEdit";
         public override BaseEdit CreateEditor() => new CheckEdit();
         public override void Assign(RepositoryItem item) { base.Assign(item); if (item is RepositoryItemCheckEdit c) { Caption = c.Caption; ValueChecked = c.ValueChecked; ValueUnchecked = c.ValueUnchecked; } }
         /// <summary>Whether a value stands for checked: ValueChecked, true, or a non-zero number.</summary>
@@ -274,24 +233,20 @@ namespace DevExpress.XtraEditors.Repository
             try { return Convert.ToDecimal(value) != 0; } catch { return false; }
         }
     }
-    public class CheckEditImageOptions { public Image ImageChecked { get; set; } public Image ImageUnchecked { get; set; } public Image ImageGrayed { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImageChecked { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImageUnchecked { get; set; } }
-    public class CheckEditCheckBoxOptions { public CheckBoxStyle Style { get; set; } public Color SvgColorChecked { get; set; } }
+    public class CheckEditImageOptions { public Image ImageChecked { get; set; } public Image ImageUnchecked { get; set; } }
+    public class CheckEditCheckBoxOptions { public CheckBoxStyle Style { get; set; } }
 
     public class RepositoryItemToggleSwitch : RepositoryItemCheckEdit
     {
         public string OnText { get; set; } = "On";
         public string OffText { get; set; } = "Off";
-        public bool ShowText { get; set; } = true;
         public override BaseEdit CreateEditor() => new ToggleSwitch();
     }
 
     public class RepositoryItemRadioGroup : RepositoryItem
     {
         public HorzAlignment GlyphAlignment { get; set; }
-
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
-        public int Columns { get; set; }
-        public bool EnableFocusRect { get; set; }
         public event EventHandler SelectedIndexChanged;
         internal void RaiseSelectedIndexChanged(object s) => SelectedIndexChanged?.Invoke(s, EventArgs.Empty);
         public override BaseEdit CreateEditor() => new RadioGroup();
@@ -306,12 +261,8 @@ namespace DevExpress.XtraEditors.Repository
         public string DisplayMember { get; set; } = "";
         public string ValueMember { get; set; } = "";
         public PopupFilterMode PopupFilterMode { get; set; }
-        public TextEditStyles TextEditStyleLookUp { get; set; }
         public BestFitMode BestFitMode { get; set; }
-        public int PopupWidth { get; set; }
         public event EventHandler DataSourceChanged;
-        public event ProcessNewValueEventHandler ProcessNewValue;
-
         /// <summary>The rows of the data source, as the look-up lists them.</summary>
         public IList GetRows() => DevExpress.Data.ListSourceHelper.GetList(dataSource);
         public object GetRowValue(object row, string member) => DevExpress.Data.ListSourceHelper.GetValue(row, member);
@@ -330,15 +281,6 @@ namespace DevExpress.XtraEditors.Repository
         {
             var rows = GetRows();
             return rowIndex >= 0 && rowIndex < rows.Count ? GetRowValue(rows[rowIndex], fieldName) : null;
-        }
-        public object GetDataSourceValue(object column, int rowIndex) => GetDataSourceValue(column is LookUpColumnInfo c ? c.FieldName : Convert.ToString(column), rowIndex);
-        public object GetKeyValue(int rowIndex) => GetDataSourceValue(ValueMember, rowIndex);
-        public object GetDisplayValueByKeyValue(object key) { var r = GetRowByKeyValue(key); return r == null ? null : GetRowValue(r, DisplayMember); }
-        public int GetDataSourceRowIndex(string fieldName, object value)
-        {
-            var rows = GetRows();
-            for (int i = 0; i < rows.Count; i++) if (DevExpress.Data.ListSourceHelper.ValuesEqual(GetRowValue(rows[i], fieldName), value)) return i;
-            return -1;
         }
         public override string GetDisplayText(object value)
         {
@@ -360,16 +302,9 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowFooter { get; set; } = true;
         public bool ShowLines { get; set; } = true;
         public int DropDownRows { get; set; } = 7;
-        public int DropDownItemHeight { get; set; }
         public SearchMode SearchMode { get; set; }
         public int SortColumnIndex { get; set; }
-        public bool AutoSearchColumnIndex_Set { get; set; }
         public int AutoSearchColumnIndex { get; set; }
-        public bool CaseSensitiveSearch { get; set; }
-        public HighlightStyle HighlightedItemStyle { get; set; }
-        public HotTrackSelectMode HotTrackItems_Mode { get; set; }
-        public bool HotTrackItems { get; set; } = true;
-        public override string EditorTypeName => "LookUpEdit";
         public override BaseEdit CreateEditor() => new LookUpEdit();
         public void PopulateColumns()
         {
@@ -378,7 +313,6 @@ namespace DevExpress.XtraEditors.Repository
         }
         public override void Assign(RepositoryItem item) { base.Assign(item); if (item is RepositoryItemLookUpEdit l) { Columns.Clear(); foreach (var c in l.Columns) Columns.Add(c); } }
     }
-    public enum HighlightStyle { Default, Standard, Skinned }
 
     public class RepositoryItemGridLookUpEdit : RepositoryItemLookUpEditBase
     {
@@ -397,7 +331,6 @@ namespace DevExpress.XtraEditors.Repository
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         public char SeparatorChar { get; set; } = ',';
         public string SelectAllItemCaption { get; set; } = "(Select All)";
-        public bool SelectAllItemVisible { get; set; } = true;
         public object DataSource { get; set; }
         public string DisplayMember { get; set; }
         public string ValueMember { get; set; }
@@ -413,14 +346,10 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemPictureEdit : RepositoryItem
     {
-        public PictureSizeMode SizeMode { get; set; }
-        public bool ShowMenu { get; set; } = true;
         public override BaseEdit CreateEditor() => new PictureEdit();
     }
     public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
     {
-        public string Caption { get; set; }
-        public bool SingleClick { get; set; }
         public event DevExpress.XtraEditors.Controls.OpenLinkEventHandler OpenLink;
         internal void RaiseOpenLink(object s, OpenLinkEventArgs e) => OpenLink?.Invoke(s, e);
     }
@@ -428,23 +357,11 @@ namespace DevExpress.XtraEditors.Repository
     {
         public int Minimum { get; set; }
         public int Maximum { get; set; } = 100;
-        public bool ShowTitle { get; set; }
-        public bool PercentView { get; set; } = true;
     }
-    public class RepositoryItemMarqueeProgressBar : RepositoryItem { public bool ShowTitle { get; set; } }
-    public class RepositoryItemMemoExEdit : RepositoryItemPopupBase { public bool ShowIcon { get; set; } }
-    public class RepositoryItemColorEdit : RepositoryItemPopupBase { }
-    public class RepositoryItemZoomTrackBar : RepositoryItem { public int Minimum { get; set; } public int Maximum { get; set; } = 100; }
-    public class RepositoryItemTrackBar : RepositoryItem { public int Minimum { get; set; } public int Maximum { get; set; } = 10; }
 }
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public class OpenLinkEventArgs : EventArgs
-    {
-        public OpenLinkEventArgs(object link) { EditValue = link; }
-        public object EditValue { get; set; }
-        public bool Handled { get; set; }
-    }
+    public class OpenLinkEventArgs : EventArgs { }
     public delegate void OpenLinkEventHandler(object sender, OpenLinkEventArgs e);
 }

@@ -10,11 +10,6 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraBars.Ribbon
 {
-    [Flags] public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
-    public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013, MacOffice, Office2019, TabletOffice, OfficeUniversal }
-    public enum ShowPageHeadersMode { Default, Show, Hide, ShowOnMultiplePages }
-    public enum RibbonQuickAccessToolbarLocation { Default, Above, Below, Hidden }
-
     public class RibbonPageChangingEventArgs : CancelEventArgs
     {
         public RibbonPageChangingEventArgs(RibbonPage page) { Page = page; }
@@ -26,19 +21,15 @@ namespace DevExpress.XtraBars.Ribbon
     public class RibbonPageGroup : Component
     {
         public RibbonPageGroup() { ItemLinks = new RibbonPageGroupItemLinkCollection { PageGroup = this }; }
-        public RibbonPageGroup(string text) : this() { Text = text; }
         public string Name { get; set; }
         public string Text { get; set; }
         public bool Visible { get; set; } = true;
         public bool Enabled { get; set; } = true;
-        public bool AllowTextClipping { get; set; } = true;
         public bool ShowCaptionButton { get; set; } = true;
         public RibbonPageGroupItemLinkCollection ItemLinks { get; }
         public RibbonPage Page { get; internal set; }
-        public Image Glyph { get; set; }
-        public RibbonPageGroupImageOptions ImageOptions { get; } = new RibbonPageGroupImageOptions();
     }
-    public class RibbonPageGroupImageOptions { public Image Image { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } }
+
     public class RibbonPageGroupCollection : List<RibbonPageGroup>
     {
         readonly RibbonPage owner;
@@ -49,25 +40,18 @@ namespace DevExpress.XtraBars.Ribbon
     public class RibbonPage : Component
     {
         public RibbonPage() { Groups = new RibbonPageGroupCollection(this); }
-        public RibbonPage(string text) : this() { Text = text; }
         public string Name { get; set; }
         public string Text { get; set; }
         public bool Visible { get; set; } = true;
-        public object Tag { get; set; }
         public RibbonPageGroupCollection Groups { get; }
-        public RibbonPageImageOptions ImageOptions { get; } = new RibbonPageImageOptions();
-        public Image Image { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public RibbonControl Ribbon { get; internal set; }
     }
-    public class RibbonPageImageOptions { public Image Image { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } }
+
     public class RibbonPageCollection : List<RibbonPage>
     {
         readonly RibbonControl owner;
         internal RibbonPageCollection(RibbonControl owner) { this.owner = owner; }
-        public new void Add(RibbonPage p) { p.Ribbon = owner; base.Add(p); owner.Rebuild(); }
         public void AddRange(RibbonPage[] pages) { foreach (var p in pages) { p.Ribbon = owner; base.Add(p); } owner.Rebuild(); }
-        public RibbonPage this[string text] => this.FirstOrDefault(p => p.Text == text);
     }
 
     /// <summary>A ribbon: a page per tab, a tool strip per group; items raise ItemClick with the item.</summary>
@@ -100,24 +84,10 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonStatusBar StatusBar { get; set; }
         public int MaxItemId { get; set; }
         public DefaultBoolean ShowApplicationButton { get; set; }
-        public DefaultBoolean ShowExpandCollapseButton { get; set; }
-        public DefaultBoolean ShowToolbarCustomizeItem { get; set; }
         public bool ShowSearchItem { get; set; }
-        public DefaultBoolean ShowQatLocationSelector { get; set; }
-        public DefaultBoolean ShowDisplayOptionsMenuButton { get; set; }
-        public ShowPageHeadersMode ShowPageHeadersMode { get; set; }
-        public RibbonQuickAccessToolbarLocation ToolbarLocation { get; set; }
-        public RibbonControlStyle RibbonStyle { get; set; }
         public BarItemLinkCollection PageHeaderItemLinks { get; } = new BarItemLinkCollection();
         public BarItemLinkCollection QuickToolbarItemLinks { get; } = new BarItemLinkCollection();
         public BarItemLinkCollection CaptionBarItemLinks { get; } = new BarItemLinkCollection();
-        public bool AllowMinimizeRibbon { get; set; } = true;
-        public bool AllowKeyTips { get; set; } = true;
-        public bool AllowCustomization { get; set; }
-        public Font KeyTipsFont { get; set; }
-        public object Images { get; set; }
-        public object LargeImages { get; set; }
-        public ToolTipController ToolTipController { get; set; }
         public bool Minimized { get => minimized; set { minimized = value; Height = value ? 28 : 120; } }
         public RibbonPage SelectedPage
         {
@@ -129,7 +99,6 @@ namespace DevExpress.XtraBars.Ribbon
         public event ItemClickEventHandler ItemClick;
         public void BeginInit() { }
         public void EndInit() { foreach (var i in manager.Items) i.Manager = manager; Rebuild(); }
-        public void ForceInitialize() { }
         /// <summary>One tab per visible page, one tool strip per group.</summary>
         internal void Rebuild()
         {
@@ -173,29 +142,15 @@ namespace DevExpress.XtraBars.Ribbon
     {
         public RibbonControl Ribbon { get; set; }
         public RibbonStatusBar StatusBar { get; set; }
-        public DefaultBoolean AllowFormGlass { get; set; }
     }
 
     /// <summary>A circular menu, shown as a context menu of its items.</summary>
     public class RadialMenu : Component
     {
         public RadialMenu() { }
-        public RadialMenu(IContainer container) { container?.Add(this); }
-        public RadialMenu(BarManager manager) { Manager = manager; }
         public BarManager Manager { get; set; }
-        public string Name { get; set; }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
-        public Color MenuColor { get; set; }
-        public Color BackColor { get; set; }
-        public Color BorderColor { get; set; }
-        public Color SubMenuHoverColor { get; set; }
-        public Color ArcHoverColor { get; set; }
-        public int MenuRadius { get; set; }
-        public int InnerRadius { get; set; }
-        public bool AutoExpand { get; set; }
-        public bool CollapseOnOuterMouseClick { get; set; } = true;
-        public Image Glyph { get; set; }
         public event EventHandler CloseUp;
         public event EventHandler Popup;
         public void ShowPopup(Point p)
@@ -207,30 +162,21 @@ namespace DevExpress.XtraBars.Ribbon
             Popup?.Invoke(this, EventArgs.Empty);
             m.ShowPopup(p);
         }
-        public void ShowPopup(Point p, bool expanded) => ShowPopup(p);
-        public void HidePopup() { }
-        public void Expand() { }
-        public void Collapse(bool immediate) { }
     }
 }
 namespace DevExpress.XtraBars.Navigation
 {
     public enum ElementStyle { Group, Item }
-    public class AccordionElementImageOptions { public Image Image { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } public Size SvgImageSize { get; set; } }
+    public class AccordionElementImageOptions { public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } }
     public class AccordionControlElement : Component
     {
         public Image Image { get; set; }
         public AccordionElementImageOptions ImageOptions { get; } = new AccordionElementImageOptions();
         public object Tag { get; set; }
-
         public string Name { get; set; }
         public string Text { get; set; }
         public ElementStyle Style { get; set; }
-        public bool Expanded { get; set; }
-        public bool Visible { get; set; } = true;
-        public List<AccordionControlElement> Elements { get; } = new List<AccordionControlElement>();
         public event EventHandler Click;
-        public void PerformClick() => Click?.Invoke(this, EventArgs.Empty);
     }
 }
 namespace DevExpress.XtraBars.Docking2010
@@ -239,7 +185,6 @@ namespace DevExpress.XtraBars.Docking2010
     {
         public DocumentManager() { }
         public DocumentManager(IContainer container) { container?.Add(this); }
-        public ContainerControl ContainerControl { get; set; }
         public Form MdiParent { get; set; }
         public object MenuManager { get; set; }
         public Views.BaseView View { get; set; }
@@ -252,7 +197,7 @@ namespace DevExpress.XtraBars.Docking2010.Views
 {
     public abstract class BaseView : Component, ISupportInitialize { public void BeginInit() { } public void EndInit() { } }
 }
-namespace DevExpress.XtraBars.Docking2010.Views.Tabbed { public class TabbedViewDocumentProperties { public bool AllowFloat { get; set; } = true; public bool AllowClose { get; set; } = true; public bool AllowPin { get; set; } } public class TabbedView : DevExpress.XtraBars.Docking2010.Views.BaseView {
+namespace DevExpress.XtraBars.Docking2010.Views.Tabbed { public class TabbedViewDocumentProperties { public bool AllowFloat { get; set; } = true; } public class TabbedView : DevExpress.XtraBars.Docking2010.Views.BaseView {
         public Image BackgroundImage { get; set; }
         public DevExpress.Utils.Drawing.ImageLayoutMode BackgroundImageLayoutMode { get; set; }
         public TabbedViewDocumentProperties DocumentProperties { get; } = new TabbedViewDocumentProperties();

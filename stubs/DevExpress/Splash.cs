@@ -12,20 +12,12 @@ namespace DevExpress.XtraWaitForm
     {
         public int BarAnimationElementThickness { get; set; }
         public DevExpress.Utils.Animation.LineAnimationElementType LineAnimationElementType { get; set; }
-
         readonly Label caption = new Label { Dock = DockStyle.Top, Font = new Font(SystemFonts.DefaultFont, FontStyle.Bold), Height = 20 };
         readonly Label description = new Label { Dock = DockStyle.Fill };
         public ProgressPanel() { Controls.Add(description); Controls.Add(caption); Size = new Size(246, 66); }
         public string Caption { get => caption.Text; set => caption.Text = value; }
         public string Description { get => description.Text; set => description.Text = value; }
         public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
-        public DevExpress.Utils.AppearanceObject AppearanceCaption { get; } = new DevExpress.Utils.AppearanceObject();
-        public DevExpress.Utils.AppearanceObject AppearanceDescription { get; } = new DevExpress.Utils.AppearanceObject();
-        public bool ShowCaption { get; set; } = true;
-        public bool ShowDescription { get; set; } = true;
-        public int ImageHorzOffset { get; set; }
-        public int AnimationToTextDistance { get; set; }
-        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
     }
     /// <summary>The base of a project's wait forms: SetCaption and SetDescription change its text.</summary>
     public class WaitForm : DevExpress.XtraEditors.XtraForm
@@ -33,14 +25,11 @@ namespace DevExpress.XtraWaitForm
         public WaitForm() { FormBorderStyle = FormBorderStyle.FixedToolWindow; StartPosition = FormStartPosition.CenterScreen; ShowInTaskbar = false; }
         public virtual void SetCaption(string caption) { Text = caption; }
         public virtual void SetDescription(string description) { }
-        public virtual void ProcessCommand(Enum cmd, object arg) { }
     }
 }
 
 namespace DevExpress.XtraSplashScreen
 {
-    public enum ParentFormState { Locked, Unlocked }
-    public enum SplashFormStartPosition { Default, Manual }
     public interface IOverlaySplashScreenHandle : IDisposable { void Close(); }
     public interface IOverlayWindowPainter { void Draw(OverlayWindowCustomDrawContext context); }
     public class OverlayWindowDrawArgs { internal OverlayWindowDrawArgs(Graphics g, Rectangle bounds) { Cache = new DevExpress.Utils.Drawing.GraphicsCache(g); Bounds = bounds; } public DevExpress.Utils.Drawing.GraphicsCache Cache { get; } public Rectangle Bounds { get; } }
@@ -82,8 +71,7 @@ namespace DevExpress.XtraSplashScreen
     }
     public class OverlayWindowOptions {
         public OverlayWindowOptions(bool? startupDelay, Color? backColor, Color? foreColor, Image image, double? opacity, bool? fadeIn, bool? fadeOut, object animationType, object imageSize, object customPainter) { if (opacity.HasValue) Opacity = opacity.Value; if (backColor.HasValue) BackColor = backColor.Value; }
- public OverlayWindowOptions() { } public bool FadeIn { get; set; } public bool FadeOut { get; set; } public Color BackColor { get; set; } public double Opacity { get; set; } }
-    public class SplashScreen : DevExpress.XtraEditors.XtraForm { public virtual void ProcessCommand(Enum cmd, object arg) { } }
+ public OverlayWindowOptions() { } public Color BackColor { get; set; } public double Opacity { get; set; } }
 
     /// <summary>Shows its wait form (the given type, or a plain one) and closes it.</summary>
     public class SplashScreenManager : Component
@@ -91,17 +79,12 @@ namespace DevExpress.XtraSplashScreen
         readonly Control owner; readonly Type formType; Form form;
         static Form staticForm;
         public SplashScreenManager() { }
-        public SplashScreenManager(IContainer container) { container?.Add(this); }
         public SplashScreenManager(Form parent, Type formType, bool useFadeIn, bool useFadeOut) { owner = parent; this.formType = formType; }
-        public SplashScreenManager(Form parent, Type formType, bool useFadeIn, bool useFadeOut, Type parentType) : this(parent, formType, useFadeIn, useFadeOut) { }
         public SplashScreenManager(UserControl parent, Type formType, bool useFadeIn, bool useFadeOut) { owner = parent; this.formType = formType; }
         public SplashScreenManager(UserControl parent, Type formType, bool useFadeIn, bool useFadeOut, Type parentType) : this(parent, formType, useFadeIn, useFadeOut) { }
-        public SplashScreenManager(Control parent, Type formType, bool useFadeIn, bool useFadeOut, Type parentType) { owner = parent; this.formType = formType; }
         public static SplashScreenManager Default { get; private set; }
         public int ClosingDelay { get; set; }
         public bool IsSplashFormVisible => form != null && !form.IsDisposed && form.Visible;
-        public SplashFormStartPosition SplashFormStartPosition { get; set; }
-        public Point SplashFormLocation { get; set; }
         static Form Create(Type t)
         {
             if (t != null && typeof(Form).IsAssignableFrom(t)) return (Form)Activator.CreateInstance(t);
@@ -127,21 +110,12 @@ namespace DevExpress.XtraSplashScreen
         public void SetWaitFormCaption(string caption) { if (form is DevExpress.XtraWaitForm.WaitForm w) w.SetCaption(caption); else if (form != null) form.Text = caption; Panel()?.Let(p => p.Caption = caption); }
         public void SetWaitFormDescription(string description) { if (form is DevExpress.XtraWaitForm.WaitForm w) w.SetDescription(description); Panel()?.Let(p => p.Description = description); }
         DevExpress.XtraWaitForm.ProgressPanel Panel() { if (form == null) return null; foreach (Control c in form.Controls) if (c is DevExpress.XtraWaitForm.ProgressPanel p) return p; return null; }
-        public void SendCommand(Enum cmd, object arg) { if (form is DevExpress.XtraWaitForm.WaitForm w) w.ProcessCommand(cmd, arg); }
         public static void ShowForm(Type type) { CloseForm(); staticForm = Create(type); staticForm.StartPosition = FormStartPosition.CenterScreen; staticForm.Show(); staticForm.Refresh(); }
-        public static void ShowForm(Form parent, Type type) => ShowForm(type);
-        public static void ShowForm(Form parent, Type type, bool useFadeIn, bool useFadeOut) => ShowForm(type);
-        public static void ShowForm(Form parent, Type type, bool useFadeIn, bool useFadeOut, bool throwExceptionIfAlreadyOpened) => ShowForm(type);
-        public static void ShowDefaultWaitForm() => ShowForm(null);
-        public static void ShowDefaultWaitForm(string caption, string description) { ShowForm(null); staticForm.Text = caption; }
         public static void CloseForm() { if (staticForm != null) { staticForm.Close(); staticForm.Dispose(); staticForm = null; } }
-        public static void CloseForm(bool throwExceptionIfAlreadyClosed) => CloseForm();
-        public static void CloseDefaultWaitForm() => CloseForm();
         public static IOverlaySplashScreenHandle ShowOverlayForm(Control owner) => new OverlayHandle(owner);
         public static IOverlaySplashScreenHandle ShowOverlayForm(Control owner, OverlayWindowOptions options) => new OverlayHandle(owner);
         public static IOverlaySplashScreenHandle ShowOverlayForm(Control owner, IOverlayWindowPainter painter) => new OverlayHandle(owner, painter);
         public static IOverlaySplashScreenHandle ShowOverlayForm(Control owner, bool? fadeIn = null, bool? fadeOut = null, Color? backColor = null, Color? foreColor = null, int? opacity = null, Image image = null, IOverlayWindowPainter customPainter = null) => new OverlayHandle(owner, customPainter);
-        public static void CloseOverlayForm(IOverlaySplashScreenHandle handle) => handle?.Close();
         protected override void Dispose(bool disposing) { if (disposing) CloseWaitForm(); base.Dispose(disposing); }
     }
     static class Extensions { public static void Let<T>(this T o, Action<T> a) where T : class { if (o != null) a(o); } }

@@ -8,10 +8,6 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraTab
 {
-    public enum TabHeaderLocation { Top, Bottom, Left, Right }
-    public enum TabPageImagePosition { None, Near, Far, Center }
-    public enum ClosePageButtonShowMode { Default, InAllTabPageHeaders, InActiveTabPageHeader, InAllTabPagesAndTabControlHeader, InTabControlHeader }
-
     public class TabPageChangedEventArgs : EventArgs
     {
         public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
@@ -25,20 +21,14 @@ namespace DevExpress.XtraTab
         public bool Cancel { get; set; }
     }
     public delegate void TabPageChangingEventHandler(object sender, TabPageChangingEventArgs e);
-    public class PageAppearance { public AppearanceObject Header { get; } = new AppearanceObject(); public AppearanceObject HeaderActive { get; } = new AppearanceObject(); public AppearanceObject PageClient { get; } = new AppearanceObject(); public AppearanceObject HeaderHotTracked { get; } = new AppearanceObject(); public AppearanceObject HeaderDisabled { get; } = new AppearanceObject(); }
 
     /// <summary>A tab page; PageVisible hides its tab.</summary>
     public class XtraTabPage : TabPage
     {
         bool pageVisible = true; internal XtraTabControl OwnerControl;
-        public PageAppearance Appearance { get; } = new PageAppearance();
         public bool PageVisible { get => pageVisible; set { if (pageVisible == value) return; pageVisible = value; OwnerControl?.SyncPages(); } }
         public bool PageEnabled { get => Enabled; set => Enabled = value; }
-        public Image Image { get; set; }
         public XtraTabPageImageOptions ImageOptions { get; } = new XtraTabPageImageOptions();
-        public string Tooltip { get; set; }
-        public SuperToolTip SuperTip { get; set; }
-        public int TabPageWidth { get; set; }
     }
     public class XtraTabPageImageOptions {
         public Size SvgImageSize { get; set; }
@@ -47,12 +37,7 @@ namespace DevExpress.XtraTab
     {
         readonly XtraTabControl owner;
         internal XtraTabPageCollection(XtraTabControl owner) { this.owner = owner; }
-        public new void Add(XtraTabPage p) { p.OwnerControl = owner; base.Add(p); owner.SyncPages(); }
-        public XtraTabPage Add(string text) { var p = new XtraTabPage { Text = text }; Add(p); return p; }
         public void AddRange(XtraTabPage[] pages) { foreach (var p in pages) { p.OwnerControl = owner; base.Add(p); } owner.SyncPages(); }
-        public new void Remove(XtraTabPage p) { base.Remove(p); owner.SyncPages(); }
-        public new void Insert(int index, XtraTabPage p) { p.OwnerControl = owner; base.Insert(index, p); owner.SyncPages(); }
-        public new void Clear() { base.Clear(); owner.SyncPages(); }
     }
 
     /// <summary>A tab control over its XtraTabPages; raises SelectedPageChanging/SelectedPageChanged.</summary>
@@ -61,21 +46,8 @@ namespace DevExpress.XtraTab
         bool syncing; XtraTabPage lastPage;
         public XtraTabControl() { TabPages = new XtraTabPageCollection(this); }
         public new XtraTabPageCollection TabPages { get; }
-        public PageAppearance AppearancePage { get; } = new PageAppearance();
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
-        public DefaultBoolean ShowTabHeader { get => showTabHeader; set { showTabHeader = value; if (value == DefaultBoolean.False) HideHeaders(); } }
         DefaultBoolean showTabHeader;
         void HideHeaders() { SizeMode = TabSizeMode.Fixed; ItemSize = new Size(0, 1); base.Appearance = TabAppearance.FlatButtons; }
-        public TabHeaderLocation HeaderLocation { get; set; }
-        public TabOrientation HeaderOrientation { get; set; }
-        public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
-        public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
-        public DevExpress.XtraEditors.Controls.BorderStyles BorderStylePage { get; set; }
-        public DefaultBoolean MultiLine { get; set; }
-        public DefaultBoolean ShowHeaderFocus { get; set; }
-        public int TabPageWidth { get; set; }
-        public new XtraTabPage SelectedTab => SelectedTabPage;
         public XtraTabPage SelectedTabPage
         {
             get => base.SelectedTab as XtraTabPage;
@@ -88,7 +60,6 @@ namespace DevExpress.XtraTab
         }
         public event TabPageChangedEventHandler SelectedPageChanged;
         public event TabPageChangingEventHandler SelectedPageChanging;
-        public event EventHandler CloseButtonClick;
         public void BeginInit() { }
         public void EndInit() => SyncPages();
         /// <summary>Shows the visible pages as WinForms tabs, in order.</summary>
@@ -120,5 +91,4 @@ namespace DevExpress.XtraTab
             if (prev != lastPage) SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(prev, lastPage));
         }
     }
-    public enum TabOrientation { Default, Horizontal, Vertical }
 }

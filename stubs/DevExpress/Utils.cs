@@ -12,13 +12,12 @@ namespace DevExpress.Utils
     public enum HorzAlignment { Default, Near, Center, Far }
     public enum VertAlignment { Default, Top, Center, Bottom }
     public enum WordWrap { Default, Wrap, NoWrap }
-    public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
+
     public enum FormatType { None, Numeric, DateTime, Custom }
     public enum Locations { Default, Left, Top, Right, Bottom }
     public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
     public enum ToolTipAnchor { Default, Object, Cursor }
-    public enum ToolTipType { Default, Standard, SuperTip, Flyout }
-    public enum ToolTipLocation { Default, BottomLeft, BottomCenter, BottomRight, TopLeft, TopCenter, TopRight, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom }
+
     public enum GroupElementLocation { Default, BeforeText, AfterText }
 
     /// <summary>Formats a value by FormatType and FormatString, as the grid and editors show it.</summary>
@@ -57,7 +56,6 @@ namespace DevExpress.Utils
         public HorzAlignment HAlignment { get; set; }
         public VertAlignment VAlignment { get; set; }
         public WordWrap WordWrap { get; set; }
-        public Trimming Trimming { get; set; }
     }
 
     /// <summary>Colours, font and text layout of an element; only the Use* options that are set apply.</summary>
@@ -73,9 +71,7 @@ namespace DevExpress.Utils
         public Color BorderColor { get => borderColor; set { borderColor = value; Options.UseBorderColor = true; } }
         public Font Font { get => font; set { font = value; Options.UseFont = true; Changed?.Invoke(this, EventArgs.Empty); } }
         public FontStyle FontStyleDelta { get; set; }
-        public float FontSizeDelta { get; set; }
         public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
-        public Image Image { get; set; }
         public void Assign(AppearanceObject other)
         {
             if (other == null) return;
@@ -84,7 +80,6 @@ namespace DevExpress.Utils
             TextOptions.HAlignment = other.TextOptions.HAlignment;
             Changed?.Invoke(this, EventArgs.Empty);
         }
-        public void Reset() { backColor = foreColor = Color.Empty; font = null; Options.UseBackColor = Options.UseForeColor = Options.UseFont = false; }
         /// <summary>Applies the set colours and font to a WinForms control.</summary>
         public void ApplyTo(Control c)
         {
@@ -102,18 +97,13 @@ namespace DevExpress.Utils
             else if (TextOptions.HAlignment == HorzAlignment.Center) s.Alignment = DataGridViewContentAlignment.MiddleCenter;
         }
     }
-    public class AppearanceObjectEx : AppearanceObject { }
+
     public class SerializableAppearanceObject : AppearanceObject { }
-    public class AppearanceDefault : AppearanceObject { }
 
     /// <summary>Appearance of an element in its four states.</summary>
     public class StateAppearances
     {
         public AppearanceObject Normal { get; } = new AppearanceObject();
-        public AppearanceObject Hovered { get; } = new AppearanceObject();
-        public AppearanceObject Pressed { get; } = new AppearanceObject();
-        public AppearanceObject Disabled { get; } = new AppearanceObject();
-        public AppearanceObject Selected { get; } = new AppearanceObject();
     }
 
     public struct KeyShortcut
@@ -127,14 +117,6 @@ namespace DevExpress.Utils
     public class DXMouseEventArgs : MouseEventArgs
     {
         public DXMouseEventArgs(MouseButtons buttons, int clicks, int x, int y, int delta) : base(buttons, clicks, x, y, delta) { }
-        public bool Handled { get; set; }
-        public static DXMouseEventArgs GetMouseArgs(EventArgs e)
-        {
-            if (e is DXMouseEventArgs d) return d;
-            if (e is MouseEventArgs m) return new DXMouseEventArgs(m.Button, m.Clicks, m.X, m.Y, m.Delta);
-            var p = Control.MousePosition;
-            return new DXMouseEventArgs(Control.MouseButtons, 1, p.X, p.Y, 0);
-        }
     }
 
     // Tool tips: kept and shown as plain WinForms tool tips.
@@ -142,9 +124,7 @@ namespace DevExpress.Utils
     public class ToolTipItem : BaseToolTipItem
     {
         public string Text { get; set; }
-        public Image Image { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public ToolTipIconType Icon { get; set; }
         public int LeftIndent { get; set; }
     }
     public class ToolTipTitleItem : ToolTipItem { }
@@ -152,35 +132,19 @@ namespace DevExpress.Utils
     public class SuperToolTip
     {
         public List<BaseToolTipItem> Items { get; } = new List<BaseToolTipItem>();
-        public bool AllowHtmlText { get; set; }
-        public int MaxWidth { get; set; }
         public override string ToString() { var s = new List<string>(); foreach (var i in Items) if (i is ToolTipItem t && t.Text != null) s.Add(t.Text); return string.Join(Environment.NewLine, s); }
     }
 
-    public class ToolTipControllerShowEventArgs : EventArgs
-    {
-        public string ToolTip { get; set; }
-        public string Title { get; set; }
-        public ToolTipIconType IconType { get; set; }
-        public ToolTipType ToolTipType { get; set; }
-        public SuperToolTip SuperTip { get; set; }
-        public ToolTipLocation ToolTipLocation { get; set; }
-    }
     public class ToolTipControlInfo
     {
         public ToolTipControlInfo() { }
         public ToolTipControlInfo(object obj, string text) { Object = obj; Text = text; }
-        public ToolTipControlInfo(object obj, string text, string title) : this(obj, text) { Title = title; }
         public object Object { get; set; }
         public string Text { get; set; }
-        public string Title { get; set; }
-        public SuperToolTip SuperTip { get; set; }
         public ToolTipIconType IconType { get; set; }
-        public ToolTipType ToolTipType { get; set; }
     }
     public class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
     {
-        public ToolTipControllerGetActiveObjectInfoEventArgs(Control c, Point p) { SelectedControl = c; ControlMousePosition = p; }
         public Control SelectedControl { get; }
         public Point ControlMousePosition { get; }
         public ToolTipControlInfo Info { get; set; }
@@ -192,51 +156,12 @@ namespace DevExpress.Utils
     {
         public DefaultBoolean CloseOnClick { get; set; }
         public ToolTipAnchor ToolTipAnchor { get; set; }
-
         readonly ToolTip tip = new ToolTip();
         public ToolTipController() { }
         public ToolTipController(IContainer container) { container?.Add(this); }
-        public static ToolTipController DefaultController { get; } = new ToolTipController();
-        public bool AllowHtmlText { get; set; }
-        public int AutoPopDelay { get => tip.AutoPopDelay; set => tip.AutoPopDelay = value; }
-        public int InitialDelay { get => tip.InitialDelay; set => tip.InitialDelay = value; }
-        public int ReshowDelay { get => tip.ReshowDelay; set => tip.ReshowDelay = value; }
-        public bool Rounded { get; set; }
-        public bool ShowBeak { get; set; }
-        public bool ShowShadow { get; set; }
-        public ToolTipIconType IconType { get; set; }
-        public ToolTipType ToolTipType { get; set; }
-        public ToolTipLocation ToolTipLocation { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceTitle { get; } = new AppearanceObject();
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
-        public event EventHandler<ToolTipControllerShowEventArgs> BeforeShow;
-        public void SetToolTip(Control c, string text) => tip.SetToolTip(c, text);
-        public void SetTitle(Control c, string title) => tip.ToolTipTitle = title;
-        public void SetSuperTip(Control c, SuperToolTip s) => tip.SetToolTip(c, s?.ToString());
-        public void SetToolTipIconType(Control c, ToolTipIconType t) { }
-        public void ShowHint(string text) => ShowHint(text, Control.MousePosition);
         public void ShowHint(string text, Point p) { var f = Form.ActiveForm; if (f != null) tip.Show(text, f, f.PointToClient(p), 3000); }
-        public void ShowHint(ToolTipControllerShowEventArgs e) => ShowHint(e.ToolTip);
-        public void ShowHint(ToolTipControlInfo info) => ShowHint(info.Text);
         public void HideHint() { var f = Form.ActiveForm; if (f != null) tip.Hide(f); }
-        public ToolTipControllerShowEventArgs CreateShowArgs() => new ToolTipControllerShowEventArgs();
-        /// <summary>Asks the handlers for the active object's tip at a point of a control.</summary>
-        public ToolTipControlInfo RequestInfo(Control c, Point p)
-        {
-            var e = new ToolTipControllerGetActiveObjectInfoEventArgs(c, p);
-            GetActiveObjectInfo?.Invoke(this, e);
-            return e.Info;
-        }
-    }
-
-    public class ImageCollection : Component
-    {
-        public ImageCollection() { }
-        public ImageCollection(IContainer container) { container?.Add(this); }
-        public List<Image> Images { get; } = new List<Image>();
-        public Size ImageSize { get; set; } = new Size(16, 16);
-        public object ImageStream { get; set; }
     }
 }
 
@@ -255,10 +180,6 @@ namespace DevExpress.Utils.Svg
     public class SvgImage
     {
         public SvgImage() { }
-        public SvgImage(System.IO.Stream stream) { }
-        public static SvgImage FromFile(string path) => new SvgImage();
-        public static SvgImage FromStream(System.IO.Stream s) => new SvgImage();
-        public Image Render(object palette) => new Bitmap(16, 16);
     }
 }
 
@@ -269,14 +190,8 @@ namespace DevExpress.Utils.Drawing
     {
         public System.Drawing.Text.TextRenderingHint TextRenderingHint { get => Graphics.TextRenderingHint; set => Graphics.TextRenderingHint = value; }
         public SizeF CalcTextSize(string text, Font font, StringFormat format, int maxWidth) => Graphics.MeasureString(text, font, maxWidth, format);
-
         public GraphicsCache(Graphics g) { Graphics = g; }
-        public GraphicsCache(PaintEventArgs e) { Graphics = e.Graphics; }
         public Graphics Graphics { get; }
-        public void FillRectangle(Brush b, Rectangle r) => Graphics.FillRectangle(b, r);
-        public void FillRectangle(Color c, Rectangle r) { using (var b = new SolidBrush(c)) Graphics.FillRectangle(b, r); }
-        public void DrawString(string s, Font f, Brush b, Rectangle r, StringFormat sf) => Graphics.DrawString(s, f, b, r, sf);
-        public Brush GetSolidBrush(Color c) => new SolidBrush(c);
         public void Dispose() { }
     }
 }
@@ -287,7 +202,6 @@ namespace DevExpress.Utils.Behaviors
     public class BehaviorManager : Component
     {
         public BehaviorManager() { }
-        public BehaviorManager(IContainer container) { container?.Add(this); }
     }
 }
 namespace DevExpress.Utils.Win { internal class NamespaceAnchor { } }
