@@ -195,8 +195,10 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A toolbar, menu bar or status bar of a BarManager, shown as a ToolStrip on the form.</summary>
-    public class Bar
+    public class Bar : ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         internal ToolStrip Strip;
         public Bar() { ItemLinks.CollectionChanged += (s, e) => Manager?.RebuildBar(this); LinksPersistInfo.Added += (s, e) => { foreach (var i in LinksPersistInfo) { var l = ItemLinks.Add(i.Item, i.BeginGroup); l.PaintStyle = i.PaintStyle; l.UserDefine = i.UserDefine; } }; }
         public BarManager Manager { get; internal set; }
@@ -236,7 +238,31 @@ namespace DevExpress.XtraBars
         public BarItems Items { get; } = new BarItems();
         public DevExpress.XtraGrid.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraGrid.RepositoryItemCollection();
         public List<BarDockControl> DockControls { get; } = new List<BarDockControl>();
-        public Control Form { get => form; set { form = value; if (form != null) { form.HandleCreated += (s, e) => RebuildAll(); if (form.IsHandleCreated) RebuildAll(); } } }
+        public Control Form
+        {
+            get => form;
+            set
+            {
+                form = value;
+                if (form == null) return;
+                form.HandleCreated += (s, e) => RebuildAll();
+                if (form.IsHandleCreated) RebuildAll();
+                var filter = new ShortcutFilter(this);
+                Application.AddMessageFilter(filter);
+                form.Disposed += (s, e) => Application.RemoveMessageFilter(filter);
+            }
+        }
+        /// <summary>Gives a key pressed anywhere in the manager's form to the item whose shortcut it is.</summary>
+        sealed class ShortcutFilter : IMessageFilter
+        {
+            readonly BarManager manager;
+            public ShortcutFilter(BarManager manager) { this.manager = manager; }
+            public bool PreFilterMessage(ref Message m)
+            {
+                if ((m.Msg != 0x100 && m.Msg != 0x104) || manager.form == null || !manager.form.ContainsFocus) return false;
+                return manager.ProcessShortcut((Keys)(m.WParam.ToInt64() & 0xFFFF) | Control.ModifierKeys);
+            }
+        }
         public Bar MainMenu { get; set; }
         public Bar StatusBar { get; set; }
         public int MaxItemId { get; set; }
@@ -321,8 +347,10 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A context menu of bar items.</summary>
-    public class PopupMenu : Component
+    public class PopupMenu : Component, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public PopupMenu() { }
         public PopupMenu(IContainer container) { container?.Add(this); }
         public PopupMenu(BarManager manager) { Manager = manager; }

@@ -22,14 +22,24 @@ namespace DevExpress.XtraCharts
         public double[] Values { get; set; } = new double[0];
     }
     public class SeriesPointCollection : List<SeriesPoint> { }
-    public class SeriesViewBase { public FillStyle FillStyle { get; } = new FillStyle(); public ChartBorder Border { get; } = new ChartBorder(); public object Colorizer { get; set; } }
+    public class SeriesViewBase : ISupportInitialize
+    {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+        public FillStyle FillStyle { get; } = new FillStyle(); public ChartBorder Border { get; } = new ChartBorder(); public object Colorizer { get; set; }
+    }
     public class ChartBorder { public DevExpress.Utils.DefaultBoolean Visibility { get; set; } public Color Color { get; set; } }
     public class FillStyle { public FillMode FillMode { get; set; } }
     public class SideBySideBarSeriesView : SeriesViewBase { }
 
     public class PieSeriesView : SeriesViewBase { }
 
-    public class SeriesLabelBase { public ChartBorder Border { get; } = new ChartBorder(); public DevExpress.Utils.DefaultBoolean LineVisibility { get; set; } public object Tag { get; set; } public StringAlignment TextAlignment { get; set; } }
+    public class SeriesLabelBase : ISupportInitialize
+    {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+        public ChartBorder Border { get; } = new ChartBorder(); public DevExpress.Utils.DefaultBoolean LineVisibility { get; set; } public object Tag { get; set; } public StringAlignment TextAlignment { get; set; }
+    }
     public class SideBySideBarSeriesLabel : SeriesLabelBase { }
     public class PieSeriesLabel : SeriesLabelBase { }
     public class ChartTitle { public string Text { get; set; } public Font Font { get; set; } public Color TextColor { get; set; } public bool Visible { get; set; } = true; public object Tag { get; set; } public StringAlignment Alignment { get; set; } }
@@ -37,7 +47,11 @@ namespace DevExpress.XtraCharts
     public class KeyColorColorizer { }
     public class SeriesKeyColorColorizer { }
     public class Legend { public ChartBorder Border { get; } = new ChartBorder(); public Size MarkerSize { get; set; } public string Name { get; set; } public object Tag { get; set; } public ChartTitle Title { get; } = new ChartTitle(); public DevExpress.Utils.DefaultBoolean Visibility { get; set; } }
-    public class Diagram { }
+    public class Diagram : ISupportInitialize
+    {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
     public class XYDiagram : Diagram { public Axis AxisX { get; } = new Axis(); public Axis AxisY { get; } = new Axis(); public XYDiagramPane DefaultPane { get; } = new XYDiagramPane(); }
     public class XYDiagramPane { public Color BackColor { get; set; } public ChartTitle Title { get; } = new ChartTitle(); }
     public class ToolTipRelativePosition { public int OffsetX { get; set; } public int OffsetY { get; set; } }
@@ -49,8 +63,10 @@ namespace DevExpress.XtraCharts
     public class AxisTitle { public string Text { get; set; } }
 
     /// <summary>A series: points given directly, or read from the chart's data source by argument and value members.</summary>
-    public class Series
+    public class Series : ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public Series() { }
         public string Name { get; set; }
         public ViewType ViewType { get; set; }

@@ -125,8 +125,10 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A bordered panel.</summary>
-    public class PanelControl : Panel
+    public class PanelControl : Panel, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public PanelControl() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public new BorderStyles BorderStyle { get => borderStyle; set { borderStyle = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; } }
@@ -155,8 +157,10 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A list box over Items or a DataSource.</summary>
-    public class BaseListBoxControl : ListBox
+    public class BaseListBoxControl : ListBox, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public object GetItem(int index) => index >= 0 && index < Items.Count ? Items[index] : null;
         public void MakeItemVisible(int index) { if (index >= 0 && index < Items.Count) TopIndex = index; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -165,8 +169,10 @@ namespace DevExpress.XtraEditors
     public class ListBoxControl : BaseListBoxControl { }
 
     /// <summary>A list of checkable items.</summary>
-    public class CheckedListBoxControl : CheckedListBox
+    public class CheckedListBoxControl : CheckedListBox, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public int CheckedItemsCount => CheckedItems.Count;
         public SortOrder SortOrder { get => Sorted ? SortOrder.Ascending : SortOrder.None; set => Sorted = value != SortOrder.None; }
         public IStyleController StyleController { get; set; }

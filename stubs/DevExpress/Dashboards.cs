@@ -86,8 +86,10 @@ namespace DevExpress.DashboardCommon
     }
     public class GridColumnTotal { public GridColumnTotal() { } public GridColumnTotalType TotalType { get; set; } }
     public class GridColumnTotalCollection : List<GridColumnTotal> { public void AddRange(GridColumnTotal[] t) => base.AddRange(t); }
-    public abstract class GridColumnBase
+    public abstract class GridColumnBase : ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public void AddDataItem(string name, DataItem item) { if (this is GridDimensionColumn d && item is Dimension x) d.Dimension = x; else if (this is GridMeasureColumn m && item is Measure y) m.Measure = y; }
         public string Name { get; set; }
         public GridColumnFixedWidthType WidthType { get; set; }
@@ -118,8 +120,10 @@ namespace DevExpress.DashboardCommon
     public class FlowDateTimePeriodLimit { public DateTimeInterval Interval { get; set; } public int Offset { get; set; } }
     public class DateTimePeriod { public string Name { get; set; } public FlowDateTimePeriodLimit Start { get; set; } public FlowDateTimePeriodLimit End { get; set; } }
     public class DateTimePeriodCollection : List<DateTimePeriod> { public void AddRange(DateTimePeriod[] p) => base.AddRange(p); }
-    public abstract class ChartSeries
+    public abstract class ChartSeries : ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         protected readonly Dictionary<string, DataItem> items = new Dictionary<string, DataItem>();
         public void AddDataItem(string name, DataItem item) => items[name] = item;
         public Measure Value => items.TryGetValue("Value", out var m) ? m as Measure : null;

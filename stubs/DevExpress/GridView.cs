@@ -166,6 +166,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 try { for (int h = 0; h < RowCount; h++) { if (rows.Contains(h)) SelectRow(h); else UnselectRow(h); } }
                 finally { syncing = false; }
             };
+            grid.CellMouseDown += (s, e) => clickOnFocusedCell = e.RowIndex >= 0 && e.RowIndex == FocusedRowHandle && ColumnAt(e.ColumnIndex) == FocusedColumn;
             grid.CellMouseClick += OnCellMouseClick;
             grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0 && CanEdit(ColumnAt(e.ColumnIndex)) && ColumnAt(e.ColumnIndex)?.ColumnEdit is RepositoryItemCheckEdit == false) ShowEditor(); };
             grid.DoubleClick += (s, e) => RaiseDoubleClick(e);
@@ -370,6 +371,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (!string.IsNullOrEmpty(a.Info.DisplayText)) TextRenderer.DrawText(e.Graphics, a.Info.DisplayText, grid.Font, a.Bounds, Color.Black, TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
             }
         }
+        bool clickOnFocusedCell;
         void OnCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.RowIndex < 0) return;
@@ -382,6 +384,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 bool now = !ce.IsChecked(GetRowCellValue(e.RowIndex, c));
                 SetRowCellValue(e.RowIndex, c, ConvertCheck(now ? ce.ValueChecked : ce.ValueUnchecked, c));
             }
+            else if (c != null && clickOnFocusedCell && e.Button == MouseButtons.Left && CanEdit(c)) ShowEditor();
             RowCellClick?.Invoke(this, new RowCellClickEventArgs(me, e.RowIndex, c, c == null ? null : GetRowCellValue(e.RowIndex, c)));
             RowClick?.Invoke(this, new RowClickEventArgs(me, e.RowIndex));
         }

@@ -32,8 +32,10 @@ namespace DevExpress.XtraLayout
     public class LayoutOptionsCustomizationForm { public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; } }
 
     /// <summary>An item of a layout: a rectangle with a caption.</summary>
-    public class BaseLayoutItem : Component
+    public class BaseLayoutItem : Component, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         string text;
         public string Name { get; set; }
         public string Text { get => text ?? Name; set { text = value; Owner?.Invalidate(); } }
