@@ -57,6 +57,7 @@ namespace DevExpress.XtraEditors
         public bool IsModified { get; set; }
         public bool ReadOnly { get => properties.ReadOnly; set { properties.ReadOnly = value; OnReadOnlyChanged(); } }
         protected virtual void OnReadOnlyChanged() { }
+        internal void RaiseKeyDown(KeyEventArgs e) => OnKeyDown(e);
         public bool EnterMoveNextControl { get; set; }
         public object OldEditValue { get; private set; }
         [Bindable(true)]
@@ -125,7 +126,7 @@ namespace DevExpress.XtraEditors
     public class TextEdit : BaseEdit
     {
         protected readonly TextBox box;
-        bool syncing;
+        bool syncing, fromText;
         public TextEdit()
         {
             box = new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle, Dock = DockStyle.Fill };
@@ -139,7 +140,7 @@ namespace DevExpress.XtraEditors
             box.DoubleClick += (s, e) => OnDoubleClick(e);
             box.MouseDown += (s, e) => OnMouseDown(e);
             box.MouseUp += (s, e) => OnMouseUp(e);
-            box.GotFocus += (s, e) => { OnGotFocus(e); };
+            box.GotFocus += (s, e) => { OnGotFocus(e); if (!ReadOnly) UpdateDisplay(); };
             box.LostFocus += (s, e) => { OnLostFocus(e); UpdateDisplay(); };
             Properties.Appearance.Changed += (s, e) => Properties.Appearance.ApplyTo(box);
         }
@@ -174,7 +175,7 @@ namespace DevExpress.XtraEditors
         /// <summary>Shows the value: edit text while focused, display text otherwise.</summary>
         public override void UpdateDisplay()
         {
-            if (box == null) return;
+            if (box == null || fromText) return;
             syncing = true;
             try { box.Text = box.Focused ? EditText(EditValue) : DisplayText; }
             finally { syncing = false; }
@@ -202,9 +203,10 @@ namespace DevExpress.XtraEditors
         protected virtual void TextToValue()
         {
             object v = ParseText(box.Text);
-            syncing = true;
+            // The typed text stays as it is while the user types; it is formatted again on leaving.
+            fromText = true;
             try { EditValue = ParseValue(v); }
-            finally { syncing = false; }
+            finally { fromText = false; }
         }
         protected object ParseText(string text)
         {

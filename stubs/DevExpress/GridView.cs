@@ -188,6 +188,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.MouseMove += (s, e) => RaiseMouseMove(e);
             grid.GotFocus += (s, e) => RaiseGotFocus();
             grid.KeyDown += OnGridKeyDown;
+            ((GridSurface)grid).EditorDialogKey = keys => { var ed = ActiveEditor; if (ed == null) return false; var e = new KeyEventArgs(keys); ed.RaiseKeyDown(e); return true; };
             grid.KeyPress += (s, e) =>
             {
                 RaiseKeyPress(e);
@@ -429,6 +430,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             editor.EditValueChanged += (s, e) => RaiseCellValueChanging(h, c, editor.EditValue);
             editor.KeyDown += (s, e) =>
             {
+                GridControl?.RaiseEditorKeyDown(e);
+                if (e.Handled) return;
                 if (e.KeyCode == Keys.Enter) { e.Handled = true; CloseEditor(); grid?.Focus(); }
                 else if (e.KeyCode == Keys.Escape) { e.Handled = true; HideEditor(); grid?.Focus(); }
             };

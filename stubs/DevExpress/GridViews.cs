@@ -36,7 +36,7 @@ namespace DevExpress.XtraGrid
         internal readonly Label Footer;
         public GridControl()
         {
-            Grid = new DataGridView
+            Grid = new GridSurface
             {
                 Dock = DockStyle.Fill, VirtualMode = true, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
                 AllowUserToResizeRows = false, AutoGenerateColumns = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect,
@@ -87,6 +87,28 @@ namespace DevExpress.XtraGrid
         internal new void OnMouseDown(MouseEventArgs e) => base.OnMouseDown(e);
         internal new void OnMouseUp(MouseEventArgs e) => base.OnMouseUp(e);
         internal new void OnMouseMove(MouseEventArgs e) => base.OnMouseMove(e);
+    }
+    /// <summary>The grid's drawing surface: Enter and Escape reach the view's KeyDown instead of moving the row.</summary>
+    class GridSurface : DataGridView
+    {
+        bool inKeyDown;
+        /// <summary>Handles Enter and Escape that come from an editor open in a cell.</summary>
+        internal Func<Keys, bool> EditorDialogKey;
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            inKeyDown = true;
+            try { base.OnKeyDown(e); }
+            finally { inKeyDown = false; }
+        }
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            var k = keyData & Keys.KeyCode;
+            if (k != Keys.Enter && k != Keys.Escape) return base.ProcessDialogKey(keyData);
+            if (!Focused && EditorDialogKey != null) return EditorDialogKey(keyData);
+            if (!inKeyDown) OnKeyDown(new KeyEventArgs(keyData));
+            return true;
+        }
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e) => e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape || base.ProcessDataGridViewKey(e);
     }
     public class ControlNavigator {
         public System.Windows.Forms.Padding Margin { get; set; }
