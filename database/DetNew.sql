@@ -82,3 +82,47 @@ CREATE TABLE Produto (
     CodProduto bigint NOT NULL PRIMARY KEY,
     DescricaoProduto varchar(100) NULL
 );
+
+CREATE TABLE ConfigPermissao (
+    Tela varchar(60) NOT NULL,
+    Funcao varchar(60) NOT NULL,
+    Nivel varchar(30) NULL,
+    PRIMARY KEY (Tela, Funcao)
+);
+
+CREATE TABLE MensDepart (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CodEmpresa int NULL,
+    Departamento varchar(30) NULL,
+    Mensagem varchar(500) NULL,
+    Tela varchar(100) NULL,
+    DataHora datetime NULL
+);
+
+CREATE TABLE Vendedor (
+    CodVendedor int NOT NULL PRIMARY KEY,
+    CodEmpresa int NULL,
+    NomeVendedor varchar(60) NULL,
+    CodPessoa int NULL,
+    Cpf varchar(20) NULL,
+    Senha varchar(100) NULL,
+    MetaG1 real NULL,
+    MetaG2 real NULL,
+    CodGrupoMeta int NULL,
+    CodGrupoVenda int NULL,
+    CodGrupoComissao int NULL,
+    Status int NULL,
+    IdCoordenador int NULL,
+    Folgas varchar(60) NULL,
+    PermiteComissao bit NULL
+);
+
+CREATE TABLE Email (
+    Id int NOT NULL PRIMARY KEY,
+    Nome varchar(60) NULL,
+    Endereco varchar(100) NULL,
+    Senha varchar(100) NULL,
+    Smtp varchar(100) NULL,
+    Porta int NULL,
+    SSL bit NULL
+);

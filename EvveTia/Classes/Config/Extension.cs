@@ -1,0 +1,47 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace EvveTia.Classes.Config
+{
+    /// <summary>
+    /// As mesmas funções de EvveTia.Extension para quem usa este namespace, e a abertura de telas.
+    /// São genéricas para que, com os dois namespaces em uso, a chamada não fique ambígua.
+    /// </summary>
+    public static class Extension
+    {
+        /// <summary>
+        /// Abre a tela do tipo dentro da janela principal do formulário informado; se ela já está
+        /// aberta, só a traz para a frente. Devolve a tela.
+        /// </summary>
+        public static Form AbrirFormulario(Type tipo, ModoAberturaFormulario modo, Form formulario)
+        {
+            Form principal = formulario.IsMdiContainer ? formulario : formulario.MdiParent ?? formulario;
+            Form tela = principal.MdiChildren.FirstOrDefault(f => f.GetType() == tipo);
+            if (tela == null)
+            {
+                tela = (Form)Activator.CreateInstance(tipo);
+                if (principal.IsMdiContainer) tela.MdiParent = principal;
+                tela.Show();
+            }
+            tela.WindowState = FormWindowState.Maximized;
+            tela.BringToFront();
+            tela.Activate();
+            return tela;
+        }
+
+        public static int ToInt32<T>(this T valor) { return EvveTia.Extension.ToInt32(valor); }
+        public static long ToInt64<T>(this T valor) { return EvveTia.Extension.ToInt64(valor); }
+        public static float ToFloat<T>(this T valor) { return EvveTia.Extension.ToFloat(valor); }
+        public static double ToDouble<T>(this T valor) { return EvveTia.Extension.ToDouble(valor); }
+        public static decimal ToDecimal<T>(this T valor) { return EvveTia.Extension.ToDecimal(valor); }
+        public static DateTime ToDateTime<T>(this T valor) { return EvveTia.Extension.ToDateTime(valor); }
+        public static bool IsNumeric<T>(this T valor) { return EvveTia.Extension.IsNumeric(valor); }
+        public static bool IsDate<T>(this T valor) { return EvveTia.Extension.IsDate(valor); }
+        public static bool IN<T>(this T valor, params T[] valores) { return valores.Contains(valor); }
+        public static decimal RoundDecimal<T>(this T valor, int casas) { return EvveTia.Extension.RoundDecimal(EvveTia.Extension.ToDecimal(valor), casas); }
+        public static float RoundFloat<T>(this T valor, int casas) { return EvveTia.Extension.RoundFloat(EvveTia.Extension.ToFloat(valor), casas); }
+        public static string Left<T>(this T texto, int tamanho) { return EvveTia.Extension.Left(Convert.ToString(texto), tamanho); }
+        public static string Right<T>(this T texto, int tamanho) { return EvveTia.Extension.Right(Convert.ToString(texto), tamanho); }
+    }
+}
