@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace EvveTia
 {
@@ -23,6 +25,11 @@ namespace EvveTia
         public static int ToInt32(this object valor)
         {
             return Vazio(valor) ? 0 : Convert.ToInt32(valor, Cultura);
+        }
+
+        public static short ToInt16(this object valor)
+        {
+            return Vazio(valor) ? (short)0 : Convert.ToInt16(valor, Cultura);
         }
 
         public static long ToInt64(this object valor)
@@ -101,6 +108,24 @@ namespace EvveTia
             return semAcento.ToString().Normalize(NormalizationForm.FormC);
         }
 
+        /// <summary>
+        /// Só os dígitos do texto: "12.345-6" vira "123456".
+        /// </summary>
+        public static string ValuesNumeric(this string texto)
+        {
+            return new string((texto ?? string.Empty).Where(char.IsDigit).ToArray());
+        }
+
+        /// <summary>
+        /// Tira acentos e deixa só letras, números e espaços (e a pontuação comum, quando
+        /// manterPontuacao), sem espaços nas pontas.
+        /// </summary>
+        public static string LimparTexto(this string texto, bool manterPontuacao = true)
+        {
+            string permitidos = manterPontuacao ? " .,-/()" : " ";
+            return new string(RemoverAcentos(texto).Where(c => char.IsLetterOrDigit(c) || permitidos.IndexOf(c) >= 0).ToArray()).Trim();
+        }
+
         public static bool IN(this object valor, params object[] valores)
         {
             return valores.Any(v => Equals(v, valor));
@@ -118,10 +143,69 @@ namespace EvveTia
         {
             if (string.IsNullOrEmpty(codigo) || !codigo.All(char.IsDigit) || !new[] { 8, 12, 13, 14 }.Contains(codigo.Length))
                 return false;
+            return DigitoEan(codigo.Substring(0, codigo.Length - 1)) == codigo[codigo.Length - 1] - '0';
+        }
+
+        private static int DigitoEan(string codigo)
+        {
             int soma = 0;
-            for (int i = codigo.Length - 2, peso = 3; i >= 0; i--, peso = 4 - peso)
+            for (int i = codigo.Length - 1, peso = 3; i >= 0; i--, peso = 4 - peso)
                 soma += (codigo[i] - '0') * peso;
-            return (10 - soma % 10) % 10 == codigo[codigo.Length - 1] - '0';
+            return (10 - soma % 10) % 10;
+        }
+
+        /// <summary>
+        /// Código de barras EAN-13 do código do produto: o código com zeros à esquerda até 12 dígitos
+        /// e o dígito verificador.
+        /// </summary>
+        public static string GerarCodBarraEAN13(this object codigo)
+        {
+            string base12 = ValuesNumeric(Convert.ToString(codigo, Cultura)).PadLeft(12, '0');
+            return base12 + DigitoEan(base12);
+        }
+
+        /// <summary>
+        /// A chave de acesso da nota (44 dígitos): os 43 primeiros com o dígito verificador (módulo 11).
+        /// </summary>
+        public static string ChaveNfe(this string chave43)
+        {
+            int soma = 0;
+            for (int i = chave43.Length - 1, peso = 2; i >= 0; i--, peso = peso == 9 ? 2 : peso + 1)
+                soma += (chave43[i] - '0') * peso;
+            int digito = 11 - soma % 11;
+            return chave43 + (digito >= 10 ? 0 : digito);
+        }
+
+        /// <summary>
+        /// Dígito verificador módulo 10 de um campo da linha digitável do boleto.
+        /// </summary>
+        public static int DigitoModule10(this string numero)
+        {
+            int soma = 0;
+            for (int i = numero.Length - 1, peso = 2; i >= 0; i--, peso = 3 - peso)
+            {
+                int produto = (numero[i] - '0') * peso;
+                soma += produto / 10 + produto % 10;
+            }
+            return (10 - soma % 10) % 10;
+        }
+
+        /// <summary>
+        /// Data de vencimento do boleto pelo fator de vencimento (dias desde 07/10/1997).
+        /// </summary>
+        public static DateTime ConvertDateFatorVencBoleto(this int fator)
+        {
+            return new DateTime(1997, 10, 7).AddDays(fator);
+        }
+
+        public static bool ValidaEmail(this string email)
+        {
+            return !string.IsNullOrWhiteSpace(email) && Regex.IsMatch(email.Trim(), @"^[^@\s]+@[^@\s]+\.[^@\s]+$");
+        }
+
+        public static string ToStringFile(this string caminho)
+        {
+            return File.ReadAllText(caminho);
         }
 
         /// <summary>

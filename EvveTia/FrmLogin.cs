@@ -19,6 +19,7 @@ namespace EvveTia
         public bool Valido { get; private set; }
         public string Login { get; private set; } = string.Empty;
         public string Tipo { get; private set; } = string.Empty;
+        public string Departamento { get; private set; } = string.Empty;
         public Usuario Usuario { get; private set; }
 
         public FrmLogin()
@@ -48,6 +49,7 @@ namespace EvveTia
             Valido = Usuario != null;
             Login = Valido ? Usuario.Login : string.Empty;
             Tipo = Valido ? Usuario.Tipo : string.Empty;
+            Departamento = Valido ? Usuario.Departamento : string.Empty;
             return Valido;
         }
     }

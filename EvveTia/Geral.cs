@@ -62,26 +62,36 @@ namespace EvveTia
 
             public static byte Show(string texto, TipoMensagem tipo = TipoMensagem.Informacao, Mensagem botoes = Mensagem.Ok)
             {
-                if (botoes == Mensagem.Ok && (tipo == TipoMensagem.Pergunta || tipo == TipoMensagem.Question))
+                bool pergunta = tipo == TipoMensagem.Pergunta || tipo == TipoMensagem.PERGUNTA || tipo == TipoMensagem.Question || tipo == TipoMensagem.Interrogacao || tipo == TipoMensagem.Confirmacao;
+                if (botoes == Mensagem.Ok && pergunta)
                     botoes = Mensagem.Sim_Nao;
 
                 MessageBoxButtons mbBotoes = botoes == Mensagem.Ok ? MessageBoxButtons.OK : botoes == Mensagem.OkCancelar ? MessageBoxButtons.OKCancel : MessageBoxButtons.YesNo;
                 MessageBoxIcon icone;
                 switch (tipo)
                 {
-                    case TipoMensagem.Erro: icone = MessageBoxIcon.Error; break;
+                    case TipoMensagem.Erro:
+                    case TipoMensagem.ERRO:
+                    case TipoMensagem.Erro_Invalido:
+                    case TipoMensagem.Critica: icone = MessageBoxIcon.Error; break;
                     case TipoMensagem.Aviso:
                     case TipoMensagem.Atencao:
                     case TipoMensagem.Alerta:
                     case TipoMensagem.Warning:
+                    case TipoMensagem.WARNING:
                     case TipoMensagem.Exclamacao: icone = MessageBoxIcon.Exclamation; break;
-                    case TipoMensagem.Pergunta:
-                    case TipoMensagem.Question: icone = MessageBoxIcon.Question; break;
-                    default: icone = MessageBoxIcon.Information; break;
+                    default: icone = pergunta ? MessageBoxIcon.Question : MessageBoxIcon.Information; break;
                 }
 
                 DialogResult resultado = MessageBox.Show(texto, Application.ProductName, mbBotoes, icone);
-                return (byte)(resultado == DialogResult.OK || resultado == DialogResult.Yes ? ButoesMensagem.Botao1 : ButoesMensagem.Botao2);
+                ButoesMensagem botao;
+                if (botoes == Mensagem.BotaoSimNao || botoes == Mensagem.Botoes_SimNao)
+                    botao = resultado == DialogResult.Yes ? ButoesMensagem.Botao1 : ButoesMensagem.Botao2;
+                else if (mbBotoes == MessageBoxButtons.YesNo)
+                    botao = resultado == DialogResult.Yes ? ButoesMensagem.Sim : ButoesMensagem.Nao;
+                else
+                    botao = resultado == DialogResult.OK ? ButoesMensagem.Ok : ButoesMensagem.Cancelar;
+                return (byte)botao;
             }
         }
     }
@@ -89,43 +99,59 @@ namespace EvveTia
     public enum TipoMensagem
     {
         Informacao,
+        INFORMACAO,
+        Sucesso,
         Aviso,
         Atencao,
         Alerta,
         Warning,
+        WARNING,
         Exclamacao,
         Erro,
+        ERRO,
+        Erro_Invalido,
+        Critica,
         Pergunta,
+        PERGUNTA,
         Question,
-        Sucesso
+        Interrogacao,
+        Confirmacao
     }
 
     /// <summary>
-    /// Botões da mensagem.
+    /// Botões da mensagem. Sim vale o mesmo que ButoesMensagem.Sim, a resposta "sim".
     /// </summary>
     public enum Mensagem
     {
-        Ok,
-        OkCancelar,
+        Ok = 0,
+        Sim = 2,
         Sim_Nao,
         SimNao,
-        BotaoSimNao,
+        SIM_NAO,
+        YesNo,
+        NaoSim,
+        PerguntaSimNao,
+        Pergunta,
         ExcluirEditar,
-        Pergunta
+        BotaoSimNao,
+        Botoes_SimNao,
+        OkCancelar
     }
 
     /// <summary>
-    /// Botão escolhido: o primeiro (Ok/Sim) ou o segundo (Cancelar/Não).
+    /// Resposta da mensagem. Nas mensagens BotaoSimNao a resposta é a posição do botão (Botao1 "sim",
+    /// Botao2 "não").
     /// </summary>
     public enum ButoesMensagem : byte
     {
-        Botao1 = 1,
-        Botao2 = 2,
-        Sim = Botao1,
-        Yes = Botao1,
-        BotaoOK = Botao1,
-        Nao = Botao2,
-        No = Botao2,
-        Cancelar = Botao2
+        Nao = 1,
+        Sim = 2,
+        Cancelar = 3,
+        Ok = 4,
+        Botao1 = 5,
+        Botao2 = 6,
+        No = Nao,
+        Yes = Sim,
+        BotaoOK = Ok
     }
 }

@@ -126,3 +126,14 @@ CREATE TABLE Email (
     Porta int NULL,
     SSL bit NULL
 );
+
+CREATE TABLE Conveniados (
+    CodPessoa int NOT NULL,
+    CodConvenio int NOT NULL,
+    PRIMARY KEY (CodPessoa, CodConvenio)
+);
+
+CREATE TABLE Convenio (
+    CodConvenio int NOT NULL PRIMARY KEY,
+    CodPessoa int NULL
+);

@@ -42,6 +42,17 @@ namespace EvveTia.Classes.Config
         public static decimal RoundDecimal<T>(this T valor, int casas) { return EvveTia.Extension.RoundDecimal(EvveTia.Extension.ToDecimal(valor), casas); }
         public static float RoundFloat<T>(this T valor, int casas) { return EvveTia.Extension.RoundFloat(EvveTia.Extension.ToFloat(valor), casas); }
         public static string Left<T>(this T texto, int tamanho) { return EvveTia.Extension.Left(Convert.ToString(texto), tamanho); }
+        public static string RemoverAcentos<T>(this T texto) { return EvveTia.Extension.RemoverAcentos(Convert.ToString(texto)); }
+        public static string ValuesNumeric<T>(this T texto) { return EvveTia.Extension.ValuesNumeric(Convert.ToString(texto)); }
+        public static string LimparTexto<T>(this T texto, bool manterPontuacao = true) { return EvveTia.Extension.LimparTexto(Convert.ToString(texto), manterPontuacao); }
+        public static short ToInt16<T>(this T valor) { return EvveTia.Extension.ToInt16(valor); }
+        public static bool ValidadeCodeEan<T>(this T codigo) { return EvveTia.Extension.ValidadeCodeEan(Convert.ToString(codigo)); }
+        public static string GerarCodBarraEAN13<T>(this T codigo) { return EvveTia.Extension.GerarCodBarraEAN13(codigo); }
+        public static string ChaveNfe<T>(this T chave43) { return EvveTia.Extension.ChaveNfe(Convert.ToString(chave43)); }
+        public static int DigitoModule10<T>(this T numero) { return EvveTia.Extension.DigitoModule10(Convert.ToString(numero)); }
+        public static DateTime ConvertDateFatorVencBoleto<T>(this T fator) { return EvveTia.Extension.ConvertDateFatorVencBoleto(EvveTia.Extension.ToInt32(fator)); }
+        public static bool ValidaEmail<T>(this T email) { return EvveTia.Extension.ValidaEmail(Convert.ToString(email)); }
+        public static string ToStringFile<T>(this T caminho) { return EvveTia.Extension.ToStringFile(Convert.ToString(caminho)); }
         public static string Right<T>(this T texto, int tamanho) { return EvveTia.Extension.Right(Convert.ToString(texto), tamanho); }
     }
 }

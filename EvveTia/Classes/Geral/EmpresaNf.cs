@@ -44,6 +44,15 @@ namespace EvveTia.Classes.Geral
         [Coluna(NAO_MAPEADA = true)]
         public int CodUf { get; set; }
 
+        /// <summary>
+        /// Código e razão social para listas: "0007 | FARMACIA CENTRO".
+        /// </summary>
+        [Coluna(NAO_MAPEADA = true)]
+        public string EmpresaFull
+        {
+            get { return CodEmpresa.ToString().PadLeft(4, '0') + " | " + RazaoSocial; }
+        }
+
         private static List<EmpresaNf> Listar(string where, params SqlParameter[] parametros)
         {
             SqlCommand comando = CommandSql.Select("SELECT EmpresaNf.*, Cidades.UF, Cidades.Nome AS NomeCidade, EmpresaNf.CodCidade / 100000 AS CodUf FROM DETNEW..EmpresaNf LEFT JOIN DETNEW..Cidades ON Cidades.CodMunicipio = EmpresaNf.CodCidade " + where + " ORDER BY EmpresaNf.CodEmpresa");

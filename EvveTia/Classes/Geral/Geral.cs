@@ -56,6 +56,14 @@ namespace EvveTia.Classes.Geral
         {
         }
 
+        /// <summary>
+        /// Código IBGE da UF da loja atual (os dois primeiros dígitos do município).
+        /// </summary>
+        public static int CodUf()
+        {
+            return EmpresaNf.GetFindEmpresa(NumeroLoja).CodUf;
+        }
+
         public static string GetSenha(string senha)
         {
             return senha.GetSenha();

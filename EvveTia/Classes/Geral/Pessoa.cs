@@ -14,7 +14,6 @@ namespace EvveTia.Classes.Geral
     [DataBase(NOME = "DETNEW..")]
     public class Pessoa : Gerenciador
     {
-        private const string Campos = "CodPessoa, Nome, Cpf, RG, IE, OrgaoEspeditor, Endereco, NumCasa, Bairro, CodBairro, CodCidade, UF, CEP, TelFixo, TelCelular, Email, Sexo, DataNascimento, DataCadastro, Tipo, Conveniado, Status, PartCrm, Observacao";
 
         [Coluna(CHAVE_PRIMARIA = true)]
         public int CodPessoa { get; set; }
@@ -42,9 +41,17 @@ namespace EvveTia.Classes.Geral
         public byte PartCrm { get; set; }
         public string Observacao { get; set; }
 
+        [Coluna(NAO_MAPEADA = true)]
+        public string NomeCidade { get; set; }
+        /// <summary>
+        /// Nome da empresa do convênio do conveniado.
+        /// </summary>
+        [Coluna(NAO_MAPEADA = true)]
+        public string NomeConvenio { get; set; }
+
         private static List<Pessoa> Listar(string where, params SqlParameter[] parametros)
         {
-            SqlCommand comando = CommandSql.Select("SELECT " + Campos + " FROM DETNEW..Pessoa " + where + " ORDER BY Nome");
+            SqlCommand comando = CommandSql.Select("SELECT Pessoa.*, Cidades.Nome AS NomeCidade, EmpConv.Nome AS NomeConvenio FROM DETNEW..Pessoa LEFT JOIN DETNEW..Cidades ON Cidades.CodMunicipio = Pessoa.CodCidade LEFT JOIN DETNEW..Conveniados ON Conveniados.CodPessoa = Pessoa.CodPessoa LEFT JOIN DETNEW..Convenio ON Convenio.CodConvenio = Conveniados.CodConvenio LEFT JOIN DETNEW..Pessoa AS EmpConv ON EmpConv.CodPessoa = Convenio.CodPessoa " + where + " ORDER BY Pessoa.Nome");
             comando.Parameters.AddRange(parametros);
             return ListT<Pessoa>(comando);
         }
@@ -59,7 +66,7 @@ namespace EvveTia.Classes.Geral
         /// </summary>
         public static Pessoa Buscar(long codPessoa)
         {
-            List<Pessoa> pessoas = Listar("WHERE CodPessoa = @CodPessoa", DAL.ObjectParameter("@CodPessoa", codPessoa));
+            List<Pessoa> pessoas = Listar("WHERE Pessoa.CodPessoa = @CodPessoa", DAL.ObjectParameter("@CodPessoa", codPessoa));
             return pessoas.Count > 0 ? pessoas[0] : null;
         }
 
@@ -68,12 +75,12 @@ namespace EvveTia.Classes.Geral
         /// </summary>
         public static List<Pessoa> Find()
         {
-            return Listar("WHERE Tipo = 1");
+            return Listar("WHERE Pessoa.Tipo = 1");
         }
 
         public static List<Pessoa> BuscarConveniados()
         {
-            return Listar("WHERE Conveniado = 1");
+            return Listar("WHERE Pessoa.Conveniado = 1");
         }
 
         /// <summary>
@@ -81,18 +88,18 @@ namespace EvveTia.Classes.Geral
         /// </summary>
         public static List<Pessoa> BuscarPessoaBalcao()
         {
-            return Listar("WHERE Tipo IN (0, 2)");
+            return Listar("WHERE Pessoa.Tipo IN (0, 2)");
         }
 
         public static Pessoa BuscarPessoaTelFixo(string telefone)
         {
-            List<Pessoa> pessoas = Listar("WHERE TelFixo = @Telefone", DAL.ObjectParameter("@Telefone", telefone));
+            List<Pessoa> pessoas = Listar("WHERE Pessoa.TelFixo = @Telefone", DAL.ObjectParameter("@Telefone", telefone));
             return pessoas.Count > 0 ? pessoas[0] : null;
         }
 
         public static Pessoa BuscarPessoaTelCelular(string telefone)
         {
-            List<Pessoa> pessoas = Listar("WHERE TelCelular = @Telefone", DAL.ObjectParameter("@Telefone", telefone));
+            List<Pessoa> pessoas = Listar("WHERE Pessoa.TelCelular = @Telefone", DAL.ObjectParameter("@Telefone", telefone));
             return pessoas.Count > 0 ? pessoas[0] : null;
         }
 
