@@ -208,6 +208,11 @@ namespace EvveTia
             return File.ReadAllText(caminho);
         }
 
+        public static void ApplicationVisualStyles(this Janus.Windows.GridEX.GridEX grade)
+        {
+            grade.ApplicationVisualStyles();
+        }
+
         /// <summary>
         /// A primeira coluna de cada linha, como texto.
         /// </summary>

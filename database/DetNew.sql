@@ -137,3 +137,25 @@ CREATE TABLE Convenio (
     CodConvenio int NOT NULL PRIMARY KEY,
     CodPessoa int NULL
 );
+
+CREATE TABLE Enumeradores (
+    Numero int NOT NULL,
+    CodEnum varchar(20) NOT NULL,
+    DescrEnum varchar(30) NULL,
+    Descricao varchar(100) NULL,
+    PRIMARY KEY (Numero, CodEnum)
+);
+
+CREATE TABLE Funcionario (
+    CodFuncionario int NOT NULL PRIMARY KEY,
+    CodEmpresa int NULL,
+    Nome varchar(100) NULL,
+    CPF varchar(20) NULL,
+    Cargo varchar(60) NULL,
+    HoraEnt time NULL,
+    HoraSai time NULL,
+    Intervalo int NULL,
+    Local int NULL,
+    Status int NULL,
+    DataAdm datetime NULL
+);

@@ -93,7 +93,7 @@ namespace EvveTia.Classes.AcessoDados
                     PropertyInfo propriedade = typeof(T).GetProperty(coluna.ColumnName, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
                     if (propriedade == null || !propriedade.CanWrite || linha[coluna] == DBNull.Value) continue;
                     Type tipo = Nullable.GetUnderlyingType(propriedade.PropertyType) ?? propriedade.PropertyType;
-                    object valor = tipo.IsEnum ? Enum.ToObject(tipo, linha[coluna]) : Convert.ChangeType(linha[coluna], tipo);
+                    object valor = tipo.IsInstanceOfType(linha[coluna]) ? linha[coluna] : tipo.IsEnum ? Enum.ToObject(tipo, linha[coluna]) : Convert.ChangeType(linha[coluna], tipo);
                     propriedade.SetValue(obj, valor, null);
                 }
                 lista.Add(obj);

@@ -1,0 +1,59 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Linq;
+using System.Windows.Forms;
+using Janus.Windows.GridEX;
+
+namespace EvveTia
+{
+    /// <summary>
+    /// Imprime uma grade Janus: o título, as colunas visíveis na ordem mostrada e as linhas como
+    /// aparecem, em quantas páginas forem precisas, com visualização antes da impressão.
+    /// </summary>
+    public class printJanus
+    {
+        protected printJanus()
+        {
+        }
+
+        public static void ImprimirJanus(GridEX grade, string titulo)
+        {
+            List<GridEXColumn> colunas = grade.RootTable.Columns.Cast<GridEXColumn>().Where(c => c.Visible).OrderBy(c => c.Position).ToList();
+            List<string[]> linhas = grade.GetRows().Select(l => colunas.Select(c => l.Cells[c].Text).ToArray()).ToList();
+            int proximaLinha = 0;
+
+            using (PrintDocument documento = new PrintDocument { DocumentName = titulo })
+            using (Font fonte = new Font("Arial", 8))
+            using (Font negrito = new Font("Arial", 8, FontStyle.Bold))
+            using (Font fonteTitulo = new Font("Arial", 12, FontStyle.Bold))
+            {
+                documento.BeginPrint += (s, e) => proximaLinha = 0;
+                documento.PrintPage += (s, e) =>
+                {
+                    Rectangle area = e.MarginBounds;
+                    float largura = colunas.Count == 0 ? area.Width : (float)area.Width / colunas.Count;
+                    float y = area.Top;
+                    e.Graphics.DrawString(titulo, fonteTitulo, Brushes.Black, area.Left, y);
+                    y += fonteTitulo.GetHeight(e.Graphics) * 1.5f;
+                    for (int i = 0; i < colunas.Count; i++)
+                        e.Graphics.DrawString(colunas[i].Caption, negrito, Brushes.Black, new RectangleF(area.Left + i * largura, y, largura, negrito.GetHeight(e.Graphics)));
+                    y += negrito.GetHeight(e.Graphics) * 1.5f;
+                    float altura = fonte.GetHeight(e.Graphics);
+                    while (proximaLinha < linhas.Count && y + altura <= area.Bottom)
+                    {
+                        for (int i = 0; i < colunas.Count; i++)
+                            e.Graphics.DrawString(linhas[proximaLinha][i], fonte, Brushes.Black, new RectangleF(area.Left + i * largura, y, largura, altura));
+                        y += altura;
+                        proximaLinha++;
+                    }
+                    e.HasMorePages = proximaLinha < linhas.Count;
+                };
+
+                using (PrintPreviewDialog visualizar = new PrintPreviewDialog { Document = documento, WindowState = FormWindowState.Maximized })
+                    visualizar.ShowDialog();
+            }
+        }
+    }
+}
