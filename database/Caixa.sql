@@ -11,4 +11,5 @@ CREATE TABLE CupomFiscal (
     Quantidade_cf float NULL,
     PrecoTotal_cf float NULL,
     PRIMARY KEY (CodEmpresa_cf, NroCupom_cf, Sequencia_cf)
-);
+)
+GO

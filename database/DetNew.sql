@@ -2,8 +2,8 @@
 CREATE TABLE ConfigGeral (
     Chave_Cfg varchar(100) NOT NULL PRIMARY KEY,
     Valor_Cfg varchar(max) NULL
-);
-
+)
+GO
 CREATE TABLE Pessoa (
     CodPessoa int NOT NULL PRIMARY KEY,
     Nome varchar(100) NULL,
@@ -29,8 +29,8 @@ CREATE TABLE Pessoa (
     Status tinyint NULL,
     PartCrm tinyint NULL,
     Observacao varchar(500) NULL
-);
-
+)
+GO
 CREATE TABLE EmpresaNf (
     CodEmpresa int NOT NULL PRIMARY KEY,
     RazaoSocial varchar(100) NULL,
@@ -55,20 +55,20 @@ CREATE TABLE EmpresaNf (
     SiglaRegimeEspecial varchar(10) NULL,
     TipoRegEmp varchar(10) NULL,
     NFeDestUltNSU varchar(15) NULL
-);
-
+)
+GO
 CREATE TABLE Cidades (
     CodMunicipio int NOT NULL PRIMARY KEY,
     Nome varchar(60) NULL,
     UF varchar(2) NULL
-);
-
+)
+GO
 CREATE TABLE Bairros (
     CodBairro int NOT NULL PRIMARY KEY,
     CodCidade int NULL,
     Nome varchar(60) NULL
-);
-
+)
+GO
 CREATE TABLE Usuario (
     CodPessoa int NOT NULL PRIMARY KEY,
     Login varchar(30) NULL,
@@ -76,20 +76,20 @@ CREATE TABLE Usuario (
     Tipo varchar(2) NULL,
     Departamento varchar(30) NULL,
     CodZonaPreco int NULL
-);
-
+)
+GO
 CREATE TABLE Produto (
     CodProduto bigint NOT NULL PRIMARY KEY,
     DescricaoProduto varchar(100) NULL
-);
-
+)
+GO
 CREATE TABLE ConfigPermissao (
     Tela varchar(60) NOT NULL,
     Funcao varchar(60) NOT NULL,
     Nivel varchar(30) NULL,
     PRIMARY KEY (Tela, Funcao)
-);
-
+)
+GO
 CREATE TABLE MensDepart (
     Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CodEmpresa int NULL,
@@ -97,8 +97,8 @@ CREATE TABLE MensDepart (
     Mensagem varchar(500) NULL,
     Tela varchar(100) NULL,
     DataHora datetime NULL
-);
-
+)
+GO
 CREATE TABLE Vendedor (
     CodVendedor int NOT NULL PRIMARY KEY,
     CodEmpresa int NULL,
@@ -115,8 +115,8 @@ CREATE TABLE Vendedor (
     IdCoordenador int NULL,
     Folgas varchar(60) NULL,
     PermiteComissao bit NULL
-);
-
+)
+GO
 CREATE TABLE Email (
     Id int NOT NULL PRIMARY KEY,
     Nome varchar(60) NULL,
@@ -125,27 +125,27 @@ CREATE TABLE Email (
     Smtp varchar(100) NULL,
     Porta int NULL,
     SSL bit NULL
-);
-
+)
+GO
 CREATE TABLE Conveniados (
     CodPessoa int NOT NULL,
     CodConvenio int NOT NULL,
     PRIMARY KEY (CodPessoa, CodConvenio)
-);
-
+)
+GO
 CREATE TABLE Convenio (
     CodConvenio int NOT NULL PRIMARY KEY,
     CodPessoa int NULL
-);
-
+)
+GO
 CREATE TABLE Enumeradores (
     Numero int NOT NULL,
     CodEnum varchar(20) NOT NULL,
     DescrEnum varchar(30) NULL,
     Descricao varchar(100) NULL,
     PRIMARY KEY (Numero, CodEnum)
-);
-
+)
+GO
 CREATE TABLE Funcionario (
     CodFuncionario int NOT NULL PRIMARY KEY,
     CodEmpresa int NULL,
@@ -158,4 +158,5 @@ CREATE TABLE Funcionario (
     Local int NULL,
     Status int NULL,
     DataAdm datetime NULL
-);
+)
+GO

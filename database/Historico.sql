@@ -9,11 +9,12 @@ CREATE TABLE LogSistema (
     Descricao varchar(max) NULL,
     Valor real NULL,
     Assinado bit NULL
-);
-
+)
+GO
 CREATE TABLE ComandoReplicacao (
     IdComando int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     IdLoja int NULL,
     ScriptSql varchar(max) NULL,
     GuidReplicacao varchar(40) NULL
-);
+)
+GO
