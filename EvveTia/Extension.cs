@@ -74,12 +74,12 @@ namespace EvveTia
             return valor is DateTime || (!Vazio(valor) && DateTime.TryParse(Convert.ToString(valor, Cultura), Cultura, DateTimeStyles.None, out data));
         }
 
-        public static decimal RoundDecimal(this decimal valor, int casas)
+        public static decimal RoundDecimal(this decimal valor, int casas = 2)
         {
             return Math.Round(valor, casas, MidpointRounding.AwayFromZero);
         }
 
-        public static float RoundFloat(this float valor, int casas)
+        public static float RoundFloat(this float valor, int casas = 2)
         {
             return (float)Math.Round((decimal)valor, casas, MidpointRounding.AwayFromZero);
         }

@@ -18,7 +18,7 @@ namespace EvveTia
     public class FrmConsultaSql : Form
     {
         protected readonly TextBox txtFiltro = new TextBox { Dock = DockStyle.Top };
-        protected readonly DataGridView dgvConsulta = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells };
+        protected readonly DataGridView dgvConsulta = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells };
 
         public string SqlSource { get; set; }
         public string SourceMember { get; set; }
@@ -33,6 +33,11 @@ namespace EvveTia
         /// A linha escolhida: DataRowView numa tabela, o próprio item numa lista.
         /// </summary>
         protected object LinhaEscolhida { get; private set; }
+
+        /// <summary>
+        /// As linhas selecionadas na grade (DataGridViewSelectedRowCollection) quando a escolha foi feita.
+        /// </summary>
+        public object LstRetorno { get; private set; }
 
         public object Retorno
         {
@@ -95,6 +100,7 @@ namespace EvveTia
         {
             if (dgvConsulta.CurrentRow == null) return;
             LinhaEscolhida = dgvConsulta.CurrentRow.DataBoundItem;
+            LstRetorno = dgvConsulta.SelectedRows;
             DialogResult = DialogResult.OK;
             Close();
         }

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using DalviZa.Db;
 
 namespace EvveTia.Classes.AcessoDados
@@ -11,9 +13,27 @@ namespace EvveTia.Classes.AcessoDados
     /// </summary>
     public static class CommandSql
     {
+        private static readonly ConditionalWeakTable<IDbCommand, object> ComandosSemReplicacao = new ConditionalWeakTable<IDbCommand, object>();
+
         public static SqlCommand Select(string sql)
         {
             return DAL.ObjectCommand(sql);
+        }
+
+        /// <summary>
+        /// Comando que o DAL executa só na loja, sem gravar para replicação.
+        /// </summary>
+        public static SqlCommand InsertSemReplic(string sql)
+        {
+            SqlCommand comando = DAL.ObjectCommand(sql);
+            ComandosSemReplicacao.Add(comando, null);
+            return comando;
+        }
+
+        internal static bool SemReplicacao(IDbCommand comando)
+        {
+            object marca;
+            return ComandosSemReplicacao.TryGetValue(comando, out marca);
         }
 
         /// <summary>

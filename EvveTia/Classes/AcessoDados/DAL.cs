@@ -52,9 +52,9 @@ namespace EvveTia.Classes.AcessoDados
         /// <summary>
         /// A replicação só é gravada quando as conexões de replicação foram carregadas.
         /// </summary>
-        private static eTipoReplicacao Replicacao(eTipoReplicacao tipo)
+        private static eTipoReplicacao Replicacao(IDbCommand comando, eTipoReplicacao tipo)
         {
-            return DbHelper._conexoesReplicacoes == null ? eTipoReplicacao.NAO_REPLICA : tipo;
+            return DbHelper._conexoesReplicacoes == null || CommandSql.SemReplicacao(comando) ? eTipoReplicacao.NAO_REPLICA : tipo;
         }
 
         public static SqlCommand ObjectCommand()
@@ -97,7 +97,7 @@ namespace EvveTia.Classes.AcessoDados
         /// </summary>
         public static int ExecuteNonQuery(IDbCommand comando)
         {
-            return Db().ExecuteNonQuery(comando, Replicacao(eTipoReplicacao.GERAL));
+            return Db().ExecuteNonQuery(comando, Replicacao(comando, eTipoReplicacao.GERAL));
         }
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace EvveTia.Classes.AcessoDados
         /// </summary>
         public static int ExecuteNonQuery(int loja, IDbCommand comando)
         {
-            return Db().ExecuteNonQuery(comando, Replicacao(eTipoReplicacao.SELECIONADO), new[] { loja });
+            return Db().ExecuteNonQuery(comando, Replicacao(comando, eTipoReplicacao.SELECIONADO), new[] { loja });
         }
 
         /// <summary>
@@ -113,7 +113,7 @@ namespace EvveTia.Classes.AcessoDados
         /// </summary>
         public static int ExecuteNonQueryAll(int loja, IDbCommand comando)
         {
-            return Db().ExecuteNonQuery(comando, Replicacao(eTipoReplicacao.GERAL));
+            return Db().ExecuteNonQuery(comando, Replicacao(comando, eTipoReplicacao.GERAL));
         }
 
         /// <summary>

@@ -29,6 +29,17 @@ namespace EvveTia.Classes.AcessoDados
             return Convert.ToString(DAL.ExecuteScalar(comando));
         }
 
+        /// <summary>
+        /// Todas as configurações, por chave.
+        /// </summary>
+        public static Dictionary<string, string> BuscaConfigGeral()
+        {
+            Dictionary<string, string> configuracoes = new Dictionary<string, string>();
+            foreach (DataRow linha in DAL.GetDataTable(CommandSql.Select("SELECT Chave_Cfg, Valor_Cfg FROM DETNEW..ConfigGeral")).Rows)
+                configuracoes[Convert.ToString(linha[0])] = Convert.ToString(linha[1]);
+            return configuracoes;
+        }
+
         private static SqlCommand ComandoGravarConfig(string chave, string valor)
         {
             SqlCommand comando = CommandSql.Select("DELETE FROM DETNEW..ConfigGeral WHERE Chave_Cfg = @Chave_Cfg; INSERT INTO DETNEW..ConfigGeral (Chave_Cfg, Valor_Cfg) VALUES (@Chave_Cfg, @Valor_Cfg)");

@@ -39,8 +39,8 @@ namespace EvveTia.Classes.Config
         public static bool IsNumeric<T>(this T valor) { return EvveTia.Extension.IsNumeric(valor); }
         public static bool IsDate<T>(this T valor) { return EvveTia.Extension.IsDate(valor); }
         public static bool IN<T>(this T valor, params T[] valores) { return valores.Contains(valor); }
-        public static decimal RoundDecimal<T>(this T valor, int casas) { return EvveTia.Extension.RoundDecimal(EvveTia.Extension.ToDecimal(valor), casas); }
-        public static float RoundFloat<T>(this T valor, int casas) { return EvveTia.Extension.RoundFloat(EvveTia.Extension.ToFloat(valor), casas); }
+        public static decimal RoundDecimal<T>(this T valor, int casas = 2) { return EvveTia.Extension.RoundDecimal(EvveTia.Extension.ToDecimal(valor), casas); }
+        public static float RoundFloat<T>(this T valor, int casas = 2) { return EvveTia.Extension.RoundFloat(EvveTia.Extension.ToFloat(valor), casas); }
         public static string Left<T>(this T texto, int tamanho) { return EvveTia.Extension.Left(Convert.ToString(texto), tamanho); }
         public static string RemoverAcentos<T>(this T texto) { return EvveTia.Extension.RemoverAcentos(Convert.ToString(texto)); }
         public static string ValuesNumeric<T>(this T texto) { return EvveTia.Extension.ValuesNumeric(Convert.ToString(texto)); }
