@@ -52,7 +52,7 @@ namespace EvveTia
         }
 
         /// <summary>
-        /// Caixa de mensagem do sistema; devolve o botão escolhido como byte de ButoesMensagem.
+        /// Caixa de mensagem do sistema; devolve o botão escolhido (RespostaMensagem).
         /// </summary>
         public class Message
         {
@@ -60,7 +60,7 @@ namespace EvveTia
             {
             }
 
-            public static byte Show(string texto, TipoMensagem tipo = TipoMensagem.Informacao, Mensagem botoes = Mensagem.Ok)
+            public static RespostaMensagem Show(string texto, TipoMensagem tipo = TipoMensagem.Informacao, Mensagem botoes = Mensagem.Ok)
             {
                 bool pergunta = tipo == TipoMensagem.Pergunta || tipo == TipoMensagem.PERGUNTA || tipo == TipoMensagem.Question || tipo == TipoMensagem.Interrogacao || tipo == TipoMensagem.Confirmacao;
                 if (botoes == Mensagem.Ok && pergunta)
@@ -91,9 +91,29 @@ namespace EvveTia
                     botao = resultado == DialogResult.Yes ? ButoesMensagem.Sim : ButoesMensagem.Nao;
                 else
                     botao = resultado == DialogResult.OK ? ButoesMensagem.Ok : ButoesMensagem.Cancelar;
-                return (byte)botao;
+                return new RespostaMensagem(botao, resultado);
             }
         }
+    }
+
+    /// <summary>
+    /// Resposta de Message.Show: compara como o byte de ButoesMensagem (e como Mensagem.Sim) ou como
+    /// o DialogResult da caixa.
+    /// </summary>
+    public struct RespostaMensagem
+    {
+        private readonly ButoesMensagem _botao;
+        private readonly DialogResult _resultado;
+
+        public RespostaMensagem(ButoesMensagem botao, DialogResult resultado)
+        {
+            _botao = botao;
+            _resultado = resultado;
+        }
+
+        public static implicit operator byte(RespostaMensagem resposta) { return (byte)resposta._botao; }
+        public static implicit operator Mensagem(RespostaMensagem resposta) { return (Mensagem)resposta._botao; }
+        public static implicit operator DialogResult(RespostaMensagem resposta) { return resposta._resultado; }
     }
 
     public enum TipoMensagem

@@ -8,7 +8,7 @@ CREATE TABLE Pessoa (
     CodPessoa int NOT NULL PRIMARY KEY,
     Nome varchar(100) NULL,
     Cpf varchar(20) NULL,
-    RG varchar(20) NULL,
+    RG int NULL,
     IE varchar(20) NULL,
     OrgaoEspeditor varchar(10) NULL,
     Endereco varchar(100) NULL,

@@ -19,7 +19,7 @@ namespace EvveTia.Classes.Geral
         public int CodPessoa { get; set; }
         public string Nome { get; set; }
         public string Cpf { get; set; }
-        public string RG { get; set; }
+        public int RG { get; set; }
         public string IE { get; set; }
         public string OrgaoEspeditor { get; set; }
         public string Endereco { get; set; }
