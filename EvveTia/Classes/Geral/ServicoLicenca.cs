@@ -8,11 +8,12 @@ namespace EvveTia.Classes.Geral
 {
     /// <summary>
     /// Cliente SOAP do serviço de licença do fornecedor do sistema (método ClienteLiberado). O endereço
-    /// vem da chave "EvveTia.ServicoLicenca" do arquivo .config do programa.
+    /// vem da chave "EvveTia.ServicoLicenca" do arquivo .config do programa; sem ela não há a quem
+    /// perguntar.
     /// </summary>
     public class ServicoLicenca
     {
-        public string Url { get; set; } = ConfigurationManager.AppSettings["EvveTia.ServicoLicenca"] ?? "http://127.0.0.1:8089/Licenca.asmx";
+        public string Url { get; set; } = ConfigurationManager.AppSettings["EvveTia.ServicoLicenca"];
 
         public bool ClienteLiberado(int loja)
         {
