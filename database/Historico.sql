@@ -10,8 +10,8 @@ CREATE TABLE LogSistema (
     Descricao varchar(max) NULL,
     Valor real NULL,
     Assinado bit NULL
-);
-
+)
+GO
 CREATE TABLE ComandoReplicacao (
     Indice bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
     IdLoja int NOT NULL,
@@ -27,3 +27,6 @@ CREATE TABLE ConexaoReplicacao (
     UrlConexao varchar(max) NULL,
     IsIntegracao bit NOT NULL DEFAULT (0)
 );
+    GuidReplicacao varchar(40) NULL
+)
+GO
