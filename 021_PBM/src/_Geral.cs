@@ -67,7 +67,7 @@ namespace PBM
         public static string UsrPEC { get; set; }
         public static string SenhaPEC { get; set; }
 
-        public static bool AguardarResposta(string NomeArq, byte PesqDEP)
+        public static bool AguardarResposta(string NomeArq, byte PesqDEP = 0)
         {
             for (int i = 0; i <= 360; i++)
             {
@@ -130,13 +130,13 @@ namespace PBM
             return alinhamento == 0 ? str.PadLeft(qtdeCasas, Convert.ToChar("0")) : str.PadRight(qtdeCasas, Convert.ToChar("0"));
         }
 
-        public static string FormatNumeric(object Numero, int QuantCasas, byte Aling)
+        public static string FormatNumeric(object Numero, int QuantCasas, byte Aling = 0)
         {
             if ((Object)Numero == null) Numero = 0;  
             return Aling == 0 ? Numero.ToString().PadLeft(QuantCasas, Convert.ToChar("0")) : Numero.ToString().PadRight(QuantCasas, Convert.ToChar("0"));
         }
 
-        public static string FormatNumericSP(decimal Numero, int QuantCasas, byte Aling)
+        public static string FormatNumericSP(decimal Numero, int QuantCasas, byte Aling = 0)
         {
             var iNumero = Convert.ToInt32(Numero.ToString("F").Replace(".", "").Replace(",", ""));
             return Aling == 0 ? iNumero.ToString().PadLeft(QuantCasas, Convert.ToChar("0")) : iNumero.ToString().PadRight(QuantCasas, Convert.ToChar("0"));

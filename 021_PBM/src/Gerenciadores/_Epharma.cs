@@ -382,7 +382,7 @@ namespace PBM.Gerenciadores
                 List<Convenio> lconvenio = new List<Convenio>();
                 // The cached list has only code, description and type, so TipoPrc and ExigeAut
                 // keep their defaults.
-                OleDbDataReader data = _PersServidor.ExeculteReader("Select CodConv,Descricao,Tipo FROM PBMConvenios Where CodPbm=" + Convert.ToInt32(CodigoConve) + " order by descricao");
+                var data = _PersServidor.ExeculteReader("Select CodConv,Descricao,Tipo FROM PBMConvenios Where CodPbm=" + Convert.ToInt32(CodigoConve) + " order by descricao");
                 while (data.Read())
                 {
                     convenio = new Convenio();

@@ -347,7 +347,7 @@ namespace PBM.Gerenciadores
             {
                 List<Convenio> Lista = new List<Convenio>();
                 Convenio Conv = new Convenio();
-                System.Data.OleDb.OleDbDataReader L = _PersServidor.ExeculteReader("Select CPF,NomeVendedor,Senha FROM Vendedor where COALESCE(CPF,'')<>'' order by NomeVendedor");
+                System.Data.SqlClient.SqlDataReader L = _PersServidor.ExeculteReader("Select CPF,NomeVendedor,Senha FROM Vendedor where COALESCE(CPF,'')<>'' order by NomeVendedor");
                 while (L.Read())
                 {
                     Conv = new Convenio()

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
-using Maximus;
 
 namespace PBM.Gerenciadores
 {
@@ -38,7 +37,7 @@ namespace PBM.Gerenciadores
                 String Leitura = "";
                 // The request is written as .tmp and only then copied to .ENV. This way the client
                 // never picks up a half-written file.
-                StreamWriter ArqWrite = new StreamWriter(_PBM._Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp");
+                StreamWriter ArqWrite = new StreamWriter(_Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp");
                 ArqWrite.WriteLine("000-000 = CRT");
                 ArqWrite.WriteLine("011-000 = 107");
                 ArqWrite.WriteLine("001-000 = " + _Geral.FormatNumeric(PreAuto.NumTransInter, 8));
@@ -46,9 +45,9 @@ namespace PBM.Gerenciadores
                 ArqWrite.WriteLine("999-999 = 0");
                 ArqWrite.Close();
 
-                File.Copy(_PBM._Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp",
-                    _PBM._Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".ENV", true);
-                File.Delete(_PBM._Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp");
+                File.Copy(_Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp",
+                    _Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".ENV", true);
+                File.Delete(_Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp");
 
                 if (_Geral.AguardarResposta(_Geral.DirFuncional + "\\Resp\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".RSP"))
                 {
@@ -103,7 +102,7 @@ namespace PBM.Gerenciadores
                 }
 
                 ProdAutorizacao RespProduto = new ProdAutorizacao();
-                StreamWriter ArqWrite = new StreamWriter(_PBM._Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp");
+                StreamWriter ArqWrite = new StreamWriter(_Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp");
                 ArqWrite.WriteLine("000-000 = CRT");
                 ArqWrite.WriteLine("011-000 = 109");
                 ArqWrite.WriteLine("001-000 = " + _Geral.FormatNumeric(PreAuto.NumTransInter, 8));
@@ -134,9 +133,9 @@ namespace PBM.Gerenciadores
                 ArqWrite.WriteLine("999-999 = ");
                 ArqWrite.Close();
 
-                File.Copy(_PBM._Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp",
-                    _PBM._Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".ENV", true);
-                File.Delete(_PBM._Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp");
+                File.Copy(_Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp",
+                    _Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".ENV", true);
+                File.Delete(_Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp");
 
                 Decimal Valor = 0M;
                 if (_Geral.AguardarResposta(_Geral.DirFuncional + "\\Resp\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".RSP"))
@@ -272,7 +271,7 @@ namespace PBM.Gerenciadores
             {
                 String Leitura = "";
                 
-                StreamWriter ArqWrite = new StreamWriter(_PBM._Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp");
+                StreamWriter ArqWrite = new StreamWriter(_Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp");
                 ArqWrite.WriteLine("000-000 = CRT");
                 ArqWrite.WriteLine("011-000 = 110");
                 ArqWrite.WriteLine("001-000 = " + _Geral.FormatNumeric(PreAuto.NumTransInter, 8));
@@ -281,9 +280,9 @@ namespace PBM.Gerenciadores
                 ArqWrite.WriteLine("999-999 = 0");
                 ArqWrite.Close();
 
-                File.Copy(_PBM._Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp",
-                    _PBM._Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".ENV", true);
-                File.Delete(_PBM._Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp");
+                File.Copy(_Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp",
+                    _Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".ENV", true);
+                File.Delete(_Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp");
 
                 if (_Geral.AguardarResposta(_Geral.DirFuncional + "\\Resp\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".RSP"))
                 {
@@ -339,7 +338,7 @@ namespace PBM.Gerenciadores
                 ProdAutorizacao RespProduto = new ProdAutorizacao();
                 List<ProdAutorizacao> Autorizados = new List<ProdAutorizacao>();
 
-                StreamWriter ArqWrite = new StreamWriter(_PBM._Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp");
+                StreamWriter ArqWrite = new StreamWriter(_Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp");
                 ArqWrite.WriteLine("000-000 = CRT");
                 ArqWrite.WriteLine("011-000 = 041");
                 ArqWrite.WriteLine("001-000 = " + _Geral.FormatNumeric(PreAuto.NumTransInter, 8));
@@ -366,9 +365,9 @@ namespace PBM.Gerenciadores
                 ArqWrite.WriteLine("999-999 = 0");
                 ArqWrite.Close();
 
-                File.Copy(_PBM._Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp",
-                    _PBM._Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".ENV", true);
-                File.Delete(_PBM._Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp");
+                File.Copy(_Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp",
+                    _Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".ENV", true);
+                File.Delete(_Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp");
 
                 Decimal Valor = 0M;
                 if (_Geral.AguardarResposta(_Geral.DirFuncional + "\\Resp\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".RSP"))
@@ -477,7 +476,7 @@ namespace PBM.Gerenciadores
         {
             try
             {
-                StreamWriter ArqWrite = new StreamWriter(_PBM._Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp");
+                StreamWriter ArqWrite = new StreamWriter(_Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp");
                 ArqWrite.WriteLine("000-000 = CRT");
                 ArqWrite.WriteLine("011-000 = 106");
                 ArqWrite.WriteLine("001-000 = " + _Geral.FormatNumeric(PreAuto.NumTransInter, 8));
@@ -490,9 +489,9 @@ namespace PBM.Gerenciadores
                 ArqWrite.WriteLine("999-999 = 0");
                 ArqWrite.Close();
 
-                File.Copy(_PBM._Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp",
-                    _PBM._Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".ENV", true);
-                File.Delete(_PBM._Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp");
+                File.Copy(_Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp",
+                    _Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".ENV", true);
+                File.Delete(_Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp");
 
                 if (_Geral.AguardarResposta(_Geral.DirFuncional + "\\Resp\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".RSP"))
                 {
@@ -516,7 +515,7 @@ namespace PBM.Gerenciadores
             {
                 String Leitura = "";
                 
-                StreamWriter ArqWrite = new StreamWriter(_PBM._Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp");
+                StreamWriter ArqWrite = new StreamWriter(_Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp");
                 ArqWrite.WriteLine("000-000 = CRT");
                 ArqWrite.WriteLine("011-000 = 52");
                 ArqWrite.WriteLine("001-000 = " + _Geral.FormatNumeric(PreAuto.NumTransInter, 8));
@@ -530,9 +529,9 @@ namespace PBM.Gerenciadores
                 ArqWrite.WriteLine("999-999 = 0");
                 ArqWrite.Close();
 
-                File.Copy(_PBM._Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp",
-                    _PBM._Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".ENV", true);
-                File.Delete(_PBM._Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp");
+                File.Copy(_Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp",
+                    _Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".ENV", true);
+                File.Delete(_Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".tmp");
 
                 if (_Geral.AguardarResposta(_Geral.DirFuncional + "\\Resp\\" + _Geral.FormatNumeric(PreAuto.NumTransInter, 8) + ".RSP"))
                 {
@@ -583,7 +582,7 @@ namespace PBM.Gerenciadores
         {
             try
             {
-                StreamWriter ArqWrite = new StreamWriter(_PBM._Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric("1" + PreAuto.NumTransInter.ToString(), 8) + ".tmp");
+                StreamWriter ArqWrite = new StreamWriter(_Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric("1" + PreAuto.NumTransInter.ToString(), 8) + ".tmp");
                 String Leitura = ""; 
                 String Retorno = "";
                 ArqWrite.WriteLine("000-000 = CRT");
@@ -593,9 +592,9 @@ namespace PBM.Gerenciadores
                 ArqWrite.WriteLine("999-999 = 0");
                 ArqWrite.Close();
 
-                File.Copy(_PBM._Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric("1" + PreAuto.NumTransInter.ToString(), 8) + ".tmp",
-                    _PBM._Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric("1" + PreAuto.NumTransInter.ToString(), 8) + ".ENV", true);
-                File.Delete(_PBM._Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric("1" + PreAuto.NumTransInter.ToString(), 8) + ".tmp");
+                File.Copy(_Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric("1" + PreAuto.NumTransInter.ToString(), 8) + ".tmp",
+                    _Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric("1" + PreAuto.NumTransInter.ToString(), 8) + ".ENV", true);
+                File.Delete(_Geral.DirFuncional + "\\Req\\" + _Geral.FormatNumeric("1" + PreAuto.NumTransInter.ToString(), 8) + ".tmp");
 
                 if (_Geral.AguardarResposta(_Geral.DirFuncional + "\\Resp\\" + _Geral.FormatNumeric("1" + PreAuto.NumTransInter.ToString(), 8) + ".RSP"))
                 {

@@ -4,8 +4,6 @@ using System.Linq;
 using System.IO;
 using System.Web.Services;
 using System.Windows.Forms;
-using MaximusIntegracao.Server;
-using DalviZa.Helpers;
 
 namespace PBM.Gerenciadores
 {

@@ -11,12 +11,16 @@ namespace PBM.Gerenciadores
     {
         private static readonly string stringdeconexao1 = Criptografia.DecryptPassword(_Geral.ConfiguraWS.Conexao);
 
-        private static readonly OleDbConnection cnn = new OleDbConnection(stringdeconexao1);
+        private static readonly SqlConnection cnn = new SqlConnection(stringdeconexao1);
 
-        static OleDbCommand Command;
+        static SqlCommand Command;
+
+        // SqlClient runs one reader at a time on a connection, and callers leave theirs open.
+        static SqlDataReader Leitor;
 
         public static void Conectar()
         {
+            if (Leitor != null && !Leitor.IsClosed) Leitor.Close();
             if (cnn.State != System.Data.ConnectionState.Open)
             {
                 cnn.Open();
@@ -25,19 +29,21 @@ namespace PBM.Gerenciadores
             }
         }
 
-        public static void ExeculteNoQuery(string sql)
+        public static void ExeculteNoQuery(string sql, params object[] Parametros)
         {
             Conectar();
-            Command = new OleDbCommand(sql, cnn);
+            Command = new SqlCommand(sql, cnn);
+            for (int i = 0; i < Parametros.Length; i++)
+                Command.Parameters.AddWithValue("@p" + i, Parametros[i]);
             Command.ExecuteNonQuery();
         }
 
-        public static OleDbDataReader ExeculteReader(string sql)
+        public static SqlDataReader ExeculteReader(string sql)
         {
             Conectar();
-            Command = new OleDbCommand(sql, cnn);
+            Command = new SqlCommand(sql, cnn);
             // The caller must close the reader.
-            return Command.ExecuteReader();
+            return Leitor = Command.ExecuteReader();
         }
     }
 }

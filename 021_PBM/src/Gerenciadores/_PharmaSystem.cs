@@ -24,7 +24,7 @@ namespace PBM.Gerenciadores
             string retorno1 = WsPh.WS_Busc_Projetos(Identifica);
 
             retorno Ret = retorno.Deserialize(retorno1);
-            List<Convenio> Conve = new List<Classes.Convenio>();
+            List<Convenio> Conve = new List<Convenio>();
             Convenio C = new Convenio();
 
             for (int i = 0; i < Ret.projetos.Count; i++)
@@ -299,7 +299,7 @@ namespace PBM.Gerenciadores
 
 
                 Convenio Con = new Convenio();
-                List<Convenio> Conve = new List<Classes.Convenio>();
+                List<Convenio> Conve = new List<Convenio>();
                 var dr = _PersServidor.ExeculteReader("Select CodConv,Descricao,Tipo FROM detnew..PBMConvenios Where CodPbm=" + CodigoConve.ToString());
                 while (dr.Read())
                 {

@@ -4,8 +4,6 @@ using System.Linq;
 using System.IO;
 using System.Web.Services;
 using System.Windows.Forms;
-using MaximusIntegracao.Server;
-using DalviZa.Helpers;
 
 namespace PBM.Gerenciadores
 {
@@ -390,7 +388,7 @@ namespace PBM.Gerenciadores
             {
                 Convenio con = new Convenio();
                 List<Convenio> Convenios = new List<Convenio>();
-                System.Data.OleDb.OleDbDataReader reader;
+                System.Data.SqlClient.SqlDataReader reader;
                 // Only code, description and type are loaded, so TipoPrc and ExigeAut keep their
                 // defaults, unlike the agreements read in Inicializar. The literal 7 must stay
                 // equal to CodigoConve.
