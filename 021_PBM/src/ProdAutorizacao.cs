@@ -9,6 +9,7 @@ namespace PBM
     {
         public string Codigo { get; set; }
         public string Ean { get; set; }
+        public string Descricao { get; set; }
         public string UN { get; set; }
         public int Quantidade { get; set; }
         public int QuantAut { get; set; }
@@ -20,5 +21,9 @@ namespace PBM
         public decimal ValorSubs { get; set; }
         public decimal Desconto { get; set; }
         public string Mensagem { get; set; }
+        public string Lote { get; set; }
+        public decimal PrecoCad { get; set; }
+        public int TipoPreco { get; set; }
+        public string CodPrecificacao { get; set; }
     }
 }

@@ -25,7 +25,9 @@ namespace DalviZa.Db
         eTRNull = NAO_REPLICA,
         Manual = GERAL,
         Automatico = GERAL,
-        Administrativo = GERAL
+        Administrativo = GERAL,
+        // 021 PBM: replication to every store.
+        Todas = GERAL
     }
 
 

@@ -10,7 +10,7 @@ namespace PBM.Gerenciadores
     /// Plugin for the card discount programme. Every exchange writes a "NNN-XXX = value" request
     /// into Req and waits for the matching reply in Resp, both named after NumTransInter.
     /// </summary>
-    public class _FuncionalCard : _PBM
+    public class _FuncionalCard : _PBM, PBM
     {
         /// <summary>
         /// Key under which this programme's agreement list is cached in _Geral.Convenios.
