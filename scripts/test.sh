@@ -4,7 +4,7 @@
 set -e
 cd "$(dirname "$0")/.."
 ROOT=$PWD
-export MONO_IOMAP=all
+export MONO_IOMAP=${MONO_IOMAP-all}
 dotnet build Pharmacy.sln -nologo -v:q -clp:ErrorsOnly
 # Stand-ins that a test started and a crashed run left behind are stopped at the end.
 trap 'pkill -f "$ROOT/stubs/[^ ]*/bin/" 2>/dev/null; kill $XVFB_PID 2>/dev/null || true' EXIT
@@ -16,10 +16,14 @@ if [ -z "$DISPLAY" ]; then
   export DISPLAY=:$(head -1 "$DISPLAY_FILE")
 fi
 [ -x scripts/services.sh ] && source scripts/services.sh
-RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+# The runner runs beside the tests, in its own application domain, with the tests' config as its
+# own: in a second domain, Mono's SOAP clients swap the configuration away from appSettings.
+cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.* tests/bin/Debug/
+cp tests/bin/Debug/Tests.dll.config tests/bin/Debug/xunit.console.exe.config
+RUNNER=tests/bin/Debug/xunit.console.exe
 set +e
 rm -f TestResults.xml
-timeout 2400 mono "$RUNNER" tests/bin/Debug/Tests.dll -noshadow -xml TestResults.xml | tee /tmp/xunit.out
+timeout 2400 mono "$RUNNER" tests/bin/Debug/Tests.dll -noshadow -appdomains denied -xml TestResults.xml | tee /tmp/xunit.out
 [ -f TestResults.xml ] || { echo "the test run did not finish"; echo "0 passed, 1 failed"; exit 1; }
 python3 - <<'PY'
 import xml.etree.ElementTree as ET
