@@ -22,7 +22,7 @@ class Var
     public bool Output;
 }
 
-class Session : IDisposable
+partial class Session : IDisposable
 {
     readonly TcpClient client;
     Stream net;
@@ -220,8 +220,7 @@ class Session : IDisposable
         }
         if (!proc.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase) || ps.Count == 0)
         {
-            w.Error(2812, $"Could not find stored procedure '{proc}'.");
-            w.Done(0xFE, TdsWriter.Err, 0, 0);
+            RpcProcedure(proc, ps);
             return;
         }
         var vars = new List<(string, string, object, bool)>();
@@ -315,7 +314,7 @@ class Session : IDisposable
         rpcBatch = rpc;
         try
         {
-            Exec(Parser.Parse(sql));
+            if (!DefineRoutine(sql)) Exec(Parser.Parse(sql));
         }
         catch (ReturnSignal) { }
         catch (Exception e) when (e is SqlError or PostgresException or NotSupportedException or InvalidCastException or FormatException or OverflowException or LoopSignal or NpgsqlException)
@@ -488,8 +487,19 @@ class Session : IDisposable
                 var args = Translator.SplitCommas(Translator.Tree(t.Skip(1).ToList()).Items);
                 throw new SqlError(int.Parse(((Tok)args[0][0]).S), ((Tok)args[1][0]).S);
             }
-            case "EXEC": case "EXECUTE":
-                throw new SqlError(2812, $"Could not find stored procedure '{(t.Count > 1 ? t[1].S : "")}'.");
+            case "EXEC": case "EXECUTE": ExecStatement(t); return;
+            case "DROP" when t.Count > 2 && (t[1].Is("PROC") || t[1].Is("PROCEDURE") || t[1].Is("FUNCTION")):
+            {
+                var (schema, name, _) = RoutineName(t, t[2].Is("IF") ? 4 : 2);
+                using (var cmd = new NpgsqlCommand("DELETE FROM public.tsql_routines WHERE schema = $1 AND name = $2", pg))
+                {
+                    cmd.Parameters.Add(new NpgsqlParameter { Value = schema });
+                    cmd.Parameters.Add(new NpgsqlParameter { Value = name });
+                    cmd.ExecuteNonQuery();
+                }
+                Routines.TryRemove(schema + "." + name, out _);
+                return;
+            }
         }
         if (first == "SELECT" && Assignments(t)) return;
         Run(t);
@@ -560,6 +570,7 @@ class Session : IDisposable
     static object ConvertTo(object v, string type)
     {
         if (v == null || v is DBNull) return null;
+        if (v is DateOnly date) v = date.ToDateTime(TimeOnly.MinValue);
         var c = ColumnFor(type);
         return c.Kind switch
         {
@@ -626,6 +637,7 @@ class Session : IDisposable
     /// parameter is retried with the parameters untyped, as SQL Server converts them.</summary>
     int Execute(List<Tok> tokens, Action<NpgsqlDataReader> read)
     {
+        tokens = FunctionTables(tokens);
         var tr = new Translator(this);
         string sql = tr.Statement(tokens);
         var temp = System.Text.RegularExpressions.Regex.Match(sql, @"^(CREATE TEMP TABLE|SELECT .* INTO TEMP) (tmp_\w+)", System.Text.RegularExpressions.RegexOptions.Singleline);

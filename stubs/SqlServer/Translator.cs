@@ -150,7 +150,7 @@ class Translator
     /// <summary>The catalog views that the code reads, over PostgreSQL's catalog of the current database (schema).</summary>
     static string Catalog(string view) => view switch
     {
-        "sys.procedures" => "SELECT p.proname::citext AS name FROM pg_proc p WHERE p.pronamespace = current_schema()::regnamespace",
+        "sys.procedures" => "SELECT r.name::citext AS name FROM public.tsql_routines r WHERE r.kind = 'P' AND r.schema = current_schema()",
         "sys.databases" => "SELECT n.nspname::citext AS name, n.oid::integer AS database_id FROM pg_namespace n WHERE n.nspname NOT LIKE 'pg\\_%' AND n.nspname <> 'information_schema'",
         "sys.tables" => "SELECT c.relname::citext AS name, c.oid::integer AS object_id FROM pg_class c WHERE c.relkind = 'r' AND c.relnamespace = current_schema()::regnamespace",
         "information_schema.tables" => "SELECT current_schema()::citext AS TABLE_CATALOG, 'dbo'::citext AS TABLE_SCHEMA, table_name::citext AS TABLE_NAME, (CASE table_type WHEN 'VIEW' THEN 'VIEW' ELSE 'BASE TABLE' END)::citext AS TABLE_TYPE FROM information_schema.tables WHERE table_schema = current_schema()",

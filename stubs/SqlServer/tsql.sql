@@ -3,6 +3,7 @@
 CREATE EXTENSION IF NOT EXISTS citext;
 CREATE EXTENSION IF NOT EXISTS pgcrypto;
 CREATE TABLE IF NOT EXISTS public.tsql_names (lname text PRIMARY KEY, name text NOT NULL);
+CREATE TABLE IF NOT EXISTS public.tsql_routines (schema text, name text, kind text NOT NULL, params text NOT NULL, returns text, body text NOT NULL, PRIMARY KEY (schema, name));
 DO $$ BEGIN
   CREATE DOMAIN public.tbit AS smallint;
   CREATE DOMAIN public.ttinyint AS smallint;
