@@ -7,10 +7,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using Xunit;
 
-// The tests share one database and DbHelper's static connection settings, which DbHelper copies once
-// when it is first used: test classes run one after another.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Tests.DalviZa
 {
     /// <summary>
