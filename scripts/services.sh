@@ -30,5 +30,6 @@ if ! sqlserver_up; then
     SQLSERVER_PID=$!
     for _ in $(seq 1 120); do sqlserver_up && break; kill -0 $SQLSERVER_PID 2>/dev/null || break; sleep 0.5; done
     sqlserver_up || { cat "$SQLSERVER_DATA/stand-in.log"; echo "SQL Server stand-in did not start"; }
+    grep -v "^loaded \|^SQL Server stand-in listening" "$SQLSERVER_DATA/stand-in.log" >&2 || true
   fi
 fi
