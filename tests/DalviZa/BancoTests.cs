@@ -24,7 +24,8 @@ namespace Tests.DalviZa
             {
                 var db = new DataBaseHelper();
                 db.AddParametros("@IdLoja", 2);
-                db.ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM Historico..ConexaoReplicacao WHERE IdLoja = @IdLoja) INSERT INTO Historico..ConexaoReplicacao (IdLoja, UrlConexao, IsIntegracao) VALUES (@IdLoja, 'loja2', 0)");
+                db.AddParametros("@UrlConexao", "loja2");
+                db.ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM Historico..ConexaoReplicacao WHERE IdLoja = @IdLoja) INSERT INTO Historico..ConexaoReplicacao (IdLoja, UrlConexao, IsIntegracao) VALUES (@IdLoja, @UrlConexao, 0)");
                 DataBaseHelper._conexoesReplicacoes = ConexaoReplicacao.GetListConexaoReplic();
             }
             catch (Exception)
@@ -48,6 +49,13 @@ namespace Tests.DalviZa
 
     public class BancoTests
     {
+        static IDbCommand Inexistente()
+        {
+            var comando = DbHelper.CriarComando("UPDATE DetNew..TabelaInexistente SET Valor = @Valor");
+            comando.AddParametros("@Valor", 1);
+            return comando;
+        }
+
         [Fact]
         public void Command_with_parameters_inserts_a_row_that_a_query_returns_under_the_written_column_names()
         {
@@ -69,11 +77,13 @@ namespace Tests.DalviZa
             Banco.Inserir(chave, "original");
             var db = new DataBaseHelper();
             db.AddParametros("@Chave_Cfg", chave);
+            db.AddParametros("@Desfeito", "desfeito");
+            db.AddParametros("@Gravado", "gravado");
 
-            db.ExecuteNonQuery("BEGIN TRAN UPDATE DetNew..ConfigGeral SET Valor_Cfg = 'desfeito' WHERE Chave_Cfg = @Chave_Cfg ROLLBACK TRAN");
+            db.ExecuteNonQuery("BEGIN TRAN UPDATE DetNew..ConfigGeral SET Valor_Cfg = @Desfeito WHERE Chave_Cfg = @Chave_Cfg ROLLBACK TRAN");
             Assert.Equal("original", db.ExecuteScalar("SELECT Valor_Cfg FROM DetNew..ConfigGeral WHERE Chave_Cfg = @Chave_Cfg"));
 
-            db.ExecuteNonQuery("BEGIN TRANSACTION; UPDATE DetNew..ConfigGeral SET Valor_Cfg = 'gravado' WHERE Chave_Cfg = @Chave_Cfg; COMMIT TRANSACTION;");
+            db.ExecuteNonQuery("BEGIN TRANSACTION; UPDATE DetNew..ConfigGeral SET Valor_Cfg = @Gravado WHERE Chave_Cfg = @Chave_Cfg; COMMIT TRANSACTION;");
             Assert.Equal("gravado", db.ExecuteScalar("SELECT Valor_Cfg FROM DetNew..ConfigGeral WHERE Chave_Cfg = @Chave_Cfg"));
         }
 
@@ -94,9 +104,10 @@ namespace Tests.DalviZa
             var prefixo = Banco.NovaChave("Top_");
             Banco.Inserir(prefixo + "1", null);
             Banco.Inserir(prefixo + "2", "b");
-            var comando = DbHelper.CriarComando("SELECT TOP 1 Chave_Cfg, ISNULL(Valor_Cfg, 'nenhum') AS Valor, CONVERT(VARCHAR(10), GETDATE(), 103) AS Hoje " +
+            var comando = DbHelper.CriarComando("SELECT TOP 1 Chave_Cfg, ISNULL(Valor_Cfg, @Nenhum) AS Valor, CONVERT(VARCHAR(10), GETDATE(), 103) AS Hoje " +
                                                 "FROM DetNew..ConfigGeral WHERE Chave_Cfg LIKE @Prefixo ORDER BY Chave_Cfg");
             comando.AddParametros("@Prefixo", prefixo + "%");
+            comando.AddParametros("@Nenhum", "nenhum");
 
             var linha = (DataRow)Assert.Single(Banco.Db().GetDataTable(comando).Rows);
 
@@ -140,7 +151,7 @@ namespace Tests.DalviZa
         {
             var antes = Convert.ToInt64(Banco.Db().ExecuteScalar(DbHelper.CriarComando("SELECT COUNT(*) FROM Historico..ComandoReplicacao")));
 
-            var erro = Assert.ThrowsAny<Exception>(() => Banco.Db().ExecuteNonQuery(DbHelper.CriarComando("UPDATE DetNew..TabelaInexistente SET Valor = 1"), eTipoReplicacao.GERAL));
+            var erro = Assert.ThrowsAny<Exception>(() => Banco.Db().ExecuteNonQuery(Inexistente(), eTipoReplicacao.GERAL));
 
             Assert.Contains("Invalid object name", erro.Message);
             Assert.Equal(antes, Convert.ToInt64(Banco.Db().ExecuteScalar(DbHelper.CriarComando("SELECT COUNT(*) FROM Historico..ComandoReplicacao"))));
