@@ -411,7 +411,15 @@ partial class Session : IDisposable
         switch (n)
         {
             case Block b:
-                foreach (var item in b.Items) Exec(item);
+                foreach (var item in b.Items)
+                {
+                    if (!Script) { Exec(item); continue; }
+                    try { Exec(item); }
+                    catch (Exception e) when (e is SqlError or PostgresException or NotSupportedException or InvalidCastException or FormatException)
+                    {
+                        Console.Error.WriteLine($"{Db}.sql: {ErrorOf(e).Item2}");
+                    }
+                }
                 break;
             case IfNode i:
                 if (Condition(i.Cond)) Exec(i.Then);
