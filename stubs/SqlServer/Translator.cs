@@ -317,6 +317,13 @@ class Translator
     bool Function(Tok name, Grp g, List<object> r)
     {
         var a = SplitCommas(g.Items);
+        if (name.U is "SUBSTRING" or "LEFT" or "RIGHT" or "REPLACE" or "UPPER" or "LOWER" or "LTRIM" or "RTRIM" or "REVERSE" or "CONCAT" or "STUFF")
+        {
+            // Text results compare as the database's text does: without regard to case, and with numbers.
+            r.Add(Raw("CAST"));
+            r.Add(G(Raw(name.S.ToLowerInvariant()), G(Args(g)), Raw("AS citext")));
+            return true;
+        }
         switch (name.U)
         {
             case "ISNULL": r.Add(Raw("COALESCE")); r.Add(G(Args(g))); return true;
