@@ -17,7 +17,10 @@ static class Program
     static void Main(string[] args)
     {
         int port = int.Parse(Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433");
-        PgConn = Environment.GetEnvironmentVariable("SQLSERVER_PG") ?? "Host=127.0.0.1;Port=5433;Username=postgres;Database=postgres";
+        PgConn = new NpgsqlConnectionStringBuilder(Environment.GetEnvironmentVariable("SQLSERVER_PG") ?? "Host=127.0.0.1;Port=5433;Username=postgres;Database=postgres")
+        {
+            IncludeErrorDetail = true
+        }.ConnectionString;
         using (var c = new NpgsqlConnection(PgConn))
         {
             c.Open();
