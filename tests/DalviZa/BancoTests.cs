@@ -19,9 +19,9 @@ namespace Tests.DalviZa
         [ModuleInitializer]
         internal static void Iniciar()
         {
-            DataBaseHelper.UrlBanco = ConfigurationManager.ConnectionStrings["ConnectionString"].ConnectionString;
             try
             {
+                DataBaseHelper.UrlBanco = ConfigurationManager.ConnectionStrings["ConnectionString"].ConnectionString;
                 var db = new DataBaseHelper();
                 db.AddParametros("@IdLoja", 2);
                 db.AddParametros("@UrlConexao", "loja2");
@@ -30,7 +30,7 @@ namespace Tests.DalviZa
             }
             catch (Exception)
             {
-                // No server: the database tests fail on their own calls; the other tests run.
+                // No setting or no server: the database tests fail on their own calls; the others run.
             }
         }
 
