@@ -22,6 +22,8 @@ if ! sqlserver_up; then
   sqlserver_stop="kill \$SQLSERVER_PID 2>/dev/null; $SQLSERVER_AS $SQLSERVER_PGBIN/pg_ctl -D $SQLSERVER_DATA -m fast stop >/dev/null 2>&1"
   [ -n "$SQLSERVER_KEEP" ] || sqlserver_stop="$sqlserver_stop; rm -rf $SQLSERVER_DATA"
   trap "$sqlserver_stop; $(trap -p EXIT | sed -E "s/^trap -- '(.*)' EXIT$/\1/")" EXIT
+  trap 'exit 130' INT
+  trap 'exit 143' TERM
   dotnet build stubs/SqlServer/SqlServer.csproj -nologo -v:q -clp:ErrorsOnly >/dev/null
   if [ -n "$SQLSERVER_FOREGROUND" ]; then
     dotnet stubs/SqlServer/bin/Debug/SqlServer.dll --load database
