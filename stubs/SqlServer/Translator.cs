@@ -1,7 +1,8 @@
 // Stand-in for Microsoft SQL Server: rewrites one T-SQL statement into PostgreSQL.
-// Names: [x], Db..T, Db.dbo.T, dbo.T, #temp, @table variables. Forms: TOP, ISNULL, CONVERT/CAST
-// with SQL Server types and date styles, DATEADD/DATEDIFF/DATEPART/YEAR/MONTH/DAY, LEN, CHARINDEX,
-// REPLICATE, SPACE, IIF, NEWID, OBJECT_ID, FOR XML PATH(''), table hints, SELECT ... INTO #t,
+// Names: [x], Db..T, Db.dbo.T, dbo.T, #temp, @table variables, the catalog views that the code reads.
+// Forms: TOP, ISNULL, CONVERT/CAST with SQL Server types and date styles, DATEADD/DATEDIFF/DATEPART/
+// YEAR/MONTH/DAY, LEN, CHARINDEX, REPLICATE, SPACE, IIF, NEWID, OBJECT_ID, COUNT/SUM result types,
+// FOR XML PATH, table hints, SELECT alias = expr, SELECT ... INTO #t, UPDATE/DELETE ... FROM joins,
 // CREATE TABLE with IDENTITY, @variables as parameters ($n). String `+`, GETDATE, date arithmetic
 // and the encryption functions are PostgreSQL functions and operators in tsql.sql.
 using System.Text;
