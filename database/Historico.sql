@@ -20,13 +20,11 @@ CREATE TABLE ComandoReplicacao (
     DataCriacao datetime NOT NULL DEFAULT (GETDATE()),
     SyncOk bit NOT NULL DEFAULT (0),
     Status bit NOT NULL DEFAULT (0)
-);
-
+)
+GO
 CREATE TABLE ConexaoReplicacao (
     IdLoja int NOT NULL PRIMARY KEY,
     UrlConexao varchar(max) NULL,
     IsIntegracao bit NOT NULL DEFAULT (0)
-);
-    GuidReplicacao varchar(40) NULL
 )
 GO
