@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using EvveTia.Classes.Geral;
-using NFCe.Classes.NFE.Util;
 using EvveTia.Classes.Util;
 using EvveTia.Classes.EstoqueFiscal;
 using EvveTia.Classes.Entidade;
@@ -10,20 +9,14 @@ using EvveTia.Classes.Entidade.Util;
 using System.Data.Sql;
 using EvveTia.Classes.AcessoDados;
 using NFCe.Classes.Config;
-using NFCe.Classes.XML;
 using System.Security.Cryptography;
 using EvveTia.Classes.NotaFiscal.Impressao;
-using NFCe.Classes.Bobina;
 using EvveTia.Classes.DAL.Util;
-using NFCe.Classes.Cripotografia;
-using NFCe.Classes.Validação;
 using EvveTia.Classes.PAF;
 using System.Windows.Forms;
 using EvveTia.Classes.NotaFiscal;
 using System.Transactions;
 using EvveTia.Classes.Financeiro;
-using NFCe.Classes.Encode;
-using DalviZa.Db.RelacionadoACSharp;
 
 namespace NFCe.Classes.NFE
 {

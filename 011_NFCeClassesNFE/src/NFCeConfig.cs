@@ -1,6 +1,5 @@
 using EvveTia.Classes.AcessoDados;
 using DalviZa.Db;
-using DalviZa.Db.RelacionadoACSharp;
 using System.Data;
 using System.Text;
 using NFCe.Classes.Config;

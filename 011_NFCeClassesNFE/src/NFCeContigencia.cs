@@ -315,7 +315,7 @@ namespace NFCe.Classes.NFE
             return retConsProtocolo;
         }
 
-        private static void AtualizarRetornosEnvioNFCe(NFCe.Classes.NFE.BaseNF.Protocolo.protNFe protocoloNFCe, NFCeBase nfceBase)
+        private static void AtualizarRetornosEnvioNFCe(NFeLib.NFE.BaseNF.Protocolo.protNFe protocoloNFCe, NFCeBase nfceBase)
         {
             // Stores the protocol XML without its outer node, together with the protocol number
             // and receipt time, and marks the invoice status "F". That status is how a sent

@@ -10,7 +10,6 @@ using EvveTia.Classes.Pedido;
 using EvveTia.Classes.Util;
 using DalviZa.Db;
 using NFCe.Classes.Config;
-using DalviZa.Db.RelacionadoACSharp;
 
 namespace NFCe.Classes.NFE
 {

@@ -1,7 +1,6 @@
 using System;
 using DalviZa.Db;
 using EvveTia.Classes.AcessoDados;
-using DalviZa.Db.RelacionadoACSharp;
 
 namespace NFCe.Classes.NFE
 {

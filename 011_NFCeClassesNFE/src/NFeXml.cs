@@ -2,6 +2,7 @@ namespace NFCe.Classes.NFE
 {
     using EvveTia.Classes.Config;
     using NFCe;
+    using NFeLib.Enumeradores.NFe.Versao400;
     using NFeLib.NFE.BaseNF;
     using NFeLib.NFE.BaseNF.Informacoes;
     using NFeLib.NFE.BaseNF.Informacoes.Destinatario;
@@ -277,8 +278,8 @@ namespace NFCe.Classes.NFE
                     case "20":
                         imposto.ICMS.ICMS20 = new ICMS20
                         {
-                            CST = item.CST,
-                            modBC = "3",
+                            CST = (CST_B00)Convert.ToInt32(item.CST),
+                            modBC = Modalidade_BC_ICMS.ValorOperacao,
                             orig = "0",
                             pICMS = Convert.ToDecimal($"{item.AliquotaIcms:F2}"),
                             pRedBC = Convert.ToDecimal($"{item.PercRedBCIcms:F2}"),

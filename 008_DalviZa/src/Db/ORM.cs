@@ -25,7 +25,12 @@ namespace DalviZa.Db
         eTRNull = NAO_REPLICA,
         Manual = GERAL,
         Automatico = GERAL,
-        Administrativo = GERAL
+        Administrativo = GERAL,
+        // Names that 011 NFCe.Classes passes: local only, or to every store.
+        Nao = NAO_REPLICA,
+        NonUpdatable = NAO_REPLICA,
+        REPLICACAO_LOCAL = NAO_REPLICA,
+        REPLICACAO_GERAL = GERAL
     }
 
 

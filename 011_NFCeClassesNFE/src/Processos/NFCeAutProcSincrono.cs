@@ -2,12 +2,12 @@ using System.Security.Cryptography.X509Certificates;
 using System.Xml;
 using System.Xml.Serialization;
 using NFCe.Classes.Config;
-using NFCe.Classes.NFE.BaseNF.Servicos.Autorizacao;
-using NFCe.Classes.NFE.Enum;
+using NFeLib.NFE.BaseNF.Servicos.Autorizacao;
 using NFCe.Classes.NFE.Funcoes;
 using NFCe.Classes.NFE.WebServices;
-using NFCeLib.Classes;
+using NFeLib.NFE.Utils;
 using System;
+using NFeLib.NFE.WebServices;
 
 namespace NFCe.Classes.NFE.Processos
 {

@@ -1,10 +1,10 @@
 using System;
+using NFeLib.NFE.WebServices;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using NFCe.Classes.Config;
-using NFCe.Classes.NFE.BaseNF.Servicos.ConsSitNFe;
-using NFCe.Classes.NFE.Enum;
+using NFeLib.NFE.BaseNF.Servicos.ConsSitNFe;
 using NFCe.Classes.NFE.Funcoes;
 using NFCe.Classes.NFE.WebServices;
 

@@ -1,9 +1,9 @@
 using System;
+using NFeLib.NFE.WebServices;
 using System.Security.Cryptography.X509Certificates;
 using System.Xml;
 using System.Xml.Serialization;
-using NFCe.Classes.NFE.BaseNF.Servicos.RecepcaoEvento;
-using NFCe.Classes.NFE.Enum;
+using NFeLib.NFE.BaseNF.Servicos.RecepcaoEvento;
 using NFCe.Classes.NFE.Funcoes;
 using NFCe.Classes.NFE.WebServices;
 

@@ -1,8 +1,8 @@
 using System;
+using NFeLib.NFE.WebServices;
 using System.Xml.Serialization;
 using NFCe.Classes.Config;
-using NFCe.Classes.NFE.BaseNF.Servicos.Status;
-using NFCe.Classes.NFE.Enum;
+using NFeLib.NFE.BaseNF.Servicos.Status;
 using NFCe.Classes.NFE.Funcoes;
 using NFCe.Classes.NFE.WebServices;
 using System.Security.Cryptography.X509Certificates;

@@ -1,4 +1,5 @@
 using System;
+using NFeLib.NFE.WebServices;
 using System.CodeDom;
 using System.CodeDom.Compiler;
 using System.IO;
@@ -9,14 +10,14 @@ using System.Web.Services.Description;
 using System.Web.Services.Protocols;
 using System.Xml;
 using System.Xml.Serialization;
-using NFCe.Classes.NFE.BaseNF.Servicos.Autorizacao;
-using NFCe.Classes.NFE.BaseNF.Servicos.ConsultaCadastro;
-using NFCe.Classes.NFE.BaseNF.Servicos.ConsSitNFe;
-using NFCe.Classes.NFE.BaseNF.Servicos.DistribuicaoDFe;
-using NFCe.Classes.NFE.BaseNF.Servicos.DownloadNFe;
-using NFCe.Classes.NFE.BaseNF.Servicos.Inutilizacao;
-using NFCe.Classes.NFE.BaseNF.Servicos.RecepcaoEvento;
-using NFCe.Classes.NFE.BaseNF.Servicos.Status;
+using NFeLib.NFE.BaseNF.Servicos.Autorizacao;
+using NFeLib.NFE.BaseNF.Servicos.ConsultaCadastro;
+using NFeLib.NFE.BaseNF.Servicos.ConsSitNFe;
+using NFeLib.NFE.BaseNF.Servicos.DistribuicaoDFe;
+using NFeLib.NFE.BaseNF.Servicos.DownloadNFe;
+using NFeLib.NFE.BaseNF.Servicos.Inutilizacao;
+using NFeLib.NFE.BaseNF.Servicos.RecepcaoEvento;
+using NFeLib.NFE.BaseNF.Servicos.Status;
 using NFCe.Classes.NFE.Funcoes;
 
 namespace NFCe.Classes.NFE.WebServices

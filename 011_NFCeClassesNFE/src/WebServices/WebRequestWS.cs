@@ -1,19 +1,20 @@
 using System;
+using NFeLib.NFE.WebServices;
 using System.IO;
 using System.Net;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Xml;
-using NFCe.Classes.NFE.BaseNF.Servicos.Autorizacao;
-using NFCe.Classes.NFE.BaseNF.Servicos.ConsultaCadastro;
-using NFCe.Classes.NFE.BaseNF.Servicos.ConsSitNFe;
-using NFCe.Classes.NFE.BaseNF.Servicos.Inutilizacao;
-using NFCe.Classes.NFE.BaseNF.Servicos.RecepcaoEvento;
-using NFCe.Classes.NFE.BaseNF.Servicos.Status;
+using NFeLib.NFE.BaseNF.Servicos.Autorizacao;
+using NFeLib.NFE.BaseNF.Servicos.ConsultaCadastro;
+using NFeLib.NFE.BaseNF.Servicos.ConsSitNFe;
+using NFeLib.NFE.BaseNF.Servicos.Inutilizacao;
+using NFeLib.NFE.BaseNF.Servicos.RecepcaoEvento;
+using NFeLib.NFE.BaseNF.Servicos.Status;
 using NFCe.Classes.NFE.Funcoes;
 using EvveTia.Classes.AcessoDados;
-using NFCe.Classes.NFE.BaseNF.Servicos.DistribuicaoDFe;
-using NFCe.Classes.NFE.BaseNF.Servicos.DownloadNFe;
+using NFeLib.NFE.BaseNF.Servicos.DistribuicaoDFe;
+using NFeLib.NFE.BaseNF.Servicos.DownloadNFe;
 
 namespace NFCe.Classes.NFE.WebServices
 {

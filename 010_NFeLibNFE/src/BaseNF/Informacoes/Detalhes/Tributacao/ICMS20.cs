@@ -10,6 +10,7 @@ namespace NFeLib.NFE.BaseNF.Informacoes.Detalhes.Tributacao
     /// </summary>
     public class ICMS20
     {
+        public string orig { get; set; }
         public CST_B00 CST { get; set; }
         public Modalidade_BC_ICMS modBC { get; set; }
 

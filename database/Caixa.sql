@@ -1,0 +1,281 @@
+-- CAIXA: point-of-sale database. NFC-e sale record, its configuration, SEFAZ service table and
+-- the payment-form / SiTef-brand tables that 011_NFCeClassesNFE reads and writes.
+
+CREATE TABLE NFCeCab (
+    CodEmpresa int NOT NULL,
+    NumLanc bigint NOT NULL,
+    NumNF varchar(9) NOT NULL,
+    SerieNF varchar(3),
+    ChaveNFe varchar(44),
+    CodPessoa bigint,
+    CodOperador int,
+    DataEmissao datetime,
+    HoraEmissao varchar(30),
+    ValorProd decimal(15,2),
+    ValorFrete decimal(15,2),
+    ValorSeguro decimal(15,2),
+    ValorDesconto decimal(15,2),
+    ValorOutro decimal(15,2),
+    TotalNF decimal(15,2),
+    ValorBCIcms decimal(15,2),
+    ValorIcms decimal(15,2),
+    ValorBCSubstTrib decimal(15,2),
+    ValorIcmsSubstTrib decimal(15,2),
+    ValorIpi decimal(15,2),
+    InfAdicionais varchar(2000),
+    Status varchar(1),
+    TipoNF int,
+    TipoEmissao varchar(1),
+    UsuarioLanc varchar(20),
+    EstacaoLanc varchar(50),
+    ValorPis decimal(15,2),
+    ValorCofins decimal(15,2),
+    StatusNFCe varchar(1),
+    NumProtAut varchar(20),
+    InfProtAut varchar(max),
+    NumProtCanc varchar(20),
+    InfProtCanc varchar(max),
+    NumRecEnvLote varchar(20),
+    DigestValue varchar(50),
+    NatOperacao varchar(60),
+    DataHoraRecAut varchar(30),
+    MotivoCanc varchar(255),
+    CodNatOper int,
+    CpfPessoa varchar(14),
+    JustContigencia varchar(255),
+    ValorTotTributo decimal(15,2),
+    PRIMARY KEY (CodEmpresa, NumLanc, NumNF)
+);
+
+CREATE TABLE NFCeItens (
+    CodEmpresa int NOT NULL,
+    NumLanc bigint NOT NULL,
+    NumNF varchar(9) NOT NULL,
+    SeqItem int NOT NULL,
+    SerieNF varchar(3),
+    CodProduto bigint,
+    CodBarra varchar(14),
+    DescricaoProduto varchar(120),
+    CodNCM varchar(8),
+    CFOP varchar(4),
+    Quantidade decimal(15,4),
+    ValorUnitario decimal(15,4),
+    ValorDesconto decimal(15,2),
+    ValorProd decimal(15,2),
+    TotalItem decimal(15,2),
+    Origem varchar(1),
+    CST varchar(3),
+    ModBCIcms varchar(1),
+    PercRedBCIcms decimal(15,2),
+    ValorBCIcms decimal(15,2),
+    AliquotaIcms decimal(15,2),
+    ValorIcms decimal(15,2),
+    ModBCST varchar(1),
+    ValorBCSubstTrib decimal(15,2),
+    AliquotaIcmsSubstTrib decimal(15,2),
+    ValorIcmsSubstTrib decimal(15,2),
+    ValorOutro decimal(15,2),
+    IpiCST varchar(2),
+    IpiBaseCalculo decimal(15,2),
+    IpiAliquota decimal(15,2),
+    IpiValor decimal(15,2),
+    PisCST varchar(2),
+    PisBaseCalculo decimal(15,2),
+    PisAliquota decimal(15,4),
+    PisValor decimal(15,2),
+    CofinsCST varchar(2),
+    CofinsBaseCalculo decimal(15,2),
+    CofinsAliquota decimal(15,4),
+    CofinsValor decimal(15,2),
+    CodVendedor int,
+    ValorFrete decimal(15,2),
+    ValorSeguro decimal(15,2),
+    ValorTotTributo decimal(15,2),
+    UniComer varchar(6),
+    CEST varchar(7),
+    AliquotaFCP decimal(15,2),
+    ValorFCP decimal(15,2),
+    PRIMARY KEY (CodEmpresa, NumLanc, NumNF, SeqItem)
+);
+
+CREATE TABLE NFCeFormaPagto (
+    CodEmpresa int NOT NULL,
+    NumLanc bigint NOT NULL,
+    NumNF varchar(9) NOT NULL,
+    SeqItem int NOT NULL,
+    SerieNF varchar(3),
+    TipoPagto varchar(2),
+    ValorPagto decimal(15,2),
+    TipoIntegra int,
+    TipoBandeira varchar(2),
+    NSU varchar(30),
+    PRIMARY KEY (CodEmpresa, NumLanc, NumNF, SeqItem)
+);
+
+CREATE TABLE NFCeConfig (
+    NumTerminal int NOT NULL,
+    NFCeSerie varchar(3) NOT NULL,
+    TipoAmbiente varchar(1),
+    VersaoProc varchar(20),
+    TimeoutWS int,
+    IWebService varchar(200),
+    SenhaCertificado varchar(100),
+    JustContigencia varchar(255),
+    UrlSefazQrcode varchar(255),
+    MsgContribuinte varchar(500),
+    ValorMaxVendaSemDest decimal(15,2),
+    CodSegContribuinte varchar(50),
+    IdCSC varchar(6),
+    PRIMARY KEY (NumTerminal, NFCeSerie)
+);
+
+CREATE TABLE NFCeLogErros (
+    IdItem int IDENTITY(1,1) PRIMARY KEY,
+    Data datetime,
+    Hora varchar(8),
+    CodEmpresa int,
+    NumLanc bigint,
+    NumNF varchar(9),
+    Texto varchar(max)
+);
+
+CREATE TABLE CupomFiscal (
+    NroEcf varchar(20),
+    NroCupom int,
+    NroCcf int,
+    Sequencia int,
+    NroOperador int,
+    NroVendedor int,
+    CodProduto bigint,
+    Quantidade int,
+    PrecoUnitario real,
+    Desconto real,
+    PrecoTotal real,
+    DataHora datetime,
+    Tributacao varchar(10),
+    Aliquota real,
+    Cliente bigint,
+    Status varchar(1),
+    CodEmpresa int,
+    TipoPreco int,
+    PreVenda bigint,
+    Gerente varchar(20),
+    PrecoCad real,
+    CodPrecificacao int
+);
+
+CREATE TABLE CupomFormaPagto (
+    NroEcf varchar(20),
+    NroCupom int,
+    CodFPagto int,
+    TipoVenda int,
+    Valor decimal(15,2),
+    DataHora datetime,
+    NroTransacao bigint,
+    Nsu varchar(30),
+    Gnf int,
+    CodEmpresa int
+);
+
+CREATE TABLE FormaPagto (
+    Codigo_fp int PRIMARY KEY,
+    Descricao_fp varchar(50),
+    NroFPECF_fp varchar(2),
+    Prazo_fp int,
+    TipoTef_fp int,
+    Taxa_fp float,
+    CodBand_fp int,
+    IsAtiva bit,
+    PermiteParcelamento bit,
+    TipoPagto int
+);
+
+CREATE TABLE FPagtoTerminal (
+    NroTerminal_fpt int,
+    CodFp_fpt int,
+    NroFPECF_fpt varchar(2)
+);
+
+CREATE TABLE config_terminal (
+    NroTerminal_cft int,
+    CodEmpresa_cft int
+);
+
+CREATE TABLE BandeiraCart (
+    CodBandeira int PRIMARY KEY,
+    Descricao varchar(50),
+    CnpjAdm varchar(14)
+);
+
+CREATE TABLE FormaPagamentoSitef (
+    Id varchar(20) PRIMARY KEY,
+    CD_Id_106 varchar(10),
+    BandeiraCartao_Tipo_132 varchar(10)
+);
+
+CREATE TABLE AssociacaoBandeiraSitefFp (
+    CodFormPagamentoSistema int,
+    CodBandeiraSitef varchar(10),
+    TipoPagamento varchar(2)
+);
+
+CREATE TABLE Entregas (
+    Numero_ent bigint,
+    CodEmpresa_ent int,
+    NroECF_ent varchar(20),
+    CodOperador_ent int,
+    NumCupom_ent int,
+    Entregador_ent varchar(50),
+    Data_ent datetime,
+    Status_ent int,
+    contato_ent varchar(50),
+    Endereco_ent varchar(120),
+    Telefone_ent varchar(20),
+    DataDesp_ent datetime,
+    DataRec_ent datetime
+);
+
+CREATE TABLE SefazUFs (
+    Id bigint PRIMARY KEY,
+    UF varchar(2),
+    Nome varchar(30),
+    CodUF varchar(2),
+    SefazAut varchar(10),
+    SefazCont varchar(10)
+);
+
+CREATE TABLE SefazWSUrls (
+    Id bigint PRIMARY KEY,
+    Servico varchar(40),
+    Versao varchar(5),
+    Url varchar(255),
+    SefazAut varchar(10),
+    TpAmb varchar(1),
+    ModNF varchar(2),
+    NomeClasse varchar(60),
+    NomeMetodo varchar(60),
+    TagResultSoap varchar(60),
+    SoapAction varchar(255)
+);
+
+CREATE TABLE SefazXmlWsdl (
+    Id bigint PRIMARY KEY,
+    NomeClasse varchar(60),
+    Wsdl varchar(max),
+    NomeMetodo varchar(60)
+);
+
+-- The NFC-e services of SP in homologation, answered by the SEFAZ stand-in (stubs/Sefaz) on
+-- this machine.
+INSERT INTO SefazUFs (Id, UF, Nome, CodUF, SefazAut, SefazCont) VALUES (1, 'SP', 'SAO PAULO', '35', 'SP', 'SVC-AN');
+INSERT INTO SefazWSUrls (Id, Servico, Versao, Url, SefazAut, TpAmb, ModNF, NomeClasse, NomeMetodo, TagResultSoap, SoapAction) VALUES
+    (1, 'NFeAutorizacao', '4.00', 'http://127.0.0.1:8095/ws/NFeAutorizacao4', 'SP', '2', '65', 'NFeAutorizacao4', 'nfeAutorizacaoLote', 'nfeResultMsg', 'http://www.portalfiscal.inf.br/nfe/wsdl/NFeAutorizacao4/nfeAutorizacaoLote'),
+    (2, 'NfeConsultaProtocolo', '4.00', 'http://127.0.0.1:8095/ws/NFeConsultaProtocolo4', 'SP', '2', '65', 'NFeConsultaProtocolo4', 'nfeConsultaNF', 'nfeResultMsg', 'http://www.portalfiscal.inf.br/nfe/wsdl/NFeConsultaProtocolo4/nfeConsultaNF'),
+    (3, 'NFeRecepcaoEvento', '1.00', 'http://127.0.0.1:8095/ws/NFeRecepcaoEvento4', 'SP', '2', '65', 'NFeRecepcaoEvento4', 'nfeRecepcaoEvento', 'nfeResultMsg', 'http://www.portalfiscal.inf.br/nfe/wsdl/NFeRecepcaoEvento4/nfeRecepcaoEvento'),
+    (4, 'NFeInutilizacao', '4.00', 'http://127.0.0.1:8095/ws/NFeInutilizacao4', 'SP', '2', '65', 'NFeInutilizacao4', 'nfeInutilizacaoNF', 'nfeResultMsg', 'http://www.portalfiscal.inf.br/nfe/wsdl/NFeInutilizacao4/nfeInutilizacaoNF'),
+    (5, 'NFeStatusServico', '4.00', 'http://127.0.0.1:8095/ws/NFeStatusServico4', 'SP', '2', '65', 'NFeStatusServico4', 'nfeStatusServicoNF', 'nfeResultMsg', 'http://www.portalfiscal.inf.br/nfe/wsdl/NFeStatusServico4/nfeStatusServicoNF');
+INSERT INTO NFCeConfig (NumTerminal, NFCeSerie, TipoAmbiente, VersaoProc, TimeoutWS, IWebService, SenhaCertificado, JustContigencia, UrlSefazQrcode, MsgContribuinte, ValorMaxVendaSemDest, CodSegContribuinte, IdCSC) VALUES
+    (1, '1', '2', '1.0', 30, 'NFCe.Classes.NFE.WebServices.WebRequestWS, NFCe.Classes', '', 'SEM CONEXAO COM A SEFAZ NO MOMENTO DA VENDA', 'http://127.0.0.1:8095/qrcode', '', 10000, 'CSCTESTE', '000001');
+INSERT INTO FormaPagto (Codigo_fp, Descricao_fp, NroFPECF_fp, Prazo_fp, TipoTef_fp, Taxa_fp, CodBand_fp, IsAtiva, PermiteParcelamento, TipoPagto) VALUES
+    (1, 'DINHEIRO', '01', 0, 0, 0, 99, 1, 0, 1);
+INSERT INTO BandeiraCart (CodBandeira, Descricao, CnpjAdm) VALUES (99, 'OUTROS', '');
