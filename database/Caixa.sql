@@ -1,3 +1,44 @@
+-- EvveTia core: the sale lines that a customer's purchase history reads; 011 NFCe.Classes
+-- also writes the legacy cupom rows of each NFC-e sale here.
+CREATE TABLE CupomFiscal (
+    CodEmpresa_cf int NOT NULL,
+    NroCupom_cf int NOT NULL,
+    Sequencia_cf int NOT NULL,
+    PreVenda_cf int NULL,
+    DataHora_cf datetime NULL,
+    Cliente_cf int NULL,
+    Status_cf char(1) NULL,
+    CodProduto_cf bigint NULL,
+    Quantidade_cf float NULL,
+    PrecoTotal_cf float NULL,
+    NroEcf_cf varchar(20) NULL,
+    NroCcf_cf int NULL,
+    NroOperador_cf int NULL,
+    NroVendedor_cf int NULL,
+    PrecoUnitario_cf float NULL,
+    Desconto_cf float NULL,
+    Tributacao_cf varchar(10) NULL,
+    Aliquota_cf float NULL,
+    TipoPreco_cf int NULL,
+    Gerente_cf varchar(20) NULL,
+    PrecoCad_cf float NULL,
+    CodPrecificacao_cf int NULL,
+    PRIMARY KEY (CodEmpresa_cf, NroCupom_cf, Sequencia_cf)
+);
+
+CREATE TABLE CupomFormaPagto (
+    NroEcf_cfp varchar(20),
+    NroCupom_cfp int,
+    CodFPagto_cfp int,
+    TipoVenda_cfp int,
+    Valor_cfp decimal(15,2),
+    DataHora_cfp datetime,
+    NroTransacao_cfp bigint,
+    Nsu_cfp varchar(30),
+    Gnf_cfp int,
+    CodEmpresa_cfp int
+);
+
 -- CAIXA: point-of-sale database. NFC-e sale record, its configuration, SEFAZ service table and
 -- the payment-form / SiTef-brand tables that 011_NFCeClassesNFE reads and writes.
 
@@ -137,44 +178,6 @@ CREATE TABLE NFCeLogErros (
     NumLanc bigint,
     NumNF varchar(9),
     Texto varchar(max)
-);
-
-CREATE TABLE CupomFiscal (
-    NroEcf varchar(20),
-    NroCupom int,
-    NroCcf int,
-    Sequencia int,
-    NroOperador int,
-    NroVendedor int,
-    CodProduto bigint,
-    Quantidade int,
-    PrecoUnitario real,
-    Desconto real,
-    PrecoTotal real,
-    DataHora datetime,
-    Tributacao varchar(10),
-    Aliquota real,
-    Cliente bigint,
-    Status varchar(1),
-    CodEmpresa int,
-    TipoPreco int,
-    PreVenda bigint,
-    Gerente varchar(20),
-    PrecoCad real,
-    CodPrecificacao int
-);
-
-CREATE TABLE CupomFormaPagto (
-    NroEcf varchar(20),
-    NroCupom int,
-    CodFPagto int,
-    TipoVenda int,
-    Valor decimal(15,2),
-    DataHora datetime,
-    NroTransacao bigint,
-    Nsu varchar(30),
-    Gnf int,
-    CodEmpresa int
 );
 
 CREATE TABLE FormaPagto (
