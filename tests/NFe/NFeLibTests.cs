@@ -25,6 +25,8 @@ namespace Tests.NFe
     public class NFeLibTests
     {
         private const string Cnpj = "12345678000195";
+        /// <summary>Note numbers of this run start here, so a stand-in's earlier records never clash with them.</summary>
+        private static readonly int Serie = new Random().Next(1, 9000000) * 100;
         private readonly SefazFixture _sefaz;
 
         public NFeLibTests(SefazFixture sefaz)
@@ -174,17 +176,18 @@ namespace Tests.NFe
             return signed.CheckSignature();
         }
 
-        /// <summary>An NF-e of one medicine for 10.00 paid in cash; its key ends in a valid check digit.</summary>
-        private static NFeLib.NFE.BaseNF.NFe Nota(int numero, out string chave)
+        /// <summary>An NF-e (or NFC-e, model 65) of one medicine for 10.00 paid in cash; its key ends in a valid check digit.</summary>
+        internal static NFeLib.NFE.BaseNF.NFe Nota(int numero, out string chave, string modelo = "55")
         {
             var agora = DateTime.Now;
-            string semDv = "35" + agora.ToString("yyMM") + Cnpj + "55" + "001" + numero.ToString("D9") + "1" + "12345678";
+            numero += Serie;
+            string semDv = "35" + agora.ToString("yyMM") + Cnpj + modelo + "001" + numero.ToString("D9") + "1" + "12345678";
             chave = semDv + DigitoVerificador(semDv);
             var nota = new NFeLib.NFE.BaseNF.NFe();
             nota.infNFe.Id = "NFe" + chave;
             nota.infNFe.versao = "4.00";
             var ide = nota.infNFe.ide;
-            ide.cUF = "35"; ide.cNF = "12345678"; ide.natOp = "VENDA"; ide.mod = "55"; ide.serie = "1"; ide.nNF = numero.ToString();
+            ide.cUF = "35"; ide.cNF = "12345678"; ide.natOp = "VENDA"; ide.mod = modelo; ide.serie = "1"; ide.nNF = numero.ToString();
             ide.dhEmi = agora.ToString("yyyy-MM-ddTHH:mm:sszzz"); ide.tpNF = "1"; ide.idDest = "1"; ide.cMunFG = "3550308"; ide.tpImp = "1";
             ide.tpEmis = "1"; ide.cDV = chave.Substring(43); ide.tpAmb = "2"; ide.finNFe = "1"; ide.indFinal = "1"; ide.indPres = "1";
             ide.procEmi = "0"; ide.verProc = "1.0";
@@ -210,7 +213,7 @@ namespace Tests.NFe
             return nota;
         }
 
-        internal static int DigitoVerificador(string chave43)
+        private static int DigitoVerificador(string chave43)
         {
             int soma = 0, peso = 2;
             for (int i = chave43.Length - 1; i >= 0; i--)

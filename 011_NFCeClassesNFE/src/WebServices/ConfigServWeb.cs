@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
 using DalviZa.Db;
-using EvveTia.Classes.GenericCRUD;
 using EvveTia.Classes.AcessoDados;
 
 namespace NFCe.Classes.NFE.WebServices
