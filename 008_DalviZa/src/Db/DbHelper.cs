@@ -162,7 +162,7 @@ namespace DalviZa.Db
                 default: throw new Exception("Tipo de persistencia não selecionada => ExecuteNonQueryLista(List<T>)");
             }
         }
-        public int ExecuteNonQueryObjeto<T>(T obj, eTipoPersistencia persistencia, eTipoReplicacao replicacao = eTipoReplicacao.NAO_REPLICA, int[] lojasDestinoComando = null, bool persitirLocal = true)
+        public int ExecuteNonQueryObjeto<T>(T obj, eTipoPersistencia persistencia = eTipoPersistencia.INSERIR, eTipoReplicacao replicacao = eTipoReplicacao.NAO_REPLICA, int[] lojasDestinoComando = null, bool persitirLocal = true)
         {
             switch (persistencia)
             {
