@@ -107,6 +107,20 @@ namespace Tests.NFe
         }
 
         [Fact]
+        public void Authorised_NFe_is_downloaded_by_key_from_the_DFe_distribution()
+        {
+            var assinado = Assinar(Nota(105, out string chave));
+            var config = ConfigWsUrls.ConfigServico("1", "SP", "2", "55", TipoServico.NFeAutorizacao);
+            Assert.Equal(100, new WebRequestWS(config, _sefaz.Certificado).NFeAutorizacao(Lote(assinado)).protNFe.infProt.cStat);
+
+            var download = new DownloadXmlNFe(new ParamDowXmlNFe { ChaveNFe = chave, CnpjEmpresa = Cnpj, CodigoUf = "35", TipoAmbiente = "2", CertificadoDigital = _sefaz.Certificado });
+            download.Download().Wait();
+            Assert.Equal("", download.GetErros);
+            Assert.Equal("nfeProc", download.XmlRetornoSefaz.DocumentElement.LocalName);
+            Assert.Contains(chave, download.XmlRetornoSefaz.OuterXml);
+        }
+
+        [Fact]
         public void Malformed_access_key_is_refused()
         {
             var config = ConfigWsUrls.ConfigServico("1", "SP", "2", "55", TipoServico.NFeAutorizacao);
