@@ -1,5 +1,5 @@
--- EvveTia core: the sale lines that a customer's purchase history reads; 011 NFCe.Classes
--- also writes the legacy cupom rows of each NFC-e sale here.
+-- EvveTia core: the sale lines that a customer's purchase history reads; 011 NFCe.Classes also
+-- writes the legacy cupom rows of each NFC-e sale here.
 CREATE TABLE CupomFiscal (
     CodEmpresa_cf int NOT NULL,
     NroCupom_cf int NOT NULL,
@@ -24,8 +24,8 @@ CREATE TABLE CupomFiscal (
     PrecoCad_cf float NULL,
     CodPrecificacao_cf int NULL,
     PRIMARY KEY (CodEmpresa_cf, NroCupom_cf, Sequencia_cf)
-);
-
+)
+GO
 CREATE TABLE CupomFormaPagto (
     NroEcf_cfp varchar(20),
     NroCupom_cfp int,
@@ -37,8 +37,8 @@ CREATE TABLE CupomFormaPagto (
     Nsu_cfp varchar(30),
     Gnf_cfp int,
     CodEmpresa_cfp int
-);
-
+)
+GO
 -- CAIXA: point-of-sale database. NFC-e sale record, its configuration, SEFAZ service table and
 -- the payment-form / SiTef-brand tables that 011_NFCeClassesNFE reads and writes.
 
@@ -86,8 +86,8 @@ CREATE TABLE NFCeCab (
     JustContigencia varchar(255),
     ValorTotTributo decimal(15,2),
     PRIMARY KEY (CodEmpresa, NumLanc, NumNF)
-);
-
+)
+GO
 CREATE TABLE NFCeItens (
     CodEmpresa int NOT NULL,
     NumLanc bigint NOT NULL,
@@ -137,8 +137,8 @@ CREATE TABLE NFCeItens (
     AliquotaFCP decimal(15,2),
     ValorFCP decimal(15,2),
     PRIMARY KEY (CodEmpresa, NumLanc, NumNF, SeqItem)
-);
-
+)
+GO
 CREATE TABLE NFCeFormaPagto (
     CodEmpresa int NOT NULL,
     NumLanc bigint NOT NULL,
@@ -151,8 +151,8 @@ CREATE TABLE NFCeFormaPagto (
     TipoBandeira varchar(2),
     NSU varchar(30),
     PRIMARY KEY (CodEmpresa, NumLanc, NumNF, SeqItem)
-);
-
+)
+GO
 CREATE TABLE NFCeConfig (
     NumTerminal int NOT NULL,
     NFCeSerie varchar(3) NOT NULL,
@@ -168,8 +168,8 @@ CREATE TABLE NFCeConfig (
     CodSegContribuinte varchar(50),
     IdCSC varchar(6),
     PRIMARY KEY (NumTerminal, NFCeSerie)
-);
-
+)
+GO
 CREATE TABLE NFCeLogErros (
     IdItem int IDENTITY(1,1) PRIMARY KEY,
     Data datetime,
@@ -178,8 +178,8 @@ CREATE TABLE NFCeLogErros (
     NumLanc bigint,
     NumNF varchar(9),
     Texto varchar(max)
-);
-
+)
+GO
 CREATE TABLE FormaPagto (
     Codigo_fp int PRIMARY KEY,
     Descricao_fp varchar(50),
@@ -191,37 +191,37 @@ CREATE TABLE FormaPagto (
     IsAtiva bit,
     PermiteParcelamento bit,
     TipoPagto int
-);
-
+)
+GO
 CREATE TABLE FPagtoTerminal (
     NroTerminal_fpt int,
     CodFp_fpt int,
     NroFPECF_fpt varchar(2)
-);
-
+)
+GO
 CREATE TABLE config_terminal (
     NroTerminal_cft int,
     CodEmpresa_cft int
-);
-
+)
+GO
 CREATE TABLE BandeiraCart (
     CodBandeira int PRIMARY KEY,
     Descricao varchar(50),
     CnpjAdm varchar(14)
-);
-
+)
+GO
 CREATE TABLE FormaPagamentoSitef (
     Id varchar(20) PRIMARY KEY,
     CD_Id_106 varchar(10),
     BandeiraCartao_Tipo_132 varchar(10)
-);
-
+)
+GO
 CREATE TABLE AssociacaoBandeiraSitefFp (
     CodFormPagamentoSistema int,
     CodBandeiraSitef varchar(10),
     TipoPagamento varchar(2)
-);
-
+)
+GO
 CREATE TABLE Entregas (
     Numero_ent bigint,
     CodEmpresa_ent int,
@@ -236,8 +236,8 @@ CREATE TABLE Entregas (
     Telefone_ent varchar(20),
     DataDesp_ent datetime,
     DataRec_ent datetime
-);
-
+)
+GO
 CREATE TABLE SefazUFs (
     Id bigint PRIMARY KEY,
     UF varchar(2),
@@ -245,8 +245,8 @@ CREATE TABLE SefazUFs (
     CodUF varchar(2),
     SefazAut varchar(10),
     SefazCont varchar(10)
-);
-
+)
+GO
 CREATE TABLE SefazWSUrls (
     Id bigint PRIMARY KEY,
     Servico varchar(40),
@@ -259,26 +259,31 @@ CREATE TABLE SefazWSUrls (
     NomeMetodo varchar(60),
     TagResultSoap varchar(60),
     SoapAction varchar(255)
-);
-
+)
+GO
 CREATE TABLE SefazXmlWsdl (
     Id bigint PRIMARY KEY,
     NomeClasse varchar(60),
     Wsdl varchar(max),
     NomeMetodo varchar(60)
-);
-
+)
+GO
 -- The NFC-e services of SP in homologation, answered by the SEFAZ stand-in (stubs/Sefaz) on
 -- this machine.
-INSERT INTO SefazUFs (Id, UF, Nome, CodUF, SefazAut, SefazCont) VALUES (1, 'SP', 'SAO PAULO', '35', 'SP', 'SVC-AN');
+INSERT INTO SefazUFs (Id, UF, Nome, CodUF, SefazAut, SefazCont) VALUES (1, 'SP', 'SAO PAULO', '35', 'SP', 'SVC-AN')
+GO
 INSERT INTO SefazWSUrls (Id, Servico, Versao, Url, SefazAut, TpAmb, ModNF, NomeClasse, NomeMetodo, TagResultSoap, SoapAction) VALUES
     (1, 'NFeAutorizacao', '4.00', 'http://127.0.0.1:8095/ws/NFeAutorizacao4', 'SP', '2', '65', 'NFeAutorizacao4', 'nfeAutorizacaoLote', 'nfeResultMsg', 'http://www.portalfiscal.inf.br/nfe/wsdl/NFeAutorizacao4/nfeAutorizacaoLote'),
     (2, 'NfeConsultaProtocolo', '4.00', 'http://127.0.0.1:8095/ws/NFeConsultaProtocolo4', 'SP', '2', '65', 'NFeConsultaProtocolo4', 'nfeConsultaNF', 'nfeResultMsg', 'http://www.portalfiscal.inf.br/nfe/wsdl/NFeConsultaProtocolo4/nfeConsultaNF'),
     (3, 'NFeRecepcaoEvento', '1.00', 'http://127.0.0.1:8095/ws/NFeRecepcaoEvento4', 'SP', '2', '65', 'NFeRecepcaoEvento4', 'nfeRecepcaoEvento', 'nfeResultMsg', 'http://www.portalfiscal.inf.br/nfe/wsdl/NFeRecepcaoEvento4/nfeRecepcaoEvento'),
     (4, 'NFeInutilizacao', '4.00', 'http://127.0.0.1:8095/ws/NFeInutilizacao4', 'SP', '2', '65', 'NFeInutilizacao4', 'nfeInutilizacaoNF', 'nfeResultMsg', 'http://www.portalfiscal.inf.br/nfe/wsdl/NFeInutilizacao4/nfeInutilizacaoNF'),
-    (5, 'NFeStatusServico', '4.00', 'http://127.0.0.1:8095/ws/NFeStatusServico4', 'SP', '2', '65', 'NFeStatusServico4', 'nfeStatusServicoNF', 'nfeResultMsg', 'http://www.portalfiscal.inf.br/nfe/wsdl/NFeStatusServico4/nfeStatusServicoNF');
+    (5, 'NFeStatusServico', '4.00', 'http://127.0.0.1:8095/ws/NFeStatusServico4', 'SP', '2', '65', 'NFeStatusServico4', 'nfeStatusServicoNF', 'nfeResultMsg', 'http://www.portalfiscal.inf.br/nfe/wsdl/NFeStatusServico4/nfeStatusServicoNF')
+GO
 INSERT INTO NFCeConfig (NumTerminal, NFCeSerie, TipoAmbiente, VersaoProc, TimeoutWS, IWebService, SenhaCertificado, JustContigencia, UrlSefazQrcode, MsgContribuinte, ValorMaxVendaSemDest, CodSegContribuinte, IdCSC) VALUES
-    (1, '1', '2', '1.0', 30, 'NFCe.Classes.NFE.WebServices.WebRequestWS, NFCe.Classes', '', 'SEM CONEXAO COM A SEFAZ NO MOMENTO DA VENDA', 'http://127.0.0.1:8095/qrcode', '', 10000, 'CSCTESTE', '000001');
+    (1, '1', '2', '1.0', 30, 'NFCe.Classes.NFE.WebServices.WebRequestWS, NFCe.Classes', '', 'SEM CONEXAO COM A SEFAZ NO MOMENTO DA VENDA', 'http://127.0.0.1:8095/qrcode', '', 10000, 'CSCTESTE', '000001')
+GO
 INSERT INTO FormaPagto (Codigo_fp, Descricao_fp, NroFPECF_fp, Prazo_fp, TipoTef_fp, Taxa_fp, CodBand_fp, IsAtiva, PermiteParcelamento, TipoPagto) VALUES
-    (1, 'DINHEIRO', '01', 0, 0, 0, 99, 1, 0, 1);
-INSERT INTO BandeiraCart (CodBandeira, Descricao, CnpjAdm) VALUES (99, 'OUTROS', '');
+    (1, 'DINHEIRO', '01', 0, 0, 0, 99, 1, 0, 1)
+GO
+INSERT INTO BandeiraCart (CodBandeira, Descricao, CnpjAdm) VALUES (99, 'OUTROS', '')
+GO
