@@ -1,22 +1,12 @@
 using System;
 using System.Collections.Generic;
 using EvveTia.Classes.Geral;
-using EvveTia.Classes.Util;
-using EvveTia.Classes.EstoqueFiscal;
-using EvveTia.Classes.Entidade;
-using EvveTia.Classes.Pedido;
-using EvveTia.Classes.Entidade.Util;
 using System.Data.Sql;
 using EvveTia.Classes.AcessoDados;
 using NFCe.Classes.Config;
 using System.Security.Cryptography;
-using EvveTia.Classes.NotaFiscal.Impressao;
-using EvveTia.Classes.DAL.Util;
-using EvveTia.Classes.PAF;
 using System.Windows.Forms;
-using EvveTia.Classes.NotaFiscal;
 using System.Transactions;
-using EvveTia.Classes.Financeiro;
 
 namespace NFCe.Classes.NFE
 {

@@ -1,4 +1,5 @@
 using EvveTia.Classes.AcessoDados;
+using EvveTia.Classes.Geral;
 using DalviZa.Db;
 using NFCe.Classes.Config;
 using System;

@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using EvveTia.Classes.AcessoDados;
-using EvveTia.Classes.Entidade;
-using EvveTia.Classes.EstoqueFiscal;
 using EvveTia.Classes.Geral;
-using EvveTia.Classes.Pedido;
-using EvveTia.Classes.Util;
 using DalviZa.Db;
 using NFCe.Classes.Config;
 

@@ -122,7 +122,7 @@ namespace NFCe.Classes.NFE
                         cMun = nfceBase.Destinatario.CodCidade.ToString().Left(60).Trim().RemoverAcentos(),
                         xMun = nfceBase.Destinatario.NomeCidade.ToUpper().Left(60).Trim().RemoverAcentos(),
                         UF = nfceBase.Destinatario.UF.ToUpper(),
-                        CEP = nfceBase.Destinatario.CEP,
+                        CEP = nfceBase.Destinatario.CEP.ToString("00000000"),
                         cPais = "1058",
                         xPais = "BRASIL",
                         fone = nfceBase.Destinatario.TelFixo.Length > 8 ? nfceBase.Destinatario.TelFixo.RemoverAcentos().ValuesNumeric() : null

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using EvveTia.Classes.Propriedades;
 using EvveTia.Classes.Config;
+using EvveTia.Classes.Geral;
 using System.Linq;
 using DalviZa.Db;
 using NFCe.Classes.NFE;

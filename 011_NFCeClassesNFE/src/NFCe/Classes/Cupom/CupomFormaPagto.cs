@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using EvveTia.Classes.Propriedades;
 using EvveTia.Classes.Geral;
 using EvveTia.Classes.Config;
 using NFCe.Classes.NFE;
