@@ -1,5 +1,4 @@
 using EvveTia.Classes.AcessoDados;
-using EvveTia.Classes.Geral;
 using DalviZa.Db;
 using NFCe.Classes.Config;
 using System;

@@ -3,6 +3,8 @@ using System.Configuration;
 using System.Xml;
 using DalviZa.Db;
 using EvveTia.Classes.AcessoDados;
+using EvveTia.Classes.Geral;
+using NFCe.Classes.Config;
 using NFCe.Classes.Cupom;
 using NFCe.Classes.NFE;
 using TipoServico = NFCe.Classes.NFE.Funcoes.TipoServico;
@@ -57,6 +59,67 @@ namespace Tests.NFe
             consulta.EnviarSefaz();
             Assert.Equal(100, consulta.RetornoSefaz.cStat);
             Assert.Equal(autorizacao.RetornoSefaz.protNFe.infProt.nProt, consulta.RetornoSefaz.protNFe.infProt.nProt);
+        }
+
+        [Fact]
+        public void NFCe_sale_is_recorded_then_authorised_and_its_protocol_recorded()
+        {
+            const int loja = 77;
+            global::EvveTia.Classes.Geral.Geral.NumeroLoja = loja;
+            Parametros.PessoaAtual = null;
+            Parametros.CodOperadorAtual = 1;
+            NFCeConfig.Config(1);
+            Executar("IF NOT EXISTS (SELECT 1 FROM DetNew..Cidades WHERE CodMunicipio = 3550308) INSERT INTO DetNew..Cidades (CodMunicipio, Nome, UF) VALUES (3550308, 'SAO PAULO', 'SP')");
+            Executar("IF NOT EXISTS (SELECT 1 FROM DetNew..EmpresaNf WHERE CodEmpresa = @Loja) INSERT INTO DetNew..EmpresaNf (CodEmpresa, RazaoSocial, Cnpj, InscEst, Endereco, NumCasa, Bairro, CEP, CodCidade, Telefone, RegimeTrib) " +
+                     "VALUES (@Loja, 'FARMACIA TESTE', '12345678000195', '111111111111', 'RUA A', '1', 'CENTRO', '01001000', 3550308, '1133334444', 3)", loja);
+            Executar("IF NOT EXISTS (SELECT 1 FROM DetNew..ProdPreco WHERE CodEmpresa = @Loja AND CodProduto = 1) INSERT INTO DetNew..ProdPreco (CodEmpresa, CodProduto, PrecoMaximo) VALUES (@Loja, 1, 12.50)", loja);
+
+            var itens = new List<NFCeItens>
+            {
+                new NFCeItens
+                {
+                    SeqItem = 1, CodProduto = 1, CodBarra = "7891234567895", DescricaoProduto = "DIPIRONA 500MG", CodNCM = "30049099", CFOP = "5102",
+                    Quantidade = 1, ValorUnitario = 10, ValorProd = 10, TotalItem = 10, Origem = "0", CST = "102", ModBCIcms = "3", ModBCST = "4",
+                    IpiCST = "", PisCST = "07", CofinsCST = "07", UniComer = "UN", CEST = "", SerieNF = "1"
+                }
+            };
+            var formas = new List<FormaPagto> { new FormaPagto { Codigo = 1, NroEcf = "01", Valor = 10, TipoTef = 0, CodBand = 99, Nsu = "" } };
+            var venda = NFCeCab.GravarVenda(itens, formas, 0);
+            Assert.Equal("", venda.Erros);
+            Assert.Single(NFCeItens.FindVenda(loja, venda.NFCeCab.NumLanc, venda.NFCeCab.NumNF));
+            Assert.Single(NFCeFormaPagto.FindPagto(loja, venda.NFCeCab.NumLanc, venda.NFCeCab.NumNF));
+
+            venda.Emitente = EmpresaNf.GetFindEmpresa(loja);
+            venda.NFCeCab.ChaveNFe = NFCeCab.MontarChaveNFCe(venda.NFCeCab, venda.Emitente, venda.NFCeCab.DataEmissao);
+            var config = ConfigServWeb.ConfigServico("SP", NFCeConfig.TipoAmbiente, "65", TipoServico.NFeAutorizacao);
+            var xml = NFCe.Classes.NFE.Funcoes.FuncoesNFe.Serializar(NFeXml.GerarNFe(venda, config.Versao), null);
+            var autorizacao = new NFCeAutProcSincrono
+            {
+                ConfigServico = config, CertDigital = _sefaz.Certificado,
+                XmlDocAssinado = CertificadoDigital.Assinar(xml, "infNFe", _sefaz.Certificado, out _, out _)
+            };
+            autorizacao.EnviarSefaz();
+            Assert.Equal("", autorizacao.GetErros);
+            var protocolo = autorizacao.RetornoSefaz.protNFe.infProt;
+            Assert.Equal(100, protocolo.cStat);
+            Assert.Equal(venda.NFCeCab.ChaveNFe, protocolo.chNFe);
+
+            venda.NFCeCab.NumProtAut = protocolo.nProt;
+            venda.NFCeCab.DataHoraRecAut = protocolo.dhRecbto;
+            NFCeCab.AtualizarRetornosEnvioNFCe(venda.NFCeCab);
+            var consulta = CommandSql.Select("SELECT StatusNFCe, NumProtAut FROM Caixa..NFCeCab WHERE CodEmpresa = @Loja AND NumLanc = @NumLanc");
+            consulta.Parameters.Add(DAL.ObjectParameter("@Loja", loja));
+            consulta.Parameters.Add(DAL.ObjectParameter("@NumLanc", venda.NFCeCab.NumLanc));
+            var lido = DAL.GetDataTable(consulta);
+            Assert.Equal("F", lido.Rows[0]["StatusNFCe"].ToString());
+            Assert.Equal(protocolo.nProt, lido.Rows[0]["NumProtAut"].ToString());
+        }
+
+        private static void Executar(string sql, int loja = 0)
+        {
+            var comando = DbHelper.CriarComando(sql);
+            comando.AddParametros("@Loja", loja);
+            new DbHelper().ExecuteNonQuery(comando);
         }
 
         [Fact]

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using EvveTia.Classes.Config;
-using EvveTia.Classes.Geral;
 using System.Linq;
 using DalviZa.Db;
 using NFCe.Classes.NFE;
