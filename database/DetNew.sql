@@ -160,3 +160,11 @@ CREATE TABLE Funcionario (
     DataAdm datetime NULL
 )
 GO
+-- NFC-e (011): NFCeItens.FindVenda reads the maximum price of each item.
+CREATE TABLE ProdPreco (
+    CodEmpresa int NOT NULL,
+    CodProduto bigint NOT NULL,
+    PrecoMaximo decimal(15,2),
+    PRIMARY KEY (CodEmpresa, CodProduto)
+)
+GO
