@@ -10,7 +10,7 @@ namespace WebSNGPC
     {
         private DataView dv;
         private DataTable dt;
-        private System.Data.OleDb.OleDbDataReader datar;
+        private OleDbDataReader datar;
         protected void Page_Load(object sender, EventArgs e)
         {
             if (!IsPostBack)

@@ -3,7 +3,7 @@ using SNGPC.COMP.Gerenciadores;
 using System;
 using System.Collections.Generic;
 using System.Web.UI;
-using Gerenciadores = SNGPC.COMP.Gerenciadores;
+using Tipo = BraviMex.Models.Enuns.TipoMov;
 
 namespace WebSNGPC.Telas
 {
@@ -108,7 +108,7 @@ namespace WebSNGPC.Telas
 			// invoices that had none on entry get VerificaAconfirmarNota.
 			if (((Nota)Session["NotaAtu"]).Id <= 0)
 				NovaNota = true;
-			int IdNota = ((Gerenciadores.Site)Session["Geral"]).Not.Gravar(((Comunicacao)Session["Comunicacao"]).LojaAtual, (Nota)Session["NotaAtu"]);
+			int IdNota = ((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Not.Gravar(((Comunicacao)Session["Comunicacao"]).LojaAtual, (Nota)Session["NotaAtu"]);
 		
 			Movimentacoes _mov = new Movimentacoes();
 			List<Movimentacoes> rows = (List<Movimentacoes>)Session["ProdNota"];
@@ -129,14 +129,14 @@ namespace WebSNGPC.Telas
 				string msg;
 				// Stops at the first line that fails. The invoice and earlier lines stay saved and
 				// the screen is not cleared, so the user can retry.
-				if (!((Gerenciadores.Site)Session["Geral"]).Mov.Gravar(((Comunicacao)Session["Comunicacao"]).LojaAtual, rows[i], out msg))
+				if (!((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Mov.Gravar(((Comunicacao)Session["Comunicacao"]).LojaAtual, rows[i], out msg))
 				{
 					lblMensagem.Text = msg;
 					return;
 				}
 			}
 			if (NovaNota)
-				((Gerenciadores.Site)Session["Geral"]).Mov.VerificaAconfirmarNota(((Comunicacao)Session["Comunicacao"]).LojaAtual, (Nota)Session["NotaAtu"]);
+				((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Mov.VerificaAconfirmarNota(((Comunicacao)Session["Comunicacao"]).LojaAtual, (Nota)Session["NotaAtu"]);
 
 			Limpar();
 		}
@@ -183,7 +183,7 @@ namespace WebSNGPC.Telas
 			string msg;
 			// The invoice is deleted first; lines with Id 0 exist only in the session and need no
 			// database delete.
-			if (!((Gerenciadores.Site)Session["Geral"]).Not.Excluir(((Comunicacao)Session["Comunicacao"]).LojaAtual, (Nota)Session["NotaAtu"], out msg))
+			if (!((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Not.Excluir(((Comunicacao)Session["Comunicacao"]).LojaAtual, (Nota)Session["NotaAtu"], out msg))
 			{
 				lblMensagem.Text = msg;
 				return;
@@ -193,7 +193,7 @@ namespace WebSNGPC.Telas
 			{
 				if (item.Id > 0)
 				{
-					if (!((Gerenciadores.Site)Session["Geral"]).Mov.Excluir(((Comunicacao)Session["Comunicacao"]).LojaAtual,item, out msg))
+					if (!((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Mov.Excluir(((Comunicacao)Session["Comunicacao"]).LojaAtual,item, out msg))
 					{
 						lblMensagem.Text = msg;
 						return;
@@ -214,7 +214,7 @@ namespace WebSNGPC.Telas
 			((Comunicacao)Session["Comunicacao"]).RetornoConsulta = null;
 			Session["BuscaN"] = "0";
 			Timer1.Enabled = true;
-			((Comunicacao)Session["Comunicacao"]).ReadConsulta = ((Gerenciadores.Site)Session["Geral"]).Not.ListarSite(((Comunicacao)Session["Comunicacao"]).LojaAtual);
+			((Comunicacao)Session["Comunicacao"]).ReadConsulta = ((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Not.ListarSite(((Comunicacao)Session["Comunicacao"]).LojaAtual);
 			((Comunicacao)Session["Comunicacao"]).SourceMenber = "Nome";
 
 			ScriptManager.RegisterStartupScript(this, GetType(), "Ok", "AbrirModal();", true);
@@ -241,8 +241,8 @@ namespace WebSNGPC.Telas
 			switch (Convert.ToInt32(Session["BuscaN"]))
 			{
 				case 0:
-					Session["NotaAtu"] = ((Gerenciadores.Site)Session["Geral"]).Not.Buscar(((Comunicacao)Session["Comunicacao"]).LojaAtual, Convert.ToInt32(((Comunicacao)Session["Comunicacao"]).RetornoConsulta));
-					Session["ProdNota"] = ((Gerenciadores.Site)Session["Geral"]).Mov.Buscar(((Comunicacao)Session["Comunicacao"]).LojaAtual, (int)Tipo.Entrada, Convert.ToInt32(((Comunicacao)Session["Comunicacao"]).RetornoConsulta));
+					Session["NotaAtu"] = ((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Not.Buscar(((Comunicacao)Session["Comunicacao"]).LojaAtual, Convert.ToInt32(((Comunicacao)Session["Comunicacao"]).RetornoConsulta));
+					Session["ProdNota"] = ((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Mov.Buscar(((Comunicacao)Session["Comunicacao"]).LojaAtual, (int)Tipo.Entrada, Convert.ToInt32(((Comunicacao)Session["Comunicacao"]).RetornoConsulta));
 					((Comunicacao)Session["Comunicacao"]).RetornoConsulta = null;
 
 					DescarregarNota();
@@ -265,7 +265,7 @@ namespace WebSNGPC.Telas
 		protected void txtChave_TextChanged(object sender, EventArgs e)
 		{
 			List<Movimentacoes> rows = new List<Movimentacoes>();
-			Session["NotaAtu"] = ((Gerenciadores.Site)Session["Geral"]).Not.BuscarChave(((Comunicacao)Session["Comunicacao"]).LojaAtual, txtChave.Text,out rows);
+			Session["NotaAtu"] = ((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Not.BuscarChave(((Comunicacao)Session["Comunicacao"]).LojaAtual, txtChave.Text,out rows);
 			Session["ProdNota"] = rows;
 			((Comunicacao)Session["Comunicacao"]).RetornoConsulta = null;
 			
@@ -292,7 +292,7 @@ namespace WebSNGPC.Telas
 			if(Mov.Id > 0)
 			{
 				string msg = "";
-				if (!((Gerenciadores.Site)Session["Geral"]).Mov.Excluir(((Comunicacao)Session["Comunicacao"]).LojaAtual, Mov, out msg))
+				if (!((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Mov.Excluir(((Comunicacao)Session["Comunicacao"]).LojaAtual, Mov, out msg))
 				{
 					lblMensagem.Text = msg;
 					UpdatePanel1.Update();
@@ -345,7 +345,7 @@ namespace WebSNGPC.Telas
 			((Comunicacao)Session["Comunicacao"]).RetornoConsulta = null;
 			Session["BuscaN"] = "1";
 			Timer1.Enabled = true;
-			((Comunicacao)Session["Comunicacao"]).ReadConsulta = ((Gerenciadores.Site)Session["Geral"]).ListaFornecedores();
+			((Comunicacao)Session["Comunicacao"]).ReadConsulta = ((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).ListaFornecedores();
 			((Comunicacao)Session["Comunicacao"]).SourceMenber = "Nome_Forn";
 			ScriptManager.RegisterStartupScript(this, GetType(), "Ok", "AbrirModal();", true);
 					

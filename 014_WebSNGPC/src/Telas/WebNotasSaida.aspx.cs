@@ -45,7 +45,7 @@ namespace WebSNGPC.Telas
             txtChave.Text = Nota.Chave;
             txtNumNota.Text = Nota.Numero.ToString();
             txtCodForn.Text = Nota.CodForn.ToString();
-            txtNomeForn.Text = Convert.ToString(Gerenciadores._Persistencia.ExeculteScalar("SELECT NOME FROM DETNEW..Pessoa where CodPessoa =" + txtCodForn.Text));
+            txtNomeForn.Text = Convert.ToString(SNGPC.COMP.Gerenciadores._Persistencia.ExeculteScalar("SELECT NOME FROM DETNEW..Pessoa where CodPessoa =" + txtCodForn.Text));
             txtDataEm.Text = Nota.Data.ToString("dd/MM/yyyy");
             txtNomeForn.Text = Nota.NomeForn;
             dgProdutos.DataSource = Session["ProdNota"];
@@ -235,7 +235,7 @@ namespace WebSNGPC.Telas
                             break;
                         case 1:
                             txtCodForn.Text = Convert.ToInt32(((Comunicacao)Session["Comunicacao"]).RetornoConsulta).ToString();
-                            txtNomeForn.Text = Convert.ToString(Gerenciadores._Persistencia.ExeculteScalar("SELECT NOME FROM DETNEW..Pessoa where CodPessoa =" + txtCodForn.Text));
+                            txtNomeForn.Text = Convert.ToString(SNGPC.COMP.Gerenciadores._Persistencia.ExeculteScalar("SELECT NOME FROM DETNEW..Pessoa where CodPessoa =" + txtCodForn.Text));
                             break;
                         case 2:
                             var Prod = SNGPC.COMP.Gerenciadores._Geral.Prod.Buscar(Convert.ToString(((Comunicacao)Session["Comunicacao"]).RetornoConsulta));
@@ -332,7 +332,7 @@ namespace WebSNGPC.Telas
         {
             int CodForn;
             if (int.TryParse(txtCodForn.Text, out CodForn))
-                txtNomeForn.Text = Convert.ToString(Gerenciadores._Persistencia.ExeculteScalar("SELECT NOME FROM DETNEW..Pessoa where CodPessoa =" + CodForn));
+                txtNomeForn.Text = Convert.ToString(SNGPC.COMP.Gerenciadores._Persistencia.ExeculteScalar("SELECT NOME FROM DETNEW..Pessoa where CodPessoa =" + CodForn));
             else
                 txtNomeForn.Text = "";
         }
@@ -343,7 +343,7 @@ namespace WebSNGPC.Telas
             ((Comunicacao)Session["Comunicacao"]).RetornoConsulta = null;
             Session["BuscaN"] = "2";
             Timer1.Enabled = true;
-            ((Comunicacao)Session["Comunicacao"]).ReadConsulta = Gerenciadores._Geral.Prod.ListarSite();
+            ((Comunicacao)Session["Comunicacao"]).ReadConsulta = SNGPC.COMP.Gerenciadores._Geral.Prod.ListarSite();
             ((Comunicacao)Session["Comunicacao"]).SourceMenber = "DescricaoProduto";
             ScriptManager.RegisterStartupScript(this, this.GetType(), "Ok", "AbrirModal();", true);
         }

@@ -25,7 +25,7 @@ namespace WebSNGPC.TelasRel
         {
             if (!String.IsNullOrEmpty(txtCodPro.Text))
             {
-                Produto Prod = Gerenciadores._Geral.Prod.Buscar(txtCodPro.Text);
+                Produto Prod = SNGPC.COMP.Gerenciadores._Geral.Prod.Buscar(txtCodPro.Text);
                 if (Prod != null)
                 {
                     txtCodPro.Text = Prod.Codigo;
@@ -71,7 +71,7 @@ namespace WebSNGPC.TelasRel
             if (!string.IsNullOrEmpty(txtCodPro.Text))
                 SQL = SQL + " AND Produto.CodProduto in(" + ListaSql(txtCodPro.Text) + ")";
             SQL = SQL + " Order by DescricaoProduto ";
-            OleDbDataAdapter dta = Gerenciadores._Persistencia.ExeculteAdapter(SQL);
+            OleDbDataAdapter dta = SNGPC.COMP.Gerenciadores._Persistencia.ExeculteAdapter(SQL);
             dta.Fill(DS, "Produtos");
 
             // Type 1 movements are purchases; the left join keeps a movement even when its invoice
@@ -91,7 +91,7 @@ namespace WebSNGPC.TelasRel
                 SQL = SQL + " AND CodProd_Mov in(" + ListaSql(txtCodPro.Text) + ")";
             SQL = SQL + " ORDER By CodProd_Mov";
 
-            OleDbDataAdapter dta1 = Gerenciadores._Persistencia.ExeculteAdapter(SQL);
+            OleDbDataAdapter dta1 = SNGPC.COMP.Gerenciadores._Persistencia.ExeculteAdapter(SQL);
             dta1.Fill(DS, "Entradas");
 
             // Type 2 movements are prescription sales; the inner join to Prescritores inside the
@@ -119,7 +119,7 @@ namespace WebSNGPC.TelasRel
                 SQL = SQL + " AND CAST(CodProd_Mov as numeric(18,0)) in(" + ListaSql(txtCodPro.Text) + ")";
             SQL = SQL + " ORDER By CodProd_Mov";
 
-            OleDbDataAdapter dta2 = Gerenciadores._Persistencia.ExeculteAdapter(SQL);
+            OleDbDataAdapter dta2 = SNGPC.COMP.Gerenciadores._Persistencia.ExeculteAdapter(SQL);
             dta2.Fill(DS, "Saidas");
 
             // Type 3 movements are other outflows; the reason text comes from enumeration group 4.
@@ -138,7 +138,7 @@ namespace WebSNGPC.TelasRel
                 SQL = SQL + " AND CAST(CodProd_Mov as numeric(18,0)) in (" + ListaSql(txtCodPro.Text) + ")";
             SQL = SQL + " ORDER By CodProd_Mov";
 
-            OleDbDataAdapter dta3 = Gerenciadores._Persistencia.ExeculteAdapter(SQL);
+            OleDbDataAdapter dta3 = SNGPC.COMP.Gerenciadores._Persistencia.ExeculteAdapter(SQL);
             dta3.Fill(DS, "Perdas");
 
             // Type 4 movements are outgoing invoices, read from NotasSaida with the same column
@@ -158,7 +158,7 @@ namespace WebSNGPC.TelasRel
                 SQL = SQL + " AND CodProd_Mov in(" + ListaSql(txtCodPro.Text) + ")";
             SQL = SQL + " ORDER By CodProd_Mov";
 
-            OleDbDataAdapter dta4 = Gerenciadores._Persistencia.ExeculteAdapter(SQL);
+            OleDbDataAdapter dta4 = SNGPC.COMP.Gerenciadores._Persistencia.ExeculteAdapter(SQL);
             dta4.Fill(DS, "NotasSaida");
 
             oReport.Load(Server.MapPath("~/Relatorios/CrConfer.rpt"));
@@ -177,7 +177,7 @@ namespace WebSNGPC.TelasRel
             ((Comunicacao)Session["Comunicacao"]).RetornoConsulta = null;
             Session["BuscaR"] = "0";
             Timer1.Enabled = true;
-            ((Comunicacao)Session["Comunicacao"]).ReadConsulta = Gerenciadores._Geral.Prod.ListarSite();
+            ((Comunicacao)Session["Comunicacao"]).ReadConsulta = SNGPC.COMP.Gerenciadores._Geral.Prod.ListarSite();
             ((Comunicacao)Session["Comunicacao"]).SourceMenber = "DescricaoProduto";
             
             // The lookup dialog lists the products set in ReadConsulta and shows them by
@@ -194,7 +194,7 @@ namespace WebSNGPC.TelasRel
                 Timer1.Enabled = false;
                 if (Convert.ToString(((Comunicacao)Session["Comunicacao"]).RetornoConsulta) != "0")
                 {
-                    Produto Prod = Gerenciadores._Geral.Prod.Buscar(Convert.ToString(((Comunicacao)Session["Comunicacao"]).RetornoConsulta));
+                    Produto Prod = SNGPC.COMP.Gerenciadores._Geral.Prod.Buscar(Convert.ToString(((Comunicacao)Session["Comunicacao"]).RetornoConsulta));
                     if (Prod != null)
                     {
                         txtCodPro.Text = Prod.Codigo;

@@ -40,22 +40,22 @@ namespace WebSNGPC.TelasRel
             // MAX over a store with no inventory rows returns NULL; Convert.ToDateTime gives
             // DateTime.MinValue for it, so every start date falls in the first branch and Num
             // becomes 0.
-            DateTime DataInv = Convert.ToDateTime(Gerenciadores._Persistencia.ExeculteScalar("SELECT MAX(Data_Inv) from SNGPC..Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString()));
+            DateTime DataInv = Convert.ToDateTime(SNGPC.COMP.Gerenciadores._Persistencia.ExeculteScalar("SELECT MAX(Data_Inv) from SNGPC..Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString()));
             if (Convert.ToDateTime(txtDataI.Text) >= DataInv)
             {
-                Num = Convert.ToInt32(Gerenciadores._Persistencia.ExeculteScalar("SELECT MIN(Numero_Inv) from SNGPC..Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString() + " AND Data_Inv >='" + DataInv.ToString("dd/MM/yyyy") + "'"));
+                Num = Convert.ToInt32(SNGPC.COMP.Gerenciadores._Persistencia.ExeculteScalar("SELECT MIN(Numero_Inv) from SNGPC..Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString() + " AND Data_Inv >='" + DataInv.ToString("dd/MM/yyyy") + "'"));
                 // When the start date is on or after the latest inventory, the earliest inventory
                 // from that date on is used; this is normally the latest one itself, since MAX was
                 // just taken.
-                DataInv = Convert.ToDateTime(Gerenciadores._Persistencia.ExeculteScalar("SELECT MIN(Data_Inv) from SNGPC..Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString() + " AND Data_Inv >='" + DataInv.ToString("dd/MM/yyyy") + "'"));
+                DataInv = Convert.ToDateTime(SNGPC.COMP.Gerenciadores._Persistencia.ExeculteScalar("SELECT MIN(Data_Inv) from SNGPC..Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString() + " AND Data_Inv >='" + DataInv.ToString("dd/MM/yyyy") + "'"));
             }
             else
             {
                 // Otherwise the earliest inventory before the latest one is taken, not the one
                 // closest to the start date, so the opening balance is built from that older count
                 // forward.
-                Num = Convert.ToInt32(Gerenciadores._Persistencia.ExeculteScalar("SELECT MIN(Numero_Inv) from SNGPC..Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString() + " AND Data_Inv <'" + DataInv.ToString("dd/MM/yyyy") + "'"));
-                DataInv = Convert.ToDateTime(Gerenciadores._Persistencia.ExeculteScalar("SELECT MIN(Data_Inv) from SNGPC..Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString() + " AND Data_Inv <'" + DataInv.ToString("dd/MM/yyyy") + "'"));
+                Num = Convert.ToInt32(SNGPC.COMP.Gerenciadores._Persistencia.ExeculteScalar("SELECT MIN(Numero_Inv) from SNGPC..Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString() + " AND Data_Inv <'" + DataInv.ToString("dd/MM/yyyy") + "'"));
+                DataInv = Convert.ToDateTime(SNGPC.COMP.Gerenciadores._Persistencia.ExeculteScalar("SELECT MIN(Data_Inv) from SNGPC..Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString() + " AND Data_Inv <'" + DataInv.ToString("dd/MM/yyyy") + "'"));
             }
 
             // SET DATEFORMAT DMY makes the server read the dd/MM/yyyy literals built below as
@@ -84,7 +84,7 @@ namespace WebSNGPC.TelasRel
             }
             SQL = SQL + " ORDER by Produto.CodProduto ";
 
-            dta = Gerenciadores._Persistencia.ExeculteAdapter(SQL);
+            dta = SNGPC.COMP.Gerenciadores._Persistencia.ExeculteAdapter(SQL);
             dta.Fill(DS, "Produtos");
 
             if (chkComp.Checked)
@@ -180,7 +180,7 @@ namespace WebSNGPC.TelasRel
                 SQL = SQL + " WHERE CodProd_Mov ='" + TextoSql(txtCodPro.Text) +"'";
             SQL = SQL + " ORDER BY CodProd_Mov,Tp,Data_Mov";
 
-            dta1 = Gerenciadores._Persistencia.ExeculteAdapter(SQL);
+            dta1 = SNGPC.COMP.Gerenciadores._Persistencia.ExeculteAdapter(SQL);
             dta1.Fill(DS, "Entradas");
 
             oReport.Load(Server.MapPath("~/Relatorios/CrFichaEst.rpt"));
@@ -196,7 +196,7 @@ namespace WebSNGPC.TelasRel
                 Timer1.Enabled = false;
                 if (Convert.ToString(((Comunicacao)Session["Comunicacao"]).RetornoConsulta) != "0")
                 {
-                    Produto Prod = Gerenciadores._Geral.Prod.Buscar(Convert.ToString(((Comunicacao)Session["Comunicacao"]).RetornoConsulta));
+                    Produto Prod = SNGPC.COMP.Gerenciadores._Geral.Prod.Buscar(Convert.ToString(((Comunicacao)Session["Comunicacao"]).RetornoConsulta));
                     if (Prod != null)
                     {
                         txtCodPro.Text = Prod.Codigo;
@@ -212,7 +212,7 @@ namespace WebSNGPC.TelasRel
             ((Comunicacao)Session["Comunicacao"]).RetornoConsulta = null;
             Session["BuscaR"] = "0";
             Timer1.Enabled = true;
-            ((Comunicacao)Session["Comunicacao"]).ReadConsulta = Gerenciadores._Geral.Prod.ListarSite();
+            ((Comunicacao)Session["Comunicacao"]).ReadConsulta = SNGPC.COMP.Gerenciadores._Geral.Prod.ListarSite();
             ((Comunicacao)Session["Comunicacao"]).SourceMenber = "DescricaoProduto";
 
             ScriptManager.RegisterStartupScript(this, this.GetType(), "Ok", "AbrirModal();", true);
@@ -222,7 +222,7 @@ namespace WebSNGPC.TelasRel
         {
             if (!String.IsNullOrEmpty(txtCodPro.Text))
             {
-                Produto Prod = Gerenciadores._Geral.Prod.Buscar(txtCodPro.Text);
+                Produto Prod = SNGPC.COMP.Gerenciadores._Geral.Prod.Buscar(txtCodPro.Text);
                 if (Prod != null)
                 {
                     txtCodPro.Text = Prod.Codigo;

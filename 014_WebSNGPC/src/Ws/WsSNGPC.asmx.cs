@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Web;
 using System.Web.Services;
+using System.Xml.Serialization;
 using SNGPC.COMP;
 using SNGPC.COMP.Gerenciadores;
 
@@ -26,7 +27,7 @@ namespace WebSNGPC.Ws
         [WebMethod]
         public Prescritor BuscarPrescrito(String Uf, string Registro, string Numero) {
 
-            return _Geral.Presc.Buscar(Numero, Registro, Numero);
+            return _Geral.Presc.Buscar(Registro, Uf, Numero);
         }
         [WebMethod]
         public Produto BuscarProduto(String Codigo)
@@ -35,6 +36,7 @@ namespace WebSNGPC.Ws
         }
 
         [WebMethod]
+        [XmlInclude(typeof(Prescritor)), XmlInclude(typeof(Comprador))]
         public Receitas BuscarReceita(Int32 Loja, Int32 ID)
         {
             var geralSite = new SNGPC.COMP.Gerenciadores.Site();

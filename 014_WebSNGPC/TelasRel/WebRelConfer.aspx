@@ -1,0 +1,14 @@
+<%@ Page Language="C#" MasterPageFile="~/Site.Master" AutoEventWireup="true" Inherits="WebSNGPC.TelasRel.WebRelConfer" %>
+<asp:Content ContentPlaceHolderID="MainContent" runat="server">
+<asp:ScriptManager ID="ScriptManager1" runat="server" />
+<asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate>
+<asp:TextBox ID="txtCodPro" runat="server" OnTextChanged="txtCodPro_TextChanged" AutoPostBack="true" /><br />
+<asp:ImageButton ID="ImageButton2" runat="server" ImageUrl="~/Imagens/blank.png" AlternateText="ImageButton2" OnClick="ImageButton2_Click" />
+<asp:TextBox ID="txtDescricao" runat="server" /><br />
+<asp:TextBox ID="txtDataI" runat="server" /><br />
+<asp:TextBox ID="txtDataF" runat="server" /><br />
+<asp:RadioButtonList ID="RadioButtonList1" runat="server"><asp:ListItem Value="0">Lista A</asp:ListItem><asp:ListItem Value="1">Lista B</asp:ListItem><asp:ListItem Value="2">Todas</asp:ListItem></asp:RadioButtonList>
+<asp:Button ID="Button1" runat="server" Text="Button1" OnClick="Button1_Click" />
+<asp:Timer ID="Timer1" runat="server" Interval="1000" Enabled="false" OnTick="Timer1_Tick" />
+</ContentTemplate></asp:UpdatePanel>
+</asp:Content>
