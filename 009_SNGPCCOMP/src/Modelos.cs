@@ -1,12 +1,17 @@
-// 009 names the SNGPC models that 016 BraviMex holds as *Model: these point 009 at them.
-global using Nota = BraviMex.Models.NotaModel;
-global using Movimentacoes = BraviMex.Models.MovimentacoesModel;
-global using Produto = BraviMex.Models.ProdutoModel;
-global using Prescritor = BraviMex.Models.PrescritorModel;
-global using Comprador = BraviMex.Models.CompradorModel;
-global using Inventario = BraviMex.Models.InventarioModel;
-global using Receitas = BraviMex.Models.ReceitasModel;
-global using ArquivosSN = BraviMex.Models.ArquivoSnModel;
-global using Responsavel = BraviMex.Models.ResponsavelModel;
-global using Lote = BraviMex.Models.LoteModel;
-global using Paciente = BraviMex.Models.PacienteModel;
+namespace SNGPC.COMP
+{
+    using BraviMex.Models;
+
+    // 009's names for the SNGPC models that 016 BraviMex holds.
+    public class Nota : NotaModel { }
+    public class Movimentacoes : MovimentacoesModel { }
+    public class Produto : ProdutoModel { }
+    public class Prescritor : PrescritorModel { }
+    public class Comprador : CompradorModel { }
+    public class Inventario : InventarioModel { }
+    public class Receitas : ReceitasModel { }
+    public class ArquivosSN : ArquivoSnModel { }
+    public class Responsavel : ResponsavelModel { }
+    public class Lote : LoteModel { }
+    public class Paciente : PacienteModel { }
+}
