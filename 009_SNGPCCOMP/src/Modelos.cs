@@ -9,7 +9,15 @@ namespace SNGPC.COMP
     public class Prescritor : PrescritorModel { }
     public class Comprador : CompradorModel { }
     public class Inventario : InventarioModel { }
-    public class Receitas : ReceitasModel { }
+    public class Receitas : ReceitasModel
+    {
+        // The prescription page reads the buyer and prescriber of a new prescription.
+        public Receitas()
+        {
+            Prescrit = new Prescritor();
+            Comprador = new Comprador();
+        }
+    }
     public class ArquivosSN : ArquivoSnModel { }
     public class Responsavel : ResponsavelModel { }
     public class Lote : LoteModel { }

@@ -125,7 +125,7 @@ namespace WebSNGPC.Telas
         private void VerificaComprador()
         {
             SNGPC.COMP.Comprador Comp = new SNGPC.COMP.Comprador();
-            SNGPC.COMP.Comprador CompOld = ((SNGPC.COMP.Receitas)Session["RecAtu"]).Comprador;
+            SNGPC.COMP.Comprador CompOld = (SNGPC.COMP.Comprador)((SNGPC.COMP.Receitas)Session["RecAtu"]).Comprador;
             Comp.Nome = txtNomeCom.Text;
             Comp.NumDoc = txtNumDoc.Text;
             Comp.OrgaoDoc = Convert.ToString(cmbOrgaoDoc.SelectedValue);
@@ -162,7 +162,7 @@ namespace WebSNGPC.Telas
             txtCrm.Text = L.Prescrit.Id.ToString();
             txtNomeMed.Text = L.Prescrit.Nome;
             lblVendedor.Text = L.NomeVendedor;
-            DescarregaComprador(L.Comprador);
+            DescarregaComprador((SNGPC.COMP.Comprador)L.Comprador);
             // CID may be stored as "code;phone". The phone is split out into its own box and the
             // CID is cut back to the code. This changes the session object, so a later save writes
             // only the code back.
@@ -382,7 +382,7 @@ namespace WebSNGPC.Telas
                             txtCodCom.Text = Convert.ToInt32(((Comunicacao)Session["Comunicacao"]).RetornoConsulta).ToString();
                             ((SNGPC.COMP.Receitas)Session["RecAtu"]).Comprador = SNGPC.COMP.Gerenciadores._Geral.Comp.Buscar(Convert.ToInt32(((Comunicacao)Session["Comunicacao"]).RetornoConsulta));
                             if (((SNGPC.COMP.Receitas)Session["RecAtu"]).Comprador != null)
-                                DescarregaComprador(((SNGPC.COMP.Receitas)Session["RecAtu"]).Comprador);
+                                DescarregaComprador((SNGPC.COMP.Comprador)((SNGPC.COMP.Receitas)Session["RecAtu"]).Comprador);
                             break;
                         case 3:
                             txtCodCid.Text = Convert.ToString(((Comunicacao)Session["Comunicacao"]).RetornoConsulta);
