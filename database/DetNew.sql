@@ -80,5 +80,112 @@ CREATE TABLE Usuario (
 
 CREATE TABLE Produto (
     CodProduto bigint NOT NULL PRIMARY KEY,
-    DescricaoProduto varchar(100) NULL
+    DescricaoProduto varchar(100) NULL,
+    NumRegistroMS varchar(13) NULL,
+    MedControlado varchar(1) NULL,
+    CodBarra varchar(20) NULL,
+    CodFabricante int NULL
+);
+
+-- SNGPC (009, 014, 016): controlled products, enumerations, the store's invoices and pre-sales.
+CREATE TABLE ProdSngpc (
+    CodProduto bigint NOT NULL PRIMARY KEY,
+    Un tinyint NULL,
+    ClasseTer tinyint NULL,
+    Lista varchar(5) NULL,
+    TipoRec int NULL,
+    CodDCB varchar(20) NULL
+);
+
+CREATE TABLE ProdCodBarra (
+    CodProduto bigint NOT NULL,
+    CodBarra varchar(20) NOT NULL
+);
+
+CREATE TABLE Enumeradores (
+    Numero int NOT NULL,
+    CodEnum varchar(10) NOT NULL,
+    Descricao varchar(100) NULL
+);
+
+CREATE TABLE NFEntradaCab (
+    CodEmpresa int NOT NULL,
+    NumLanc int NOT NULL,
+    NumNF bigint NOT NULL,
+    ChaveNfe varchar(44) NULL,
+    CodPessoa int NULL,
+    DataEmissao datetime NULL,
+    Status varchar(1) NULL
+);
+
+CREATE TABLE NFEntradaItens (
+    CodEmpresa int NOT NULL,
+    NumLanc int NOT NULL,
+    NumNF bigint NOT NULL,
+    ChaveNfe varchar(44) NULL,
+    SeqItem int NOT NULL,
+    CodProduto bigint NULL,
+    CodBarra varchar(20) NULL,
+    DescrProdFornec varchar(120) NULL,
+    CFOP int NULL,
+    Quantidade numeric(12,3) NULL,
+    CodProdAnvisa varchar(13) NULL
+);
+
+CREATE TABLE NfEntradaProdLotes (
+    CodEmpresa int NOT NULL,
+    NumLanc int NOT NULL,
+    NumNF bigint NOT NULL,
+    ChaveNfe varchar(44) NULL,
+    SeqItem int NOT NULL,
+    CodProduto bigint NULL,
+    NumLote varchar(30) NULL,
+    QuantLote numeric(12,3) NULL
+);
+
+CREATE TABLE NfSaidaCab (
+    CodEmpresa int NOT NULL,
+    NumLanc int NOT NULL,
+    NumNF bigint NOT NULL,
+    ChaveNfe varchar(44) NULL,
+    CodPessoa int NULL,
+    DataEmissao datetime NULL,
+    CodNatOper int NULL,
+    Status varchar(1) NULL
+);
+
+CREATE TABLE NFSaidaItens (
+    CodEmpresa int NOT NULL,
+    NumLanc int NOT NULL,
+    NumNF bigint NOT NULL,
+    ChaveNfe varchar(44) NULL,
+    SeqItem int NOT NULL,
+    CodProduto bigint NULL,
+    CodBarra varchar(20) NULL,
+    DescrProdFornec varchar(120) NULL,
+    CFOP int NULL,
+    Quantidade numeric(12,3) NULL
+);
+
+CREATE TABLE NfSaidaProdLotes (
+    CodEmpresa int NOT NULL,
+    NumLanc int NOT NULL,
+    NumNF bigint NOT NULL,
+    ChaveNfe varchar(44) NULL,
+    SeqItem int NOT NULL,
+    CodProduto bigint NULL,
+    NumLote varchar(30) NULL,
+    QuantLote numeric(12,3) NULL
+);
+
+CREATE TABLE Vendedor (
+    CodVendedor int NOT NULL PRIMARY KEY,
+    NomeVendedor varchar(60) NULL
+);
+
+CREATE TABLE PREVENDA (
+    CodEmpresa int NOT NULL,
+    NumPreVenda int NOT NULL,
+    NumVendedor int NULL,
+    Receita varchar(200) NULL
 );

@@ -17,3 +17,18 @@ CREATE TABLE ComandoReplicacao (
     ScriptSql varchar(max) NULL,
     GuidReplicacao varchar(40) NULL
 );
+
+-- WebSNGPC's WsGeral: program versions served to the desktop programs, and department messages.
+CREATE TABLE Atualizacao (
+    Software_Atu int NOT NULL,
+    Versao_Atu int NOT NULL,
+    Arquivo_Atu varbinary(max) NULL
+);
+
+CREATE TABLE MensDepart (
+    Id_Msg int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Loja_Msg int NULL,
+    Depart_Msg varchar(60) NULL,
+    Mensagem_Msg varchar(500) NULL,
+    Data_Msg datetime NULL
+);
