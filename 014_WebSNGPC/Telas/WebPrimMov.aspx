@@ -1,7 +1,7 @@
 <%@ Page Language="C#" MasterPageFile="~/Site.Master" AutoEventWireup="true" Inherits="WebSNGPC.Telas.WebPrimMov" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
-<asp:ImageButton ID="ImageButton1" runat="server" ImageUrl="~/Imagens/blank.png" AlternateText="ImageButton1" />
 <asp:ScriptManager ID="ScriptManager1" runat="server" />
+<asp:ImageButton ID="ImageButton1" runat="server" ImageUrl="~/Imagens/blank.png" AlternateText="ImageButton1" />
 <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate>
 <asp:Label ID="lblMensagem" runat="server" /><br />
 <asp:Label ID="lblMensagem0" runat="server" /><br />

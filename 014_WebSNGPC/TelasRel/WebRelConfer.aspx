@@ -7,7 +7,7 @@
 <asp:TextBox ID="txtDescricao" runat="server" /><br />
 <asp:TextBox ID="txtDataI" runat="server" /><br />
 <asp:TextBox ID="txtDataF" runat="server" /><br />
-<asp:RadioButtonList ID="RadioButtonList1" runat="server"><asp:ListItem Value="0">Lista A</asp:ListItem><asp:ListItem Value="1">Lista B</asp:ListItem><asp:ListItem Value="2">Todas</asp:ListItem></asp:RadioButtonList>
+<asp:RadioButtonList ID="RadioButtonList1" runat="server"><asp:ListItem Value="0">Todas</asp:ListItem><asp:ListItem Value="1">Antimicrobianos</asp:ListItem><asp:ListItem Value="2">Controle especial</asp:ListItem></asp:RadioButtonList>
 <asp:Button ID="Button1" runat="server" Text="Button1" OnClick="Button1_Click" />
 <asp:Timer ID="Timer1" runat="server" Interval="1000" Enabled="false" OnTick="Timer1_Tick" />
 </ContentTemplate></asp:UpdatePanel>

@@ -1,7 +1,7 @@
 <%@ Page Language="C#" MasterPageFile="~/Site.Master" AutoEventWireup="true" Inherits="WebSNGPC.TelasRel.WebRelMov" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
-<asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate>
 <asp:ScriptManager ID="ScriptManager1" runat="server" />
+<asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate>
 <asp:Label ID="Label5" runat="server" Text="Label5" /><br />
 <asp:TextBox ID="txtDataI" runat="server" /><br />
 <asp:Label ID="Label9" runat="server" Text="Label9" /><br />

@@ -6,8 +6,7 @@ using static SNGPC.COMP.Gerenciadores._Geral;
 namespace SNGPC.COMP.Gerenciadores
 {
     /// <summary>
-    /// Static gateway to the SNGPC database: one shared connection and command for every caller, so
-    /// callers must not run two commands or hold two readers at once.
+    /// Static gateway to the SNGPC database.
     /// </summary>
     public static class _Persistencia
     {
@@ -60,57 +59,64 @@ namespace SNGPC.COMP.Gerenciadores
 
         private static OleDbConnection cnn;
         public static string ConnectionString { get; set; }
+        /// <summary>
+        /// Each command runs on a connection of its own switched to SNGPC, as OLE DB opened another
+        /// connection whenever the shared one still had a reader open; a reader closes its
+        /// connection when it is closed.
+        /// </summary>
+        private static OleDbConnection Conexao()
+        {
+            OleDbConnection conexao = new OleDbConnection(ConnectionString);
+            conexao.Open();
+            conexao.ChangeDatabase("SNGPC");
+            return conexao;
+        }
+
         public static object ExeculteScalar(string SqlCom)
         {
-            connectar();
-            commando = new OleDbCommand(SqlCom, cnn);
-            return commando.ExecuteScalar();
+            return ExeculteScalar(SqlCom, null);
         }
 
         public static object ExeculteScalar(string SqlCom, params object[] Parametros)
         {
-            connectar();
-            commando = new OleDbCommand(SqlCom, cnn);
-            AdicionarParametros(Parametros);
-            return commando.ExecuteScalar();
+            using (OleDbConnection conexao = Conexao())
+            {
+                commando = new OleDbCommand(SqlCom, conexao);
+                AdicionarParametros(Parametros);
+                return commando.ExecuteScalar();
+            }
         }
 
         public static void ExeculteNoQuery(string SqlCom)
         {
-            connectar();
-            commando = new OleDbCommand(SqlCom, cnn);
-            commando.ExecuteNonQuery();
-
+            ExeculteNoQuery(SqlCom, null);
         }
 
         public static void ExeculteNoQuery(string SqlCom, params object[] Parametros)
         {
-            connectar();
-            commando = new OleDbCommand(SqlCom, cnn);
-            AdicionarParametros(Parametros);
-            commando.ExecuteNonQuery();
+            using (OleDbConnection conexao = Conexao())
+            {
+                commando = new OleDbCommand(SqlCom, conexao);
+                AdicionarParametros(Parametros);
+                commando.ExecuteNonQuery();
+            }
         }
 
         public static OleDbDataReader ExeculteReader(string SqlCom)
         {
-            connectar();
-            commando = new OleDbCommand(SqlCom, cnn);
-            return commando.ExecuteReader();
-
+            return ExeculteReader(SqlCom, null);
         }
 
         public static OleDbDataReader ExeculteReader(string SqlCom, params object[] Parametros)
         {
-            connectar();
-            commando = new OleDbCommand(SqlCom, cnn);
+            commando = new OleDbCommand(SqlCom, Conexao());
             AdicionarParametros(Parametros);
-            return commando.ExecuteReader();
+            return commando.ExecuteReader(CommandBehavior.CloseConnection);
         }
 
         public static OleDbDataAdapter ExeculteAdapter(string SqlCom)
         {
-            connectar();
-            datadapt = new OleDbDataAdapter(SqlCom, cnn);
+            datadapt = new OleDbDataAdapter(SqlCom, ConnectionString);
             return datadapt;
 
         }
