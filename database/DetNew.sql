@@ -2,13 +2,13 @@
 CREATE TABLE ConfigGeral (
     Chave_Cfg varchar(100) NOT NULL PRIMARY KEY,
     Valor_Cfg varchar(max) NULL
-);
-
+)
+GO
 CREATE TABLE Pessoa (
     CodPessoa int NOT NULL PRIMARY KEY,
     Nome varchar(100) NULL,
     Cpf varchar(20) NULL,
-    RG varchar(20) NULL,
+    RG int NULL,
     IE varchar(20) NULL,
     OrgaoEspeditor varchar(10) NULL,
     Endereco varchar(100) NULL,
@@ -29,8 +29,8 @@ CREATE TABLE Pessoa (
     Status tinyint NULL,
     PartCrm tinyint NULL,
     Observacao varchar(500) NULL
-);
-
+)
+GO
 CREATE TABLE EmpresaNf (
     CodEmpresa int NOT NULL PRIMARY KEY,
     RazaoSocial varchar(100) NULL,
@@ -55,20 +55,20 @@ CREATE TABLE EmpresaNf (
     SiglaRegimeEspecial varchar(10) NULL,
     TipoRegEmp varchar(10) NULL,
     NFeDestUltNSU varchar(15) NULL
-);
-
+)
+GO
 CREATE TABLE Cidades (
     CodMunicipio int NOT NULL PRIMARY KEY,
     Nome varchar(60) NULL,
     UF varchar(2) NULL
-);
-
+)
+GO
 CREATE TABLE Bairros (
     CodBairro int NOT NULL PRIMARY KEY,
     CodCidade int NULL,
     Nome varchar(60) NULL
-);
-
+)
+GO
 CREATE TABLE Usuario (
     CodPessoa int NOT NULL PRIMARY KEY,
     Login varchar(30) NULL,
@@ -76,8 +76,8 @@ CREATE TABLE Usuario (
     Tipo varchar(2) NULL,
     Departamento varchar(30) NULL,
     CodZonaPreco int NULL
-);
-
+)
+GO
 CREATE TABLE Produto (
     CodProduto bigint NOT NULL PRIMARY KEY,
     DescricaoProduto varchar(100) NULL,
@@ -85,9 +85,86 @@ CREATE TABLE Produto (
     MedControlado varchar(1) NULL,
     CodBarra varchar(20) NULL,
     CodFabricante int NULL
-);
-
--- SNGPC (009, 014, 016): controlled products, enumerations, the store's invoices and pre-sales.
+)
+GO
+CREATE TABLE ConfigPermissao (
+    Tela varchar(60) NOT NULL,
+    Funcao varchar(60) NOT NULL,
+    Nivel varchar(30) NULL,
+    PRIMARY KEY (Tela, Funcao)
+)
+GO
+CREATE TABLE MensDepart (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CodEmpresa int NULL,
+    Departamento varchar(30) NULL,
+    Mensagem varchar(500) NULL,
+    Tela varchar(100) NULL,
+    DataHora datetime NULL
+)
+GO
+CREATE TABLE Vendedor (
+    CodVendedor int NOT NULL PRIMARY KEY,
+    CodEmpresa int NULL,
+    NomeVendedor varchar(60) NULL,
+    CodPessoa int NULL,
+    Cpf varchar(20) NULL,
+    Senha varchar(100) NULL,
+    MetaG1 real NULL,
+    MetaG2 real NULL,
+    CodGrupoMeta int NULL,
+    CodGrupoVenda int NULL,
+    CodGrupoComissao int NULL,
+    Status int NULL,
+    IdCoordenador int NULL,
+    Folgas varchar(60) NULL,
+    PermiteComissao bit NULL
+)
+GO
+CREATE TABLE Email (
+    Id int NOT NULL PRIMARY KEY,
+    Nome varchar(60) NULL,
+    Endereco varchar(100) NULL,
+    Senha varchar(100) NULL,
+    Smtp varchar(100) NULL,
+    Porta int NULL,
+    SSL bit NULL
+)
+GO
+CREATE TABLE Conveniados (
+    CodPessoa int NOT NULL,
+    CodConvenio int NOT NULL,
+    PRIMARY KEY (CodPessoa, CodConvenio)
+)
+GO
+CREATE TABLE Convenio (
+    CodConvenio int NOT NULL PRIMARY KEY,
+    CodPessoa int NULL
+)
+GO
+CREATE TABLE Enumeradores (
+    Numero int NOT NULL,
+    CodEnum varchar(20) NOT NULL,
+    DescrEnum varchar(30) NULL,
+    Descricao varchar(100) NULL,
+    PRIMARY KEY (Numero, CodEnum)
+)
+GO
+CREATE TABLE Funcionario (
+    CodFuncionario int NOT NULL PRIMARY KEY,
+    CodEmpresa int NULL,
+    Nome varchar(100) NULL,
+    CPF varchar(20) NULL,
+    Cargo varchar(60) NULL,
+    HoraEnt time NULL,
+    HoraSai time NULL,
+    Intervalo int NULL,
+    Local int NULL,
+    Status int NULL,
+    DataAdm datetime NULL
+)
+GO
+-- SNGPC (009, 014, 016): controlled products, the store's invoices and pre-sales.
 CREATE TABLE ProdSngpc (
     CodProduto bigint NOT NULL PRIMARY KEY,
     Un tinyint NULL,
@@ -95,19 +172,13 @@ CREATE TABLE ProdSngpc (
     Lista varchar(5) NULL,
     TipoRec int NULL,
     CodDCB varchar(20) NULL
-);
-
+)
+GO
 CREATE TABLE ProdCodBarra (
     CodProduto bigint NOT NULL,
     CodBarra varchar(20) NOT NULL
-);
-
-CREATE TABLE Enumeradores (
-    Numero int NOT NULL,
-    CodEnum varchar(10) NOT NULL,
-    Descricao varchar(100) NULL
-);
-
+)
+GO
 CREATE TABLE NFEntradaCab (
     CodEmpresa int NOT NULL,
     NumLanc int NOT NULL,
@@ -116,8 +187,8 @@ CREATE TABLE NFEntradaCab (
     CodPessoa int NULL,
     DataEmissao datetime NULL,
     Status varchar(1) NULL
-);
-
+)
+GO
 CREATE TABLE NFEntradaItens (
     CodEmpresa int NOT NULL,
     NumLanc int NOT NULL,
@@ -130,8 +201,8 @@ CREATE TABLE NFEntradaItens (
     CFOP int NULL,
     Quantidade numeric(12,3) NULL,
     CodProdAnvisa varchar(13) NULL
-);
-
+)
+GO
 CREATE TABLE NfEntradaProdLotes (
     CodEmpresa int NOT NULL,
     NumLanc int NOT NULL,
@@ -141,8 +212,8 @@ CREATE TABLE NfEntradaProdLotes (
     CodProduto bigint NULL,
     NumLote varchar(30) NULL,
     QuantLote numeric(12,3) NULL
-);
-
+)
+GO
 CREATE TABLE NfSaidaCab (
     CodEmpresa int NOT NULL,
     NumLanc int NOT NULL,
@@ -152,8 +223,8 @@ CREATE TABLE NfSaidaCab (
     DataEmissao datetime NULL,
     CodNatOper int NULL,
     Status varchar(1) NULL
-);
-
+)
+GO
 CREATE TABLE NFSaidaItens (
     CodEmpresa int NOT NULL,
     NumLanc int NOT NULL,
@@ -165,8 +236,8 @@ CREATE TABLE NFSaidaItens (
     DescrProdFornec varchar(120) NULL,
     CFOP int NULL,
     Quantidade numeric(12,3) NULL
-);
-
+)
+GO
 CREATE TABLE NfSaidaProdLotes (
     CodEmpresa int NOT NULL,
     NumLanc int NOT NULL,
@@ -176,16 +247,12 @@ CREATE TABLE NfSaidaProdLotes (
     CodProduto bigint NULL,
     NumLote varchar(30) NULL,
     QuantLote numeric(12,3) NULL
-);
-
-CREATE TABLE Vendedor (
-    CodVendedor int NOT NULL PRIMARY KEY,
-    NomeVendedor varchar(60) NULL
-);
-
+)
+GO
 CREATE TABLE PREVENDA (
     CodEmpresa int NOT NULL,
     NumPreVenda int NOT NULL,
     NumVendedor int NULL,
     Receita varchar(200) NULL
-);
+)
+GO

@@ -6,17 +6,16 @@ cd "$(dirname "$0")/.."
 ROOT=$PWD
 export MONO_IOMAP=all
 dotnet build Pharmacy.sln -nologo -v:q -clp:ErrorsOnly
+# Stand-ins that a test started and a crashed run left behind are stopped at the end.
+trap 'pkill -f "$ROOT/stubs/[^ ]*/bin/" 2>/dev/null; kill $XVFB_PID 2>/dev/null || true' EXIT
 if [ -z "$DISPLAY" ]; then
   DISPLAY_FILE=$(mktemp)
   Xvfb -displayfd 3 -screen 0 1280x1024x24 3>"$DISPLAY_FILE" >/dev/null 2>&1 &
   XVFB_PID=$!
-  trap 'kill $XVFB_PID 2>/dev/null || true' EXIT
   for _ in $(seq 50); do [ -s "$DISPLAY_FILE" ] && break; sleep 0.1; done
   export DISPLAY=:$(head -1 "$DISPLAY_FILE")
 fi
 [ -x scripts/services.sh ] && source scripts/services.sh
-# Stand-ins that a test started and a crashed run left behind are stopped at the end.
-trap 'pkill -f "$ROOT/stubs/[^ ]*/bin/" 2>/dev/null; kill $XVFB_PID 2>/dev/null || true' EXIT
 RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 set +e
 rm -f TestResults.xml

@@ -6,7 +6,7 @@ using DalviZa.Db;
 namespace WebSNGPC.Gerenciadores
 {
     /// <summary>
-    /// A message left for a department of a store (HISTORICO..MensDepart).
+    /// A message left for a department of a store (DETNEW..MensDepart, where the desktop programs leave them).
     /// </summary>
     public class MensDepart
     {
@@ -24,7 +24,7 @@ namespace WebSNGPC.Gerenciadores
             db.AddParametros("@depart", Depart ?? string.Empty);
             db.AddParametros("@ultId", UltId);
             List<MensDepart> mensagens = new List<MensDepart>();
-            foreach (DataRow linha in db.GetDataTable("SELECT Id_Msg, Loja_Msg, Depart_Msg, Mensagem_Msg, Data_Msg FROM HISTORICO..MensDepart WHERE Loja_Msg = @loja AND Depart_Msg = @depart AND Id_Msg > @ultId ORDER BY Id_Msg").Rows)
+            foreach (DataRow linha in db.GetDataTable("SELECT Id, CodEmpresa, Departamento, Mensagem, DataHora FROM DETNEW..MensDepart WHERE CodEmpresa = @loja AND Departamento = @depart AND Id > @ultId ORDER BY Id").Rows)
                 mensagens.Add(new MensDepart { Id = Convert.ToInt32(linha[0]), Loja = Convert.ToInt32(linha[1]), Departamento = Convert.ToString(linha[2]), Mensagem = Convert.ToString(linha[3]), Data = Convert.ToDateTime(linha[4]) });
             return mensagens;
         }

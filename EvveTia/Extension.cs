@@ -1,0 +1,240 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+
+namespace EvveTia
+{
+    /// <summary>
+    /// Conversões e funções de texto usadas pelas telas. Vazio, null e DBNull valem zero; datas e
+    /// números em texto seguem o formato brasileiro (dd/MM/yyyy, vírgula decimal).
+    /// </summary>
+    public static class Extension
+    {
+        public static readonly CultureInfo Cultura = new CultureInfo("pt-BR");
+
+        private static bool Vazio(object valor)
+        {
+            return valor == null || valor == DBNull.Value || (valor is string && string.IsNullOrWhiteSpace((string)valor));
+        }
+
+        public static int ToInt32(this object valor)
+        {
+            return Vazio(valor) ? 0 : Convert.ToInt32(valor, Cultura);
+        }
+
+        public static short ToInt16(this object valor)
+        {
+            return Vazio(valor) ? (short)0 : Convert.ToInt16(valor, Cultura);
+        }
+
+        public static long ToInt64(this object valor)
+        {
+            return Vazio(valor) ? 0 : Convert.ToInt64(valor, Cultura);
+        }
+
+        public static float ToFloat(this object valor)
+        {
+            return Vazio(valor) ? 0 : Convert.ToSingle(valor, Cultura);
+        }
+
+        public static double ToDouble(this object valor)
+        {
+            return Vazio(valor) ? 0 : Convert.ToDouble(valor, Cultura);
+        }
+
+        public static decimal ToDecimal(this object valor)
+        {
+            return Vazio(valor) ? 0 : Convert.ToDecimal(valor, Cultura);
+        }
+
+        public static float ToDecimalFloat(this decimal valor)
+        {
+            return (float)valor;
+        }
+
+        public static DateTime ToDateTime(this object valor)
+        {
+            return Vazio(valor) ? DateTime.MinValue : Convert.ToDateTime(valor, Cultura);
+        }
+
+        public static bool IsNumeric(this object valor)
+        {
+            decimal numero;
+            return !Vazio(valor) && decimal.TryParse(Convert.ToString(valor, Cultura), NumberStyles.Number, Cultura, out numero);
+        }
+
+        public static bool IsDate(this object valor)
+        {
+            DateTime data;
+            return valor is DateTime || (!Vazio(valor) && DateTime.TryParse(Convert.ToString(valor, Cultura), Cultura, DateTimeStyles.None, out data));
+        }
+
+        public static decimal RoundDecimal(this decimal valor, int casas = 2)
+        {
+            return Math.Round(valor, casas, MidpointRounding.AwayFromZero);
+        }
+
+        public static float RoundFloat(this float valor, int casas = 2)
+        {
+            return (float)Math.Round((decimal)valor, casas, MidpointRounding.AwayFromZero);
+        }
+
+        /// <summary>
+        /// Os primeiros caracteres, ou o texto todo quando é mais curto.
+        /// </summary>
+        public static string Left(this string texto, int tamanho)
+        {
+            texto = texto ?? string.Empty;
+            return texto.Length <= tamanho ? texto : texto.Substring(0, tamanho);
+        }
+
+        public static string Right(this string texto, int tamanho)
+        {
+            texto = texto ?? string.Empty;
+            return texto.Length <= tamanho ? texto : texto.Substring(texto.Length - tamanho);
+        }
+
+        public static string RemoverAcentos(this string texto)
+        {
+            StringBuilder semAcento = new StringBuilder();
+            foreach (char letra in (texto ?? string.Empty).Normalize(NormalizationForm.FormD))
+                if (CharUnicodeInfo.GetUnicodeCategory(letra) != UnicodeCategory.NonSpacingMark)
+                    semAcento.Append(letra);
+            return semAcento.ToString().Normalize(NormalizationForm.FormC);
+        }
+
+        /// <summary>
+        /// Só os dígitos do texto: "12.345-6" vira "123456".
+        /// </summary>
+        public static string ValuesNumeric(this string texto)
+        {
+            return new string((texto ?? string.Empty).Where(char.IsDigit).ToArray());
+        }
+
+        /// <summary>
+        /// Tira acentos e deixa só letras, números e espaços (e a pontuação comum, quando
+        /// manterPontuacao), sem espaços nas pontas.
+        /// </summary>
+        public static string LimparTexto(this string texto, bool manterPontuacao = true)
+        {
+            string permitidos = manterPontuacao ? " .,-/()" : " ";
+            return new string(RemoverAcentos(texto).Where(c => char.IsLetterOrDigit(c) || permitidos.IndexOf(c) >= 0).ToArray()).Trim();
+        }
+
+        public static bool IN(this object valor, params object[] valores)
+        {
+            return valores.Any(v => Equals(v, valor));
+        }
+
+        public static string PadLeftT<T>(this T valor, int tamanho, char caractere)
+        {
+            return Convert.ToString(valor, Cultura).PadLeft(tamanho, caractere);
+        }
+
+        /// <summary>
+        /// Confere o dígito verificador de um código de barras EAN-8, EAN-12, EAN-13 ou EAN-14.
+        /// </summary>
+        public static bool ValidadeCodeEan(this string codigo)
+        {
+            if (string.IsNullOrEmpty(codigo) || !codigo.All(char.IsDigit) || !new[] { 8, 12, 13, 14 }.Contains(codigo.Length))
+                return false;
+            return DigitoEan(codigo.Substring(0, codigo.Length - 1)) == codigo[codigo.Length - 1] - '0';
+        }
+
+        private static int DigitoEan(string codigo)
+        {
+            int soma = 0;
+            for (int i = codigo.Length - 1, peso = 3; i >= 0; i--, peso = 4 - peso)
+                soma += (codigo[i] - '0') * peso;
+            return (10 - soma % 10) % 10;
+        }
+
+        /// <summary>
+        /// Código de barras EAN-13 do código do produto: o código com zeros à esquerda até 12 dígitos
+        /// e o dígito verificador.
+        /// </summary>
+        public static string GerarCodBarraEAN13(this object codigo)
+        {
+            string base12 = ValuesNumeric(Convert.ToString(codigo, Cultura)).PadLeft(12, '0');
+            return base12 + DigitoEan(base12);
+        }
+
+        /// <summary>
+        /// A chave de acesso da nota (44 dígitos): os 43 primeiros com o dígito verificador (módulo 11).
+        /// </summary>
+        public static string ChaveNfe(this string chave43)
+        {
+            int soma = 0;
+            for (int i = chave43.Length - 1, peso = 2; i >= 0; i--, peso = peso == 9 ? 2 : peso + 1)
+                soma += (chave43[i] - '0') * peso;
+            int digito = 11 - soma % 11;
+            return chave43 + (digito >= 10 ? 0 : digito);
+        }
+
+        /// <summary>
+        /// Dígito verificador módulo 10 de um campo da linha digitável do boleto.
+        /// </summary>
+        public static int DigitoModule10(this string numero)
+        {
+            int soma = 0;
+            for (int i = numero.Length - 1, peso = 2; i >= 0; i--, peso = 3 - peso)
+            {
+                int produto = (numero[i] - '0') * peso;
+                soma += produto / 10 + produto % 10;
+            }
+            return (10 - soma % 10) % 10;
+        }
+
+        /// <summary>
+        /// Data de vencimento do boleto pelo fator de vencimento (dias desde 07/10/1997).
+        /// </summary>
+        public static DateTime ConvertDateFatorVencBoleto(this int fator)
+        {
+            return new DateTime(1997, 10, 7).AddDays(fator);
+        }
+
+        public static bool ValidaEmail(this string email)
+        {
+            return !string.IsNullOrWhiteSpace(email) && Regex.IsMatch(email.Trim(), @"^[^@\s]+@[^@\s]+\.[^@\s]+$");
+        }
+
+        public static string ToStringFile(this string caminho)
+        {
+            return File.ReadAllText(caminho);
+        }
+
+        public static void ApplicationVisualStyles(this Janus.Windows.GridEX.GridEX grade)
+        {
+            grade.ApplicationVisualStyles();
+        }
+
+        /// <summary>
+        /// A primeira coluna de cada linha, como texto.
+        /// </summary>
+        public static List<string> ToStringList(this DataTable tabela)
+        {
+            return tabela.Rows.Cast<DataRow>().Select(l => Convert.ToString(l[0], Cultura)).ToList();
+        }
+
+        /// <summary>
+        /// Quantas páginas de tamanhoPagina itens a lista tem.
+        /// </summary>
+        public static int NumberPagesListT<T>(this List<T> lista, int tamanhoPagina)
+        {
+            return (lista.Count + tamanhoPagina - 1) / tamanhoPagina;
+        }
+
+        /// <summary>
+        /// Os itens da página (a partir de 1).
+        /// </summary>
+        public static List<T> PagesListT<T>(this List<T> lista, int tamanhoPagina, int pagina)
+        {
+            return lista.Skip((pagina - 1) * tamanhoPagina).Take(tamanhoPagina).ToList();
+        }
+    }
+}
