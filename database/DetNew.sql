@@ -80,7 +80,11 @@ CREATE TABLE Usuario (
 GO
 CREATE TABLE Produto (
     CodProduto bigint NOT NULL PRIMARY KEY,
-    DescricaoProduto varchar(100) NULL
+    DescricaoProduto varchar(100) NULL,
+    NumRegistroMS varchar(13) NULL,
+    MedControlado varchar(1) NULL,
+    CodBarra varchar(20) NULL,
+    CodFabricante int NULL
 )
 GO
 CREATE TABLE ConfigPermissao (
@@ -166,5 +170,97 @@ CREATE TABLE ProdPreco (
     CodProduto bigint NOT NULL,
     PrecoMaximo decimal(15,2),
     PRIMARY KEY (CodEmpresa, CodProduto)
+)
+GO
+-- SNGPC (009, 014, 016): controlled products, the store's invoices and pre-sales.
+CREATE TABLE ProdSngpc (
+    CodProduto bigint NOT NULL PRIMARY KEY,
+    Un tinyint NULL,
+    ClasseTer tinyint NULL,
+    Lista varchar(5) NULL,
+    TipoRec int NULL,
+    CodDCB varchar(20) NULL
+)
+GO
+CREATE TABLE ProdCodBarra (
+    CodProduto bigint NOT NULL,
+    CodBarra varchar(20) NOT NULL
+)
+GO
+CREATE TABLE NFEntradaCab (
+    CodEmpresa int NOT NULL,
+    NumLanc int NOT NULL,
+    NumNF bigint NOT NULL,
+    ChaveNfe varchar(44) NULL,
+    CodPessoa int NULL,
+    DataEmissao datetime NULL,
+    Status varchar(1) NULL
+)
+GO
+CREATE TABLE NFEntradaItens (
+    CodEmpresa int NOT NULL,
+    NumLanc int NOT NULL,
+    NumNF bigint NOT NULL,
+    ChaveNfe varchar(44) NULL,
+    SeqItem int NOT NULL,
+    CodProduto bigint NULL,
+    CodBarra varchar(20) NULL,
+    DescrProdFornec varchar(120) NULL,
+    CFOP int NULL,
+    Quantidade numeric(12,3) NULL,
+    CodProdAnvisa varchar(13) NULL
+)
+GO
+CREATE TABLE NfEntradaProdLotes (
+    CodEmpresa int NOT NULL,
+    NumLanc int NOT NULL,
+    NumNF bigint NOT NULL,
+    ChaveNfe varchar(44) NULL,
+    SeqItem int NOT NULL,
+    CodProduto bigint NULL,
+    NumLote varchar(30) NULL,
+    QuantLote numeric(12,3) NULL
+)
+GO
+CREATE TABLE NfSaidaCab (
+    CodEmpresa int NOT NULL,
+    NumLanc int NOT NULL,
+    NumNF bigint NOT NULL,
+    ChaveNfe varchar(44) NULL,
+    CodPessoa int NULL,
+    DataEmissao datetime NULL,
+    CodNatOper int NULL,
+    Status varchar(1) NULL
+)
+GO
+CREATE TABLE NFSaidaItens (
+    CodEmpresa int NOT NULL,
+    NumLanc int NOT NULL,
+    NumNF bigint NOT NULL,
+    ChaveNfe varchar(44) NULL,
+    SeqItem int NOT NULL,
+    CodProduto bigint NULL,
+    CodBarra varchar(20) NULL,
+    DescrProdFornec varchar(120) NULL,
+    CFOP int NULL,
+    Quantidade numeric(12,3) NULL
+)
+GO
+CREATE TABLE NfSaidaProdLotes (
+    CodEmpresa int NOT NULL,
+    NumLanc int NOT NULL,
+    NumNF bigint NOT NULL,
+    ChaveNfe varchar(44) NULL,
+    SeqItem int NOT NULL,
+    CodProduto bigint NULL,
+    NumLote varchar(30) NULL,
+    QuantLote numeric(12,3) NULL
+)
+GO
+CREATE TABLE PREVENDA (
+    CodEmpresa int NOT NULL,
+    NumPreVenda int NOT NULL,
+    NumVendedor int NULL,
+    Receita varchar(200) NULL
 )
 GO

@@ -26,7 +26,8 @@ namespace PbmOperadoras
         /// </summary>
         public static void Vigiar(string pasta, string envio, string resposta, Func<string, string[], List<string>> atender)
         {
-            pasta = Local(pasta);
+            // Held as a full path: the host program may change its working folder later.
+            pasta = Path.GetFullPath(Local(pasta));
             Directory.CreateDirectory(Path.Combine(pasta, envio));
             Directory.CreateDirectory(Path.Combine(pasta, resposta));
             new Thread(() =>
