@@ -80,7 +80,36 @@ CREATE TABLE Usuario (
 GO
 CREATE TABLE Produto (
     CodProduto bigint NOT NULL PRIMARY KEY,
-    DescricaoProduto varchar(100) NULL
+    DescricaoProduto varchar(100) NULL,
+    CodBarra varchar(20) NULL,
+    CodFabricante int NULL,
+    CodGrupo int NULL,
+    CodLinha int NULL,
+    CodPrincipioAtivo int NULL,
+    CodTipoProduto int NULL,
+    CodGrupoPreco int NULL,
+    CodMolecula int NULL,
+    CodNCM varchar(10) NULL,
+    CodCEST varchar(10) NULL,
+    Status char(1) NULL,
+    MedControlado char(1) NULL,
+    MedAntibiotico char(1) NULL,
+    MedFP char(1) NULL,
+    MedPBM char(1) NULL,
+    NumRegistroMS varchar(20) NULL,
+    ListNegPos char(1) NULL,
+    PisCofins char(1) NULL,
+    EmbCompraTipo varchar(10) NULL,
+    EmbCompraQtd int NULL,
+    EmbVendaTipo varchar(10) NULL,
+    EmbVendaQtd int NULL,
+    Fracionado int NULL,
+    GeraEtiqueta int NULL,
+    PagaComissao int NULL,
+    ConsiderarFrete int NULL,
+    ConsiderarIpi int NULL,
+    DataCadastro datetime NULL,
+    Texto varchar(max) NULL
 )
 GO
 CREATE TABLE ConfigPermissao (
@@ -158,5 +187,137 @@ CREATE TABLE Funcionario (
     Local int NULL,
     Status int NULL,
     DataAdm datetime NULL
+)
+GO
+-- EvveTia products, stock and transfers.
+CREATE TABLE ProdCodBarra (
+    CodBarra varchar(20) NOT NULL PRIMARY KEY,
+    CodProduto bigint NOT NULL
+)
+GO
+CREATE TABLE ProdPreco (
+    CodProduto bigint NOT NULL,
+    CodEmpresa int NOT NULL,
+    CodZonaPreco int NULL,
+    PrecoCusto real NULL,
+    PrecoFabrica real NULL,
+    PrecoMaximo real NULL,
+    PrecoVenda real NULL,
+    PrecoVenda2 real NULL,
+    PrecoVenda3 real NULL,
+    PrecoVenda4 real NULL,
+    PrecoPromocao real NULL,
+    PPromMultiplo int NULL,
+    DataInicioPromocao datetime NULL,
+    DataValPromocao datetime NULL,
+    PercDesconto real NULL,
+    PRIMARY KEY (CodProduto, CodEmpresa)
+)
+GO
+CREATE TABLE ProdPromocaoMult (
+    CodProduto bigint NOT NULL,
+    CodEmpresa int NOT NULL,
+    PPromMultiplo int NOT NULL,
+    PrecoPromocao real NULL,
+    DataInicioPromocao datetime NULL,
+    DataValPromocao datetime NULL,
+    PRIMARY KEY (CodProduto, CodEmpresa, PPromMultiplo)
+)
+GO
+CREATE TABLE ProdEstoque (
+    CodProduto bigint NOT NULL,
+    CodEmpresa int NOT NULL,
+    Lote varchar(30) NOT NULL,
+    Quantidade int NULL,
+    QuantLocFisica int NULL,
+    QuantEstVenc int NULL,
+    DataValidade datetime NULL,
+    PRIMARY KEY (CodProduto, CodEmpresa, Lote)
+)
+GO
+CREATE TABLE ProdLoja (
+    CodProduto bigint NOT NULL,
+    CodEmpresa int NOT NULL,
+    CodPrecificacao int NULL,
+    Classe varchar(2) NULL,
+    Demanda int NULL,
+    DemandaFixa bit NULL,
+    Status varchar(1) NULL,
+    CodSecao varchar(20) NULL,
+    DataUltEntrada datetime NULL,
+    DataUltSaida datetime NULL,
+    DescMax real NULL,
+    DescExtra real NULL,
+    MaxDesconto real NULL,
+    PRIMARY KEY (CodProduto, CodEmpresa)
+)
+GO
+CREATE TABLE ProdTributacao (
+    CodProduto bigint NOT NULL,
+    CodEmpresa int NOT NULL,
+    Tributacao varchar(10) NULL,
+    CstIcms varchar(3) NULL,
+    AliquotaIcms real NULL,
+    PercRedBaseIcms real NULL,
+    CstIPI varchar(3) NULL,
+    AliquotaIPI real NULL,
+    CstPis varchar(3) NULL,
+    PRIMARY KEY (CodProduto, CodEmpresa)
+)
+GO
+CREATE TABLE ProdFpopular (
+    CodProduto bigint NOT NULL PRIMARY KEY,
+    PrecoFP real NULL,
+    QuantEmb int NULL,
+    UN varchar(5) NULL
+)
+GO
+CREATE TABLE ProdFabricante (
+    CodFabricante int NOT NULL PRIMARY KEY,
+    NomeFantasia varchar(100) NULL,
+    RazaoSocial varchar(100) NULL
+)
+GO
+CREATE TABLE ProdPrincipioAtivo (
+    CodPrincipioAtivo int NOT NULL PRIMARY KEY,
+    Descricao varchar(200) NULL
+)
+GO
+CREATE TABLE ProdSngpc (
+    CodProduto bigint NOT NULL PRIMARY KEY,
+    ClasseTer int NULL,
+    TipoRec int NULL
+)
+GO
+CREATE TABLE ProdProxVencimento (
+    Id int NOT NULL PRIMARY KEY,
+    CodEmpresa int NULL,
+    CodProduto bigint NULL,
+    DescricaoProduto varchar(100) NULL,
+    DataVencimento datetime NULL,
+    Quantidade int NULL,
+    QuantAtual int NULL
+)
+GO
+CREATE TABLE Transferencia (
+    Id int NOT NULL,
+    CodOrigem int NOT NULL,
+    CodDestino int NOT NULL,
+    CodProduto bigint NOT NULL,
+    DescricaoProduto varchar(100) NULL,
+    Fabricante varchar(100) NULL,
+    Quantidade int NULL,
+    Status int NULL,
+    Data datetime NULL,
+    DataUltMov datetime NULL,
+    Remessa real NULL,
+    Conferencia int NULL,
+    Lote varchar(30) NULL,
+    Linha varchar(200) NULL,
+    Pvenda real NULL,
+    Pcusto real NULL,
+    ProdVenc int NULL,
+    Automatica int NULL,
+    PRIMARY KEY (Id, CodProduto)
 )
 GO

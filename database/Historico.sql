@@ -18,3 +18,35 @@ CREATE TABLE ComandoReplicacao (
     GuidReplicacao varchar(40) NULL
 )
 GO
+-- EvveTia products: stock movements, counts and transfer history.
+CREATE TABLE MovimentacoesProd (
+    CodEmpresa int NULL,
+    CodProduto bigint NULL,
+    DataHora datetime NULL,
+    Tipo varchar(30) NULL,
+    UsrMov varchar(30) NULL,
+    ValorAntigo int NULL,
+    NovoValor int NULL,
+    Obs varchar(200) NULL
+)
+GO
+CREATE TABLE Balanco (
+    CodEmpresa int NOT NULL,
+    NumBalanco int NOT NULL,
+    Nome varchar(100) NULL,
+    Data datetime NULL,
+    CodProduto bigint NOT NULL,
+    DescricaoProduto varchar(100) NULL,
+    QuantAnt int NULL,
+    QuantAtual int NULL,
+    PRIMARY KEY (CodEmpresa, NumBalanco, CodProduto)
+)
+GO
+CREATE TABLE HistTransf (
+    Id int NULL,
+    Status int NULL,
+    Data datetime NULL,
+    Responsavel varchar(60) NULL,
+    Observacao varchar(200) NULL
+)
+GO

@@ -10,7 +10,7 @@ namespace EvveTia.Classes.AcessoDados
     /// uma conexão por chamada através do DbHelper do DalviZa. ExecuteNonQuery grava o comando também
     /// para replicação nas outras lojas; ExecuteNonQuerySR executa somente local.
     /// </summary>
-    public static class DAL
+    public static partial class DAL
     {
         public static string StringConnection { get; set; } = string.Empty;
 
