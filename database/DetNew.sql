@@ -211,6 +211,7 @@ CREATE TABLE ProdPreco (
     DataInicioPromocao datetime NULL,
     DataValPromocao datetime NULL,
     PercDesconto real NULL,
+    PrecoDelimitador real NULL,
     PRIMARY KEY (CodProduto, CodEmpresa)
 )
 GO
@@ -249,6 +250,7 @@ CREATE TABLE ProdLoja (
     DescMax real NULL,
     DescExtra real NULL,
     MaxDesconto real NULL,
+    Texto varchar(500) NULL,
     PRIMARY KEY (CodProduto, CodEmpresa)
 )
 GO
@@ -266,10 +268,12 @@ CREATE TABLE ProdTributacao (
 )
 GO
 CREATE TABLE ProdFpopular (
-    CodProduto bigint NOT NULL PRIMARY KEY,
-    PrecoFP real NULL,
+    CodProduto bigint NOT NULL,
+    CodEmpresa int NOT NULL,
+    Preco real NULL,
     QuantEmb int NULL,
-    UN varchar(5) NULL
+    UN varchar(5) NULL,
+    PRIMARY KEY (CodProduto, CodEmpresa)
 )
 GO
 CREATE TABLE ProdFabricante (
@@ -319,5 +323,96 @@ CREATE TABLE Transferencia (
     ProdVenc int NULL,
     Automatica int NULL,
     PRIMARY KEY (Id, CodProduto)
+)
+GO
+CREATE TABLE ProdPrecificacao (
+    CodPrecificacao int NOT NULL PRIMARY KEY,
+    DescricaoPrecificacao varchar(100) NULL,
+    PrecoReferencia varchar(20) NULL,
+    MargemLucro real NULL,
+    MargemLucro2 real NULL,
+    MargemLucro3 real NULL,
+    MargemLucro4 real NULL,
+    TipoMargem char(1) NULL,
+    Arredondamento char(1) NULL,
+    ValorArredondamento real NULL,
+    UtilizaDF int NULL,
+    DigitoFinal int NULL,
+    AbaixarPreco int NULL,
+    AlteraPreco char(1) NULL,
+    Agrupador varchar(30) NULL,
+    RefCalcPmaximo varchar(20) NULL,
+    PrecCalcPmaximo real NULL,
+    TipoComissao int NULL,
+    Tipo varchar(20) NULL,
+    MetaG1 real NULL,
+    MetaG2 real NULL
+)
+GO
+CREATE TABLE ProdGrupo (
+    CodGrupo int NOT NULL PRIMARY KEY,
+    Descricao varchar(100) NULL
+)
+GO
+CREATE TABLE ProdLinha (
+    CodLinha int NOT NULL PRIMARY KEY,
+    Descricao varchar(100) NULL,
+    Comprador varchar(30) NULL
+)
+GO
+CREATE TABLE ProdNCM (
+    CodNCM varchar(10) NOT NULL PRIMARY KEY,
+    Descricao varchar(200) NULL
+)
+GO
+CREATE TABLE ZonaPreco (
+    CodZona int NOT NULL PRIMARY KEY,
+    Descricao varchar(100) NULL
+)
+GO
+CREATE TABLE Transf (
+    CodTransf int NOT NULL PRIMARY KEY,
+    CodLojaOrigem int NULL,
+    CodLojaDestino int NULL,
+    Status int NULL,
+    DataCriacao datetime NULL
+)
+GO
+CREATE TABLE TransfProduto (
+    CodTransf int NOT NULL,
+    CodProduto bigint NOT NULL,
+    CodLojaOrigem int NULL,
+    CodLojaDestino int NULL,
+    Qtde int NULL,
+    QtdeRecebida int NULL,
+    IndicadorConferencia bit NULL,
+    PossuiDivergencia bit NULL,
+    DescricaoDivergencia varchar(200) NULL,
+    PRIMARY KEY (CodTransf, CodProduto)
+)
+GO
+CREATE TABLE TransfSolicitacao (
+    CodTransfSolicitacao int NOT NULL PRIMARY KEY,
+    CodLojaOrigem int NULL,
+    CodLojaDestino int NULL,
+    CodProduto bigint NULL,
+    Qtde int NULL,
+    DataSolicitacao datetime NULL,
+    StatusTransfSolicitacao int NULL,
+    TipoTransfSolicitacao int NULL,
+    UsuarioSolicitante varchar(30) NULL
+)
+GO
+CREATE TABLE SolicitaCompra (
+    Id int NOT NULL PRIMARY KEY,
+    CodEmpresa int NULL,
+    CodProduto bigint NULL,
+    DescricaoProduto varchar(100) NULL,
+    CodPessoa int NULL,
+    Cliente varchar(100) NULL,
+    Quantidade int NULL,
+    Data datetime NULL,
+    Obs varchar(200) NULL,
+    Status int NULL
 )
 GO

@@ -50,3 +50,18 @@ CREATE TABLE HistTransf (
     Observacao varchar(200) NULL
 )
 GO
+CREATE TABLE AlteracoesProd (
+    CodEmpresa int NULL,
+    CodProduto bigint NULL,
+    DataAlt datetime NULL,
+    HoraAlt varchar(8) NULL,
+    DescCampo varchar(60) NULL,
+    ValorAntigo varchar(200) NULL,
+    ValorNovo varchar(200) NULL,
+    UsuarioAlt varchar(30) NULL,
+    NumLanc int NULL,
+    NumNF varchar(20) NULL,
+    Status char(1) NULL,
+    CodZona int NULL
+)
+GO

@@ -10,7 +10,11 @@ namespace DalviZa.Db
         [Description("EDIÇÃO")]
         EDITAR,
         [Description("EXCLUSÃO")]
-        DELETAR
+        DELETAR,
+        // Names that the transfer screens (002 _Transferencia, FrmPreVenda) pass.
+        Inserir = INSERIR,
+        Insercao = INSERIR,
+        Atualizar = EDITAR
 
     }
 

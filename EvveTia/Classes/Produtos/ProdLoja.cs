@@ -28,6 +28,10 @@ namespace EvveTia.Classes.Produtos
         public float DescMax { get; set; }
         public float DescExtra { get; set; }
         public float MaxDesconto { get; set; }
+        /// <summary>
+        /// Observação do produto mostrada no balcão.
+        /// </summary>
+        public string Texto { get; set; }
 
         /// <summary>
         /// Grava o status de compra dos produtos em todas as lojas.

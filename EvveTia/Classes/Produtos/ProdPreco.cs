@@ -31,6 +31,10 @@ namespace EvveTia.Classes.Produtos
         public DateTime? DataInicioPromocao { get; set; }
         public DateTime? DataValPromocao { get; set; }
         public float PercDesconto { get; set; }
+        /// <summary>
+        /// Preço mínimo de venda praticado no balcão (0: sem limite).
+        /// </summary>
+        public float PrecoDelimitador { get; set; }
 
         [Coluna(NAO_MAPEADA = true)]
         public string DescricaoProduto { get; set; }

@@ -88,7 +88,7 @@ namespace EvveTia.Classes.Produtos
             Dictionary<long, ProdPreco> precos = Por<ProdPreco>("ProdPreco", p => p.CodProduto, " AND ProdPreco.CodEmpresa = @CodEmpresa");
             Dictionary<long, ProdLoja> lojas = Por<ProdLoja>("ProdLoja", p => p.CodProduto, " AND ProdLoja.CodEmpresa = @CodEmpresa");
             Dictionary<long, ProdTributacao> tributacoes = Por<ProdTributacao>("ProdTributacao", p => p.CodProduto, " AND ProdTributacao.CodEmpresa = @CodEmpresa");
-            Dictionary<long, ProdFpopular> fpopular = Por<ProdFpopular>("ProdFpopular", p => p.CodProduto);
+            Dictionary<long, ProdFpopular> fpopular = Por<ProdFpopular>("ProdFpopular", p => p.CodProduto, " AND ProdFpopular.CodEmpresa = @CodEmpresa");
             Dictionary<int, ProdFabricante> fabricantes = ProdFabricante.Buscar().ToDictionary(f => f.CodFabricante);
             Dictionary<int, ProdPrincipioAtivo> principios = ProdPrincipioAtivo.Buscar().ToDictionary(p => p.CodPrincipioAtivo);
             Dictionary<long, System.Data.DataRow> estoques = DAL.GetDataTable(ProdutoSql.Comando("SELECT ProdEstoque.CodProduto, SUM(ProdEstoque.Quantidade) AS Quantidade, SUM(COALESCE(ProdEstoque.QuantEstVenc, 0)) AS QuantEstVenc FROM DETNEW..ProdEstoque" + string.Format(filtro, "ProdEstoque") + (where.Length > 0 ? " AND " : " WHERE ") + "ProdEstoque.CodEmpresa = @CodEmpresa GROUP BY ProdEstoque.CodProduto", parametros.ToArray()))
@@ -105,7 +105,7 @@ namespace EvveTia.Classes.Produtos
                     BProdTributacao = tributacoes.ContainsKey(p.CodProduto) ? tributacoes[p.CodProduto] : new ProdTributacao { CodProduto = p.CodProduto, CodEmpresa = codEmpresa },
                     BProdFabricante = fabricantes.ContainsKey(p.CodFabricante) ? fabricantes[p.CodFabricante] : new ProdFabricante(),
                     BProdPrincipioAtivo = principios.ContainsKey(p.CodPrincipioAtivo) ? principios[p.CodPrincipioAtivo] : new ProdPrincipioAtivo(),
-                    PrecoFP = fp.PrecoFP,
+                    PrecoFP = fp.Preco,
                     QuantEmbFP = fp.QuantEmb,
                     UNFP = fp.UN,
                     EstAnt = estoque == null ? 0 : System.Convert.ToInt32(estoque["Quantidade"]),
