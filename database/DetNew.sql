@@ -289,8 +289,11 @@ CREATE TABLE ProdPrincipioAtivo (
 GO
 CREATE TABLE ProdSngpc (
     CodProduto bigint NOT NULL PRIMARY KEY,
-    ClasseTer int NULL,
-    TipoRec int NULL
+    Un tinyint NULL,
+    ClasseTer tinyint NULL,
+    Lista varchar(5) NULL,
+    TipoRec int NULL,
+    CodDCB varchar(20) NULL
 )
 GO
 CREATE TABLE ProdProxVencimento (
@@ -414,5 +417,71 @@ CREATE TABLE SolicitaCompra (
     Data datetime NULL,
     Obs varchar(200) NULL,
     Status int NULL
+)
+GO
+CREATE TABLE ProdCorrelCodBarra (
+    CodPessoa int NOT NULL,
+    CodBarra varchar(20) NOT NULL,
+    CodProdForn varchar(30) NOT NULL,
+    CodProduto bigint NULL,
+    QtdEmbCompra int NULL,
+    PRIMARY KEY (CodPessoa, CodBarra, CodProdForn)
+)
+GO
+CREATE TABLE ProdPrecificacaoLmtDes (
+    CodEmpresa int NOT NULL PRIMARY KEY,
+    Limite float NULL,
+    Utilizado float NULL,
+    Data datetime NULL
+)
+GO
+CREATE TABLE BepFabricante (
+    CodFabric int NOT NULL PRIMARY KEY,
+    FabrFantasia varchar(100) NULL
+)
+GO
+CREATE TABLE BepNomeQuimico (
+    CodQuimico int NOT NULL PRIMARY KEY,
+    NomeQuimico varchar(200) NULL
+)
+GO
+CREATE TABLE BepGrupoFarmacologico (
+    CodGrupos int NOT NULL PRIMARY KEY,
+    Grupo varchar(200) NULL
+)
+GO
+CREATE TABLE BepIndicacao (
+    CodIndicacao int NOT NULL PRIMARY KEY,
+    Indicacao varchar(200) NULL
+)
+GO
+CREATE TABLE BepProduto (
+    CodProd int NOT NULL PRIMARY KEY,
+    NomeProd varchar(200) NULL,
+    DescProd varchar(max) NULL,
+    CodFabric int NULL
+)
+GO
+CREATE TABLE BepProdutoQuimico (
+    CodProd int NOT NULL,
+    CodQuimico int NOT NULL,
+    PRIMARY KEY (CodProd, CodQuimico)
+)
+GO
+CREATE TABLE BepProdutoGrupo (
+    CodProd int NOT NULL,
+    CodGrupos int NOT NULL,
+    PRIMARY KEY (CodProd, CodGrupos)
+)
+GO
+CREATE TABLE BepProdutoIndicacao (
+    CodProd int NOT NULL,
+    CodIndicacao int NOT NULL,
+    PRIMARY KEY (CodProd, CodIndicacao)
+)
+GO
+CREATE TABLE BepSecaoCientifica (
+    CientificoId int NOT NULL PRIMARY KEY,
+    Titulo varchar(200) NULL
 )
 GO

@@ -1,0 +1,25 @@
+using System;
+
+namespace EvveTia.Classes.Produtos
+{
+    /// <summary>
+    /// Linha de sugestão de compra e de pedido pendente que as telas de compras montam com a sua própria
+    /// consulta: produto, loja, demanda, sugestão e quantidade pendente do pedido.
+    /// </summary>
+    public class ProdSugestao
+    {
+        public long CodProduto { get; set; }
+        public int CodEmpresa { get; set; }
+        public Produto BProduto { get; set; } = new Produto();
+        public ProdPreco BProdPreco { get; set; } = new ProdPreco();
+        public int CodLinha { get; set; }
+        public string CodSecao { get; set; }
+        public int CodComissao { get; set; }
+        public DateTime DataRecon { get; set; }
+        public float Demanda { get; set; }
+        public int Sugestao { get; set; }
+        public int QuantPend { get; set; }
+        public int TipoPed { get; set; }
+        public int Marcacao { get; set; }
+    }
+}
