@@ -8,7 +8,7 @@ using DevComponents.DotNetBar;
 using EvveTia.Classes.Gestao;
 using EvveTia;
 using EvveTia.Forms;
-using EvveTia.Classes.Produtos.HistoricoProduto;
+using static EvveTia.Classes.Produtos.HistoricoProduto;
 using EvveTia.Classes.Notas;
 using EvveTia.Classes.Geral;
 using EvveTia.Classes.BaseNFs;

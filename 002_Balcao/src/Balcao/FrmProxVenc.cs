@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using EvveTia;
 using EvveTia.Classes.Gestao;
 using EvveTia.Classes.Geral;
-using EvveTia.Classes.Produtos.HistoricoProduto;
+using static EvveTia.Classes.Produtos.HistoricoProduto;
 using EvveTia.Classes.Notas;
 using EvveTia.Classes.Produtos;
 using SelroVia._ClassesUtil;

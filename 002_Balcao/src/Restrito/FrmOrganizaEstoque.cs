@@ -1,7 +1,7 @@
 using Balcao.Properties;
 using EvveTia;
 using EvveTia.Classes.Produtos;
-using EvveTia.Classes.Produtos.HistoricoProduto;
+using static EvveTia.Classes.Produtos.HistoricoProduto;
 using EvveTia.Classes.AcessoDados;
 using EvveTia.Classes.Geral;
 using DevComponents.DotNetBar;
