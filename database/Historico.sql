@@ -27,8 +27,6 @@ CREATE TABLE ConexaoReplicacao (
     UrlConexao varchar(max) NULL,
     IsIntegracao bit NOT NULL DEFAULT (0)
 );
-    GuidReplicacao varchar(40) NULL
-)
 GO
 -- EvveTia products: stock movements, counts and transfer history.
 CREATE TABLE MovimentacoesProd (
