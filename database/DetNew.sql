@@ -241,7 +241,7 @@ CREATE TABLE ProdLoja (
     CodEmpresa int NOT NULL,
     CodPrecificacao int NULL,
     Classe varchar(2) NULL,
-    Demanda int NULL,
+    Demanda real NULL,
     DemandaFixa bit NULL,
     Status varchar(1) NULL,
     CodSecao varchar(20) NULL,
@@ -483,5 +483,47 @@ GO
 CREATE TABLE BepSecaoCientifica (
     CientificoId int NOT NULL PRIMARY KEY,
     Titulo varchar(200) NULL
+)
+GO
+CREATE TABLE ProdCstIcms (
+    Cst varchar(3) NOT NULL PRIMARY KEY,
+    Descricao varchar(200) NULL
+)
+GO
+CREATE TABLE ProdCstPis (
+    Cst varchar(3) NOT NULL PRIMARY KEY,
+    Descricao varchar(200) NULL
+)
+GO
+CREATE TABLE ProdTipo (
+    CodTipoProduto int NOT NULL PRIMARY KEY,
+    Descricao varchar(200) NULL
+)
+GO
+CREATE TABLE ProdGrupoPreco (
+    CodGrupoPreco int NOT NULL PRIMARY KEY,
+    Descricao varchar(200) NULL
+)
+GO
+CREATE TABLE ProdCEST (
+    CodCEST varchar(10) NOT NULL PRIMARY KEY,
+    Descricao varchar(200) NULL
+)
+GO
+CREATE TABLE ProdMoleculas (
+    CodMolecula int NOT NULL PRIMARY KEY,
+    Descricao varchar(200) NULL
+)
+GO
+CREATE TABLE ProdPbm (
+    CodProduto bigint NOT NULL PRIMARY KEY,
+    NomePbm varchar(200) NULL
+)
+GO
+CREATE TABLE ProdRevisoes (
+    CodProduto bigint NOT NULL PRIMARY KEY,
+    DataCadProd datetime NULL,
+    DataRevisao datetime NULL,
+    DataRecontagem datetime NULL
 )
 GO

@@ -19,7 +19,7 @@ namespace EvveTia.Classes.Produtos
         public int CodEmpresa { get; set; }
         public int CodPrecificacao { get; set; }
         public string Classe { get; set; }
-        public int Demanda { get; set; }
+        public float Demanda { get; set; }
         public bool DemandaFixa { get; set; }
         public string Status { get; set; }
         public string CodSecao { get; set; }
