@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
 using EvveTia.Classes.AcessoDados;
@@ -139,6 +140,43 @@ namespace Tests.EvveTia
             Assert.Equal(5, ProdEstoque.Buscar(cod, Loja, false).Quantidade);
             Assert.Equal(-2, Balanco.Buscar(Loja, balanco.NumBalanco, true).Single().Mov);
             Assert.Equal(5, HistoricoProduto.EstoqueAnterior(Loja, cod, DateTime.Today.AddDays(1)));
+        }
+        [Fact]
+        public void A_registered_product_is_saved_with_its_store_data_and_barcodes_and_found_again()
+        {
+            long cod = Produto.MaxCodigo() + 1;
+            var produto = new Produto { CodProduto = cod, DescricaoProduto = "PARACETAMOL 750MG", Status = "A", MedControlado = "N", CodBarra = "7890" + cod };
+            var loja = new ProdutoBase { BProduto = produto, BProdLoja = new ProdLoja { CodEmpresa = Loja, Classe = "A", Status = "A" }, BProdPreco = new ProdPreco { PrecoVenda = 9.5f, PrecoMaximo = 11 }, BProdEstoque = new ProdEstoque { Quantidade = 12 } };
+            ProdutoBase.GravarCadastro(produto, new List<ProdutoBase> { loja }, null, null, null, new List<ProdCodBarra> { new ProdCodBarra { CodBarra = "1" + cod } }, null);
+
+            Assert.True(Produto.Exists(cod));
+            Assert.Equal(cod, ProdCodBarra.Buscar("1" + cod).CodProduto);
+            ProdutoBase gravado = ProdutoBase.Buscar(cod).Single();
+            Assert.Equal(9.5f, gravado.BProdPreco.PrecoVenda);
+            Assert.Equal(12, gravado.BProdEstoque.Quantidade);
+
+            // Saving again keeps the stock that moved since, unless the screen asks to change it.
+            ProdEstoque.AlterarQuant(cod, Loja, -2);
+            loja.BProdPreco.PrecoVenda = 10;
+            ProdutoBase.GravarCadastro(produto, new List<ProdutoBase> { loja }, null, null, null, new List<ProdCodBarra>(), null);
+            Assert.Equal(10f, ProdutoGeral.Buscar(Loja, cod).BProdPreco.PrecoVenda);
+            Assert.Equal(10, ProdEstoque.Buscar(cod, Loja, false).Quantidade);
+            Assert.Equal(0, ProdCodBarra.Buscar("1" + cod).CodProduto);
+        }
+
+        [Fact]
+        public void The_discount_credit_of_a_store_is_refused_past_its_daily_limit_and_given_back_on_removal()
+        {
+            int loja = new Random().Next(1000, 100000);
+            var limites = new ProdPrecificacaoLmtDes();
+            Assert.False(limites.Existe(loja));
+            limites.Gravar(new List<ProdPrecificacaoLmtDes> { new ProdPrecificacaoLmtDes { CodEmpresa = loja, Limite = 10 } });
+
+            Assert.True(limites.Existe(loja));
+            Assert.True(limites.SolicitaCredito(loja, 6));
+            Assert.False(limites.SolicitaCredito(loja, 5));
+            Assert.True(limites.SolicitaCredito(loja, -6));
+            Assert.True(limites.SolicitaCredito(loja, 10));
         }
     }
 }
