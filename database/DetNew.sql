@@ -527,3 +527,39 @@ CREATE TABLE ProdRevisoes (
     DataRecontagem datetime NULL
 )
 GO
+CREATE TABLE GrupoMeta (
+    CodGrupoMeta int NOT NULL,
+    Descricao varchar(100) NULL,
+    CodPrecificacao int NOT NULL,
+    Agrupador varchar(30) NULL,
+    Tipo varchar(20) NULL,
+    MetaG1 real NULL,
+    MetaG2 real NULL,
+    PRIMARY KEY (CodGrupoMeta, CodPrecificacao)
+)
+GO
+CREATE TABLE GrupoVenda (
+    CodGrupoVenda int NOT NULL,
+    Descricao varchar(100) NULL,
+    CodPrecificacao int NOT NULL,
+    PRIMARY KEY (CodGrupoVenda, CodPrecificacao)
+)
+GO
+CREATE TABLE GrupoComissao (
+    CodGrupoComissao int NOT NULL PRIMARY KEY,
+    Descricao varchar(100) NULL
+)
+GO
+CREATE TABLE MetaVenda (
+    CodMetaVenda bigint NOT NULL PRIMARY KEY,
+    CodVendedor int NULL,
+    CodEmpresa int NULL,
+    CodGrupoMeta int NULL,
+    Tipo varchar(20) NULL,
+    MetaG1 real NULL,
+    MetaG2 real NULL,
+    ValorComissao real NULL,
+    Mes int NULL,
+    Ano int NULL
+)
+GO
