@@ -563,3 +563,19 @@ CREATE TABLE MetaVenda (
     Ano int NULL
 )
 GO
+CREATE TABLE ProdPrecificacaoFaixaCom (
+    CodPrecificacao int NOT NULL,
+    Faixa real NOT NULL,
+    Comissao real NULL,
+    PRIMARY KEY (CodPrecificacao, Faixa)
+)
+GO
+CREATE TABLE ProdPrecificacaoSoldaren (
+    CodEmpresa int NOT NULL,
+    CodPrecificacao int NOT NULL,
+    Desconto real NULL,
+    descadic real NULL,
+    DescMax real NULL,
+    PRIMARY KEY (CodEmpresa, CodPrecificacao)
+)
+GO
