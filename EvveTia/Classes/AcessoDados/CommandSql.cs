@@ -11,7 +11,7 @@ namespace EvveTia.Classes.AcessoDados
     /// <summary>
     /// Monta os comandos que o DAL executa.
     /// </summary>
-    public static class CommandSql
+    public static partial class CommandSql
     {
         private static readonly ConditionalWeakTable<IDbCommand, object> ComandosSemReplicacao = new ConditionalWeakTable<IDbCommand, object>();
 

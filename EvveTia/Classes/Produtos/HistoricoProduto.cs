@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using DalviZa.Db;
 using EvveTia.Classes.AcessoDados;
 
@@ -56,6 +57,23 @@ namespace EvveTia.Classes.Produtos
         {
             return DAL.GetDataTable(ProdutoSql.Comando("SELECT MovimentacoesProd.*, Produto.DescricaoProduto FROM HISTORICO..MovimentacoesProd LEFT JOIN DETNEW..Produto ON Produto.CodProduto = MovimentacoesProd.CodProduto WHERE MovimentacoesProd.DataHora >= @DataIni AND MovimentacoesProd.DataHora < @DataFim AND (@CodEmpresa = 0 OR MovimentacoesProd.CodEmpresa = @CodEmpresa) AND (@CodProduto = 0 OR MovimentacoesProd.CodProduto = @CodProduto) ORDER BY MovimentacoesProd.DataHora",
                 "@DataIni", dataIni.Date, "@DataFim", dataFim.Date.AddDays(1), "@CodEmpresa", codEmpresa, "@CodProduto", codProduto));
+        }
+        /// <summary>
+        /// Quantidade vendida do produto na loja em cada um dos últimos doze meses (cupons não
+        /// cancelados de CAIXA..CupomFiscal), do mês atual para trás: colunas Ano, Mes e Quantidade.
+        /// </summary>
+        public static DataTable BuscaProdMovMensalAvaliacaoPedidoFilia(int codEmpresa, long codProduto)
+        {
+            DateTime inicio = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-11);
+            DataTable vendas = DAL.GetDataTable(ProdutoSql.Comando("SELECT DataHora_cf, Quantidade_cf FROM CAIXA..CupomFiscal WHERE CodEmpresa_cf = @CodEmpresa AND CodProduto_cf = @CodProduto AND DataHora_cf >= @Inicio AND COALESCE(Status_cf, '') <> 'C'",
+                "@CodEmpresa", codEmpresa, "@CodProduto", codProduto, "@Inicio", inicio));
+            DataTable meses = new DataTable();
+            meses.Columns.Add("Ano", typeof(int));
+            meses.Columns.Add("Mes", typeof(int));
+            meses.Columns.Add("Quantidade", typeof(double));
+            for (DateTime mes = inicio.AddMonths(11); mes >= inicio; mes = mes.AddMonths(-1))
+                meses.Rows.Add(mes.Year, mes.Month, vendas.Rows.Cast<DataRow>().Where(r => Convert.ToDateTime(r["DataHora_cf"]).Year == mes.Year && Convert.ToDateTime(r["DataHora_cf"]).Month == mes.Month).Sum(r => Convert.ToDouble(r["Quantidade_cf"])));
+            return meses;
         }
     }
 }
