@@ -178,5 +178,32 @@ namespace Tests.EvveTia
             Assert.True(limites.SolicitaCredito(loja, -6));
             Assert.True(limites.SolicitaCredito(loja, 10));
         }
+        [Fact]
+        public void The_change_log_keeps_only_the_fields_that_changed_and_is_found_by_product()
+        {
+            long cod = NovoProduto("DORFLEX", null, 7, 9);
+            var antigo = ProdutoGeral.Buscar(Loja, cod).BProdPreco;
+            var novo = ProdutoGeral.Buscar(Loja, cod).BProdPreco;
+            novo.PrecoVenda = 7.5f;
+            var alteracoes = CommandSql.CompararObjetos(antigo, novo, cod, "GERENTE", Loja);
+            AlteracoesProd.AddNewListAlt(alteracoes);
+
+            Assert.Equal("PrecoVenda", alteracoes.Single().DescCampo);
+            var registro = AlteracoesProd.Buscar(cod, DateTime.Today, DateTime.Today).Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal("7.5", Convert.ToString(registro["ValorNovo"]).Replace(',', '.'));
+        }
+
+        [Fact]
+        public void A_purchase_request_for_a_product_already_pending_adds_to_its_quantity()
+        {
+            long cod = NovoProduto("ALCOOL 70", null, 6, 8);
+            global::EvveTia.Classes.Gestao.SolicitaCompra.Inserir(new global::EvveTia.Classes.Gestao.SolicitaCompra { CodEmpresa = Loja, CodProduto = cod, Quantidade = 2 });
+            global::EvveTia.Classes.Gestao.SolicitaCompra.Inserir(new global::EvveTia.Classes.Gestao.SolicitaCompra { CodEmpresa = Loja, CodProduto = cod, Quantidade = 3 }, false);
+
+            var pedido = global::EvveTia.Classes.Gestao.SolicitaCompra.Buscar(Loja, cod, 0);
+            Assert.Equal(5, pedido.Quantidade);
+            Assert.Equal("ALCOOL 70", pedido.DescricaoProduto);
+            Assert.Null(global::EvveTia.Classes.Gestao.SolicitaCompra.Buscar(Loja, cod, 1));
+        }
     }
 }
