@@ -521,10 +521,12 @@ CREATE TABLE ProdPbm (
 )
 GO
 CREATE TABLE ProdRevisoes (
-    CodProduto bigint NOT NULL PRIMARY KEY,
+    CodProduto bigint NOT NULL,
+    CodEmpresa int NOT NULL,
     DataCadProd datetime NULL,
     DataRevisao datetime NULL,
-    DataRecontagem datetime NULL
+    DataRecontagem datetime NULL,
+    PRIMARY KEY (CodProduto, CodEmpresa)
 )
 GO
 CREATE TABLE GrupoMeta (

@@ -10,12 +10,11 @@ namespace EvveTia.Classes.Compras
     {
         public int Codigo { get; set; }
         public string Nome { get; set; }
-        public string Cnpj { get; set; }
         public int CodPessoa { get; set; }
 
         public static List<Distribuidores> Listar()
         {
-            return Gerenciador.ListT<Distribuidores>(CommandSql.Select("SELECT Codigo, Nome, Cnpj, CodPessoa FROM DETNEW..Distribuidores ORDER BY Nome"));
+            return Gerenciador.ListT<Distribuidores>(CommandSql.Select("SELECT Codigo, Nome, CodPessoa FROM DETNEW..Distribuidores ORDER BY Nome"));
         }
     }
 }

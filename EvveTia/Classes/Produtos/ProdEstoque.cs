@@ -27,13 +27,10 @@ namespace EvveTia.Classes.Produtos
         public int QuantEstVenc { get; set; }
         public DateTime? DataValidade { get; set; }
 
-        [Coluna(NAO_MAPEADA = true)]
-        public string NomeEmpresa { get; set; }
-
         internal const string LoteSemControle = "0";
 
-        private const string SqlSoma = "SELECT ProdEstoque.CodEmpresa, ProdEstoque.CodProduto, SUM(ProdEstoque.Quantidade) AS Quantidade, SUM(ProdEstoque.QuantLocFisica) AS QuantLocFisica, SUM(COALESCE(ProdEstoque.QuantEstVenc, 0)) AS QuantEstVenc, EmpresaNf.RazaoSocial AS NomeEmpresa FROM DETNEW..ProdEstoque LEFT JOIN DETNEW..EmpresaNf ON EmpresaNf.CodEmpresa = ProdEstoque.CodEmpresa ";
-        private const string SqlAgrupa = " GROUP BY ProdEstoque.CodEmpresa, ProdEstoque.CodProduto, EmpresaNf.RazaoSocial ORDER BY ProdEstoque.CodEmpresa";
+        private const string SqlSoma = "SELECT ProdEstoque.CodEmpresa, ProdEstoque.CodProduto, SUM(ProdEstoque.Quantidade) AS Quantidade, SUM(ProdEstoque.QuantLocFisica) AS QuantLocFisica, SUM(COALESCE(ProdEstoque.QuantEstVenc, 0)) AS QuantEstVenc FROM DETNEW..ProdEstoque ";
+        private const string SqlAgrupa = " GROUP BY ProdEstoque.CodEmpresa, ProdEstoque.CodProduto ORDER BY ProdEstoque.CodEmpresa";
 
         private static List<ProdEstoque> Listar(bool servidor, string sql, params object[] nomesValores)
         {
@@ -50,8 +47,7 @@ namespace EvveTia.Classes.Produtos
                 CodProduto = Convert.ToInt64(linha["CodProduto"]),
                 Quantidade = Convert.ToInt32(linha["Quantidade"]),
                 QuantLocFisica = Convert.ToInt32(linha["QuantLocFisica"]),
-                QuantEstVenc = Convert.ToInt32(linha["QuantEstVenc"]),
-                NomeEmpresa = Convert.ToString(linha["NomeEmpresa"])
+                QuantEstVenc = Convert.ToInt32(linha["QuantEstVenc"])
             }).ToList();
         }
 

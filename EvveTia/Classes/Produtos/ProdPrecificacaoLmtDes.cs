@@ -19,15 +19,12 @@ namespace EvveTia.Classes.Produtos
         public double Utilizado { get; set; }
         public DateTime? Data { get; set; }
 
-        [Coluna(NAO_MAPEADA = true)]
-        public string NomeEmpresa { get; set; }
-
         /// <summary>
         /// Os limites de todas as lojas (as sem limite vêm com 0).
         /// </summary>
         public List<ProdPrecificacaoLmtDes> Buscar()
         {
-            return ListT<ProdPrecificacaoLmtDes>(CommandSql.Select("SELECT EmpresaNf.CodEmpresa, EmpresaNf.RazaoSocial AS NomeEmpresa, COALESCE(ProdPrecificacaoLmtDes.Limite, 0) AS Limite, COALESCE(ProdPrecificacaoLmtDes.Utilizado, 0) AS Utilizado, ProdPrecificacaoLmtDes.Data FROM DETNEW..EmpresaNf LEFT JOIN DETNEW..ProdPrecificacaoLmtDes ON ProdPrecificacaoLmtDes.CodEmpresa = EmpresaNf.CodEmpresa ORDER BY EmpresaNf.CodEmpresa"));
+            return ListT<ProdPrecificacaoLmtDes>(CommandSql.Select("SELECT EmpresaNf.CodEmpresa, COALESCE(ProdPrecificacaoLmtDes.Limite, 0) AS Limite, COALESCE(ProdPrecificacaoLmtDes.Utilizado, 0) AS Utilizado, ProdPrecificacaoLmtDes.Data FROM DETNEW..EmpresaNf LEFT JOIN DETNEW..ProdPrecificacaoLmtDes ON ProdPrecificacaoLmtDes.CodEmpresa = EmpresaNf.CodEmpresa ORDER BY EmpresaNf.CodEmpresa"));
         }
 
         public void Gravar(List<ProdPrecificacaoLmtDes> limites)

@@ -33,13 +33,13 @@ namespace EvveTia.Classes.Produtos
         {
             Produto produto = Produto.Buscar(codProduto);
             if (produto == null) return new List<ProdutoBase>();
-            ProdRevisoes revisoes = Gerenciador.ListT<ProdRevisoes>(ProdutoSql.Comando("SELECT * FROM DETNEW..ProdRevisoes WHERE CodProduto = @CodProduto", "@CodProduto", codProduto)).FirstOrDefault();
+            List<ProdRevisoes> revisoes = Gerenciador.ListT<ProdRevisoes>(ProdutoSql.Comando("SELECT * FROM DETNEW..ProdRevisoes WHERE CodProduto = @CodProduto", "@CodProduto", codProduto));
             return Gerenciador.ListT<ProdLoja>(ProdutoSql.Comando("SELECT * FROM DETNEW..ProdLoja WHERE CodProduto = @CodProduto ORDER BY CodEmpresa", "@CodProduto", codProduto)).Select(loja =>
             {
                 ProdutoGeral geral = ProdutoGeral.Buscar(loja.CodEmpresa, codProduto);
                 return new ProdutoBase
                 {
-                    BProduto = produto, BProdLoja = loja, BProdPreco = geral.BProdPreco, BProdTributacao = geral.BProdTributacao, BProdRevisoes = revisoes,
+                    BProduto = produto, BProdLoja = loja, BProdPreco = geral.BProdPreco, BProdTributacao = geral.BProdTributacao, BProdRevisoes = revisoes.FirstOrDefault(r => r.CodEmpresa == loja.CodEmpresa),
                     BProdEstoque = ProdEstoque.Buscar(codProduto, loja.CodEmpresa, false)
                 };
             }).ToList();
@@ -67,6 +67,7 @@ namespace EvveTia.Classes.Produtos
                 if (loja.BProdRevisoes != null)
                 {
                     loja.BProdRevisoes.CodProduto = produto.CodProduto;
+                    loja.BProdRevisoes.CodEmpresa = loja.BProdLoja.CodEmpresa;
                     ProdutoSql.Salvar(loja.BProdRevisoes);
                 }
             }
