@@ -84,7 +84,32 @@ CREATE TABLE Produto (
     NumRegistroMS varchar(13) NULL,
     MedControlado varchar(1) NULL,
     CodBarra varchar(20) NULL,
-    CodFabricante int NULL
+    CodFabricante int NULL,
+    CodGrupo int NULL,
+    CodLinha int NULL,
+    CodPrincipioAtivo int NULL,
+    CodTipoProduto int NULL,
+    CodGrupoPreco int NULL,
+    CodMolecula int NULL,
+    CodNCM varchar(10) NULL,
+    CodCEST varchar(10) NULL,
+    Status char(1) NULL,
+    MedAntibiotico char(1) NULL,
+    MedFP char(1) NULL,
+    MedPBM char(1) NULL,
+    ListNegPos char(1) NULL,
+    PisCofins char(1) NULL,
+    EmbCompraTipo varchar(10) NULL,
+    EmbCompraQtd int NULL,
+    EmbVendaTipo varchar(10) NULL,
+    EmbVendaQtd int NULL,
+    Fracionado int NULL,
+    GeraEtiqueta int NULL,
+    PagaComissao int NULL,
+    ConsiderarFrete int NULL,
+    ConsiderarIpi int NULL,
+    DataCadastro datetime NULL,
+    Texto varchar(max) NULL
 )
 GO
 CREATE TABLE ConfigPermissao (
@@ -169,6 +194,19 @@ CREATE TABLE ProdPreco (
     CodEmpresa int NOT NULL,
     CodProduto bigint NOT NULL,
     PrecoMaximo decimal(15,2),
+    CodZonaPreco int NULL,
+    PrecoCusto real NULL,
+    PrecoFabrica real NULL,
+    PrecoVenda real NULL,
+    PrecoVenda2 real NULL,
+    PrecoVenda3 real NULL,
+    PrecoVenda4 real NULL,
+    PrecoPromocao real NULL,
+    PPromMultiplo int NULL,
+    DataInicioPromocao datetime NULL,
+    DataValPromocao datetime NULL,
+    PercDesconto real NULL,
+    PrecoDelimitador real NULL,
     PRIMARY KEY (CodEmpresa, CodProduto)
 )
 GO
@@ -182,9 +220,82 @@ CREATE TABLE ProdSngpc (
     CodDCB varchar(20) NULL
 )
 GO
+-- EvveTia products, stock and transfers.
 CREATE TABLE ProdCodBarra (
+    CodBarra varchar(20) NOT NULL PRIMARY KEY,
+    CodProduto bigint NOT NULL
+)
+GO
+CREATE TABLE ProdPromocaoMult (
     CodProduto bigint NOT NULL,
-    CodBarra varchar(20) NOT NULL
+    CodEmpresa int NOT NULL,
+    PPromMultiplo int NOT NULL,
+    PrecoPromocao real NULL,
+    DataInicioPromocao datetime NULL,
+    DataValPromocao datetime NULL,
+    PRIMARY KEY (CodProduto, CodEmpresa, PPromMultiplo)
+)
+GO
+CREATE TABLE ProdEstoque (
+    CodProduto bigint NOT NULL,
+    CodEmpresa int NOT NULL,
+    Lote varchar(30) NOT NULL,
+    Quantidade int NULL,
+    QuantLocFisica int NULL,
+    QuantEstVenc int NULL,
+    DataValidade datetime NULL,
+    PRIMARY KEY (CodProduto, CodEmpresa, Lote)
+)
+GO
+CREATE TABLE ProdLoja (
+    CodProduto bigint NOT NULL,
+    CodEmpresa int NOT NULL,
+    CodPrecificacao int NULL,
+    Classe varchar(2) NULL,
+    Demanda real NULL,
+    DemandaFixa bit NULL,
+    Status varchar(1) NULL,
+    CodSecao varchar(20) NULL,
+    DataUltEntrada datetime NULL,
+    DataUltSaida datetime NULL,
+    DescMax real NULL,
+    DescExtra real NULL,
+    MaxDesconto real NULL,
+    Texto varchar(500) NULL,
+    PRIMARY KEY (CodProduto, CodEmpresa)
+)
+GO
+CREATE TABLE ProdTributacao (
+    CodProduto bigint NOT NULL,
+    CodEmpresa int NOT NULL,
+    Tributacao varchar(10) NULL,
+    CstIcms varchar(3) NULL,
+    AliquotaIcms real NULL,
+    PercRedBaseIcms real NULL,
+    CstIPI varchar(3) NULL,
+    AliquotaIPI real NULL,
+    CstPis varchar(3) NULL,
+    PRIMARY KEY (CodProduto, CodEmpresa)
+)
+GO
+CREATE TABLE ProdFpopular (
+    CodProduto bigint NOT NULL,
+    CodEmpresa int NOT NULL,
+    Preco real NULL,
+    QuantEmb int NULL,
+    UN varchar(5) NULL,
+    PRIMARY KEY (CodProduto, CodEmpresa)
+)
+GO
+CREATE TABLE ProdFabricante (
+    CodFabricante int NOT NULL PRIMARY KEY,
+    NomeFantasia varchar(100) NULL,
+    RazaoSocial varchar(100) NULL
+)
+GO
+CREATE TABLE ProdPrincipioAtivo (
+    CodPrincipioAtivo int NOT NULL PRIMARY KEY,
+    Descricao varchar(200) NULL
 )
 GO
 CREATE TABLE NFEntradaCab (
@@ -262,5 +373,290 @@ CREATE TABLE PREVENDA (
     NumPreVenda int NOT NULL,
     NumVendedor int NULL,
     Receita varchar(200) NULL
+)
+GO
+CREATE TABLE ProdProxVencimento (
+    Id int NOT NULL PRIMARY KEY,
+    CodEmpresa int NULL,
+    CodProduto bigint NULL,
+    DescricaoProduto varchar(100) NULL,
+    DataVencimento datetime NULL,
+    Quantidade int NULL,
+    QuantAtual int NULL
+)
+GO
+CREATE TABLE Transferencia (
+    Id int NOT NULL,
+    CodOrigem int NOT NULL,
+    CodDestino int NOT NULL,
+    CodProduto bigint NOT NULL,
+    DescricaoProduto varchar(100) NULL,
+    Fabricante varchar(100) NULL,
+    Quantidade int NULL,
+    Status int NULL,
+    Data datetime NULL,
+    DataUltMov datetime NULL,
+    Remessa real NULL,
+    Conferencia int NULL,
+    Lote varchar(30) NULL,
+    Linha varchar(200) NULL,
+    Pvenda real NULL,
+    Pcusto real NULL,
+    ProdVenc int NULL,
+    Automatica int NULL,
+    PRIMARY KEY (Id, CodProduto)
+)
+GO
+CREATE TABLE ProdPrecificacao (
+    CodPrecificacao int NOT NULL PRIMARY KEY,
+    DescricaoPrecificacao varchar(100) NULL,
+    PrecoReferencia varchar(20) NULL,
+    MargemLucro real NULL,
+    MargemLucro2 real NULL,
+    MargemLucro3 real NULL,
+    MargemLucro4 real NULL,
+    TipoMargem char(1) NULL,
+    Arredondamento char(1) NULL,
+    ValorArredondamento real NULL,
+    UtilizaDF int NULL,
+    DigitoFinal int NULL,
+    AbaixarPreco int NULL,
+    AlteraPreco char(1) NULL,
+    Agrupador varchar(30) NULL,
+    RefCalcPmaximo varchar(20) NULL,
+    PrecCalcPmaximo real NULL,
+    TipoComissao int NULL,
+    Tipo varchar(20) NULL,
+    MetaG1 real NULL,
+    MetaG2 real NULL
+)
+GO
+CREATE TABLE ProdGrupo (
+    CodGrupo int NOT NULL PRIMARY KEY,
+    Descricao varchar(100) NULL
+)
+GO
+CREATE TABLE ProdLinha (
+    CodLinha int NOT NULL PRIMARY KEY,
+    Descricao varchar(100) NULL,
+    Comprador varchar(30) NULL
+)
+GO
+CREATE TABLE ProdNCM (
+    CodNCM varchar(10) NOT NULL PRIMARY KEY,
+    Descricao varchar(200) NULL
+)
+GO
+CREATE TABLE ZonaPreco (
+    CodZona int NOT NULL PRIMARY KEY,
+    Descricao varchar(100) NULL
+)
+GO
+CREATE TABLE Transf (
+    CodTransf int NOT NULL PRIMARY KEY,
+    CodLojaOrigem int NULL,
+    CodLojaDestino int NULL,
+    Status int NULL,
+    DataCriacao datetime NULL
+)
+GO
+CREATE TABLE TransfProduto (
+    CodTransf int NOT NULL,
+    CodProduto bigint NOT NULL,
+    CodLojaOrigem int NULL,
+    CodLojaDestino int NULL,
+    Qtde int NULL,
+    QtdeRecebida int NULL,
+    IndicadorConferencia bit NULL,
+    PossuiDivergencia bit NULL,
+    DescricaoDivergencia varchar(200) NULL,
+    PRIMARY KEY (CodTransf, CodProduto)
+)
+GO
+CREATE TABLE TransfSolicitacao (
+    CodTransfSolicitacao int NOT NULL PRIMARY KEY,
+    CodLojaOrigem int NULL,
+    CodLojaDestino int NULL,
+    CodProduto bigint NULL,
+    Qtde int NULL,
+    DataSolicitacao datetime NULL,
+    StatusTransfSolicitacao int NULL,
+    TipoTransfSolicitacao int NULL,
+    UsuarioSolicitante varchar(30) NULL
+)
+GO
+CREATE TABLE SolicitaCompra (
+    Id int NOT NULL PRIMARY KEY,
+    CodEmpresa int NULL,
+    CodProduto bigint NULL,
+    DescricaoProduto varchar(100) NULL,
+    CodPessoa int NULL,
+    Cliente varchar(100) NULL,
+    Quantidade int NULL,
+    Data datetime NULL,
+    Obs varchar(200) NULL,
+    Status int NULL
+)
+GO
+CREATE TABLE ProdCorrelCodBarra (
+    CodPessoa int NOT NULL,
+    CodBarra varchar(20) NOT NULL,
+    CodProdForn varchar(30) NOT NULL,
+    CodProduto bigint NULL,
+    QtdEmbCompra int NULL,
+    PRIMARY KEY (CodPessoa, CodBarra, CodProdForn)
+)
+GO
+CREATE TABLE ProdPrecificacaoLmtDes (
+    CodEmpresa int NOT NULL PRIMARY KEY,
+    Limite float NULL,
+    Utilizado float NULL,
+    Data datetime NULL
+)
+GO
+CREATE TABLE BepFabricante (
+    CodFabric int NOT NULL PRIMARY KEY,
+    FabrFantasia varchar(100) NULL
+)
+GO
+CREATE TABLE BepNomeQuimico (
+    CodQuimico int NOT NULL PRIMARY KEY,
+    NomeQuimico varchar(200) NULL
+)
+GO
+CREATE TABLE BepGrupoFarmacologico (
+    CodGrupos int NOT NULL PRIMARY KEY,
+    Grupo varchar(200) NULL
+)
+GO
+CREATE TABLE BepIndicacao (
+    CodIndicacao int NOT NULL PRIMARY KEY,
+    Indicacao varchar(200) NULL
+)
+GO
+CREATE TABLE BepProduto (
+    CodProd int NOT NULL PRIMARY KEY,
+    NomeProd varchar(200) NULL,
+    DescProd varchar(max) NULL,
+    CodFabric int NULL
+)
+GO
+CREATE TABLE BepProdutoQuimico (
+    CodProd int NOT NULL,
+    CodQuimico int NOT NULL,
+    PRIMARY KEY (CodProd, CodQuimico)
+)
+GO
+CREATE TABLE BepProdutoGrupo (
+    CodProd int NOT NULL,
+    CodGrupos int NOT NULL,
+    PRIMARY KEY (CodProd, CodGrupos)
+)
+GO
+CREATE TABLE BepProdutoIndicacao (
+    CodProd int NOT NULL,
+    CodIndicacao int NOT NULL,
+    PRIMARY KEY (CodProd, CodIndicacao)
+)
+GO
+CREATE TABLE BepSecaoCientifica (
+    CientificoId int NOT NULL PRIMARY KEY,
+    Titulo varchar(200) NULL
+)
+GO
+CREATE TABLE ProdCstIcms (
+    Cst varchar(3) NOT NULL PRIMARY KEY,
+    Descricao varchar(200) NULL
+)
+GO
+CREATE TABLE ProdCstPis (
+    Cst varchar(3) NOT NULL PRIMARY KEY,
+    Descricao varchar(200) NULL
+)
+GO
+CREATE TABLE ProdTipo (
+    CodTipoProduto int NOT NULL PRIMARY KEY,
+    Descricao varchar(200) NULL
+)
+GO
+CREATE TABLE ProdGrupoPreco (
+    CodGrupoPreco int NOT NULL PRIMARY KEY,
+    Descricao varchar(200) NULL
+)
+GO
+CREATE TABLE ProdCEST (
+    CodCEST varchar(10) NOT NULL PRIMARY KEY,
+    Descricao varchar(200) NULL
+)
+GO
+CREATE TABLE ProdMoleculas (
+    CodMolecula int NOT NULL PRIMARY KEY,
+    Descricao varchar(200) NULL
+)
+GO
+CREATE TABLE ProdPbm (
+    CodProduto bigint NOT NULL PRIMARY KEY,
+    NomePbm varchar(200) NULL
+)
+GO
+CREATE TABLE ProdRevisoes (
+    CodProduto bigint NOT NULL,
+    CodEmpresa int NOT NULL,
+    DataCadProd datetime NULL,
+    DataRevisao datetime NULL,
+    DataRecontagem datetime NULL,
+    PRIMARY KEY (CodProduto, CodEmpresa)
+)
+GO
+CREATE TABLE GrupoMeta (
+    CodGrupoMeta int NOT NULL,
+    Descricao varchar(100) NULL,
+    CodPrecificacao int NOT NULL,
+    Agrupador varchar(30) NULL,
+    Tipo varchar(20) NULL,
+    MetaG1 real NULL,
+    MetaG2 real NULL,
+    PRIMARY KEY (CodGrupoMeta, CodPrecificacao)
+)
+GO
+CREATE TABLE GrupoVenda (
+    CodGrupoVenda int NOT NULL,
+    Descricao varchar(100) NULL,
+    CodPrecificacao int NOT NULL,
+    PRIMARY KEY (CodGrupoVenda, CodPrecificacao)
+)
+GO
+CREATE TABLE GrupoComissao (
+    CodGrupoComissao int NOT NULL PRIMARY KEY,
+    Descricao varchar(100) NULL
+)
+GO
+CREATE TABLE MetaVenda (
+    CodMetaVenda bigint NOT NULL PRIMARY KEY,
+    CodVendedor int NULL,
+    CodEmpresa int NULL,
+    CodGrupoMeta int NULL,
+    Tipo varchar(20) NULL,
+    MetaG1 real NULL,
+    MetaG2 real NULL,
+    ValorComissao real NULL,
+    Mes int NULL,
+    Ano int NULL
+)
+GO
+CREATE TABLE ProdPrecificacaoFaixaCom (
+    CodPrecificacao int NOT NULL,
+    Faixa real NOT NULL,
+    Comissao real NULL,
+    PRIMARY KEY (CodPrecificacao, Faixa)
+)
+GO
+CREATE TABLE ProdPrecificacaoSoldaren (
+    CodEmpresa int NOT NULL,
+    CodPrecificacao int NOT NULL,
+    Desconto real NULL,
+    descadic real NULL,
+    DescMax real NULL,
+    PRIMARY KEY (CodEmpresa, CodPrecificacao)
 )
 GO

@@ -35,3 +35,51 @@ CREATE TABLE Atualizacao (
     Arquivo_Atu varbinary(max) NULL
 )
 GO
+GO
+-- EvveTia products: stock movements, counts and transfer history.
+CREATE TABLE MovimentacoesProd (
+    CodEmpresa int NULL,
+    CodProduto bigint NULL,
+    DataHora datetime NULL,
+    Tipo varchar(30) NULL,
+    UsrMov varchar(30) NULL,
+    ValorAntigo int NULL,
+    NovoValor int NULL,
+    Obs varchar(200) NULL
+)
+GO
+CREATE TABLE Balanco (
+    CodEmpresa int NOT NULL,
+    NumBalanco int NOT NULL,
+    Nome varchar(100) NULL,
+    Data datetime NULL,
+    CodProduto bigint NOT NULL,
+    DescricaoProduto varchar(100) NULL,
+    QuantAnt int NULL,
+    QuantAtual int NULL,
+    PRIMARY KEY (CodEmpresa, NumBalanco, CodProduto)
+)
+GO
+CREATE TABLE HistTransf (
+    Id int NULL,
+    Status int NULL,
+    Data datetime NULL,
+    Responsavel varchar(60) NULL,
+    Observacao varchar(200) NULL
+)
+GO
+CREATE TABLE AlteracoesProd (
+    CodEmpresa int NULL,
+    CodProduto bigint NULL,
+    DataAlt datetime NULL,
+    HoraAlt varchar(8) NULL,
+    DescCampo varchar(60) NULL,
+    ValorAntigo varchar(200) NULL,
+    ValorNovo varchar(200) NULL,
+    UsuarioAlt varchar(30) NULL,
+    NumLanc int NULL,
+    NumNF varchar(20) NULL,
+    Status char(1) NULL,
+    CodZona int NULL
+)
+GO
