@@ -390,12 +390,13 @@ namespace DevExpress.XtraGrid.Views.Base
         public ViewFilter ActiveFilter => new ViewFilter(this);
         public void ClearColumnsFilter() { foreach (var c in Columns) c.FilterInfo = new ColumnFilterInfo(); ActiveFilterString = ""; }
         public void ApplyFindFilter(string text) { findText = text ?? ""; Rebuild(true); }
-        public void ShowFindPanel() { }
+        /// <summary>Shows the find box above the rows; its text filters them.</summary>
+        public void ShowFindPanel() { if (GridControl != null && OptionsFind.AllowFindPanel) { GridControl.FindBox.Visible = true; GridControl.FindBox.Focus(); } }
         public void ClearSorting() { foreach (var c in Columns) { c.SortIndex = -1; } foreach (var c in Columns) if (c.SortOrder != ColumnSortOrder.None) c.SortOrder = ColumnSortOrder.None; Rebuild(true); }
         public void ClearGrouping() { foreach (var c in Columns) if (c.GroupIndex >= 0) c.GroupIndex = -1; }
         public void ExpandAllGroups() { }
-        public void BestFitColumns() { }
-        public void BestFitColumns(bool all) { }
+        public void BestFitColumns() => GridControl?.Grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
+        public void BestFitColumns(bool all) => BestFitColumns();
         // ---- summaries ----
         /// <summary>Computes every footer and group summary over the view's rows (or the selected ones when asked).</summary>
         internal void CalculateSummaries()

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.LookAndFeel;
@@ -210,13 +211,14 @@ namespace DevExpress.XtraEditors
     public class TileItem : Component
     {
         public string Name { get; set; }
-        public string Text { get => Elements.Count > 0 ? Elements[0].Text : text; set { if (Elements.Count > 0) Elements[0].Text = value; else text = value; } }
-        string text;
+        public string Text { get => Elements.Count > 0 ? Elements[0].Text : text; set { if (Elements.Count > 0) Elements[0].Text = value; else text = value; Changed(); } }
+        string text; bool visible = true, enabled = true;
+        void Changed() => Group?.Control?.Rebuild();
         public TileItemElementCollection Elements { get; } = new TileItemElementCollection();
         public StateAppearances AppearanceItem { get; } = new StateAppearances();
         public TileItemSize ItemSize { get; set; }
-        public bool Visible { get; set; } = true;
-        public bool Enabled { get; set; } = true;
+        public bool Visible { get => visible; set { visible = value; Changed(); } }
+        public bool Enabled { get => enabled; set { enabled = value; Changed(); } }
         public int Id { get; set; }
         public TileGroup Group { get; internal set; }
         public event TileItemClickEventHandler ItemClick;
@@ -268,8 +270,11 @@ namespace DevExpress.XtraEditors
             item.RaiseItemClick(e);
             ItemClick?.Invoke(this, e);
         }
+        protected override void OnCreateControl() { base.OnCreateControl(); Rebuild(); }
         internal void Rebuild()
         {
+            if (!IsHandleCreated) return;
+            foreach (var old in Controls.Cast<Control>().ToList()) old.Dispose();
             Controls.Clear();
             foreach (var g in Groups)
             {
@@ -278,7 +283,7 @@ namespace DevExpress.XtraEditors
                 {
                     if (!it.Visible) continue;
                     int w = it.ItemSize == TileItemSize.Wide || it.ItemSize == TileItemSize.Large ? ItemSize * 2 : ItemSize;
-                    var b = new Button { Text = it.Text, Width = w, Height = ItemSize, Tag = it, Enabled = it.Enabled };
+                    var b = new Button { Text = System.Text.RegularExpressions.Regex.Replace((it.Text ?? "").Replace("<br>", "\n"), "<[^>]+>", ""), Width = w, Height = ItemSize, Tag = it, Enabled = it.Enabled };
                     it.AppearanceItem.Normal.ApplyTo(b);
                     var item = it;
                     b.Click += (s, e) => RaiseItemClick(item);

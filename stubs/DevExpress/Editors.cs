@@ -551,6 +551,7 @@ namespace DevExpress.XtraEditors
             if (e.KeyCode == Keys.Enter && pending) { pending = false; EditValue = pendingKey; }
             base.OnKeyDown(e);
         }
+        protected virtual string PopupCaption(string field) => field;
         protected virtual IEnumerable<string> PopupColumns()
         {
             yield return Properties.DisplayMember;
@@ -564,7 +565,7 @@ namespace DevExpress.XtraEditors
                 Width = Math.Max(Width, 200), Height = 180, BackgroundColor = SystemColors.Window
             };
             foreach (var name in PopupColumns())
-                grid.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = name, Name = name, AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill });
+                grid.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = PopupCaption(name), Name = name, AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill });
             var rows = Properties.GetRows();
             var keys = new List<object>();
             foreach (var r in rows)
@@ -592,6 +593,7 @@ namespace DevExpress.XtraEditors
             foreach (var c in Properties.Columns) if (c.Visible) { any = true; yield return c.FieldName; }
             if (!any) yield return Properties.DisplayMember;
         }
+        protected override string PopupCaption(string field) => Properties.Columns[field]?.Caption ?? field;
     }
 
     public class GridLookUpEdit : LookUpEditBase
@@ -604,6 +606,7 @@ namespace DevExpress.XtraEditors
             foreach (DevExpress.XtraGrid.Columns.GridColumn c in Properties.View.Columns) if (c.Visible) { any = true; yield return c.FieldName; }
             if (!any) yield return Properties.DisplayMember;
         }
+        protected override string PopupCaption(string field) => Properties.View.Columns.ColumnByFieldName(field)?.Caption ?? field;
     }
     public class SearchLookUpEdit : GridLookUpEdit
     {

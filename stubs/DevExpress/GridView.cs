@@ -232,6 +232,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 }
                 grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
                 grid.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
+                if (OptionsFind.AlwaysVisible) GridControl.FindBox.Visible = true;
                 grid.RowHeadersVisible = OptionsView.ShowIndicator;
                 grid.MultiSelect = OptionsSelection.MultiSelect && !CheckSelector;
                 grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
@@ -408,6 +409,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (e.Handled) return;
             if (e.KeyCode == Keys.F2 && CanEdit(FocusedColumn)) { ShowEditor(); e.Handled = true; }
             else if (e.KeyCode == Keys.Space && CheckSelector) { InvertRowSelection(FocusedRowHandle); e.Handled = true; }
+            else if (e.KeyCode == Keys.F && e.Control && OptionsFind.AllowFindPanel) { ShowFindPanel(); e.Handled = true; }
             else if (e.KeyCode == Keys.Delete && e.Control && OptionsBehavior.AllowDeleteRows == DefaultBoolean.True) { DeleteRow(FocusedRowHandle); e.Handled = true; }
         }
         /// <summary>Opens the column's editor over the focused cell.</summary>

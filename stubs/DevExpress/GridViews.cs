@@ -34,6 +34,7 @@ namespace DevExpress.XtraGrid
         object dataSource; BaseView mainView;
         internal readonly DataGridView Grid;
         internal readonly Label Footer;
+        internal readonly TextBox FindBox = new TextBox { Dock = DockStyle.Top, Visible = false };
         public GridControl()
         {
             Grid = new GridSurface
@@ -46,6 +47,8 @@ namespace DevExpress.XtraGrid
             Grid.DataError += (s, e) => e.ThrowException = false;
             Controls.Add(Grid);
             Controls.Add(Footer);
+            Controls.Add(FindBox);
+            FindBox.TextChanged += (s, e) => (MainView as ColumnView)?.ApplyFindFilter(FindBox.Text);
             Size = new Size(400, 200);
         }
         public GridLevelTree LevelTree { get; } = new GridLevelTree();
@@ -239,8 +242,35 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void EndInit() { }
         public void Focus() => GridControl?.Focus();
         public void Invalidate() => GridControl?.Grid.Invalidate();
-        public void SaveLayoutToStream(Stream s) { }
-        public void RestoreLayoutFromStream(Stream s) { }
+        /// <summary>Writes the columns' order, width, visibility and sorting, and the filter, as XML.</summary>
+        public void SaveLayoutToStream(Stream s)
+        {
+            if (!(this is ColumnView v)) return;
+            var root = new System.Xml.Linq.XElement("Layout", new System.Xml.Linq.XAttribute("Filter", v.ActiveFilterString ?? ""));
+            foreach (var c in v.Columns)
+                root.Add(new System.Xml.Linq.XElement("Column", new System.Xml.Linq.XAttribute("Name", c.Name ?? ""), new System.Xml.Linq.XAttribute("FieldName", c.FieldName ?? ""),
+                    new System.Xml.Linq.XAttribute("VisibleIndex", c.VisibleIndex), new System.Xml.Linq.XAttribute("Width", c.Width),
+                    new System.Xml.Linq.XAttribute("SortOrder", c.SortOrder), new System.Xml.Linq.XAttribute("SortIndex", c.SortIndex)));
+            root.Save(s);
+        }
+        /// <summary>Reads a layout that SaveLayoutToStream wrote; columns are matched by name, then by field.</summary>
+        public void RestoreLayoutFromStream(Stream s)
+        {
+            if (!(this is ColumnView v)) return;
+            System.Xml.Linq.XElement root;
+            try { root = System.Xml.Linq.XElement.Load(s); } catch (System.Xml.XmlException) { return; }
+            foreach (var e in root.Elements("Column"))
+            {
+                var c = v.Columns.FirstOrDefault(x => x.Name == (string)e.Attribute("Name") && !string.IsNullOrEmpty(x.Name)) ?? v.Columns.ColumnByFieldName((string)e.Attribute("FieldName"));
+                if (c == null) continue;
+                c.VisibleIndex = (int)e.Attribute("VisibleIndex");
+                c.Width = (int)e.Attribute("Width");
+                c.SortIndex = (int)e.Attribute("SortIndex");
+                c.SortOrder = (DevExpress.Data.ColumnSortOrder)Enum.Parse(typeof(DevExpress.Data.ColumnSortOrder), (string)e.Attribute("SortOrder"));
+            }
+            v.ActiveFilterString = (string)root.Attribute("Filter") ?? "";
+            LayoutChanged();
+        }
         internal void RaisePrintInitialize() => PrintInitialize?.Invoke(this, new PrintInitializeEventArgs());
     }
 }
