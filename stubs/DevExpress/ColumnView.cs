@@ -310,8 +310,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
             }
             finally { updateLevel--; }
-            CalculateSummaries();
-            Invalidate();
+            OnDataChanged();
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
         }
         public bool UpdateCurrentRow()

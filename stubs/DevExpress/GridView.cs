@@ -249,12 +249,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
         protected override void OnRowsRebuilt()
         {
+            expressionRows.Clear();
             if (grid == null) return;
             syncing = true;
             try { int n = grid.Columns.Count == 0 ? 0 : RowCount; if (grid.RowCount != n) { if (n == 0) grid.Rows.Clear(); grid.RowCount = n; } grid.Invalidate(); }
             finally { syncing = false; }
         }
-        protected override void OnDataChanged() { base.OnDataChanged(); grid?.Invalidate(); }
+        protected override void OnDataChanged() { expressionRows.Clear(); base.OnDataChanged(); grid?.Invalidate(); }
         protected override void OnFocusedCellMoved()
         {
             if (grid == null || syncing || grid.Columns.Count == 0) return;
@@ -322,9 +323,16 @@ namespace DevExpress.XtraGrid.Views.Grid
         bool ExpressionMatches(string expression, int h)
         {
             if (string.IsNullOrEmpty(expression) || !(GetDataRow(h) is DataRow row)) return false;
-            try { return row.Table.Select(expression).Contains(row); }
-            catch (Exception) { return false; }
+            if (!expressionRows.TryGetValue(expression, out var rows))
+            {
+                try { rows = new HashSet<DataRow>(row.Table.Select(expression)); }
+                catch (Exception) { rows = new HashSet<DataRow>(); }
+                expressionRows[expression] = rows;
+            }
+            return rows.Contains(row);
         }
+        /// <summary>The rows that each rule expression selects, computed once per change of the data.</summary>
+        readonly Dictionary<string, HashSet<DataRow>> expressionRows = new Dictionary<string, HashSet<DataRow>>();
         void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             var c = ColumnAt(e.ColumnIndex);
