@@ -114,7 +114,7 @@ namespace DevExpress.XtraGrid.Views.Base
         protected ColumnView(GridControl grid) : this() { grid.MainView = this; }
         public GridColumnCollection Columns { get; }
         public List<GridColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
-        public GridColumnSortInfoCollection SortInfo { get; }  = new GridColumnSortInfoCollection();
+        public GridColumnSortInfoCollection SortInfo { get; } = new GridColumnSortInfoCollection();
         public GridFormatRuleCollection FormatRules { get; } = new GridFormatRuleCollection();
         public ColumnViewOptionsBehavior OptionsBehavior { get; } = new ColumnViewOptionsBehavior();
         public ColumnViewOptionsSelection OptionsSelection { get; } = new ColumnViewOptionsSelection();
@@ -130,7 +130,19 @@ namespace DevExpress.XtraGrid.Views.Base
         public int RowCount => order.Count;
         public int DataRowCount => order.Count;
         public int SelectedRowsCount => GetSelectedRows().Length;
-        public int GroupCount => 0;
+        /// <summary>How many of the sorted columns group the rows: the first ones in SortInfo order.</summary>
+        public int GroupCount
+        {
+            get => Columns.Count(c => c.GroupIndex >= 0);
+            set
+            {
+                var sorted = SortInfo.Count > 0 ? SortInfo.Select(i => i.Column).Where(c => c != null).ToList() : Columns.Where(c => c.SortOrder != ColumnSortOrder.None).OrderBy(c => c.SortIndex).ToList();
+                updateLevel++;
+                try { foreach (var c in Columns) c.GroupIndex = -1; for (int i = 0; i < Math.Min(value, sorted.Count); i++) sorted[i].GroupIndex = i; }
+                finally { updateLevel--; }
+                RefreshData();
+            }
+        }
         public IList DataSource => source;
         public int TopRowIndex { get; set; }
         public BaseEdit ActiveEditor { get; protected set; }
@@ -184,7 +196,7 @@ namespace DevExpress.XtraGrid.Views.Base
             Columns.Clear();
             foreach (var name in ListSourceHelper.GetFieldNames(GridControl?.DataSource)) Columns.AddVisible(name);
         }
-        public override void RefreshData() => Rebuild(keepFocus: true);
+        public override void RefreshData() { if (updateLevel == 0) Rebuild(keepFocus: true); }
         public void RefreshRow(int rowHandle) => OnDataChanged();
 
         /// <summary>Recomputes the view order: the source's rows that pass the filters, sorted by the sorted columns.</summary>
@@ -513,7 +525,17 @@ namespace DevExpress.XtraGrid.Views.Base
         public void Clear() => view.ActiveFilterString = "";
         void Rebuild() => view.ActiveFilterString = string.Join(" AND ", view.Columns.Where(c => !string.IsNullOrEmpty(c.FilterInfo?.FilterString)).Select(c => "(" + c.FilterInfo.FilterString + ")"));
     }
-    public class GridColumnSortInfoCollection : DevExpress.XtraEditors.Controls.Collection<GridColumnSortInfo> { }
+    /// <summary>The sorted columns in order; adding one sorts its column.</summary>
+    public class GridColumnSortInfoCollection : DevExpress.XtraEditors.Controls.Collection<GridColumnSortInfo>
+    {
+        protected override void InsertItem(int index, GridColumnSortInfo item)
+        {
+            base.InsertItem(index, item);
+            if (item.Column == null) return;
+            item.Column.SortIndex = index;
+            item.Column.SortOrder = item.SortOrder;
+        }
+    }
     public class FocusedRowObjectChangedEventArgs : EventArgs
     {
         public FocusedRowObjectChangedEventArgs(int rowHandle, object row) { FocusedRowHandle = rowHandle; Row = row; }

@@ -57,7 +57,7 @@ namespace DevExpress.DataAccess.Sql
     /// <summary>Runs its queries on the named connection and keeps each result as a table.</summary>
     public class SqlDataSource : Component, ISupportInitialize
     {
-        public bool DisableCustomQueryValidation { get; set; }
+        public static bool DisableCustomQueryValidation { get; set; }
         public SqlDataConnection Connection { get; } = new SqlDataConnection();
         public SqlDataSourceConnectionOptions ConnectionOptions { get; } = new SqlDataSourceConnectionOptions();
         public SqlDataSource() { }
