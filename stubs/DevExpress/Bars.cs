@@ -387,6 +387,7 @@ namespace DevExpress.XtraBars.Docking2010
     public enum ButtonStyle { PushButton, CheckButton }
     public class BaseButtonEventArgs : EventArgs
     {
+        internal BaseButtonEventArgs(DevExpress.XtraEditors.ButtonPanel.IBaseButton button) { Button = button; }
         public DevExpress.XtraEditors.ButtonPanel.IBaseButton Button { get; }
     }
     public delegate void BaseButtonEventHandler(object sender, BaseButtonEventArgs e);

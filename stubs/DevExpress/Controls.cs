@@ -80,7 +80,7 @@ namespace DevExpress.XtraEditors
     {
         public IStyleController StyleController { get; set; }
         public SimpleButton() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); UseVisualStyleBackColor = true; }
-        public new AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
         public BorderStyles ButtonStyle { get; set; }
         public PaintStyles PaintStyle { get; set; }
@@ -146,6 +146,25 @@ namespace DevExpress.XtraEditors
         public DevExpress.XtraEditors.ButtonsPanelControl.ButtonCollection CustomHeaderButtons { get; } = new DevExpress.XtraEditors.ButtonsPanelControl.ButtonCollection();
         public event DevExpress.XtraBars.Docking2010.BaseButtonEventHandler CustomButtonClick;
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Invalidate(); }
+        /// <summary>Puts the header buttons at the caption's right; a click raises CustomButtonClick with the button.</summary>
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            int right = Width - 4;
+            foreach (var hb in CustomHeaderButtons)
+            {
+                var props = hb.Properties;
+                if (!props.Visible) continue;
+                var b = new Button { Text = props.Caption, AutoSize = true, Height = 18, Enabled = props.Enabled, Anchor = AnchorStyles.Top | AnchorStyles.Right, FlatStyle = FlatStyle.Flat, TabStop = false };
+                b.Width = TextRenderer.MeasureText(b.Text ?? "", b.Font).Width + 12;
+                right -= b.Width;
+                b.Location = new Point(right, 1);
+                var button = hb;
+                b.Click += (s, e) => CustomButtonClick?.Invoke(this, new DevExpress.XtraBars.Docking2010.BaseButtonEventArgs(button));
+                Controls.Add(b);
+                b.BringToFront();
+            }
+        }
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);

@@ -35,7 +35,8 @@ namespace DevExpress.XtraEditors
         public BaseControl() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
         public string ToolTip { get; set; }
         public ToolTipIconType ToolTipIconType { get; set; }
-        public ToolTipController ToolTipController { get; set; }
+        ToolTipController toolTipController;
+        public ToolTipController ToolTipController { get => toolTipController; set { toolTipController = value; if (value != null) foreach (Control c in Controls) value.Attach(c, this); } }
     }
 
     /// <summary>An editor: holds EditValue and raises EditValueChanging/EditValueChanged.</summary>

@@ -43,7 +43,7 @@ namespace DevExpress.XtraGrid.Columns
     {
         public FormatInfo GroupFormat { get; } = new FormatInfo();
         public bool ShowUnboundExpressionMenu { get; set; }
-        int visibleIndex = -1; bool visible; ColumnSortOrder sortOrder; int groupIndex = -1; string caption; RepositoryItem columnEdit; GridSummaryItem summaryItem;
+        int visibleIndex = -1; bool visible; ColumnSortOrder sortOrder; int groupIndex = -1; string caption; RepositoryItem columnEdit;
         public GridColumn() { Summary = new GridColumnSummaryItemCollection(this); }
         public string Name { get; set; } = "";
         public string FieldName { get; set; } = "";

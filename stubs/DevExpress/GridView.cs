@@ -435,6 +435,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 editor = t == typeof(DateTime) || t == typeof(DateTime?) ? new DateEdit() : IsNumeric(t) ? (BaseEdit)new TextEdit() : new TextEdit();
                 if (IsNumeric(t) && editor is TextEdit te) te.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             }
+            editor.ToolTipController = GridControl?.ToolTipController ?? new ToolTipController();
             editor.EditValue = GetRowCellValue(h, c);
             editor.IsModified = false;
             editor.EditValueChanged += (s, e) => RaiseCellValueChanging(h, c, editor.EditValue);

@@ -56,7 +56,8 @@ namespace DevExpress.XtraGrid
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public object MenuManager { get; set; }
-        public ToolTipController ToolTipController { get; set; }
+        ToolTipController toolTipController;
+        public ToolTipController ToolTipController { get => toolTipController; set { toolTipController = value; if (value != null) { Grid.ShowCellToolTips = false; value.Attach(Grid, this); } } }
         public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
         public string DataMember { get; set; }
         public event EventHandler DataSourceChanged;

@@ -72,8 +72,7 @@ namespace DevExpress.XtraReports.UI
         public int PageWidth => Landscape ? 1169 : 827;
         public PrintingSystemBase PrintingSystem { get; private set; }
         /// <summary>Reads a saved layout; a layout this stand-in cannot read leaves the report listing every field.</summary>
-        public void LoadLayoutFromXml(Stream stream) { layoutLoaded = true; }
-        bool layoutLoaded;
+        public void LoadLayoutFromXml(Stream stream) { }
         /// <summary>Builds the pages' text from the bands over the data source's rows.</summary>
         public void CreateDocument()
         {

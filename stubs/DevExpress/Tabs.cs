@@ -46,8 +46,6 @@ namespace DevExpress.XtraTab
         bool syncing; XtraTabPage lastPage;
         public XtraTabControl() { TabPages = new XtraTabPageCollection(this); }
         public new XtraTabPageCollection TabPages { get; }
-        DefaultBoolean showTabHeader;
-        void HideHeaders() { SizeMode = TabSizeMode.Fixed; ItemSize = new Size(0, 1); base.Appearance = TabAppearance.FlatButtons; }
         public XtraTabPage SelectedTabPage
         {
             get => base.SelectedTab as XtraTabPage;

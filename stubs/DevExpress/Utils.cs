@@ -145,6 +145,7 @@ namespace DevExpress.Utils
     }
     public class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
     {
+        internal ToolTipControllerGetActiveObjectInfoEventArgs(Control c, Point p) { SelectedControl = c; ControlMousePosition = p; }
         public Control SelectedControl { get; }
         public Point ControlMousePosition { get; }
         public ToolTipControlInfo Info { get; set; }
@@ -162,6 +163,23 @@ namespace DevExpress.Utils
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
         public void ShowHint(string text, Point p) { var f = Form.ActiveForm; if (f != null) tip.Show(text, f, f.PointToClient(p), 3000); }
         public void HideHint() { var f = Form.ActiveForm; if (f != null) tip.Hide(f); }
+        /// <summary>Shows over a control that uses this controller the tip that GetActiveObjectInfo gives for the point under the mouse.</summary>
+        internal void Attach(Control mouseSource, Control selected)
+        {
+            object last = null;
+            mouseSource.MouseMove += (s, e) =>
+            {
+                if (GetActiveObjectInfo == null) return;
+                var p = selected.PointToClient(mouseSource.PointToScreen(e.Location));
+                var a = new ToolTipControllerGetActiveObjectInfoEventArgs(selected, p);
+                GetActiveObjectInfo(this, a);
+                if (a.Info == null || string.IsNullOrEmpty(a.Info.Text)) { if (last != null) { tip.Hide(mouseSource); last = null; } return; }
+                if (Equals(a.Info.Object, last)) return;
+                last = a.Info.Object;
+                tip.Show(a.Info.Text, mouseSource, e.X + 12, e.Y + 16, 5000);
+            };
+            mouseSource.MouseLeave += (s, e) => { tip.Hide(mouseSource); last = null; };
+        }
     }
 }
 
