@@ -207,7 +207,6 @@ namespace DevExpress.Utils.Drawing
     public class GraphicsCache : IDisposable
     {
         public System.Drawing.Text.TextRenderingHint TextRenderingHint { get => Graphics.TextRenderingHint; set => Graphics.TextRenderingHint = value; }
-        public SizeF CalcTextSize(string text, Font font, StringFormat format, int maxWidth) => Graphics.MeasureString(text, font, maxWidth, format);
         public SizeF CalcTextSize(string text, Font font) => Graphics.MeasureString(text, font);
         public GraphicsCache(Graphics g) { Graphics = g; }
         public Graphics Graphics { get; }
