@@ -83,7 +83,8 @@ namespace DevExpress.Utils
         /// <summary>Applies the set colours and font to a WinForms control.</summary>
         public void ApplyTo(Control c)
         {
-            if (Options.UseBackColor && !backColor.IsEmpty) c.BackColor = backColor;
+            // A transparent colour stays off the controls that cannot show one (a TextBox, for one).
+            if (Options.UseBackColor && !backColor.IsEmpty) { try { c.BackColor = backColor; } catch (ArgumentException) { } }
             if (Options.UseForeColor && !foreColor.IsEmpty) c.ForeColor = foreColor;
             if (Options.UseFont && font != null) c.Font = font;
             else if (FontStyleDelta != FontStyle.Regular) c.Font = new Font(c.Font, c.Font.Style | FontStyleDelta);
