@@ -90,7 +90,9 @@ namespace DevExpress.XtraGrid.Views.Grid
     public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
     public class CustomMasterRowEventArgs : EventArgs
     {
+        internal CustomMasterRowEventArgs(int rowHandle, int relationIndex) { RowHandle = rowHandle; RelationIndex = relationIndex; }
         public int RowHandle { get; }
+        public int RelationIndex { get; }
     }
     public delegate void CustomMasterRowEventHandler(object sender, CustomMasterRowEventArgs e);
 
@@ -108,7 +110,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int DetailHeight { get; set; } = 350;
         public event CustomMasterRowEventHandler MasterRowCollapsed;
         public GridViewAppearances PaintAppearance => Appearance;
-        public object SourceRow => null;
+        /// <summary>The master row whose details this view shows.</summary>
+        public object SourceRow { get; private set; }
         public GroupFooterShowMode GroupFooterShowMode { get => OptionsView.GroupFooterShowMode; set => OptionsView.GroupFooterShowMode = value; }
         DataGridView grid; bool syncing;
         public GridView() { }
@@ -250,6 +253,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         protected override void OnRowsRebuilt()
         {
             expressionRows.Clear();
+            if (expandedRow != GridControl.InvalidRowHandle && !ReferenceEquals(GetRow(expandedRow), expandedObject)) { expandedRow = GridControl.InvalidRowHandle; if (detailGrid != null) detailGrid.Visible = false; }
             if (grid == null) return;
             syncing = true;
             try { int n = grid.Columns.Count == 0 ? 0 : RowCount; if (grid.RowCount != n) { if (n == 0) grid.Rows.Clear(); grid.RowCount = n; } grid.Invalidate(); }
@@ -372,6 +376,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
         void OnRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
+            if (HasDetails && IsValidRowHandle(e.RowIndex) && grid.RowHeadersVisible)
+                TextRenderer.DrawText(e.Graphics, e.RowIndex == expandedRow ? "-" : "+", grid.Font, new Rectangle(e.RowBounds.X, e.RowBounds.Y, grid.RowHeadersWidth, e.RowBounds.Height), Color.Black, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
             if (CheckSelector && IsValidRowHandle(e.RowIndex) && grid.RowHeadersVisible)
                 ControlPaint.DrawCheckBox(e.Graphics, e.RowBounds.X + 4, e.RowBounds.Y + (e.RowBounds.Height - 13) / 2, 13, 13, IsRowSelected(e.RowIndex) ? ButtonState.Checked : ButtonState.Normal);
             if (CustomDrawRowIndicator != null)
@@ -388,6 +394,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             var c = ColumnAt(e.ColumnIndex);
             var me = new MouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
             if (e.ColumnIndex < 0 && CheckSelector) { InvertRowSelection(e.RowIndex); return; }
+            if (e.ColumnIndex < 0 && HasDetails) { ToggleDetail(e.RowIndex); return; }
             if (c != null && grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn && CanEdit(c))
             {
                 var ce = c.ColumnEdit as RepositoryItemCheckEdit ?? new RepositoryItemCheckEdit();
@@ -409,6 +416,42 @@ namespace DevExpress.XtraGrid.Views.Grid
             m.Items.Add(new DevExpress.Utils.Menu.DXMenuItem(loc.GetLocalizedString(DevExpress.XtraGrid.Localization.GridStringId.MenuColumnClearSorting), (s, e) => ClearSorting()));
             m.Items.Add(new DevExpress.Utils.Menu.DXMenuItem(loc.GetLocalizedString(DevExpress.XtraGrid.Localization.GridStringId.MenuColumnGroupSummary)));
             return m;
+        }
+        // ---- master-detail: the first level of the grid's level tree, shown under the rows ----
+        GridControl detailGrid; int expandedRow = GridControl.InvalidRowHandle; object expandedObject;
+        bool HasDetails => GridControl != null && GridControl.MainView == this && GridControl.LevelTree.Nodes.Count > 0 && GridControl.LevelTree.Nodes[0].LevelTemplate is GridView;
+        void ToggleDetail(int h) { if (h == expandedRow) CollapseDetail(); else ExpandDetail(h); }
+        /// <summary>Shows the row's child list (its relation's property, or its DataRelation) in the level's view.</summary>
+        void ExpandDetail(int h)
+        {
+            if (!IsValidRowHandle(h)) return;
+            CollapseDetail();
+            var node = GridControl.LevelTree.Nodes[0];
+            var template = (GridView)node.LevelTemplate;
+            object row = GetRow(h);
+            object children = row is DataRowView drv ? drv.CreateChildView(node.RelationName) : ListSourceHelper.GetValue(row, node.RelationName);
+            if (detailGrid == null)
+            {
+                detailGrid = new GridControl { Dock = DockStyle.Bottom, Height = Math.Max(120, Math.Min(DetailHeight, 250)) };
+                GridControl.Controls.Add(detailGrid);
+            }
+            template.SourceRow = row;
+            detailGrid.MainView = template;
+            detailGrid.DataSource = children;
+            detailGrid.Visible = true;
+            expandedRow = h; expandedObject = row;
+            if (grid != null && h < grid.RowCount) grid.InvalidateRow(h);
+            MasterRowExpanded?.Invoke(this, new CustomMasterRowEventArgs(h, 0));
+        }
+        void CollapseDetail()
+        {
+            if (expandedRow == GridControl.InvalidRowHandle) return;
+            int h = expandedRow;
+            expandedRow = GridControl.InvalidRowHandle; expandedObject = null;
+            (detailGrid?.MainView as ColumnView)?.CloseEditor();
+            if (detailGrid != null) detailGrid.Visible = false;
+            if (grid != null && h < grid.RowCount) grid.InvalidateRow(h);
+            MasterRowCollapsed?.Invoke(this, new CustomMasterRowEventArgs(h, 0));
         }
         object ConvertCheck(object v, GridColumn c) { var t = GetColumnType(c); return t == typeof(object) ? v : ListSourceHelper.ToType(v, t) ?? v; }
         void OnGridKeyDown(object sender, KeyEventArgs e)
