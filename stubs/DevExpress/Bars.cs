@@ -312,15 +312,22 @@ namespace DevExpress.XtraBars
             }
             else if (item is BarEditItem be)
             {
-                var tb = new ToolStripTextBox { Text = Convert.ToString(be.EditValue), Width = be.EditWidth > 0 ? be.EditWidth : 100 };
-                tb.TextChanged += (s, e) => be.EditValue = tb.Text;
-                ti = tb;
+                // The item's repository editor itself, so that EditValue keeps its type (a date, a key, a number).
+                var ed = be.Edit?.CreateEditor() ?? new DevExpress.XtraEditors.TextEdit();
+                if (be.Edit != null) ed.UseRepositoryItem(be.Edit);
+                ed.Width = be.EditWidth > 0 ? be.EditWidth : 100;
+                ed.EditValue = be.EditValue;
+                ed.EditValueChanged += (s, e) => be.EditValue = ed.EditValue;
+                be.ChangedInternal += (s, e) => { if (!Equals(ed.EditValue, be.EditValue)) ed.EditValue = be.EditValue; };
+                ti = new ToolStripControlHost(ed) { AutoSize = false, Width = ed.Width };
+                // Mono's host disposes its control even from the finalizer thread; a host left to the GC must not do that.
+                GC.SuppressFinalize(ti);
             }
             else if (item is BarStaticItem || item is BarHeaderItem) ti = new ToolStripLabel();
             else { ti = new ToolStripButton(); ti.Click += (s, e) => item.PerformClick(); }
             void Sync()
             {
-                if (!(ti is ToolStripTextBox)) ti.Text = item.Caption;
+                if (!(ti is ToolStripControlHost)) ti.Text = item.Caption;
                 ti.Enabled = item.Enabled; ti.Visible = item.Visible; ti.ToolTipText = item.Hint ?? item.SuperTip?.ToString();
                 ti.Image = item.ImageOptions.Image ?? item.ImageOptions.LargeImage;
                 if (ti is ToolStripButton b) b.Checked = item is BarCheckItem c ? c.Checked : item is BarButtonItem bb && bb.Down;

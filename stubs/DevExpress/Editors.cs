@@ -365,6 +365,7 @@ namespace DevExpress.XtraEditors
             if (content == null) return;
             dropDown = new ToolStripDropDown { AutoSize = false, Padding = Padding.Empty };
             var host = new ToolStripControlHost(content) { AutoSize = false, Size = content.Size, Margin = Padding.Empty, Padding = Padding.Empty };
+            GC.SuppressFinalize(host);
             dropDown.Items.Add(host);
             dropDown.Size = content.Size;
             var dd = dropDown;
