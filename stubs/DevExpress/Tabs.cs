@@ -49,8 +49,10 @@ namespace DevExpress.XtraTab
         public XtraTabPage SelectedTabPage
         {
             get => base.SelectedTab as XtraTabPage;
-            set { if (value != null && value.PageVisible && base.TabPages.Contains(value)) base.SelectedTab = value; }
+            set { if (value != null && value.PageVisible && base.TabPages.Contains(value)) { wanted = null; base.SelectedTab = value; } else wanted = value; }
         }
+        /// <summary>The page asked for, kept until it is among the tabs (designers select before they add).</summary>
+        XtraTabPage wanted;
         public int SelectedTabPageIndex
         {
             get => TabPages.IndexOf(SelectedTabPage);
@@ -66,10 +68,11 @@ namespace DevExpress.XtraTab
             syncing = true;
             try
             {
-                var sel = SelectedTabPage;
+                var sel = wanted != null && wanted.PageVisible && TabPages.Contains(wanted) ? wanted : SelectedTabPage;
                 base.TabPages.Clear();
                 foreach (var p in TabPages) if (p.PageVisible) base.TabPages.Add(p);
                 if (sel != null && sel.PageVisible) base.SelectedTab = sel;
+                if (wanted != null && base.TabPages.Contains(wanted)) wanted = null;
             }
             finally { syncing = false; }
             if (SelectedTabPage != lastPage) OnPageChanged();
