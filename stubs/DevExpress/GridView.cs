@@ -237,6 +237,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 grid.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
                 if (OptionsFind.AlwaysVisible) GridControl.FindBox.Visible = true;
                 grid.RowHeadersVisible = OptionsView.ShowIndicator;
+                if (IndicatorWidth > 0) grid.RowHeadersWidth = Math.Max(4, IndicatorWidth);
                 grid.MultiSelect = OptionsSelection.MultiSelect && !CheckSelector;
                 grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
                 Appearance.Row.ApplyTo(grid.DefaultCellStyle);
