@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.LookAndFeel;
@@ -79,7 +80,7 @@ namespace DevExpress.XtraEditors
     {
         public IStyleController StyleController { get; set; }
         public SimpleButton() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); UseVisualStyleBackColor = true; }
-        public new AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
         public BorderStyles ButtonStyle { get; set; }
         public PaintStyles PaintStyle { get; set; }
@@ -145,6 +146,25 @@ namespace DevExpress.XtraEditors
         public DevExpress.XtraEditors.ButtonsPanelControl.ButtonCollection CustomHeaderButtons { get; } = new DevExpress.XtraEditors.ButtonsPanelControl.ButtonCollection();
         public event DevExpress.XtraBars.Docking2010.BaseButtonEventHandler CustomButtonClick;
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Invalidate(); }
+        /// <summary>Puts the header buttons at the caption's right; a click raises CustomButtonClick with the button.</summary>
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            int right = Width - 4;
+            foreach (var hb in CustomHeaderButtons)
+            {
+                var props = hb.Properties;
+                if (!props.Visible) continue;
+                var b = new Button { Text = props.Caption, AutoSize = true, Height = 18, Enabled = props.Enabled, Anchor = AnchorStyles.Top | AnchorStyles.Right, FlatStyle = FlatStyle.Flat, TabStop = false };
+                b.Width = TextRenderer.MeasureText(b.Text ?? "", b.Font).Width + 12;
+                right -= b.Width;
+                b.Location = new Point(right, 1);
+                var button = hb;
+                b.Click += (s, e) => CustomButtonClick?.Invoke(this, new DevExpress.XtraBars.Docking2010.BaseButtonEventArgs(button));
+                Controls.Add(b);
+                b.BringToFront();
+            }
+        }
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
@@ -210,13 +230,14 @@ namespace DevExpress.XtraEditors
     public class TileItem : Component
     {
         public string Name { get; set; }
-        public string Text { get => Elements.Count > 0 ? Elements[0].Text : text; set { if (Elements.Count > 0) Elements[0].Text = value; else text = value; } }
-        string text;
+        public string Text { get => Elements.Count > 0 ? Elements[0].Text : text; set { if (Elements.Count > 0) Elements[0].Text = value; else text = value; Changed(); } }
+        string text; bool visible = true, enabled = true;
+        void Changed() => Group?.Control?.Rebuild();
         public TileItemElementCollection Elements { get; } = new TileItemElementCollection();
         public StateAppearances AppearanceItem { get; } = new StateAppearances();
         public TileItemSize ItemSize { get; set; }
-        public bool Visible { get; set; } = true;
-        public bool Enabled { get; set; } = true;
+        public bool Visible { get => visible; set { visible = value; Changed(); } }
+        public bool Enabled { get => enabled; set { enabled = value; Changed(); } }
         public int Id { get; set; }
         public TileGroup Group { get; internal set; }
         public event TileItemClickEventHandler ItemClick;
@@ -268,8 +289,11 @@ namespace DevExpress.XtraEditors
             item.RaiseItemClick(e);
             ItemClick?.Invoke(this, e);
         }
+        protected override void OnCreateControl() { base.OnCreateControl(); Rebuild(); }
         internal void Rebuild()
         {
+            if (!IsHandleCreated) return;
+            foreach (var old in Controls.Cast<Control>().ToList()) old.Dispose();
             Controls.Clear();
             foreach (var g in Groups)
             {
@@ -278,7 +302,7 @@ namespace DevExpress.XtraEditors
                 {
                     if (!it.Visible) continue;
                     int w = it.ItemSize == TileItemSize.Wide || it.ItemSize == TileItemSize.Large ? ItemSize * 2 : ItemSize;
-                    var b = new Button { Text = it.Text, Width = w, Height = ItemSize, Tag = it, Enabled = it.Enabled };
+                    var b = new Button { Text = System.Text.RegularExpressions.Regex.Replace((it.Text ?? "").Replace("<br>", "\n"), "<[^>]+>", ""), Width = w, Height = ItemSize, Tag = it, Enabled = it.Enabled };
                     it.AppearanceItem.Normal.ApplyTo(b);
                     var item = it;
                     b.Click += (s, e) => RaiseItemClick(item);

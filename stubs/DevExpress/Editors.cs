@@ -35,7 +35,8 @@ namespace DevExpress.XtraEditors
         public BaseControl() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
         public string ToolTip { get; set; }
         public ToolTipIconType ToolTipIconType { get; set; }
-        public ToolTipController ToolTipController { get; set; }
+        ToolTipController toolTipController;
+        public ToolTipController ToolTipController { get => toolTipController; set { toolTipController = value; if (value != null) foreach (Control c in Controls) value.Attach(c, this); } }
     }
 
     /// <summary>An editor: holds EditValue and raises EditValueChanging/EditValueChanged.</summary>
@@ -364,6 +365,7 @@ namespace DevExpress.XtraEditors
             if (content == null) return;
             dropDown = new ToolStripDropDown { AutoSize = false, Padding = Padding.Empty };
             var host = new ToolStripControlHost(content) { AutoSize = false, Size = content.Size, Margin = Padding.Empty, Padding = Padding.Empty };
+            GC.SuppressFinalize(host);
             dropDown.Items.Add(host);
             dropDown.Size = content.Size;
             var dd = dropDown;
@@ -551,6 +553,7 @@ namespace DevExpress.XtraEditors
             if (e.KeyCode == Keys.Enter && pending) { pending = false; EditValue = pendingKey; }
             base.OnKeyDown(e);
         }
+        protected virtual string PopupCaption(string field) => field;
         protected virtual IEnumerable<string> PopupColumns()
         {
             yield return Properties.DisplayMember;
@@ -564,7 +567,7 @@ namespace DevExpress.XtraEditors
                 Width = Math.Max(Width, 200), Height = 180, BackgroundColor = SystemColors.Window
             };
             foreach (var name in PopupColumns())
-                grid.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = name, Name = name, AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill });
+                grid.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = PopupCaption(name), Name = name, AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill });
             var rows = Properties.GetRows();
             var keys = new List<object>();
             foreach (var r in rows)
@@ -592,6 +595,7 @@ namespace DevExpress.XtraEditors
             foreach (var c in Properties.Columns) if (c.Visible) { any = true; yield return c.FieldName; }
             if (!any) yield return Properties.DisplayMember;
         }
+        protected override string PopupCaption(string field) => Properties.Columns[field]?.Caption ?? field;
     }
 
     public class GridLookUpEdit : LookUpEditBase
@@ -604,6 +608,7 @@ namespace DevExpress.XtraEditors
             foreach (DevExpress.XtraGrid.Columns.GridColumn c in Properties.View.Columns) if (c.Visible) { any = true; yield return c.FieldName; }
             if (!any) yield return Properties.DisplayMember;
         }
+        protected override string PopupCaption(string field) => Properties.View.Columns.ColumnByFieldName(field)?.Caption ?? field;
     }
     public class SearchLookUpEdit : GridLookUpEdit
     {
