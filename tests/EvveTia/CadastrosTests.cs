@@ -81,14 +81,15 @@ namespace Tests.EvveTia
         public void A_logged_action_is_listed_as_unsigned_for_its_store_and_day()
         {
             string acao = BancoEvveTia.NovaChave("ACAO");
+            int loja = global::EvveTia.Classes.Geral.Geral.NumeroLoja;
             global::EvveTia.LogSistema.GravaLog(acao, "JOAO", "PREVENDA", "RETIROU DESCONTO", 12.5f);
             global::EvveTia.LogSistema.GravaLogAdm(acao, 77, "ANA", "PROD_ALT_PRECO_MARGEM", "ZONA 1");
 
             DateTime hoje = Gerenciador.GetDataHoraSQL();
-            var log = global::EvveTia.LogSistema.BuscarNaoAssinado(1, hoje, hoje).Single(l => l.Acao == acao);
+            var log = global::EvveTia.LogSistema.BuscarNaoAssinado(loja, hoje, hoje).Single(l => l.Acao == acao);
             Assert.Equal("JOAO", log.Usuario);
             Assert.Equal(12.5f, log.Valor);
-            Assert.DoesNotContain(global::EvveTia.LogSistema.BuscarNaoAssinado(1, hoje.AddDays(-2), hoje.AddDays(-1)), l => l.Acao == acao);
+            Assert.DoesNotContain(global::EvveTia.LogSistema.BuscarNaoAssinado(loja, hoje.AddDays(-2), hoje.AddDays(-1)), l => l.Acao == acao);
             Assert.Equal("ANA", global::EvveTia.LogSistema.BuscarNaoAssinado(77, hoje, hoje).Single(l => l.Acao == acao).Usuario);
         }
     }
