@@ -82,3 +82,40 @@ CREATE TABLE Produto (
     CodProduto bigint NOT NULL PRIMARY KEY,
     DescricaoProduto varchar(100) NULL
 );
+
+-- 021 PBM: the benefit operators' programmes and refusal reasons (stored when an operator starts),
+-- BigConnecta's product groups (Numero 20), the sellers Farmácia Popular logs in with, and the
+-- older programme table that Renrilio reads.
+CREATE TABLE PBMConvenios (
+    CodPbm int NOT NULL,
+    CodConv varchar(20) NOT NULL,
+    Descricao varchar(60) NULL,
+    Tipo tinyint NULL
+);
+
+CREATE TABLE PBMMotivos (
+    CodPbm int NOT NULL,
+    Codigo varchar(4) NOT NULL,
+    Descricao varchar(60) NULL
+);
+
+CREATE TABLE ENUMERADORES (
+    Numero int NOT NULL,
+    NomeEnum varchar(30) NULL,
+    CodEnum varchar(30) NULL,
+    Descricao varchar(100) NULL
+);
+
+CREATE TABLE Vendedor (
+    CodVendedor int NOT NULL PRIMARY KEY,
+    NomeVendedor varchar(60) NULL,
+    CPF varchar(14) NULL,
+    Senha varchar(30) NULL
+);
+
+CREATE TABLE Convenios (
+    CodPbm_Conv int NOT NULL,
+    CodConv_conv varchar(20) NOT NULL,
+    Descricao_Conv varchar(60) NULL,
+    Tipo_Conv tinyint NULL
+);

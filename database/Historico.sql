@@ -17,3 +17,18 @@ CREATE TABLE ComandoReplicacao (
     ScriptSql varchar(max) NULL,
     GuidReplicacao varchar(40) NULL
 );
+
+-- 021 PBM: the manager on shift (Statica.BuscarGerente/SetarGerente) and the stores that
+-- DalviZa replicates to (read when PBM sets up its connection).
+CREATE TABLE HistoricoTurno (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CodEmpresa int NULL,
+    Login varchar(30) NULL,
+    DataHora datetime NULL
+);
+
+CREATE TABLE ConexaoReplicacao (
+    IdLoja int NOT NULL,
+    UrlConexao varchar(500) NULL,
+    IsIntegracao bit NULL
+);

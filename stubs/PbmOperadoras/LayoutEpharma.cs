@@ -1,5 +1,7 @@
 // Stand-in for the Epharma and Renrilio client programs: fixed-width request and reply files
 // (ENV\PREAUTOR_n.txt, CONSAUTOR_n.txt, VENDA_n.txt, CANC_n.txt, INIC.txt, FECHA.txt → REC\…).
+// Orizon's client uses the same lines (ENVIO\CONSAUTOR_n.txt, AUTOR_n.txt, CONFAUTOR_n.txt →
+// RECEBIMENTO\…).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -20,7 +22,9 @@ namespace PbmOperadoras
                 return PreAutorizacao(seq, linhas);
             if (arquivo.StartsWith("CONSAUTOR_"))
                 return Consulta(seq, Convert.ToInt64(cabecalho.Substring(6, 12)));
-            if (arquivo.StartsWith("VENDA_"))
+            if (arquivo.StartsWith("CONFAUTOR_"))
+                return new List<string> { seq + "13OK" };
+            if (arquivo.StartsWith("VENDA_") || arquivo.StartsWith("AUTOR_"))
                 return Venda(seq, Convert.ToInt64(cabecalho.Substring(16, 12)), cabecalho.Substring(10, 6));
             if (arquivo.StartsWith("CANC_"))
                 return Cancelamento(seq, Convert.ToInt64(cabecalho.Substring(8, 12)));

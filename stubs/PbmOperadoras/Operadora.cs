@@ -85,16 +85,10 @@ namespace PbmOperadoras
         }
 
         /// <summary>
-        /// Grants what the rules allow; returns null with the reason when nothing is granted.
+        /// Applies the product rules: granted quantity, subsidy and the reason for each item.
         /// </summary>
-        public static Registro Autorizar(string cartao, List<Item> itens, out string motivo, long nsu = 0)
+        public static void Avaliar(IEnumerable<Item> itens)
         {
-            motivo = "";
-            if (!CartaoValido(cartao))
-            {
-                motivo = "CARTAO INVALIDO";
-                return null;
-            }
             foreach (var item in itens)
             {
                 if (!EanValido(item.Ean) || item.Quantidade <= 0)
@@ -107,6 +101,20 @@ namespace PbmOperadoras
                 item.SubsidioCentavos = item.PrecoCentavos * DescontoPercentual / 100;
                 item.Motivo = item.QuantAut < item.Quantidade ? "QUANTIDADE LIMITADA" : "AUTORIZADO";
             }
+        }
+
+        /// <summary>
+        /// Grants what the rules allow; returns null with the reason when nothing is granted.
+        /// </summary>
+        public static Registro Autorizar(string cartao, List<Item> itens, out string motivo, long nsu = 0)
+        {
+            motivo = "";
+            if (!CartaoValido(cartao))
+            {
+                motivo = "CARTAO INVALIDO";
+                return null;
+            }
+            Avaliar(itens);
             if (!itens.Any(i => i.QuantAut > 0))
             {
                 motivo = "PRODUTO NAO COBERTO";
@@ -124,6 +132,12 @@ namespace PbmOperadoras
         {
             lock (Trava)
                 return ++UltimoNsu;
+        }
+
+        public static List<Registro> Todos()
+        {
+            lock (Trava)
+                return Registros.Values.ToList();
         }
 
         public static Registro Buscar(long nsu)

@@ -27,6 +27,10 @@ namespace PbmOperadoras
             string Pasta(string nome) => (string)cfg.Element(nome) ?? "";
             if (Pasta("DirEpharma") != "") TrocaArquivos.Vigiar(Pasta("DirEpharma"), "ENV", "REC", LayoutEpharma.Atender);
             if (Pasta("DirRenrilio") != "") TrocaArquivos.Vigiar(Pasta("DirRenrilio"), "ENV", "REC", LayoutEpharma.Atender);
+            if (Pasta("DirOrizon") != "") TrocaArquivos.Vigiar(Pasta("DirOrizon"), "ENVIO", "RECEBIMENTO", LayoutEpharma.Atender);
+            if (Pasta("DirTrn") != "") TrocaArquivos.Vigiar(Pasta("DirTrn"), "Req", "Resp", LayoutChaveValor.AtenderTrn);
+            if (Pasta("DirFuncional") != "") TrocaArquivos.Vigiar(Pasta("DirFuncional"), "Req", "Resp", LayoutChaveValor.AtenderFuncional);
+            if (Pasta("DirVidaLink") != "") TrocaArquivos.Vigiar(Pasta("DirVidaLink"), "Envio", "Resposta", LayoutVidaLink.Atender);
             ServicoSoap.Iniciar(PortaSoap);
         }
     }

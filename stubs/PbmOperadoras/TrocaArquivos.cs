@@ -12,12 +12,12 @@ namespace PbmOperadoras
     public static class TrocaArquivos
     {
         /// <summary>
-        /// The folder names as the pharmacy writes them (C:\…); on this machine they stand under
-        /// the working directory, as Mono maps them.
+        /// The folder names as the pharmacy writes them (C:\…, .\…); on this machine they stand
+        /// under the working directory, as Mono maps them.
         /// </summary>
         public static string Local(string caminho)
         {
-            return caminho.Replace('\\', '/');
+            return Path.GetFullPath(caminho.Replace('\\', '/'));
         }
 
         /// <summary>
@@ -33,6 +33,8 @@ namespace PbmOperadoras
             {
                 while (true)
                 {
+                    Thread.Sleep(200);
+                    if (!Directory.Exists(Path.Combine(pasta, envio))) continue;
                     foreach (var arquivo in Directory.GetFiles(Path.Combine(pasta, envio)))
                     {
                         // A request still being written is left for the next pass.
@@ -57,7 +59,6 @@ namespace PbmOperadoras
                         File.Delete(destino);
                         File.Move(destino + ".part", destino);
                     }
-                    Thread.Sleep(200);
                 }
             }) { IsBackground = true }.Start();
         }

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Globalization;
 using PBM;
 using PBM.Gerenciadores;
 using Xunit;
@@ -9,11 +11,20 @@ namespace Tests.PBM
     /// Authorisations through a file-exchange operator (Epharma) and a web-service operator
     /// (PharmaSystem), against the operators' stand-in.
     /// </summary>
-    public class OperadorasTests
+    public class OperadorasTests : IDisposable
     {
+        private readonly CultureInfo _cultura = CultureInfo.CurrentCulture;
+
+        // The counter program runs in Portuguese (Brazil): amounts are formatted "20,00".
         public OperadorasTests()
         {
             Ambiente.Preparar();
+            CultureInfo.CurrentCulture = new CultureInfo("pt-BR");
+        }
+
+        public void Dispose()
+        {
+            CultureInfo.CurrentCulture = _cultura;
         }
 
         private static Autorizacao Pedido(long numTransInter, string cartao)
@@ -91,6 +102,100 @@ namespace Tests.PBM
             Assert.Contains("CANCELAMENTO CONFIRMADO", mensagem);
             pharmaSystem.CancelaAutorizacao(ref pre, out mensagem);
             Assert.Contains("TRANSACAO NAO ENCONTRADA", mensagem);
+        }
+
+        // An authorisation made at the operator's own terminal, which the pharmacy then looks up by NSU.
+        private static long AutorizadaNoTerminal()
+        {
+            var itens = new List<PbmOperadoras.Item> { new PbmOperadoras.Item { Ean = "7891234567895", Quantidade = 2, PrecoCentavos = 2000 } };
+            return PbmOperadoras.Operadora.Autorizar("4111111111111111", itens, out _).Nsu;
+        }
+
+        [Fact]
+        public void Orizon_authorisation_is_queried_by_NSU_confirmed_and_printed_and_an_unknown_NSU_is_refused()
+        {
+            global::PBM.Gerenciadores.PBM orizon = new _Orizon();
+            var pre = new Autorizacao { NumTransInter = 201, NSU = AutorizadaNoTerminal().ToString(), PDV = 1, NumCupom = 55 };
+
+            Assert.True(orizon.ConsultaAutorizacao(ref pre, out var mensagem), mensagem);
+            Assert.Equal(2, pre.Produtos[0].QuantAut);
+            Assert.Equal(14.00m, pre.Produtos[0].ValorLiq);
+            Assert.True(orizon.ConfirmaAutorizacao(ref pre, out mensagem), mensagem);
+            Assert.Contains("NSU " + pre.NSU + " CUPOM 000055", pre.Cupom);
+            Assert.True(orizon.ConfirmaImpressao(ref pre, out mensagem), mensagem);
+
+            var desconhecida = new Autorizacao { NumTransInter = 202, NSU = "1" };
+            Assert.False(orizon.ConsultaAutorizacao(ref desconhecida, out mensagem));
+            Assert.Contains("TRANSACAO NAO ENCONTRADA", mensagem);
+        }
+
+        [Fact]
+        public void VidaLink_answers_the_activity_test_and_its_authorisation_is_queried_and_sold()
+        {
+            global::PBM.Gerenciadores.PBM vidaLink = new _VidaLink();
+            var pre = new Autorizacao { NumTransInter = 301, NSU = AutorizadaNoTerminal().ToString(), PDV = 1, NumCupom = 56 };
+
+            Assert.True(vidaLink.Inicializar());
+            Assert.True(vidaLink.ConsultaAutorizacao(ref pre, out var mensagem), mensagem);
+            Assert.Equal("4111111111111111", pre.NumCartao);
+            Assert.Equal(2, pre.Produtos[0].Quantidade);
+            Assert.Equal(6.00m, pre.Produtos[0].ValorSubs);
+            Assert.True(vidaLink.ConfirmaAutorizacao(ref pre, out mensagem));
+            Assert.StartsWith("NSU " + pre.NSU + " CUPOM 000056", pre.Cupom);
+            Assert.Contains("@@", pre.Cupom);
+        }
+
+        [Fact]
+        public void TrnCentre_card_is_checked_products_sent_one_by_one_then_the_sale_is_confirmed_and_reversed()
+        {
+            global::PBM.Gerenciadores.PBM trn = new _TrnCentre();
+            var pre = Pedido(401, "4111111111111111");
+
+            trn.SolicitaAutorizacao(ref pre, out var mensagem);
+            Assert.Equal("0", pre.Status.Trim());
+            Assert.Equal(4, pre.Produtos[0].QuantAut);
+            Assert.Equal(6.00m, pre.Produtos[0].ValorSubs);
+            Assert.Equal(0, pre.Produtos[1].QuantAut);
+
+            Assert.True(trn.ConfirmaAutorizacao(ref pre, out mensagem), mensagem);
+            Assert.Contains("NSU " + System.Convert.ToInt64(pre.NSU), pre.Cupom);
+            Assert.True(trn.CancelaAutorizacao(ref pre, out mensagem), mensagem);
+            Assert.Equal("ESTORNO AUTORIZADO", mensagem.Trim());
+        }
+
+        [Fact]
+        public void FuncionalCard_authorisation_names_the_refused_item_prints_its_receipt_and_is_reversed()
+        {
+            global::PBM.Gerenciadores.PBM funcional = new _FuncionalCard();
+            var pre = Pedido(501, "4111111111111111");
+            pre.Produtos[0] = new ProdAutorizacao { Ean = "7891234567895", Quantidade = 2, PMaximo = 25.00m, ValorBase = 20.00m };
+
+            Assert.True(funcional.SolicitaAutorizacao(ref pre, out var mensagem), mensagem);
+            Assert.Equal(0, pre.Produtos[1].QuantAut);
+            Assert.Equal("PRODUTO NAO COBERTO", pre.Produtos[1].Mensagem.Trim());
+            Assert.Equal(14.00m, pre.Produtos[0].ValorLiq);
+
+            Assert.True(funcional.ConfirmaAutorizacao(ref pre, out mensagem), mensagem);
+            Assert.Contains("TOTAL A PAGAR: 50,00@", pre.Cupom);
+            Assert.Contains("SESSENTA REAIS", pre.Cupom);
+            Assert.True(funcional.CancelaAutorizacao(ref pre, out mensagem), mensagem);
+        }
+
+        [Fact]
+        public void BigConnecta_transaction_is_opened_validated_closed_confirmed_and_cancelled_through_the_web_service()
+        {
+            global::PBM.Gerenciadores.PBM bigConnecta = new _BigConnecta();
+            var pre = Pedido(601, "4111111111111111");
+
+            Assert.True(bigConnecta.SolicitaAutorizacao(ref pre, out var mensagem), mensagem);
+            Assert.Equal(4, pre.Produtos[0].QuantAut);
+            Assert.Equal(14.00m, pre.Produtos[0].ValorLiq);
+            Assert.True(bigConnecta.ConfirmaAutorizacao(ref pre, out mensagem), mensagem);
+            Assert.Contains("NSU " + pre.NSU, pre.Cupom);
+            Assert.True(bigConnecta.ConfirmaImpressao(ref pre, out mensagem), mensagem);
+            Assert.True(bigConnecta.CancelaAutorizacao(ref pre, out mensagem));
+            Assert.False(bigConnecta.CancelaAutorizacao(ref pre, out mensagem));
+            Assert.Equal("TRANSACAO CANCELADA", mensagem);
         }
     }
 }

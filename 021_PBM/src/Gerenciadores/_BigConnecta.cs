@@ -85,11 +85,11 @@ namespace PBM.Gerenciadores
             // and shared by every instance. The URL, however, is rebuilt on every call.
             if (IdCred == null)
             {
-                WsBig.Url = "https://" + _Geral.NomeRedePEC + ".bigconecta.com.br/wpegaautor/wsconvenio.asmx";
+                WsBig.Url = string.Format(Properties.Settings.Default.PBM_BigCnt_wsconvenio, _Geral.NomeRedePEC);
                 IdCred = new tCredenciado {CODACESSO = _Geral.UsrPEC, SENHA = _Geral.SenhaPEC};
             }
             
-            WsBig.Url = "https://" + _Geral.NomeRedePEC + ".bigconecta.com.br/wpegaautor/wsconvenio.asmx";
+            WsBig.Url = string.Format(Properties.Settings.Default.PBM_BigCnt_wsconvenio, _Geral.NomeRedePEC);
         }
 
         public void RetornaDadosConexao(out string Login, out string Senha, out string Rede)

@@ -19,6 +19,17 @@ namespace PBM.Properties
             get { return (string)this["PBM_WSPLink_Concentrador"]; }
         }
 
+        /// <summary>
+        /// BigConnecta's agreement service; {0} is the network's name (NomeRedePEC). At the
+        /// operator: https://{0}.bigconecta.com.br/wpegaautor/wsconvenio.asmx.
+        /// </summary>
+        [global::System.Configuration.ApplicationScopedSetting]
+        [global::System.Configuration.DefaultSettingValue("http://127.0.0.1:8093/BigCnt/{0}/wsconvenio.asmx")]
+        public string PBM_BigCnt_wsconvenio
+        {
+            get { return (string)this["PBM_BigCnt_wsconvenio"]; }
+        }
+
         [global::System.Configuration.ApplicationScopedSetting]
         [global::System.Configuration.DefaultSettingValue("http://127.0.0.1:8093/FPop/ServicoSolicitacaoWS")]
         public string PBM_FPop_ServicoSolicitacaoWSService
