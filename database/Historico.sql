@@ -1,4 +1,5 @@
--- EvveTia core: user action log and the replication queue written by DalviZa's DbHelper.
+-- Historico: the user action log, the replication queue that DalviZa's DbHelper writes and the
+-- stores that commands replicate to.
 CREATE TABLE LogSistema (
     CodLog int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CodEmpresa int NULL,
@@ -9,26 +10,29 @@ CREATE TABLE LogSistema (
     Descricao varchar(max) NULL,
     Valor real NULL,
     Assinado bit NULL
-);
-
+)
+GO
 CREATE TABLE ComandoReplicacao (
-    IdComando int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    IdLoja int NULL,
+    Indice bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    IdLoja int NOT NULL,
     ScriptSql varchar(max) NULL,
-    GuidReplicacao varchar(40) NULL
+    GuidReplicacao varchar(40) NULL,
+    DataCriacao datetime NOT NULL DEFAULT (GETDATE()),
+    SyncOk bit NOT NULL DEFAULT (0),
+    Status bit NOT NULL DEFAULT (0)
 );
 
--- 021 PBM: the manager on shift (Statica.BuscarGerente/SetarGerente) and the stores that
--- DalviZa replicates to (read when PBM sets up its connection).
+CREATE TABLE ConexaoReplicacao (
+    IdLoja int NOT NULL PRIMARY KEY,
+    UrlConexao varchar(max) NULL,
+    IsIntegracao bit NOT NULL DEFAULT (0)
+);
+
+-- 021 PBM: the manager on shift (Statica.BuscarGerente/SetarGerente).
 CREATE TABLE HistoricoTurno (
     Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CodEmpresa int NULL,
     Login varchar(30) NULL,
     DataHora datetime NULL
-);
-
-CREATE TABLE ConexaoReplicacao (
-    IdLoja int NOT NULL,
-    UrlConexao varchar(500) NULL,
-    IsIntegracao bit NULL
-);
+)
+GO
