@@ -1,5 +1,8 @@
 using System;
+using System.Configuration;
 using System.IO;
+using System.Reflection;
+using Xunit;
 
 namespace Tests.PBM
 {
@@ -10,6 +13,23 @@ namespace Tests.PBM
     /// </summary>
     internal static class Ambiente
     {
+        // Under Mono, the first SOAP call in the tests' application domain puts System.Web's
+        // configuration in place of the domain's, and the other tests' appSettings vanish: the
+        // domain's own is put back after each PBM test.
+        private static readonly FieldInfo Configuracao = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+        private static readonly object ConfiguracaoOriginal = Ler();
+
+        private static object Ler()
+        {
+            _ = ConfigurationManager.AppSettings;
+            return Configuracao?.GetValue(null);
+        }
+
+        public static void RestaurarConfiguracao()
+        {
+            Configuracao?.SetValue(null, ConfiguracaoOriginal);
+        }
+
         private static readonly Lazy<bool> Pronto = new Lazy<bool>(() =>
         {
             var pasta = AppDomain.CurrentDomain.BaseDirectory;
@@ -27,5 +47,13 @@ namespace Tests.PBM
         {
             _ = Pronto.Value;
         }
+    }
+
+    /// <summary>
+    /// The PBM tests share the operators' stand-in and the working directory; they run on their own.
+    /// </summary>
+    [CollectionDefinition("PBM", DisableParallelization = true)]
+    public class ColecaoPbm
+    {
     }
 }

@@ -11,6 +11,7 @@ namespace Tests.PBM
     /// Authorisations through a file-exchange operator (Epharma) and a web-service operator
     /// (PharmaSystem), against the operators' stand-in.
     /// </summary>
+    [Collection("PBM")]
     public class OperadorasTests : IDisposable
     {
         private readonly CultureInfo _cultura = CultureInfo.CurrentCulture;
@@ -25,6 +26,7 @@ namespace Tests.PBM
         public void Dispose()
         {
             CultureInfo.CurrentCulture = _cultura;
+            Ambiente.RestaurarConfiguracao();
         }
 
         private static Autorizacao Pedido(long numTransInter, string cartao)

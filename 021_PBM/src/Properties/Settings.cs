@@ -1,47 +1,42 @@
+using System.Configuration;
+
 namespace PBM.Properties
 {
     /// <summary>
-    /// Addresses of the operators' web services; the host program's config file may change them.
+    /// Addresses of the operators' web services: the host program's appSettings may name others
+    /// under the same keys.
     /// </summary>
-    internal sealed class Settings : global::System.Configuration.ApplicationSettingsBase
+    internal sealed class Settings
     {
-        private static readonly Settings defaultInstance = (Settings)Synchronized(new Settings());
+        public static Settings Default { get; } = new Settings();
 
-        public static Settings Default
+        private static string Valor(string chave, string padrao)
         {
-            get { return defaultInstance; }
+            return ConfigurationManager.AppSettings[chave] ?? padrao;
         }
 
-        [global::System.Configuration.ApplicationScopedSetting]
-        [global::System.Configuration.DefaultSettingValue("http://127.0.0.1:8093/WSPLink/Concentrador.asmx")]
         public string PBM_WSPLink_Concentrador
         {
-            get { return (string)this["PBM_WSPLink_Concentrador"]; }
+            get { return Valor("PBM_WSPLink_Concentrador", "http://127.0.0.1:8093/WSPLink/Concentrador.asmx"); }
         }
 
         /// <summary>
         /// BigConnecta's agreement service; {0} is the network's name (NomeRedePEC). At the
         /// operator: https://{0}.bigconecta.com.br/wpegaautor/wsconvenio.asmx.
         /// </summary>
-        [global::System.Configuration.ApplicationScopedSetting]
-        [global::System.Configuration.DefaultSettingValue("http://127.0.0.1:8093/BigCnt/{0}/wsconvenio.asmx")]
         public string PBM_BigCnt_wsconvenio
         {
-            get { return (string)this["PBM_BigCnt_wsconvenio"]; }
+            get { return Valor("PBM_BigCnt_wsconvenio", "http://127.0.0.1:8093/BigCnt/{0}/wsconvenio.asmx"); }
         }
 
-        [global::System.Configuration.ApplicationScopedSetting]
-        [global::System.Configuration.DefaultSettingValue("http://127.0.0.1:8093/FPop/ServicoSolicitacaoWS")]
         public string PBM_FPop_ServicoSolicitacaoWSService
         {
-            get { return (string)this["PBM_FPop_ServicoSolicitacaoWSService"]; }
+            get { return Valor("PBM_FPop_ServicoSolicitacaoWSService", "http://127.0.0.1:8093/FPop/ServicoSolicitacaoWS"); }
         }
 
-        [global::System.Configuration.ApplicationScopedSetting]
-        [global::System.Configuration.DefaultSettingValue("http://127.0.0.1:8093/FPopHomo/ServicoSolicitacaoWS")]
         public string PBM_FPopHomo_ServicoSolicitacaoWSService
         {
-            get { return (string)this["PBM_FPopHomo_ServicoSolicitacaoWSService"]; }
+            get { return Valor("PBM_FPopHomo_ServicoSolicitacaoWSService", "http://127.0.0.1:8093/FPopHomo/ServicoSolicitacaoWS"); }
         }
     }
 }
