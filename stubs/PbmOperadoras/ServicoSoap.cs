@@ -44,6 +44,8 @@ namespace PbmOperadoras
                 var caminho = contexto.Request.Url.AbsolutePath;
                 if (caminho.Contains("WSPLink"))
                     resposta = Resultado(corpo, Concentrador.Atender(corpo.Name.LocalName, parametros));
+                else if (caminho.Contains("FPop"))
+                    resposta = new XElement(corpo.Name.Namespace + (corpo.Name.LocalName + "Response"), FarmaciaPopular.Atender(corpo.Name.LocalName, parametros));
                 else if (caminho.Contains("BigCnt"))
                     resposta = Resultado(corpo, ConvenioBig.Atender(corpo.Name.LocalName, parametros["xml"].Value));
                 else

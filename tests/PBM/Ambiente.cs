@@ -34,11 +34,15 @@ namespace Tests.PBM
         {
             var pasta = AppDomain.CurrentDomain.BaseDirectory;
             Environment.CurrentDirectory = pasta;
-            foreach (var anterior in new[] { "C:", "PBM" })
+            foreach (var anterior in new[] { "C:", "PBM", "FPopular" })
                 if (Directory.Exists(Path.Combine(pasta, anterior))) Directory.Delete(Path.Combine(pasta, anterior), true);
             Directory.CreateDirectory(Path.Combine(pasta, "C:", "SOLDAREN"));
             foreach (var arquivo in new[] { "ConfigPBM.xml", "SitePBM.xml" })
                 File.Copy(Path.Combine(pasta, arquivo), Path.Combine(pasta, "C:", "SOLDAREN", arquivo), true);
+            // Farmácia Popular's DNA program and the shell that runs it (Mono seeks "cmd.exe " verbatim).
+            Directory.CreateDirectory(Path.Combine(pasta, "FPopular"));
+            File.Copy(Path.Combine(StandIn.Raiz, "stubs", "FPopular", "gbasmsb.exe"), Path.Combine(pasta, "FPopular", "gbasmsb.exe"), true);
+            File.Copy(Path.Combine(StandIn.Raiz, "stubs", "FPopular", "cmd.exe"), Path.Combine(pasta, "cmd.exe "), true);
             PbmOperadoras.Programa.Iniciar(@"C:\SOLDAREN\ConfigPBM.xml");
             return true;
         });

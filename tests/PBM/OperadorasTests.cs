@@ -106,6 +106,32 @@ namespace Tests.PBM
             Assert.Contains("TRANSACAO NAO ENCONTRADA", mensagem);
         }
 
+        [Fact]
+        public void FarmaciaPopular_authorisation_carries_the_station_DNA_is_confirmed_received_and_reversed()
+        {
+            global::PBM.Gerenciadores.PBM farmPop = new _FarmPop();
+            var pre = Pedido(701, "52998224725");
+            pre.Convenio = new Convenio { Codigo = "12345678909", Senha = "vendedor" };
+            pre.Crm = 1234;
+            pre.UfCrm = "SP";
+            pre.Produtos[0] = new ProdAutorizacao { Ean = "7891234567895", Quantidade = 6, QuantEmb = 1, QuantPresc = 6, ValorBase = 20.00m };
+            pre.Produtos.RemoveAt(1);
+
+            Assert.True(farmPop.SolicitaAutorizacao(ref pre, out var mensagem));
+            Assert.Equal("", mensagem);
+            Assert.NotNull(pre.NSU);
+            Assert.Equal(4, pre.Produtos[0].QuantAut);
+            Assert.Equal(24.00m, pre.Produtos[0].ValorSubs);
+
+            Assert.True(farmPop.ConfirmaAutorizacao(ref pre, out mensagem), mensagem);
+            Assert.Equal("CX", pre.Produtos[0].UN);
+            Assert.True(farmPop.ConfirmaImpressao(ref pre, out mensagem));
+            Assert.Equal("RECEBIMENTO CONFIRMADO", mensagem);
+            Assert.Contains("NSU " + pre.NSU + " CUPOM 321", pre.Cupom);
+            Assert.True(farmPop.CancelaAutorizacao(ref pre, out mensagem));
+            Assert.Equal("ESTORNO REALIZADO", mensagem);
+        }
+
         // An authorisation made at the operator's own terminal, which the pharmacy then looks up by NSU.
         private static long AutorizadaNoTerminal()
         {

@@ -46,22 +46,22 @@ namespace PBM.Gerenciadores
         string RetornaDnaSol(Autorizacao PreAuto)
         {
             string dna = "";
-            System.Diagnostics.Process.Start("cmd.exe ", "/c C:\\FPopular\\gbasmsb.exe --solicitacao " + ArgumentoSeguro(PreAuto.NumCartao) + " " + ArgumentoSeguro(_Geral.CNPJFP) + " " + PreAuto.Crm.ToString() + " " + ArgumentoSeguro(PreAuto.UfCrm) + " " + PreAuto.DataReceita.ToString("dd/MM/yyyy") + " >C:\\FPopular\\DNA_" + PreAuto.NumTransInter.ToString() + ".txt");
-            if (_Geral.AguardarResposta(@"C:\FPopular\DNA_" + PreAuto.NumTransInter.ToString() + ".txt", 0))
+            System.Diagnostics.Process.Start("cmd.exe ", "/c " + _Geral.DirFPop + "\\gbasmsb.exe --solicitacao " + ArgumentoSeguro(PreAuto.NumCartao) + " " + ArgumentoSeguro(_Geral.CNPJFP) + " " + PreAuto.Crm.ToString() + " " + ArgumentoSeguro(PreAuto.UfCrm) + " " + PreAuto.DataReceita.ToString("dd/MM/yyyy") + " >" + _Geral.DirFPop + "\\DNA_" + PreAuto.NumTransInter.ToString() + ".txt");
+            if (_Geral.AguardarResposta(_Geral.DirFPop + @"\DNA_" + PreAuto.NumTransInter.ToString() + ".txt", 0))
             {
                 System.IO.StreamReader sr;
                 try
                 {
-                    sr = new System.IO.StreamReader(@"C:\FPopular\DNA_" + PreAuto.NumTransInter.ToString() + ".txt");
+                    sr = new System.IO.StreamReader(_Geral.DirFPop + @"\DNA_" + PreAuto.NumTransInter.ToString() + ".txt");
                 }
                 catch
                 {
                     System.Threading.Thread.Sleep(2000);
-                    sr = new System.IO.StreamReader(@"C:\FPopular\DNA_" + PreAuto.NumTransInter.ToString() + ".txt");
+                    sr = new System.IO.StreamReader(_Geral.DirFPop + @"\DNA_" + PreAuto.NumTransInter.ToString() + ".txt");
                 }
                 dna = sr.ReadToEnd();
                 sr.Close();
-                _Geral.DeletaArquivo(@"C:\FPopular\DNA_" + PreAuto.NumTransInter.ToString() + ".txt");
+                _Geral.DeletaArquivo(_Geral.DirFPop + @"\DNA_" + PreAuto.NumTransInter.ToString() + ".txt");
             }
             return dna.Trim();
         }
