@@ -660,3 +660,26 @@ CREATE TABLE ProdPrecificacaoSoldaren (
     PRIMARY KEY (CodEmpresa, CodPrecificacao)
 )
 GO
+
+-- 021 PBM: the benefit operators' programmes and refusal reasons (stored when an operator starts),
+-- and the older programme table that Renrilio reads.
+CREATE TABLE PBMConvenios (
+    CodPbm int NOT NULL,
+    CodConv varchar(20) NOT NULL,
+    Descricao varchar(60) NULL,
+    Tipo tinyint NULL
+)
+GO
+CREATE TABLE PBMMotivos (
+    CodPbm int NOT NULL,
+    Codigo varchar(4) NOT NULL,
+    Descricao varchar(60) NULL
+)
+GO
+CREATE TABLE Convenios (
+    CodPbm_Conv int NOT NULL,
+    CodConv_conv varchar(20) NOT NULL,
+    Descricao_Conv varchar(60) NULL,
+    Tipo_Conv tinyint NULL
+)
+GO

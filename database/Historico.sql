@@ -83,3 +83,11 @@ CREATE TABLE AlteracoesProd (
     CodZona int NULL
 )
 GO
+-- 021 PBM: the manager on shift (Statica.BuscarGerente/SetarGerente).
+CREATE TABLE HistoricoTurno (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CodEmpresa int NULL,
+    Login varchar(30) NULL,
+    DataHora datetime NULL
+)
+GO
