@@ -8,10 +8,7 @@ using System.Text;
 using System.Data;
 
 using EvveTia.Classes.AcessoDados;
-using EvveTia.Funcoes;
-using EvveTia.Interface;
 using EvveTia.Classes;
-using EvveTia.NFE.NFE;
 
 using System.CodeDom.Compiler;
 using System.ComponentModel.Design;

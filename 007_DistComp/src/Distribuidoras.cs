@@ -7,7 +7,6 @@ using EvveTia;
 using System.Collections.Generic;
 using System.Threading;
 using DalviZa.Db;
-using DalviZa.Logs;
 using System.Windows.Forms;
 
 #pragma warning disable 1591
@@ -397,6 +396,7 @@ namespace Dist_Comp
         int Lugar;
 
         public int CodDist { get; set; }
+        public int CodDistribuidora { get { return CodDist; } }
         public string StrConexaoLocal { get; set; }
         public FrmTransmissao TelaTrans { get; set; }
 
@@ -620,6 +620,11 @@ namespace Dist_Comp
 
             #endregion
 
+        }
+
+        // The reply comes from the web service inside MontaArquivo; there is no reply file.
+        public void ProcessaRetorno(string NomeArquivo, ref List<Retorno> Retornos)
+        {
         }
 
         public void GravaRetorno(ref List<Retorno> Retornos)

@@ -3,7 +3,7 @@ using DalviZa.Db;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -16,12 +16,12 @@ namespace Dist_Comp
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.AutoDual)]
     public class DrogaCenter : Distribuidora
     {
-        private OleDbConnection cnn;
-        private OleDbDataReader DatR;
-        private OleDbCommand command = new OleDbCommand();
-        private OleDbConnection cnn2;
-        private OleDbDataReader DatR2;
-        private OleDbCommand command2 = new OleDbCommand();
+        private SqlConnection cnn;
+        private SqlDataReader DatR;
+        private SqlCommand command = new SqlCommand();
+        private SqlConnection cnn2;
+        private SqlDataReader DatR2;
+        private SqlCommand command2 = new SqlCommand();
         private byte Funcao;
         private int Lugar;
 
@@ -207,7 +207,7 @@ namespace Dist_Comp
         }
     }
 
-    public class Goyaz : EvveTia.Distribuidora
+    public class Goyaz : Distribuidora
     {
         private IDataReader DatR;
 
@@ -225,7 +225,7 @@ namespace Dist_Comp
         }
         public string StrConexaoLocal { get; set; }
 
-        public EvveTia.FrmTransmissao TelaTrans { get; set; }
+        public FrmTransmissao TelaTrans { get; set; }
 
         private void CarregarConfigDist(byte tipo, int NumLoja)
         {
@@ -446,6 +446,11 @@ namespace Dist_Comp
                 
                 GravaRetorno(ref Retornos);
             }
+        }
+
+        // The reply comes from the web service inside MontaArquivo; there is no reply file.
+        public void ProcessaRetorno(string NomeArquivo, ref List<Retorno> Retornos)
+        {
         }
 
         public void GravaRetorno(ref List<Retorno> Retornos)

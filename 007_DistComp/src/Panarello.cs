@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Data.OleDb;
+using System.Data.SqlClient;
 using System.IO;
 using DalviZa.Db;
 using System.Web;
@@ -15,13 +15,13 @@ namespace Dist_Comp
     [ComVisible(true)]
     public class Panarello : Distribuidora
     {
-        OleDbConnection cnn;
+        SqlConnection cnn;
 
         public string StrConexaoLocal { get; set; }
 
         string DirPanarello { get; set; }
 
-        private OleDbCommand command = new OleDbCommand();
+        private SqlCommand command = new SqlCommand();
         private bool PedTeste;
         private byte Funcao;
         private int Lugar;

@@ -1,9 +1,7 @@
 using DalviZa.Db;
-using DalviZa.StaticHelpers;
-using DalviZa.WinHelpers;
 using System;
 using System.Collections.Generic;
-using System.Data.OleDb;
+using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -22,9 +20,9 @@ namespace Dist_Comp
     {
         #region "Atributos"
 
-        OleDbConnection cnn;
-        OleDbCommand command = new OleDbCommand();
-        OleDbDataReader datR;
+        SqlConnection cnn;
+        SqlCommand command = new SqlCommand();
+        SqlDataReader datR;
 
         List<ItensDist> Itens = new List<ItensDist>();
         PharmaLink Pharma = new PharmaLink();

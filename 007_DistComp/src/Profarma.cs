@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Data.OleDb;
+using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using System.Runtime.InteropServices;
-using DalviZa.StaticHelpers;
-using DalviZa.WinHelpers;
 using DalviZa.Db;
 using System.Linq;
 
@@ -18,7 +16,7 @@ namespace Dist_Comp
     [ComVisible(true)]
     public class Profarma : Distribuidora
     {
-        OleDbCommand command = new OleDbCommand();
+        SqlCommand command = new SqlCommand();
         public string DirAtual { get; set; }
         private string ftpHost { get; set; }
 

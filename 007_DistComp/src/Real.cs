@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Data.OleDb;
+using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using System.Linq;
 using DalviZa.Db;
-using DalviZa.StaticHelpers;
 
 namespace Dist_Comp
 {

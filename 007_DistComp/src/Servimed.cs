@@ -1,7 +1,7 @@
 using System;
 using EvveTia;
 using System.Collections.Generic;
-using System.Data.OleDb;
+using System.Data.SqlClient;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -16,12 +16,12 @@ namespace Dist_Comp
         public int CodDistribuidora { get { return 3; } }
         StreamWriter stw;
 
-        OleDbConnection cnn;
-        OleDbDataReader DatR;
-        OleDbConnection cnn2;
-        OleDbDataReader DatR2;
-        OleDbCommand command = new OleDbCommand();
-        OleDbCommand command2 = new OleDbCommand();
+        SqlConnection cnn;
+        SqlDataReader DatR;
+        SqlConnection cnn2;
+        SqlDataReader DatR2;
+        SqlCommand command = new SqlCommand();
+        SqlCommand command2 = new SqlCommand();
 
         private byte Funcao;
         private int Lugar;

@@ -3,7 +3,9 @@
 // order is written as a file to the folder that stands for ConfigFtp.UrlEnv, each item is
 // served, cut or refused from this stand-in's own stock (estoque.csv), and the reply is written
 // to the folder of ConfigFtp.UrlRet, where the fetch, list and delete calls find it.
-// Start: dotnet PedidoEletronico.dll --urls http://127.0.0.1:5000 [--data <folder>]
+// The same stock serves the web-service distributors' PeDados2.asmx and, given --ftp <port>, an FTP
+// site of the file distributors that answers each order file with a reply file (Distribuidoras.cs).
+// Start: dotnet PedidoEletronico.dll --urls http://127.0.0.1:5000 [--data <folder>] [--ftp <port>]
 using System.Globalization;
 using System.Text.Json;
 using System.Text.Json.Nodes;
@@ -84,6 +86,11 @@ app.MapPost("/api/pe/{dist}/buscar/dicionario/precos", async (string dist, HttpR
     return Results.Json(new { Mensagem = "OK", ListaDicionarioPrecos = loja.Itens }, json);
 });
 
+// The web-service distributors' order service (PeDados2.asmx) and the file distributors' FTP site.
+var peDados2 = new PeDados2(loja);
+app.MapPost("/PeDados2.asmx", peDados2.Tratar);
+if (builder.Configuration["ftp"] != null) new FtpServidor(Path.Combine(dataRoot, "ftp"), int.Parse(builder.Configuration["ftp"]), loja).Iniciar();
+
 app.Run();
 
 // Sequence 0 takes the oldest reply of that key; another number takes that reply.
@@ -127,6 +134,23 @@ class Estoque
             new Item(long.Parse(c[0]), c[1], c[2], decimal.Parse(c[3], CultureInfo.InvariantCulture), decimal.Parse(c[4], CultureInfo.InvariantCulture), int.Parse(c[5]))).ToList();
     }
 
+    /// <summary>Takes up to the asked quantity of a product (by code or barcode) from stock; -1 when unknown.</summary>
+    public int Baixar(string codigo, int pedida)
+    {
+        lock (this)
+        {
+            int i = Itens.FindIndex(p => p.CodBarra == codigo || p.CodProduto.ToString() == codigo);
+            if (i < 0) return -1;
+            int atendida = Math.Min(pedida, Itens[i].Estoque);
+            Itens[i] = Itens[i] with { Estoque = Itens[i].Estoque - atendida };
+            Gravar();
+            return atendida;
+        }
+    }
+
+    private void Gravar() => File.WriteAllLines(_arquivo, new[] { "CodProduto;CodBarra;DescricaoProduto;PrecoVenda;PrecoPromocao;Estoque" }.Concat(Itens.Select(p =>
+        string.Join(";", p.CodProduto, p.CodBarra, p.DescricaoProduto, p.PrecoVenda.ToString(CultureInfo.InvariantCulture), p.PrecoPromocao.ToString(CultureInfo.InvariantCulture), p.Estoque))));
+
     /// <summary>Serves each item from stock: all of it (00), part of it (01) or none (02, 03).</summary>
     public JsonObject Atender(string dist, JsonNode cab, JsonArray itens)
     {
@@ -157,8 +181,7 @@ class Estoque
                     ["CodMotivo"] = motivo, ["DescricaoMotivo"] = descricao, ["TipoCodigoProduto"] = 2
                 });
         }
-        File.WriteAllLines(_arquivo, new[] { "CodProduto;CodBarra;DescricaoProduto;PrecoVenda;PrecoPromocao;Estoque" }.Concat(Itens.Select(p =>
-            string.Join(";", p.CodProduto, p.CodBarra, p.DescricaoProduto, p.PrecoVenda.ToString(CultureInfo.InvariantCulture), p.PrecoPromocao.ToString(CultureInfo.InvariantCulture), p.Estoque))));
+        Gravar();
         var agora = DateTime.Now;
         JsonObject retCab = dist == "pharmalink"
             ? new JsonObject

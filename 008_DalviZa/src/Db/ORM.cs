@@ -20,12 +20,13 @@ namespace DalviZa.Db
         INTEGRACAO = 1,
         GERAL = 2,
         SELECIONADO = 3,
-        // Names that 016 BraviMex passes: no replication, or replication to every store.
+        // Names that 016 BraviMex, 005 and 007 pass: no replication, or replication to every store.
         Nenhuma = NAO_REPLICA,
         eTRNull = NAO_REPLICA,
         Manual = GERAL,
         Automatico = GERAL,
-        Administrativo = GERAL
+        Administrativo = GERAL,
+        None = NAO_REPLICA
     }
 
 

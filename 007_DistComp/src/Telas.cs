@@ -1,0 +1,56 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Dist_Comp
+{
+    /// <summary>Janela de andamento da transmissão de um pedido por web service.</summary>
+    public class FrmTransmissao : Form
+    {
+        private readonly Label lblMensagem = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter };
+
+        public FrmTransmissao()
+        {
+            Text = "Transmissão de pedido";
+            ClientSize = new Size(420, 90);
+            StartPosition = FormStartPosition.CenterScreen;
+            Controls.Add(lblMensagem);
+        }
+
+        public void AtualizarMensagem(string mensagem)
+        {
+            lblMensagem.Text = mensagem;
+            Application.DoEvents();
+        }
+    }
+
+    /// <summary>Mostra o log de um retorno processado; o usuário o fecha.</summary>
+    public class FrmErros : Form
+    {
+        private readonly Label lblMensagem = new Label { Dock = DockStyle.Top, Height = 24 };
+        private readonly TextBox txtLog = new TextBox { Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical };
+
+        public FrmErros(string log)
+        {
+            Text = "Log";
+            ClientSize = new Size(520, 320);
+            StartPosition = FormStartPosition.CenterScreen;
+            Button btnOk = new Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+            txtLog.Text = log.Replace("\r", Environment.NewLine);
+            Controls.Add(txtLog);
+            Controls.Add(lblMensagem);
+            Controls.Add(btnOk);
+            AcceptButton = btnOk;
+        }
+
+        public string Log
+        {
+            get { return txtLog.Text; }
+        }
+
+        public void SetarMensagem(string mensagem)
+        {
+            lblMensagem.Text = mensagem;
+        }
+    }
+}

@@ -1,0 +1,205 @@
+// Stand-in for the distributors' own order channels, on this machine only: the order web service
+// of the web-service distributors (PeDados2.asmx, SOAP 1.1) and the FTP site of the file
+// distributors. Both serve each ordered item from the stand-in's stock (Estoque).
+using System.Data;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Xml;
+using System.Xml.Linq;
+using System.Xml.Serialization;
+
+/// <summary>
+/// PeDados2.asmx: EnviarPedido keeps the order and serves it at once; GetStatusRetorno answers
+/// 1 (all served), 2 (part served) or 4 (nothing served); BuscaRetorno gives the items as a
+/// DataTable (CodProduto, Descricao, QuantAtendida, QuantPedida, CodProdCliente).
+/// </summary>
+class PeDados2
+{
+    static readonly XNamespace Tns = "http://tempuri.org/";
+    readonly Estoque _estoque;
+    readonly List<(int Cliente, int Numero, int Status, DataTable Itens)> _pedidos = new();
+
+    public PeDados2(Estoque estoque) { _estoque = estoque; }
+
+    public async Task<IResult> Tratar(HttpRequest req)
+    {
+        var corpo = (await XDocument.LoadAsync(req.Body, LoadOptions.None, default)).Descendants().First(e => e.Name.LocalName == "Body").Elements().First();
+        int Valor(string nome) => int.Parse(corpo.Element(Tns + nome)?.Value ?? "0");
+        object resultado;
+        switch (corpo.Name.LocalName)
+        {
+            case "EnviarPedido":
+                var ped = corpo.Element(Tns + "Ped");
+                var itens = new DataTable("Retorno");
+                foreach (var c in new[] { "CodProduto", "Descricao", "QuantAtendida", "QuantPedida", "CodProdCliente" })
+                    itens.Columns.Add(c, c.StartsWith("Quant") ? typeof(int) : typeof(string));
+                int servidos = 0, cortados = 0;
+                foreach (var p in ped.Element(Tns + "Itens")?.Elements() ?? Enumerable.Empty<XElement>())
+                {
+                    string codigo = p.Element(Tns + "CodProdCliente")?.Value ?? "";
+                    int pedida = int.Parse(p.Element(Tns + "Quantidade")?.Value ?? "0");
+                    int atendida = Math.Max(0, _estoque.Baixar(codigo, pedida));
+                    var item = _estoque.Itens.FirstOrDefault(e => e.CodProduto.ToString() == codigo || e.CodBarra == codigo);
+                    itens.Rows.Add(item?.CodProduto.ToString() ?? "", item?.DescricaoProduto ?? "PRODUTO NAO CADASTRADO", atendida, pedida, codigo);
+                    if (atendida > 0) servidos++;
+                    if (atendida < pedida) cortados++;
+                }
+                lock (_pedidos)
+                    _pedidos.Add((int.Parse(ped.Element(Tns + "CodCliente").Value), int.Parse(ped.Element(Tns + "Numero").Value),
+                        servidos == 0 ? 4 : cortados == 0 ? 1 : 2, itens));
+                resultado = 0;
+                break;
+            case "GetStatusRetorno":
+                resultado = Achar(Valor("CodCliente"), Valor("Numero"))?.Status ?? 0;
+                break;
+            case "BuscaRetorno":
+                resultado = Achar(Valor("CodCliente"), Valor("Numero"))?.Itens ?? new DataTable("Retorno");
+                break;
+            default:
+                return Results.StatusCode(500);
+        }
+        var sb = new StringBuilder();
+        using (var xw = XmlWriter.Create(sb, new XmlWriterSettings { OmitXmlDeclaration = true }))
+        {
+            xw.WriteStartElement("soap", "Envelope", "http://schemas.xmlsoap.org/soap/envelope/");
+            xw.WriteStartElement("soap", "Body", null);
+            xw.WriteStartElement(corpo.Name.LocalName + "Response", Tns.NamespaceName);
+            xw.WriteStartElement(corpo.Name.LocalName + "Result", Tns.NamespaceName);
+            if (resultado is DataTable dt) ((IXmlSerializable)dt).WriteXml(xw);
+            else xw.WriteString(resultado.ToString());
+            xw.WriteEndDocument();
+        }
+        return Results.Text(sb.ToString(), "text/xml; charset=utf-8");
+    }
+
+    // Order number 0 asks for the client's last order.
+    (int Cliente, int Numero, int Status, DataTable Itens)? Achar(int cliente, int numero)
+    {
+        lock (_pedidos)
+        {
+            var lista = _pedidos.Where(p => p.Cliente == cliente && (numero == 0 || p.Numero == numero)).ToList();
+            return lista.Count == 0 ? null : lista.Last();
+        }
+    }
+}
+
+/// <summary>
+/// A small FTP server (passive mode) over a folder. An order file stored at the top of the site in
+/// the fixed-width layout of header "A" + client code (8) and item lines "B" + product code (6) +
+/// quantity (5) is answered in Retorno/ under the same name: "C" + client code, then "F" + product
+/// code + quantity served (5) for each item.
+/// </summary>
+class FtpServidor
+{
+    readonly string _raiz;
+    readonly int _porta;
+    readonly Estoque _estoque;
+
+    public FtpServidor(string raiz, int porta, Estoque estoque)
+    {
+        _raiz = raiz; _porta = porta; _estoque = estoque;
+        Directory.CreateDirectory(Path.Combine(raiz, "Retorno"));
+    }
+
+    public void Iniciar()
+    {
+        var ouvinte = new TcpListener(IPAddress.Loopback, _porta);
+        ouvinte.Start();
+        Task.Run(async () =>
+        {
+            while (true)
+            {
+                var cliente = await ouvinte.AcceptTcpClientAsync();
+                _ = Task.Run(() => Sessao(cliente));
+            }
+        });
+    }
+
+    async Task Sessao(TcpClient cliente)
+    {
+        using var _ = cliente;
+        var rede = cliente.GetStream();
+        var leitor = new StreamReader(rede, Encoding.ASCII);
+        var escritor = new StreamWriter(rede, Encoding.ASCII) { NewLine = "\r\n", AutoFlush = true };
+        string usuario = "", dir = "/";
+        TcpListener passivo = null;
+        await escritor.WriteLineAsync("220 FTP da distribuidora");
+        string linha;
+        while ((linha = await leitor.ReadLineAsync()) != null)
+        {
+            string cmd = linha.Split(' ')[0].ToUpperInvariant(), arg = linha.Length > cmd.Length ? linha[(cmd.Length + 1)..] : "";
+            string caminho = Path.Combine(_raiz, (arg.StartsWith('/') ? arg : dir.TrimEnd('/') + "/" + arg).TrimStart('/'));
+            switch (cmd)
+            {
+                case "USER": usuario = arg; await escritor.WriteLineAsync("331 Senha"); break;
+                case "PASS":
+                    await escritor.WriteLineAsync(usuario != "" && arg != "" ? "230 Conectado" : "530 Usuario ou senha invalidos");
+                    break;
+                case "SYST": await escritor.WriteLineAsync("215 UNIX Type: L8"); break;
+                case "PWD": await escritor.WriteLineAsync($"257 \"{dir}\""); break;
+                case "CWD":
+                    if (Directory.Exists(caminho)) { dir = "/" + Path.GetRelativePath(_raiz, caminho).Replace('\\', '/').Trim('.', '/'); await escritor.WriteLineAsync("250 OK"); }
+                    else await escritor.WriteLineAsync("550 Pasta inexistente");
+                    break;
+                case "TYPE": case "OPTS": case "NOOP": await escritor.WriteLineAsync("200 OK"); break;
+                case "PASV": case "EPSV":
+                    passivo = new TcpListener(IPAddress.Loopback, 0);
+                    passivo.Start();
+                    int p = ((IPEndPoint)passivo.LocalEndpoint).Port;
+                    await escritor.WriteLineAsync(cmd == "PASV" ? $"227 Entering Passive Mode (127,0,0,1,{p / 256},{p % 256})" : $"229 Entering Extended Passive Mode (|||{p}|)");
+                    break;
+                case "STOR":
+                    await escritor.WriteLineAsync("150 Enviando");
+                    using (var dados = await passivo.AcceptTcpClientAsync())
+                    using (var arq = File.Create(caminho))
+                        await dados.GetStream().CopyToAsync(arq);
+                    passivo.Stop();
+                    if (Path.GetDirectoryName(caminho) == _raiz.TrimEnd('/')) Responder(caminho);
+                    await escritor.WriteLineAsync("226 Recebido");
+                    break;
+                case "RETR": case "LIST": case "NLST":
+                    bool lista = cmd != "RETR";
+                    if (!lista && !File.Exists(caminho)) { await escritor.WriteLineAsync("550 Arquivo inexistente"); break; }
+                    await escritor.WriteLineAsync("150 Abrindo");
+                    using (var dados = await passivo.AcceptTcpClientAsync())
+                    {
+                        byte[] conteudo = lista
+                            ? Encoding.ASCII.GetBytes(string.Concat(Directory.GetFiles(Directory.Exists(caminho) ? caminho : Path.Combine(_raiz, dir.TrimStart('/'))).Select(f => Path.GetFileName(f) + "\r\n")))
+                            : File.ReadAllBytes(caminho);
+                        await dados.GetStream().WriteAsync(conteudo);
+                    }
+                    passivo.Stop();
+                    await escritor.WriteLineAsync("226 Enviado");
+                    break;
+                case "SIZE":
+                    await escritor.WriteLineAsync(File.Exists(caminho) ? $"213 {new FileInfo(caminho).Length}" : "550 Arquivo inexistente");
+                    break;
+                case "DELE":
+                    if (File.Exists(caminho)) { File.Delete(caminho); await escritor.WriteLineAsync("250 Excluido"); }
+                    else await escritor.WriteLineAsync("550 Arquivo inexistente");
+                    break;
+                case "QUIT": await escritor.WriteLineAsync("221 Tchau"); return;
+                default: await escritor.WriteLineAsync("502 Comando nao implementado"); break;
+            }
+        }
+    }
+
+    void Responder(string pedido)
+    {
+        var linhas = File.ReadAllLines(pedido).Where(l => l.Length > 0).ToList();
+        if (linhas.Count == 0 || linhas[0][0] != 'A') return;
+        var retorno = new List<string>();
+        foreach (var l in linhas)
+        {
+            if (l[0] == 'A') retorno.Add("C" + l.Substring(1, 8));
+            else if (l[0] == 'B' && l.Length >= 12)
+            {
+                string codigo = l.Substring(1, 6);
+                int atendida = Math.Max(0, _estoque.Baixar(long.Parse(codigo).ToString(), int.Parse(l.Substring(7, 5))));
+                retorno.Add("F" + codigo + atendida.ToString("D5"));
+            }
+        }
+        File.WriteAllLines(Path.Combine(_raiz, "Retorno", Path.GetFileName(pedido)), retorno);
+    }
+}
