@@ -137,3 +137,105 @@ CREATE TABLE Convenio (
     CodConvenio int NOT NULL PRIMARY KEY,
     CodPessoa int NULL
 );
+
+-- Distributor orders (007 Distribuidoras, 017): distributors, their settings per store, the order
+-- items with what each reply billed, and the older electronic-order tables.
+CREATE TABLE Distribuidores (
+    Codigo int NOT NULL PRIMARY KEY,
+    Nome varchar(100) NULL,
+    Nome_Dpe varchar(100) NULL,
+    Cnpj varchar(20) NULL,
+    Condicao varchar(10) NULL,
+    Prazo int NULL,
+    Repasse float NULL,
+    Email varchar(100) NULL,
+    FatMinima float NULL,
+    DistCot tinyint NULL,
+    CmpExt1 varchar(50) NULL,
+    CmpExt2 varchar(50) NULL,
+    CodPessoa int NULL
+);
+
+CREATE TABLE DistribuidoresLoja (
+    CodEmpresa int NOT NULL,
+    Distribuidor int NOT NULL,
+    Codigo varchar(20) NULL,
+    codPrincipal varchar(20) NULL,
+    EndEletronico varchar(100) NULL,
+    login varchar(50) NULL,
+    senha varchar(50) NULL,
+    CmpExt1 varchar(50) NULL,
+    CmpExt2 varchar(50) NULL,
+    NumUltPed bigint NULL,
+    PRIMARY KEY (CodEmpresa, Distribuidor)
+);
+
+CREATE TABLE PedidoRetornos (
+    CodEmpresa int NOT NULL,
+    NumPedido bigint NOT NULL,
+    Distribuidora int NULL,
+    CodPessoa int NULL,
+    CodProduto bigint NOT NULL,
+    CodProdDist varchar(20) NULL,
+    QuantAtual int NULL,
+    QuantFaturada int NULL,
+    Preco float NULL,
+    Desconto float NULL,
+    DataEnvio datetime NULL,
+    Faturado int NULL
+);
+
+CREATE TABLE Pe_Distribuidores (
+    Distribuidor_ped int NOT NULL,
+    numLoja_ped int NOT NULL,
+    EndEletronico_ped varchar(100) NULL,
+    login_ped varchar(50) NULL,
+    senha_ped varchar(50) NULL,
+    PRIMARY KEY (Distribuidor_ped, numLoja_ped)
+);
+
+CREATE TABLE Pe_RetTemp (
+    CodDist_Rett int NULL
+);
+
+CREATE TABLE Pe_ItensPedido (
+    NumLoja_pei varchar(3) NOT NULL,
+    NumPedido_pei bigint NOT NULL,
+    Distribuidora_pei int NOT NULL,
+    codProddist_pei varchar(20) NULL,
+    QuantAtual_pei int NULL,
+    Faturado_pei int NULL
+);
+
+CREATE TABLE Pe_RetItensPedido (
+    NumLoja_Rpei varchar(3) NOT NULL,
+    NumPedido_Rpei bigint NOT NULL,
+    Distribuidora_Rpei int NOT NULL,
+    CodProdDist_Rpei varchar(20) NULL,
+    CodProduto_Rpei varchar(20) NULL,
+    Descricao_Rpei varchar(100) NULL,
+    QuantPedido_Rpei int NULL,
+    Preco_Rpei float NULL,
+    PosPed_Rpei int NULL,
+    LocalDesc_Rpei varchar(20) NULL,
+    Desconto_Rpei float NULL,
+    PrazoDesc_Rpei int NULL,
+    DataEnvio_Rpei datetime NULL
+);
+
+CREATE TABLE Pe_Retornos (
+    NumLoja_Pret varchar(3) NOT NULL,
+    NumPedido_Pret bigint NOT NULL,
+    Distribuidora_Pret int NOT NULL,
+    CodProduto_Pret varchar(20) NULL,
+    CodProdDist_Pret varchar(20) NULL,
+    Descricao_Pret varchar(100) NULL,
+    QuantPedida_Pret int NULL,
+    QuantFaturada_Pret int NULL,
+    Preco_Pret float NULL,
+    PosPed_Pret int NULL,
+    LocalDesc_Pret varchar(20) NULL,
+    Desconto_Pret float NULL,
+    PrazoDesc_Pret int NULL,
+    DataEnvio_Pret datetime NULL
+);

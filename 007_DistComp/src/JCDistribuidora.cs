@@ -225,7 +225,7 @@ namespace Dist_Comp
         }
         public string StrConexaoLocal { get; set; }
 
-        public FrmTransmissao TelaTrans { get; set; }
+        public EvveTia.FrmTransmissao TelaTrans { get; set; }
 
         private void CarregarConfigDist(byte tipo, int NumLoja)
         {
@@ -243,7 +243,6 @@ namespace Dist_Comp
                 }
                 if (DatR.Read())
                 {
-                    DatR.Read();
                     Host = Convert.ToString(DatR.GetValue(0));
                     Usr = Convert.ToString(DatR.GetValue(1));
                     Senha = Convert.ToString(DatR.GetValue(2));
@@ -473,14 +472,14 @@ namespace Dist_Comp
             Thread.Sleep(3000);
             ServicePointManager.Expect100Continue = false;
             DataTable Ret2 = Dados.BuscaRetorno(Ped.Numero, Ped.CodCliente);
-            // The status is turned into a reason code: -1 for accepted, -2 for orders already
-            // moving in the depot, which are reported as status 1, and other values for refusal
-            // reasons. Any status not listed leaves Cod at 0.
+            // The status is turned into a reason code: -2 for accepted orders and for orders
+            // already moving in the depot, which are reported as status 1, and other values for
+            // refusal reasons. Any status not listed leaves Cod at 0.
             switch (Ped.StatusRet)
             {
                 case 0: Cod = -1; break; // Pedido Enviado
-                case 1: Cod = -1; break;// Aceito Total
-                case 2: Cod = -1; break; // Aceito Parcial
+                case 1: Cod = -2; break;// Aceito Total
+                case 2: Cod = -2; break; // Aceito Parcial
                 case 3: Cod = 1; break;// Restricao no Plano
                 case 4: Cod = 10; break; // Produto Bloqueado
                 case 5: Cod = 13; break;// Cliente com Restrição
@@ -491,8 +490,7 @@ namespace Dist_Comp
                 case -2: Cod = 99; break; // Pedido Cancelado
             }
             Ped.CodProjeto = Cod.ToString();
-            // Nothing is marked while the code is -1, so items of an accepted order keep
-            // QuantAtendida as it was.
+            // Nothing is marked while the code is -1 (order sent, no reply yet).
             if (Cod != -1)
             {
                 if (Ped.Itens != null)

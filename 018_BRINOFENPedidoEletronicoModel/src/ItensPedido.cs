@@ -86,10 +86,10 @@ namespace BRINOFEN.PedidoEletronicoModel
             DataTable dt = EvveTia.Classes.AcessoDados.DAL.GetDataTable(EvveTia.Classes.AcessoDados.CommandSql.Select("SELECT CP.CodEmpresa, CP.CodPedido, CP.CodDistribuidora, IP.PrecoProdutoCustoAtualLoja, CP.StatusPedido, " +
                                           "CP.DataEmissao, CP.DataSugestao, CP.TipoPedido, DIST.Nome, IP.CodProduto, IP.CodigoProdutoLoja, IP.Quantidade, IP.PrecoProdutoCustoAtualLoja, " +
                                           "IP.PrecoProduto, IP.CodigoOferta, IP.PrazoOferta, EMP.RazaoSocial, DP.DescricaoProduto, DP.CodBarra, DP.Industria, DP.Classificacao, DP.TipoLista, DP.PrecoVenda, DP.PrecoPromocao " +
-                                          "FROM MaximusPed..CabecalhoPedido CP " +
-                                          "INNER JOIN MaximusPed..Distribuidora DIST ON CP.CodDistribuidora = DIST.CodDistribuidora " +
-                                          "INNER JOIN  MaximusPed..ItensPedido IP ON CP.CodEmpresa = IP.CodEmpresa AND CP.CodPedido = IP.CodPedido AND CP.CodDistribuidora = IP.CodDistribuidora " +
-                                          "INNER JOIN MaximusPed..DistribuidoraProduto DP ON DP.CodProduto = IP.CodProduto AND DP.CodDistribuidora = IP.CodDistribuidora AND DP.CodDistribuidora = CP.CodDistribuidora " +
+                                          "FROM BeltavikPed..CabecalhoPedido CP " +
+                                          "INNER JOIN BeltavikPed..Distribuidora DIST ON CP.CodDistribuidora = DIST.CodDistribuidora " +
+                                          "INNER JOIN  BeltavikPed..ItensPedido IP ON CP.CodEmpresa = IP.CodEmpresa AND CP.CodPedido = IP.CodPedido AND CP.CodDistribuidora = IP.CodDistribuidora " +
+                                          "INNER JOIN BeltavikPed..DistribuidoraProduto DP ON DP.CodProduto = IP.CodProduto AND DP.CodDistribuidora = IP.CodDistribuidora AND DP.CodDistribuidora = CP.CodDistribuidora " +
                                           "INNER JOIN DETNEW..EmpresaNf EMP ON EMP.CodEmpresa = IP.CodEmpresa and EMP.CodEmpresa = CP.CodEmpresa " + query));
 
             List<ItensPedido> lista = new List<ItensPedido>();

@@ -51,8 +51,8 @@ namespace BRINOFEN.PedidoEletronicoModel
         {
             try
             {
-                DAL.ExecuteNonQuerySR(CommandSql.Select($"DELETE FROM MAXIMUSPED..DistribuidoraProduto where CodDistribuidora = {obj.CodDistribuidora}"));
-                DAL.ExecuteNonQuerySR(CommandSql.Select($"DELETE FROM MAXIMUSPED..Distribuidora where CodDistribuidora = {obj.CodDistribuidora}"));
+                DAL.ExecuteNonQuerySR(CommandSql.Select($"DELETE FROM BELTAVIKPED..DistribuidoraProduto where CodDistribuidora = {obj.CodDistribuidora}"));
+                DAL.ExecuteNonQuerySR(CommandSql.Select($"DELETE FROM BELTAVIKPED..Distribuidora where CodDistribuidora = {obj.CodDistribuidora}"));
 
                 return 1;
             }

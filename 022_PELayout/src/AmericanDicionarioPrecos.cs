@@ -14,5 +14,11 @@ namespace PELayout
         public decimal PrecoVenda { get; set; }
         public decimal PrecoPromocao { get; set; }
         public int Estoque { get; set; }
+        public decimal PrecoFabrica { get; set; }
+        public decimal PrecoMaximo { get; set; }
+        public long Fracao { get; set; }
+        public long Classificacao { get; set; }
+        public string TipoLista { get; set; }
+        public string Industria { get; set; }
     }
 }

@@ -121,7 +121,9 @@ class Ftp
 /// <summary>The distributor's stock, read from estoque.csv and kept in the data folder.</summary>
 class Estoque
 {
-    public record Item(long CodProduto, string CodBarra, string DescricaoProduto, decimal PrecoVenda, decimal PrecoPromocao, int Estoque);
+    public record Item(long CodProduto, string CodBarra, string DescricaoProduto, decimal PrecoVenda, decimal PrecoPromocao, int Estoque,
+        decimal PrecoFabrica, decimal PrecoMaximo, long Fracao, long Classificacao, string TipoLista, string Industria);
+    const string Cabecalho = "CodProduto;CodBarra;DescricaoProduto;PrecoVenda;PrecoPromocao;Estoque;PrecoFabrica;PrecoMaximo;Fracao;Classificacao;TipoLista;Industria";
     private readonly string _arquivo;
     public List<Item> Itens { get; private set; }
 
@@ -131,7 +133,8 @@ class Estoque
         _arquivo = Path.Combine(root, "estoque.csv");
         if (!File.Exists(_arquivo)) File.Copy(Path.Combine(AppContext.BaseDirectory, "estoque.csv"), _arquivo);
         Itens = File.ReadAllLines(_arquivo).Skip(1).Where(l => l.Trim().Length > 0).Select(l => l.Split(';')).Select(c =>
-            new Item(long.Parse(c[0]), c[1], c[2], decimal.Parse(c[3], CultureInfo.InvariantCulture), decimal.Parse(c[4], CultureInfo.InvariantCulture), int.Parse(c[5]))).ToList();
+            new Item(long.Parse(c[0]), c[1], c[2], decimal.Parse(c[3], CultureInfo.InvariantCulture), decimal.Parse(c[4], CultureInfo.InvariantCulture), int.Parse(c[5]),
+            decimal.Parse(c[6], CultureInfo.InvariantCulture), decimal.Parse(c[7], CultureInfo.InvariantCulture), long.Parse(c[8]), long.Parse(c[9]), c[10], c[11])).ToList();
     }
 
     /// <summary>Takes up to the asked quantity of a product (by code or barcode) from stock; -1 when unknown.</summary>
@@ -148,8 +151,9 @@ class Estoque
         }
     }
 
-    private void Gravar() => File.WriteAllLines(_arquivo, new[] { "CodProduto;CodBarra;DescricaoProduto;PrecoVenda;PrecoPromocao;Estoque" }.Concat(Itens.Select(p =>
-        string.Join(";", p.CodProduto, p.CodBarra, p.DescricaoProduto, p.PrecoVenda.ToString(CultureInfo.InvariantCulture), p.PrecoPromocao.ToString(CultureInfo.InvariantCulture), p.Estoque))));
+    private void Gravar() => File.WriteAllLines(_arquivo, new[] { Cabecalho }.Concat(Itens.Select(p => string.Join(";", p.CodProduto, p.CodBarra, p.DescricaoProduto,
+        p.PrecoVenda.ToString(CultureInfo.InvariantCulture), p.PrecoPromocao.ToString(CultureInfo.InvariantCulture), p.Estoque, p.PrecoFabrica.ToString(CultureInfo.InvariantCulture),
+        p.PrecoMaximo.ToString(CultureInfo.InvariantCulture), p.Fracao, p.Classificacao, p.TipoLista, p.Industria))));
 
     /// <summary>Serves each item from stock: all of it (00), part of it (01) or none (02, 03).</summary>
     public JsonObject Atender(string dist, JsonNode cab, JsonArray itens)

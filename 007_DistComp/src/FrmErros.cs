@@ -4,26 +4,6 @@ using System.Windows.Forms;
 
 namespace Dist_Comp
 {
-    /// <summary>Janela de andamento da transmissão de um pedido por web service.</summary>
-    public class FrmTransmissao : Form
-    {
-        private readonly Label lblMensagem = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter };
-
-        public FrmTransmissao()
-        {
-            Text = "Transmissão de pedido";
-            ClientSize = new Size(420, 90);
-            StartPosition = FormStartPosition.CenterScreen;
-            Controls.Add(lblMensagem);
-        }
-
-        public void AtualizarMensagem(string mensagem)
-        {
-            lblMensagem.Text = mensagem;
-            Application.DoEvents();
-        }
-    }
-
     /// <summary>Mostra o log de um retorno processado; o usuário o fecha.</summary>
     public class FrmErros : Form
     {

@@ -1,0 +1,143 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DalviZa.Db;
+using Dist_Comp;
+using EvveTia.Classes.AcessoDados;
+using Xunit;
+
+namespace Tests.Distribuidoras
+{
+    /// <summary>The file distributors' FTP site on 2121 (and the web service on 5001), with its own stock.</summary>
+    public class FtpFixture : StandIn
+    {
+        public FtpFixture() : base("PedidoEletronico", 5001, "--ftp 2121") { }
+    }
+
+    /// <summary>The web-service distributors' PeDados2.asmx on 5002, with its own stock.</summary>
+    public class WebServiceFixture : StandIn
+    {
+        public WebServiceFixture() : base("PedidoEletronico", 5002) { }
+    }
+
+    /// <summary>One at a time: the distributors' working folder (Geral.DiretAtual) is shared.</summary>
+    [CollectionDefinition("Distribuidoras")]
+    public class DistribuidorasCollection { }
+
+    public abstract class DistribuidorasBase
+    {
+        const string Conexao = "Data Source=127.0.0.1,1433;Initial Catalog=DetNew;User ID=sa;Password=sa";
+
+        protected DistribuidorasBase()
+        {
+            DAL.StringConnection = Conexao;
+            DataBaseHelper.UrlBanco = Conexao;
+            Geral.DiretAtual = Path.Combine(Path.GetTempPath(), "dist-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(Geral.DiretAtual, "Upload"));
+            Directory.CreateDirectory(Path.Combine(Geral.DiretAtual, "Download"));
+        }
+
+        protected static void Sql(string sql)
+        {
+            using (var cn = new SqlConnection(Conexao))
+            {
+                cn.Open();
+                new SqlCommand(sql, cn).ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>A store's order 3890 x5 (stand-in stock 50), 3891 x4 (stock 1), 3892 x2 (stock 0).</summary>
+        protected static void Pedido(int dist, long numPedido, string codCliente, string endereco)
+        {
+            Sql($"DELETE FROM DETNEW..PedidoRetornos WHERE NumPedido = {numPedido}; DELETE FROM DETNEW..DistribuidoresLoja WHERE Distribuidor = {dist}; DELETE FROM DETNEW..Distribuidores WHERE Codigo = {dist}");
+            Sql($"INSERT INTO DETNEW..Distribuidores (Codigo, Nome, Nome_Dpe, Condicao, CodPessoa) VALUES ({dist}, 'DIST {dist}', 'DIST {dist}', '01', 50)");
+            Sql($"INSERT INTO DETNEW..DistribuidoresLoja (CodEmpresa, Distribuidor, Codigo, codPrincipal, EndEletronico, login, senha, CmpExt1, CmpExt2, NumUltPed) VALUES (1, {dist}, '{codCliente}', '{codCliente}', '{endereco}', 'cliente', 'senha', '02', '1', 100)");
+            Sql("IF NOT EXISTS (SELECT 1 FROM DETNEW..EmpresaNf WHERE CodEmpresa = 1) INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial, Cnpj) VALUES (1, 'LOJA 1', '12345678000195')");
+            foreach (var p in new[] { (3890, "DIPIRONA", 5), (3891, "PARACETAMOL", 4), (3892, "AMOXICILINA", 2) })
+            {
+                Sql($"IF NOT EXISTS (SELECT 1 FROM DETNEW..Produto WHERE CodProduto = {p.Item1}) INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto) VALUES ({p.Item1}, '{p.Item2}')");
+                Sql($"INSERT INTO DETNEW..PedidoRetornos (CodEmpresa, NumPedido, Distribuidora, CodPessoa, CodProduto, CodProdDist, QuantAtual, QuantFaturada, Preco, DataEnvio) VALUES (1, {numPedido}, {dist}, 50, {p.Item1}, '{p.Item1}', {p.Item3}, {p.Item3}, 10, GETDATE())");
+            }
+        }
+
+        protected static List<(long CodProduto, string CodProdDist, int QuantAtual, int QuantFaturada, int Faturado)> Itens(long numPedido)
+        {
+            var itens = new List<(long, string, int, int, int)>();
+            using (var cn = new SqlConnection(Conexao))
+            {
+                cn.Open();
+                var dr = new SqlCommand($"SELECT CodProduto, CodProdDist, QuantAtual, QuantFaturada, COALESCE(Faturado, 0) FROM DETNEW..PedidoRetornos WHERE NumPedido = {numPedido} ORDER BY CodProduto", cn).ExecuteReader();
+                while (dr.Read())
+                    itens.Add((Convert.ToInt64(dr[0]), Convert.ToString(dr[1]), Convert.ToInt32(dr[2]), Convert.ToInt32(dr[3]), Convert.ToInt32(dr[4])));
+            }
+            return itens;
+        }
+
+        /// <summary>Runs the send as the order screen does, closing each dialog that the run opens (the reply log, any message) and giving back their texts.</summary>
+        protected static List<string> Enviar(Action envio)
+        {
+            var dialogos = new List<string>();
+            var relogio = new Timer { Interval = 200 };
+            relogio.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !(f is FrmConexao)).ToList())
+                {
+                    dialogos.Add(f is FrmErros erros ? erros.Log : f.Text + ": " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                    f.Close();
+                }
+            };
+            relogio.Start();
+            try { envio(); }
+            finally { relogio.Dispose(); }
+            return dialogos;
+        }
+
+        protected static void AssertAtendido(long numPedido)
+        {
+            var itens = Itens(numPedido);
+            // 3890 served in full: billed again as Faturado 2 with its 5 units.
+            Assert.Contains(itens, i => i.CodProduto == 3890 && i.Faturado == 2 && i.QuantFaturada == 5);
+            Assert.DoesNotContain(itens, i => i.CodProduto == 3890 && i.Faturado != 2);
+            // 3891 cut: 1 of 4 accepted, 3 left open; 3892 refused: all 2 left open; both unmet.
+            Assert.Contains(itens, i => i.CodProduto == 3891 && i.Faturado == 0 && i.QuantAtual == 3 && i.CodProdDist == "1");
+            Assert.Contains(itens, i => i.CodProduto == 3892 && i.Faturado == 0 && i.QuantAtual == 2 && i.CodProdDist == "1");
+        }
+
+    }
+
+    [Collection("Distribuidoras")]
+    public class ServimedTests : DistribuidorasBase, IClassFixture<FtpFixture>
+    {
+        [Fact]
+        public void Servimed_order_file_goes_by_FTP_and_its_reply_marks_accepted_and_cut_items()
+        {
+            Pedido(3, 500, "1234", "127.0.0.1:2121");
+            var dialogos = Enviar(() => _Distribuidoras.RetornaDist(3).GerarArquivo(1, "500", 0, 1, 0, false));
+
+            var arquivo = File.ReadAllLines(Path.Combine(Geral.DiretAtual, "Upload", "00001234.soldaren"));
+            Assert.Equal(new[] { "A00001234102DF00", "B00389200002", "B00389000005", "B00389100004" }, arquivo);
+            Assert.Contains(dialogos, d => d.Contains("Quant. Itens Faturados : 2"));
+            AssertAtendido(500);
+            Assert.Equal(101L, Convert.ToInt64(DAL.ExecuteScalar(CommandSql.Select("SELECT NumUltPed FROM DETNEW..DistribuidoresLoja WHERE Distribuidor = 3"))));
+        }
+
+    }
+
+    [Collection("Distribuidoras")]
+    public class GoyazTests : DistribuidorasBase, IClassFixture<WebServiceFixture>
+    {
+        [Fact]
+        public void Goyaz_order_goes_to_the_web_service_and_its_reply_marks_accepted_and_cut_items()
+        {
+            Pedido(10, 600, "777", "");
+            Sql("DELETE FROM Pe_Distribuidores WHERE Distribuidor_ped = 10; INSERT INTO Pe_Distribuidores VALUES (10, 1, '127.0.0.1:5002', 'cliente', 'senha')");
+            var dialogos = Enviar(() => _Distribuidoras.RetornaDist(10).GerarArquivo(1, "600", 0, 1, 0, false));
+
+            Assert.Contains(dialogos, d => d.Contains("Quant. Itens Faturados : 2"));
+            AssertAtendido(600);
+        }
+    }
+}
