@@ -141,3 +141,52 @@ namespace Tests.Distribuidoras
         }
     }
 }
+
+namespace Tests.Distribuidoras
+{
+    [Collection("Distribuidoras")]
+    public class PedidosFinalizadosTests : DistribuidorasBase
+    {
+        [Fact]
+        public void Sent_orders_are_listed_as_received_in_full_in_part_or_not_at_all()
+        {
+            Sql("DELETE FROM DETNEW..PedidoRetornos WHERE NumPedido BETWEEN 700 AND 702");
+            Sql("IF NOT EXISTS (SELECT 1 FROM DETNEW..Pessoa WHERE CodPessoa = 50) INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES (50, 'DISTRIBUIDORA')");
+            Sql("IF NOT EXISTS (SELECT 1 FROM DETNEW..EmpresaNf WHERE CodEmpresa = 1) INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial, Cnpj) VALUES (1, 'LOJA 1', '12345678000195')");
+            foreach (var (pedido, produto, quant) in new[] { (700, 3890, 0), (700, 3891, 0), (701, 3890, 0), (701, 3891, 3), (702, 3890, 2), (702, 3891, 3) })
+                Sql($"INSERT INTO DETNEW..PedidoRetornos (CodEmpresa, NumPedido, CodPessoa, CodProduto, QuantAtual, DataEnvio) VALUES (1, {pedido}, 50, {produto}, {quant}, '2024-05-02')");
+
+            var pedidos = global::BRINOFEN.Compras.Pedidos.Pedido.GetPedidosFinalizados().Where(p => p.IdPedido >= 700 && p.IdPedido <= 702).ToDictionary(p => p.IdPedido);
+
+            Assert.Equal("F", pedidos[700].Status);
+            Assert.Equal("P", pedidos[701].Status);
+            Assert.Equal("A", pedidos[702].Status);
+            Assert.Equal("50 | DISTRIBUIDORA", pedidos[700].Fornecedor);
+        }
+    }
+}
+
+namespace Tests.Distribuidoras
+{
+    [Collection("Distribuidoras")]
+    public class SantaCruzTests : DistribuidorasBase
+    {
+        [Fact]
+        public void SantaCruz_reply_file_is_read_back_as_ordered_less_not_served()
+        {
+            Pedido(6, 800, "SC0001", "");
+            Directory.CreateDirectory(Path.Combine(Geral.DiretAtual, "Download", "Bk"));
+            string arquivo = Path.Combine(Geral.DiretAtual, "Download", "SC0001.soldaren");
+            // Header: client and order; items: code (14), ordered (5), not served (5).
+            File.WriteAllLines(arquivo, new[] { "1sc0001000000000800", "2000000000038900000500000", "2000000000038910000400003", "2000000000038920000200012" });
+            var retornos = new List<Retorno> { new Retorno { Distribuidora = 6, CodCliente = "SC0001", NumLoja = 1, NumPedido = 101, NumPedOrig = 800 } };
+
+            var dialogos = Enviar(() => _Distribuidoras.RetornaDist(6).ProcessaRetorno(arquivo, ref retornos));
+
+            Assert.Equal(new double[] { 5, 1, 0 }, retornos[0].Itens.Select(i => i.QuantAceita));
+            Assert.Contains(dialogos, d => d.Contains("Quant. Itens Faturados : 2"));
+            AssertAtendido(800);
+            Assert.False(File.Exists(arquivo));
+        }
+    }
+}
