@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DalviZa.Db;
 using Dist_Comp;
@@ -23,8 +24,9 @@ namespace Tests.Distribuidoras
         public WebServiceFixture() : base("PedidoEletronico", 5002) { }
     }
 
-    /// <summary>One at a time: the distributors' working folder (Geral.DiretAtual) is shared.</summary>
-    [CollectionDefinition("Distribuidoras")]
+    /// <summary>One at a time and after the others: the distributors' working folder (Geral.DiretAtual), the
+    /// connection statics and the dialogs that the sends open are shared.</summary>
+    [CollectionDefinition("Distribuidoras", DisableParallelization = true)]
     public class DistribuidorasCollection { }
 
     public abstract class DistribuidorasBase
@@ -85,7 +87,8 @@ namespace Tests.Distribuidoras
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !(f is FrmConexao)).ToList())
                 {
-                    dialogos.Add(f is FrmErros erros ? erros.Log : f.Text + ": " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                    // Mono's message box keeps its text in the field msgbox_text.
+                    dialogos.Add(f is FrmErros erros ? erros.Log : f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as string ?? f.Text);
                     f.Close();
                 }
             };
@@ -119,7 +122,7 @@ namespace Tests.Distribuidoras
 
             var arquivo = File.ReadAllLines(Path.Combine(Geral.DiretAtual, "Upload", "00001234.soldaren"));
             Assert.Equal(new[] { "A00001234102DF00", "B00389200002", "B00389000005", "B00389100004" }, arquivo);
-            Assert.Contains(dialogos, d => d.Contains("Quant. Itens Faturados : 2"));
+            Assert.Single(dialogos, d => d.Contains("Quant. Itens Faturados : 2"));
             AssertAtendido(500);
             Assert.Equal(101L, Convert.ToInt64(DAL.ExecuteScalar(CommandSql.Select("SELECT NumUltPed FROM DETNEW..DistribuidoresLoja WHERE Distribuidor = 3"))));
         }
@@ -187,6 +190,37 @@ namespace Tests.Distribuidoras
             Assert.Contains(dialogos, d => d.Contains("Quant. Itens Faturados : 2"));
             AssertAtendido(800);
             Assert.False(File.Exists(arquivo));
+        }
+    }
+}
+
+namespace Tests.Distribuidoras
+{
+    [Collection("Distribuidoras")]
+    public class ArquivoSemEnvioTests : DistribuidorasBase
+    {
+        [Fact]
+        public void Real_order_file_is_only_written_to_Upload_in_its_space_padded_layout()
+        {
+            Pedido(12, 900, "55", "");
+            Enviar(() => _Distribuidoras.RetornaDist(12).GerarArquivo(1, "900", 0, 1, 0, false));
+
+            var linhas = File.ReadAllLines(Path.Combine(Geral.DiretAtual, "Upload", "000000000000055.rrl"));
+            Assert.Equal(new[] { "1      5501", "2       101", "312345678000195", "4" }, linhas.Take(4));
+            Assert.Equal(new[] { "7      389200002      3892", "7      389000005      3890", "7      389100004      3891", "80000000003" }, linhas.Skip(6));
+            Assert.Equal(5, Itens(900).Single(i => i.CodProduto == 3890).QuantAtual);
+        }
+
+        [Fact]
+        public void Distributor_list_leaves_out_code_1_unless_asked_and_names_come_from_the_register()
+        {
+            Pedido(3, 500, "1234", "");
+            Sql("DELETE FROM DETNEW..Distribuidores WHERE Codigo = 1; INSERT INTO DETNEW..Distribuidores (Codigo, Nome, Nome_Dpe) VALUES (1, 'GERAL', 'GERAL')");
+
+            Assert.DoesNotContain(_Distribuidoras.CarregarDists(false), d => d.Codigo == 1);
+            Assert.Equal(1, _Distribuidoras.CarregarDists(true).First().Codigo);
+            Assert.Equal("DIST 3", _Distribuidoras.CarregarDists(false).Single(d => d.Codigo == 3).Nome);
+            Assert.Equal("DIST 3", _Distribuidoras.RetornaNomeDist(3));
         }
     }
 }
