@@ -6,7 +6,9 @@ namespace BRINOFEN.PedidoEletronicoModel
     public enum eDistribuidora
     {
         AlnoNix = 1,
-        ProcFit
+        ProcFit,
+        // The American distributor's name in 019's screens (distributor 1).
+        DistrAfjFarma = AlnoNix
     }
     public enum ePersistencia
     {
@@ -31,6 +33,7 @@ namespace BRINOFEN.PedidoEletronicoModel
     {
         Avulso,
         GeradoPeloSistema,
-        Importado
+        Importado,
+        Representante
     }
 }
