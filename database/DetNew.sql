@@ -2,13 +2,13 @@
 CREATE TABLE ConfigGeral (
     Chave_Cfg varchar(100) NOT NULL PRIMARY KEY,
     Valor_Cfg varchar(max) NULL
-);
-
+)
+GO
 CREATE TABLE Pessoa (
     CodPessoa int NOT NULL PRIMARY KEY,
     Nome varchar(100) NULL,
     Cpf varchar(20) NULL,
-    RG varchar(20) NULL,
+    RG int NULL,
     IE varchar(20) NULL,
     OrgaoEspeditor varchar(10) NULL,
     Endereco varchar(100) NULL,
@@ -29,8 +29,8 @@ CREATE TABLE Pessoa (
     Status tinyint NULL,
     PartCrm tinyint NULL,
     Observacao varchar(500) NULL
-);
-
+)
+GO
 CREATE TABLE EmpresaNf (
     CodEmpresa int NOT NULL PRIMARY KEY,
     RazaoSocial varchar(100) NULL,
@@ -55,20 +55,20 @@ CREATE TABLE EmpresaNf (
     SiglaRegimeEspecial varchar(10) NULL,
     TipoRegEmp varchar(10) NULL,
     NFeDestUltNSU varchar(15) NULL
-);
-
+)
+GO
 CREATE TABLE Cidades (
     CodMunicipio int NOT NULL PRIMARY KEY,
     Nome varchar(60) NULL,
     UF varchar(2) NULL
-);
-
+)
+GO
 CREATE TABLE Bairros (
     CodBairro int NOT NULL PRIMARY KEY,
     CodCidade int NULL,
     Nome varchar(60) NULL
-);
-
+)
+GO
 CREATE TABLE Usuario (
     CodPessoa int NOT NULL PRIMARY KEY,
     Login varchar(30) NULL,
@@ -76,20 +76,20 @@ CREATE TABLE Usuario (
     Tipo varchar(2) NULL,
     Departamento varchar(30) NULL,
     CodZonaPreco int NULL
-);
-
+)
+GO
 CREATE TABLE Produto (
     CodProduto bigint NOT NULL PRIMARY KEY,
     DescricaoProduto varchar(100) NULL
-);
-
+)
+GO
 CREATE TABLE ConfigPermissao (
     Tela varchar(60) NOT NULL,
     Funcao varchar(60) NOT NULL,
     Nivel varchar(30) NULL,
     PRIMARY KEY (Tela, Funcao)
-);
-
+)
+GO
 CREATE TABLE MensDepart (
     Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CodEmpresa int NULL,
@@ -97,8 +97,8 @@ CREATE TABLE MensDepart (
     Mensagem varchar(500) NULL,
     Tela varchar(100) NULL,
     DataHora datetime NULL
-);
-
+)
+GO
 CREATE TABLE Vendedor (
     CodVendedor int NOT NULL PRIMARY KEY,
     CodEmpresa int NULL,
@@ -115,8 +115,8 @@ CREATE TABLE Vendedor (
     IdCoordenador int NULL,
     Folgas varchar(60) NULL,
     PermiteComissao bit NULL
-);
-
+)
+GO
 CREATE TABLE Email (
     Id int NOT NULL PRIMARY KEY,
     Nome varchar(60) NULL,
@@ -125,19 +125,41 @@ CREATE TABLE Email (
     Smtp varchar(100) NULL,
     Porta int NULL,
     SSL bit NULL
-);
-
+)
+GO
 CREATE TABLE Conveniados (
     CodPessoa int NOT NULL,
     CodConvenio int NOT NULL,
     PRIMARY KEY (CodPessoa, CodConvenio)
-);
-
+)
+GO
 CREATE TABLE Convenio (
     CodConvenio int NOT NULL PRIMARY KEY,
     CodPessoa int NULL
-);
-
+)
+GO
+CREATE TABLE Enumeradores (
+    Numero int NOT NULL,
+    CodEnum varchar(20) NOT NULL,
+    DescrEnum varchar(30) NULL,
+    Descricao varchar(100) NULL,
+    PRIMARY KEY (Numero, CodEnum)
+)
+GO
+CREATE TABLE Funcionario (
+    CodFuncionario int NOT NULL PRIMARY KEY,
+    CodEmpresa int NULL,
+    Nome varchar(100) NULL,
+    CPF varchar(20) NULL,
+    Cargo varchar(60) NULL,
+    HoraEnt time NULL,
+    HoraSai time NULL,
+    Intervalo int NULL,
+    Local int NULL,
+    Status int NULL,
+    DataAdm datetime NULL
+)
+GO
 -- Distributor orders (007 Distribuidoras, 017): distributors, their settings per store, the order
 -- items with what each reply billed, and the older electronic-order tables.
 CREATE TABLE Distribuidores (
@@ -154,8 +176,8 @@ CREATE TABLE Distribuidores (
     CmpExt1 varchar(50) NULL,
     CmpExt2 varchar(50) NULL,
     CodPessoa int NULL
-);
-
+)
+GO
 CREATE TABLE DistribuidoresLoja (
     CodEmpresa int NOT NULL,
     Distribuidor int NOT NULL,
@@ -168,8 +190,8 @@ CREATE TABLE DistribuidoresLoja (
     CmpExt2 varchar(50) NULL,
     NumUltPed bigint NULL,
     PRIMARY KEY (CodEmpresa, Distribuidor)
-);
-
+)
+GO
 CREATE TABLE PedidoRetornos (
     CodEmpresa int NOT NULL,
     NumPedido bigint NOT NULL,
@@ -183,8 +205,8 @@ CREATE TABLE PedidoRetornos (
     Desconto float NULL,
     DataEnvio datetime NULL,
     Faturado int NULL
-);
-
+)
+GO
 CREATE TABLE Pe_Distribuidores (
     Distribuidor_ped int NOT NULL,
     numLoja_ped int NOT NULL,
@@ -192,12 +214,12 @@ CREATE TABLE Pe_Distribuidores (
     login_ped varchar(50) NULL,
     senha_ped varchar(50) NULL,
     PRIMARY KEY (Distribuidor_ped, numLoja_ped)
-);
-
+)
+GO
 CREATE TABLE Pe_RetTemp (
     CodDist_Rett int NULL
-);
-
+)
+GO
 CREATE TABLE Pe_ItensPedido (
     NumLoja_pei varchar(3) NOT NULL,
     NumPedido_pei bigint NOT NULL,
@@ -205,8 +227,8 @@ CREATE TABLE Pe_ItensPedido (
     codProddist_pei varchar(20) NULL,
     QuantAtual_pei int NULL,
     Faturado_pei int NULL
-);
-
+)
+GO
 CREATE TABLE Pe_RetItensPedido (
     NumLoja_Rpei varchar(3) NOT NULL,
     NumPedido_Rpei bigint NOT NULL,
@@ -221,8 +243,8 @@ CREATE TABLE Pe_RetItensPedido (
     Desconto_Rpei float NULL,
     PrazoDesc_Rpei int NULL,
     DataEnvio_Rpei datetime NULL
-);
-
+)
+GO
 CREATE TABLE Pe_Retornos (
     NumLoja_Pret varchar(3) NOT NULL,
     NumPedido_Pret bigint NOT NULL,
@@ -238,4 +260,5 @@ CREATE TABLE Pe_Retornos (
     Desconto_Pret float NULL,
     PrazoDesc_Pret int NULL,
     DataEnvio_Pret datetime NULL
-);
+)
+GO

@@ -1,4 +1,5 @@
--- EvveTia core: user action log and the replication queue written by DalviZa's DbHelper.
+-- Historico: the user action log, the replication queue that DalviZa's DbHelper writes and the
+-- stores that commands replicate to.
 CREATE TABLE LogSistema (
     CodLog int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CodEmpresa int NULL,
@@ -9,11 +10,23 @@ CREATE TABLE LogSistema (
     Descricao varchar(max) NULL,
     Valor real NULL,
     Assinado bit NULL
+)
+GO
+CREATE TABLE ComandoReplicacao (
+    Indice bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    IdLoja int NOT NULL,
+    ScriptSql varchar(max) NULL,
+    GuidReplicacao varchar(40) NULL,
+    DataCriacao datetime NOT NULL DEFAULT (GETDATE()),
+    SyncOk bit NOT NULL DEFAULT (0),
+    Status bit NOT NULL DEFAULT (0)
 );
 
-CREATE TABLE ComandoReplicacao (
-    IdComando int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    IdLoja int NULL,
-    ScriptSql varchar(max) NULL,
-    GuidReplicacao varchar(40) NULL
+CREATE TABLE ConexaoReplicacao (
+    IdLoja int NOT NULL PRIMARY KEY,
+    UrlConexao varchar(max) NULL,
+    IsIntegracao bit NOT NULL DEFAULT (0)
 );
+    GuidReplicacao varchar(40) NULL
+)
+GO

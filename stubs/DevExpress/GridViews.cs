@@ -36,13 +36,14 @@ namespace DevExpress.XtraGrid
         internal readonly Label Footer;
         public GridControl()
         {
-            Grid = new DataGridView
+            Grid = new GridSurface
             {
                 Dock = DockStyle.Fill, VirtualMode = true, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
                 AllowUserToResizeRows = false, AutoGenerateColumns = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect,
                 MultiSelect = false, RowHeadersWidth = 24, BackgroundColor = SystemColors.Window, BorderStyle = System.Windows.Forms.BorderStyle.None
             };
             Footer = new Label { Dock = DockStyle.Bottom, Height = 20, Visible = false, TextAlign = ContentAlignment.MiddleRight, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
+            Grid.DataError += (s, e) => e.ThrowException = false;
             Controls.Add(Grid);
             Controls.Add(Footer);
             Size = new Size(400, 200);
@@ -86,6 +87,28 @@ namespace DevExpress.XtraGrid
         internal new void OnMouseDown(MouseEventArgs e) => base.OnMouseDown(e);
         internal new void OnMouseUp(MouseEventArgs e) => base.OnMouseUp(e);
         internal new void OnMouseMove(MouseEventArgs e) => base.OnMouseMove(e);
+    }
+    /// <summary>The grid's drawing surface: Enter and Escape reach the view's KeyDown instead of moving the row.</summary>
+    class GridSurface : DataGridView
+    {
+        bool inKeyDown;
+        /// <summary>Handles Enter and Escape that come from an editor open in a cell.</summary>
+        internal Func<Keys, bool> EditorDialogKey;
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            inKeyDown = true;
+            try { base.OnKeyDown(e); }
+            finally { inKeyDown = false; }
+        }
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            var k = keyData & Keys.KeyCode;
+            if (k != Keys.Enter && k != Keys.Escape) return base.ProcessDialogKey(keyData);
+            if (!Focused && EditorDialogKey != null) return EditorDialogKey(keyData);
+            if (!inKeyDown) OnKeyDown(new KeyEventArgs(keyData));
+            return true;
+        }
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e) => e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape || base.ProcessDataGridViewKey(e);
     }
     public class ControlNavigator {
         public System.Windows.Forms.Padding Margin { get; set; }
