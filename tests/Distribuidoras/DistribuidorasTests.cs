@@ -24,9 +24,8 @@ namespace Tests.Distribuidoras
         public WebServiceFixture() : base("PedidoEletronico", 5002) { }
     }
 
-    /// <summary>One at a time and after the others: the distributors' working folder (Geral.DiretAtual), the
-    /// connection statics and the dialogs that the sends open are shared.</summary>
-    [CollectionDefinition("Distribuidoras", DisableParallelization = true)]
+    /// <summary>The distributors' working folder (Geral.DiretAtual) is shared.</summary>
+    [CollectionDefinition("Distribuidoras")]
     public class DistribuidorasCollection { }
 
     public abstract class DistribuidorasBase
@@ -93,8 +92,16 @@ namespace Tests.Distribuidoras
                 }
             };
             relogio.Start();
+            // Inside the test runner's domain, Mono's web-service client swaps the configuration
+            // system for the web one, after which the settings of App.config read empty: it goes back.
+            var configSystem = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+            object salvo = configSystem?.GetValue(null);
             try { envio(); }
-            finally { relogio.Dispose(); }
+            finally
+            {
+                relogio.Dispose();
+                configSystem?.SetValue(null, salvo);
+            }
             return dialogos;
         }
 
