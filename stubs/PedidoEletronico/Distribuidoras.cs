@@ -85,10 +85,11 @@ class PeDados2
 }
 
 /// <summary>
-/// A small FTP server (passive mode) over a folder. An order file stored at the top of the site in
-/// the fixed-width layout of header "A" + client code (8) and item lines "B" + product code (6) +
-/// quantity (5) is answered in Retorno/ under the same name: "C" + client code, then "F" + product
-/// code + quantity served (5) for each item.
+/// A small FTP server (passive mode) over a folder. An order file stored at the top of the site is
+/// answered in Retorno/ under the same name, in the layout it came in: header "A" + client code (8)
+/// and items "B" + product code (6) + quantity (5) get "C" + client code, then "F" + product code +
+/// quantity served (5) for each item; the numbered layout is answered by ResponderNumerado. Other
+/// layouts get no reply.
 /// </summary>
 class FtpServidor
 {
@@ -188,6 +189,11 @@ class FtpServidor
     void Responder(string pedido)
     {
         var linhas = File.ReadAllLines(pedido).Where(l => l.Length > 0).ToList();
+        if (linhas.Count > 1 && linhas[0][0] == '1' && linhas[1][0] == '2' && linhas.Any(l => l[0] == '7' && l.Length >= 38))
+        {
+            ResponderNumerado(pedido, linhas);
+            return;
+        }
         if (linhas.Count == 0 || linhas[0][0] != 'A') return;
         var retorno = new List<string>();
         foreach (var l in linhas)
@@ -199,6 +205,25 @@ class FtpServidor
                 int atendida = Math.Max(0, _estoque.Baixar(long.Parse(codigo).ToString(), int.Parse(l.Substring(7, 5))));
                 retorno.Add("F" + codigo + atendida.ToString("D5"));
             }
+        }
+        File.WriteAllLines(Path.Combine(_raiz, "Retorno", Path.GetFileName(pedido)), retorno);
+    }
+    /// <summary>
+    /// Numbered layout: "1" + client (8) + offer, "2" + order (10), "7" + product (10) + quantity (5)
+    /// + "0" + product (11) + price (10). Reply: "01" with the client's last 6 digits at column 28,
+    /// the order at 34 and the point of sale at 44; "02" + product (10) with the quantity asked at
+    /// column 25 and the quantity served at 30.
+    /// </summary>
+    void ResponderNumerado(string pedido, List<string> linhas)
+    {
+        string cliente = linhas[0].Substring(1, 8), numero = linhas[1].Substring(1, 10);
+        var retorno = new List<string> { "01" + new string(' ', 26) + cliente.Substring(2, 6) + numero + "00000001" };
+        foreach (var l in linhas.Where(l => l[0] == '7' && l.Length >= 16))
+        {
+            string codigo = l.Substring(1, 10);
+            int pedida = int.Parse(l.Substring(11, 5));
+            int atendida = Math.Max(0, _estoque.Baixar(long.Parse(codigo).ToString(), pedida));
+            retorno.Add("02" + codigo + new string(' ', 13) + pedida.ToString("D5") + atendida.ToString("D5"));
         }
         File.WriteAllLines(Path.Combine(_raiz, "Retorno", Path.GetFileName(pedido)), retorno);
     }
