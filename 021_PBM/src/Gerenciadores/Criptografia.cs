@@ -11,10 +11,5 @@ namespace PBM.Gerenciadores
         {
             return Cripto.Decrypt(texto);
         }
-
-        public static string EncryptPassword(string texto)
-        {
-            return Cripto.Encrypt(texto);
-        }
     }
 }

@@ -249,8 +249,6 @@ namespace PBM.Serializadas
 
     public class tTransacao
     {
-        public string TRANSID { get; set; }
-        public string CARTAO { get; set; }
     }
 
     public class tObterPagamentosRet : EClubXml<tObterPagamentosRet>
@@ -269,7 +267,6 @@ namespace PBM.Serializadas
 
     public class tPagamento
     {
-        public string PAGAMENTO_CRED_ID { get; set; }
     }
 
     public class tObterAutorizacoesPagtoRet : EClubXml<tObterAutorizacoesPagtoRet>
@@ -296,8 +293,6 @@ namespace PBM.Serializadas
 
     public class tAutorizacao
     {
-        public string TRANSID { get; set; }
-        public string CARTAO { get; set; }
     }
 
     public enum tAbrirTransacaoRetItem { MSG, PROG_DESC, PEDE_SENHA, TRANSID }
