@@ -136,5 +136,13 @@ namespace Tests.Sitef
             Assert.Equal(0, _tef.QuantidadeTransacoesPendentes(Data, "1003"));
             Assert.Equal("Código da loja inválido (Tef)", _tef.ConfiguraSitef(new ConfiguraSitef { IpSiTef = "127.0.0.1", IdLoja = "1", IdTerminal = "SE000001" }, ""));
         }
+
+        [Fact]
+        public void Message_written_to_the_pinpad_is_reported_back_with_the_pinpad_information()
+        {
+            _tef.EscreverMsgPinPad("CAIXA LIVRE");
+
+            Assert.Contains("CAIXA LIVRE", _tef.InformacoesPinPad().TrimEnd('\0'));
+        }
     }
 }
