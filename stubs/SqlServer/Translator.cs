@@ -1,7 +1,8 @@
 // Stand-in for Microsoft SQL Server: rewrites one T-SQL statement into PostgreSQL.
-// Names: [x], Db..T, Db.dbo.T, dbo.T, #temp, @table variables. Forms: TOP, ISNULL, CONVERT/CAST
-// with SQL Server types and date styles, DATEADD/DATEDIFF/DATEPART/YEAR/MONTH/DAY, LEN, CHARINDEX,
-// REPLICATE, SPACE, IIF, NEWID, OBJECT_ID, FOR XML PATH(''), table hints, SELECT ... INTO #t,
+// Names: [x], Db..T, Db.dbo.T, dbo.T, #temp, @table variables, the catalog views that the code reads.
+// Forms: TOP, ISNULL, CONVERT/CAST with SQL Server types and date styles, DATEADD/DATEDIFF/DATEPART/
+// YEAR/MONTH/DAY, LEN, CHARINDEX, REPLICATE, SPACE, IIF, NEWID, OBJECT_ID, COUNT/SUM result types,
+// FOR XML PATH, table hints, SELECT alias = expr, SELECT ... INTO #t, UPDATE/DELETE ... FROM joins,
 // CREATE TABLE with IDENTITY, @variables as parameters ($n). String `+`, GETDATE, date arithmetic
 // and the encryption functions are PostgreSQL functions and operators in tsql.sql.
 using System.Text;
@@ -150,7 +151,7 @@ class Translator
     /// <summary>The catalog views that the code reads, over PostgreSQL's catalog of the current database (schema).</summary>
     static string Catalog(string view) => view switch
     {
-        "sys.procedures" => "SELECT p.proname::citext AS name FROM pg_proc p WHERE p.pronamespace = current_schema()::regnamespace",
+        "sys.procedures" => "SELECT r.name::citext AS name FROM public.tsql_routines r WHERE r.kind = 'P' AND r.schema = current_schema()",
         "sys.databases" => "SELECT n.nspname::citext AS name, n.oid::integer AS database_id FROM pg_namespace n WHERE n.nspname NOT LIKE 'pg\\_%' AND n.nspname <> 'information_schema'",
         "sys.tables" => "SELECT c.relname::citext AS name, c.oid::integer AS object_id FROM pg_class c WHERE c.relkind = 'r' AND c.relnamespace = current_schema()::regnamespace",
         "information_schema.tables" => "SELECT current_schema()::citext AS TABLE_CATALOG, 'dbo'::citext AS TABLE_SCHEMA, table_name::citext AS TABLE_NAME, (CASE table_type WHEN 'VIEW' THEN 'VIEW' ELSE 'BASE TABLE' END)::citext AS TABLE_TYPE FROM information_schema.tables WHERE table_schema = current_schema()",
@@ -317,6 +318,13 @@ class Translator
     bool Function(Tok name, Grp g, List<object> r)
     {
         var a = SplitCommas(g.Items);
+        if (name.U is "SUBSTRING" or "LEFT" or "RIGHT" or "REPLACE" or "UPPER" or "LOWER" or "LTRIM" or "RTRIM" or "REVERSE" or "CONCAT" or "STUFF")
+        {
+            // Text results compare as the database's text does: without regard to case, and with numbers.
+            r.Add(Raw("CAST"));
+            r.Add(G(Raw(name.S.ToLowerInvariant()), G(Args(g)), Raw("AS citext")));
+            return true;
+        }
         switch (name.U)
         {
             case "ISNULL": r.Add(Raw("COALESCE")); r.Add(G(Args(g))); return true;
