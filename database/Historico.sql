@@ -26,15 +26,14 @@ CREATE TABLE ConexaoReplicacao (
     IdLoja int NOT NULL PRIMARY KEY,
     UrlConexao varchar(max) NULL,
     IsIntegracao bit NOT NULL DEFAULT (0)
-);
-
+)
+GO
 -- WebSNGPC's WsGeral: the program versions served to the desktop programs.
 CREATE TABLE Atualizacao (
     Software_Atu int NOT NULL,
     Versao_Atu int NOT NULL,
     Arquivo_Atu varbinary(max) NULL
 )
-GO
 GO
 -- EvveTia products: stock movements, counts and transfer history.
 CREATE TABLE MovimentacoesProd (
