@@ -206,7 +206,10 @@ namespace DevExpress.XtraGrid.Views.Grid
                 foreach (var o in Columns) if (o != c) { o.SortIndex = -1; if (o.SortOrder != ColumnSortOrder.None) o.SortOrder = ColumnSortOrder.None; }
                 c.SortOrder = next;
             };
-            grid.ColumnWidthChanged += (s, e) => { var c = ColumnAt(e.Column.Index); if (c != null) c.Width = e.Column.Width; };
+            grid.ColumnWidthChanged += (s, e) => { var c = ColumnAt(e.Column.Index); if (c != null) c.Width = e.Column.Width; gc.Footer.Invalidate(); };
+            gc.Footer.Paint += PaintFooter;
+            grid.Scroll += (s, e) => gc.Footer.Invalidate();
+            grid.SizeChanged += (s, e) => gc.Footer.Invalidate();
             grid.Scroll += (s, e) => { if (e.ScrollOrientation == ScrollOrientation.VerticalScroll) { TopRowIndex = grid.FirstDisplayedScrollingRowIndex; TopRowChanged?.Invoke(this, EventArgs.Empty); } };
             LayoutChanged();
         }
@@ -288,7 +291,21 @@ namespace DevExpress.XtraGrid.Views.Grid
             var footer = GridControl.Footer;
             footer.Visible = OptionsView.ShowFooter;
             if (!OptionsView.ShowFooter) return;
-            footer.Text = string.Join("    ", VisibleColumns.SelectMany(c => c.Summary).Where(s => s.SummaryType != SummaryItemType.None).Select(s => s.SummaryText));
+            footer.Invalidate();
+        }
+        /// <summary>Draws each column's footer summaries under that column.</summary>
+        void PaintFooter(object sender, PaintEventArgs e)
+        {
+            if (grid == null || GridControl?.MainView != this) return;
+            var footer = (Control)sender;
+            for (int i = 0; i < shown.Count && i < grid.Columns.Count; i++)
+            {
+                var text = string.Join(" ", shown[i].Summary.Where(s => s.SummaryType != SummaryItemType.None).Select(s => s.SummaryText));
+                if (text.Length == 0) continue;
+                var r = grid.GetColumnDisplayRectangle(i, false);
+                if (r.Width <= 0) continue;
+                TextRenderer.DrawText(e.Graphics, text, footer.Font, new Rectangle(r.X, 0, r.Width, footer.Height), footer.ForeColor, TextFormatFlags.Right | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+            }
         }
         AppearanceObject CellAppearance(int h, GridColumn c)
         {

@@ -43,7 +43,7 @@ namespace DevExpress.XtraGrid
                 AllowUserToResizeRows = false, AutoGenerateColumns = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect,
                 MultiSelect = false, RowHeadersWidth = 24, BackgroundColor = SystemColors.Window, BorderStyle = System.Windows.Forms.BorderStyle.None
             };
-            Footer = new Label { Dock = DockStyle.Bottom, Height = 20, Visible = false, TextAlign = ContentAlignment.MiddleRight, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
+            Footer = new Label { Dock = DockStyle.Bottom, Height = 20, Visible = false, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
             Grid.DataError += (s, e) => e.ThrowException = false;
             Controls.Add(Grid);
             Controls.Add(Footer);
