@@ -160,6 +160,14 @@ CREATE TABLE Funcionario (
     DataAdm datetime NULL
 )
 GO
+-- NFC-e (011): NFCeItens.FindVenda reads the maximum price of each item.
+CREATE TABLE ProdPreco (
+    CodEmpresa int NOT NULL,
+    CodProduto bigint NOT NULL,
+    PrecoMaximo decimal(15,2),
+    PRIMARY KEY (CodEmpresa, CodProduto)
+)
+GO
 -- Distributor orders (007 Distribuidoras, 017): distributors, their settings per store, the order
 -- items with what each reply billed, and the older electronic-order tables.
 CREATE TABLE Distribuidores (

@@ -26,6 +26,13 @@ namespace DalviZa.Db
         Manual = GERAL,
         Automatico = GERAL,
         Administrativo = GERAL,
+        // 021 PBM: replication to every store.
+        Todas = GERAL,
+        // Names that 011 NFCe.Classes passes: local only, or to every store.
+        Nao = NAO_REPLICA,
+        NonUpdatable = NAO_REPLICA,
+        REPLICACAO_LOCAL = NAO_REPLICA,
+        REPLICACAO_GERAL = GERAL,
         None = NAO_REPLICA
     }
 
