@@ -26,5 +26,12 @@ CREATE TABLE ConexaoReplicacao (
     IdLoja int NOT NULL PRIMARY KEY,
     UrlConexao varchar(max) NULL,
     IsIntegracao bit NOT NULL DEFAULT (0)
+);
+
+-- WebSNGPC's WsGeral: the program versions served to the desktop programs.
+CREATE TABLE Atualizacao (
+    Software_Atu int NOT NULL,
+    Versao_Atu int NOT NULL,
+    Arquivo_Atu varbinary(max) NULL
 )
 GO

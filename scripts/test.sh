@@ -12,7 +12,8 @@ if [ -z "$DISPLAY" ]; then
   DISPLAY_FILE=$(mktemp)
   Xvfb -displayfd 3 -screen 0 1280x1024x24 3>"$DISPLAY_FILE" >/dev/null 2>&1 &
   XVFB_PID=$!
-  for _ in $(seq 50); do [ -s "$DISPLAY_FILE" ] && break; sleep 0.1; done
+  for _ in $(seq 300); do [ -s "$DISPLAY_FILE" ] && break; sleep 0.1; done
+  [ -s "$DISPLAY_FILE" ] || echo "Xvfb did not start"
   export DISPLAY=:$(head -1 "$DISPLAY_FILE")
 fi
 [ -x scripts/services.sh ] && source scripts/services.sh
