@@ -7,6 +7,15 @@ namespace Controles
 {
     partial class PanelProduto
     {
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         #region Component Designer generated code
 
         /// <summary> 
@@ -76,6 +85,7 @@ namespace Controles
             Panel43 = new Panel();
             Panel10 = new Panel();
             Panel11 = new Panel();
+            button1 = new Button();
             Panel36.SuspendLayout();
             Panel39.SuspendLayout();
             Panel40.SuspendLayout();
@@ -622,10 +632,21 @@ namespace Controles
             Panel43.Size = new System.Drawing.Size(273, 30);
             Panel43.TabIndex = 32;
             // 
+            // button1
+            // 
+            button1.Dock = DockStyle.Right;
+            button1.Image = Properties.Resources.setaBaixo;
+            button1.Location = new System.Drawing.Point(492, 0);
+            button1.Name = "button1";
+            button1.Size = new System.Drawing.Size(32, 32);
+            button1.TabIndex = 2;
+            button1.Click += new EventHandler(button1_Click);
+            // 
             // Panel10
             // 
             Panel10.Controls.Add(Panel44);
             Panel10.Controls.Add(Panel9);
+            Panel10.Controls.Add(button1);
             Panel10.Dock = DockStyle.Top;
             Panel10.Location = new System.Drawing.Point(0, 0);
             Panel10.Name = "Panel10";
@@ -646,6 +667,7 @@ namespace Controles
             Controls.Add(Panel11);
             Controls.Add(Panel10);
             Name = "PanelProduto";
+            Load += new EventHandler(PanelProduto_Load);
             Size = new System.Drawing.Size(805, 396);
             Panel36.ResumeLayout(false);
             Panel39.ResumeLayout(false);
@@ -757,5 +779,6 @@ namespace Controles
         internal Panel Panel10;
         internal Panel Panel11;
         internal TextBox txtEmb;
+        internal Button button1;
     }
 }
