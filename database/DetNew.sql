@@ -660,3 +660,12 @@ CREATE TABLE ProdPrecificacaoSoldaren (
     PRIMARY KEY (CodEmpresa, CodPrecificacao)
 )
 GO
+-- 001 FarmaciasApp offers screen: the offers sent to the marketplace, one row per product.
+CREATE TABLE OfertasFarmaciasApp (
+    CodProduto bigint NOT NULL PRIMARY KEY,
+    PrecoApp decimal(15,2) NULL,
+    QuantidadeApp int NULL,
+    DataEnvio datetime NULL,
+    DataAtualizacao datetime NULL
+)
+GO

@@ -4,3 +4,48 @@ CREATE TABLE ConfigGeral (
     Valor_Cfg varchar(max) NULL
 )
 GO
+-- 001 FarmaciasApp offers screen: the store's products, prices, stock, line and pricing group.
+CREATE TABLE Produto (
+    CodProduto bigint NOT NULL PRIMARY KEY,
+    DescricaoProduto varchar(100) NULL,
+    CodBarra varchar(20) NULL,
+    CodLinha int NULL,
+    Status char(1) NULL
+)
+GO
+CREATE TABLE ProdPreco (
+    CodEmpresa int NOT NULL,
+    CodProduto bigint NOT NULL,
+    PrecoCusto real NULL,
+    PrecoFabrica real NULL,
+    PrecoVenda real NULL,
+    PrecoMaximo decimal(15,2) NULL,
+    PrecoPromocao real NULL,
+    DataValPromocao datetime NULL,
+    PRIMARY KEY (CodEmpresa, CodProduto)
+)
+GO
+CREATE TABLE ProdEstoque (
+    CodProduto bigint NOT NULL,
+    CodEmpresa int NOT NULL,
+    Quantidade int NULL,
+    PRIMARY KEY (CodProduto, CodEmpresa)
+)
+GO
+CREATE TABLE ProdLoja (
+    CodProduto bigint NOT NULL,
+    CodEmpresa int NOT NULL,
+    CodPrecificacao int NULL,
+    PRIMARY KEY (CodProduto, CodEmpresa)
+)
+GO
+CREATE TABLE ProdLinha (
+    CodLinha int NOT NULL PRIMARY KEY,
+    Descricao varchar(100) NULL
+)
+GO
+CREATE TABLE ProdPrecificacao (
+    CodPrecificacao int NOT NULL PRIMARY KEY,
+    DescricaoPrecificacao varchar(100) NULL
+)
+GO

@@ -175,7 +175,7 @@ namespace ApiFarmaciasApp.Forms
                                                         AND ProdEstoque.CodEmpresa = ProdPreco.CodEmpresa
                                                         INNER JOIN soldarenNEW..ProdLoja ON ProdLoja.CodProduto = ProdPreco.CodProduto
                                                         AND ProdLoja.CodEmpresa = ProdPreco.CodEmpresa
-                                                        LEFT JOIN soldarenNEW..OfertasFarmaciasApp ON OfertasFarmaciasApp.CodProduto = ProdPreco.CodProduto
+                                                        LEFT JOIN DETNEW..OfertasFarmaciasApp ON OfertasFarmaciasApp.CodProduto = ProdPreco.CodProduto
                                                         INNER JOIN soldarenNEW..ProdLinha ON Produto.CodLinha = ProdLinha.CodLinha
                                                         INNER JOIN soldarenNEW..ProdPrecificacao ON ProdPrecificacao.CodPrecificacao = ProdLoja.CodPrecificacao
                                                         WHERE ProdPreco.CodEmpresa = @CodEmpresa
@@ -714,7 +714,7 @@ namespace ApiFarmaciasApp.Forms
                                                                     AND ProdEstoque.CodEmpresa = ProdPreco.CodEmpresa
                                                                     INNER JOIN soldarenNEW..ProdLoja ON ProdLoja.CodProduto = ProdPreco.CodProduto
                                                                     AND ProdLoja.CodEmpresa = ProdPreco.CodEmpresa
-									                                INNER JOIN soldarenNEW..OfertasFarmaciasApp ON OfertasFarmaciasApp.CodProduto = ProdPreco.CodProduto
+									                                INNER JOIN DETNEW..OfertasFarmaciasApp ON OfertasFarmaciasApp.CodProduto = ProdPreco.CodProduto
                                                                     INNER JOIN soldarenNEW..ProdLinha ON Produto.CodLinha = ProdLinha.CodLinha
                                                                     INNER JOIN soldarenNEW..ProdPrecificacao ON ProdPrecificacao.CodPrecificacao = ProdLoja.CodPrecificacao
                                                                     WHERE ProdPreco.CodEmpresa = @CodEmpresa
@@ -789,7 +789,7 @@ namespace ApiFarmaciasApp.Forms
                                                                     AND ProdEstoque.CodEmpresa = ProdPreco.CodEmpresa
                                                                     INNER JOIN soldarenNEW..ProdLoja ON ProdLoja.CodProduto = ProdPreco.CodProduto
                                                                     AND ProdLoja.CodEmpresa = ProdPreco.CodEmpresa
-									                                INNER JOIN soldarenNEW..OfertasFarmaciasApp ON OfertasFarmaciasApp.CodProduto = ProdPreco.CodProduto
+									                                INNER JOIN DETNEW..OfertasFarmaciasApp ON OfertasFarmaciasApp.CodProduto = ProdPreco.CodProduto
                                                                     INNER JOIN soldarenNEW..ProdLinha ON Produto.CodLinha = ProdLinha.CodLinha
                                                                     INNER JOIN soldarenNEW..ProdPrecificacao ON ProdPrecificacao.CodPrecificacao = ProdLoja.CodPrecificacao
                                                                     WHERE ProdPreco.CodEmpresa = @CodEmpresa

@@ -24,8 +24,9 @@ namespace DalviZa.Db
         INTEGRACAO = 1,
         GERAL = 2,
         SELECIONADO = 3,
-        // Names that 016 BraviMex passes: no replication, or replication to every store.
+        // Names that 016 BraviMex and 001 pass: no replication, or replication to every store.
         Nenhuma = NAO_REPLICA,
+        NaoUsar = NAO_REPLICA,
         eTRNull = NAO_REPLICA,
         Manual = GERAL,
         Automatico = GERAL,

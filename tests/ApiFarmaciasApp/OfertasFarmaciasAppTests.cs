@@ -1,0 +1,117 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using ApiFarmaciasApp.Forms;
+using DalviZa;
+using DalviZa.Db;
+using DevExpress.XtraGrid.Views.Grid;
+using Newtonsoft.Json.Linq;
+using Tests.DalviZa;
+using Xunit;
+
+namespace Tests.ApiFarmaciasApp
+{
+    public class FarmaciasAppFixture : StandIn
+    {
+        public FarmaciasAppFixture() : base("FarmaciasApp", 8101) { }
+    }
+
+    /// <summary>
+    /// The offers screen against the marketplace's stand-in (W_MODO_FARMACIAS_APP points at it) and
+    /// the SQL Server stand-in, for store 71's products in SoldarenNew.
+    /// </summary>
+    public class OfertasFarmaciasAppTests : IClassFixture<FarmaciasAppFixture>
+    {
+        const int Loja = 71;
+        const BindingFlags Privado = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        static void Executar(string sql, params object[] valores)
+        {
+            var comando = DbHelper.CriarComando(sql);
+            for (int i = 0; i < valores.Length; i++) comando.AddParametros("@p" + i, valores[i]);
+            Banco.Db().ExecuteNonQuery(comando);
+        }
+
+        static void Preparar()
+        {
+            foreach (var (chave, valor) in new[] { ("W_CLIENTE_ID_FARMACIAS_APP", "cliente"), ("W_CLIENTE_SECRET_FARMACIAS_APP", "segredo"), ("W_MODO_FARMACIAS_APP", "http://127.0.0.1:8101/"), ("W_CNPJ_FARMACIAS_APP", "12345678000195") })
+            {
+                Executar("DELETE FROM DetNew..ConfigGeral WHERE Chave_Cfg = @p0", chave);
+                Executar("INSERT INTO DetNew..ConfigGeral (Chave_Cfg, Valor_Cfg) VALUES (@p0, @p1)", chave, valor);
+            }
+            Executar("IF NOT EXISTS (SELECT 1 FROM SoldarenNew..ProdLinha WHERE CodLinha = @p0) INSERT INTO SoldarenNew..ProdLinha (CodLinha, Descricao) VALUES (@p0, @p1)", 71, "GENERICOS");
+            Executar("IF NOT EXISTS (SELECT 1 FROM SoldarenNew..ProdPrecificacao WHERE CodPrecificacao = @p0) INSERT INTO SoldarenNew..ProdPrecificacao (CodPrecificacao, DescricaoPrecificacao) VALUES (@p0, @p1)", 71, "BALCAO");
+            foreach (var (codigo, barras) in new[] { (710001L, "7890000710001"), (710002L, "SEM EAN") })
+            {
+                Executar("INSERT INTO SoldarenNew..Produto (CodProduto, DescricaoProduto, CodBarra, CodLinha, Status) VALUES (@p0, @p1, @p2, 71, 'A')", codigo, "PRODUTO " + codigo, barras);
+                Executar("INSERT INTO SoldarenNew..ProdPreco (CodEmpresa, CodProduto, PrecoCusto, PrecoFabrica, PrecoVenda, PrecoMaximo) VALUES (@p0, @p1, 8, 10, 12.5, 15)", Loja, codigo);
+                Executar("INSERT INTO SoldarenNew..ProdEstoque (CodProduto, CodEmpresa, Quantidade) VALUES (@p0, @p1, 4)", codigo, Loja);
+                Executar("INSERT INTO SoldarenNew..ProdLoja (CodProduto, CodEmpresa, CodPrecificacao) VALUES (@p0, @p1, 71)", codigo, Loja);
+            }
+        }
+
+        static int Registradas(long codigo)
+        {
+            var comando = DbHelper.CriarComando("SELECT COUNT(*) FROM DetNew..OfertasFarmaciasApp WHERE CodProduto = @p0");
+            comando.AddParametros("@p0", codigo);
+            return Convert.ToInt32(Banco.Db().ExecuteScalar(comando));
+        }
+
+        static int[] Linhas(GridView grade, long codigo) =>
+            Enumerable.Range(0, grade.RowCount).Where(h => Convert.ToInt64(grade.GetDataRow(h)["CodProduto"]) == codigo).ToArray();
+
+        static GridView Grade(ProdutosFarmaciasApp tela) => (GridView)typeof(ProdutosFarmaciasApp).GetField("dgvProdutos", Privado).GetValue(tela);
+
+        /// <summary>Selects the product's row in the list on screen and sends the selection.</summary>
+        static void Enviar(ProdutosFarmaciasApp tela, long codigo)
+        {
+            var grade = Grade(tela);
+            grade.ClearSelection();
+            grade.SelectRow(Linhas(grade, codigo).Single());
+            var envio = (Task)typeof(ProdutosFarmaciasApp).GetMethod("EnviarOfertas", Privado).Invoke(tela, null);
+            var limite = DateTime.Now.AddSeconds(30);
+            while (!envio.IsCompleted && DateTime.Now < limite) Application.DoEvents();
+            Assert.True(envio.IsCompleted);
+        }
+
+        [Fact]
+        public void A_lot_sent_is_recorded_by_the_marketplace_and_in_the_table_and_a_refused_lot_is_not()
+        {
+            Preparar();
+            GerenciadorStatico.NumeroLoja = Loja;
+            // The screen writes its dates in the user's culture, which the stores' server reads as d/m/y.
+            var cultura = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("pt-BR");
+            try
+            {
+                using (var tela = new ProdutosFarmaciasApp())
+                using (var fecharMensagens = new Timer { Interval = 200 })
+                {
+                    // The screen's message boxes are modal: each is closed as soon as it shows.
+                    fecharMensagens.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close(); };
+                    fecharMensagens.Start();
+                    tela.Show();
+                    typeof(ProdutosFarmaciasApp).GetMethod("btnCarregar_Click", Privado).Invoke(tela, new object[] { null, EventArgs.Empty });
+
+                    Enviar(tela, 710002);
+                    Assert.Equal(0, Registradas(710002));
+
+                    Enviar(tela, 710001);
+                    Assert.Equal(1, Registradas(710001));
+                    Assert.Empty(Linhas(Grade(tela), 710001));
+                    Assert.Single(Linhas(Grade(tela), 710002));
+                    var oferta = JArray.Parse(new WebClient().DownloadString("http://127.0.0.1:8101/offers")).Single(o => (long)o["ean"] == 7890000710001);
+                    Assert.Equal(12.5, (double)oferta["price"]);
+                    Assert.Equal(4, (int)oferta["available"]);
+                    Assert.Equal("12345678000195", (string)oferta["cnpj"]);
+                    tela.Close();
+                }
+            }
+            finally { CultureInfo.CurrentCulture = cultura; }
+        }
+    }
+}
