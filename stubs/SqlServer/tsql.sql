@@ -100,3 +100,8 @@ DO $$ BEGIN
   CREATE CAST (smallint AS citext) WITH INOUT AS IMPLICIT;
   CREATE CAST (numeric AS citext) WITH INOUT AS IMPLICIT;
 EXCEPTION WHEN duplicate_object THEN NULL; END $$;
+
+-- a text value assigned to a datetime column converts, as SQL Server converts it (e.g. from a VALUES list)
+DO $$ BEGIN
+  CREATE CAST (text AS timestamp) WITH INOUT AS ASSIGNMENT;
+EXCEPTION WHEN duplicate_object THEN NULL; END $$;

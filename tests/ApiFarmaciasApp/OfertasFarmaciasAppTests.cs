@@ -36,7 +36,7 @@ namespace Tests.ApiFarmaciasApp
             Banco.Db().ExecuteNonQuery(comando);
         }
 
-        static void Preparar()
+        static void Preparar(params (long codigo, string barras)[] produtos)
         {
             foreach (var (chave, valor) in new[] { ("W_CLIENTE_ID_FARMACIAS_APP", "cliente"), ("W_CLIENTE_SECRET_FARMACIAS_APP", "segredo"), ("W_MODO_FARMACIAS_APP", "http://127.0.0.1:8101/"), ("W_CNPJ_FARMACIAS_APP", "12345678000195") })
             {
@@ -45,7 +45,7 @@ namespace Tests.ApiFarmaciasApp
             }
             Executar("IF NOT EXISTS (SELECT 1 FROM SoldarenNew..ProdLinha WHERE CodLinha = @p0) INSERT INTO SoldarenNew..ProdLinha (CodLinha, Descricao) VALUES (@p0, @p1)", 71, "GENERICOS");
             Executar("IF NOT EXISTS (SELECT 1 FROM SoldarenNew..ProdPrecificacao WHERE CodPrecificacao = @p0) INSERT INTO SoldarenNew..ProdPrecificacao (CodPrecificacao, DescricaoPrecificacao) VALUES (@p0, @p1)", 71, "BALCAO");
-            foreach (var (codigo, barras) in new[] { (710001L, "7890000710001"), (710002L, "SEM EAN") })
+            foreach (var (codigo, barras) in produtos)
             {
                 Executar("INSERT INTO SoldarenNew..Produto (CodProduto, DescricaoProduto, CodBarra, CodLinha, Status) VALUES (@p0, @p1, @p2, 71, 'A')", codigo, "PRODUTO " + codigo, barras);
                 Executar("INSERT INTO SoldarenNew..ProdPreco (CodEmpresa, CodProduto, PrecoCusto, PrecoFabrica, PrecoVenda, PrecoMaximo) VALUES (@p0, @p1, 8, 10, 12.5, 15)", Loja, codigo);
@@ -66,24 +66,33 @@ namespace Tests.ApiFarmaciasApp
 
         static GridView Grade(ProdutosFarmaciasApp tela) => (GridView)typeof(ProdutosFarmaciasApp).GetField("dgvProdutos", Privado).GetValue(tela);
 
+        static void Clicar(ProdutosFarmaciasApp tela, string botao) =>
+            typeof(ProdutosFarmaciasApp).GetMethod(botao + "_Click", Privado).Invoke(tela, new object[] { null, EventArgs.Empty });
+
+        static void Aguardar(Task tarefa)
+        {
+            var limite = DateTime.Now.AddSeconds(30);
+            while (!tarefa.IsCompleted && DateTime.Now < limite) Application.DoEvents();
+            Assert.True(tarefa.IsCompleted);
+        }
+
         /// <summary>Selects the product's row in the list on screen and sends the selection.</summary>
         static void Enviar(ProdutosFarmaciasApp tela, long codigo)
         {
             var grade = Grade(tela);
             grade.ClearSelection();
             grade.SelectRow(Linhas(grade, codigo).Single());
-            var envio = (Task)typeof(ProdutosFarmaciasApp).GetMethod("EnviarOfertas", Privado).Invoke(tela, null);
-            var limite = DateTime.Now.AddSeconds(30);
-            while (!envio.IsCompleted && DateTime.Now < limite) Application.DoEvents();
-            Assert.True(envio.IsCompleted);
+            Aguardar((Task)typeof(ProdutosFarmaciasApp).GetMethod("EnviarOfertas", Privado).Invoke(tela, null));
         }
 
-        [Fact]
-        public void A_lot_sent_is_recorded_by_the_marketplace_and_in_the_table_and_a_refused_lot_is_not()
+        /// <summary>
+        /// Opens the screen for store 71 with the products without offers listed, in the users'
+        /// culture (the screen writes its dates in it, which the stores' server reads as d/m/y);
+        /// the screen's message boxes are modal, and each is closed as soon as it shows.
+        /// </summary>
+        static void NaTela(Action<ProdutosFarmaciasApp> acao)
         {
-            Preparar();
             GerenciadorStatico.NumeroLoja = Loja;
-            // The screen writes its dates in the user's culture, which the stores' server reads as d/m/y.
             var cultura = CultureInfo.CurrentCulture;
             CultureInfo.CurrentCulture = new CultureInfo("pt-BR");
             try
@@ -91,27 +100,55 @@ namespace Tests.ApiFarmaciasApp
                 using (var tela = new ProdutosFarmaciasApp())
                 using (var fecharMensagens = new Timer { Interval = 200 })
                 {
-                    // The screen's message boxes are modal: each is closed as soon as it shows.
                     fecharMensagens.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close(); };
                     fecharMensagens.Start();
                     tela.Show();
-                    typeof(ProdutosFarmaciasApp).GetMethod("btnCarregar_Click", Privado).Invoke(tela, new object[] { null, EventArgs.Empty });
-
-                    Enviar(tela, 710002);
-                    Assert.Equal(0, Registradas(710002));
-
-                    Enviar(tela, 710001);
-                    Assert.Equal(1, Registradas(710001));
-                    Assert.Empty(Linhas(Grade(tela), 710001));
-                    Assert.Single(Linhas(Grade(tela), 710002));
-                    var oferta = JArray.Parse(new WebClient().DownloadString("http://127.0.0.1:8101/offers")).Single(o => (long)o["ean"] == 7890000710001);
-                    Assert.Equal(12.5, (double)oferta["price"]);
-                    Assert.Equal(4, (int)oferta["available"]);
-                    Assert.Equal("12345678000195", (string)oferta["cnpj"]);
+                    Clicar(tela, "btnCarregar");
+                    acao(tela);
                     tela.Close();
                 }
             }
             finally { CultureInfo.CurrentCulture = cultura; }
+        }
+
+        [Fact]
+        public void A_lot_sent_is_recorded_by_the_marketplace_and_in_the_table_and_a_refused_lot_is_not()
+        {
+            Preparar((710001, "7890000710001"), (710002, "SEM EAN"));
+            NaTela(tela =>
+            {
+                Enviar(tela, 710002);
+                Assert.Equal(0, Registradas(710002));
+
+                Enviar(tela, 710001);
+                Assert.Equal(1, Registradas(710001));
+                Assert.Empty(Linhas(Grade(tela), 710001));
+                Assert.Single(Linhas(Grade(tela), 710002));
+                var oferta = JArray.Parse(new WebClient().DownloadString("http://127.0.0.1:8101/offers")).Single(o => (long)o["ean"] == 7890000710001);
+                Assert.Equal(12.5, (double)oferta["price"]);
+                Assert.Equal(4, (int)oferta["available"]);
+                Assert.Equal("12345678000195", (string)oferta["cnpj"]);
+            });
+        }
+
+        [Fact]
+        public void A_resent_offer_updates_its_row_and_a_reset_clears_the_marketplace_and_the_table()
+        {
+            Preparar((710003, "7890000710003"));
+            NaTela(tela =>
+            {
+                Enviar(tela, 710003);
+                Clicar(tela, "btnDiferencaEnvio");
+                Grade(tela).GetDataRow(Linhas(Grade(tela), 710003).Single())["PrecoVenda"] = 11.0;
+                Enviar(tela, 710003);
+                var comando = DbHelper.CriarComando("SELECT PrecoApp FROM DetNew..OfertasFarmaciasApp WHERE CodProduto = @p0 AND DataAtualizacao IS NOT NULL");
+                comando.AddParametros("@p0", 710003L);
+                Assert.Equal(11m, Convert.ToDecimal(Banco.Db().ExecuteScalar(comando)));
+
+                Aguardar((Task)typeof(ProdutosFarmaciasApp).GetMethod("ResetarOfertas", Privado).Invoke(tela, null));
+                Assert.Equal(0, Registradas(710003));
+                Assert.Equal("[]", new WebClient().DownloadString("http://127.0.0.1:8101/offers"));
+            });
         }
     }
 }
