@@ -783,6 +783,8 @@ CREATE TABLE Pe_Retornos (
     Desconto_Pret float NULL,
     PrazoDesc_Pret int NULL,
     DataEnvio_Pret datetime NULL
+)
+GO
 -- 001 FarmaciasApp offers screen: the offers sent to the marketplace, one row per product.
 CREATE TABLE OfertasFarmaciasApp (
     CodProduto bigint NOT NULL PRIMARY KEY,
