@@ -785,3 +785,12 @@ CREATE TABLE Pe_Retornos (
     DataEnvio_Pret datetime NULL
 )
 GO
+-- 001 FarmaciasApp offers screen: the offers sent to the marketplace, one row per product.
+CREATE TABLE OfertasFarmaciasApp (
+    CodProduto bigint NOT NULL PRIMARY KEY,
+    PrecoApp decimal(15,2) NULL,
+    QuantidadeApp int NULL,
+    DataEnvio datetime NULL,
+    DataAtualizacao datetime NULL
+)
+GO

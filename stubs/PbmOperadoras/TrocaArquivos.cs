@@ -41,9 +41,19 @@ namespace PbmOperadoras
                         // A request still being written is left for the next pass.
                         if (arquivo.EndsWith(".tmp") || DateTime.Now - File.GetLastWriteTime(arquivo) < TimeSpan.FromMilliseconds(300))
                             continue;
-                        var linhas = File.ReadAllLines(arquivo);
-                        File.Delete(arquivo);
-                        if (linhas.Length == 0) continue;
+                        string[] linhas;
+                        try
+                        {
+                            linhas = File.ReadAllLines(arquivo);
+                            // An empty file is one that the program has opened and not yet written.
+                            if (linhas.Length == 0) continue;
+                            File.Delete(arquivo);
+                        }
+                        catch (IOException)
+                        {
+                            // The program took its request back (it gave up waiting) before it was read.
+                            continue;
+                        }
                         List<string> retorno;
                         try
                         {

@@ -81,7 +81,7 @@ namespace Tests.EvveTia
         public void A_logged_action_is_listed_as_unsigned_for_its_store_and_day()
         {
             string acao = BancoEvveTia.NovaChave("ACAO");
-            int loja = global::EvveTia.Classes.Geral.Geral.NumeroLoja;
+            int loja = global::EvveTia.Classes.Geral.Geral.NumeroLoja = 1;
             global::EvveTia.LogSistema.GravaLog(acao, "JOAO", "PREVENDA", "RETIROU DESCONTO", 12.5f);
             global::EvveTia.LogSistema.GravaLogAdm(acao, 77, "ANA", "PROD_ALT_PRECO_MARGEM", "ZONA 1");
 

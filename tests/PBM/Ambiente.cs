@@ -49,6 +49,8 @@ namespace Tests.PBM
 
         public static void Preparar()
         {
+            // The library's folders are relative to the working folder, which other tests move.
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             _ = Pronto.Value;
         }
     }
