@@ -660,3 +660,8 @@ CREATE TABLE ProdPrecificacaoSoldaren (
     PRIMARY KEY (CodEmpresa, CodPrecificacao)
 )
 GO
+CREATE TABLE ConfigPermADM (
+    Funcao varchar(60) NOT NULL PRIMARY KEY,
+    Departamento varchar(60) NULL
+)
+GO

@@ -83,3 +83,10 @@ CREATE TABLE AlteracoesProd (
     CodZona int NULL
 )
 GO
+CREATE TABLE LayoutGrid (
+    Usuario varchar(30) NULL,
+    Descricao varchar(100) NULL,
+    layout varchar(max) NULL,
+    TelaLayout varchar(100) NULL
+)
+GO

@@ -40,6 +40,24 @@ namespace SelroVia._ClassesUtil
         }
 
         /// <summary>
+        /// The same check, for callers that only need to know whether it passed.
+        /// </summary>
+        public static bool Validar(string Tela, string Funcao)
+        {
+            return Validar(Tela, Funcao, out Usuario usuario);
+        }
+
+        /// <summary>
+        /// The same check, giving the login of the user who authorised it.
+        /// </summary>
+        public static bool Validar(string Tela, string Funcao, out string usuario)
+        {
+            bool valido = Validar(Tela, Funcao, out Usuario login);
+            usuario = login.Login;
+            return valido;
+        }
+
+        /// <summary>
         /// Allowed user types for a screen and function; "T" when none are configured.
         /// </summary>
         public static string BuscarNivel(string Tela, string Funcao)

@@ -1,7 +1,6 @@
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraSplashScreen;
-using Janus.Windows.GridEX.EditControls;
 using System.Drawing;
 using System.Drawing.Text;
 using System.Security.Cryptography;

@@ -21,7 +21,9 @@ namespace SelroVia._ClassesUtil
         [System.ComponentModel.Description("Dt. Nascimento")]
         NASCIMENTO,
         [System.ComponentModel.Description("Nome Convênio")]
-        NOME_CONVENIO
+        NOME_CONVENIO,
+        [System.ComponentModel.Description("Nome")]
+        Nome
 
     }
 }

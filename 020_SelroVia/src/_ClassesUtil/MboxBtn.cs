@@ -7,5 +7,10 @@ namespace SelroVia._ClassesUtil
     {
         Ok = 0,
         YesNo = 1,
+        // Names that callers in the other programs use for the same buttons.
+        OK = Ok,
+        OKOnly = Ok,
+        Default = Ok,
+        SimNao = YesNo,
     }
 }

@@ -7,6 +7,16 @@ namespace SelroVia._ClassesUtil
     {
         Pequena = 0,
         Normal = 1,
-        Grande = 2
+        Grande = 2,
+        // Names that callers in the other programs use for the same sizes.
+        Auto = Pequena,
+        Padrao = Pequena,
+        Default = Pequena,
+        Pequeno = Pequena,
+        Curta = Pequena,
+        Medio = Normal,
+        TAMANHO_GRANDE = Grande,
+        gd = Grande,
+        Maior = Grande
     }
 }

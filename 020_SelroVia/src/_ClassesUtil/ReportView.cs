@@ -137,7 +137,7 @@ namespace SelroVia._ClassesUtil
             TxXTitulo.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F);
             // A null or empty title falls back to a default caption.
             TxXTitulo.Text = (string.IsNullOrEmpty(Titulo) ? "TITULO DO RELATORIO" : Titulo);
-            TxXTitulo.TextAlignment = TextAlignment.MiddleCenter;
+            TxXTitulo.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
             float aux = 0;
 
 

@@ -134,7 +134,7 @@ namespace SelroVia._ClassesUtil
         }
 
         /// <summary>
-        /// Se for parar o btn "Sim" o método vai retornar "Ok". no caso para Yes.
+        /// Se for parar o btn "Sim" o método vai retornar Yes.
         /// </summary>
         /// <param name="msn"></param>
         /// <param name="btn"></param>
@@ -184,8 +184,7 @@ namespace SelroVia._ClassesUtil
                         break;
                     case MboxBtn.YesNo:
                         frm.BtnNaoVisibilidade = true;
-                        // The affirmative button is relabelled "SIM"; per the summary, pressing it
-                        // returns OK, not Yes, so callers should compare against OK.
+                        // The affirmative button is relabelled "SIM"; pressing it returns Yes.
                         frm.BtnSimConfirmaTexto = "SIM";
                         frm.Msn = msn.ToUpper();
                         frm.LblTituloTexto = "PERGUNTA";

@@ -2,7 +2,6 @@ using EvveTia.Classes.Config;
 using EvveTia.Classes.Geral;
 using EvveTia.Classes.Produtos;
 using DevComponents.DotNetBar;
-using Janus.Windows.GridEX.EditControls;
 using DalviZa;
 using SelroVia._ClassesUtil;
 using System;

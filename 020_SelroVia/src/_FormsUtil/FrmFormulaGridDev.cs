@@ -5,7 +5,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Janus.Windows.GridEX;
-using Janus.Windows.GridEX.EditControls;
 using SelroVia._ClassesUtil;
 using SelroVia.Properties;
 using System;

@@ -1,0 +1,145 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+using EvveTia.Classes.AcessoDados;
+using EvveTia.Classes.Geral;
+using SelroVia._ClassesUtil;
+using SelroVia._FormsUtil;
+using Tests.EvveTia;
+using Xunit;
+
+namespace Tests.SelroVia
+{
+    public class ChamadasComunsTests
+    {
+        public ChamadasComunsTests() { BancoEvveTia.Ligar(); }
+
+        /// <summary>
+        /// Answers the dialogs that the code opens while it waits on them: a message box by the
+        /// named button, a login with the next "login:senha" (or Cancelar when none is left).
+        /// </summary>
+        private sealed class Atendente : IDisposable
+        {
+            private readonly Timer _timer = new Timer { Interval = 50 };
+            private readonly HashSet<Form> _atendidas = new HashSet<Form>();
+            public readonly List<string> Mensagens = new List<string>();
+
+            public Atendente(string botaoMbox, params string[] logins)
+            {
+                var fila = new Queue<string>(logins);
+                _timer.Tick += (s, e) =>
+                {
+                    foreach (Form tela in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (!tela.Visible || !_atendidas.Add(tela)) continue;
+                        if (tela is FrmMbox mbox)
+                        {
+                            Mensagens.Add(mbox.Msn);
+                            ((Button)mbox.Controls.Find(botaoMbox, true)[0]).PerformClick();
+                        }
+                        else if (tela is FrmLogin login)
+                        {
+                            if (fila.Count == 0) { ((Button)login.CancelButton).PerformClick(); continue; }
+                            string[] par = fila.Dequeue().Split(':');
+                            TextBox[] caixas = login.Controls.OfType<TextBox>().ToArray();
+                            caixas[0].Text = par[0];
+                            caixas[1].Text = par[1];
+                            ((Button)login.AcceptButton).PerformClick();
+                        }
+                    }
+                };
+                _timer.Start();
+            }
+
+            public void Dispose() { _timer.Stop(); _timer.Dispose(); }
+        }
+
+        private static string NovoUsuario(string tipo, string departamento)
+        {
+            string login = BancoEvveTia.NovaChave("U");
+            Gerenciador.Insert(new Usuario { CodPessoa = BancoEvveTia.NovoCodigo(), Login = login, Senha = "12", Tipo = tipo, Departamento = departamento });
+            return login;
+        }
+
+        [Fact]
+        public void A_question_answered_SIM_gives_Yes_NAO_gives_No_and_a_notice_gives_OK()
+        {
+            using (var atendente = new Atendente("btnSim"))
+            {
+                Assert.Equal(DialogResult.Yes, Mbox.Show("confirma a gravação?", MboxBtn.YesNo));
+                Assert.Equal("CONFIRMA A GRAVAÇÃO?", Assert.Single(atendente.Mensagens));
+            }
+            using (new Atendente("btnNao"))
+                Assert.Equal(DialogResult.No, Mbox.Show("excluir?", MboxBtn.SimNao, MboxImg.Interrogacao, MboxTamanho.TAMANHO_GRANDE));
+            using (new Atendente("btnSim"))
+                Assert.Equal(DialogResult.OK, Mbox.Show("falhou", MboxBtn.OK, MboxImg.Erro));
+        }
+
+        [Fact]
+        public void A_function_refused_to_an_operator_is_granted_by_a_supervisor_login()
+        {
+            string tela = BancoEvveTia.NovaChave("TELA");
+            SqlCommandComParametros("INSERT INTO DETNEW..ConfigPermissao (Tela, Funcao, Nivel) VALUES (@Tela, 'GRAVAR', 'G,A')", "@Tela", tela);
+            string operador = NovoUsuario("O", "BALCAO");
+            string gerente = NovoUsuario("G", "BALCAO");
+
+            using (var atendente = new Atendente("btnSim", operador + ":12", gerente + ":99", gerente + ":12"))
+            {
+                Assert.False(ConfigPermissao.Validar(tela, "GRAVAR", out Usuario recusado));
+                Assert.Equal("USUÁRIO SEM PERMISSÃO", Assert.Single(atendente.Mensagens));
+                Assert.False(ConfigPermissao.Validar(tela, "GRAVAR"));
+                Assert.True(ConfigPermissao.Validar(tela, "GRAVAR", out string liberou));
+                Assert.Equal(gerente, liberou);
+            }
+            Assert.Equal("G,A", ConfigPermissao.BuscarNivel(tela, "GRAVAR"));
+        }
+
+        [Fact]
+        public void An_admin_function_opens_for_a_listed_department_and_asks_the_others_for_a_login_from_one()
+        {
+            string funcao = BancoEvveTia.NovaChave("F");
+            SqlCommandComParametros("INSERT INTO DETNEW..ConfigPermADM (Funcao, Departamento) VALUES (@Funcao, 'COMPRAS,FINANCEIRO')", "@Funcao", funcao);
+            string comprador = NovoUsuario("G", "COMPRAS");
+
+            using (new Atendente("btnSim", comprador + ":12"))
+            {
+                Assert.True(ConfigPermADM.Validar(funcao, "FINANCEIRO", out Usuario semLogin));
+                Assert.True(ConfigPermADM.Validar(funcao, "BALCAO", out Usuario usuario));
+                Assert.Equal(comprador, usuario.Login);
+                Assert.False(ConfigPermADM.Validar(funcao, "BALCAO", out usuario));
+            }
+        }
+
+        [Fact]
+        public void A_saved_grid_layout_is_listed_for_its_screen_restored_on_another_grid_and_deleted()
+        {
+            string tela = BancoEvveTia.NovaChave("frmTeste");
+            var salva = new GridView();
+            salva.Columns.AddVisible("Codigo");
+            salva.Columns.AddVisible("Descricao").Width = 240;
+            salva.Columns["Codigo"].Visible = false;
+            FuncoesExtras.SalvaRestoraLayoutGrid(salva, "MINHA", tela, "ANA", false);
+
+            DataRow linha = Assert.Single(FuncoesExtras.RetornaLayout(tela).Rows.Cast<DataRow>());
+            var restaurada = new GridView();
+            restaurada.Columns.AddVisible("Codigo");
+            restaurada.Columns.AddVisible("Descricao");
+            FuncoesExtras.SalvaRestoraLayoutGrid(restaurada, string.Empty, linha[2].ToString(), string.Empty, true);
+            Assert.Equal(240, restaurada.Columns["Descricao"].Width);
+            Assert.Equal("Descricao", Assert.Single(restaurada.VisibleColumns).FieldName);
+
+            FuncoesExtras.DeletarLayoutGrid(linha[1].ToString(), linha[3].ToString(), linha[0].ToString());
+            Assert.Empty(FuncoesExtras.RetornaLayout(tela).Rows);
+        }
+
+        private static void SqlCommandComParametros(string sql, string nome, string valor)
+        {
+            var comando = CommandSql.Select(sql);
+            comando.Parameters.Add(DAL.ObjectParameter(nome, valor));
+            DAL.ExecuteNonQuerySR(comando);
+        }
+    }
+}
