@@ -665,3 +665,14 @@ CREATE TABLE ConfigPermADM (
     Departamento varchar(60) NULL
 )
 GO
+CREATE TABLE ReportView (
+    NumRelatorio int NOT NULL PRIMARY KEY,
+    NomeRelatorio varchar(100) NULL,
+    StringSql varchar(max) NULL,
+    XmlParametros varchar(max) NULL,
+    XmlReport varchar(max) NULL,
+    SqlBase varchar(max) NULL,
+    Agrupador varchar(100) NULL,
+    EnviaLoja int NULL
+)
+GO

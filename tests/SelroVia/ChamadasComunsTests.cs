@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using EvveTia.Classes.AcessoDados;
 using EvveTia.Classes.Geral;
+using EvveTia.Classes.Report;
+using Janus.Windows.GridEX;
 using SelroVia._ClassesUtil;
 using SelroVia._FormsUtil;
 using Tests.EvveTia;
@@ -133,6 +135,29 @@ namespace Tests.SelroVia
 
             FuncoesExtras.DeletarLayoutGrid(linha[1].ToString(), linha[3].ToString(), linha[0].ToString());
             Assert.Empty(FuncoesExtras.RetornaLayout(tela).Rows);
+        }
+
+        [Fact]
+        public void A_stored_report_runs_with_the_values_typed_in_its_parameter_grid_and_a_comma_list_feeds_IN()
+        {
+            string compras = BancoEvveTia.NovaChave("D"), fiscal = BancoEvveTia.NovaChave("D");
+            string primeiro = NovoUsuario("G", compras), segundo = NovoUsuario("G", fiscal);
+            NovoUsuario("O", compras);
+            string sql = "SELECT Login FROM DETNEW..Usuario WHERE Tipo = @Tipo AND Departamento IN ( @Dep ) ORDER BY Login";
+            int numero = BancoEvveTia.NovoCodigo();
+            Gerenciador.Insert(new ReportView { NumRelatorio = numero, NomeRelatorio = "USUARIOS", StringSql = sql, XmlParametros = Parametros.GerarParametroXml(sql) });
+
+            ReportView relatorio = ReportView.ListaReportView().Single(r => r.NumRelatorio == numero);
+            var grid = new GridEX();
+            Parametros.GerarParametroGrid(relatorio.XmlParametros, grid);
+            var valores = (DataTable)grid.DataSource;
+            Assert.Equal(new[] { "Tipo", "Dep" }, valores.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            valores.Rows[0]["Tipo"] = "G";
+            valores.Rows[0]["Dep"] = compras + "," + fiscal;
+            Assert.False(Parametros.ValidarParametroGrid(valores));
+
+            DataTable resultado = ReportView.DataTableDinamico(relatorio.StringSql, valores);
+            Assert.Equal(new[] { primeiro, segundo }.OrderBy(l => l, StringComparer.Ordinal), resultado.Rows.Cast<DataRow>().Select(r => (string)r[0]));
         }
 
         private static void SqlCommandComParametros(string sql, string nome, string valor)
