@@ -14,7 +14,10 @@ namespace DalviZa.Db
         // Names that the transfer screens (002 _Transferencia, FrmPreVenda) pass.
         Inserir = INSERIR,
         Insercao = INSERIR,
-        Atualizar = EDITAR
+        Atualizar = EDITAR,
+        // 020 SelroVia's report designer: a change is a delete followed by an insert.
+        Insert = INSERIR,
+        CancelTemp = DELETAR
 
     }
 
@@ -36,7 +39,10 @@ namespace DalviZa.Db
         Nao = NAO_REPLICA,
         NonUpdatable = NAO_REPLICA,
         REPLICACAO_LOCAL = NAO_REPLICA,
-        REPLICACAO_GERAL = GERAL
+        REPLICACAO_GERAL = GERAL,
+        // 020 SelroVia's report designer: sent to every store, or kept in this one.
+        ForceDadosView = GERAL,
+        ExecSqlTempAny = NAO_REPLICA
     }
 
 
