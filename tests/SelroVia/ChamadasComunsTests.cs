@@ -3,12 +3,14 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using EvveTia.Classes.AcessoDados;
 using EvveTia.Classes.Geral;
 using EvveTia.Classes.Report;
 using Janus.Windows.GridEX;
 using SelroVia._ClassesUtil;
+using SelroVia._FormsPessoa;
 using SelroVia._FormsUtil;
 using Tests.EvveTia;
 using Xunit;
@@ -158,6 +160,24 @@ namespace Tests.SelroVia
 
             DataTable resultado = ReportView.DataTableDinamico(relatorio.StringSql, valores);
             Assert.Equal(new[] { primeiro, segundo }.OrderBy(l => l, StringComparer.Ordinal), resultado.Rows.Cast<DataRow>().Select(r => (string)r[0]));
+        }
+
+        [Fact]
+        public void A_counter_customer_search_by_name_with_a_leading_percent_finds_any_part_of_the_name()
+        {
+            string parte = BancoEvveTia.NovaChave("X").ToUpper();
+            int codigo = BancoEvveTia.NovoCodigo();
+            SqlCommandComParametros("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, Tipo, Status) VALUES (" + codigo + ", @Nome, 0, 0)", "@Nome", "MARIA " + parte + " SILVA");
+            SqlCommandComParametros("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, Tipo, Status) VALUES (" + (codigo + 1) + ", @Nome, 0, 0)", "@Nome", "JOSE " + parte.Substring(0, 4));
+
+            using (var pesquisa = new FrmPesquisaPessoaBalcao("%" + parte.Substring(2), EnumFiltroDeBuscaDePessoa.Nome))
+            {
+                pesquisa.Show();
+                Application.DoEvents();
+                var linhas = (GridView)((GridControl)pesquisa.Controls.Find("Dgc", true)[0]).MainView;
+                Assert.Equal(1, linhas.RowCount);
+                Assert.Equal(codigo, ((Pessoa)linhas.GetRow(0)).CodPessoa);
+            }
         }
 
         private static void SqlCommandComParametros(string sql, string nome, string valor)

@@ -8,11 +8,9 @@ using EvveTia.Classes.Geral;
 using System.Linq;
 using System.Data.SqlClient;
 using DalviZa.Util;
-using SelroVia._Admin;
 using SelroVia._ClassesUtil;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using EvveTia.Classes.PDV;
 
 namespace SelroVia._FormsPessoa
 {
@@ -264,6 +262,13 @@ namespace SelroVia._FormsPessoa
                     {
                         pessoaBindingSource.DataSource = ListaPessoas.FindAll(
                             pessoa => DefinirFormaDePesquisa(criterio.ToUpper(), pessoa, x => x.NomeConvenio == null ? string.Empty : x.NomeConvenio.ToUpper()));
+
+                        break;
+                    }
+                case EnumFiltroDeBuscaDePessoa.Nome:
+                    {
+                        pessoaBindingSource.DataSource = ListaPessoas.FindAll(
+                            pessoa => DefinirFormaDePesquisa(criterio.ToUpper(), pessoa, x => x.Nome.ToUpper()));
 
                         break;
                     }
