@@ -36,6 +36,7 @@ namespace EvveTia.Classes.Config
         public static double ToDouble<T>(this T valor) { return EvveTia.Extension.ToDouble(valor); }
         public static decimal ToDecimal<T>(this T valor) { return EvveTia.Extension.ToDecimal(valor); }
         public static DateTime ToDateTime<T>(this T valor) { return EvveTia.Extension.ToDateTime(valor); }
+        public static DateTime ToDate(this DateTime valor) { return valor.Date; }
         public static bool IsNumeric<T>(this T valor) { return EvveTia.Extension.IsNumeric(valor); }
         public static bool IsDate<T>(this T valor) { return EvveTia.Extension.IsDate(valor); }
         public static bool IN<T>(this T valor, params T[] valores) { return valores.Contains(valor); }

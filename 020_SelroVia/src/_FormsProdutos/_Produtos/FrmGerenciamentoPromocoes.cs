@@ -394,7 +394,7 @@ namespace SelroVia._FormsProdutos._Produtos
             Usuario user;
             if (_controlaAlteracao == 1)
             {
-                if (!ConfigPermissao.Validar("PROD_ALT_PROMOCAO_ZONA", "GRAVAR", out user)) return;
+                if (!SelroVia._ClassesUtil.ConfigPermissao.Validar("PROD_ALT_PROMOCAO_ZONA", "GRAVAR", out user)) return;
                 if (((ZonaPreco)gcbbZonaPreco.GetSelectedDataRow())?.CodZona == user.CodZonaPreco || user.CodZonaPreco == -1)
                 {
                     ProdGerenciadorOferta.GravarOfertar(listaModificados, user, ref retorno);
@@ -407,7 +407,7 @@ namespace SelroVia._FormsProdutos._Produtos
             }
             else
             {
-                if (!ConfigPermissao.Validar("GENRENCIAMENTO_OFERTA", "SALVAR", out user)) return;
+                if (!SelroVia._ClassesUtil.ConfigPermissao.Validar("GENRENCIAMENTO_OFERTA", "SALVAR", out user)) return;
                 ProdGerenciadorOferta.GravarOfertar(listaModificados, user, ref retorno);
             }
 
@@ -634,7 +634,7 @@ namespace SelroVia._FormsProdutos._Produtos
             List<ProdGerenciadorOferta> listaDelete = registros.Select(i => (ProdGerenciadorOferta)dgv.GetRow(i)).ToList();
             if (listaDelete.Count <= 0) return;
 
-            if (!ConfigPermissao.Validar("GENRENCIAMENTO_OFERTA", "DELETAR", out Usuario user)) return;
+            if (!SelroVia._ClassesUtil.ConfigPermissao.Validar("GENRENCIAMENTO_OFERTA", "DELETAR", out Usuario user)) return;
 
             if (listaDelete.Count(o => o.Editado == true || o.Modificado == true) > 0)
             {
