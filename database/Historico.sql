@@ -26,15 +26,14 @@ CREATE TABLE ConexaoReplicacao (
     IdLoja int NOT NULL PRIMARY KEY,
     UrlConexao varchar(max) NULL,
     IsIntegracao bit NOT NULL DEFAULT (0)
-);
-
+)
+GO
 -- WebSNGPC's WsGeral: the program versions served to the desktop programs.
 CREATE TABLE Atualizacao (
     Software_Atu int NOT NULL,
     Versao_Atu int NOT NULL,
     Arquivo_Atu varbinary(max) NULL
 )
-GO
 GO
 -- EvveTia products: stock movements, counts and transfer history.
 CREATE TABLE MovimentacoesProd (
@@ -88,5 +87,13 @@ CREATE TABLE LayoutGrid (
     Descricao varchar(100) NULL,
     layout varchar(max) NULL,
     TelaLayout varchar(100) NULL
+)
+GO
+-- 021 PBM: the manager on shift (Statica.BuscarGerente/SetarGerente).
+CREATE TABLE HistoricoTurno (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CodEmpresa int NULL,
+    Login varchar(30) NULL,
+    DataHora datetime NULL
 )
 GO

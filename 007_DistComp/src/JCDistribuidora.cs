@@ -3,7 +3,7 @@ using DalviZa.Db;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -16,12 +16,12 @@ namespace Dist_Comp
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.AutoDual)]
     public class DrogaCenter : Distribuidora
     {
-        private OleDbConnection cnn;
-        private OleDbDataReader DatR;
-        private OleDbCommand command = new OleDbCommand();
-        private OleDbConnection cnn2;
-        private OleDbDataReader DatR2;
-        private OleDbCommand command2 = new OleDbCommand();
+        private SqlConnection cnn;
+        private SqlDataReader DatR;
+        private SqlCommand command = new SqlCommand();
+        private SqlConnection cnn2;
+        private SqlDataReader DatR2;
+        private SqlCommand command2 = new SqlCommand();
         private byte Funcao;
         private int Lugar;
 
@@ -207,7 +207,7 @@ namespace Dist_Comp
         }
     }
 
-    public class Goyaz : EvveTia.Distribuidora
+    public class Goyaz : Distribuidora
     {
         private IDataReader DatR;
 
@@ -243,7 +243,6 @@ namespace Dist_Comp
                 }
                 if (DatR.Read())
                 {
-                    DatR.Read();
                     Host = Convert.ToString(DatR.GetValue(0));
                     Usr = Convert.ToString(DatR.GetValue(1));
                     Senha = Convert.ToString(DatR.GetValue(2));
@@ -448,6 +447,11 @@ namespace Dist_Comp
             }
         }
 
+        // The reply comes from the web service inside MontaArquivo; there is no reply file.
+        public void ProcessaRetorno(string NomeArquivo, ref List<Retorno> Retornos)
+        {
+        }
+
         public void GravaRetorno(ref List<Retorno> Retornos)
         {
             _Distribuidoras.GravaRetorno(ref Retornos);
@@ -468,14 +472,14 @@ namespace Dist_Comp
             Thread.Sleep(3000);
             ServicePointManager.Expect100Continue = false;
             DataTable Ret2 = Dados.BuscaRetorno(Ped.Numero, Ped.CodCliente);
-            // The status is turned into a reason code: -1 for accepted, -2 for orders already
-            // moving in the depot, which are reported as status 1, and other values for refusal
-            // reasons. Any status not listed leaves Cod at 0.
+            // The status is turned into a reason code: -2 for accepted orders and for orders
+            // already moving in the depot, which are reported as status 1, and other values for
+            // refusal reasons. Any status not listed leaves Cod at 0.
             switch (Ped.StatusRet)
             {
                 case 0: Cod = -1; break; // Pedido Enviado
-                case 1: Cod = -1; break;// Aceito Total
-                case 2: Cod = -1; break; // Aceito Parcial
+                case 1: Cod = -2; break;// Aceito Total
+                case 2: Cod = -2; break; // Aceito Parcial
                 case 3: Cod = 1; break;// Restricao no Plano
                 case 4: Cod = 10; break; // Produto Bloqueado
                 case 5: Cod = 13; break;// Cliente com Restrição
@@ -486,8 +490,7 @@ namespace Dist_Comp
                 case -2: Cod = 99; break; // Pedido Cancelado
             }
             Ped.CodProjeto = Cod.ToString();
-            // Nothing is marked while the code is -1, so items of an accepted order keep
-            // QuantAtendida as it was.
+            // Nothing is marked while the code is -1 (order sent, no reply yet).
             if (Cod != -1)
             {
                 if (Ped.Itens != null)

@@ -52,6 +52,7 @@ static class Program
             System.Text.RegularExpressions.RegexOptions.Multiline | System.Text.RegularExpressions.RegexOptions.IgnoreCase);
         foreach (var b in batches)
         {
+            if (string.IsNullOrWhiteSpace(b)) continue;
             var w = new TdsWriter();
             s.Script = true;
             s.RunBatch(b, null, w, false);

@@ -27,7 +27,7 @@ namespace DalviZa.Db
         INTEGRACAO = 1,
         GERAL = 2,
         SELECIONADO = 3,
-        // Names that 016 BraviMex passes: no replication, or replication to every store.
+        // Names that 016 BraviMex, 005 and 007 pass: no replication, or replication to every store.
         Nenhuma = NAO_REPLICA,
         eTRNull = NAO_REPLICA,
         Manual = GERAL,
@@ -40,6 +40,7 @@ namespace DalviZa.Db
         NonUpdatable = NAO_REPLICA,
         REPLICACAO_LOCAL = NAO_REPLICA,
         REPLICACAO_GERAL = GERAL,
+        None = NAO_REPLICA,
         // 020 SelroVia's report designer: sent to every store, or kept in this one.
         ForceDadosView = GERAL,
         ExecSqlTempAny = NAO_REPLICA
