@@ -660,6 +660,22 @@ CREATE TABLE ProdPrecificacaoSoldaren (
     PRIMARY KEY (CodEmpresa, CodPrecificacao)
 )
 GO
+CREATE TABLE ConfigPermADM (
+    Funcao varchar(60) NOT NULL PRIMARY KEY,
+    Departamento varchar(60) NULL
+)
+GO
+CREATE TABLE ReportView (
+    NumRelatorio int NOT NULL PRIMARY KEY,
+    NomeRelatorio varchar(100) NULL,
+    StringSql varchar(max) NULL,
+    XmlParametros varchar(max) NULL,
+    XmlReport varchar(max) NULL,
+    SqlBase varchar(max) NULL,
+    Agrupador varchar(100) NULL,
+    EnviaLoja int NULL
+)
+GO
 
 -- 021 PBM: the benefit operators' programmes and refusal reasons (stored when an operator starts),
 -- and the older programme table that Renrilio reads.

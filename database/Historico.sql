@@ -82,6 +82,13 @@ CREATE TABLE AlteracoesProd (
     CodZona int NULL
 )
 GO
+CREATE TABLE LayoutGrid (
+    Usuario varchar(30) NULL,
+    Descricao varchar(100) NULL,
+    layout varchar(max) NULL,
+    TelaLayout varchar(100) NULL
+)
+GO
 -- 021 PBM: the manager on shift (Statica.BuscarGerente/SetarGerente).
 CREATE TABLE HistoricoTurno (
     Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,

@@ -14,7 +14,10 @@ namespace DalviZa.Db
         // Names that the transfer screens (002 _Transferencia, FrmPreVenda) pass.
         Inserir = INSERIR,
         Insercao = INSERIR,
-        Atualizar = EDITAR
+        Atualizar = EDITAR,
+        // 020 SelroVia's report designer: a change is a delete followed by an insert.
+        Insert = INSERIR,
+        CancelTemp = DELETAR
 
     }
 
@@ -38,7 +41,10 @@ namespace DalviZa.Db
         NonUpdatable = NAO_REPLICA,
         REPLICACAO_LOCAL = NAO_REPLICA,
         REPLICACAO_GERAL = GERAL,
-        None = NAO_REPLICA
+        None = NAO_REPLICA,
+        // 020 SelroVia's report designer: sent to every store, or kept in this one.
+        ForceDadosView = GERAL,
+        ExecSqlTempAny = NAO_REPLICA
     }
 
 
