@@ -660,3 +660,19 @@ CREATE TABLE ProdPrecificacaoSoldaren (
     PRIMARY KEY (CodEmpresa, CodPrecificacao)
 )
 GO
+CREATE TABLE NFeConfig (
+    CodEmpresa int NOT NULL,
+    IdTerminal int NOT NULL,
+    TipoAmbiente varchar(1) NULL,
+    NFeVersao varchar(10) NULL,
+    NFeVersaoEvento varchar(10) NULL,
+    NFeVersaoDownload varchar(10) NULL,
+    NumBuscaRespWS int NULL,
+    IntervaloBuscaWS int NULL,
+    SerieCertificado varchar(100) NULL,
+    SenhaCertificadoDigital varchar(100) NULL,
+    IsA3 bit NULL,
+    CertificadoDigital varbinary(max) NULL,
+    PRIMARY KEY (CodEmpresa, IdTerminal)
+)
+GO

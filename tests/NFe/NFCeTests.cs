@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Configuration;
 using System.Xml;
 using DalviZa.Db;
@@ -65,29 +66,7 @@ namespace Tests.NFe
         public void NFCe_sale_is_recorded_then_authorised_and_its_protocol_recorded()
         {
             const int loja = 77;
-            global::EvveTia.Classes.Geral.Geral.NumeroLoja = loja;
-            Parametros.PessoaAtual = null;
-            Parametros.CodOperadorAtual = 1;
-            NFCeConfig.Config(1);
-            Executar("IF NOT EXISTS (SELECT 1 FROM DetNew..Cidades WHERE CodMunicipio = 3550308) INSERT INTO DetNew..Cidades (CodMunicipio, Nome, UF) VALUES (3550308, 'SAO PAULO', 'SP')");
-            Executar("IF NOT EXISTS (SELECT 1 FROM DetNew..EmpresaNf WHERE CodEmpresa = @Loja) INSERT INTO DetNew..EmpresaNf (CodEmpresa, RazaoSocial, Cnpj, InscEst, Endereco, NumCasa, Bairro, CEP, CodCidade, Telefone, RegimeTrib) " +
-                     "VALUES (@Loja, 'FARMACIA TESTE', '12345678000195', '111111111111', 'RUA A', '1', 'CENTRO', '01001000', 3550308, '1133334444', 3)", loja);
-            Executar("IF NOT EXISTS (SELECT 1 FROM DetNew..ProdPreco WHERE CodEmpresa = @Loja AND CodProduto = 1) INSERT INTO DetNew..ProdPreco (CodEmpresa, CodProduto, PrecoMaximo) VALUES (@Loja, 1, 12.50)", loja);
-
-            var itens = new List<NFCeItens>
-            {
-                new NFCeItens
-                {
-                    SeqItem = 1, CodProduto = 1, CodBarra = "7891234567895", DescricaoProduto = "DIPIRONA 500MG", CodNCM = "30049099", CFOP = "5102",
-                    Quantidade = 1, ValorUnitario = 10, ValorProd = 10, TotalItem = 10, Origem = "0", CST = "102", ModBCIcms = "3", ModBCST = "4",
-                    IpiCST = "", PisCST = "07", CofinsCST = "07", UniComer = "UN", CEST = "", SerieNF = "1"
-                }
-            };
-            var formas = new List<FormaPagto> { new FormaPagto { Codigo = 1, NroEcf = "01", Valor = 10, TipoTef = 0, CodBand = 99, Nsu = "" } };
-            var venda = NFCeCab.GravarVenda(itens, formas, 0);
-            Assert.Equal("", venda.Erros);
-            Assert.Single(NFCeItens.FindVenda(loja, venda.NFCeCab.NumLanc, venda.NFCeCab.NumNF));
-            Assert.Single(NFCeFormaPagto.FindPagto(loja, venda.NFCeCab.NumLanc, venda.NFCeCab.NumNF));
+            var venda = GravarVenda(loja);
 
             venda.Emitente = EmpresaNf.GetFindEmpresa(loja);
             venda.NFCeCab.ChaveNFe = NFCeCab.MontarChaveNFCe(venda.NFCeCab, venda.Emitente, venda.NFCeCab.DataEmissao);
@@ -113,6 +92,64 @@ namespace Tests.NFe
             var lido = DAL.GetDataTable(consulta);
             Assert.Equal("F", lido.Rows[0]["StatusNFCe"].ToString());
             Assert.Equal(protocolo.nProt, lido.Rows[0]["NumProtAut"].ToString());
+        }
+
+        /// <summary>A sale of one item paid in cash, recorded for the store through NFCeCab.GravarVenda.</summary>
+        private static NFCeBase GravarVenda(int loja)
+        {
+            global::EvveTia.Classes.Geral.Geral.NumeroLoja = loja;
+            Parametros.PessoaAtual = null;
+            Parametros.CodOperadorAtual = 1;
+            NFCeConfig.Config(1);
+            Executar("IF NOT EXISTS (SELECT 1 FROM DetNew..Cidades WHERE CodMunicipio = 3550308) INSERT INTO DetNew..Cidades (CodMunicipio, Nome, UF) VALUES (3550308, 'SAO PAULO', 'SP')");
+            Executar("IF NOT EXISTS (SELECT 1 FROM DetNew..EmpresaNf WHERE CodEmpresa = @Loja) INSERT INTO DetNew..EmpresaNf (CodEmpresa, RazaoSocial, Cnpj, InscEst, Endereco, NumCasa, Bairro, CEP, CodCidade, Telefone, RegimeTrib) " +
+                     "VALUES (@Loja, 'FARMACIA TESTE', '12345678000195', '111111111111', 'RUA A', '1', 'CENTRO', '01001000', 3550308, '1133334444', 3)", loja);
+            Executar("IF NOT EXISTS (SELECT 1 FROM DetNew..ProdPreco WHERE CodEmpresa = @Loja AND CodProduto = 1) INSERT INTO DetNew..ProdPreco (CodEmpresa, CodProduto, PrecoMaximo) VALUES (@Loja, 1, 12.50)", loja);
+
+            var itens = new List<NFCeItens>
+            {
+                new NFCeItens
+                {
+                    SeqItem = 1, CodProduto = 1, CodBarra = "7891234567895", DescricaoProduto = "DIPIRONA 500MG", CodNCM = "30049099", CFOP = "5102",
+                    Quantidade = 1, ValorUnitario = 10, ValorProd = 10, TotalItem = 10, Origem = "0", CST = "102", ModBCIcms = "3", ModBCST = "4",
+                    IpiCST = "", PisCST = "07", CofinsCST = "07", UniComer = "UN", CEST = "", SerieNF = "1"
+                }
+            };
+            var formas = new List<FormaPagto> { new FormaPagto { Codigo = 1, NroEcf = "01", Valor = 10, TipoTef = 0, CodBand = 99, Nsu = "" } };
+            var venda = NFCeCab.GravarVenda(itens, formas, 0);
+            Assert.Equal("", venda.Erros);
+            Assert.Single(NFCeItens.FindVenda(loja, venda.NFCeCab.NumLanc, venda.NFCeCab.NumNF));
+            Assert.Single(NFCeFormaPagto.FindPagto(loja, venda.NFCeCab.NumLanc, venda.NFCeCab.NumNF));
+            return venda;
+        }
+
+        [Fact]
+        public void NFCe_resent_from_contingency_is_authorised_with_the_company_certificate()
+        {
+            const int loja = 78;
+            var venda = GravarVenda(loja);
+            NFCeCab.AtualizarContigenciaNFCe(loja, venda.NFCeCab.NumLanc, venda.NFCeCab.NumNF, "SEM CONEXAO COM A SEFAZ NO MOMENTO DA VENDA");
+            var config = DbHelper.CriarComando("DELETE FROM DetNew..NFeConfig WHERE CodEmpresa = @Loja; INSERT INTO DetNew..NFeConfig (CodEmpresa, IdTerminal, TipoAmbiente, IsA3, CertificadoDigital) VALUES (@Loja, 1, '2', 0, @Cert)");
+            config.AddParametros("@Loja", loja);
+            config.AddParametros("@Cert", _sefaz.Pfx);
+            new DbHelper().ExecuteNonQuery(config);
+            NFCeConfig.SenhaCertificado = SefazFixture.Senha;
+
+            var consulta = CommandSql.Select("SELECT StatusNFCe, NumProtAut FROM Caixa..NFCeCab WHERE CodEmpresa = @Loja AND NumLanc = @NumLanc");
+            consulta.Parameters.Add(DAL.ObjectParameter("@Loja", loja));
+            consulta.Parameters.Add(DAL.ObjectParameter("@NumLanc", venda.NFCeCab.NumLanc));
+            NFCeContigencia.ProcessoAtivo = true;
+            NFCeContigencia.ThreadProcessar(loja, 1);
+            var fim = System.DateTime.Now.AddSeconds(60);
+            System.Data.DataTable lido;
+            while ((lido = DAL.GetDataTable(consulta)).Rows[0]["StatusNFCe"].ToString() != "F" && System.DateTime.Now < fim)
+                System.Threading.Thread.Sleep(500);
+            NFCeContigencia.ProcessoAtivo = false;
+
+            var log = CommandSql.Select("SELECT Texto FROM Caixa..NFCeLogErros WHERE CodEmpresa = @Loja");
+            log.Parameters.Add(DAL.ObjectParameter("@Loja", loja));
+            Assert.True(lido.Rows[0]["StatusNFCe"].ToString() == "F", string.Join(" | ", DAL.GetDataTable(log).Rows.Cast<System.Data.DataRow>().Select(r => r[0])));
+            Assert.NotEqual("", lido.Rows[0]["NumProtAut"].ToString());
         }
 
         private static void Executar(string sql, int loja = 0)
