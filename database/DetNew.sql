@@ -305,7 +305,32 @@ CREATE TABLE NFEntradaCab (
     ChaveNfe varchar(44) NULL,
     CodPessoa int NULL,
     DataEmissao datetime NULL,
-    Status varchar(1) NULL
+    Status varchar(1) NULL,
+    SerieNF varchar(3) NULL,
+    DataLanc datetime NULL,
+    UsuarioLanc varchar(50) NULL,
+    EstacaoLanc varchar(50) NULL,
+    InfAdicionais varchar(max) NULL,
+    TotalNF numeric(15,4) NULL,
+    ValorProd numeric(15,4) NULL,
+    ValorFrete numeric(15,4) NULL,
+    ValorSeguro numeric(15,4) NULL,
+    ValorDesconto numeric(15,4) NULL,
+    ValorOutro numeric(15,4) NULL,
+    ValorBCIcms numeric(15,4) NULL,
+    ValorIcms numeric(15,4) NULL,
+    ValorBCSubstTrib numeric(15,4) NULL,
+    ValorIcmsSubstTrib numeric(15,4) NULL,
+    ValorIpi numeric(15,4) NULL,
+    ValorPis numeric(15,4) NULL,
+    ValorCofins numeric(15,4) NULL,
+    DataHoraAceiteNF varchar(20) NULL,
+    BoletoNF bit NULL,
+    ConfStatus varchar(1) NULL,
+    ConfData datetime NULL,
+    ConfHora varchar(8) NULL,
+    ConfConferente varchar(50) NULL,
+    ConfRecNF varchar(1) NULL
 )
 GO
 CREATE TABLE NFEntradaItens (
@@ -319,7 +344,38 @@ CREATE TABLE NFEntradaItens (
     DescrProdFornec varchar(120) NULL,
     CFOP int NULL,
     Quantidade numeric(12,3) NULL,
-    CodProdAnvisa varchar(13) NULL
+    CodProdAnvisa varchar(13) NULL,
+    CodProdFornec varchar(60) NULL,
+    CodNCM varchar(10) NULL,
+    CEST varchar(10) NULL,
+    CST varchar(4) NULL,
+    UniComer varchar(6) NULL,
+    QtdComer numeric(15,4) NULL,
+    ValorUnitario numeric(15,4) NULL,
+    ValorProd numeric(15,4) NULL,
+    TotalItem numeric(15,4) NULL,
+    ValorDesconto numeric(15,4) NULL,
+    ValorOutro numeric(15,4) NULL,
+    ValorAcrescimo numeric(15,4) NULL,
+    AliquotaIcms numeric(15,4) NULL,
+    PercRedBCIcms numeric(15,4) NULL,
+    ValorBCIcms numeric(15,4) NULL,
+    ValorIcms numeric(15,4) NULL,
+    AliquotaIcmsSubstTrib numeric(15,4) NULL,
+    ValorBCSubstTrib numeric(15,4) NULL,
+    ValorIcmsSubstTrib numeric(15,4) NULL,
+    IpiAliquota numeric(15,4) NULL,
+    IpiValor numeric(15,4) NULL,
+    ConfQuantidade numeric(15,4) NULL,
+    ConfQtdDivergencia numeric(15,4) NULL,
+    IpiCST varchar(3) NULL,
+    CFOPNF varchar(5) NULL,
+    QtdEmbCompra int NULL,
+    ConfDivergencia varchar(1) NULL,
+    ConfTipoOperacao int NULL,
+    ConfObservacao varchar(255) NULL,
+    StatusProd varchar(1) NULL,
+    StatusDiverg varchar(1) NULL
 )
 GO
 CREATE TABLE NfEntradaProdLotes (
@@ -330,7 +386,11 @@ CREATE TABLE NfEntradaProdLotes (
     SeqItem int NOT NULL,
     CodProduto bigint NULL,
     NumLote varchar(30) NULL,
-    QuantLote numeric(12,3) NULL
+    QuantLote numeric(12,3) NULL,
+    CodBarra varchar(20) NULL,
+    CodProdFornec varchar(60) NULL,
+    DataFabr datetime NULL,
+    DataValidade datetime NULL
 )
 GO
 CREATE TABLE NfSaidaCab (
@@ -674,5 +734,29 @@ CREATE TABLE NFeConfig (
     IsA3 bit NULL,
     CertificadoDigital varbinary(max) NULL,
     PRIMARY KEY (CodEmpresa, IdTerminal)
+)
+GO
+CREATE TABLE NfEntradaBoletoCab (
+    CodEmpresa int NOT NULL,
+    NumLanc bigint NOT NULL,
+    NumNF varchar(20) NULL,
+    ChaveNFE varchar(44) NULL,
+    CodPessoa int NULL,
+    PRIMARY KEY (CodEmpresa, NumLanc)
+)
+GO
+CREATE TABLE NfEntradaBoletoItens (
+    CodEmpresa int NOT NULL,
+    NumLanc bigint NOT NULL,
+    NumParcela int NOT NULL,
+    ChaveNfe varchar(44) NULL,
+    CodPessoa int NULL,
+    CodBarra varchar(60) NULL,
+    Valor numeric(15,2) NULL,
+    Vencimento datetime NULL,
+    DataEmissao datetime NULL,
+    DataLancamento datetime NULL,
+    Status varchar(1) NULL,
+    PRIMARY KEY (CodEmpresa, NumLanc, NumParcela)
 )
 GO

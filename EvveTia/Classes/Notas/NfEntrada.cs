@@ -1,0 +1,266 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DalviZa.Db;
+using EvveTia.Classes.AcessoDados;
+using EvveTia.Classes.Produtos;
+
+namespace EvveTia.Classes.Notas
+{
+    /// <summary>
+    /// Nota fiscal de entrada (DETNEW..NfEntradaCab): gravada com seus itens e as parcelas do boleto,
+    /// conferida, confirmada no recebimento e excluída por lançamento.
+    /// </summary>
+    [DataBase(NOME = "DETNEW..")]
+    public class NfEntradaCab : NFBaseCab
+    {
+        public string DataHoraAceiteNF { get; set; }
+        public bool BoletoNF { get; set; }
+        public string ConfStatus { get; set; }
+        public DateTime ConfData { get; set; }
+        public string ConfHora { get; set; }
+        public string ConfConferente { get; set; }
+        public string ConfRecNF { get; set; }
+
+        private const string SqlCab = "SELECT NfEntradaCab.*, Pessoa.Nome AS NomePessoa, EmpresaNf.RazaoSocial AS NomeEmpresa FROM DETNEW..NfEntradaCab " +
+                                      "LEFT JOIN DETNEW..Pessoa ON Pessoa.CodPessoa = NfEntradaCab.CodPessoa LEFT JOIN DETNEW..EmpresaNf ON EmpresaNf.CodEmpresa = NfEntradaCab.CodEmpresa ";
+
+        /// <summary>
+        /// Grava a nota nova: o lançamento é o seguinte da empresa, e os itens e as parcelas
+        /// recebem o lançamento, a nota e a sequência.
+        /// </summary>
+        public static void GravarNota(NfEntradaCab cab, List<NfEntradaItens> itens, List<NfEntradaBoletoItens> boletos)
+        {
+            cab.NumLanc = Convert.ToInt64(DAL.ExecuteScalar(ProdutoSql.Comando("SELECT COALESCE(MAX(NumLanc), 0) + 1 FROM DETNEW..NfEntradaCab WHERE CodEmpresa = @CodEmpresa", "@CodEmpresa", cab.CodEmpresa)));
+            cab.ConfRecNF = cab.ConfRecNF ?? "N";
+            Insert(cab);
+            GravarItens(cab, itens, boletos);
+        }
+
+        /// <summary>
+        /// Regrava o lançamento da nota: o cabeçalho, os itens e as parcelas são substituídos.
+        /// </summary>
+        public static void AlterarNota(NfEntradaCab cab, List<NfEntradaItens> itens, List<NfEntradaBoletoItens> boletos)
+        {
+            cab.ConfRecNF = cab.ConfRecNF ?? "N";
+            Update(cab);
+            NfEntradaItens.DeleteItensNF(cab);
+            NfEntradaBoletoItens.DeleteBoletosNF(cab);
+            NfEntradaBoletoCab.DeleteCabBoletoNF(cab);
+            GravarItens(cab, itens, boletos);
+        }
+
+        private static void GravarItens(NfEntradaCab cab, List<NfEntradaItens> itens, List<NfEntradaBoletoItens> boletos)
+        {
+            int seq = 0;
+            foreach (NfEntradaItens item in itens ?? new List<NfEntradaItens>())
+            {
+                item.CodEmpresa = cab.CodEmpresa;
+                item.NumLanc = cab.NumLanc;
+                item.NumNF = cab.NumNF;
+                item.ChaveNFE = cab.ChaveNFE;
+                item.SeqItem = item.SeqItem > 0 ? item.SeqItem : ++seq;
+                seq = Math.Max(seq, item.SeqItem);
+                Insert(item);
+            }
+            if (boletos == null || boletos.Count == 0)
+                return;
+            Insert(new NfEntradaBoletoCab { CodEmpresa = cab.CodEmpresa, NumLanc = cab.NumLanc, NumNF = cab.NumNF, ChaveNFE = cab.ChaveNFE, CodPessoa = cab.CodPessoa });
+            int parcela = 0;
+            foreach (NfEntradaBoletoItens boleto in boletos)
+            {
+                boleto.CodEmpresa = cab.CodEmpresa;
+                boleto.NumLanc = cab.NumLanc;
+                boleto.ChaveNfe = cab.ChaveNFE;
+                boleto.CodPessoa = cab.CodPessoa;
+                boleto.NumParcela = ++parcela;
+                Insert(boleto);
+            }
+        }
+
+        /// <summary>
+        /// A nota da chave; sem nota, um cabeçalho vazio (NumLanc 0).
+        /// </summary>
+        public static NfEntradaCab GetFindNFe(string chaveNfe)
+        {
+            return ListT<NfEntradaCab>(ProdutoSql.Comando(SqlCab + "WHERE NfEntradaCab.ChaveNFE = @ChaveNFE", "@ChaveNFE", chaveNfe ?? string.Empty)).FirstOrDefault() ?? new NfEntradaCab();
+        }
+
+        public static bool GetExistChaveNfe(string chaveNfe)
+        {
+            return GetFindNFe(chaveNfe).NumLanc > 0;
+        }
+
+        /// <summary>
+        /// Notas fechadas ("F") lançadas no período.
+        /// </summary>
+        public static List<NfEntradaCab> ConsultaNotasPeriodo(DateTime dataInicial, DateTime dataFinal)
+        {
+            return ListT<NfEntradaCab>(ProdutoSql.Comando(SqlCab + "WHERE NfEntradaCab.Status = 'F' AND NfEntradaCab.DataLanc >= @DataInicial AND NfEntradaCab.DataLanc < @DataFinal ORDER BY NfEntradaCab.DataLanc, NfEntradaCab.NumLanc",
+                "@DataInicial", dataInicial.Date, "@DataFinal", dataFinal.Date.AddDays(1)));
+        }
+
+        /// <summary>
+        /// Grava o status da nota; replicar envia a alteração às lojas.
+        /// </summary>
+        public static void UpdateStatusNF(NfEntradaCab cab, bool replicar)
+        {
+            var comando = ProdutoSql.Comando("UPDATE DETNEW..NfEntradaCab SET Status = @Status WHERE CodEmpresa = @CodEmpresa AND NumLanc = @NumLanc",
+                "@Status", cab.Status ?? string.Empty, "@CodEmpresa", cab.CodEmpresa, "@NumLanc", cab.NumLanc);
+            if (replicar) DAL.ExecuteNonQuery(comando);
+            else DAL.ExecuteNonQuerySR(comando);
+        }
+
+        /// <summary>
+        /// Grava a conferência da nota: status, data, hora e conferente.
+        /// </summary>
+        public static void UpdateStatusConfNF(NfEntradaCab cab)
+        {
+            DAL.ExecuteNonQuery(ProdutoSql.Comando("UPDATE DETNEW..NfEntradaCab SET ConfStatus = @ConfStatus, ConfData = @ConfData, ConfHora = @ConfHora, ConfConferente = @ConfConferente WHERE CodEmpresa = @CodEmpresa AND NumLanc = @NumLanc",
+                "@ConfStatus", cab.ConfStatus ?? string.Empty, "@ConfData", cab.ConfData, "@ConfHora", cab.ConfHora ?? string.Empty, "@ConfConferente", cab.ConfConferente ?? string.Empty,
+                "@CodEmpresa", cab.CodEmpresa, "@NumLanc", cab.NumLanc));
+        }
+
+        /// <summary>
+        /// Confirma o recebimento da nota da chave (ConfRecNF "S").
+        /// </summary>
+        public static void UpdateConfirmacaoRecNF(string chaveNfe)
+        {
+            DAL.ExecuteNonQuery(ProdutoSql.Comando("UPDATE DETNEW..NfEntradaCab SET ConfRecNF = 'S' WHERE ChaveNFE = @ChaveNFE", "@ChaveNFE", chaveNfe ?? string.Empty));
+        }
+
+        public static void DeleteNF(NfEntradaCab cab)
+        {
+            DAL.ExecuteNonQuery(ProdutoSql.Comando("DELETE FROM DETNEW..NfEntradaCab WHERE CodEmpresa = @CodEmpresa AND NumLanc = @NumLanc", "@CodEmpresa", cab.CodEmpresa, "@NumLanc", cab.NumLanc));
+        }
+    }
+
+    /// <summary>
+    /// Item da nota de entrada (DETNEW..NfEntradaItens), com a conferência do item.
+    /// </summary>
+    [DataBase(NOME = "DETNEW..")]
+    public class NfEntradaItens : NFBaseItens
+    {
+        public string CFOPNF { get; set; }
+        public int QtdEmbCompra { get; set; }
+        public float ConfQuantidade { get; set; }
+        public string ConfDivergencia { get; set; }
+        public float ConfQtdDivergencia { get; set; }
+        public int ConfTipoOperacao { get; set; }
+        public string ConfObservacao { get; set; }
+        public string StatusProd { get; set; }
+        public string StatusDiverg { get; set; }
+
+        public static List<NfEntradaItens> GetItensNfe(long numLanc, int codEmpresa)
+        {
+            return ListT<NfEntradaItens>(ProdutoSql.Comando("SELECT NfEntradaItens.*, Produto.DescricaoProduto FROM DETNEW..NfEntradaItens LEFT JOIN DETNEW..Produto ON Produto.CodProduto = NfEntradaItens.CodProduto " +
+                                                            "WHERE NfEntradaItens.CodEmpresa = @CodEmpresa AND NfEntradaItens.NumLanc = @NumLanc ORDER BY NfEntradaItens.SeqItem", "@CodEmpresa", codEmpresa, "@NumLanc", numLanc));
+        }
+
+        public static void UpdateItemNfe(NfEntradaItens item)
+        {
+            Update(item);
+        }
+
+        public static void DeleteItensNF(NfEntradaCab cab)
+        {
+            DAL.ExecuteNonQuery(ProdutoSql.Comando("DELETE FROM DETNEW..NfEntradaItens WHERE CodEmpresa = @CodEmpresa AND NumLanc = @NumLanc", "@CodEmpresa", cab.CodEmpresa, "@NumLanc", cab.NumLanc));
+        }
+    }
+
+    /// <summary>
+    /// Lote de um item da nota de entrada (DETNEW..NfEntradaProdLotes).
+    /// </summary>
+    [DataBase(NOME = "DETNEW..")]
+    public class NfEntradaProdLotes : NFBaseItensLote
+    {
+        public static List<NfEntradaProdLotes> GetLotesProdutoNF(long numLanc, int codEmpresa)
+        {
+            return ListT<NfEntradaProdLotes>(ProdutoSql.Comando("SELECT NfEntradaProdLotes.*, Produto.DescricaoProduto FROM DETNEW..NfEntradaProdLotes LEFT JOIN DETNEW..Produto ON Produto.CodProduto = NfEntradaProdLotes.CodProduto " +
+                                                                "WHERE NfEntradaProdLotes.CodEmpresa = @CodEmpresa AND NfEntradaProdLotes.NumLanc = @NumLanc ORDER BY NfEntradaProdLotes.SeqItem, NfEntradaProdLotes.NumLote", "@CodEmpresa", codEmpresa, "@NumLanc", numLanc));
+        }
+
+        /// <summary>
+        /// Quantidade já lançada no mesmo lote do item.
+        /// </summary>
+        public static int TotalQuantLote(NfEntradaProdLotes lote)
+        {
+            return Convert.ToInt32(DAL.ExecuteScalar(ProdutoSql.Comando("SELECT COALESCE(SUM(QuantLote), 0) FROM DETNEW..NfEntradaProdLotes WHERE CodEmpresa = @CodEmpresa AND NumLanc = @NumLanc AND SeqItem = @SeqItem AND NumLote = @NumLote",
+                "@CodEmpresa", lote.CodEmpresa, "@NumLanc", lote.NumLanc, "@SeqItem", lote.SeqItem, "@NumLote", lote.NumLote ?? string.Empty)));
+        }
+
+        /// <summary>
+        /// Grava a quantidade e a validade do lote informado do item.
+        /// </summary>
+        public static void UpdateLoteProdNF(NfEntradaProdLotes lote, string numLote)
+        {
+            DAL.ExecuteNonQuery(ProdutoSql.Comando("UPDATE DETNEW..NfEntradaProdLotes SET QuantLote = @QuantLote, DataValidade = @DataValidade WHERE CodEmpresa = @CodEmpresa AND NumLanc = @NumLanc AND SeqItem = @SeqItem AND NumLote = @NumLote",
+                "@QuantLote", lote.QuantLote, "@DataValidade", lote.DataValidade, "@CodEmpresa", lote.CodEmpresa, "@NumLanc", lote.NumLanc, "@SeqItem", lote.SeqItem, "@NumLote", numLote ?? string.Empty));
+        }
+
+        public static void DeleteLotesProdNF(NfEntradaCab cab)
+        {
+            DAL.ExecuteNonQuery(ProdutoSql.Comando("DELETE FROM DETNEW..NfEntradaProdLotes WHERE CodEmpresa = @CodEmpresa AND NumLanc = @NumLanc", "@CodEmpresa", cab.CodEmpresa, "@NumLanc", cab.NumLanc));
+        }
+    }
+
+    /// <summary>
+    /// Cabeçalho do boleto da nota de entrada (DETNEW..NfEntradaBoletoCab).
+    /// </summary>
+    [DataBase(NOME = "DETNEW..")]
+    public class NfEntradaBoletoCab : Gerenciador
+    {
+        [Coluna(CHAVE_PRIMARIA = true)]
+        public int CodEmpresa { get; set; }
+        [Coluna(CHAVE_PRIMARIA = true)]
+        public long NumLanc { get; set; }
+        public string NumNF { get; set; }
+        public string ChaveNFE { get; set; }
+        public int CodPessoa { get; set; }
+
+        public static void DeleteCabBoletoNF(NfEntradaCab cab)
+        {
+            DAL.ExecuteNonQuery(ProdutoSql.Comando("DELETE FROM DETNEW..NfEntradaBoletoCab WHERE CodEmpresa = @CodEmpresa AND NumLanc = @NumLanc", "@CodEmpresa", cab.CodEmpresa, "@NumLanc", cab.NumLanc));
+        }
+    }
+
+    /// <summary>
+    /// Parcela do boleto da nota de entrada (DETNEW..NfEntradaBoletoItens).
+    /// </summary>
+    [DataBase(NOME = "DETNEW..")]
+    public class NfEntradaBoletoItens : Gerenciador
+    {
+        [Coluna(CHAVE_PRIMARIA = true)]
+        public int CodEmpresa { get; set; }
+        [Coluna(CHAVE_PRIMARIA = true)]
+        public long NumLanc { get; set; }
+        [Coluna(CHAVE_PRIMARIA = true)]
+        public int NumParcela { get; set; }
+        public string ChaveNfe { get; set; }
+        public int CodPessoa { get; set; }
+        public string CodBarra { get; set; }
+        public float Valor { get; set; }
+        public DateTime Vencimento { get; set; }
+        public DateTime DataEmissao { get; set; }
+        public DateTime DataLancamento { get; set; }
+        public string Status { get; set; }
+
+        public static List<NfEntradaBoletoItens> GetBoletosNF(long numLanc, int codEmpresa)
+        {
+            return ListT<NfEntradaBoletoItens>(ProdutoSql.Comando("SELECT * FROM DETNEW..NfEntradaBoletoItens WHERE CodEmpresa = @CodEmpresa AND NumLanc = @NumLanc ORDER BY NumParcela", "@CodEmpresa", codEmpresa, "@NumLanc", numLanc));
+        }
+
+        /// <summary>
+        /// Verdadeiro quando o código de barras do boleto já foi lançado.
+        /// </summary>
+        public static bool ExistBoleto(NfEntradaBoletoItens boleto)
+        {
+            return Convert.ToInt32(DAL.ExecuteScalar(ProdutoSql.Comando("SELECT COUNT(*) FROM DETNEW..NfEntradaBoletoItens WHERE CodBarra = @CodBarra", "@CodBarra", boleto.CodBarra ?? string.Empty))) > 0;
+        }
+
+        public static void DeleteBoletosNF(NfEntradaCab cab)
+        {
+            DAL.ExecuteNonQuery(ProdutoSql.Comando("DELETE FROM DETNEW..NfEntradaBoletoItens WHERE CodEmpresa = @CodEmpresa AND NumLanc = @NumLanc", "@CodEmpresa", cab.CodEmpresa, "@NumLanc", cab.NumLanc));
+        }
+    }
+}
