@@ -760,3 +760,43 @@ CREATE TABLE NfEntradaBoletoItens (
     PRIMARY KEY (CodEmpresa, NumLanc, NumParcela)
 )
 GO
+CREATE TABLE ContasAPagar (
+    CodEmpresa int NOT NULL,
+    NumeroLanc int NOT NULL,
+    CodFornecedor int NULL,
+    CentroCusto int NULL,
+    DataLancamento datetime NULL,
+    DataVencimento datetime NULL,
+    ValorTotal numeric(15,2) NULL,
+    Desconto numeric(15,2) NULL,
+    Acrescimos numeric(15,2) NULL,
+    ValorLiquido numeric(15,2) NULL,
+    NumeroDuplicata varchar(60) NULL,
+    NumParc int NULL,
+    Status varchar(1) NULL,
+    ChaveNFE varchar(60) NULL,
+    Obs varchar(255) NULL,
+    PRIMARY KEY (CodEmpresa, NumeroLanc)
+)
+GO
+CREATE TABLE CentroCusto (
+    CodCusto int NOT NULL PRIMARY KEY,
+    Descricao varchar(100) NULL,
+    Tipo int NULL,
+    Agrupador int NULL,
+    CmpRecLiq int NULL
+)
+GO
+CREATE TABLE DadosBancarios (
+    CodConta int NOT NULL PRIMARY KEY,
+    CodEmpresa int NULL,
+    Descricao varchar(100) NULL,
+    NumBanco int NULL,
+    NomeBanco varchar(60) NULL,
+    NumAgencia varchar(10) NULL,
+    DVAgencia varchar(2) NULL,
+    NumConta varchar(20) NULL,
+    DVConta varchar(2) NULL,
+    ConvenioPag varchar(20) NULL
+)
+GO
