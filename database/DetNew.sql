@@ -159,12 +159,19 @@ GO
 CREATE TABLE Conveniados (
     CodPessoa int NOT NULL,
     CodConvenio int NOT NULL,
+    Credito numeric(15,2) NULL,
+    Compras numeric(15,2) NULL,
+    Status varchar(1) NULL,
+    Matricula varchar(30) NULL,
+    MtvBloqueio varchar(255) NULL,
     PRIMARY KEY (CodPessoa, CodConvenio)
 )
 GO
 CREATE TABLE Convenio (
     CodConvenio int NOT NULL PRIMARY KEY,
-    CodPessoa int NULL
+    CodPessoa int NULL,
+    CodEmpresaCad int NULL,
+    Status varchar(1) NULL
 )
 GO
 CREATE TABLE Enumeradores (

@@ -83,3 +83,15 @@ CREATE TABLE AlteracoesProd (
     CodZona int NULL
 )
 GO
+CREATE TABLE ComprasConvenio (
+    CodEmpresa int NOT NULL,
+    CodPessoa int NOT NULL,
+    Autorizacao bigint NOT NULL,
+    Parcela int NOT NULL,
+    Valor numeric(15,2) NULL,
+    Status varchar(1) NULL,
+    AnteDuplicacao varchar(30) NULL,
+    NroCupom_Cfp int NULL,
+    PRIMARY KEY (CodEmpresa, CodPessoa, Autorizacao, Parcela)
+)
+GO
