@@ -408,7 +408,34 @@ CREATE TABLE NfSaidaCab (
     CodPessoa int NULL,
     DataEmissao datetime NULL,
     CodNatOper int NULL,
-    Status varchar(1) NULL
+    Status varchar(1) NULL,
+    SerieNF varchar(3) NULL,
+    DataLanc datetime NULL,
+    UsuarioLanc varchar(50) NULL,
+    EstacaoLanc varchar(50) NULL,
+    InfAdicionais varchar(max) NULL,
+    TotalNF numeric(15,4) NULL,
+    ValorProd numeric(15,4) NULL,
+    ValorFrete numeric(15,4) NULL,
+    ValorSeguro numeric(15,4) NULL,
+    ValorDesconto numeric(15,4) NULL,
+    ValorOutro numeric(15,4) NULL,
+    ValorBCIcms numeric(15,4) NULL,
+    ValorIcms numeric(15,4) NULL,
+    ValorBCSubstTrib numeric(15,4) NULL,
+    ValorIcmsSubstTrib numeric(15,4) NULL,
+    ValorIpi numeric(15,4) NULL,
+    ValorPis numeric(15,4) NULL,
+    ValorCofins numeric(15,4) NULL,
+    NumRecEnvLote varchar(20) NULL,
+    NumProtAut varchar(20) NULL,
+    InfProtAut varchar(max) NULL,
+    DataHoraRecAut varchar(30) NULL,
+    NumProtCanc varchar(20) NULL,
+    InfProtCanc varchar(max) NULL,
+    MotivoCancelamento varchar(255) NULL,
+    SignatureAut varchar(max) NULL,
+    DevDocRef varchar(44) NULL
 )
 GO
 CREATE TABLE NFSaidaItens (
@@ -421,7 +448,38 @@ CREATE TABLE NFSaidaItens (
     CodBarra varchar(20) NULL,
     DescrProdFornec varchar(120) NULL,
     CFOP int NULL,
-    Quantidade numeric(12,3) NULL
+    Quantidade numeric(12,3) NULL,
+    CodProdFornec varchar(60) NULL,
+    CodNCM varchar(10) NULL,
+    CEST varchar(10) NULL,
+    CST varchar(4) NULL,
+    UniComer varchar(6) NULL,
+    QtdComer numeric(15,4) NULL,
+    ValorUnitario numeric(15,4) NULL,
+    ValorProd numeric(15,4) NULL,
+    TotalItem numeric(15,4) NULL,
+    ValorDesconto numeric(15,4) NULL,
+    ValorOutro numeric(15,4) NULL,
+    ValorAcrescimo numeric(15,4) NULL,
+    AliquotaIcms numeric(15,4) NULL,
+    PercRedBCIcms numeric(15,4) NULL,
+    ValorBCIcms numeric(15,4) NULL,
+    ValorIcms numeric(15,4) NULL,
+    AliquotaIcmsSubstTrib numeric(15,4) NULL,
+    ValorBCSubstTrib numeric(15,4) NULL,
+    ValorIcmsSubstTrib numeric(15,4) NULL,
+    IpiAliquota numeric(15,4) NULL,
+    IpiValor numeric(15,4) NULL,
+    IpiBaseCalculo numeric(15,4) NULL,
+    PisBaseCalculo numeric(15,4) NULL,
+    PisAliquota numeric(15,4) NULL,
+    PisValor numeric(15,4) NULL,
+    CofinsBaseCalculo numeric(15,4) NULL,
+    CofinsAliquota numeric(15,4) NULL,
+    CofinsValor numeric(15,4) NULL,
+    IpiCST varchar(3) NULL,
+    PisCST varchar(3) NULL,
+    CofinsCST varchar(3) NULL
 )
 GO
 CREATE TABLE NfSaidaProdLotes (
@@ -432,7 +490,11 @@ CREATE TABLE NfSaidaProdLotes (
     SeqItem int NOT NULL,
     CodProduto bigint NULL,
     NumLote varchar(30) NULL,
-    QuantLote numeric(12,3) NULL
+    QuantLote numeric(12,3) NULL,
+    CodBarra varchar(20) NULL,
+    CodProdFornec varchar(60) NULL,
+    DataFabr datetime NULL,
+    DataValidade datetime NULL
 )
 GO
 CREATE TABLE PREVENDA (

@@ -68,5 +68,25 @@ namespace Tests.EvveTia
             Assert.False(NfEntradaCab.GetExistChaveNfe(chave));
             Assert.Empty(NfEntradaItens.GetItensNfe(cab.NumLanc, loja));
         }
+
+        [Fact]
+        public void Exit_invoice_is_found_by_key_records_its_batch_receipt_and_lists_its_items_with_lots_in_the_period()
+        {
+            int loja = BancoEvveTia.NovoCodigo();
+            string chave = "3525011234567800019555001000000200" + loja.ToString("D10");
+            var cab = new NFSaidaCab { CodEmpresa = loja, NumLanc = 1, NumNF = "200", ChaveNFE = chave, DataEmissao = DateTime.Today, DataLanc = DateTime.Today, Status = "F" };
+            Gerenciador.Insert(cab);
+            Gerenciador.Insert(new NFSaidaItens { CodEmpresa = loja, NumLanc = 1, NumNF = "200", ChaveNFE = chave, SeqItem = 1, CodProduto = 21, CFOP = "5102", Quantidade = 3 });
+            Gerenciador.Insert(new NfSaidaProdLotes { CodEmpresa = loja, NumLanc = 1, NumNF = "200", ChaveNFE = chave, SeqItem = 1, CodProduto = 21, NumLote = "S1", QuantLote = 3, DataFabr = DateTime.Today, DataValidade = DateTime.Today });
+
+            NFSaidaCab.AtualizarRetornosEnvioNFe("NumRecEnvLote", "351000000000001", cab.NumNF, cab.NumLanc, loja);
+            Assert.Equal("351000000000001", NFSaidaCab.Buscar(chave).NumRecEnvLote);
+            Assert.Single(NFSaidaCab.ConsultaNFe(DateTime.Today, DateTime.Today, loja, "20%", "%"));
+            Assert.Empty(NFSaidaCab.ConsultaNFe(DateTime.Today, DateTime.Today, loja, "3%", "%"));
+
+            var item = NFSaidaItens.ConsultaItensNfPeriodo(DateTime.Today, DateTime.Today, "%", loja).Single();
+            Assert.Equal(21, item.CodProduto);
+            Assert.Equal(3f, NfSaidaProdLotes.GetLotesProdutoNF(item.NumLanc, loja).Sum(l => l.QuantLote));
+        }
     }
 }

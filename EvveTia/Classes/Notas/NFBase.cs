@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using DalviZa.Db;
 using EvveTia.Classes.AcessoDados;
 
@@ -89,6 +90,15 @@ namespace EvveTia.Classes.Notas
         public string DescricaoProduto { get; set; }
         [Coluna(NAO_MAPEADA = true)]
         public string MedControlado { get; set; }
+        [Coluna(NAO_MAPEADA = true)]
+        public DateTime DataEmissao { get; set; }
+        [Coluna(NAO_MAPEADA = true)]
+        public string NomePessoa { get; set; }
+        /// <summary>
+        /// Lotes do item, preenchidos pela tela que os mostra.
+        /// </summary>
+        [Coluna(NAO_MAPEADA = true)]
+        public List<NFBaseItensLote> LotesProduto { get; set; }
     }
 
     /// <summary>

@@ -157,6 +157,19 @@ namespace EvveTia.Classes.Notas
                                                             "WHERE NfEntradaItens.CodEmpresa = @CodEmpresa AND NfEntradaItens.NumLanc = @NumLanc ORDER BY NfEntradaItens.SeqItem", "@CodEmpresa", codEmpresa, "@NumLanc", numLanc));
         }
 
+        /// <summary>
+        /// Itens das notas da empresa lançadas no período cujo número atende ao filtro (LIKE).
+        /// </summary>
+        public static List<NfEntradaItens> ConsultaItensNfPeriodo(DateTime dataInicial, DateTime dataFinal, string numNF, int codEmpresa)
+        {
+            return ListT<NfEntradaItens>(ProdutoSql.Comando("SELECT NfEntradaItens.*, Produto.DescricaoProduto, NfEntradaCab.DataEmissao, Pessoa.Nome AS NomePessoa FROM DETNEW..NfEntradaItens " +
+                                                            "INNER JOIN DETNEW..NfEntradaCab ON NfEntradaCab.CodEmpresa = NfEntradaItens.CodEmpresa AND NfEntradaCab.NumLanc = NfEntradaItens.NumLanc " +
+                                                            "LEFT JOIN DETNEW..Produto ON Produto.CodProduto = NfEntradaItens.CodProduto LEFT JOIN DETNEW..Pessoa ON Pessoa.CodPessoa = NfEntradaCab.CodPessoa " +
+                                                            "WHERE NfEntradaItens.CodEmpresa = @CodEmpresa AND NfEntradaCab.DataLanc >= @DataInicial AND NfEntradaCab.DataLanc < @DataFinal AND CAST(NfEntradaCab.NumNF AS varchar(20)) LIKE @NumNF " +
+                                                            "ORDER BY NfEntradaItens.NumLanc, NfEntradaItens.SeqItem",
+                "@CodEmpresa", codEmpresa, "@DataInicial", dataInicial.Date, "@DataFinal", dataFinal.Date.AddDays(1), "@NumNF", numNF ?? "%"));
+        }
+
         public static void UpdateItemNfe(NfEntradaItens item)
         {
             Update(item);

@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DalviZa.Db;
+using EvveTia.Classes.AcessoDados;
+using EvveTia.Classes.Produtos;
+
+namespace EvveTia.Classes.Notas
+{
+    /// <summary>
+    /// Nota fiscal de saída (DETNEW..NfSaidaCab), com os retornos do envio à SEFAZ.
+    /// </summary>
+    [DataBase(NOME = "DETNEW..")]
+    public class NFSaidaCab : NFBaseCab
+    {
+        public int CodNatOper { get; set; }
+        public string NumRecEnvLote { get; set; }
+        public string NumProtAut { get; set; }
+        public string InfProtAut { get; set; }
+        public string DataHoraRecAut { get; set; }
+        public string NumProtCanc { get; set; }
+        public string InfProtCanc { get; set; }
+        public string MotivoCancelamento { get; set; }
+        public string SignatureAut { get; set; }
+        public string DevDocRef { get; set; }
+
+        private const string SqlCab = "SELECT NfSaidaCab.*, Pessoa.Nome AS NomePessoa, EmpresaNf.RazaoSocial AS NomeEmpresa FROM DETNEW..NfSaidaCab " +
+                                      "LEFT JOIN DETNEW..Pessoa ON Pessoa.CodPessoa = NfSaidaCab.CodPessoa LEFT JOIN DETNEW..EmpresaNf ON EmpresaNf.CodEmpresa = NfSaidaCab.CodEmpresa ";
+
+        /// <summary>
+        /// A nota da chave; null quando não há.
+        /// </summary>
+        public static NFSaidaCab Buscar(string chaveNfe)
+        {
+            return ListT<NFSaidaCab>(ProdutoSql.Comando(SqlCab + "WHERE NfSaidaCab.ChaveNFE = @ChaveNFE", "@ChaveNFE", chaveNfe ?? string.Empty)).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// NF-e da empresa emitidas no período, com o número e o nome do destinatário filtrados por LIKE.
+        /// </summary>
+        public static List<NFSaidaCab> ConsultaNFe(DateTime dataInicial, DateTime dataFinal, int codEmpresa, string numNF, string nomePessoa)
+        {
+            return ListT<NFSaidaCab>(ProdutoSql.Comando(SqlCab + "WHERE NfSaidaCab.CodEmpresa = @CodEmpresa AND NfSaidaCab.DataEmissao >= @DataInicial AND NfSaidaCab.DataEmissao < @DataFinal " +
+                                                        "AND CAST(NfSaidaCab.NumNF AS varchar(20)) LIKE @NumNF AND COALESCE(Pessoa.Nome, '') LIKE @Nome ORDER BY NfSaidaCab.DataEmissao, NfSaidaCab.NumNF",
+                "@CodEmpresa", codEmpresa, "@DataInicial", dataInicial.Date, "@DataFinal", dataFinal.Date.AddDays(1), "@NumNF", numNF ?? "%", "@Nome", nomePessoa ?? "%"));
+        }
+
+        /// <summary>
+        /// NFC-e autorizadas da empresa no período (CAIXA..NFCeCab), como notas de saída.
+        /// </summary>
+        public static List<NFSaidaCab> ConsultaNFCe(int codEmpresa, DateTime dataInicial, DateTime dataFinal)
+        {
+            return ListT<NFSaidaCab>(ProdutoSql.Comando("SELECT CodEmpresa, NumLanc, NumNF, SerieNF, ChaveNFe AS ChaveNFE, CodPessoa, DataEmissao, Status, TotalNF, NumProtAut, InfProtAut, DataHoraRecAut " +
+                                                        "FROM CAIXA..NFCeCab WHERE CodEmpresa = @CodEmpresa AND DataEmissao >= @DataInicial AND DataEmissao < @DataFinal AND StatusNFCe = 'F' ORDER BY DataEmissao, NumNF",
+                "@CodEmpresa", codEmpresa, "@DataInicial", dataInicial.Date, "@DataFinal", dataFinal.Date.AddDays(1)));
+        }
+
+        /// <summary>
+        /// Grava um retorno do envio (campo é o nome da coluna, como "NumRecEnvLote") na nota.
+        /// </summary>
+        public static void AtualizarRetornosEnvioNFe(string campo, string valor, string numNF, long numLanc, int codEmpresa)
+        {
+            DAL.ExecuteNonQuery(ProdutoSql.Comando("UPDATE DETNEW..NfSaidaCab SET " + campo + " = @Valor WHERE CodEmpresa = @CodEmpresa AND NumLanc = @NumLanc AND NumNF = @NumNF",
+                "@Valor", valor ?? string.Empty, "@CodEmpresa", codEmpresa, "@NumLanc", numLanc, "@NumNF", numNF));
+        }
+    }
+
+    /// <summary>
+    /// Item da nota de saída (DETNEW..NFSaidaItens), com PIS, COFINS e IPI.
+    /// </summary>
+    [DataBase(NOME = "DETNEW..")]
+    public class NFSaidaItens : NFBaseItens
+    {
+        public string PisCST { get; set; }
+        public float PisBaseCalculo { get; set; }
+        public float PisAliquota { get; set; }
+        public float PisValor { get; set; }
+        public string CofinsCST { get; set; }
+        public float CofinsBaseCalculo { get; set; }
+        public float CofinsAliquota { get; set; }
+        public float CofinsValor { get; set; }
+        public float IpiBaseCalculo { get; set; }
+
+        private const string SqlItens = "SELECT NFSaidaItens.*, Produto.DescricaoProduto, NfSaidaCab.DataEmissao, Pessoa.Nome AS NomePessoa FROM DETNEW..NFSaidaItens " +
+                                        "INNER JOIN DETNEW..NfSaidaCab ON NfSaidaCab.CodEmpresa = NFSaidaItens.CodEmpresa AND NfSaidaCab.NumLanc = NFSaidaItens.NumLanc " +
+                                        "LEFT JOIN DETNEW..Produto ON Produto.CodProduto = NFSaidaItens.CodProduto LEFT JOIN DETNEW..Pessoa ON Pessoa.CodPessoa = NfSaidaCab.CodPessoa ";
+
+        public static List<NFSaidaItens> Buscar(NFSaidaCab cab)
+        {
+            return ListT<NFSaidaItens>(ProdutoSql.Comando(SqlItens + "WHERE NFSaidaItens.CodEmpresa = @CodEmpresa AND NFSaidaItens.NumLanc = @NumLanc ORDER BY NFSaidaItens.SeqItem",
+                "@CodEmpresa", cab.CodEmpresa, "@NumLanc", cab.NumLanc));
+        }
+
+        /// <summary>
+        /// Itens das notas da empresa emitidas no período cujo número atende ao filtro (LIKE).
+        /// </summary>
+        public static List<NFSaidaItens> ConsultaItensNfPeriodo(DateTime dataInicial, DateTime dataFinal, string numNF, int codEmpresa)
+        {
+            return ListT<NFSaidaItens>(ProdutoSql.Comando(SqlItens + "WHERE NFSaidaItens.CodEmpresa = @CodEmpresa AND NfSaidaCab.DataEmissao >= @DataInicial AND NfSaidaCab.DataEmissao < @DataFinal " +
+                                                          "AND CAST(NfSaidaCab.NumNF AS varchar(20)) LIKE @NumNF ORDER BY NFSaidaItens.NumLanc, NFSaidaItens.SeqItem",
+                "@CodEmpresa", codEmpresa, "@DataInicial", dataInicial.Date, "@DataFinal", dataFinal.Date.AddDays(1), "@NumNF", numNF ?? "%"));
+        }
+    }
+
+    /// <summary>
+    /// Lote de um item da nota de saída (DETNEW..NfSaidaProdLotes).
+    /// </summary>
+    [DataBase(NOME = "DETNEW..")]
+    public class NfSaidaProdLotes : NFBaseItensLote
+    {
+        public static List<NfSaidaProdLotes> GetLotesProdutoNF(long numLanc, int codEmpresa)
+        {
+            return ListT<NfSaidaProdLotes>(ProdutoSql.Comando("SELECT NfSaidaProdLotes.*, Produto.DescricaoProduto FROM DETNEW..NfSaidaProdLotes LEFT JOIN DETNEW..Produto ON Produto.CodProduto = NfSaidaProdLotes.CodProduto " +
+                                                              "WHERE NfSaidaProdLotes.CodEmpresa = @CodEmpresa AND NfSaidaProdLotes.NumLanc = @NumLanc ORDER BY NfSaidaProdLotes.SeqItem, NfSaidaProdLotes.NumLote", "@CodEmpresa", codEmpresa, "@NumLanc", numLanc));
+        }
+    }
+}
