@@ -287,3 +287,31 @@ INSERT INTO FormaPagto (Codigo_fp, Descricao_fp, NroFPECF_fp, Prazo_fp, TipoTef_
 GO
 INSERT INTO BandeiraCart (CodBandeira, Descricao, CnpjAdm) VALUES (99, 'OUTROS', '')
 GO
+CREATE TABLE AbertFechamento (
+    CodEmpresa int NOT NULL,
+    Operador int NOT NULL,
+    DataAbertura datetime NOT NULL,
+    DataFechamento datetime NULL
+)
+GO
+CREATE TABLE Movimentacao (
+    CodEmpresa int NOT NULL,
+    Sequencia int NOT NULL,
+    Codigo int NULL,
+    Data datetime NULL,
+    Operador int NULL,
+    Descricao varchar(255) NULL,
+    Valor numeric(15,2) NULL,
+    Completa int NULL,
+    Tipo int NULL,
+    Guid varchar(60) NULL,
+    CentroCusto int NULL,
+    PRIMARY KEY (CodEmpresa, Sequencia)
+)
+GO
+CREATE TABLE TiposMovimentacao (
+    Codigo int NOT NULL PRIMARY KEY,
+    Descricao varchar(60) NULL,
+    Tipo int NULL
+)
+GO
