@@ -869,3 +869,10 @@ CREATE TABLE DadosBancarios (
     ConvenioPag varchar(20) NULL
 )
 GO
+CREATE TABLE CartaoPessoa (
+    NumCartao bigint NOT NULL PRIMARY KEY,
+    CodPessoa int NULL,
+    CodEmpresa int NULL,
+    Status varchar(1) NULL
+)
+GO

@@ -44,5 +44,18 @@ namespace Tests.EvveTia
             Assert.True(conveniado.Gravar(conveniado));
             Assert.Equal(170f, new Conveniados().Buscar(codPessoa).Saldo);
         }
+
+        [Fact]
+        public void Card_linked_to_a_person_is_found_by_its_number_until_it_is_removed()
+        {
+            int codPessoa = BancoEvveTia.NovoCodigo();
+            float numero = BancoEvveTia.NovoCodigo() % 1000000;
+            CartaoPessoa.Inserir(new CartaoPessoa { CodPessoa = codPessoa, NumCartao = numero });
+
+            Assert.Equal(numero, Assert.Single(CartaoPessoa.Buscar(codPessoa)).NumCartao);
+            Assert.Equal(codPessoa, CartaoPessoa.Buscar(numero).CodPessoa);
+            CartaoPessoa.Excluir(CartaoPessoa.Buscar(numero));
+            Assert.Equal(0, CartaoPessoa.Buscar(numero).CodPessoa);
+        }
     }
 }

@@ -1,0 +1,47 @@
+using System.Collections.Generic;
+using System.Linq;
+using DalviZa.Db;
+using EvveTia.Classes.AcessoDados;
+using EvveTia.Classes.Produtos;
+
+namespace EvveTia.Classes.Geral
+{
+    /// <summary>
+    /// Cartões de benefício e de convênio vinculados a um cliente (DETNEW..CartaoPessoa).
+    /// </summary>
+    [DataBase(NOME = "DETNEW..")]
+    public class CartaoPessoa : Gerenciador
+    {
+        [Coluna(CHAVE_PRIMARIA = true)]
+        public float NumCartao { get; set; }
+        public int CodPessoa { get; set; }
+        public int CodEmpresa { get; set; }
+        public string Status { get; set; }
+
+        /// <summary>
+        /// Os cartões do cliente.
+        /// </summary>
+        public static List<CartaoPessoa> Buscar(int codPessoa)
+        {
+            return ListT<CartaoPessoa>(ProdutoSql.Comando("SELECT * FROM DETNEW..CartaoPessoa WHERE CodPessoa = @CodPessoa ORDER BY NumCartao", "@CodPessoa", codPessoa));
+        }
+
+        /// <summary>
+        /// O cartão do número; sem cartão, um vazio (CodPessoa 0).
+        /// </summary>
+        public static CartaoPessoa Buscar(float numCartao)
+        {
+            return ListT<CartaoPessoa>(ProdutoSql.Comando("SELECT * FROM DETNEW..CartaoPessoa WHERE NumCartao = @NumCartao", "@NumCartao", (long)numCartao)).FirstOrDefault() ?? new CartaoPessoa();
+        }
+
+        public static void Inserir(CartaoPessoa cartao)
+        {
+            Insert(cartao);
+        }
+
+        public static void Excluir(CartaoPessoa cartao)
+        {
+            DAL.ExecuteNonQuery(ProdutoSql.Comando("DELETE FROM DETNEW..CartaoPessoa WHERE NumCartao = @NumCartao", "@NumCartao", (long)cartao.NumCartao));
+        }
+    }
+}
