@@ -26,15 +26,14 @@ CREATE TABLE ConexaoReplicacao (
     IdLoja int NOT NULL PRIMARY KEY,
     UrlConexao varchar(max) NULL,
     IsIntegracao bit NOT NULL DEFAULT (0)
-);
-
+)
+GO
 -- WebSNGPC's WsGeral: the program versions served to the desktop programs.
 CREATE TABLE Atualizacao (
     Software_Atu int NOT NULL,
     Versao_Atu int NOT NULL,
     Arquivo_Atu varbinary(max) NULL
 )
-GO
 GO
 -- EvveTia products: stock movements, counts and transfer history.
 CREATE TABLE MovimentacoesProd (
@@ -93,5 +92,13 @@ CREATE TABLE ComprasConvenio (
     AnteDuplicacao varchar(30) NULL,
     NroCupom_Cfp int NULL,
     PRIMARY KEY (CodEmpresa, CodPessoa, Autorizacao, Parcela)
+)
+GO
+-- 021 PBM: the manager on shift (Statica.BuscarGerente/SetarGerente).
+CREATE TABLE HistoricoTurno (
+    Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CodEmpresa int NULL,
+    Login varchar(30) NULL,
+    DataHora datetime NULL
 )
 GO

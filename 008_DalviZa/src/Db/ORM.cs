@@ -24,7 +24,7 @@ namespace DalviZa.Db
         INTEGRACAO = 1,
         GERAL = 2,
         SELECIONADO = 3,
-        // Names that 016 BraviMex passes: no replication, or replication to every store.
+        // Names that 016 BraviMex, 005 and 007 pass: no replication, or replication to every store.
         Nenhuma = NAO_REPLICA,
         eTRNull = NAO_REPLICA,
         Manual = GERAL,
@@ -36,7 +36,8 @@ namespace DalviZa.Db
         Nao = NAO_REPLICA,
         NonUpdatable = NAO_REPLICA,
         REPLICACAO_LOCAL = NAO_REPLICA,
-        REPLICACAO_GERAL = GERAL
+        REPLICACAO_GERAL = GERAL,
+        None = NAO_REPLICA
     }
 
 
