@@ -1001,3 +1001,9 @@ CREATE TABLE Pe_Retornos (
     DataEnvio_Pret datetime NULL
 )
 GO
+CREATE TABLE ConveniadoLoja (
+    CodPessoa bigint NOT NULL,
+    CodLoja int NOT NULL,
+    PRIMARY KEY (CodPessoa, CodLoja)
+)
+GO

@@ -40,6 +40,10 @@ namespace Tests.EvveTia
             DAL.GetDataTable(cancela);
             Assert.Equal(70f, new Conveniados().Buscar(codPessoa).Saldo);
 
+            Assert.Empty(ConveniadoLoja.GetConveniadoLojas(codPessoa));
+            global::EvveTia.Classes.AcessoDados.Gerenciador.Insert(new ConveniadoLoja { CodPessoa = codPessoa, CodLoja = 3 });
+            Assert.Equal(3, Assert.Single(ConveniadoLoja.GetConveniadoLojas(codPessoa)).CodLoja);
+
             conveniado.Credito = 200;
             Assert.True(conveniado.Gravar(conveniado));
             Assert.Equal(170f, new Conveniados().Buscar(codPessoa).Saldo);
