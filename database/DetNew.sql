@@ -159,12 +159,19 @@ GO
 CREATE TABLE Conveniados (
     CodPessoa int NOT NULL,
     CodConvenio int NOT NULL,
+    Credito numeric(15,2) NULL,
+    Compras numeric(15,2) NULL,
+    Status varchar(1) NULL,
+    Matricula varchar(30) NULL,
+    MtvBloqueio varchar(255) NULL,
     PRIMARY KEY (CodPessoa, CodConvenio)
 )
 GO
 CREATE TABLE Convenio (
     CodConvenio int NOT NULL PRIMARY KEY,
-    CodPessoa int NULL
+    CodPessoa int NULL,
+    CodEmpresaCad int NULL,
+    Status varchar(1) NULL
 )
 GO
 CREATE TABLE Enumeradores (
@@ -305,7 +312,32 @@ CREATE TABLE NFEntradaCab (
     ChaveNfe varchar(44) NULL,
     CodPessoa int NULL,
     DataEmissao datetime NULL,
-    Status varchar(1) NULL
+    Status varchar(1) NULL,
+    SerieNF varchar(3) NULL,
+    DataLanc datetime NULL,
+    UsuarioLanc varchar(50) NULL,
+    EstacaoLanc varchar(50) NULL,
+    InfAdicionais varchar(max) NULL,
+    TotalNF numeric(15,4) NULL,
+    ValorProd numeric(15,4) NULL,
+    ValorFrete numeric(15,4) NULL,
+    ValorSeguro numeric(15,4) NULL,
+    ValorDesconto numeric(15,4) NULL,
+    ValorOutro numeric(15,4) NULL,
+    ValorBCIcms numeric(15,4) NULL,
+    ValorIcms numeric(15,4) NULL,
+    ValorBCSubstTrib numeric(15,4) NULL,
+    ValorIcmsSubstTrib numeric(15,4) NULL,
+    ValorIpi numeric(15,4) NULL,
+    ValorPis numeric(15,4) NULL,
+    ValorCofins numeric(15,4) NULL,
+    DataHoraAceiteNF varchar(20) NULL,
+    BoletoNF bit NULL,
+    ConfStatus varchar(1) NULL,
+    ConfData datetime NULL,
+    ConfHora varchar(8) NULL,
+    ConfConferente varchar(50) NULL,
+    ConfRecNF varchar(1) NULL
 )
 GO
 CREATE TABLE NFEntradaItens (
@@ -319,7 +351,38 @@ CREATE TABLE NFEntradaItens (
     DescrProdFornec varchar(120) NULL,
     CFOP int NULL,
     Quantidade numeric(12,3) NULL,
-    CodProdAnvisa varchar(13) NULL
+    CodProdAnvisa varchar(13) NULL,
+    CodProdFornec varchar(60) NULL,
+    CodNCM varchar(10) NULL,
+    CEST varchar(10) NULL,
+    CST varchar(4) NULL,
+    UniComer varchar(6) NULL,
+    QtdComer numeric(15,4) NULL,
+    ValorUnitario numeric(15,4) NULL,
+    ValorProd numeric(15,4) NULL,
+    TotalItem numeric(15,4) NULL,
+    ValorDesconto numeric(15,4) NULL,
+    ValorOutro numeric(15,4) NULL,
+    ValorAcrescimo numeric(15,4) NULL,
+    AliquotaIcms numeric(15,4) NULL,
+    PercRedBCIcms numeric(15,4) NULL,
+    ValorBCIcms numeric(15,4) NULL,
+    ValorIcms numeric(15,4) NULL,
+    AliquotaIcmsSubstTrib numeric(15,4) NULL,
+    ValorBCSubstTrib numeric(15,4) NULL,
+    ValorIcmsSubstTrib numeric(15,4) NULL,
+    IpiAliquota numeric(15,4) NULL,
+    IpiValor numeric(15,4) NULL,
+    ConfQuantidade numeric(15,4) NULL,
+    ConfQtdDivergencia numeric(15,4) NULL,
+    IpiCST varchar(3) NULL,
+    CFOPNF varchar(5) NULL,
+    QtdEmbCompra int NULL,
+    ConfDivergencia varchar(1) NULL,
+    ConfTipoOperacao int NULL,
+    ConfObservacao varchar(255) NULL,
+    StatusProd varchar(1) NULL,
+    StatusDiverg varchar(1) NULL
 )
 GO
 CREATE TABLE NfEntradaProdLotes (
@@ -330,7 +393,11 @@ CREATE TABLE NfEntradaProdLotes (
     SeqItem int NOT NULL,
     CodProduto bigint NULL,
     NumLote varchar(30) NULL,
-    QuantLote numeric(12,3) NULL
+    QuantLote numeric(12,3) NULL,
+    CodBarra varchar(20) NULL,
+    CodProdFornec varchar(60) NULL,
+    DataFabr datetime NULL,
+    DataValidade datetime NULL
 )
 GO
 CREATE TABLE NfSaidaCab (
@@ -341,7 +408,34 @@ CREATE TABLE NfSaidaCab (
     CodPessoa int NULL,
     DataEmissao datetime NULL,
     CodNatOper int NULL,
-    Status varchar(1) NULL
+    Status varchar(1) NULL,
+    SerieNF varchar(3) NULL,
+    DataLanc datetime NULL,
+    UsuarioLanc varchar(50) NULL,
+    EstacaoLanc varchar(50) NULL,
+    InfAdicionais varchar(max) NULL,
+    TotalNF numeric(15,4) NULL,
+    ValorProd numeric(15,4) NULL,
+    ValorFrete numeric(15,4) NULL,
+    ValorSeguro numeric(15,4) NULL,
+    ValorDesconto numeric(15,4) NULL,
+    ValorOutro numeric(15,4) NULL,
+    ValorBCIcms numeric(15,4) NULL,
+    ValorIcms numeric(15,4) NULL,
+    ValorBCSubstTrib numeric(15,4) NULL,
+    ValorIcmsSubstTrib numeric(15,4) NULL,
+    ValorIpi numeric(15,4) NULL,
+    ValorPis numeric(15,4) NULL,
+    ValorCofins numeric(15,4) NULL,
+    NumRecEnvLote varchar(20) NULL,
+    NumProtAut varchar(20) NULL,
+    InfProtAut varchar(max) NULL,
+    DataHoraRecAut varchar(30) NULL,
+    NumProtCanc varchar(20) NULL,
+    InfProtCanc varchar(max) NULL,
+    MotivoCancelamento varchar(255) NULL,
+    SignatureAut varchar(max) NULL,
+    DevDocRef varchar(44) NULL
 )
 GO
 CREATE TABLE NFSaidaItens (
@@ -354,7 +448,38 @@ CREATE TABLE NFSaidaItens (
     CodBarra varchar(20) NULL,
     DescrProdFornec varchar(120) NULL,
     CFOP int NULL,
-    Quantidade numeric(12,3) NULL
+    Quantidade numeric(12,3) NULL,
+    CodProdFornec varchar(60) NULL,
+    CodNCM varchar(10) NULL,
+    CEST varchar(10) NULL,
+    CST varchar(4) NULL,
+    UniComer varchar(6) NULL,
+    QtdComer numeric(15,4) NULL,
+    ValorUnitario numeric(15,4) NULL,
+    ValorProd numeric(15,4) NULL,
+    TotalItem numeric(15,4) NULL,
+    ValorDesconto numeric(15,4) NULL,
+    ValorOutro numeric(15,4) NULL,
+    ValorAcrescimo numeric(15,4) NULL,
+    AliquotaIcms numeric(15,4) NULL,
+    PercRedBCIcms numeric(15,4) NULL,
+    ValorBCIcms numeric(15,4) NULL,
+    ValorIcms numeric(15,4) NULL,
+    AliquotaIcmsSubstTrib numeric(15,4) NULL,
+    ValorBCSubstTrib numeric(15,4) NULL,
+    ValorIcmsSubstTrib numeric(15,4) NULL,
+    IpiAliquota numeric(15,4) NULL,
+    IpiValor numeric(15,4) NULL,
+    IpiBaseCalculo numeric(15,4) NULL,
+    PisBaseCalculo numeric(15,4) NULL,
+    PisAliquota numeric(15,4) NULL,
+    PisValor numeric(15,4) NULL,
+    CofinsBaseCalculo numeric(15,4) NULL,
+    CofinsAliquota numeric(15,4) NULL,
+    CofinsValor numeric(15,4) NULL,
+    IpiCST varchar(3) NULL,
+    PisCST varchar(3) NULL,
+    CofinsCST varchar(3) NULL
 )
 GO
 CREATE TABLE NfSaidaProdLotes (
@@ -365,7 +490,11 @@ CREATE TABLE NfSaidaProdLotes (
     SeqItem int NOT NULL,
     CodProduto bigint NULL,
     NumLote varchar(30) NULL,
-    QuantLote numeric(12,3) NULL
+    QuantLote numeric(12,3) NULL,
+    CodBarra varchar(20) NULL,
+    CodProdFornec varchar(60) NULL,
+    DataFabr datetime NULL,
+    DataValidade datetime NULL
 )
 GO
 CREATE TABLE PREVENDA (
@@ -676,6 +805,93 @@ CREATE TABLE ReportView (
     EnviaLoja int NULL
 )
 GO
+CREATE TABLE NFeConfig (
+    CodEmpresa int NOT NULL,
+    IdTerminal int NOT NULL,
+    TipoAmbiente varchar(1) NULL,
+    NFeVersao varchar(10) NULL,
+    NFeVersaoEvento varchar(10) NULL,
+    NFeVersaoDownload varchar(10) NULL,
+    NumBuscaRespWS int NULL,
+    IntervaloBuscaWS int NULL,
+    SerieCertificado varchar(100) NULL,
+    SenhaCertificadoDigital varchar(100) NULL,
+    IsA3 bit NULL,
+    CertificadoDigital varbinary(max) NULL,
+    PRIMARY KEY (CodEmpresa, IdTerminal)
+)
+GO
+CREATE TABLE NfEntradaBoletoCab (
+    CodEmpresa int NOT NULL,
+    NumLanc bigint NOT NULL,
+    NumNF varchar(20) NULL,
+    ChaveNFE varchar(44) NULL,
+    CodPessoa int NULL,
+    PRIMARY KEY (CodEmpresa, NumLanc)
+)
+GO
+CREATE TABLE NfEntradaBoletoItens (
+    CodEmpresa int NOT NULL,
+    NumLanc bigint NOT NULL,
+    NumParcela int NOT NULL,
+    ChaveNfe varchar(44) NULL,
+    CodPessoa int NULL,
+    CodBarra varchar(60) NULL,
+    Valor numeric(15,2) NULL,
+    Vencimento datetime NULL,
+    DataEmissao datetime NULL,
+    DataLancamento datetime NULL,
+    Status varchar(1) NULL,
+    PRIMARY KEY (CodEmpresa, NumLanc, NumParcela)
+)
+GO
+CREATE TABLE ContasAPagar (
+    CodEmpresa int NOT NULL,
+    NumeroLanc int NOT NULL,
+    CodFornecedor int NULL,
+    CentroCusto int NULL,
+    DataLancamento datetime NULL,
+    DataVencimento datetime NULL,
+    ValorTotal numeric(15,2) NULL,
+    Desconto numeric(15,2) NULL,
+    Acrescimos numeric(15,2) NULL,
+    ValorLiquido numeric(15,2) NULL,
+    NumeroDuplicata varchar(60) NULL,
+    NumParc int NULL,
+    Status varchar(1) NULL,
+    ChaveNFE varchar(60) NULL,
+    Obs varchar(255) NULL,
+    PRIMARY KEY (CodEmpresa, NumeroLanc)
+)
+GO
+CREATE TABLE CentroCusto (
+    CodCusto int NOT NULL PRIMARY KEY,
+    Descricao varchar(100) NULL,
+    Tipo int NULL,
+    Agrupador int NULL,
+    CmpRecLiq int NULL
+)
+GO
+CREATE TABLE DadosBancarios (
+    CodConta int NOT NULL PRIMARY KEY,
+    CodEmpresa int NULL,
+    Descricao varchar(100) NULL,
+    NumBanco int NULL,
+    NomeBanco varchar(60) NULL,
+    NumAgencia varchar(10) NULL,
+    DVAgencia varchar(2) NULL,
+    NumConta varchar(20) NULL,
+    DVConta varchar(2) NULL,
+    ConvenioPag varchar(20) NULL
+)
+GO
+CREATE TABLE CartaoPessoa (
+    NumCartao bigint NOT NULL PRIMARY KEY,
+    CodPessoa int NULL,
+    CodEmpresa int NULL,
+    Status varchar(1) NULL
+)
+GO
 
 -- 021 PBM: the benefit operators' programmes and refusal reasons (stored when an operator starts),
 -- and the older programme table that Renrilio reads.
@@ -808,5 +1024,11 @@ CREATE TABLE OfertasFarmaciasApp (
     QuantidadeApp int NULL,
     DataEnvio datetime NULL,
     DataAtualizacao datetime NULL
+)
+GO
+CREATE TABLE ConveniadoLoja (
+    CodPessoa bigint NOT NULL,
+    CodLoja int NOT NULL,
+    PRIMARY KEY (CodPessoa, CodLoja)
 )
 GO

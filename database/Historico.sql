@@ -89,6 +89,18 @@ CREATE TABLE LayoutGrid (
     TelaLayout varchar(100) NULL
 )
 GO
+CREATE TABLE ComprasConvenio (
+    CodEmpresa int NOT NULL,
+    CodPessoa int NOT NULL,
+    Autorizacao bigint NOT NULL,
+    Parcela int NOT NULL,
+    Valor numeric(15,2) NULL,
+    Status varchar(1) NULL,
+    AnteDuplicacao varchar(30) NULL,
+    NroCupom_Cfp int NULL,
+    PRIMARY KEY (CodEmpresa, CodPessoa, Autorizacao, Parcela)
+)
+GO
 -- 021 PBM: the manager on shift (Statica.BuscarGerente/SetarGerente).
 CREATE TABLE HistoricoTurno (
     Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
