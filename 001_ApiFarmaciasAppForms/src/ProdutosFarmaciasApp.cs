@@ -554,7 +554,7 @@ namespace ApiFarmaciasApp.Forms
                 }
                 // The reset needs the RESETAR permission. The validated user is kept for the log
                 // entry.
-                if (ConfigPermissao.Validar("FARMACIASAPP_OFERTAS", "RESETAR", out var usuario))
+                if (ConfigPermissao.Validar("FARMACIASAPP_OFERTAS", "RESETAR", out EvveTia.Classes.Geral.Usuario usuario))
                 {
                     splash.ShowWaitForm();
                     splash.SetWaitFormCaption("Resetando");
