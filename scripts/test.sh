@@ -24,7 +24,16 @@ cp tests/bin/Debug/Tests.dll.config tests/bin/Debug/xunit.console.exe.config
 RUNNER=tests/bin/Debug/xunit.console.exe
 set +e
 rm -f TestResults.xml
-timeout 2400 mono "$RUNNER" tests/bin/Debug/Tests.dll -noshadow -appdomains denied -xml TestResults.xml | tee /tmp/xunit.out
+timeout 2400 mono "$RUNNER" tests/bin/Debug/Tests.dll -noshadow -appdomains denied -xml TestResults.xml &
+RUNNER_PID=$!
+# A thread that a test left running can keep Mono from exiting once the results are written.
+while kill -0 $RUNNER_PID 2>/dev/null; do
+  if [ -s TestResults.xml ] && [ $(( $(date +%s) - $(stat -c %Y TestResults.xml) )) -gt 20 ]; then
+    pkill -P $RUNNER_PID 2>/dev/null; kill $RUNNER_PID 2>/dev/null; break
+  fi
+  sleep 2
+done
+wait $RUNNER_PID 2>/dev/null
 [ -f TestResults.xml ] || { echo "the test run did not finish"; echo "0 passed, 1 failed"; exit 1; }
 python3 - <<'PY'
 import xml.etree.ElementTree as ET
