@@ -1,6 +1,6 @@
 namespace Balcao
 {
-    partial class FrmBalcaoPrincipal
+    partial class MDIPrincipal
     {
         /// <summary>
         /// Required designer variable.

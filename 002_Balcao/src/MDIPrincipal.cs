@@ -19,10 +19,10 @@ using EvveTia.Forms.BALCAO;
 
 namespace Balcao
 {
-    public partial class FrmBalcaoPrincipal : RibbonForm
+    public partial class MDIPrincipal : RibbonForm
     {
 
-        public FrmBalcaoPrincipal()
+        public MDIPrincipal()
         {
             InitializeComponent();
             ribbon.Minimized = true;
