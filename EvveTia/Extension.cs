@@ -236,5 +236,40 @@ namespace EvveTia
         {
             return lista.Skip((pagina - 1) * tamanhoPagina).Take(tamanhoPagina).ToList();
         }
+
+        /// <summary>
+        /// CNPJ válido: 14 dígitos (pontuação ignorada), não todos iguais, com os dois dígitos
+        /// verificadores certos.
+        /// </summary>
+        public static bool ValidadeCnpj(this string cnpj)
+        {
+            return DigitosConferem(cnpj, 14, new[] { 6, 5, 4, 3, 2, 9, 8, 7, 6, 5, 4, 3, 2 });
+        }
+
+        /// <summary>
+        /// CPF válido: 11 dígitos (pontuação ignorada), não todos iguais, com os dois dígitos
+        /// verificadores certos.
+        /// </summary>
+        public static bool ValidadeCpf(this string cpf)
+        {
+            return DigitosConferem(cpf, 11, new[] { 11, 10, 9, 8, 7, 6, 5, 4, 3, 2 });
+        }
+
+        // Cada verificador é 11 menos o resto da soma ponderada por 11 (0 quando passa de 9); os pesos
+        // do primeiro são os do segundo sem o primeiro peso.
+        private static bool DigitosConferem(string texto, int tamanho, int[] pesos)
+        {
+            string digitos = new string((texto ?? string.Empty).Where(char.IsDigit).ToArray());
+            if (digitos.Length != tamanho || digitos.Distinct().Count() == 1) return false;
+            for (int verificador = 0; verificador < 2; verificador++)
+            {
+                int inicio = 1 - verificador, soma = 0;
+                for (int i = 0; i < tamanho - 2 + verificador; i++)
+                    soma += (digitos[i] - '0') * pesos[inicio + i];
+                int resto = soma % 11;
+                if (digitos[tamanho - 2 + verificador] - '0' != (resto < 2 ? 0 : 11 - resto)) return false;
+            }
+            return true;
+        }
     }
 }

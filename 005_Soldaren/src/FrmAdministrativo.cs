@@ -10,7 +10,6 @@ using EvveTia.Classes.Geral;
 using Soldaren.Geral;
 using Soldaren.Pessoa;
 using Soldaren.Properties;
-using Soldaren.Serializadas;
 using DalviZa;
 using DalviZa.Db;
 using DalviZa.Util;

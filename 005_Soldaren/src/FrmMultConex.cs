@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
+using EvveTia.Classes.Config;
 using Soldaren.Properties;
 
 namespace Soldaren

@@ -4,30 +4,16 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using EvveTia;
-using Balcao.Forms.Financeiro;
-using Soldaren.Forms;
-using Soldaren.SC.Forms;
-using EvveTia.Classes.Forms.Report;
 using System.IO;
 using System.Drawing;
 using EvveTia.Classes.Geral;
 using System.Reflection;
-using EvveTia.Classes.Usuarios;
 using System.Net;
-using Soldaren.WsGeral;
 using System.Media;
-using EvveTia.Classes.ClassesAuxiliares;
 using EvveTia.Classes.AcessoDados;
-using Balcao.Solicit;
-using SN.Loja;
-using Balcao.Forms.Sigepe;
-using Balcao.Compras;
-using EvveTia.Classes.Expedicao;
+using EvveTia.Classes.Config;
 using EvveTiaras;
 using Soldaren.Estoque;
-using EvveTiaras.Forms.Sigepe;
-using EvveTia.Forms.Report;
-using Soldaren.Estoque.Forms;
 
 namespace Soldaren
 {

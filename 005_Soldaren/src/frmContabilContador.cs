@@ -1,5 +1,6 @@
 namespace Soldaren
 {
+    using Comp = EvveTia;
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;
     using DevExpress.XtraEditors;

@@ -5,13 +5,14 @@ using Janus.Windows.GridEX;
 using System.Collections.Generic;
 using EvveTia;
 using EvveTia.Classes.Geral;
-using Janus.Windows.GridEX.EditControls;
 using DevExpress.XtraEditors.Controls;
 using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
 using System.Linq;
 using System.Drawing.Imaging;
 using DevExpress.XtraEditors;
-using EvveTia.Geral;
+using static EvveTia.Geral;
+using Message = EvveTia.Geral.Message;
 
 namespace Soldaren
 {

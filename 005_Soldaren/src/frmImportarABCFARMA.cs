@@ -14,6 +14,7 @@ using EvveTia.Classes.Produtos;
 
 namespace Soldaren
 {
+    using Geral = EvveTia.Geral;
     public partial class frmImportarABCFARMA : OfficeForm
     {
         public frmImportarABCFARMA()

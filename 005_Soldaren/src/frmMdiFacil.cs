@@ -7,27 +7,13 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using EvveTia;
-using EvveTia.Banco.Produto;
 using EvveTia.Classes.AcessoDados;
 using EvveTia.Classes.Config;
-using EvveTia.Classes.Empresa;
-using EvveTia.Classes.Financeiro.Cheques;
-using EvveTia.Classes.Forms;
-using EvveTia.Classes.Forms.Report;
 using EvveTia.Classes.Geral;
-using EvveTia.Classes.Lista;
-using EvveTia.Classes.Pedidos;
-using EvveTia.Classes.Relatorios;
-using EvveTia.Forms.Report;
-using EvveTia.Producao.ConciliacaoCartao;
-using EvveTia.Properties;
 using EvveTia.Forms;
-using Framework;
 using Balcao.Restrito;
 using System.Diagnostics;
-using Soldaren.WsGeral;
 using System.Text;
-using EvveTia.Classes.Extensoes;
 using DevComponents.DotNetBar;
 namespace Soldaren
 {

@@ -6,8 +6,9 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using EvveTia;
+using Comp = EvveTia;
 using EvveTia.Classes.Geral;
-using EvveTia.Geral;
+using static EvveTia.Geral;
 using EvveTia.Classes.Gestao;
 using Message = EvveTia.Geral.Message;
 

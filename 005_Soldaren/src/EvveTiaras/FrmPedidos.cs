@@ -10,7 +10,7 @@ using EvveTia.Classes;
 using EvveTia.Classes.AcessoDados;
 using EvveTia.Classes.Compras;
 using EvveTia.Classes.Produtos;
-using EvveTia.Geral;
+using static EvveTia.Geral;
 using EvveTia.Classes.Notas;
 using Janus.Windows.GridEX;
 using System.Collections.Generic;

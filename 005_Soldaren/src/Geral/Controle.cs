@@ -10,20 +10,15 @@ using System.Windows.Forms;
 using Balcao;
 using Soldaren.ApiWsPbmAdministrativo;
 using EvveTia.Classes;
-using EvveTia.Classes.AcessoDados.DAL;
+using static EvveTia.Classes.AcessoDados.DAL;
 using EvveTia.Classes.Config;
 using EvveTia.Classes.Convenio;
 using EvveTia.Classes.Geral;
 using EvveTia.Forms;
-using Soldaren.Geral.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using Janus.Windows.GridEX;
 using Soldaren.Properties;
-using Soldaren.ApiWsPbm.Models;
-using EvveTia.Rules._Administrativo;
 using Soldaren.WsSNGPC;
-using EvveTia.Classes.Segurancas;
-using SelroVia._FormsProdutos._Cadastro;
 
 namespace Soldaren.Geral
 {

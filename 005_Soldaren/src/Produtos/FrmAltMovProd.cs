@@ -6,6 +6,7 @@ using System.Text;
 using System.Linq;
 using System.Globalization;
 using EvveTia.Classes.Produtos;
+using Soldaren.Geral;
 
 namespace Soldaren.Produtos {
     public partial class FrmAltMovProd : DevComponents.DotNetBar.OfficeForm {

@@ -15,6 +15,7 @@ using Janus.Windows.GridEX;
 
 namespace Soldaren.Produtos
 {
+    using Geral = EvveTia.Geral;
     public partial class frmProdAltPrecosGlobal : OfficeForm
     {
         #region variaveis

@@ -9,6 +9,7 @@ using System.Drawing;
 
 namespace Soldaren.Produtos
 {
+    using Geral = EvveTia.Geral;
     public partial class frmProdFabricante : DevComponents.DotNetBar.OfficeForm
     {
         #region Variaveis

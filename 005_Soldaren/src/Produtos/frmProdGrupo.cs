@@ -11,6 +11,7 @@ using Message = EvveTia.Geral.Message;
 
 namespace Soldaren.Produtos
 {
+    using Geral = EvveTia.Geral;
     /// <summary>
     /// Classe que contem as rotinas de cadastro e lista para Produtos Grupo
     /// </summary>

@@ -10,6 +10,7 @@ using Message = EvveTia.Geral.Message;
 
 namespace Soldaren.Produtos
 {
+    using Geral = EvveTia.Geral;
     public partial class frmProdPrecificacao : OfficeForm
     {
         #region Construtores

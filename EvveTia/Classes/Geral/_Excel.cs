@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using Janus.Windows.GridEX;
+using MiniExcelLibs;
+
+namespace EvveTia.Classes.Geral
+{
+    /// <summary>
+    /// Planilhas do Excel (.xlsx): exporta uma grade ou uma tabela. Com naoAbrir falso o arquivo
+    /// gravado é aberto em seguida.
+    /// </summary>
+    public static class _Excel
+    {
+        public static List<string> RetornaColunasDataTable(DataTable tabela)
+        {
+            return tabela.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToList();
+        }
+
+        /// <summary>As colunas visíveis da grade, na ordem em que aparecem, e as suas linhas.</summary>
+        public static void ExportarExcell(string titulo, string arquivo, GridEX grid, bool naoAbrir)
+        {
+            List<GridEXColumn> colunas = grid.RootTable.Columns.Where(c => c.Visible).OrderBy(c => c.Position).ToList();
+            List<object[]> linhas = grid.GetRows().Select(r => colunas.Select(c => r.Cells[c].Value).ToArray()).ToList();
+            Gravar(titulo, arquivo, colunas.Select(c => c.Caption).ToArray(), linhas, naoAbrir);
+        }
+
+        /// <summary>Somente as colunas pedidas da tabela, com o nome da coluna como cabeçalho.</summary>
+        public static void ExportarExcell(string titulo, string arquivo, string[] colunas, DataTable tabela, bool naoAbrir)
+        {
+            List<object[]> linhas = tabela.Rows.Cast<DataRow>().Select(r => colunas.Select(c => r[c]).ToArray()).ToList();
+            Gravar(titulo, arquivo, colunas, linhas, naoAbrir);
+        }
+
+        private static void Gravar(string titulo, string arquivo, string[] cabecalho, List<object[]> linhas, bool naoAbrir)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(arquivo)));
+            var planilha = linhas.Select(l => cabecalho.Select((c, i) => new KeyValuePair<string, object>(c, l[i] is System.DBNull ? null : l[i])).ToDictionary(k => k.Key, k => k.Value)).ToList();
+            MiniExcel.SaveAs(arquivo, planilha, sheetName: string.IsNullOrWhiteSpace(titulo) ? "Planilha1" : titulo, overwriteFile: true);
+            if (!naoAbrir)
+                Process.Start(arquivo);
+        }
+    }
+}
