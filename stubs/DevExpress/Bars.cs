@@ -54,7 +54,7 @@ namespace DevExpress.XtraBars
         string caption = ""; bool enabled = true; BarItemVisibility visibility;
         public BarItem() { }
         public BarManager Manager { get; set; }
-        public string Name { get; set; }
+        public string Name { get; set; } = "";
         public int Id { get; set; }
         public string Caption { get => caption; set { caption = value ?? ""; Changed(); } }
         public bool Enabled { get => enabled; set { enabled = value; Changed(); } }
@@ -121,7 +121,7 @@ namespace DevExpress.XtraBars
     public class BarHeaderItem : BarItem { }
     public class BarSubItem : BarItem
     {
-        public BarSubItem() { }
+        public BarSubItem() { LinksPersistInfo.Added += (s, e) => { foreach (var i in LinksPersistInfo) ItemLinks.Add(i.Item, i.BeginGroup); }; }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
         public event EventHandler Popup;

@@ -1,0 +1,130 @@
+using System;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DalviZa.Db;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
+using EvveTia.Classes.AcessoDados;
+using Soldaren;
+using Soldaren.Geral;
+using Tests.EvveTia;
+using Xunit;
+using Ui = Tests.ValdaRo.Ui;
+
+namespace Tests.Soldaren
+{
+    public class FrmAdministrativoTests : IClassFixture<LicencaFixture>, IDisposable
+    {
+        private readonly string _conexao = ConfigurationManager.ConnectionStrings["ConnectionString"].ConnectionString;
+        private readonly string _pastaAnterior = Environment.CurrentDirectory;
+
+        public FrmAdministrativoTests(LicencaFixture licenca)
+        {
+            BancoEvveTia.Ligar();
+            Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "soldaren-" + Guid.NewGuid().ToString("N"))).FullName;
+            File.WriteAllText("XmlMultiConexoes.xml", "<ArrayOfConnectionStringDb><ConnectionStringDb><CodEmpresa>1</CodEmpresa>" +
+                "<TypeDb>127.0.0.1</TypeDb><ConnectionString>" + _conexao + "</ConnectionString></ConnectionStringDb></ArrayOfConnectionStringDb>");
+        }
+
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = _pastaAnterior;
+        }
+
+        [Fact]
+        public void The_start_takes_the_chosen_connection_and_the_licence_refusal_disables_the_ribbon()
+        {
+            Ui.Run(() =>
+            {
+                FrmAdministrativo adm = Abrir();
+                Assert.Equal(_conexao, DAL.StringConnection);
+                Assert.Equal("http://127.0.0.1/SNGPC/ws/WsSNGPC.asmx", Controle.WsSn.Url);
+                Assert.False(Campo<RibbonControl>(adm, "ribbon").Enabled);
+                adm.Dispose();
+            });
+        }
+
+        [Fact]
+        public void Behind_the_licence_a_wrong_password_is_refused_and_the_departments_user_opens_one_screen_and_not_another()
+        {
+            Gravar("DELETE FROM DETNEW..ConfigPermissao WHERE Tela = 'ADMINISTRATIVO' AND Funcao = 'ENTRAR'; INSERT INTO DETNEW..ConfigPermissao (Tela, Funcao, Nivel) VALUES ('ADMINISTRATIVO', 'ENTRAR', 'A,G')");
+            Gravar("DELETE FROM DETNEW..Usuario WHERE Login = 'ADMTESTE'; INSERT INTO DETNEW..Usuario (CodPessoa, Login, Senha, Tipo, Departamento) VALUES (" + BancoEvveTia.NovoCodigo() + ", 'ADMTESTE', 'segredo', 'A', 'COMPRAS')");
+            Gravar("DELETE FROM DETNEW..ConfigPermADM WHERE Funcao IN ('CADEmpresa', 'CADGrupo'); INSERT INTO DETNEW..ConfigPermADM (Funcao, Departamento) VALUES ('CADEmpresa', 'COMPRAS,GERENCIA'); INSERT INTO DETNEW..ConfigPermADM (Funcao, Departamento) VALUES ('CADGrupo', 'GERENCIA')");
+            Ui.Run(() =>
+            {
+                FrmAdministrativo adm = Abrir();
+                var login = Campo<BarButtonItem>(adm, "btnLogin");
+
+                AoAbrir<global::EvveTia.FrmLogin>(f => Entrar(f, "ADMTESTE", "errada"));
+                Chamar(adm, "btnLogin_ItemClick", login, new ItemClickEventArgs(login, null));
+                Assert.False(Campo<bool>(adm, "logado"));
+                Assert.False(Campo<RibbonPageGroup>(adm, "RpgCadastro").Enabled);
+
+                AoAbrir<global::EvveTia.FrmLogin>(f => Entrar(f, "ADMTESTE", "segredo"));
+                Chamar(adm, "btnLogin_ItemClick", login, new ItemClickEventArgs(login, null));
+                Assert.True(Campo<bool>(adm, "logado"));
+                Assert.True(Campo<RibbonPageGroup>(adm, "RpgCadastro").Enabled);
+                Assert.Equal("COMPRAS", Controle.DepartAtual);
+                Assert.EndsWith("ADMTESTE! LOGADO COMO (ADMINISTRADOR)", Campo<BarHeaderItem>(adm, "lblInfoLogin").Caption);
+
+                Assert.True((bool)Chamar(adm, "ValidarUserAcessoTela", Campo<BarButtonItem>(adm, "BtnEmpresa")));
+                AoAbrir<global::EvveTia.FrmLogin>(f => f.Close());
+                Assert.False((bool)Chamar(adm, "ValidarUserAcessoTela", Campo<BarButtonItem>(adm, "BtnGrupo")));
+                adm.Dispose();
+            });
+        }
+
+        // Abre a janela principal; a escolha da conexão é confirmada com a primeira da lista.
+        private static FrmAdministrativo Abrir()
+        {
+            AoAbrir<FrmMultConex>(f => Campo<Button>(f, "btnConfirma").PerformClick());
+            var adm = new FrmAdministrativo();
+            adm.Show();
+            return adm;
+        }
+
+        private static void Entrar(global::EvveTia.FrmLogin tela, string login, string senha)
+        {
+            Campo<TextBox>(tela, "txtLogin").Text = login;
+            Campo<TextBox>(tela, "txtSenha").Text = senha;
+            ((Button)tela.AcceptButton).PerformClick();
+        }
+
+        // Age sobre o diálogo T quando ele aparece (os diálogos modais rodam o seu próprio laço de mensagens).
+        private static void AoAbrir<T>(Action<T> acao) where T : Form
+        {
+            var relogio = new Timer { Interval = 100 };
+            relogio.Tick += (s, e) =>
+            {
+                T tela = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (tela == null) return;
+                relogio.Dispose();
+                acao(tela);
+            };
+            relogio.Start();
+        }
+
+        private static void Gravar(string sql)
+        {
+            new DataBaseHelper().ExecuteNonQuery(sql);
+        }
+
+        private static T Campo<T>(object dono, string nome)
+        {
+            for (Type tipo = dono.GetType(); tipo != null; tipo = tipo.BaseType)
+            {
+                FieldInfo campo = tipo.GetField(nome, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (campo != null) return (T)campo.GetValue(dono);
+            }
+            throw new MissingFieldException(dono.GetType().Name, nome);
+        }
+
+        private static object Chamar(object dono, string metodo, params object[] argumentos)
+        {
+            return dono.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dono, argumentos);
+        }
+    }
+}
