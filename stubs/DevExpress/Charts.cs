@@ -58,7 +58,8 @@ namespace DevExpress.XtraCharts
     public class ChartToolTipOptions { public bool ShowForSeries { get; set; } public ToolTipRelativePosition ToolTipPosition { get; set; } }
     public class CrosshairAxisLabelOptions { public string Pattern { get; set; } }
     public class NumericScaleOptions { public bool AutoGrid { get; set; } = true; public ScaleMode ScaleMode { get; set; } }
-    public class ChartHitInfo { public Series Series { get; set; } }
+    public class ChartHitInfo { public Series Series { get; set; }
+        public string HitTest => Series == null ? "None" : "Series"; }
     public class Axis { public AxisTitle Title { get; } = new AxisTitle(); public CrosshairAxisLabelOptions CrosshairAxisLabelOptions { get; } = new CrosshairAxisLabelOptions(); public int MinorCount { get; set; } public NumericScaleOptions NumericScaleOptions { get; } = new NumericScaleOptions(); public string VisibleInPanesSerializable { get; set; } }
     public class AxisTitle { public string Text { get; set; } }
 

@@ -215,6 +215,8 @@ namespace DevExpress.XtraEditors
             if (Items[ice.Index] is CheckedListBoxItem c) c.CheckState = ice.NewValue;
             ItemCheck?.Invoke(this, new DevExpress.XtraEditors.Controls.ItemCheckEventArgs(ice.Index, ice.NewValue));
         }
+        /// <summary>The items as DevExpress lists them: each with its check state.</summary>
+        public new CheckedListBoxControlItems Items => new CheckedListBoxControlItems(this, base.Items);
     }
 
     // Tiles: each item is a button that raises ItemClick with itself.

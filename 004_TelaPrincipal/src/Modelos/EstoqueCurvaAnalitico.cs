@@ -3,7 +3,6 @@ using System;
 using System.Data;
 using System.Globalization;
 using System.Linq;
-using TelaPrincipal.RelatoriosClass;
 
 namespace TelaPrincipal.Modelos
 {

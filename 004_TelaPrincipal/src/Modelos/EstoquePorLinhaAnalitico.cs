@@ -4,7 +4,6 @@ using System.Linq;
 using DalviZa.Db;
 using System.Data;
 using DalviZa;
-using EvveTia.Sql;
 
 namespace TelaPrincipal.Modelos
 {
