@@ -18,6 +18,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using SelroVia._ClassesUtil;
 using Balcao.Properties;
+using ConfigPermissao = SelroVia._ClassesUtil.ConfigPermissao;
 
 namespace Balcao.Balcao
 {
@@ -202,7 +203,7 @@ namespace Balcao.Balcao
             {
                 // Showing the expected quantities needs a permission, while hiding them again
                 // needs none.
-                if (ConfigPermissao.Validar("FRMTRANSFERENCIA", "MOSTRARQUANT", out var u))
+                if (ConfigPermissao.Validar("FRMTRANSFERENCIA", "MOSTRARQUANT", out string u))
                 {
                     colQuantidade.Visible = true;
                 }
@@ -232,7 +233,7 @@ namespace Balcao.Balcao
                 return;
             }
 
-            if (ConfigPermissao.Validar("FRMTRANSFERENCIA", "PULARCHECK", out var u))
+            if (ConfigPermissao.Validar("FRMTRANSFERENCIA", "PULARCHECK", out string u))
             {
                 if (tran != null)
                     LogSistema.GravaLog("PULARCHECK", u, "FRMTRANSFERENCIA",
@@ -303,7 +304,7 @@ namespace Balcao.Balcao
             else
             {
                 // Turning manual editing on needs a permission, while turning it off needs none.
-                var sucesso = ConfigPermissao.Validar("FRMTRANSFERENCIA", "EDITARCONFMANUAL", out var u);
+                var sucesso = ConfigPermissao.Validar("FRMTRANSFERENCIA", "EDITARCONFMANUAL", out string u);
 
                 if (sucesso)
                 {

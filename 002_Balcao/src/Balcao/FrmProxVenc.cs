@@ -16,6 +16,8 @@ using SelroVia._ClassesUtil;
 using EvveTia.Forms;
 using EvveTia.Classes.AcessoDados;
 using DevExpress.XtraEditors.Controls;
+using ConfigPermissao = SelroVia._ClassesUtil.ConfigPermissao;
+using Gerenciador = EvveTia.Classes.AcessoDados.Gerenciador;
 
 namespace Balcao.Balcao
 {
@@ -433,7 +435,7 @@ namespace Balcao.Balcao
         {
             int idTransferenciaPadrao = 0;
 
-            var frmTransferenciaPadrao = new FrmConsulta<EmpresaNf> { DataSource = EmpresaNf.Buscar(), SourceMember = "RazaoSocial" };
+            var frmTransferenciaPadrao = new EvveTia.Forms.FrmConsulta<EmpresaNf> { DataSource = EmpresaNf.Buscar(), SourceMember = "RazaoSocial" };
             frmTransferenciaPadrao.ShowDialog();
 
             // Retorno is null-checked because the lookup dialog can be closed without a choice.

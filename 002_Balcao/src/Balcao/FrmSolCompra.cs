@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevExpress.XtraEditors;
 using Janus.Windows.GridEX;
+using FrmConsultaSql = EvveTia.FrmConsultaSql;
 
 namespace Balcao.Balcao
 {

@@ -6,6 +6,8 @@ using SelroVia._FormsUtil;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
+using FrmLogin = SelroVia._FormsUtil.FrmLogin;
+using Gerenciador = EvveTia.Classes.AcessoDados.Gerenciador;
 
 namespace Balcao.Balcao
 {

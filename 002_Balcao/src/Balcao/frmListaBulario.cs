@@ -1,7 +1,6 @@
 using EvveTia;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
-using DevComponents.Tree;
 using DevExpress.Export.Xl;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;

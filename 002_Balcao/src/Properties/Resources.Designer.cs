@@ -2216,5 +2216,12 @@ namespace Balcao.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        
+        public static System.Drawing.Bitmap cog_16px {
+            get {
+                object obj = ResourceManager.GetObject("cog_16px", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }

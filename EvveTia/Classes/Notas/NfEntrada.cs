@@ -179,6 +179,12 @@ namespace EvveTia.Classes.Notas
         {
             DAL.ExecuteNonQuery(ProdutoSql.Comando("DELETE FROM DETNEW..NfEntradaItens WHERE CodEmpresa = @CodEmpresa AND NumLanc = @NumLanc", "@CodEmpresa", cab.CodEmpresa, "@NumLanc", cab.NumLanc));
         }
+
+        /// <summary>
+        /// Quantidade ainda pendente no pedido para este item (crítica da nota contra o pedido).
+        /// </summary>
+        [DalviZa.Db.Coluna(NAO_MAPEADA = true)]
+        public float QuantPedido { get; set; }
     }
 
     /// <summary>

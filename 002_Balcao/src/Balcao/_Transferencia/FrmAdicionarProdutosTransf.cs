@@ -17,6 +17,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using EventArgs = System.EventArgs;
+using ConfigPermissao = SelroVia._ClassesUtil.ConfigPermissao;
 
 namespace Balcao.Balcao._Transferencia
 {
