@@ -337,7 +337,8 @@ CREATE TABLE NFEntradaCab (
     ConfData datetime NULL,
     ConfHora varchar(8) NULL,
     ConfConferente varchar(50) NULL,
-    ConfRecNF varchar(1) NULL
+    ConfRecNF varchar(1) NULL,
+    HoraLanc varchar(30) NULL
 )
 GO
 CREATE TABLE NFEntradaItens (
@@ -435,7 +436,8 @@ CREATE TABLE NfSaidaCab (
     InfProtCanc varchar(max) NULL,
     MotivoCancelamento varchar(255) NULL,
     SignatureAut varchar(max) NULL,
-    DevDocRef varchar(44) NULL
+    DevDocRef varchar(44) NULL,
+    HoraLanc varchar(30) NULL
 )
 GO
 CREATE TABLE NFSaidaItens (
@@ -1030,5 +1032,12 @@ CREATE TABLE ConveniadoLoja (
     CodPessoa bigint NOT NULL,
     CodLoja int NOT NULL,
     PRIMARY KEY (CodPessoa, CodLoja)
+)
+GO
+CREATE TABLE NFeTransporte (
+    CodEmpresa int NOT NULL,
+    NumLanc int NOT NULL,
+    CodPessoa int NULL,
+    ModFrete varchar(1) NULL
 )
 GO

@@ -444,6 +444,27 @@ namespace NFeLib.NFE.Utils
             }
         }
 
+
+        /// <summary>
+        /// O certificado instalado com a série dada (Windows certificate store); erro quando não há.
+        /// </summary>
+        public X509Certificate2 SelecionarCertificado(string serieCertificado)
+        {
+            X509Certificate2 certificado = SelecionarCertificadoA3(serieCertificado, out string mensagem);
+            if (certificado == null) throw new Exception(mensagem);
+            return certificado;
+        }
+
+        /// <summary>
+        /// Assina o elemento pUri do documento; erro quando a assinatura falha.
+        /// </summary>
+        public XmlDocument Assinar(XmlDocument docXML, string pUri, X509Certificate2 pCertificado, out XmlElement assinaturaDig)
+        {
+            XmlDocument assinado = Assinar(docXML, pUri, pCertificado, out assinaturaDig, out string mensagem);
+            if (!string.IsNullOrEmpty(mensagem)) throw new Exception(mensagem);
+            return assinado;
+        }
+
         #endregion Metodos
     }
 }

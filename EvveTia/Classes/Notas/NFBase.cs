@@ -38,6 +38,7 @@ namespace EvveTia.Classes.Notas
         public float ValorIpi { get; set; }
         public float ValorPis { get; set; }
         public float ValorCofins { get; set; }
+        public string HoraLanc { get; set; }
 
         [Coluna(NAO_MAPEADA = true)]
         public string NomePessoa { get; set; }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using DalviZa.Db;
 using EvveTia.Classes.AcessoDados;
@@ -99,6 +100,27 @@ namespace EvveTia.Classes.Notas
             return ListT<NFSaidaItens>(ProdutoSql.Comando(SqlItens + "WHERE NFSaidaItens.CodEmpresa = @CodEmpresa AND NfSaidaCab.DataEmissao >= @DataInicial AND NfSaidaCab.DataEmissao < @DataFinal " +
                                                           "AND CAST(NfSaidaCab.NumNF AS varchar(20)) LIKE @NumNF ORDER BY NFSaidaItens.NumLanc, NFSaidaItens.SeqItem",
                 "@CodEmpresa", codEmpresa, "@DataInicial", dataInicial.Date, "@DataFinal", dataFinal.Date.AddDays(1), "@NumNF", numNF ?? "%"));
+        }
+
+        /// <summary>
+        /// Itens de uma NFC-e (CAIXA..NFCeItens), como itens de nota de saída.
+        /// </summary>
+        public static List<NFSaidaItens> ConsultaNFCe(int codEmpresa, long numLanc, string numNF)
+        {
+            return ListT<NFSaidaItens>(ProdutoSql.Comando("SELECT CodEmpresa, NumLanc, NumNF, SeqItem, CodProduto, CodBarra, DescricaoProduto, CodNCM, CEST, CFOP, CST, UniComer, Quantidade, ValorUnitario, " +
+                                                          "ValorProd, TotalItem, ValorDesconto, ValorOutro, AliquotaIcms, PercRedBCIcms, ValorBCIcms, ValorIcms, AliquotaIcmsSubstTrib, ValorBCSubstTrib, ValorIcmsSubstTrib, " +
+                                                          "IpiCST, IpiAliquota, IpiValor, IpiBaseCalculo, PisCST, PisBaseCalculo, PisAliquota, PisValor, CofinsCST, CofinsBaseCalculo, CofinsAliquota, CofinsValor " +
+                                                          "FROM CAIXA..NFCeItens WHERE CodEmpresa = @CodEmpresa AND NumLanc = @NumLanc AND NumNF = @NumNF ORDER BY SeqItem",
+                "@CodEmpresa", codEmpresa, "@NumLanc", numLanc, "@NumNF", numNF ?? string.Empty));
+        }
+
+        /// <summary>
+        /// Formas de pagamento de uma NFC-e (CAIXA..NFCeFormaPagto).
+        /// </summary>
+        public static DataTable ConsultaPagtoNFCe(int codEmpresa, long numLanc, string numNF)
+        {
+            return DAL.GetDataTable(ProdutoSql.Comando("SELECT * FROM CAIXA..NFCeFormaPagto WHERE CodEmpresa = @CodEmpresa AND NumLanc = @NumLanc AND NumNF = @NumNF ORDER BY SeqItem",
+                "@CodEmpresa", codEmpresa, "@NumLanc", numLanc, "@NumNF", numNF ?? string.Empty));
         }
     }
 

@@ -25,5 +25,6 @@ namespace NFeLib.NFE.BaseNF.Protocolo
         public string digVal { get; set; }
         public int cStat { get; set; }
         public string xMotivo { get; set; }
+        public AssinaturaDig.Signature Signature { get; set; }
     }
 }

@@ -52,6 +52,17 @@ namespace NFeLib.NFE.BaseNF.Informacoes.Identificacao
     {
         public string refNFe { get; set; }
         public refNF refNF { get; set; }
+        public refECF refECF { get; set; }
+    }
+
+    /// <summary>
+    /// Cupom fiscal (ECF) referenciado pela nota.
+    /// </summary>
+    public class refECF
+    {
+        public string mod { get; set; }
+        public string nECF { get; set; }
+        public string nCOO { get; set; }
     }
 
     public class refNF
