@@ -236,5 +236,8 @@ namespace EvveTia
         {
             return lista.Skip((pagina - 1) * tamanhoPagina).Take(tamanhoPagina).ToList();
         }
+
+        /// <summary>O objeto como o tipo que o chamador sabe que ele tem.</summary>
+        public static T As<T>(this object valor) { return (T)valor; }
     }
 }

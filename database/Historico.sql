@@ -109,3 +109,26 @@ CREATE TABLE HistoricoTurno (
     DataHora datetime NULL
 )
 GO
+
+-- Ponto eletrônico (002 Ponto): as marcações do dia de cada funcionário e o banco de horas do mês.
+CREATE TABLE ControlePonto (
+    CodFuncionario int NOT NULL,
+    Data date NOT NULL,
+    Entrada time NULL,
+    SaidaAlm time NULL,
+    RetAlm time NULL,
+    Saida time NULL,
+    Loja int NULL,
+    MtvFalta int NULL,
+    JustFalta varchar(60) NULL,
+    Obs varchar(200) NULL,
+    Conf int NULL
+)
+GO
+CREATE TABLE BancoHorasPonto (
+    CodFuncionario int NOT NULL,
+    Mes int NOT NULL,
+    Ano int NOT NULL,
+    HorasExtra int NULL
+)
+GO

@@ -21,6 +21,9 @@ namespace DevExpress.XtraEditors
     {
         public bool CloseBox { get => ControlBox; set => ControlBox = value; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        /// <summary>The form's background image and its layout, as the designer stores them.</summary>
+        public Image BackgroundImageStore { get => BackgroundImage; set => BackgroundImage = value; }
+        public ImageLayout BackgroundImageLayoutStore { get => BackgroundImageLayout; set => BackgroundImageLayout = value; }
     }
 
     public class XtraUserControl : UserControl

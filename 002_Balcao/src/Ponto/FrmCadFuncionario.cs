@@ -7,6 +7,7 @@ using EvveTia.Classes.Geral;
 using EvveTia;
 using System.Linq;
 using SelroVia._ClassesUtil;
+using Gerenciador = EvveTia.Classes.AcessoDados.Gerenciador;
 
 namespace Balcao.Ponto
 {

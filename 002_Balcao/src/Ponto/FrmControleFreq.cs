@@ -113,11 +113,11 @@ namespace Balcao.Ponto
             lstFunc.RemoveAll(i => i.Status > 0);
             lstFunc.Add(new Funcionario { CodFuncionario = 0, Nome = "" });
 
-            if (Geral.Geral.NumeroLoja > 0)
+            if (EvveTia.Classes.Geral.Geral.NumeroLoja > 0)
             {
                 // With a store number set, only the blank entry, that store and company 3 remain
                 // selectable.
-                lstEmpresa.RemoveAll(i => !i.CodEmpresa.IN(0, Geral.Geral.NumeroLoja, 3));
+                lstEmpresa.RemoveAll(i => !i.CodEmpresa.IN(0, EvveTia.Classes.Geral.Geral.NumeroLoja, 3));
             }
 
             cmbEmpresa.Properties.DataSource = lstEmpresa.OrderBy(i => i.CodEmpresa).ToList();
@@ -555,7 +555,7 @@ namespace Balcao.Ponto
                 }
             }
             Queryi += ")";
-            DAL.ExecuteNonQueryAll(Geral.Geral.NumeroLoja,CommandSql.Select(Queryi));
+            DAL.ExecuteNonQueryAll(EvveTia.Classes.Geral.Geral.NumeroLoja,CommandSql.Select(Queryi));
 
 
             // Each employee's new bank is previous month's balance plus this month's positive day
@@ -602,7 +602,7 @@ namespace Balcao.Ponto
             // HorasMesAnt reads the previous month's row from the same table, so the previous
             // month must already have been printed for its balance to carry over; otherwise it
             // counts as 0.
-            DAL.ExecuteNonQueryAll(Geral.Geral.NumeroLoja, CommandSql.Select(Queryi));
+            DAL.ExecuteNonQueryAll(EvveTia.Classes.Geral.Geral.NumeroLoja, CommandSql.Select(Queryi));
 
             var Frm = new frmViewReport
             {

@@ -5,8 +5,6 @@ using EvveTia.Classes.Geral;
 using _MessageBox = SelroVia._ClassesUtil.Mbox;
 using _MsgBtn = SelroVia._ClassesUtil.MboxBtn;
 using _MsgImg = SelroVia._ClassesUtil.MboxImg;
-using _MsgResult = SelroVia._ClassesUtil.MboxReturn;
-using _Convert = SelroVia._ClassesUtil.Converter;
 
 namespace Balcao.Ponto
 {

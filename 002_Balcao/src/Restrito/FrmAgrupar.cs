@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using EvveTia.Classes.Caixa;
 using EvveTia.Classes.Geral;
 using EvveTia;
+using ConfigPermissao = SelroVia._ClassesUtil.ConfigPermissao;
 
 namespace Balcao.Restrito
 {

@@ -11,6 +11,8 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using ConfigPermissao = SelroVia._ClassesUtil.ConfigPermissao;
+using FrmConsultaSql = EvveTia.Forms.FrmConsultaSql;
 
 namespace Balcao.Restrito
 {
@@ -56,6 +58,7 @@ namespace Balcao.Restrito
             if (MovAtual.Codigo == 0)
             {
                 MovAtual.Codigo = ((Movimentacao)cmbMov.SelectedItem).Codigo;
+                MovAtual.Tipo = ((Movimentacao)cmbMov.SelectedItem).Tipo;
                 MovAtual.Data = DataCaixa;
                 MovAtual.Operador = Operador;
                 MovAtual.Descricao = txtDescricao.Text;

@@ -16,7 +16,9 @@ using System.ComponentModel;
 using Janus.Windows.GridEX;
 using SelroVia._ClassesUtil;
 using SelroVia._FormsUtil;
-using Balcao.Restrito.Relatorios._DataSet;
+using ConfigPermissao = SelroVia._ClassesUtil.ConfigPermissao;
+using FrmLogin = SelroVia._FormsUtil.FrmLogin;
+using Gerenciador = EvveTia.Classes.AcessoDados.Gerenciador;
 
 namespace Balcao.Restrito
 {

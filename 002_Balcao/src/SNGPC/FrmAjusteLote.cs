@@ -13,6 +13,7 @@ using EvveTia.Classes.Geral;
 using EvveTia.Classes;
 using SelroVia._ClassesUtil;
 using Balcao.Balcao;
+using ConfigPermissao = SelroVia._ClassesUtil.ConfigPermissao;
 
 namespace Balcao.SNGPC
 {
