@@ -306,6 +306,7 @@ CREATE TABLE Movimentacao (
     Tipo int NULL,
     Guid varchar(60) NULL,
     CentroCusto int NULL,
+    IsPos bit NULL,
     PRIMARY KEY (CodEmpresa, Sequencia)
 )
 GO
@@ -313,5 +314,36 @@ CREATE TABLE TiposMovimentacao (
     Codigo int NOT NULL PRIMARY KEY,
     Descricao varchar(60) NULL,
     Tipo int NULL
+)
+GO
+-- 002 Restrito, fechamento de caixa: os operadores, a marca de caixa fechado, as recargas de
+-- celular vendidas no caixa e a fila de comprovantes a imprimir.
+CREATE TABLE usuarios (
+    Codigo_usr int NOT NULL PRIMARY KEY,
+    nome_usr varchar(60) NULL
+)
+GO
+CREATE TABLE FechamentoCaixaTemp (
+    SituacaoCaixa varchar(30) NULL,
+    Operador int NULL,
+    CodEmpresa int NULL,
+    DataRefInicial datetime NULL,
+    DataRefFinal datetime NULL,
+    NroTerminal varchar(30) NULL
+)
+GO
+CREATE TABLE recargas (
+    CodEmpresa int NULL,
+    NroOperador int NULL,
+    Status varchar(1) NULL,
+    Data datetime NULL,
+    Valor numeric(15,2) NULL,
+    GravCaixa int NULL
+)
+GO
+CREATE TABLE Impressoes (
+    Relatorio varchar(max) NULL,
+    Status int NULL,
+    Data datetime NULL
 )
 GO

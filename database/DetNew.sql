@@ -1032,3 +1032,31 @@ CREATE TABLE ConveniadoLoja (
     PRIMARY KEY (CodPessoa, CodLoja)
 )
 GO
+-- Contas a receber (002 Restrito, 005 Financeiro): as parcelas das vendas a prazo, pelo cupom.
+CREATE TABLE ContasAReceber (
+    CodEmpresa int NOT NULL,
+    NumeroLanc int NOT NULL,
+    CodFornecedor int NULL,
+    CentroCusto int NULL,
+    DataLancamento datetime NULL,
+    DataVencimento datetime NULL,
+    ValorTotal numeric(15,2) NULL,
+    Desconto numeric(15,2) NULL,
+    ValorLiquido numeric(15,2) NULL,
+    NumeroDuplicata varchar(60) NULL,
+    NumParc int NULL,
+    Status varchar(1) NULL,
+    ChaveNFE varchar(60) NULL,
+    Tipo int NULL,
+    PRIMARY KEY (CodEmpresa, NumeroLanc)
+)
+GO
+-- Marcas gerais por chave (002 Restrito: W_CAIXAFECHA, o caixa do operador fechado no dia).
+CREATE TABLE TEMPGERAL (
+    Chave varchar(60) NULL,
+    Valor1 varchar(100) NULL,
+    Valor2 varchar(100) NULL,
+    Valor3 varchar(100) NULL,
+    Valor4 varchar(100) NULL
+)
+GO

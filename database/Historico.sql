@@ -132,3 +132,14 @@ CREATE TABLE BancoHorasPonto (
     HorasExtra int NULL
 )
 GO
+-- 002 Restrito: o fechamento confirmado do operador, o valor informado de cada forma de pagamento.
+CREATE TABLE FechaCaixa (
+    Codigo int NULL,
+    Operador int NULL,
+    Data datetime NULL,
+    CentroCust int NULL,
+    ValorLanc numeric(15,2) NULL,
+    CodEmpresa int NULL,
+    Gerente varchar(30) NULL
+)
+GO

@@ -6,14 +6,12 @@ using EvveTia.Classes.AcessoDados;
 using EvveTia.Classes.Caixa;
 using EvveTia.Classes.Config;
 using EvveTia.Classes.Geral;
-using EvveTia.Forms.CAIXA;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DalviZa.Db;
 using SelroVia;
 using SelroVia._ClassesUtil;
-using Rel.Comp.Forms.REL;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -21,8 +19,8 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Util;
 using ComboBox = System.Windows.Forms.ComboBox;
+using ConfigPermissao = SelroVia._ClassesUtil.ConfigPermissao;
 
 #endregion
 

@@ -6,19 +6,12 @@ using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using Balcao.Repositories;
 using System.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using MaximusControles;
-using Soldaren.GP;
 using EvveTia.Classes.Caixa;
-using Soldaren.GP.Classes.Autenticacao;
 using EvveTia.Classes.Config;
-using Impressao;
-using EvveTia.Impressao;
-using Soldaren.GP.Classes.Regras;
 
 namespace Balcao.Restrito
 {
@@ -53,7 +46,7 @@ namespace Balcao.Restrito
 
             // The register is looked up by operator, the opening date of the chosen row, and the
             // store.
-            this._abertFechamentoCaixa = AbertFechamentoCaixa.ObterAbertFechamentoCaixa(Operador, data, Soldaren.GP.Classes.Config.Geral.Loja);
+            this._abertFechamentoCaixa = AbertFechamentoCaixa.ObterAbertFechamentoCaixa(Operador, data, Geral.Loja);
             // Confirming stays disabled unless the operator number is positive.
             btnConfirmarFechamentoCaixa.Enabled = Operador > 0;
 

@@ -1,12 +1,8 @@
 using DevExpress.XtraGrid;
-using EvveTia.Classes.Bancario;
 using EvveTia.Classes.Caixa;
-using EvveTia.Classes.Clientes;
 using EvveTia.Classes.Config;
-using EvveTia.Classes.Fornecedor;
 using EvveTia.Classes.Geral;
 using EvveTia.Classes.Produtos;
-using Soldaren.Controles.Controles;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using System;
@@ -15,8 +11,6 @@ using System.Data;
 using System.Windows.Forms;
 using DalviZa.Db;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using EvveTia.Integracao.Entrega.Classes;
-using MaximusModel.Classes.Caixa.CaixaFechamento;
 using DevExpress.XtraEditors.Filtering;
 using DalviZa.Util;
 
@@ -252,7 +246,7 @@ namespace Balcao.Restrito {
             else {
                 // Only the admin path clears this shared static flag. The denied path returns
                 // before it, and the permitted non-admin path leaves it unchanged.
-                Balcao.Restrito.Strutura.OclVendFI = false;
+                global::Balcao.Restrito.Strutura.OclVendFI = false;
             }
 
             // The date handler is called by hand so the closing data loads once on open. It runs

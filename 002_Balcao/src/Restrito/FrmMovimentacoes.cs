@@ -30,6 +30,16 @@ namespace Balcao.Restrito
             DataCaixa = DataC;
         }
 
+        /// <summary>
+        /// The movements of the operator's shift, from its opening to its closing (a 24-hour cash
+        /// spans two days).
+        /// </summary>
+        public FrmMovimentacoes(int Oper, DateTime DataC, DateTime abertura, DateTime fechamento, bool vinteQuatroHoras) : this(Oper, DataC)
+        {
+            Turno = new[] { abertura, fechamento };
+        }
+        DateTime[] Turno;
+
         private void tolSalvar_Click(object sender, EventArgs e)
         {
             // After the Load handler this field is set again only by Limpar, Novo and grid
@@ -205,7 +215,7 @@ namespace Balcao.Restrito
             // Selecting index 0 throws if Buscar returns no movement types.
             cmbMov.SelectedIndex = 0;
             // Only this operator's movements for this store and cash day are listed.
-            Movimentacoes = Movimentacao.BuscarMovOperador(Geral.Loja, Operador, DataCaixa);
+            Movimentacoes = Turno == null ? Movimentacao.BuscarMovOperador(Geral.Loja, Operador, DataCaixa) : Movimentacao.BuscarMovOperador(Geral.Loja, Operador, Turno[0], Turno[1]);
             Atualizar();
         }
 

@@ -44,7 +44,11 @@ namespace DalviZa.Db
         None = NAO_REPLICA,
         // 020 SelroVia's report designer: sent to every store, or kept in this one.
         ForceDadosView = GERAL,
-        ExecSqlTempAny = NAO_REPLICA
+        ExecSqlTempAny = NAO_REPLICA,
+        // 002 Balcão's cash closing: to the counter's stores, to the stores named (the store's PDV), or kept here.
+        Balcao = GERAL,
+        PDV = SELECIONADO,
+        SUSPENDER = NAO_REPLICA
     }
 
 

@@ -303,5 +303,21 @@ namespace SelroVia._ClassesUtil
 
             return comporta;
         }
+
+        /// <summary>
+        /// The notice with an image, for callers that name it "icone".
+        /// </summary>
+        public static DialogResult Show(string msn, MboxImg icone)
+        {
+            return Show(msn, icone, MboxTamanho.Pequena, MboxRedimensionar.Nao);
+        }
+
+        /// <summary>
+        /// The question with its buttons and image, for callers that name them "botao" and "icone".
+        /// </summary>
+        public static DialogResult Show(string msn, MboxBtn botao, MboxImg icone)
+        {
+            return Show(msn, botao, icone, MboxTamanho.Pequena, MboxRedimensionar.Nao);
+        }
     }
 }

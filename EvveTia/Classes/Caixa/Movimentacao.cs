@@ -73,5 +73,8 @@ namespace EvveTia.Classes.Caixa
             return ListT<Movimentacao>(ProdutoSql.Comando("SELECT * FROM CAIXA..Movimentacao WHERE CodEmpresa = @CodEmpresa AND Operador = @Operador AND Data >= @DataInicial AND Data <= @DataFinal ORDER BY Data, Sequencia",
                 "@CodEmpresa", codEmpresa, "@Operador", operador, "@DataInicial", dataInicial, "@DataFinal", dataFinal));
         }
+
+        /// <summary>Recebida na maquininha de cartão (POS): a prazo; falsa quando à vista.</summary>
+        public bool IsPos { get; set; }
     }
 }

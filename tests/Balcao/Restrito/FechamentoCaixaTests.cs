@@ -1,0 +1,60 @@
+using System;
+using System.Data;
+using System.Linq;
+using Balcao.Restrito;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using Xunit;
+
+namespace Tests.Balcao.Restrito
+{
+    public class FechamentoCaixaTests : TelaTeste
+    {
+        [Fact]
+        public void The_operator_counts_the_cash_sees_the_difference_and_a_manager_confirms_the_closing()
+        {
+            int operador = EvveTia.BancoEvveTia.NovoCodigo(), cupom = EvveTia.BancoEvveTia.NovoCodigo();
+            DateTime abertura = DateTime.Today.AddHours(8), venda = DateTime.Today.AddHours(10);
+            Telas.Executar("INSERT INTO CAIXA..AbertFechamento (CodEmpresa, Operador, DataAbertura, DataFechamento) VALUES (1, @Op, @Ab, @Fe)", "@Op", operador, "@Ab", abertura, "@Fe", DateTime.Today.AddHours(18));
+            Telas.Executar("INSERT INTO CAIXA..usuarios (Codigo_usr, nome_usr) VALUES (@Op, 'OPERADOR TESTE')", "@Op", operador);
+            Telas.Executar("INSERT INTO CAIXA..CupomFiscal (CodEmpresa_cf, NroCupom_cf, Sequencia_cf, DataHora_cf, Status_cf, CodProduto_cf, Quantidade_cf, PrecoTotal_cf, NroEcf_cf, NroOperador_cf, Desconto_cf) VALUES (1, @Cupom, 1, @Venda, 'F', 1, 1, 30, 'ECF1', @Op, 2)",
+                "@Cupom", cupom, "@Venda", venda, "@Op", operador);
+            Telas.Executar("INSERT INTO CAIXA..CupomFormaPagto (NroEcf_cfp, NroCupom_cfp, CodFPagto_cfp, Valor_cfp, DataHora_cfp, CodEmpresa_cfp) VALUES ('ECF1', @Cupom, 1, 30, @Venda, 1)", "@Cupom", cupom, "@Venda", venda);
+            var sangria = new global::EvveTia.Classes.Caixa.Movimentacao { CodEmpresa = 1, Codigo = 1, Data = venda, Operador = operador, Descricao = "SANGRIA", Valor = 30, Completa = 1, Tipo = 0 };
+            global::EvveTia.Classes.Caixa.Movimentacao.Gravar(ref sangria);
+            Telas.Executar("DELETE FROM DETNEW..ConfigPermissao WHERE Tela = 'FECHAMENTOCAIXA'");
+            Telas.Executar("INSERT INTO DETNEW..ConfigPermissao (Tela, Funcao, Nivel) VALUES ('FECHAMENTOCAIXA', 'CONFIRMAR', 'G,A')");
+            string gerente = Telas.NovoUsuario("G");
+
+            using (var tela = new FrmFechamentoOperadorNovo())
+            using (var atendente = new Atendente(gerente + ":12"))
+            {
+                tela.Show();
+                var dataTela = Telas.Campo<BarEditItem>(tela, "barItemDataFechamento");
+                dataTela.EditValue = DateTime.Today;
+                var operadores = (DataTable)Telas.Campo<RepositoryItemLookUpEdit>(tela, "cbbOperador").DataSource;
+                Telas.Campo<BarEditItem>(tela, "barItemOperador").EditValue = operadores.DefaultView.Cast<DataRowView>().Single(r => Convert.ToInt32(r["Operador"]) == operador);
+
+                var linhas = (System.Collections.Generic.List<global::EvveTia.Classes.Caixa.CamposFechamentoCaixa>)Telas.Campo<DevExpress.XtraGrid.GridControl>(tela, "dgcPrincipal").DataSource;
+                var dinheiro = linhas.Single(l => l.Codigo == 1);
+                Assert.Equal(30m, dinheiro.Total);
+                Assert.Equal(1, dinheiro.Cupons);
+                Assert.Equal(30m, dinheiro.Valor);
+                Assert.EndsWith(" 0,00", Telas.Campo<LabelControl>(tela, "lblDiferencas").Text);
+                Assert.EndsWith(" 2,00", Telas.Campo<LabelControl>(tela, "lblTotalDescontos").Text);
+
+                var especie = Telas.Campo<SpinEdit>(tela, "txtValorEspecieOperador");
+                especie.EditValue = 5m;
+                Telas.Acionar(tela, "txtValorEspecieOperador_KeyPress", especie, new System.Windows.Forms.KeyPressEventArgs('\r'));
+                Assert.EndsWith(" 5,00", Telas.Campo<LabelControl>(tela, "lblDiferencas").Text);
+                Assert.Equal(System.Drawing.Color.Blue, Telas.Campo<LabelControl>(tela, "lblDiferencas").BackColor);
+
+                especie.EditValue = 0m;
+                Telas.Campo<BarItem>(tela, "btnConfirmarFechamentoCaixa").PerformClick();
+            }
+            Assert.Equal(1, Convert.ToInt32(Telas.Valor("SELECT COUNT(*) FROM CAIXA..FechamentoCaixaTemp WHERE SituacaoCaixa = 'W_CAIXAFECHA' AND Operador = @Op AND CodEmpresa = 1", "@Op", operador)));
+            Assert.Equal(30m, Convert.ToDecimal(Telas.Valor("SELECT ValorLanc FROM Historico..FechaCaixa WHERE Operador = @Op AND CentroCust = 1 AND Gerente = @G", "@Op", operador, "@G", gerente)));
+        }
+    }
+}
