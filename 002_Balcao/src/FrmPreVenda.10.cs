@@ -17,27 +17,16 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports;
 using DevExpress.XtraReports.UI;
 using Balcao.ApiWsPbmBalcao;
-using Balcao.Base;
-using Balcao.Base._Classes;
-using Balcao.PBMS;
-using Balcao.Repositorios;
 using EvveTia;
 using EvveTia.Classes;
 using EvveTia.Classes.Beneficios;
 using EvveTia.Classes.Geral;
 using EvveTia.Classes.Caixa;
-using EvveTia.Interface.Geral;
 using DalviZa;
 using SelroVia._ClassesUtil;
-using SelroVia.Relatorios;
 using EvveTia.Classes.Config;
 using EvveTia.Classes.Convenio;
 using EvveTia.Classes.Produtos;
-using EvveTia.Classes.Servicos;
-using Balcao.Base.ClassesExtend;
-using DalviZa.GerenciadorNegocio;
-using Balcao.PBM;
-using EvveTia.Classes.Convenio.ConveniadoSegmentos;
 
 #endregion
 

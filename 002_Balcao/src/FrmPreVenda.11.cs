@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using EvveTia.Classes.Beneficios;
 using EvveTia.Classes.Config;
-using EvveTia.Classes.Globais;
 using EvveTia.Classes.Produtos;
 using DalviZa.Util;
 

@@ -8,36 +8,14 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
 using Balcao.ApiWsPbmBalcao;
-using Balcao.Balcao;
-using Balcao.Balcao.NFCe;
-using Balcao.Balcao.NFCe.Nfe;
-using Balcao.PBMS;
-using Balcao.Properties;
-using Balcao.SNGPC;
 using EvveTia;
-using EvveTia.Balix.Classes;
-using EvveTia.Balix.Classes.Afiliados;
-using EvveTia.Balix.Classes.Balix;
-using EvveTia.Classes.Balix;
 using EvveTia.Classes.Config;
 using EvveTia.Classes.Convenio;
-using EvveTia.Classes.DCB;
-using EvveTia.Classes.Enumeradores;
-using EvveTia.Classes.Estoque;
 using EvveTia.Classes.Financeiro;
 using EvveTia.Classes.Geral;
-using EvveTia.Classes.Geral.Fidelidade;
 using EvveTia.Classes.Gestao;
-using EvveTia.Classes.Geral.LogAcesso;
-using EvveTia.Classes.PBM;
-using EvveTia.Classes.PBM.EnvelopeMagnetico;
-using EvveTia.Classes.PBM.Orizon;
-using EvveTia.Classes.PBM.RapiDAO;
-using EvveTia.Classes.PBM.Vidalink.Message;
 using EvveTia.Classes.Produtos;
-using EvveTia.Classes.Promocoes;
 using EvveTia.Classes.Sngpc;
-using EvveTia.Config;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -49,49 +27,16 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Layout;
 using DalviZa.Db;
 using DalviZa.Util;
-using DalviZa.Util.Tef;
-using ValdaNix.Images.Icons;
-using MaximusModel.Models;
 using BraviMex;
 using BraviMex.Models;
-using BraviMex.Util;
 using SelroVia;
 using SelroVia._ClassesUtil;
 using SelroVia._FormsPessoa;
-using SelroVia._Utils;
 using Controles;
 using System.Security.Cryptography;
-using EvveTia.Classes.Balix.Msg;
-using EvveTia.Classes.Balix.Msg.MsgBase;
-using EvveTia.Classes.Fiscal;
-using EvveTia.Classes.InterfaceBancoDados;
-using EvveTia.Config.Msg;
-using MaximusModel;
-using Mensagens.Classes.Estoque;
-using EvveTia.Classes.Checkout;
-using EvveTia.Classes.Produtos.NDC;
-using EvveTia.Classes.Produtos.Relatorios;
-using EvveTia.Classes.ProdFracionamento;
-using Balcao.Balcao.PED;
-using MaximusIntegracao;
-using EvveTia.Diag;
-using EvveTia.Util;
-using MaximusIntegracao.Integracoes.ClickSign.Models.Filters;
-using EvveTia.Classes.Util;
-using EvveTia.Classes.Promocoes.Itau;
 using DevExpress.Data.Mask;
-using EvveTia.Classes.Promocoes.Itau.Models;
-using EvveTia.Classes.Promocoes.Itau.Enums;
-using EvveTia.Classes.Pbm.Vidalink.Message;
-using MaximusIntegracao.Integracoes.ClickSign;
-using MaximusIntegracao.Integracoes.ClickSign.Models;
 using DalviZa;
-using TwainDotNet;
-using TwainDotNet.WinFroms;
 using DevExpress.XtraEditors.Controls;
-using DalviZa.Biometria;
-using Balcao.CKT.Classes;
-using Balcao.CKT;
 #endregion
 
 namespace Balcao
@@ -310,7 +255,7 @@ namespace Balcao
                 // screen stays cleared.
                 PreVendaAtu = Geral.ApiWsPbm.BuscaAutorizacao((frm.Retorno).ToInt64());
 
-                if (SelroVia._ClassesUtil.ConfigPermissao.Validar("PREVENDA", "VOLTAORCAMENTO", out var auth))
+                if (SelroVia._ClassesUtil.ConfigPermissao.Validar("PREVENDA", "VOLTAORCAMENTO", out Usuario auth))
                 {
                     PreVendaAtu = Geral.ApiWsPbm.BuscaAutorizacao(Convert.ToInt64("0" + Geral.LimparCaracteres(PreVendaAtu?.Numero.ToString())));
 

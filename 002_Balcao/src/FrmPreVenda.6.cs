@@ -12,30 +12,14 @@ using EvveTia.Classes.Beneficios;
 using EvveTia.Classes.Caixa;
 using EvveTia.Classes.Config;
 using EvveTia.Classes.Convenio;
-using EvveTia.Classes.Empresas;
-using EvveTia.Classes.Fiscal;
 using EvveTia.Classes.Geral;
 using EvveTia.Classes.Produtos;
-using EvveTia.Classes.Vendedor;
-using EvveTia.Classes.Venda;
 using DevExpress.XtraEditors;
 using DalviZa;
 using DalviZa.Util;
-using BraviMex.SngpcGui;
 using SelroVia._ClassesUtil;
-using SelroVia._FormsCore.Auxiliar;
-using SelroVia._FormsEmpresa;
-using SelroVia._FormsFiscal;
-using SelroVia._FormsProduto;
-using SelroVia._ClassesIntegracao;
-using SelroVia._FormsCore.Virtual;
 using SelroVia._FormsPessoa;
-using SelroVia._FormsVenda;
-using SelroVia._FormsCore;
-using MXAPIIntegracao;
-using MaximusIntegracao.Integracao.Api;
-using EvveTia.Classes.Geral.Receita;
-using Strutura = EvveTia.Classes.Geral.Pessoa.Strutura;
+using ConfigPermissao = SelroVia._ClassesUtil.ConfigPermissao;
 
 namespace Balcao
 {

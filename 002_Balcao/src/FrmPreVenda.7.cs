@@ -1,47 +1,23 @@
-using Balcao.Balcao;
-using Balcao.DadosCliente;
-using Balcao.Utils;
-using Balcao.Vendas;
 using EvveTia;
-using EvveTia.BalcaoEletro;
 using EvveTia.Classes;
 using EvveTia.Classes.Config;
 using EvveTia.Classes.Geral;
 using EvveTia.Classes.Produtos;
-using EvveTia.ApiRepository;
 using SelroVia;
 using SelroVia._ClassesUtil;
 using SelroVia._FormsPessoa;
 using SelroVia._FormsProdutos;
-using SelroVia._Session;
-using SelroVia._UsrControls.UcGridViewFiltros;
-using SelroVia.CampanhaFidelidade._FormsCampanha;
-using SelroVia._FormsGerenciaVenda;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DalviZa.Util;
-using ValdaRo.Extensions;
-using FonteLib;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
-using NFeLib.Windows;
 using DevExpress.XtraReports.Design;
-using SelroVia._FormsBonificacao;
 using ValdaRo;
-using SelroVia._UsrControls.Treinamento;
 using DevExpress.XtraGrid.Views.Base;
-using MX.Common.DokanNet;
-using EvveTia.BalcaoEletro.InformacoesComplementaresDePagamento;
 using System.Collections.Concurrent;
-using EvveTia.Classes.NfceApi;
-using Maximagens;
-using SelroVia.CampanhaFidelidade;
-using static SelroVia._FormsUsuario.FrmCadUser;
-using EvveTia.Classes.Produtos.Beneficios;
-using EvveTia.Classes.Util;
-using Balcao.Integracoes.UeSistemas;
-using EvveTia.ApiRepository._ApiRepositories;
+using ConfigPermissao = SelroVia._ClassesUtil.ConfigPermissao;
 
 namespace Balcao
 {

@@ -8,7 +8,6 @@ using EvveTia.Classes._Transferencia;
 using EvveTia.Classes.Config;
 using EvveTia.Classes.Geral;
 using EvveTia.Classes.Produtos;
-using EvveTia.TransferenciaDados.TransferenciasOfertas;
 
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
@@ -21,13 +20,11 @@ using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 
-using Maximus.Model;
 
 using DalviZa;
 using DalviZa.Db;
 
 using SelroVia;
-using SelroVia.NFCe;
 using SelroVia._ClassesUtil;
 
 using System;
@@ -39,10 +36,10 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
-using Balcao.Properties;
 
 using GridColumn = DevExpress.XtraGrid.Columns.GridColumn;
 using Extension = EvveTia.Classes.Config.Extension;
+using ConfigPermissao = SelroVia._ClassesUtil.ConfigPermissao;
 
 public partial class FrmPreVenda : XtraForm
 {

@@ -6,10 +6,8 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Web.Services.Protocols;
 using DevComponents.DotNetBar;
-using EvveTia.Classes.Clientes;
 using EvveTia.Classes.Config;
 using EvveTia.Classes.Gestao;
-using EvveTia.Classes.Integracao;
 using EvveTia.Classes.Produtos;
 using EvveTia.Classes;
 using EvveTia.Classes.Financeiro;
@@ -18,23 +16,17 @@ using EvveTia.Classes.Beneficios;
 using DevExpress.XtraBars.Docking2010.Customization;
 using DevExpress.XtraEditors;
 using SelroVia;
-using MxImagens._ClassesUtil;
 using static System.Drawing.Image;
-using EvveTia.Classes.Servicos;
-using MaximusIntegracao._ClassesUtil;
 using EvveTia;
 using SelroVia._ClassesUtil;
-using MaximusIntegracao.Models;
 using DevExpress.XtraCharts;
-using EvveTia.Classes.Produtos.Outros.PBM;
-using EvveTia.Classes.Integracao.Integracoes.PBM;
-using EvveTia.Classes.Integracao.GestaoRede;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraReports.Design;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Localization;
+using ConfigPermissao = SelroVia._ClassesUtil.ConfigPermissao;
 
 namespace Balcao
 {

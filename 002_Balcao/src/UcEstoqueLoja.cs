@@ -1,5 +1,3 @@
-using EvveTia.Classes.Atalhos;
-using EvveTia.Classes.CupomFiscal;
 using EvveTia.Classes.Produtos;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;

@@ -11,7 +11,6 @@ using System.Drawing;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static SelroVia._ClassesUtil;
 
 namespace Balcao
 {

@@ -4,13 +4,10 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using EvveTia.Classes;
-using EvveTia.Classes.Chamados;
 using EvveTia.Classes.Gestao;
-using EvveTia.Classes.ProdutoOferta;
 using EvveTia.Classes.Produtos;
 using DevExpress.XtraPrinting;
 using SelroVia._ClassesUtil;
-using Balcao.Properties;
 
 namespace Balcao
 {

@@ -173,10 +173,10 @@ namespace Tests.EvveTia
             limites.Gravar(new List<ProdPrecificacaoLmtDes> { new ProdPrecificacaoLmtDes { CodEmpresa = loja, Limite = 10 } });
 
             Assert.True(limites.Existe(loja));
-            Assert.True(limites.SolicitaCredito(loja, 6));
-            Assert.False(limites.SolicitaCredito(loja, 5));
-            Assert.True(limites.SolicitaCredito(loja, -6));
-            Assert.True(limites.SolicitaCredito(loja, 10));
+            Assert.True(limites.SolicitaCredito(loja, 6d));
+            Assert.False(limites.SolicitaCredito(loja, 5d));
+            Assert.True(limites.SolicitaCredito(loja, -6d));
+            Assert.True(limites.SolicitaCredito(loja, 10d));
         }
         [Fact]
         public void The_change_log_keeps_only_the_fields_that_changed_and_is_found_by_product()

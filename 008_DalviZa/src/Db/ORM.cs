@@ -44,7 +44,12 @@ namespace DalviZa.Db
         None = NAO_REPLICA,
         // 020 SelroVia's report designer: sent to every store, or kept in this one.
         ForceDadosView = GERAL,
-        ExecSqlTempAny = NAO_REPLICA
+        ExecSqlTempAny = NAO_REPLICA,
+        // 002 Balcao's pre-sale: kept in this store, or sent to every store.
+        Off = NAO_REPLICA,
+        On = GERAL,
+        Lojas = GERAL,
+        TodasLojas = GERAL
     }
 
 

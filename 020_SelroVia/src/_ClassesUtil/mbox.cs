@@ -303,5 +303,11 @@ namespace SelroVia._ClassesUtil
 
             return comporta;
         }
+
+        /// <summary>The same box, for callers that name the icon and the size.</summary>
+        public static DialogResult Show(string msn, MboxImg iconMensagem, MboxTamanho msgTamanho)
+        {
+            return Show(msn, iconMensagem, msgTamanho, MboxRedimensionar.Nao);
+        }
     }
 }

@@ -55,5 +55,10 @@ namespace EvveTia.Classes.Produtos
             return DAL.ExecuteNonQuery(ProdutoSql.Comando("UPDATE DETNEW..ProdPrecificacaoLmtDes SET Utilizado = CASE WHEN Data < @Hoje THEN 0 ELSE Utilizado END + @Valor, Data = @Hoje WHERE CodEmpresa = @CodEmpresa AND (@Valor <= 0 OR CASE WHEN Data < @Hoje THEN 0 ELSE Utilizado END + @Valor <= Limite)",
                 "@Hoje", DateTime.Today, "@Valor", valor, "@CodEmpresa", codEmpresa)) > 0;
         }
+
+        public bool SolicitaCredito(int codEmpresa, decimal valor)
+        {
+            return SolicitaCredito(codEmpresa, (double)valor);
+        }
     }
 }

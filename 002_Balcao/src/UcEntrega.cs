@@ -1,0 +1,6 @@
+namespace Balcao
+{
+    public class UcEntrega : DevExpress.XtraEditors.XtraUserControl
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Balcao
+{
+    public class UcEscolhaPbm : DevExpress.XtraEditors.XtraUserControl
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Balcao
+{
+    public class UcFormaPagamento : DevExpress.XtraEditors.XtraUserControl
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace EvveTia.Classes.Convenio
+{
+    /// <summary>
+    /// Desbloqueio temporário do limite de um conveniado.
+    /// </summary>
+    public class ConveniadoDesbloqueioTemp
+    {
+    }
+}
