@@ -1,4 +1,8 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.InteropServices;
+using EvveTia.Classes.AcessoDados;
+using EvveTia.Classes.Produtos;
 
 namespace Balcao
 {
@@ -7,6 +11,55 @@ namespace Balcao
         public Strutura()
         {
 
+        }
+
+        /// <summary>
+        /// Parâmetros da pré-venda (DETNEW..ConfigGeral), lidos no primeiro uso.
+        /// </summary>
+        static Strutura()
+        {
+            _desbloqConvTemp = Gerenciador.BuscaConfigGeral("CONV_DESBLOQ_TEMP") == "1";
+            PrecoAcimaMaximo = Gerenciador.BuscaConfigGeral("W_PRECOACIMAMAX") == "1";
+            PrecoAcimaVenda = Gerenciador.BuscaConfigGeral("W_PRECOACIMAVEND") == "1";
+            JustificaDesc = Gerenciador.BuscaConfigGeral("W_JUSTFICARDESC") == "1";
+            SenhaVendaPBMF = Gerenciador.BuscaConfigGeral("W_SENHAVENDAPBMFORA") == "1";
+            BloqueiaNegativo = Gerenciador.BuscaConfigGeral("W_BLOQVENDANEGATIVO") == "1";
+            SenhaNegativo = Gerenciador.BuscaConfigGeral("W_SENHANEGATIVO") == "1";
+            ObligaSelFP = Gerenciador.BuscaConfigGeral("W_OBLSELFPPREVENDA") == "1";
+            Custom001 = Gerenciador.BuscaConfigGeral("W_CUSTOM001") == "1";
+            NCPROMPCAD = Gerenciador.BuscaConfigGeral("W_NCPROMPRCAD") == "1";
+            ExibHistCli = Gerenciador.BuscaConfigGeral("W_EXIBHISTCLI") == "1";
+            RecFimVenda = Gerenciador.BuscaConfigGeral("W_RECFIMVENDA") == "1";
+            PDVEscravo = Gerenciador.BuscaConfigGeral("W_PDVESCRAVO") == "1";
+            VendTodasLoja = Gerenciador.BuscaConfigGeral("W_BUSCVENDEDORGERAL") == "1";
+            if (PDVEscravo) ObligaSelFP = true;
+        }
+
+        public static bool _desbloqConvTemp;
+        public static bool _permiteDescontoVendaConv;
+        public static bool PrecoAcimaMaximo;
+        public static bool PrecoAcimaVenda;
+        public static bool JustificaDesc;
+        public static bool SenhaVendaPBMF;
+        public static bool BloqueiaNegativo;
+        public static bool SenhaNegativo;
+        public static bool ObligaSelFP;
+        public static bool Custom001;
+        public static bool NCPROMPCAD;
+        public static bool ExibHistCli;
+        public static bool RecFimVenda;
+        public static bool PDVEscravo;
+        public static bool VendTodasLoja;
+
+        /// <summary>Lista de preços da loja (só produtos ativos), que AtualizarListaPrecos recarrega.</summary>
+        public static List<ProdutoGeral> LstListaPrecos = new List<ProdutoGeral>();
+
+        public static void AtualizarListaPrecos()
+        {
+            var lista = ProdutoGeral.Listar(Geral.Loja);
+            if (lista.Count > 0)
+                LstListaPrecos = lista.Where(b => b.BProduto.Status == "A").ToList();
+            Geral.AtualizarGrupoVenda();
         }
 
         /// <summary>
@@ -20,36 +73,6 @@ namespace Balcao
             public int Widht;
             public int Left;
             public int Top;
-        }
-
-        // Flags of the pre-sale screens, read once from the W_* settings (DETNEW..ConfigGeral).
-        public static bool _desbloqConvTemp = Config("CONV_DESBLOQ_TEMP");
-        public static bool PrecoAcimaMaximo = Config("W_PRECOACIMAMAX");
-        public static bool PrecoAcimaVenda = Config("W_PRECOACIMAVEND");
-        public static bool JustificaDesc = Config("W_JUSTFICARDESC");
-        public static bool SenhaVendaPBMF = Config("W_SENHAVENDAPBMFORA");
-        public static bool BloqueiaNegativo = Config("W_BLOQVENDANEGATIVO");
-        public static bool SenhaNegativo = Config("W_SENHANEGATIVO");
-        public static bool ObligaSelFP = Config("W_OBLSELFPPREVENDA");
-        public static bool Custom001 = Config("W_CUSTOM001");
-        public static bool NCPROMPCAD = Config("W_NCPROMPRCAD");
-        public static bool ExibHistCli = Config("W_EXIBHISTCLI");
-        public static bool RecFimVenda = Config("W_RECFIMVENDA");
-        public static bool PDVEscravo = Config("W_PDVESCRAVO");
-        public static bool VendTodasLoja = Config("W_BUSCVENDEDORGERAL");
-        public static bool _permiteDescontoVendaConv;
-
-        /// <summary>Lista de preços da loja, que a pesquisa da pré-venda filtra em memória.</summary>
-        public static System.Collections.Generic.List<EvveTia.Classes.Produtos.ProdutoGeral> LstListaPrecos { get; private set; } = new System.Collections.Generic.List<EvveTia.Classes.Produtos.ProdutoGeral>();
-
-        public static void AtualizarListaPrecos()
-        {
-            LstListaPrecos = EvveTia.Classes.Produtos.ProdutoGeral.Listar(Geral.Loja);
-        }
-
-        private static bool Config(string chave)
-        {
-            return EvveTia.Classes.AcessoDados.Gerenciador.BuscaConfigGeral(chave) == "1";
         }
     }
 }

@@ -1,20 +1,26 @@
 using System;
 using System.Web.Services;
 using System.Web.Services.Protocols;
+using System.Xml.Serialization;
 
 namespace Balcao.ApiWsPbmBalcao
 {
     /// <summary>
-    /// Cliente SOAP do serviço Wspbms.asmx do servidor de PBM (valores em decimal); a Url vem de
-    /// quem o cria.
+    /// Cliente SOAP do servidor de PBM (Wspbms.asmx). O endereço vem de Geral.LeArquivoIni.
     /// </summary>
-    [WebServiceBinding(Name = "WspbmsSoap", Namespace = "http://tempuri.org/")]
-    public class Wspbms : SoapHttpClientProtocol
+    [WebServiceBinding(Name = "Service1Soap", Namespace = "http://tempuri.org/")]
+    public class Service1 : SoapHttpClientProtocol
     {
         [SoapDocumentMethod("http://tempuri.org/BuscaAutorizacao", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
-        public Autorizacao BuscaAutorizacao(long NumPrevenda)
+        public Autorizacao BuscaAutorizacao(long Numero)
         {
-            return (Autorizacao)Invoke("BuscaAutorizacao", new object[] { NumPrevenda })[0];
+            return (Autorizacao)Invoke("BuscaAutorizacao", new object[] { Numero })[0];
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/BuscaGerente", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
+        public string BuscaGerente(int Loja)
+        {
+            return (string)Invoke("BuscaGerente", new object[] { Loja })[0];
         }
 
         [SoapDocumentMethod("http://tempuri.org/GravaPreVendas", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
@@ -35,12 +41,6 @@ namespace Balcao.ApiWsPbmBalcao
             Invoke("GravaFechamento", new object[] { Fechamento });
         }
 
-        [SoapDocumentMethod("http://tempuri.org/BuscaGerente", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
-        public string BuscaGerente(int CodLoja)
-        {
-            return (string)Invoke("BuscaGerente", new object[] { CodLoja })[0];
-        }
-
         [SoapDocumentMethod("http://tempuri.org/GravaDevolucao", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
         public void GravaDevolucao(DadosDevolucao Devolucao)
         {
@@ -54,9 +54,9 @@ namespace Balcao.ApiWsPbmBalcao
         }
 
         [SoapDocumentMethod("http://tempuri.org/DeletarDevolucao2", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
-        public void DeletarDevolucao2(string NumPrevendaDevolucao, int CodEmpresa)
+        public void DeletarDevolucao2(string NumPrevendaDevolucao, int Loja)
         {
-            Invoke("DeletarDevolucao2", new object[] { NumPrevendaDevolucao, CodEmpresa });
+            Invoke("DeletarDevolucao2", new object[] { NumPrevendaDevolucao, Loja });
         }
 
         [SoapDocumentMethod("http://tempuri.org/GravaPreVendaDevolucao", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
@@ -72,25 +72,53 @@ namespace Balcao.ApiWsPbmBalcao
         }
 
         [SoapDocumentMethod("http://tempuri.org/GetPreVendaAutorizacaoDevolucao", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
-        public AutorizacaoDevolucao GetPreVendaAutorizacaoDevolucao(long NumPrevenda, int CodEmpresa)
+        public AutorizacaoDevolucao GetPreVendaAutorizacaoDevolucao(long NumPrevenda, int Loja)
         {
-            return (AutorizacaoDevolucao)Invoke("GetPreVendaAutorizacaoDevolucao", new object[] { NumPrevenda, CodEmpresa })[0];
+            return (AutorizacaoDevolucao)Invoke("GetPreVendaAutorizacaoDevolucao", new object[] { NumPrevenda, Loja })[0];
         }
 
         [SoapDocumentMethod("http://tempuri.org/GetPreVendaAutorizacaoDevolucoes", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
-        public AutorizacaoDevolucao[] GetPreVendaAutorizacaoDevolucoes(long NumPrevenda, int CodEmpresa)
+        public AutorizacaoDevolucao[] GetPreVendaAutorizacaoDevolucoes(long NumPrevenda, int Loja)
         {
-            return (AutorizacaoDevolucao[])Invoke("GetPreVendaAutorizacaoDevolucoes", new object[] { NumPrevenda, CodEmpresa })[0];
+            return (AutorizacaoDevolucao[])Invoke("GetPreVendaAutorizacaoDevolucoes", new object[] { NumPrevenda, Loja })[0];
         }
 
         [SoapDocumentMethod("http://tempuri.org/GetPreVendaProdAutorizacaoDevolucao", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
-        public ProdAutorizacaoDevolucao[] GetPreVendaProdAutorizacaoDevolucao(long NumPrevenda, int CodEmpresa)
+        public ProdAutorizacaoDevolucao[] GetPreVendaProdAutorizacaoDevolucao(long NumPrevenda, int Loja)
         {
-            return (ProdAutorizacaoDevolucao[])Invoke("GetPreVendaProdAutorizacaoDevolucao", new object[] { NumPrevenda, CodEmpresa })[0];
+            return (ProdAutorizacaoDevolucao[])Invoke("GetPreVendaProdAutorizacaoDevolucao", new object[] { NumPrevenda, Loja })[0];
         }
     }
 
-    [Serializable]
+    [XmlType(Namespace = "http://tempuri.org/")]
+    public class ProdAutorizacao
+    {
+        public string Codigo { get; set; }
+        public string Ean { get; set; }
+        public string Descricao { get; set; }
+        public decimal Quantidade { get; set; }
+        public decimal QuantAut { get; set; }
+        public decimal QuantPresc { get; set; }
+        public decimal ValorBase { get; set; }
+        public decimal ValorSubs { get; set; }
+        public decimal ValorLiq { get; set; }
+        public decimal PrecoFP { get; set; }
+        public decimal PMaximo { get; set; }
+        public string Mensagem { get; set; }
+        public string Lote { get; set; }
+        public decimal Total { get; set; }
+        public decimal Desconto { get; set; }
+        public string UN { get; set; }
+        public int QuantEmb { get; set; }
+        public int QuantTotal { get; set; }
+        public bool Controlado { get; set; }
+        public int CodVendedor { get; set; }
+        public int TipoPreco { get; set; }
+        public decimal PrecoCad { get; set; }
+        public int CodPrecificacao { get; set; }
+    }
+
+    [XmlType(Namespace = "http://tempuri.org/")]
     public class Autorizacao
     {
         public Convenio Convenio { get; set; }
@@ -130,35 +158,7 @@ namespace Balcao.ApiWsPbmBalcao
         public DadosFechamento[] Fechamento { get; set; }
     }
 
-    [Serializable]
-    public class ProdAutorizacao
-    {
-        public string Codigo { get; set; }
-        public string Ean { get; set; }
-        public string Descricao { get; set; }
-        public int Quantidade { get; set; }
-        public decimal QuantAut { get; set; }
-        public decimal QuantPresc { get; set; }
-        public decimal ValorBase { get; set; }
-        public decimal ValorSubs { get; set; }
-        public decimal ValorLiq { get; set; }
-        public decimal PrecoFP { get; set; }
-        public decimal PMaximo { get; set; }
-        public string Mensagem { get; set; }
-        public string Lote { get; set; }
-        public decimal Total { get; set; }
-        public decimal Desconto { get; set; }
-        public string UN { get; set; }
-        public int QuantEmb { get; set; }
-        public int QuantTotal { get; set; }
-        public bool Controlado { get; set; }
-        public int CodVendedor { get; set; }
-        public int TipoPreco { get; set; }
-        public decimal PrecoCad { get; set; }
-        public int CodPrecificacao { get; set; }
-    }
-
-    [Serializable]
+    [XmlType(Namespace = "http://tempuri.org/")]
     public class Convenio
     {
         public string Codigo { get; set; }
@@ -169,40 +169,41 @@ namespace Balcao.ApiWsPbmBalcao
         public string Senha { get; set; }
     }
 
-    [Serializable]
+    [XmlType(Namespace = "http://tempuri.org/")]
     public class DadosEntrega
     {
+        public int CodLoja { get; set; }
+        public long NumPrevenda { get; set; }
         public string Contato { get; set; }
         public string Telefone { get; set; }
         public string Endereco { get; set; }
+        public string Bairro { get; set; }
+        public string Cidade { get; set; }
         public int CodFormaPagto { get; set; }
         public float TaxaEntrega { get; set; }
         public float TrocoP { get; set; }
-        public string Bairro { get; set; }
-        public string Cidade { get; set; }
-        public long NumPrevenda { get; set; }
-        public int CodLoja { get; set; }
     }
 
-    [Serializable]
-    public class DadosFechamento
+    [XmlType(Namespace = "http://tempuri.org/")]
+    public class DadosDevolucao
     {
-        public int CodFormaPagto { get; set; }
-        public string Descricao { get; set; }
         public int CodLoja { get; set; }
         public long NumPrevenda { get; set; }
+        public long NumPrevendaDevolucao { get; set; }
+        public bool IsDevolucao { get; set; }
+    }
+
+    [XmlType(Namespace = "http://tempuri.org/")]
+    public class DadosFechamento
+    {
+        public int CodLoja { get; set; }
+        public long NumPrevenda { get; set; }
+        public int CodFormaPagto { get; set; }
+        public string Descricao { get; set; }
         public decimal Valor { get; set; }
     }
 
-    [Serializable]
-    public class DadosDevolucao
-    {
-        public bool IsDevolucao { get; set; }
-        public int CodLoja { get; set; }
-        public long NumPrevenda { get; set; }
-    }
-
-    [Serializable]
+    [XmlType(Namespace = "http://tempuri.org/")]
     public class AutorizacaoDevolucao
     {
         public int CodEmpresa { get; set; }
@@ -212,14 +213,14 @@ namespace Balcao.ApiWsPbmBalcao
         public bool Concluida { get; set; }
     }
 
-    [Serializable]
+    [XmlType(Namespace = "http://tempuri.org/")]
     public class ProdAutorizacaoDevolucao
     {
         public int CodEmpresa { get; set; }
         public long NumPrevendaOriginal { get; set; }
         public long NumPrevendaDevolucao { get; set; }
         public long CodigoProduto { get; set; }
-        public int QuantidadeOriginal { get; set; }
-        public int QuantidadeDevolvida { get; set; }
+        public decimal QuantidadeOriginal { get; set; }
+        public decimal QuantidadeDevolvida { get; set; }
     }
 }
