@@ -1032,3 +1032,41 @@ CREATE TABLE ConveniadoLoja (
     PRIMARY KEY (CodPessoa, CodLoja)
 )
 GO
+-- 002 Balcao pre-sale: temporary unblock of an agreement member's limit for one pre-sale.
+CREATE TABLE ConveniadoDesbloqueioTemp (
+    IdDesbloqTemp varchar(40) NOT NULL PRIMARY KEY,
+    IdLoja int NOT NULL,
+    IdCliente int NOT NULL,
+    IdVendedor int NULL,
+    NumPrevenda bigint NULL,
+    ResponsavelDesbloq varchar(50) NULL,
+    Autorizacao varchar(50) NULL,
+    DataHoraDesbloq datetime NULL,
+    QtdeItens int NULL,
+    ValorCompra decimal(15,2) NULL,
+    StatusDesbloq varchar(1) NULL
+)
+GO
+-- 002 Balcao pre-sale: the numbered basket that carries a pre-sale to the till.
+CREATE TABLE CestasVinculadas (
+    NumCesta varchar(20) NOT NULL,
+    NumPrevenda bigint NOT NULL,
+    CodEmpresa int NOT NULL
+)
+GO
+-- 002 Balcao pre-sale: the customer's benefit plans, their extra discount by pricing group, and
+-- the cards that carry them.
+CREATE TABLE Beneficios (
+    CodBeneficio int NOT NULL PRIMARY KEY,
+    Descricao varchar(60) NULL,
+    TipoPreco int NULL,
+    ConsPV int NULL
+)
+GO
+CREATE TABLE BeneficioGrupo (
+    CodBeneficio int NOT NULL,
+    CodPrecificacao int NOT NULL,
+    DescAdicional float NULL,
+    PRIMARY KEY (CodBeneficio, CodPrecificacao)
+)
+GO

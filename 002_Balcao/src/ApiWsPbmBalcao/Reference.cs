@@ -180,8 +180,8 @@ namespace Balcao.ApiWsPbmBalcao
         public string Bairro { get; set; }
         public string Cidade { get; set; }
         public int CodFormaPagto { get; set; }
-        public float TaxaEntrega { get; set; }
-        public float TrocoP { get; set; }
+        public decimal TaxaEntrega { get; set; }
+        public decimal TrocoP { get; set; }
     }
 
     [XmlType(Namespace = "http://tempuri.org/")]

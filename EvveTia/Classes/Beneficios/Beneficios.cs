@@ -1,9 +1,62 @@
+using System.Collections.Generic;
+using System.Linq;
+using DalviZa.Db;
+using EvveTia.Classes.AcessoDados;
+using EvveTia.Classes.Produtos;
+
 namespace EvveTia.Classes.Beneficios
 {
     /// <summary>
-    /// Benefício do cartão do cliente (preço de benefício na pré-venda).
+    /// Benefício (plano de preços) de um cartão de cliente (DETNEW..Beneficios), com o desconto
+    /// adicional de cada grupo de precificação (BenGrupos).
     /// </summary>
-    public class Beneficios
+    [DataBase(NOME = "DETNEW..")]
+    public class Beneficios : Gerenciador
     {
+        [Coluna(CHAVE_PRIMARIA = true)]
+        public int CodBeneficio { get; set; }
+        public string Descricao { get; set; }
+        /// <summary>Preço do plano: 1 a 4 PrecoVenda a PrecoVenda4, 5 o custo (o adicional soma).</summary>
+        public int TipoPreco { get; set; }
+        /// <summary>1: produto fora dos grupos do plano vai pelo preço de venda.</summary>
+        public int ConsPV { get; set; }
+        [Coluna(NAO_MAPEADA = true)]
+        public List<BeneficioGrupo> BenGrupos { get; set; } = new List<BeneficioGrupo>();
+
+        /// <summary>O benefício do cartão; sem benefício, um vazio (CodBeneficio 0).</summary>
+        public static Beneficios Buscar(float numCartao)
+        {
+            Beneficios beneficio = ListT<Beneficios>(ProdutoSql.Comando("SELECT b.* FROM DETNEW..Beneficios b INNER JOIN DETNEW..CartoesBeneficio c ON c.CodBeneficio = b.CodBeneficio WHERE c.NumCartao = @NumCartao",
+                "@NumCartao", (long)numCartao)).FirstOrDefault();
+            if (beneficio == null) return new Beneficios();
+            beneficio.BenGrupos = ListT<BeneficioGrupo>(ProdutoSql.Comando("SELECT * FROM DETNEW..BeneficioGrupo WHERE CodBeneficio = @CodBeneficio", "@CodBeneficio", beneficio.CodBeneficio));
+            return beneficio;
+        }
+
+        /// <summary>O preço do produto pelo tipo de preço do plano; 0 quando o tipo não tem preço.</summary>
+        public static decimal RetornaPrecoBen(Beneficios beneficio, ProdutoGeral produto)
+        {
+            ProdPreco preco = produto.BProdPreco;
+            switch (beneficio.TipoPreco)
+            {
+                case 1: return (decimal)preco.PrecoVenda;
+                case 2: return (decimal)preco.PrecoVenda2;
+                case 3: return (decimal)preco.PrecoVenda3;
+                case 4: return (decimal)preco.PrecoVenda4;
+                case 5: return (decimal)preco.PrecoCusto;
+                default: return 0m;
+            }
+        }
+    }
+
+    /// <summary>Desconto adicional (%) do plano para um grupo de precificação.</summary>
+    [DataBase(NOME = "DETNEW..")]
+    public class BeneficioGrupo : Gerenciador
+    {
+        [Coluna(CHAVE_PRIMARIA = true)]
+        public int CodBeneficio { get; set; }
+        [Coluna(CHAVE_PRIMARIA = true)]
+        public int CodPrecificacao { get; set; }
+        public float DescAdicional { get; set; }
     }
 }
