@@ -11,6 +11,7 @@ using EvveTia.Classes.Report;
 using Janus.Windows.GridEX;
 using SelroVia._ClassesUtil;
 using SelroVia._FormsPessoa;
+using SelroVia._FormsReport;
 using SelroVia._FormsUtil;
 using Tests.EvveTia;
 using Xunit;
@@ -140,26 +141,33 @@ namespace Tests.SelroVia
         }
 
         [Fact]
-        public void A_stored_report_runs_with_the_values_typed_in_its_parameter_grid_and_a_comma_list_feeds_IN()
+        public void The_store_report_viewer_runs_the_picked_report_with_its_parameters_and_a_comma_list_feeds_IN()
         {
             string compras = BancoEvveTia.NovaChave("D"), fiscal = BancoEvveTia.NovaChave("D");
             string primeiro = NovoUsuario("G", compras), segundo = NovoUsuario("G", fiscal);
             NovoUsuario("O", compras);
             string sql = "SELECT Login FROM DETNEW..Usuario WHERE Tipo = @Tipo AND Departamento IN ( @Dep ) ORDER BY Login";
             int numero = BancoEvveTia.NovoCodigo();
-            Gerenciador.Insert(new ReportView { NumRelatorio = numero, NomeRelatorio = "USUARIOS", StringSql = sql, XmlParametros = Parametros.GerarParametroXml(sql) });
+            Gerenciador.Insert(new ReportView { NumRelatorio = numero, NomeRelatorio = "USUARIOS", StringSql = sql, XmlParametros = Parametros.GerarParametroXml(sql), EnviaLoja = 1 });
+            Gerenciador.Insert(new ReportView { NumRelatorio = numero + 1, NomeRelatorio = "Comissao loja", StringSql = sql, EnviaLoja = 1 });
+            Gerenciador.Insert(new ReportView { NumRelatorio = numero + 2, NomeRelatorio = "SO MATRIZ", StringSql = sql, EnviaLoja = 0 });
 
-            ReportView relatorio = ReportView.ListaReportView().Single(r => r.NumRelatorio == numero);
-            var grid = new GridEX();
-            Parametros.GerarParametroGrid(relatorio.XmlParametros, grid);
-            var valores = (DataTable)grid.DataSource;
-            Assert.Equal(new[] { "Tipo", "Dep" }, valores.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
-            valores.Rows[0]["Tipo"] = "G";
-            valores.Rows[0]["Dep"] = compras + "," + fiscal;
-            Assert.False(Parametros.ValidarParametroGrid(valores));
-
-            DataTable resultado = ReportView.DataTableDinamico(relatorio.StringSql, valores);
-            Assert.Equal(new[] { primeiro, segundo }.OrderBy(l => l, StringComparer.Ordinal), resultado.Rows.Cast<DataRow>().Select(r => (string)r[0]));
+            using (var tela = new frmViewReport(true))
+            {
+                tela.Show();
+                Application.DoEvents();
+                var lista = tela.gridRelatorio.GetRows().Select(r => (ReportView)r.DataRow).ToList();
+                Assert.Contains(lista, r => r.NumRelatorio == numero);
+                Assert.DoesNotContain(lista, r => r.NumRelatorio == numero + 1 || r.NumRelatorio == numero + 2);
+                tela.gridRelatorio.MoveToRowIndex(lista.FindIndex(r => r.NumRelatorio == numero));
+                var valores = (DataTable)tela.gridParametrosView.DataSource;
+                Assert.Equal(new[] { "Tipo", "Dep" }, valores.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+                valores.Rows[0]["Tipo"] = "G";
+                valores.Rows[0]["Dep"] = compras + "," + fiscal;
+                tela.btnConsultarRptView.RaiseClick();
+                var resultado = (DataTable)tela.DgcConsulta.DataSource;
+                Assert.Equal(new[] { primeiro, segundo }.OrderBy(l => l, StringComparer.Ordinal), resultado.Rows.Cast<DataRow>().Select(r => (string)r[0]));
+            }
         }
 
         [Fact]
