@@ -237,6 +237,8 @@ namespace EvveTia
             return lista.Skip((pagina - 1) * tamanhoPagina).Take(tamanhoPagina).ToList();
         }
 
+        /// <summary>O objeto como o tipo que o chamador sabe que ele tem.</summary>
+        public static T As<T>(this object valor) { return (T)valor; }
         /// <summary>
         /// CNPJ válido: 14 dígitos (pontuação ignorada), não todos iguais, com os dois dígitos
         /// verificadores certos.

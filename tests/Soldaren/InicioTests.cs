@@ -31,7 +31,7 @@ namespace Tests.Soldaren
             }
             Assert.Equal("http://127.0.0.1:8092/ws/Wspbms.asmx", Controle.Ws.Url);
             Assert.Equal("http://127.0.0.1:8090/Ws/WsSNGPC.asmx", Controle.WsSn.Url);
-            Assert.Equal(Controle.Ws.Url, Balcao.Geral.ApiWsPbm.Url);
+            Assert.Equal(Controle.Ws.Url, global::Balcao.Geral.ApiWsPbm.Url);
             Assert.Equal("http://127.0.0.1:8090/Ws/WsGeral.asmx", DAL.Replic.Url);
             Assert.Equal("http://127.0.0.1:8092/WS/WsIntegrador.asmx", DAL.WsIntegra.Url);
             Assert.Equal(12, Controle.VersaoAtual);
