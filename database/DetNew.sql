@@ -1107,3 +1107,20 @@ CREATE TABLE BeneficioGrupo (
     PRIMARY KEY (CodBeneficio, CodPrecificacao)
 )
 GO
+CREATE TABLE ContabilContador (
+    CodEmpresa int NOT NULL PRIMARY KEY,
+    NomeContador varchar(100) NULL,
+    CNPJ varchar(18) NULL,
+    CPF varchar(14) NULL,
+    CRC varchar(20) NULL,
+    Endereco varchar(100) NULL,
+    NumeroCasa varchar(10) NULL,
+    Complemento varchar(60) NULL,
+    Bairro varchar(60) NULL,
+    CEP varchar(10) NULL,
+    CodCidade int NULL,
+    Telefone varchar(20) NULL,
+    Fax varchar(20) NULL,
+    Email varchar(100) NULL
+)
+GO

@@ -297,7 +297,7 @@ namespace Soldaren
         private void BtnPessoa_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (ValidarUserAcessoTela(e.Item))
-                Extension.AbrirFormulario(typeof(Balcao.Balcao.FrmCadPessoa), ModoAberturaFormulario.MDI, this);
+                Extension.AbrirFormulario(typeof(Balcao.FrmCadPessoa), ModoAberturaFormulario.MDI, this);
         }
         private void BtnEmail_ItemClick(object sender, ItemClickEventArgs e)
         {
@@ -604,7 +604,7 @@ namespace Soldaren
         private void BtnFechaCaixa_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (ValidarUserAcessoTela(e.Item))
-                Extension.AbrirFormulario(typeof(Balcao.Restrito.FrmFechamentoOperador), ModoAberturaFormulario.MDI, this);
+                Extension.AbrirFormulario(typeof(Balcao.Restrito.FrmFechamentoOperadorNovo), ModoAberturaFormulario.MDI, this);
         }
         private void BtnConsultaNfeEntrada_ItemClick(object sender, ItemClickEventArgs e)
         {
@@ -691,7 +691,7 @@ namespace Soldaren
         private void BtnAbcFarma_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (ValidarUserAcessoTela(e.Item))
-                Extension.AbrirFormulario(typeof(Soldaren.Geral.frmImportarABCFARMA), ModoAberturaFormulario.MDI, this);
+                Extension.AbrirFormulario(typeof(Soldaren.frmImportarABCFARMA), ModoAberturaFormulario.MDI, this);
         }
 
         private void btnLoguinRemoto_ItemClick(object sender, ItemClickEventArgs e)

@@ -2476,5 +2476,28 @@ namespace Soldaren
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        /// <summary>
+        /// Botões da faixa e do menu de customização: abre a tela cujo tipo está em
+        /// AccessibleDescription, depois da permissão do departamento em
+        /// AccessibleDefaultActionDescription, como TolItemMenuClic_Click faz com os atalhos.
+        /// </summary>
+        private void ItemMenuClic_Click(object sender, EventArgs e)
+        {
+            var c1 = ((ButtonItem)sender).AccessibleDescription;
+            var c2 = ((ButtonItem)sender).AccessibleDefaultActionDescription;
+            string Retorno = "";
+            if (!ConfigPermADM.Validar(c2, Controle.DepartAtual, ref Retorno))
+            {
+                return;
+            }
+
+            Form tela = Controle.AbrirForm(c1);
+            if (tela != null)
+            {
+                tela.MdiParent = this;
+                tela.Show();
+            }
+        }
     }
 }

@@ -4,7 +4,7 @@ namespace Janus.Windows.GridEX
 {
     public enum InheritableBoolean { Default, True, False }
     public enum TriState { Empty, True, False }
-    public enum BackgroundImageDrawMode { Default, Tile, Stretch, Center, CenterAlways, Scaled, DrawImageStretch, Fit, TileFlipXY, CenterInCell, OriginalSize, VisibleSize, Translucent, CenterInside, CenterAlign }
+    public enum BackgroundImageDrawMode { Default, Tile, Stretch, Center, CenterAlways, Scaled, DrawImageStretch, Fit, TileFlipXY, CenterInCell, OriginalSize, VisibleSize, Translucent, CenterInside, CenterAlign, DrawOnce }
     public enum TotalRowPosition { BottomFixed, TopFixed, BottomFreeze }
     public enum SelectionMode { SingleSelection, MultipleSelection }
     public enum FocusStyle { Default, Solid, Dotted, None, LightRow, LightCell, HighlightRow, Alternate, Row, LightRowWithoutFocusCell, Highlight, DottedCellBorder, AlwaysLight }
@@ -17,7 +17,7 @@ namespace Janus.Windows.GridEX
     public enum FilterRowButtonStyle { None, ConditionOperatorDropDown, SortMenu, DropDown, ConditionalOperatorDropDown, ConditionalOperator }
     public enum GroupRowVisualStyle
     {
-        Default, Outlook2003, UseRowStyle, Office2007, Outlook, WordArt, VisualStudio2005, OutlookGroup, Office2003, WithoutSeparator, UseGridFormatStyles,
+        Default, Outlook2003, UseRowStyle, Office2007, Outlook, WordArt, VisualStudio2005, OutlookGroup, Office2003, WithoutSeparator, UseGridFormatStyles, UseControlStyles,
         UseFormatStyle, UseControlStyle, Card, WindowsXP, UseVisualStyleLike, UseGroupRowFormatStyle, Simple, OutlookGroupBar2007, OutlookGroupBar, Office2007Flat
     }
     public enum HideSelection { Highlight, HighlightInactive, WithoutFocus, WhenNotValid }

@@ -99,7 +99,7 @@ namespace Tests.Soldaren
             var relogio = new Timer { Interval = 100 };
             relogio.Tick += (s, e) =>
             {
-                T tela = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T tela = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && !f.InvokeRequired);
                 if (tela == null) return;
                 relogio.Dispose();
                 acao(tela);

@@ -9,7 +9,7 @@ using EvveTia;
 using static EvveTia.Geral;
 using Message = EvveTia.Geral.Message;
 using EvveTia.Classes.Produtos;
-using EvveTia.Notificacoes;
+using Soldaren.Geral;
 using DevComponents.Editors;
 using Janus.Windows.GridEX;
 using System.Diagnostics;

@@ -7,16 +7,16 @@ using System.Windows.Forms;
 
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Schedule;
 using DevExpress.Data.Helpers;
 using Janus.Windows.GridEX;
-using DevComponents.Editors.DateTimeAdv;
 
 using EvveTia.Classes.Produtos;
+using Soldaren.Geral;
 using EvveTia;
 
 namespace Soldaren.Produtos
 {
+    using Geral = EvveTia.Geral;
     public partial class frmProdAltPrecos : OfficeForm
     {
         public frmProdAltPrecos()
@@ -74,7 +74,7 @@ namespace Soldaren.Produtos
             }
             // Keeps only the selected rows whose Alterado flag reads "true". Selected rows that
             // were never edited are not saved.
-            List<DataRowView> lstDataProd = lstGrid.OfType<GridEXSelectedItem>().ToList().Where(l => l.GetRow().DataRow["Alterado"].ToString().ToLower() == "true").ToList().Select(l => (System.Data.DataRowView)l.GetRow().DataRow).ToList();
+            List<DataRowView> lstDataProd = lstGrid.OfType<GridEXSelectedItem>().ToList().Where(l => ((System.Data.DataRowView)l.GetRow().DataRow)["Alterado"].ToString().ToLower() == "true").ToList().Select(l => (System.Data.DataRowView)l.GetRow().DataRow).ToList();
             int lin = 0;
             try
             {
@@ -170,7 +170,7 @@ namespace Soldaren.Produtos
         {
             var lstGrid = gridConsulta.SelectedItems;
             List<ProdPreco> lstPrecoBD = ProdPreco.Buscar(Convert.ToByte(Geral.NumeroLoja));
-            List<DataRowView> lstDataProd = lstGrid.OfType<GridEXSelectedItem>().ToList().Where(l => l.GetRow().DataRow["Alterado"].ToString().ToLower() == "true").ToList().Select(l => (System.Data.DataRowView)l.GetRow().DataRow).ToList();
+            List<DataRowView> lstDataProd = lstGrid.OfType<GridEXSelectedItem>().ToList().Where(l => ((System.Data.DataRowView)l.GetRow().DataRow)["Alterado"].ToString().ToLower() == "true").ToList().Select(l => (System.Data.DataRowView)l.GetRow().DataRow).ToList();
             Decimal PrecoFabrica = 0, PrecoCusto = 0, PrecoMaximo = 0, PrecoVenda = 0, PrecoVenda2 = 0, PrecoVenda3 = 0, PrecoVenda4 = 0, PrecoPromocao = 0;
             String DataValPromocao = "";
             foreach (DataRowView row in lstDataProd)
@@ -716,5 +716,8 @@ namespace Soldaren.Produtos
                 Geral.Message.Show("Rotina btnDesbloquearProd_Click - Descrição Erro " + erro.Message, TipoMensagem.Erro);
             }
         }
+
+        /// <summary>De onde a tela foi aberta (1: a janela administrativa).</summary>
+        public int _origem;
     }
 }

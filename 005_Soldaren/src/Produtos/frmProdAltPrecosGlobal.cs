@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using System;
 
 using EvveTia.Classes.Produtos;
+using Soldaren.Geral;
 using EvveTia;
 using System.Linq;
 using System.Collections.Generic;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using DalviZa.Db;
 using EvveTia.Classes.AcessoDados;
 
@@ -18,6 +19,16 @@ namespace EvveTia.Classes.Geral
         public static List<Cidades> Buscar()
         {
             return ListT<Cidades>(CommandSql.Select("SELECT CodMunicipio, Nome, UF FROM DETNEW..Cidades ORDER BY UF, Nome"));
+        }
+
+        /// <summary>
+        /// Os municípios de uma UF, pelo nome.
+        /// </summary>
+        public static List<Cidades> Buscar(string uf)
+        {
+            SqlCommand comando = CommandSql.Select("SELECT CodMunicipio, Nome, UF FROM DETNEW..Cidades WHERE UF = @UF ORDER BY Nome");
+            comando.Parameters.Add(DAL.ObjectParameter("@UF", uf));
+            return ListT<Cidades>(comando);
         }
     }
 

@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DalviZa.Db;
+using DevComponents.DotNetBar;
+using EvveTia.Classes.Produtos;
+using Janus.Windows.GridEX;
+using Soldaren.Produtos;
+using Tests.EvveTia;
+using Xunit;
+using Ui = Tests.ValdaRo.Ui;
+
+namespace Tests.Soldaren
+{
+    public class CadastrosTests
+    {
+        public CadastrosTests()
+        {
+            BancoEvveTia.Ligar();
+        }
+
+        [Fact]
+        public void A_manufacturer_is_registered_and_is_not_deleted_while_a_product_names_it()
+        {
+            int codigo = BancoEvveTia.NovoCodigo();
+            var mensagens = new List<string>();
+            Ui.Run(() =>
+            {
+                var tela = new frmProdFabricante();
+                tela.Show();
+                using (Responder(mensagens))
+                {
+                    Campo<Control>(tela, "txtCodFabricante").Text = codigo.ToString();
+                    Campo<Control>(tela, "txtNomeFabricante").Text = "FABRICANTE TESTE";
+                    Campo<ButtonItem>(tela, "btnGravar").RaiseClick();
+                    Application.DoEvents();
+                    Assert.Equal("FABRICANTE TESTE", ProdFabricante.Buscar(codigo).NomeFantasia);
+
+                    new DataBaseHelper().ExecuteNonQuery("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodFabricante) VALUES (" + codigo + ", 'PRODUTO DO FABRICANTE', " + codigo + ")");
+                    Campo<Control>(tela, "txtPesquisaDados").Text = codigo.ToString();
+                    var grade = Campo<GridEX>(tela, "gridFabricante");
+                    tela.GetType().GetMethod("gridFabricante_RowDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(tela, new object[] { grade, new RowActionEventArgs(grade.GetRows().Single()) });
+                    Campo<ButtonItem>(tela, "btnExcluir").RaiseClick();
+                    Assert.Contains(mensagens, m => m.Contains("não pode ser excluído pois existe(m) 1"));
+                    Assert.NotNull(ProdFabricante.Buscar(codigo));
+
+                    new DataBaseHelper().ExecuteNonQuery("DELETE FROM DETNEW..Produto WHERE CodProduto = " + codigo);
+                    Campo<ButtonItem>(tela, "btnExcluir").RaiseClick();
+                    Assert.Null(ProdFabricante.Buscar(codigo));
+                }
+                tela.Dispose();
+            });
+        }
+
+        /// <summary>Responde com o primeiro botão (Sim/OK) às caixas de mensagem que a tela abre (as deste
+        /// thread, não as dos testes que correm ao lado) e guarda os seus textos.</summary>
+        internal static IDisposable Responder(List<string> mensagens)
+        {
+            var relogio = new Timer { Interval = 50 };
+            relogio.Tick += (s, e) =>
+            {
+                foreach (Form caixa in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !f.InvokeRequired && f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    mensagens.Add(string.Join(" ", Textos(caixa)));
+                    Button botao = caixa.Controls.OfType<Button>().FirstOrDefault(); // Sim ou OK
+                    if (botao != null) botao.PerformClick(); else caixa.Close();
+                }
+            };
+            relogio.Start();
+            return relogio;
+        }
+
+        private static IEnumerable<string> Textos(Control controle)
+        {
+            foreach (FieldInfo campo in controle.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(c => c.FieldType == typeof(string)))
+                yield return (string)campo.GetValue(controle);
+        }
+
+        internal static T Campo<T>(object dono, string nome)
+        {
+            return (T)dono.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(dono);
+        }
+    }
+}
