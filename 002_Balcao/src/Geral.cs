@@ -14,10 +14,21 @@ namespace Balcao
     /// </summary>
     public static class Geral
     {
-        public static int Loja { get; set; }
+        /// <summary>A loja atual, a mesma de EvveTia.Classes.Geral.Geral.NumeroLoja.</summary>
+        public static int Loja
+        {
+            get => EvveTia.Classes.Geral.Geral.NumeroLoja;
+            set => EvveTia.Classes.Geral.Geral.NumeroLoja = value;
+        }
+
+        public static bool AcessoADM
+        {
+            get => EvveTia.Classes.Geral.Geral.AcessoADM;
+            set => EvveTia.Classes.Geral.Geral.AcessoADM = value;
+        }
+
         public static Pessoa CliAtual { get; set; }
         public static ApiWsPbmBalcao.Autorizacao AutorAtual = new ApiWsPbmBalcao.Autorizacao();
-        public static bool AcessoADM { get; set; }
         public static bool SoldarenFacil { get; set; }
         public static string UsrHabilitado { get; set; }
         public static int VersaoAtual { get; set; }
@@ -50,7 +61,7 @@ namespace Balcao
         public static WsSngpc.WsSNGPC WsSn = new WsSngpc.WsSNGPC();
 
         /// <summary>Telas abertas, pelo nome completo do tipo (uma de cada).</summary>
-        public static Dictionary<string, Form> TelasAbertas = new Dictionary<string, Form>();
+        public static Dictionary<string, Form> TelasAbertas { get; } = new Dictionary<string, Form>();
 
         public class Messa : EvveTia.Geral.Message
         {

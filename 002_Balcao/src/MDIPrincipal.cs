@@ -13,8 +13,6 @@ using MX.Common.Utils;
 using EvveTia.Classes.Geral;
 using EvveTia.Classes.AcessoDados;
 using EvveTia.Classes.Config;
-using EvveTia.Controles;
-using EvveTia.Forms.BALCAO;
 
 
 namespace Balcao

@@ -21,6 +21,8 @@ namespace DevExpress.XtraEditors
     {
         public bool CloseBox { get => ControlBox; set => ControlBox = value; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public System.Drawing.Image BackgroundImageStore { get => BackgroundImage; set => BackgroundImage = value; }
+        public ImageLayout BackgroundImageLayoutStore { get => BackgroundImageLayout; set => BackgroundImageLayout = value; }
     }
 
     public class XtraUserControl : UserControl

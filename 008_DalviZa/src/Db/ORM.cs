@@ -44,7 +44,10 @@ namespace DalviZa.Db
         None = NAO_REPLICA,
         // 020 SelroVia's report designer: sent to every store, or kept in this one.
         ForceDadosView = GERAL,
-        ExecSqlTempAny = NAO_REPLICA
+        ExecSqlTempAny = NAO_REPLICA,
+        // 020 SelroVia's delivery board: to the integration server, where the deliveries' app reads them.
+        Integrada = INTEGRACAO,
+        Mobile = INTEGRACAO
     }
 
 

@@ -20,6 +20,9 @@ using System.Data.SqlClient;
 using DevExpress.XtraEditors;
 using System.Data.Common;
 using System.Linq;
+using Geral = EvveTia.Classes.Geral.Geral;
+using Extension = EvveTia.Extension;
+using ConfigPermissao = SelroVia._ClassesUtil.ConfigPermissao;
 
 namespace SelroVia._FormsCaixa
 {

@@ -73,5 +73,15 @@ namespace EvveTia.Classes.Caixa
             return ListT<Movimentacao>(ProdutoSql.Comando("SELECT * FROM CAIXA..Movimentacao WHERE CodEmpresa = @CodEmpresa AND Operador = @Operador AND Data >= @DataInicial AND Data <= @DataFinal ORDER BY Data, Sequencia",
                 "@CodEmpresa", codEmpresa, "@Operador", operador, "@DataInicial", dataInicial, "@DataFinal", dataFinal));
         }
+
+        /// <summary>
+        /// A movimentação de despacho (código 100) lançada pelo operador no dia para a entrega
+        /// identificada: a descrição termina em "; " + identificacao. Null se não houver.
+        /// </summary>
+        public static Movimentacao BuscarMovDespEntrega(int codEmpresa, string identificacao, int operador, DateTime data)
+        {
+            return Find<Movimentacao>(ProdutoSql.Comando("SELECT * FROM CAIXA..Movimentacao WHERE CodEmpresa = @CodEmpresa AND Codigo = 100 AND Operador = @Operador AND Data >= @DataInicial AND Data < @DataFinal AND Descricao LIKE @Descricao",
+                "@CodEmpresa", codEmpresa, "@Operador", operador, "@DataInicial", data.Date, "@DataFinal", data.Date.AddDays(1), "@Descricao", "%; " + identificacao));
+        }
     }
 }
