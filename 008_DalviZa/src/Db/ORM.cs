@@ -47,7 +47,16 @@ namespace DalviZa.Db
         ExecSqlTempAny = NAO_REPLICA,
         // 020 SelroVia's delivery board: to the integration server, where the deliveries' app reads them.
         Integrada = INTEGRACAO,
-        Mobile = INTEGRACAO
+        Mobile = INTEGRACAO,
+        // 002 Balcão's cash closing: to the counter's stores, to the stores named (the store's PDV), or kept here.
+        Balcao = GERAL,
+        PDV = SELECIONADO,
+        SUSPENDER = NAO_REPLICA,
+        // 002 Balcao's pre-sale: kept in this store, or sent to every store.
+        Off = NAO_REPLICA,
+        On = GERAL,
+        Lojas = GERAL,
+        TodasLojas = GERAL
     }
 
 

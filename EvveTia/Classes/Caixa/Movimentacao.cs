@@ -83,5 +83,8 @@ namespace EvveTia.Classes.Caixa
             return Find<Movimentacao>(ProdutoSql.Comando("SELECT * FROM CAIXA..Movimentacao WHERE CodEmpresa = @CodEmpresa AND Codigo = 100 AND Operador = @Operador AND Data >= @DataInicial AND Data < @DataFinal AND Descricao LIKE @Descricao",
                 "@CodEmpresa", codEmpresa, "@Operador", operador, "@DataInicial", data.Date, "@DataFinal", data.Date.AddDays(1), "@Descricao", "%; " + identificacao));
         }
+
+        /// <summary>Recebida na maquininha de cartão (POS): a prazo; falsa quando à vista.</summary>
+        public bool IsPos { get; set; }
     }
 }

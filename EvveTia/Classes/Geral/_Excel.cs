@@ -2,51 +2,45 @@ using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
-using NPOI.XSSF.UserModel;
+using System.Linq;
+using Janus.Windows.GridEX;
+using MiniExcelLibs;
 
 namespace EvveTia.Classes.Geral
 {
     /// <summary>
-    /// Planilhas do Excel (.xlsx) a partir das tabelas das telas.
+    /// Planilhas do Excel (.xlsx): exporta uma grade ou uma tabela. Com naoAbrir falso o arquivo
+    /// gravado é aberto em seguida.
     /// </summary>
     public static class _Excel
     {
-        /// <summary>
-        /// Grava as colunas pedidas da tabela numa planilha chamada nome, com os títulos na primeira
-        /// linha. Com fechar false o arquivo é aberto em seguida.
-        /// </summary>
-        public static void ExportarExcell(string nome, string arquivo, string[] colunas, DataTable tabela, bool fechar)
-        {
-            var pasta = new XSSFWorkbook();
-            var planilha = pasta.CreateSheet(string.IsNullOrWhiteSpace(nome) ? "Planilha1" : nome);
-            var titulos = planilha.CreateRow(0);
-            for (int c = 0; c < colunas.Length; c++)
-                titulos.CreateCell(c).SetCellValue(colunas[c]);
-            for (int l = 0; l < tabela.Rows.Count; l++)
-            {
-                var linha = planilha.CreateRow(l + 1);
-                for (int c = 0; c < colunas.Length; c++)
-                {
-                    object valor = tabela.Rows[l][colunas[c]];
-                    if (valor is System.DBNull) continue;
-                    if (valor is string || valor is System.DateTime || !double.TryParse(System.Convert.ToString(valor, System.Globalization.CultureInfo.InvariantCulture), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out double numero))
-                        linha.CreateCell(c).SetCellValue(System.Convert.ToString(valor));
-                    else
-                        linha.CreateCell(c).SetCellValue(numero);
-                }
-            }
-            using (var arquivoSaida = File.Create(arquivo))
-                pasta.Write(arquivoSaida);
-            if (!fechar)
-                Process.Start(arquivo);
-        }
-
         public static List<string> RetornaColunasDataTable(DataTable tabela)
         {
-            var colunas = new List<string>();
-            foreach (DataColumn coluna in tabela.Columns)
-                colunas.Add(coluna.ColumnName);
-            return colunas;
+            return tabela.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToList();
+        }
+
+        /// <summary>As colunas visíveis da grade, na ordem em que aparecem, e as suas linhas.</summary>
+        public static void ExportarExcell(string titulo, string arquivo, GridEX grid, bool naoAbrir)
+        {
+            List<GridEXColumn> colunas = grid.RootTable.Columns.Where(c => c.Visible).OrderBy(c => c.Position).ToList();
+            List<object[]> linhas = grid.GetRows().Select(r => colunas.Select(c => r.Cells[c].Value).ToArray()).ToList();
+            Gravar(titulo, arquivo, colunas.Select(c => c.Caption).ToArray(), linhas, naoAbrir);
+        }
+
+        /// <summary>Somente as colunas pedidas da tabela, com o nome da coluna como cabeçalho.</summary>
+        public static void ExportarExcell(string titulo, string arquivo, string[] colunas, DataTable tabela, bool naoAbrir)
+        {
+            List<object[]> linhas = tabela.Rows.Cast<DataRow>().Select(r => colunas.Select(c => r[c]).ToArray()).ToList();
+            Gravar(titulo, arquivo, colunas, linhas, naoAbrir);
+        }
+
+        private static void Gravar(string titulo, string arquivo, string[] cabecalho, List<object[]> linhas, bool naoAbrir)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(arquivo)));
+            var planilha = linhas.Select(l => cabecalho.Select((c, i) => new KeyValuePair<string, object>(c, l[i] is System.DBNull ? null : l[i])).ToDictionary(k => k.Key, k => k.Value)).ToList();
+            MiniExcel.SaveAs(arquivo, planilha, sheetName: string.IsNullOrWhiteSpace(titulo) ? "Planilha1" : titulo, overwriteFile: true);
+            if (!naoAbrir)
+                Process.Start(arquivo);
         }
     }
 }
