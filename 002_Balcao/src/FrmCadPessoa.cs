@@ -7,10 +7,6 @@ using EvveTia.Classes.Geral;
 using EvveTia;
 using System.Transactions;
 using Balcao.WSPBM;
-using EvveTia.Classes.CRM;
-using EvveTia.Classes.ConsultaRemota;
-using EvveTia.Classes.Beneficios;
-using Janus.Windows.GridEX.EditControls;
 using EvveTia.Classes.AcessoDados;
 
 namespace Balcao
@@ -271,7 +267,7 @@ namespace Balcao
         /// <summary>
         /// Switches the panel between 196 px when expanded and 30 px when collapsed.
         /// </summary>
-        private void AlterarExpander(bool expanded, WFC.SoldarenPanelExpandCollapse sender)
+        private void AlterarExpander(bool expanded, ValdaRo.Controls.STD.SoldarenPanelExpandCollapse sender)
         {
             if (expanded)
             {

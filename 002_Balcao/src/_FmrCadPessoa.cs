@@ -8,6 +8,7 @@ using EvveTia;
 using EvveTia.Classes.Geral;
 using EvveTia.Classes.AcessoDados;
 using EvveTia.Classes.Produtos;
+using Gerenciador = EvveTia.Classes.AcessoDados.Gerenciador;
 namespace Balcao
 {
     internal class _FmrCadPessoa

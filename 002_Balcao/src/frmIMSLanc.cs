@@ -6,7 +6,6 @@ using SelroVia._ClassesUtil;
 using EvveTia;
 using EvveTia.Classes.Geral;
 using EvveTia.Classes.Produtos;
-using EvveTia.Classes.Clientes;
 using Balcao.Properties;
 using Balcao.WSPBM;
 using EvveTia.Classes;

@@ -1,6 +1,5 @@
 using EvveTia;
 using EvveTia.Classes.Geral;
-using EvveTia.ClassesDAL.Geral;
 using DevComponents.DotNetBar;
 using SelroVia._ClassesUtil;
 using System;
@@ -277,7 +276,7 @@ namespace Balcao
             btnConsultar.BeginGroup = true;
             btnConsultar.ButtonStyle = eButtonStyle.ImageAndText;
             btnConsultar.GlobalName = "bStop";
-            btnConsultar.Image = Balcao.Properties.Resources.Pesquisar;
+            btnConsultar.Image = global::Balcao.Properties.Resources.Pesquisar;
             btnConsultar.ImageFixedSize = new Size(48, 48);
             btnConsultar.Name = "btnConsultar";
             btnConsultar.Shortcuts.Add(eShortcut.F7);

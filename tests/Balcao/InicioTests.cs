@@ -1,5 +1,7 @@
 using System.Data.SqlClient;
+using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraBars.Ribbon;
 using EvveTia.Classes.AcessoDados;
 using Xunit;
 using Geral = Balcao.Geral;
@@ -9,6 +11,34 @@ namespace Tests.Balcao
     public class InicioTests : IClassFixture<BalcaoFixture>
     {
         public InicioTests(BalcaoFixture servicos) { }
+
+        [Fact]
+        public void The_main_window_reads_its_settings_and_the_store_connection_and_stays_locked_when_the_licence_is_refused()
+        {
+            string conexaoAnterior = DAL.StringConnection;
+            DAL.StringConnection = string.Empty;
+            try
+            {
+                using (var janela = new global::Balcao.MDIPrincipal())
+                {
+                    janela.Show();
+                    Application.DoEvents();
+
+                    Assert.Equal("http://127.0.0.1:8092/ws/Wspbms.asmx", Geral.ApiWsPbm.Url);
+                    Assert.Equal("http://127.0.0.1:8090/Ws/WsSNGPC.asmx", Geral.WsSn.Url);
+                    Assert.Equal("Data Source=127.0.0.1,1433;User ID=sa;Password=sa;Initial Catalog=soldarenNEW", DAL.StringConnection);
+                    Assert.Equal(1, global::EvveTia.Classes.Geral.Geral.NumeroLoja);
+                    var ribbon = (RibbonControl)typeof(global::Balcao.MDIPrincipal).GetField("ribbon", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(janela);
+                    Assert.False(ribbon.Enabled);
+                    Assert.True(janela.IsMdiContainer);
+                    janela.Close();
+                }
+            }
+            finally
+            {
+                DAL.StringConnection = conexaoAnterior;
+            }
+        }
 
         [Fact]
         public void The_update_check_finds_a_version_only_when_the_server_holds_one_newer_than_the_running_one()
