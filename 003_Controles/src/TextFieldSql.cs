@@ -111,7 +111,7 @@ namespace Controles
             if (row != null && !string.IsNullOrEmpty(SourceMember))
                 txtTexto.Text = Convert.ToString(row[SourceMember]);
             selecionando = false;
-            SelectedIndexChanged?.Invoke(this);
+            if (row != null) SelectedIndexChanged?.Invoke(this);
         }
 
         private void TxtTexto_KeyDown(object sender, KeyEventArgs e)

@@ -104,7 +104,7 @@ namespace DevComponents.DotNetBar.Controls
         bool running;
         public CircularProgress()
         {
-            SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
+            SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
             timer.Tick += (s, e) => { step = (step + 1) % 12; Invalidate(); };
         }
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();

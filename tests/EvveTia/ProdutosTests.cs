@@ -88,7 +88,7 @@ namespace Tests.EvveTia
             Assert.Equal(3, movimento.NovoValor);
             Assert.Equal(3, ProdutoGeral.Buscar(Loja, cod).EstAnt);
             var historico = HistoricoProduto.BuscarHistoricoProd(Loja, cod, DateTime.Today, DateTime.Today);
-            Assert.Equal(3, Convert.ToInt32(historico.Rows.Cast<System.Data.DataRow>().Single()["NovoValor"]));
+            Assert.Equal(3, Convert.ToInt32(historico.Rows.Cast<System.Data.DataRow>().Single()["Quantidade"]));
             Assert.Equal(3, HistoricoProduto.EstoqueAnterior(Loja, cod, DateTime.Today.AddDays(1)));
         }
 

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Timers;
 using System.Windows.Forms;
 using Balcao.WSPBM;
-using DetectorPromoRN;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
@@ -16,7 +15,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using EvveTia.Classes;
 using EvveTia.Classes.AcessoDados;
 using EvveTia.Classes.Beneficios;
-using EvveTia.Classes.Catalogo;
 using EvveTia.Classes.Convenio;
 using EvveTia.Classes.Gestao;
 using EvveTia.Classes.Geral;
@@ -24,11 +22,11 @@ using EvveTia.Classes.Produtos;
 using EvveTia.Forms;
 using DevComponents.DotNetBar;
 using DevExpress.XtraEditors;
-using Janus.Data.Core;
 using Janus.Windows.Common;
 using Janus.Windows.GridEX;
 using SelroVia._ClassesUtil;
 using Convert = System.Convert;
+using Convenio = EvveTia.Classes.Convenio.Convenio;
 
 
 namespace Balcao.Balcao

@@ -26,32 +26,10 @@ using System.Threading;
 using System.Windows.Forms;
 using Balcao.WSPBM;
 using DevExpress.XtraPrinting;
-using Balcao.Balcao.Helper;
-using DevComponents.DotNetBar.Metro.ColorTables;
-using Balcao.ContrateWS;
 using System.Data;
-using Balcao.ClassesBonificacao.Internals;
-using Balcao.Balcao.Cupom;
-using SelroVia._Classes;
-using Balcao.BalcaoRedeBase.WSPBM;
-using Balcao.Balcao.Fiscal;
-using Balcao.TabelaPreco;
-using EvveTia.Classes.Parceiros;
-using Galberio.Utils;
 using DevExpress.XtraGrid.Scrolling;
-using EvveTia.Classes.Promo;
-using Balcao.Balcao.WSPBMobile;
-using Balcao.CupomEletronico;
-using Balcao.WSRegrasComerciais;
-using EvveTia.Classes.Equiv;
-using Balcao.WSPBM.ProductWBM;
-using Balcao.Balcao.AutorizadoresEFornecedores;
-using Soldaren.Base.DAO;
 using System.Data.SqlClient;
-using Balcao.Balcao.WSAntigoPAF.WSPBM;
-using DevComponents.DotNetBar.TabStrip;
 using DevExpress.XtraEditors.Repository;
-using Soldaren.Base.JsonEntity;
 
 
 

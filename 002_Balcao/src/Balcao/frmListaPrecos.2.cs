@@ -17,17 +17,13 @@ using EvveTia.Classes.Beneficios;
 using EvveTia.Classes.Clientes;
 using EvveTia.Classes.Config;
 using EvveTia.Classes.Geral;
-using EvveTia.Classes.Planos;
 using EvveTia.Classes.Produtos;
 using DevExpress.XtraGrid;
 using SelroVia._ClassesUtil;
 using SelroVia._FormsReport;
 using SelroVia._FormsUtil;
 using SelroVia.Properties;
-using Janus.Windows.EditControls;
 using Janus.Windows.GridEX;
-using EvveTia.Classes.NFCe;
-using Balcao.Verificacao;
 
 namespace Balcao.Balcao
 {
@@ -440,7 +436,7 @@ namespace Balcao.Balcao
                     AtualizacaoConcluida = false;
                 }));
 
-                var listaPr = ProdutoGeral.Listar(Geral.NumeroLoja);
+                var listaPr = ProdutoGeral.Listar(Geral.Loja);
 
                 // An empty result keeps the previous price list.
                 if (listaPr.Count > 0)

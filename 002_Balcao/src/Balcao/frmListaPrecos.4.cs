@@ -1,11 +1,7 @@
-using Balcao.Balcao.LayerDados;
 using Balcao.WSPBM;
 using EvveTia;
 using EvveTia.Classes;
-using EvveTia.Classes.Pdv;
 using EvveTia.Classes.Produtos;
-using EvveTia.Configuracao;
-using EvveTia.JsonObjects;
 using DevExpress.Skins;
 using DevExpress.Tutorials;
 using DevExpress.Utils;
@@ -19,7 +15,6 @@ using DevExpress.XtraGrid.Views.WinExplorer.Events;
 using DevExpress.XtraPrinting.BarCode;
 using SelroVia;
 using SelroVia._ClassesUtil;
-using NFeLib.NFe.Servicos;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -28,6 +23,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using ConfigPermissao = SelroVia._ClassesUtil.ConfigPermissao;
 
 namespace Balcao.Balcao
 {

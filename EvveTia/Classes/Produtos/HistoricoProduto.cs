@@ -33,21 +33,49 @@ namespace EvveTia.Classes.Produtos
         }
 
         /// <summary>
-        /// Estoque do produto na loja antes da data: o valor novo da última movimentação anterior a ela (0 sem movimentação).
+        /// Estoque do produto na loja antes da data, somando as movimentações anteriores a ela na
+        /// ordem das datas, pelas mesmas regras do saldo da tela de movimentações (0 sem movimentação).
         /// </summary>
         public static int EstoqueAnterior(int codEmpresa, long codProduto, DateTime data)
         {
-            object valor = DAL.ExecuteScalar(ProdutoSql.Comando("SELECT NovoValor FROM HISTORICO..MovimentacoesProd WHERE CodEmpresa = @CodEmpresa AND CodProduto = @CodProduto AND DataHora = (SELECT MAX(DataHora) FROM HISTORICO..MovimentacoesProd WHERE CodEmpresa = @CodEmpresa AND CodProduto = @CodProduto AND DataHora < @Data)",
-                "@CodEmpresa", codEmpresa, "@CodProduto", codProduto, "@Data", data.Date));
-            return valor == null || valor == DBNull.Value ? 0 : Convert.ToInt32(valor);
+            int estoque = 0;
+            foreach (DataRow linha in BuscarHistoricoProd(codEmpresa, codProduto, new DateTime(1900, 1, 1), data.Date.AddDays(-1)).Rows)
+            {
+                int quantidade = Convert.ToInt32(linha["Quantidade"]);
+                switch (Convert.ToString(linha["Tipo"]))
+                {
+                    case "AJUSTE": estoque = quantidade; break;
+                    case "VENDA": case "NOTA.SAIDA": estoque -= quantidade; break;
+                    default: estoque += quantidade; break;
+                }
+            }
+            return estoque;
         }
 
         /// <summary>
-        /// Movimentações do produto na loja no período (datas inclusivas).
+        /// Movimentações do produto na loja no período (datas inclusivas), em ordem de data: as
+        /// entradas por nota (ENTRADA), as transferências recebidas e enviadas (MOV.TRANS, com sinal),
+        /// as vendas em cupom (VENDA), as notas de saída (NOTA.SAIDA) e os registros de
+        /// HISTORICO..MovimentacoesProd (AJUSTE, com o estoque que ficou). As colunas são Tipo,
+        /// DataHora, CodProduto, Documento, UsrMov, Obs, Quantidade e Estoque (o saldo, que a tela preenche).
         /// </summary>
         public static DataTable BuscarHistoricoProd(int codEmpresa, long codProduto, DateTime dataIni, DateTime dataFim)
         {
-            return BuscarHistoricoProd(dataIni, dataFim, codEmpresa, codProduto);
+            const string sql = "SELECT * FROM (" +
+                "SELECT 'ENTRADA' AS Tipo, NFEntradaCab.DataLanc AS DataHora, NFEntradaItens.CodProduto, CAST(NFEntradaCab.NumNF AS varchar(30)) AS Documento, '' AS UsrMov, '' AS Obs, CAST(NFEntradaItens.Quantidade AS int) AS Quantidade, 0 AS Estoque " +
+                "FROM DETNEW..NFEntradaItens INNER JOIN DETNEW..NFEntradaCab ON NFEntradaCab.CodEmpresa = NFEntradaItens.CodEmpresa AND NFEntradaCab.NumLanc = NFEntradaItens.NumLanc " +
+                "WHERE NFEntradaItens.CodEmpresa = @CodEmpresa AND NFEntradaItens.CodProduto = @CodProduto AND COALESCE(NFEntradaCab.Status, '') <> 'C' " +
+                "UNION ALL SELECT 'MOV.TRANS', Transferencia.DataUltMov, Transferencia.CodProduto, CAST(Transferencia.Id AS varchar(30)), '', CASE WHEN Transferencia.CodDestino = @CodEmpresa THEN 'RECEBIDA' ELSE 'ENVIADA' END, CASE WHEN Transferencia.CodDestino = @CodEmpresa THEN Transferencia.Quantidade ELSE -Transferencia.Quantidade END, 0 " +
+                "FROM DETNEW..Transferencia WHERE Transferencia.CodProduto = @CodProduto AND ((Transferencia.CodDestino = @CodEmpresa AND Transferencia.Status = 3) OR (Transferencia.CodOrigem = @CodEmpresa AND Transferencia.Status IN (2, 3))) " +
+                "UNION ALL SELECT 'VENDA', CupomFiscal.DataHora_cf, CupomFiscal.CodProduto_cf, CAST(CupomFiscal.NroCupom_cf AS varchar(30)), '', '', CAST(CupomFiscal.Quantidade_cf AS int), 0 " +
+                "FROM CAIXA..CupomFiscal WHERE CupomFiscal.CodEmpresa_cf = @CodEmpresa AND CupomFiscal.CodProduto_cf = @CodProduto AND COALESCE(CupomFiscal.Status_cf, '') <> 'C' " +
+                "UNION ALL SELECT 'NOTA.SAIDA', NfSaidaCab.DataLanc, NFSaidaItens.CodProduto, CAST(NfSaidaCab.NumNF AS varchar(30)), '', '', CAST(NFSaidaItens.Quantidade AS int), 0 " +
+                "FROM DETNEW..NFSaidaItens INNER JOIN DETNEW..NfSaidaCab ON NfSaidaCab.CodEmpresa = NFSaidaItens.CodEmpresa AND NfSaidaCab.NumLanc = NFSaidaItens.NumLanc " +
+                "WHERE NFSaidaItens.CodEmpresa = @CodEmpresa AND NFSaidaItens.CodProduto = @CodProduto AND COALESCE(NfSaidaCab.Status, '') <> 'C' " +
+                "UNION ALL SELECT 'AJUSTE', MovimentacoesProd.DataHora, MovimentacoesProd.CodProduto, MovimentacoesProd.Tipo, MovimentacoesProd.UsrMov, MovimentacoesProd.Obs, MovimentacoesProd.NovoValor, 0 " +
+                "FROM HISTORICO..MovimentacoesProd WHERE MovimentacoesProd.CodEmpresa = @CodEmpresa AND MovimentacoesProd.CodProduto = @CodProduto" +
+                ") AS Movimentos WHERE DataHora >= @DataIni AND DataHora < @DataFim ORDER BY DataHora";
+            return DAL.GetDataTable(ProdutoSql.Comando(sql, "@CodEmpresa", codEmpresa, "@CodProduto", codProduto, "@DataIni", dataIni.Date, "@DataFim", dataFim.Date.AddDays(1)));
         }
 
         /// <summary>

@@ -1,0 +1,205 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using EvveTia.Classes.AcessoDados;
+using EvveTia.Classes.Gestao;
+using EvveTia.Classes.Produtos;
+using SelroVia._FormsUtil;
+using Tests.EvveTia;
+using Xunit;
+
+namespace Tests.Balcao.Lojas
+{
+    /// <summary>
+    /// The counter's store screens (Balcao.Balcao), driven through their own handlers against the
+    /// SQL Server stand-in, store 1.
+    /// </summary>
+    public class LojasTests
+    {
+        private const int Loja = 1;
+
+        public LojasTests()
+        {
+            BancoEvveTia.Ligar();
+            global::Balcao.Geral.Loja = Loja;
+            global::EvveTia.Classes.Geral.Geral.NumeroLoja = Loja;
+            global::DalviZa.GerenciadorStatico.NumeroLoja = Loja;
+        }
+
+        /// <summary>Presses the named button of each message box that the code opens meanwhile.</summary>
+        private sealed class Atendente : IDisposable
+        {
+            private readonly Timer _timer = new Timer { Interval = 50 };
+            public readonly List<string> Mensagens = new List<string>();
+
+            public Atendente(string botao = "btnSim")
+            {
+                _timer.Tick += (s, e) =>
+                {
+                    foreach (FrmMbox mbox in Application.OpenForms.OfType<FrmMbox>().Where(f => f.Visible).ToList())
+                    {
+                        Mensagens.Add(mbox.Msn);
+                        ((Button)mbox.Controls.Find(botao, true)[0]).PerformClick();
+                    }
+                };
+                _timer.Start();
+            }
+
+            public void Dispose() { _timer.Stop(); _timer.Dispose(); }
+        }
+
+        private static void Sql(string sql, params object[] nomesValores)
+        {
+            var comando = CommandSql.Select(sql);
+            comando.Parameters.AddRange(CommandSql.CreateCommandParams(nomesValores));
+            DAL.ExecuteNonQuery(comando);
+        }
+
+        private static long NovoProduto(string descricao, int estoque = 0)
+        {
+            long cod = BancoEvveTia.NovoCodigo();
+            Sql("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodBarra, Status, MedControlado) VALUES (@Cod, @Desc, @Barra, 'A', 'N')", "@Cod", cod, "@Desc", descricao, "@Barra", "789" + cod);
+            Sql("INSERT INTO DETNEW..ProdPreco (CodProduto, CodEmpresa, PrecoVenda, PrecoMaximo, PrecoCusto) VALUES (@Cod, @Loja, 10, 12, 5)", "@Cod", cod, "@Loja", Loja);
+            if (estoque != 0) ProdEstoque.AlterarQuant(cod, Loja, estoque);
+            return cod;
+        }
+
+        private static object Campo(object tela, string nome) =>
+            tela.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(tela);
+
+        private static void Chamar(object tela, string metodo, params object[] argumentos) =>
+            tela.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(tela, argumentos);
+
+        [Fact]
+        public void A_purchase_request_for_a_product_typed_by_code_is_saved_and_listed_as_pending()
+        {
+            long cod = NovoProduto("LOSARTANA 50MG");
+            using (var tela = new global::Balcao.Balcao.FrmSolCompra())
+            {
+                tela.Show();
+                var produto = (global::Controles.TextFieldSql)Campo(tela, "txtProduto");
+                produto.Text = cod.ToString();
+                Chamar(tela, "txtProduto_KeyPressRet", produto);
+                ((TextBox)Campo(tela, "txtQuant")).Text = "4";
+                Chamar(tela, "btnConsultar_Click", null, EventArgs.Empty);
+
+                SolicitaCompra salva = SolicitaCompra.Buscar(Loja, cod, 0);
+                Assert.Equal(4, salva.Quantidade);
+                Assert.Equal("LOSARTANA 50MG", salva.DescricaoProduto);
+                var grade = (Janus.Windows.GridEX.GridEX)Campo(tela, "gridConsulta");
+                Assert.Contains(((IEnumerable<SolicitaCompra>)grade.DataSource), s => s.CodProduto == cod);
+                tela.Close();
+            }
+        }
+
+        [Fact]
+        public void A_stock_adjustment_adds_the_typed_quantity_and_writes_the_movement_with_the_stock_before_and_after()
+        {
+            long cod = NovoProduto("SORO 500ML", 7);
+            using (var atendente = new Atendente())
+            using (var tela = new global::Balcao.Balcao.FrmAjustesEstoque())
+            {
+                tela.Show();
+                var produto = (global::Controles.TextFieldSql)Campo(tela, "txtProduto");
+                produto.Text = cod.ToString();
+                Chamar(tela, "txtProduto_KeyPressRet", produto);
+                Assert.Equal("7", ((Control)Campo(tela, "txtEstoque")).Text);
+                ((TextBox)Campo(tela, "txtQuant")).Text = "-3";
+                ((ComboBox)Campo(tela, "cmbTipo")).SelectedItem = "PERDA";
+                Chamar(tela, "button2_Click", null, EventArgs.Empty);
+                Chamar(tela, "button1_Click", null, EventArgs.Empty);
+
+                Assert.Equal(4, ProdEstoque.Buscar(cod, Loja, false).Quantidade);
+                DataRow movimento = HistoricoProduto.BuscarHistoricoProd(Loja, cod, DateTime.Today, DateTime.Today).Rows.Cast<DataRow>().Single();
+                Assert.Equal("PERDA", movimento["Documento"]);
+                Assert.Equal(4, Convert.ToInt32(movimento["Quantidade"]));
+                Assert.Contains("GRAVADO COM SUCESSO!", atendente.Mensagens);
+                tela.Close();
+            }
+        }
+
+        [Fact]
+        public void The_movement_history_keeps_a_running_balance_from_the_stock_before_the_period()
+        {
+            long cod = NovoProduto("DIPIRONA GOTAS");
+            DateTime ontem = DateTime.Today.AddDays(-1), hoje = DateTime.Today.AddHours(10);
+            Sql("INSERT INTO HISTORICO..MovimentacoesProd (CodEmpresa, CodProduto, DataHora, Tipo, UsrMov, ValorAntigo, NovoValor, Obs) VALUES (@Loja, @Cod, @Data, 'AJUSTE', 'T', 0, 10, '')", "@Loja", Loja, "@Cod", cod, "@Data", ontem);
+            Sql("INSERT INTO CAIXA..CupomFiscal (CodEmpresa_cf, NroCupom_cf, Sequencia_cf, DataHora_cf, Status_cf, CodProduto_cf, Quantidade_cf) VALUES (@Loja, @Cupom, 1, @Data, 'F', @Cod, 3)", "@Loja", Loja, "@Cupom", BancoEvveTia.NovoCodigo(), "@Data", hoje, "@Cod", cod);
+            Sql("INSERT INTO DETNEW..Transferencia (Id, CodOrigem, CodDestino, CodProduto, Quantidade, Status, Data, DataUltMov) VALUES (@Id, 2, @Loja, @Cod, 5, 3, @Data, @Data)", "@Id", BancoEvveTia.NovoCodigo(), "@Loja", Loja, "@Cod", cod, "@Data", hoje.AddHours(1));
+
+            using (var tela = new global::Balcao.Balcao.FrmMovProduto(cod, false))
+            {
+                tela.Show();
+                ((Control)Campo(tela, "txtCodProd")).Text = cod.ToString();
+                Chamar(tela, "btnConsultar_Click", null, EventArgs.Empty);
+
+                var grade = (Janus.Windows.GridEX.GridEX)Campo(tela, "dgHistorico");
+                Assert.Equal("EST.ANT.: 10", ((Control)Campo(tela, "lblEstoque")).Text);
+                Assert.Equal(2, grade.RowCount);
+                grade.Row = 0;
+                Assert.Equal("VENDA", grade.CurrentRow.Cells[0].Value);
+                Assert.Equal(7, Convert.ToInt32(grade.CurrentRow.Cells[7].Value));
+                grade.Row = 1;
+                Assert.Equal("MOV.TRANS", grade.CurrentRow.Cells[0].Value);
+                Assert.Equal(12, Convert.ToInt32(grade.CurrentRow.Cells[7].Value));
+                tela.Close();
+            }
+        }
+    
+        private static void Escanear(object tela, string campo, string handler, string codigo)
+        {
+            ((DevExpress.XtraEditors.ButtonEdit)Campo(tela, campo)).EditValue = codigo;
+            Chamar(tela, handler, Campo(tela, campo), new KeyPressEventArgs('\r'));
+        }
+
+        [Fact]
+        public void The_blind_check_of_a_received_shipment_passes_only_when_every_row_is_counted_exactly()
+        {
+            long a = NovoProduto("CAPTOPRIL"), b = NovoProduto("ATENOLOL");
+            var remessa = new List<global::EvveTia.Classes.Geral.Transferencia>
+            {
+                new global::EvveTia.Classes.Geral.Transferencia { CodProduto = a, Quantidade = 2 },
+                new global::EvveTia.Classes.Geral.Transferencia { CodProduto = b, Quantidade = 1 }
+            };
+            using (var atendente = new Atendente())
+            using (var tela = new global::Balcao.Balcao.FrmCheckOutTransferencia(remessa))
+            {
+                tela.Show();
+                Escanear(tela, "txtProduto", "txtProduto_KeyPress", a.ToString());
+                Escanear(tela, "txtProduto", "txtProduto_KeyPress", "789" + b);
+                Chamar(tela, "btnConfirmarCheckout_Click", null, EventArgs.Empty);
+                Assert.False(tela._ok);
+                Assert.Single(atendente.Mensagens);
+
+                Escanear(tela, "txtProduto", "txtProduto_KeyPress", a.ToString());
+                Chamar(tela, "btnConfirmarCheckout_Click", null, EventArgs.Empty);
+                Assert.True(tela._ok);
+                Assert.Equal(new[] { 2, 1 }, remessa.Select(t => t.Conferencia));
+            }
+        }
+
+        [Fact]
+        public void A_new_model_transfer_counts_each_scan_of_a_product_as_one_unit_and_saves_header_and_items()
+        {
+            long a = NovoProduto("OMEPRAZOL", 5);
+            var destino = new global::EvveTia.Classes.Geral.EmpresaNf { CodEmpresa = 2, RazaoSocial = "LOJA 2" };
+            var transf = new global::EvveTia.Classes._Transferencia.Transf { CodLojaOrigem = Loja, CodLojaDestino = 2 };
+            using (var atendente = new Atendente())
+            using (var tela = new global::Balcao.Balcao._Transferencia.FrmAdicionarProdutosTransf(transf, destino, bloqueiaTransfProdutosNegativos: true))
+            {
+                tela.Show();
+                Escanear(tela, "txtPesquisarProduto", "txtPesquisarProduto_KeyPress", a.ToString());
+                Escanear(tela, "txtPesquisarProduto", "txtPesquisarProduto_KeyPress", "789" + a);
+                Chamar(tela, "btnConfirmar_Click", null, EventArgs.Empty);
+
+                Assert.Empty(atendente.Mensagens);
+                Assert.Equal(DialogResult.OK, tela.DialogResult);
+                var itens = global::EvveTia.Classes._Transferencia.TransfProduto.GetTransfProdutos(transf);
+                Assert.Equal(2, itens.Single(i => i.CodProduto == a).Qtde);
+            }
+        }
+    }
+}
