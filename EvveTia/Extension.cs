@@ -273,5 +273,13 @@ namespace EvveTia
             }
             return true;
         }
+
+        /// <summary>
+        /// Aplica a ação a cada item da lista que atende à condição.
+        /// </summary>
+        public static void UpdateAll<T>(this List<T> lista, Func<T, bool> condicao, Action<T> acao)
+        {
+            foreach (T item in lista.Where(condicao).ToList()) acao(item);
+        }
     }
 }

@@ -1107,3 +1107,11 @@ CREATE TABLE BeneficioGrupo (
     PRIMARY KEY (CodBeneficio, CodPrecificacao)
 )
 GO
+CREATE TABLE ProdEstoqueDistribuidor (
+    Distribuidor int NOT NULL,
+    CodProduto bigint NOT NULL,
+    Quantidade int NULL,
+    DataAtualizacao datetime NULL,
+    PRIMARY KEY (Distribuidor, CodProduto)
+)
+GO

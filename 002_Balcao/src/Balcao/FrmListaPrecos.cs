@@ -1,6 +1,5 @@
 using DevComponents.DotNetBar;
 using EvveTia.Classes.AcessoDados;
-using EvveTia.Classes.Clientes;
 using EvveTia.Classes.Financeiro;
 using EvveTia.Classes.Produtos;
 using EvveTia;

@@ -14,7 +14,6 @@ using DevExpress.XtraPrinting.Preview;
 using DevExpress.XtraWaitForm;
 using EvveTia;
 using EvveTia.Classes.Beneficios;
-using EvveTia.Classes.Clientes;
 using EvveTia.Classes.Config;
 using EvveTia.Classes.Geral;
 using EvveTia.Classes.Produtos;
@@ -134,7 +133,7 @@ namespace Balcao.Balcao
                             // promotion price always takes priority over the plan.
                             if (BenAtual.CodBeneficio > 0)
                             {
-                                PrecoUsar = Beneficios.RetornaPrecoBen(BenAtual, ProdGe);
+                                PrecoUsar = (float)Beneficios.RetornaPrecoBen(BenAtual, ProdGe);
 
                                 // The plan's price type is shifted down by one and kept at zero or
                                 // above.
@@ -675,7 +674,7 @@ namespace Balcao.Balcao
 
                             if (BenAtual.CodBeneficio > 0)
                             {
-                                PrecoUsar = Beneficios.RetornaPrecoBen(BenAtual, ProdGe);
+                                PrecoUsar = (float)Beneficios.RetornaPrecoBen(BenAtual, ProdGe);
 
                                 Item.TipoPreco = BenAtual.TipoPreco - 1;     // Novo Cod. Preco Order
                                 if (Item.TipoPreco < 0) Item.TipoPreco = 0;

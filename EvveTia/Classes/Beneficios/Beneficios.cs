@@ -47,6 +47,22 @@ namespace EvveTia.Classes.Beneficios
                 default: return 0m;
             }
         }
+
+        /// <summary>
+        /// A coluna de preço da lista de preços para o tipo de preço do plano (a mesma escolha de
+        /// RetornaPrecoBen); sem tipo de preço, o preço de venda.
+        /// </summary>
+        public static string RetornaColPrecoBen(Beneficios beneficio)
+        {
+            switch (beneficio.TipoPreco)
+            {
+                case 2: return "BProdPreco.PrecoVenda2";
+                case 3: return "BProdPreco.PrecoVenda3";
+                case 4: return "BProdPreco.PrecoVenda4";
+                case 5: return "BProdPreco.PrecoCusto";
+                default: return "BProdPreco.PrecoVenda";
+            }
+        }
     }
 
     /// <summary>Desconto adicional (%) do plano para um grupo de precificação.</summary>

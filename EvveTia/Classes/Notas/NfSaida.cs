@@ -122,6 +122,14 @@ namespace EvveTia.Classes.Notas
             return DAL.GetDataTable(ProdutoSql.Comando("SELECT * FROM CAIXA..NFCeFormaPagto WHERE CodEmpresa = @CodEmpresa AND NumLanc = @NumLanc AND NumNF = @NumNF ORDER BY SeqItem",
                 "@CodEmpresa", codEmpresa, "@NumLanc", numLanc, "@NumNF", numNF ?? string.Empty));
         }
+
+        /// <summary>Número do item na nota (o mesmo da sequência).</summary>
+        [Coluna(NAO_MAPEADA = true)]
+        public int IdItem { get; set; }
+
+        /// <summary>Preço máximo ao consumidor do produto, levado à nota.</summary>
+        [Coluna(NAO_MAPEADA = true)]
+        public float PrecoMaximo { get; set; }
     }
 
     /// <summary>

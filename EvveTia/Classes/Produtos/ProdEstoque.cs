@@ -166,5 +166,15 @@ namespace EvveTia.Classes.Produtos
             foreach (SqlCommand comando in comandos)
                 DAL.ExecuteNonQuery(codEmpresa, comando);
         }
+
+        /// <summary>
+        /// Estoque do produto em cada distribuidora (DETNEW..ProdEstoqueDistribuidor no servidor
+        /// central), com o nome da distribuidora.
+        /// </summary>
+        public static DataTable BuscarDistribuidorServ(long codProduto)
+        {
+            return DAL.GetDataTableServ(ProdutoSql.Comando("SELECT Distribuidores.Nome AS Distribuidora, ProdEstoqueDistribuidor.Quantidade, ProdEstoqueDistribuidor.DataAtualizacao FROM DETNEW..ProdEstoqueDistribuidor " +
+                "INNER JOIN DETNEW..Distribuidores ON Distribuidores.Codigo = ProdEstoqueDistribuidor.Distribuidor WHERE ProdEstoqueDistribuidor.CodProduto = @CodProduto ORDER BY Distribuidores.Nome", "@CodProduto", codProduto));
+        }
     }
 }

@@ -24,7 +24,7 @@ namespace EvveTia.Classes.Produtos
         /// <summary>
         /// Estoque atual na loja.
         /// </summary>
-        public int EstAnt { get; set; }
+        public int? EstAnt { get; set; }
 
         /// <summary>
         /// A loja tem unidades próximas ao vencimento deste produto.

@@ -201,5 +201,33 @@ namespace Tests.Balcao.Lojas
                 Assert.Equal(2, itens.Single(i => i.CodProduto == a).Qtde);
             }
         }
+    
+        [Fact]
+        public void The_leaflets_browse_a_manufacturer_to_its_products_and_show_the_chosen_leaflet()
+        {
+            int fabricante = BancoEvveTia.NovoCodigo(), produto = BancoEvveTia.NovoCodigo();
+            string nome = BancoEvveTia.NovaChave("LAB ");
+            Sql("INSERT INTO DETNEW..BepFabricante (CodFabric, FabrFantasia) VALUES (@Cod, @Nome)", "@Cod", fabricante, "@Nome", nome);
+            Sql("INSERT INTO DETNEW..BepProduto (CodProd, NomeProd, DescProd, CodFabric) VALUES (@Cod, 'NOVALGINA', @Rtf, @Fab)", "@Cod", produto, "@Rtf", @"{\rtf1\ansi TOMAR 1 COMPRIMIDO}", "@Fab", fabricante);
+            using (var tela = new global::Balcao.Balcao.frmListaBulario())
+            {
+                tela.Show();
+                DateTime limite = DateTime.Now.AddSeconds(30);
+                while (!(bool)Campo(tela, "AtualizacaoConcluida") || ((List<global::EvveTia.Classes.Cadastros.BEP>)Campo(tela, "lstProdutos")).Count == 0)
+                {
+                    Application.DoEvents();
+                    Assert.True(DateTime.Now < limite);
+                }
+                ((ComboBox)Campo(tela, "cmbMenuOpcoes")).SelectedIndex = 0;
+                var principal = (DevExpress.XtraEditors.ListBoxControl)Campo(tela, "lstboxMenuPrincipal");
+                principal.SelectedIndex = principal.FindString(nome);
+                var detalhes = (DevExpress.XtraEditors.ListBoxControl)Campo(tela, "lstboxMenuDetalhesProdutos");
+                Assert.Equal("NOVALGINA", ((global::EvveTia.Classes.Cadastros.BEP)detalhes.GetItem(0)).NomeProd);
+                detalhes.SelectedIndex = -1;
+                detalhes.SelectedIndex = 0;
+                Assert.Contains("TOMAR 1 COMPRIMIDO", ((RichTextBox)Campo(tela, "richTextBula")).Text);
+                tela.Close();
+            }
+        }
     }
 }
