@@ -961,7 +961,9 @@ CREATE TABLE PedidoRetornos (
     Preco float NULL,
     Desconto float NULL,
     DataEnvio datetime NULL,
-    Faturado int NULL
+    Faturado int NULL,
+    ItemLiberado int NULL,
+    NotasPed varchar(500) NULL
 )
 GO
 CREATE TABLE Pe_Distribuidores (

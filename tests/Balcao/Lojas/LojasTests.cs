@@ -229,5 +229,34 @@ namespace Tests.Balcao.Lojas
                 tela.Close();
             }
         }
+    
+        [Fact]
+        public void The_invoice_check_matches_the_order_sent_before_the_invoice_and_marks_each_item_by_its_divergence()
+        {
+            int lanc = BancoEvveTia.NovoCodigo(), pedido = BancoEvveTia.NovoCodigo(), fornecedor = BancoEvveTia.NovoCodigo();
+            long certo = NovoProduto("A"), quantidade = NovoProduto("B"), desconto = NovoProduto("C"), fora = NovoProduto("D");
+            string chave = "3524" + lanc.ToString().PadLeft(40, '0');
+            DateTime emissao = DateTime.Today;
+            Sql("INSERT INTO DETNEW..NFEntradaCab (CodEmpresa, NumLanc, NumNF, ChaveNfe, CodPessoa, DataEmissao, Status, ValorProd) VALUES (@Loja, @Lanc, 77, @Chave, @Forn, @Em, 'A', 100)", "@Loja", Loja, "@Lanc", lanc, "@Chave", chave, "@Forn", fornecedor, "@Em", emissao);
+            int seq = 0;
+            foreach (var item in new[] { new { Cod = certo, Qtd = 5, Desc = 10m }, new { Cod = quantidade, Qtd = 3, Desc = 10m }, new { Cod = desconto, Qtd = 2, Desc = 5m }, new { Cod = fora, Qtd = 1, Desc = 0m } })
+                Sql("INSERT INTO DETNEW..NFEntradaItens (CodEmpresa, NumLanc, NumNF, SeqItem, CodProduto, Quantidade, ValorUnitario, ValorProd, ValorDesconto) VALUES (@Loja, @Lanc, 77, @Seq, @Cod, @Qtd, 10, 100, @Desc)",
+                    "@Loja", Loja, "@Lanc", lanc, "@Seq", seq++, "@Cod", item.Cod, "@Qtd", item.Qtd, "@Desc", item.Desc);
+            foreach (var item in new[] { new { Cod = certo, Qtd = 5, Desc = 10.0 }, new { Cod = quantidade, Qtd = 4, Desc = 10.0 }, new { Cod = desconto, Qtd = 2, Desc = 10.0 } })
+                Sql("INSERT INTO DETNEW..PedidoRetornos (CodEmpresa, NumPedido, CodPessoa, CodProduto, QuantAtual, QuantFaturada, Preco, Desconto, DataEnvio) VALUES (@Loja, @Ped, @Forn, @Cod, @Qtd, @Qtd, 10, @Desc, @Envio)",
+                    "@Loja", Loja, "@Ped", pedido, "@Forn", fornecedor, "@Cod", item.Cod, "@Qtd", item.Qtd, "@Desc", item.Desc, "@Envio", emissao.AddDays(-3));
+
+            using (var tela = new global::Balcao.Balcao.FrmCritica(chave))
+            {
+                tela.Show();
+                var itens = (List<global::EvveTia.Classes.Notas.NfEntradaItens>)((DataGridView)Campo(tela, "dgCritica")).DataSource;
+                Assert.Equal(0, itens.Single(i => i.CodProduto == certo).SeqItem);
+                Assert.Equal(2, itens.Single(i => i.CodProduto == quantidade).SeqItem);
+                Assert.Equal(1, itens.Single(i => i.CodProduto == desconto).SeqItem);
+                Assert.Equal(3, itens.Single(i => i.CodProduto == fora).SeqItem);
+                tela.Close();
+            }
+            Assert.Equal(";77;", DAL.ExecuteScalar(CommandSql.Select("SELECT MAX(NotasPed) FROM DETNEW..PedidoRetornos WHERE NumPedido = " + pedido)));
+        }
     }
 }
