@@ -961,7 +961,9 @@ CREATE TABLE PedidoRetornos (
     Preco float NULL,
     Desconto float NULL,
     DataEnvio datetime NULL,
-    Faturado int NULL
+    Faturado int NULL,
+    ItemLiberado int NULL,
+    NotasPed varchar(500) NULL
 )
 GO
 CREATE TABLE Pe_Distribuidores (
@@ -1105,5 +1107,13 @@ CREATE TABLE BeneficioGrupo (
     CodPrecificacao int NOT NULL,
     DescAdicional float NULL,
     PRIMARY KEY (CodBeneficio, CodPrecificacao)
+)
+GO
+CREATE TABLE ProdEstoqueDistribuidor (
+    Distribuidor int NOT NULL,
+    CodProduto bigint NOT NULL,
+    Quantidade int NULL,
+    DataAtualizacao datetime NULL,
+    PRIMARY KEY (Distribuidor, CodProduto)
 )
 GO
