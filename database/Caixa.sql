@@ -315,3 +315,17 @@ CREATE TABLE TiposMovimentacao (
     Tipo int NULL
 )
 GO
+-- The till's hold on a counter pre-sale: A while it is being closed, B once closed.
+CREATE TABLE PDV_RetornoPreVendas (
+    NumPrevenda bigint NOT NULL,
+    CodEmpresa int NOT NULL,
+    Status char(1) NOT NULL
+)
+GO
+-- Farmácia Popular authorisations taken at the till for a pre-sale, until the coupon is printed.
+CREATE TABLE PDV_FarmaPopAutorizacao (
+    NumPrevenda bigint NOT NULL,
+    CodEmpresa int NOT NULL,
+    Impresso bit NOT NULL
+)
+GO

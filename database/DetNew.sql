@@ -553,6 +553,7 @@ CREATE TABLE ProdPrecificacao (
     AlteraPreco char(1) NULL,
     Agrupador varchar(30) NULL,
     RefCalcPmaximo varchar(20) NULL,
+    PrecoLimitador int NULL,
     PrecCalcPmaximo real NULL,
     TipoComissao int NULL,
     Tipo varchar(20) NULL,
@@ -1034,7 +1035,7 @@ CREATE TABLE ConveniadoLoja (
 GO
 -- 002 Balcao pre-sale: temporary unblock of an agreement member's limit for one pre-sale.
 CREATE TABLE ConveniadoDesbloqueioTemp (
-    IdDesbloqTemp varchar(40) NOT NULL PRIMARY KEY,
+    IdDesbloqTemp uniqueidentifier NOT NULL PRIMARY KEY,
     IdLoja int NOT NULL,
     IdCliente int NOT NULL,
     IdVendedor int NULL,
@@ -1068,5 +1069,44 @@ CREATE TABLE BeneficioGrupo (
     CodPrecificacao int NOT NULL,
     DescAdicional float NULL,
     PRIMARY KEY (CodBeneficio, CodPrecificacao)
+)
+GO
+CREATE TABLE BeneficioTrocaPontos (
+    CodEmpresa int NOT NULL,
+    NumPrevenda bigint NOT NULL,
+    CodPessoa int NULL,
+    IdCadCartao int NULL,
+    TipoTroca varchar(30) NULL,
+    Valor decimal(15,2) NULL,
+    Pontos decimal(15,2) NULL,
+    TotalVenda decimal(15,2) NULL,
+    IsConcluido bit NULL,
+    PRIMARY KEY (CodEmpresa, NumPrevenda)
+)
+GO
+CREATE TABLE CartoesBeneficio (
+    NumCartao bigint NOT NULL PRIMARY KEY,
+    CodBeneficio int NULL,
+    PontosAcum real NULL
+)
+GO
+-- A customer's continuous-use products, with the last purchase.
+CREATE TABLE PesUsoContinuo (
+    CodPessoa int NOT NULL,
+    CodProduto bigint NOT NULL,
+    QtdUltCompra int NULL,
+    DataUltCompra datetime NULL,
+    CodEmpresa int NULL,
+    NumUltPrevenda bigint NULL,
+    PRIMARY KEY (CodPessoa, CodProduto)
+)
+GO
+-- Prices a PBM gave for a sale's items, kept by the sale's identifier until it has a number.
+CREATE TABLE PreVendaInfoPrecoPbm (
+    Identificador varchar(40) NOT NULL,
+    CodEmpresa int NOT NULL,
+    CodProduto bigint NOT NULL,
+    Preco decimal(15,2) NULL,
+    NumPrevenda bigint NULL
 )
 GO

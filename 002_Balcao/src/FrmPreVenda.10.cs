@@ -17,6 +17,7 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports;
 using DevExpress.XtraReports.UI;
 using Balcao.ApiWsPbmBalcao;
+using Balcao.PBMS;
 using EvveTia;
 using EvveTia.Classes;
 using EvveTia.Classes.Beneficios;
@@ -106,7 +107,7 @@ namespace Balcao
                             qtd = 1;
 
                         // The quantity decides which multi-unit promotional tier applies.
-                        return ProdPromocaoMult.RetornaPrecoPromoMult(Prd, qtd);
+                        return (decimal)ProdPromocaoMult.RetornaPrecoPromoMult(Prd, qtd);
                     }
 
                     return Prd.BProdPreco.PrecoVenda.ToDecimal();

@@ -119,7 +119,7 @@ namespace  Balcao
             // product with no tiers gets an empty list.
             List<ProdPromocaoMult> listaMultiplo = ProdPromocaoMult.ListaGeral.ContainsKey(Prd.BProduto.CodProduto) ? ProdPromocaoMult.ListaGeral[Prd.BProduto.CodProduto].OrderByDescending(b => b.PPromMultiplo).ToList() : new List<ProdPromocaoMult>();
             int index = Produtos.FindIndex(i => i.Codigo == PrdAtual.Codigo);
-            decimal prcPromocao = ProdPromocaoMult.RetoraPrecoProm(Prd, local_qtde, listaMultiplo);
+            decimal prcPromocao = (decimal)ProdPromocaoMult.RetoraPrecoProm(Prd, local_qtde, listaMultiplo);
             // When no promotion applies, the regular selling price is used as the total.
             if (prcPromocao == 0)
                 prcPromocao = Prd.BProdPreco.PrecoVenda.ToDecimal();

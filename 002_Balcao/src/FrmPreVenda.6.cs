@@ -20,6 +20,7 @@ using DalviZa.Util;
 using SelroVia._ClassesUtil;
 using SelroVia._FormsPessoa;
 using ConfigPermissao = SelroVia._ClassesUtil.ConfigPermissao;
+using Convenio = EvveTia.Classes.Convenio.Convenio;
 
 namespace Balcao
 {

@@ -1,3 +1,4 @@
+using Balcao.Balcao;
 using EvveTia;
 using EvveTia.Classes;
 using EvveTia.Classes.Config;
@@ -464,7 +465,7 @@ namespace Balcao
             if (Strutura.Custom001)
             {
                 // Tier 4 has no zero-value check, but it requires the DESCONTOAMAIS permission.
-                if (ConfigPermissao.Validar("PREVENDA", "DESCONTOAMAIS", out _ ))
+                if (ConfigPermissao.Validar("PREVENDA", "DESCONTOAMAIS", out EvveTia.Classes.Geral.Usuario _))
                     AlterarPrecoAtual(Convert.ToSingle(llblPvenda4.Text), llblPvenda4.Text != txtDetalhePrecoVenda.Text ? 3 : 0);
             }
         }

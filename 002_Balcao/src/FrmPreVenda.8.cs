@@ -1,5 +1,6 @@
 namespace Balcao;
 
+using Balcao.Properties;
 using ApiWsPbmBalcao;
 
 using EvveTia;
@@ -56,7 +57,7 @@ public partial class FrmPreVenda : XtraForm
         // Lets the grid finish pending paint and input before the permission dialog takes focus.
         Application.DoEvents();
 
-        if (ConfigPermissao.Validar("LISTAPRODUTO", "SOLBLOQCOMPRA", out var usuario))
+        if (ConfigPermissao.Validar("LISTAPRODUTO", "SOLBLOQCOMPRA", out EvveTia.Classes.Geral.Usuario usuario))
         {
             // The row is taken from FocusedRowHandle, not from the selection checked above, so the
             // focused product is the one blocked even when several rows are selected.
@@ -119,7 +120,7 @@ public partial class FrmPreVenda : XtraForm
             return;
         }
 
-        if (!ConfigPermissao.Validar("FRMTRANSFERENCIA", "SOLICITAR", out var usuario)) return;
+        if (!ConfigPermissao.Validar("FRMTRANSFERENCIA", "SOLICITAR", out EvveTia.Classes.Geral.Usuario usuario)) return;
 
         var spin = new SpinEdit();
 
@@ -314,7 +315,7 @@ public partial class FrmPreVenda : XtraForm
         if (Mbox.Show(texto, MboxBtn.YesNo, MboxImg.Confirmar, MboxTamanho.Padrao, MboxRedimensionar.Nao) ==
             DialogResult.Yes)
         {
-            if (ConfigPermissao.Validar("RECEITAS", "EXCLUIR", out var usuario))
+            if (ConfigPermissao.Validar("RECEITAS", "EXCLUIR", out EvveTia.Classes.Geral.Usuario usuario))
             {
                 ExcluirReceitas(usuario.Login);
                 // Returns true only when the user confirms and has the RECEITAS/EXCLUIR
@@ -404,7 +405,7 @@ public partial class FrmPreVenda : XtraForm
                     DialogResult.Yes)
                 {
                     // SE TEM PERMISSAO PARA RETIRAR DESCONTO NA VENDA
-                    if (ConfigPermissao.Validar("PREVENDA", "RETIRAR_DESC_VENDA_CONV", out var usuarioAut))
+                    if (ConfigPermissao.Validar("PREVENDA", "RETIRAR_DESC_VENDA_CONV", out EvveTia.Classes.Geral.Usuario usuarioAut))
                     {
                         // PERCORRE OS PRODUTOS FILTRANDO OS QUE TEM DESCONTO
                         foreach (var item in Produtos.Where(item => item.PMaximo > item.ValorLiq))

@@ -27,6 +27,7 @@ using DevExpress.XtraReports.Design;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Localization;
 using ConfigPermissao = SelroVia._ClassesUtil.ConfigPermissao;
+using FormaPagto = NFCe.Classes.Cupom.FormaPagto;
 
 namespace Balcao
 {

@@ -557,15 +557,5 @@ namespace Balcao
         } 
         #endregion
 
-        #region ImprimirOrcamento
-        /// <summary>
-        /// Prints the quote with the current benefit programme data. segViaRenegociacao is passed
-        /// through unchanged.
-        /// </summary>
-        private void MontarOrcamento(long numPre, bool segViaRenegociacao = false)
-        {
-            Impressao.ImprimirOrcamento(numPre, _pbm, segViaRenegociacao);
-        }
-        #endregion  
     }
 }

@@ -288,7 +288,7 @@ namespace Balcao
                 // but the discount credit above has already been given back.
                 if (PreVendaAtu.Status == "O")
                 {
-                    if (!SelroVia._ClassesUtil.ConfigPermissao.Validar("PREVENDA", "EXCLUIR_ITEM_ORCAMENTO", out Usuario vendedor))
+                    if (!SelroVia._ClassesUtil.ConfigPermissao.Validar("PREVENDA", "EXCLUIR_ITEM_ORCAMENTO", out EvveTia.Classes.Geral.Usuario vendedor))
                         return;
 
                     LogSistema.GravaLog("EXCLUIR_ITEM_ORCAMENTO", vendedor.Login, "PREVENDA",
@@ -297,7 +297,7 @@ namespace Balcao
 
                 if (PreVendaAtu.Status == "A" && PreVendaAtu.Numero > 0)
                 {
-                    if (!SelroVia._ClassesUtil.ConfigPermissao.Validar("PREVENDA", "EXCLUIR_ITEM_PREVENDA_SALVA", out Usuario vendedor))
+                    if (!SelroVia._ClassesUtil.ConfigPermissao.Validar("PREVENDA", "EXCLUIR_ITEM_PREVENDA_SALVA", out EvveTia.Classes.Geral.Usuario vendedor))
                         return;
 
                     LogSistema.GravaLog("EXCLUIR_ITEM_PREVENDA_SALVA", vendedor.Login, "PREVENDA",
@@ -306,7 +306,7 @@ namespace Balcao
 
                 if (PreVendaAtu.Status == "DI")
                 {
-                    if (!SelroVia._ClassesUtil.ConfigPermissao.Validar("PREVENDA", "EXCLUIR_ITEM_PREVENDA_DEVOLUCAO", out Usuario vendedor))
+                    if (!SelroVia._ClassesUtil.ConfigPermissao.Validar("PREVENDA", "EXCLUIR_ITEM_PREVENDA_DEVOLUCAO", out EvveTia.Classes.Geral.Usuario vendedor))
                         return;
 
                     LogSistema.GravaLog("EXCLUIR_ITEM_PREVENDA_DEVOLUCAO", vendedor.Login, "PREVENDA",

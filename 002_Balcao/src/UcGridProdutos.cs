@@ -11,6 +11,7 @@ using System.Drawing;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using SelroVia._ClassesUtil;
 
 namespace Balcao
 {

@@ -8,6 +8,7 @@ using EvveTia.Classes.Gestao;
 using EvveTia.Classes.Produtos;
 using DevExpress.XtraPrinting;
 using SelroVia._ClassesUtil;
+using Balcao.Properties;
 
 namespace Balcao
 {

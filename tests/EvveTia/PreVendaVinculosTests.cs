@@ -39,7 +39,7 @@ namespace Tests.EvveTia
             long pv = new Random().Next(100000, int.MaxValue);
             ConveniadoDesbloqueioTemp.InserirConveniadosDesbloqueioTemp(new ConveniadoDesbloqueioTemp
             {
-                IdDesbloqTemp = Guid.NewGuid().ToString(), IdLoja = 1, IdCliente = 7, NumPrevenda = pv,
+                IdDesbloqTemp = Guid.NewGuid(), IdLoja = 1, IdCliente = 7, NumPrevenda = pv,
                 ResponsavelDesbloq = "GERENTE", DataHoraDesbloq = DateTime.Now, QtdeItens = 2, ValorCompra = 30m, StatusDesbloq = "A"
             });
             var desbloqueio = ConveniadoDesbloqueioTemp.DesbloqueioTempCompra(1, 7, pv, "A", true);

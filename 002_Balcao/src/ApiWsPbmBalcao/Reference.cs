@@ -96,7 +96,7 @@ namespace Balcao.ApiWsPbmBalcao
         public string Codigo { get; set; }
         public string Ean { get; set; }
         public string Descricao { get; set; }
-        public decimal Quantidade { get; set; }
+        public int Quantidade { get; set; }
         public decimal QuantAut { get; set; }
         public decimal QuantPresc { get; set; }
         public decimal ValorBase { get; set; }
@@ -220,7 +220,7 @@ namespace Balcao.ApiWsPbmBalcao
         public long NumPrevendaOriginal { get; set; }
         public long NumPrevendaDevolucao { get; set; }
         public long CodigoProduto { get; set; }
-        public decimal QuantidadeOriginal { get; set; }
-        public decimal QuantidadeDevolvida { get; set; }
+        public int QuantidadeOriginal { get; set; }
+        public int QuantidadeDevolvida { get; set; }
     }
 }

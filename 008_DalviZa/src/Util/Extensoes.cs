@@ -294,5 +294,12 @@ namespace DalviZa.Util
                     Retorno = true;
             return Retorno;
         }
+
+        /// <summary>Aplica a ação a cada item da lista que passa no filtro.</summary>
+        public static void UpdateAll<T>(this List<T> lista, Func<T, bool> filtro, Action<T> acao)
+        {
+            foreach (T item in lista.Where(filtro))
+                acao(item);
+        }
     }
 }

@@ -18,7 +18,7 @@ namespace DalviZa.Util
         /// <param name="exception"></param>
         /// <param name="tela"></param>
         /// <param name="funcao"></param>
-        public static void GerarLog(Exception exception, string tela, string funcao)
+        public static void GerarLog(this Exception exception, string tela, string funcao)
         {
             try
             {

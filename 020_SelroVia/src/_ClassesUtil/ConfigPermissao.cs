@@ -69,5 +69,13 @@ namespace SelroVia._ClassesUtil
             }
             return nivel;
         }
+
+        /// <summary>
+        /// The same check, for callers that also pass the window that asks (null: the active one).
+        /// </summary>
+        public static bool Validar(string Tela, string Funcao, out Usuario usuario, System.Windows.Forms.IWin32Window janela)
+        {
+            return Validar(Tela, Funcao, out usuario);
+        }
     }
 }

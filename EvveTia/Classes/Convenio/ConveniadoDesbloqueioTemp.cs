@@ -14,7 +14,7 @@ namespace EvveTia.Classes.Convenio
     public class ConveniadoDesbloqueioTemp : Gerenciador
     {
         [Coluna(CHAVE_PRIMARIA = true)]
-        public string IdDesbloqTemp { get; set; }
+        public Guid IdDesbloqTemp { get; set; }
         public int IdLoja { get; set; }
         public int IdCliente { get; set; }
         public int IdVendedor { get; set; }

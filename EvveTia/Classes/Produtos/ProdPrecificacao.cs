@@ -36,6 +36,8 @@ namespace EvveTia.Classes.Produtos
         public string Tipo { get; set; }
         public float MetaG1 { get; set; }
         public float MetaG2 { get; set; }
+        /// <summary>Preço mínimo da pré-venda: 1, 2 ou 3 para PrecoVenda2, 3 ou 4; 0 sem limite.</summary>
+        public int PrecoLimitador { get; set; }
 
         public static List<ProdPrecificacao> Buscar()
         {

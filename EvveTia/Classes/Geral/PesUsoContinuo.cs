@@ -1,0 +1,35 @@
+using System;
+using DalviZa.Db;
+using EvveTia.Classes.AcessoDados;
+using EvveTia.Classes.Produtos;
+
+namespace EvveTia.Classes.Geral
+{
+    /// <summary>
+    /// Produto de uso contínuo de um cliente (DETNEW..PesUsoContinuo), com a última compra.
+    /// </summary>
+    [DataBase(NOME = "DETNEW..")]
+    public class PesUsoContinuo : Gerenciador
+    {
+        [Coluna(CHAVE_PRIMARIA = true)]
+        public int CodPessoa { get; set; }
+        [Coluna(CHAVE_PRIMARIA = true)]
+        public long CodProduto { get; set; }
+        [Coluna(NAO_MAPEADA = true)]
+        public string DescricaoProduto { get; set; }
+        public int QtdUltCompra { get; set; }
+        public DateTime DataUltCompra { get; set; }
+        public int CodEmpresa { get; set; }
+        public long NumUltPrevenda { get; set; }
+
+        /// <summary>
+        /// Liga à pré-venda gravada os produtos do cliente que a confirmação do uso contínuo deixou
+        /// sem pré-venda (NumUltPrevenda 0) nesta loja.
+        /// </summary>
+        public static void SetarNumPrevenda(int codEmpresa, int codPessoa, long numPrevenda)
+        {
+            DAL.ExecuteNonQuery(ProdutoSql.Comando("UPDATE DETNEW..PesUsoContinuo SET NumUltPrevenda = @NumPrevenda WHERE CodPessoa = @CodPessoa AND CodEmpresa = @CodEmpresa AND NumUltPrevenda = 0",
+                "@NumPrevenda", numPrevenda, "@CodPessoa", codPessoa, "@CodEmpresa", codEmpresa));
+        }
+    }
+}
