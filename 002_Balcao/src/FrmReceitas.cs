@@ -35,7 +35,7 @@ namespace Balcao
         }
 
         /// <summary>Os itens controlados da venda que pedem receita.</summary>
-        public void CarregarGrid(List<Balcao.ApiWsPbmBalcao.ProdAutorizacao> produtos)
+        public void CarregarGrid(List<ApiWsPbmBalcao.ProdAutorizacao> produtos)
         {
             lstItens.Items.Clear();
             foreach (var p in produtos)

@@ -21,6 +21,9 @@ namespace DevExpress.XtraEditors
     {
         public bool CloseBox { get => ControlBox; set => ControlBox = value; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        /// <summary>The form's background image and its layout, as the designer stores them.</summary>
+        public Image BackgroundImageStore { get => BackgroundImage; set => BackgroundImage = value; }
+        public ImageLayout BackgroundImageLayoutStore { get => BackgroundImageLayout; set => BackgroundImageLayout = value; }
     }
 
     public class XtraUserControl : UserControl
@@ -215,6 +218,8 @@ namespace DevExpress.XtraEditors
             if (Items[ice.Index] is CheckedListBoxItem c) c.CheckState = ice.NewValue;
             ItemCheck?.Invoke(this, new DevExpress.XtraEditors.Controls.ItemCheckEventArgs(ice.Index, ice.NewValue));
         }
+        /// <summary>The items as DevExpress lists them: each with its check state.</summary>
+        public new CheckedListBoxControlItems Items => new CheckedListBoxControlItems(this, base.Items);
     }
 
     // Tiles: each item is a button that raises ItemClick with itself.

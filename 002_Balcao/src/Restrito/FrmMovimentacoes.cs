@@ -11,6 +11,8 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using ConfigPermissao = SelroVia._ClassesUtil.ConfigPermissao;
+using FrmConsultaSql = EvveTia.Forms.FrmConsultaSql;
 
 namespace Balcao.Restrito
 {
@@ -27,6 +29,16 @@ namespace Balcao.Restrito
             Operador = Oper;
             DataCaixa = DataC;
         }
+
+        /// <summary>
+        /// The movements of the operator's shift, from its opening to its closing (a 24-hour cash
+        /// spans two days).
+        /// </summary>
+        public FrmMovimentacoes(int Oper, DateTime DataC, DateTime abertura, DateTime fechamento, bool vinteQuatroHoras) : this(Oper, DataC)
+        {
+            Turno = new[] { abertura, fechamento };
+        }
+        DateTime[] Turno;
 
         private void tolSalvar_Click(object sender, EventArgs e)
         {
@@ -56,6 +68,7 @@ namespace Balcao.Restrito
             if (MovAtual.Codigo == 0)
             {
                 MovAtual.Codigo = ((Movimentacao)cmbMov.SelectedItem).Codigo;
+                MovAtual.Tipo = ((Movimentacao)cmbMov.SelectedItem).Tipo;
                 MovAtual.Data = DataCaixa;
                 MovAtual.Operador = Operador;
                 MovAtual.Descricao = txtDescricao.Text;
@@ -202,7 +215,7 @@ namespace Balcao.Restrito
             // Selecting index 0 throws if Buscar returns no movement types.
             cmbMov.SelectedIndex = 0;
             // Only this operator's movements for this store and cash day are listed.
-            Movimentacoes = Movimentacao.BuscarMovOperador(Geral.Loja, Operador, DataCaixa);
+            Movimentacoes = Turno == null ? Movimentacao.BuscarMovOperador(Geral.Loja, Operador, DataCaixa) : Movimentacao.BuscarMovOperador(Geral.Loja, Operador, Turno[0], Turno[1]);
             Atualizar();
         }
 
