@@ -1135,6 +1135,7 @@ CREATE TABLE PesUsoContinuo (
     DataUltCompra datetime NULL,
     CodEmpresa int NULL,
     NumUltPrevenda bigint NULL,
+    QtdCxMes int NULL,
     PRIMARY KEY (CodPessoa, CodProduto)
 )
 GO

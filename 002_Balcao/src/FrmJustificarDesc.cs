@@ -70,7 +70,7 @@ namespace Balcao
             string Error = "";
             // When permission is denied the dialog stays open and Retorno stays false, so the
             // clerk can cancel or try again.
-            if (_ClassesUtil.ConfigPermissao.Validar("PREVENDA", "DESCONTOAMAIS", out Error))
+            if (SelroVia._ClassesUtil.ConfigPermissao.Validar("PREVENDA", "DESCONTOAMAIS", out Error))
             {
                 Retorno = true;
                 EvveTia.Classes.AcessoDados.DAL.ExecuteNonQuery(CommandSql.Select("INSERT INTO Historico..PrevendaJustDesc(CodEmpresa,NumPrevenda,CodProduto,CodJust,Preco,Obs,Guid)" +

@@ -251,7 +251,7 @@ namespace Balcao
                 if (!TrataProdutos())
                     return;
 
-                Balcao.PBMS.FrmEP frm = new FrmEP(_identificadorVendaPbm) { Convenio = 10, Banner = id };
+                global::Balcao.PBMS.FrmEP frm = new FrmEP(_identificadorVendaPbm) { Convenio = 10, Banner = id };
 
                 CaregarPBM = true;
                 CarregarDados(true);

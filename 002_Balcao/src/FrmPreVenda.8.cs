@@ -1,6 +1,6 @@
 namespace Balcao;
 
-using Balcao.Properties;
+using global::Balcao.Properties;
 using ApiWsPbmBalcao;
 
 using EvveTia;

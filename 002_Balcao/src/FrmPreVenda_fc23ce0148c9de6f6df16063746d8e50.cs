@@ -72,7 +72,7 @@ namespace Balcao
                 frm.prg = Prdg;
                 frm.GuidAtu = GuidAtuJust;
                 frm.CustoOper = CustoOper;
-                frm.Valor = PrdAtual.ValorLiq;
+                frm.Valor = (double)PrdAtual.ValorLiq;
 
                 frm.ShowDialog();
                 GuidAtuJust = frm.GuidAtu;

@@ -319,7 +319,7 @@ namespace Balcao
                 // The row is read from the grid's focused handle. Produtos is indexed the same way
                 // above, so the grid must stay in list order.
                 var produto = _ucGridItensPreVenda.dgvListaProdutoPreVenda.GetRow(_ucGridItensPreVenda.dgvListaProdutoPreVenda.FocusedRowHandle) as
-                  Balcao.ApiWsPbmBalcao.ProdAutorizacao;
+                  global::Balcao.ApiWsPbmBalcao.ProdAutorizacao;
                 if (produto == null) return;
                 Produtos.Remove(produto);
 
@@ -380,7 +380,7 @@ namespace Balcao
                     produto.Quantidade -= limiteDevolucaoPorProdutos.Where(o => o.CodigoProduto == produto.Codigo.ToInt64()).Sum(o => o.QuantidadeDevolvida);
                 PreVendaAtu.Data = DateTime.Now;
                 PreVendaAtu.Produtos = PreVendaAtu.Produtos.Where(o => o.Quantidade > 0).ToArray();
-                Produtos = new List<Balcao.ApiWsPbmBalcao.ProdAutorizacao>();
+                Produtos = new List<global::Balcao.ApiWsPbmBalcao.ProdAutorizacao>();
 
                 foreach (var p in PreVendaAtu.Produtos)
                     Produtos.Add(p);

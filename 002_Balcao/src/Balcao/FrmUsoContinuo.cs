@@ -2,7 +2,7 @@ using EvveTia.Classes.Geral;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Balcao.WSPBM;
+using Balcao.ApiWsPbmBalcao;
 
 namespace Balcao.Balcao
 {

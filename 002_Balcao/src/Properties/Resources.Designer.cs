@@ -2218,12 +2218,11 @@ namespace Balcao.Properties {
         }
 
         /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        ///   A blank vector image (the resource is not in the tree).
         /// </summary>
-        public static System.Drawing.Bitmap prev {
+        public static DevExpress.Utils.Svg.SvgImage prev {
             get {
-                object obj = ResourceManager.GetObject("prev", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return new DevExpress.Utils.Svg.SvgImage();
             }
         }
         

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using DalviZa.Db;
 using EvveTia.Classes.AcessoDados;
 using EvveTia.Classes.Produtos;
@@ -21,6 +22,20 @@ namespace EvveTia.Classes.Geral
         public DateTime DataUltCompra { get; set; }
         public int CodEmpresa { get; set; }
         public long NumUltPrevenda { get; set; }
+        /// <summary>Caixas por mês que o cliente usa.</summary>
+        public int QtdCxMes { get; set; }
+
+        /// <summary>Os produtos de uso contínuo do cliente, com a descrição.</summary>
+        public static List<PesUsoContinuo> Buscar(int codPessoa)
+        {
+            return ListT<PesUsoContinuo>(ProdutoSql.Comando("SELECT u.*, p.DescricaoProduto FROM DETNEW..PesUsoContinuo u LEFT JOIN DETNEW..Produto p ON p.CodProduto = u.CodProduto WHERE u.CodPessoa = @CodPessoa ORDER BY p.DescricaoProduto", "@CodPessoa", codPessoa));
+        }
+
+        /// <summary>Grava o produto do cliente, no lugar do que já havia para ele.</summary>
+        public static void Gravar(PesUsoContinuo uso)
+        {
+            ProdutoSql.Salvar(uso);
+        }
 
         /// <summary>
         /// Liga à pré-venda gravada os produtos do cliente que a confirmação do uso contínuo deixou
