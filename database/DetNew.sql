@@ -503,7 +503,19 @@ CREATE TABLE PREVENDA (
     CodEmpresa int NOT NULL,
     NumPreVenda int NOT NULL,
     NumVendedor int NULL,
-    Receita varchar(200) NULL
+    Receita varchar(200) NULL,
+    Status varchar(2) NULL,
+    CodCliPV int NULL,
+    NomePac varchar(100) NULL,
+    NumCartao varchar(30) NULL,
+    CodPBM int NULL,
+    NSU varchar(30) NULL,
+    Data datetime NULL,
+    Gerente varchar(30) NULL,
+    UsrAprovou varchar(30) NULL,
+    Crm int NULL,
+    UfCrm varchar(2) NULL,
+    TipoPrescritor int NULL
 )
 GO
 CREATE TABLE ProdProxVencimento (
@@ -1146,5 +1158,67 @@ CREATE TABLE PreVendaInfoPrecoPbm (
     CodProduto bigint NOT NULL,
     Preco decimal(15,2) NULL,
     NumPrevenda bigint NULL
+)
+GO
+-- 002 Balcao pre-sale: the items of a pre-sale, its delivery and payments (written by the PBM
+-- server), the coupon it carries and the store prices when it was saved.
+CREATE TABLE PrevendaProd (
+    CodEmpresa int NOT NULL,
+    NumPrevenda int NOT NULL,
+    CodProduto bigint NOT NULL,
+    Descricao varchar(100) NULL,
+    QuantSol int NULL,
+    QuantAut int NULL,
+    Ean varchar(20) NULL,
+    Preco decimal(15,2) NULL,
+    ValorSub decimal(15,2) NULL,
+    PLiquido decimal(15,2) NULL,
+    Mensagem varchar(200) NULL,
+    Lote varchar(30) NULL,
+    CodVendedor int NULL,
+    TipoPreco int NULL,
+    CodPrecificacao int NULL,
+    Controlado bit NULL,
+    PrecoCad decimal(15,2) NULL
+)
+GO
+CREATE TABLE PreVendaEntrega (
+    CodLoja int NOT NULL,
+    NumPrevenda bigint NOT NULL,
+    Contato varchar(100) NULL,
+    Telefone varchar(100) NULL,
+    Endereco varchar(150) NULL,
+    Bairro varchar(60) NULL,
+    Cidade varchar(60) NULL,
+    CodFormaPagto int NULL,
+    TaxaEntrega decimal(15,2) NULL,
+    TrocoP decimal(15,2) NULL
+)
+GO
+CREATE TABLE PreVendaFechamento (
+    CodLoja int NOT NULL,
+    NumPrevenda bigint NOT NULL,
+    CodFormaPagto int NULL,
+    Descricao varchar(60) NULL,
+    Valor decimal(15,2) NULL
+)
+GO
+CREATE TABLE PreVendaCupom (
+    NumPrevenda bigint NOT NULL,
+    Cupom varchar(60) NULL,
+    CodEmpresa int NOT NULL
+)
+GO
+CREATE TABLE PreVendaProdPrecoAtual (
+    NumPreVenda bigint NOT NULL,
+    CodProduto bigint NOT NULL,
+    CodEmpresa int NOT NULL,
+    PrecoVenda real NULL,
+    PrecoVenda2 real NULL,
+    PrecoVenda3 real NULL,
+    PrecoVenda4 real NULL,
+    PrecoCusto real NULL,
+    PrecoFabrica real NULL,
+    PrecoMaximo real NULL
 )
 GO

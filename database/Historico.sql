@@ -143,3 +143,20 @@ CREATE TABLE FechaCaixa (
     Gerente varchar(30) NULL
 )
 GO
+-- 002 Balcao pre-sale: each earlier version of a pre-sale's items, numbered per pre-sale.
+CREATE TABLE HistPreVendaProd (
+    NumLanc int NOT NULL,
+    NumPrevenda bigint NOT NULL,
+    CodProduto bigint NOT NULL,
+    QuantSol int NULL,
+    QuantAut int NULL,
+    Ean varchar(20) NULL,
+    Preco decimal(15,2) NULL,
+    ValorSub decimal(15,2) NULL,
+    PLiquido decimal(15,2) NULL,
+    Mensagem varchar(200) NULL,
+    Lote varchar(30) NULL,
+    CodEmpresa int NOT NULL,
+    CodVendedor int NULL
+)
+GO

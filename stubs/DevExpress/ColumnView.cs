@@ -257,7 +257,8 @@ namespace DevExpress.XtraGrid.Views.Base
         internal Type GetColumnType(GridColumn c) => c.UnboundType != UnboundColumnType.Bound ? UnboundTypeOf(c.UnboundType) : ListSourceHelper.GetFieldType(GridControl?.DataSource, c.FieldName) ?? typeof(object);
         static Type UnboundTypeOf(UnboundColumnType t) => t == UnboundColumnType.Decimal ? typeof(decimal) : t == UnboundColumnType.Integer ? typeof(int) : t == UnboundColumnType.DateTime ? typeof(DateTime) : t == UnboundColumnType.Boolean ? typeof(bool) : t == UnboundColumnType.String ? typeof(string) : typeof(object);
         // ---- rows and cells ----
-        public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < order.Count;
+        // A plain list behind the grid can shrink without telling it: a row past its end is gone.
+        public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < order.Count && order[rowHandle] < source.Count;
         public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
         public bool IsLastRow => focusedRowHandle == order.Count - 1;
         public bool IsLastVisibleRow => IsLastRow;
