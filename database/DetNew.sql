@@ -1222,3 +1222,27 @@ CREATE TABLE PreVendaProdPrecoAtual (
     PrecoMaximo real NULL
 )
 GO
+-- 002 Balcao pre-sale returns (written by the PBM server): the pre-sales that are returns, their
+-- link to the pre-sale they return, and the quantities given back.
+CREATE TABLE PreVendaDevolucao (
+    CodLoja int NOT NULL,
+    NumPrevenda bigint NOT NULL
+)
+GO
+CREATE TABLE PreVendaAutorizacaoDevolucao (
+    CodEmpresa int NOT NULL,
+    NumPrevendaOriginal bigint NOT NULL,
+    NumPrevendaDevolucao bigint NOT NULL,
+    DataDevolucao datetime NULL,
+    Concluida bit NULL
+)
+GO
+CREATE TABLE PreVendaProdAutorizacaoDevolucao (
+    CodEmpresa int NOT NULL,
+    NumPrevendaOriginal bigint NOT NULL,
+    NumPrevendaDevolucao bigint NOT NULL,
+    CodigoProduto bigint NOT NULL,
+    QuantidadeOriginal int NULL,
+    QuantidadeDevolvida int NULL
+)
+GO
