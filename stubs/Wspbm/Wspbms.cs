@@ -7,7 +7,7 @@ namespace Wspbm
 {
     [WebService(Namespace = "http://tempuri.org/")]
     [WebServiceBinding(Name = "Service1Soap", ConformsTo = WsiProfiles.BasicProfile1_1)]
-    public class Service1 : WebService
+    public partial class Service1 : WebService
     {
         /// <summary>The store database's connection string, from the site's appSettings.</summary>
         [WebMethod]
