@@ -2216,6 +2216,15 @@ namespace Balcao.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+
+        /// <summary>
+        ///   A blank vector image (the resource is not in the tree).
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage prev {
+            get {
+                return new DevExpress.Utils.Svg.SvgImage();
+            }
+        }
         
         public static System.Drawing.Bitmap cog_16px {
             get {

@@ -22,5 +22,31 @@ namespace EvveTia.Classes.Caixa
             DAL.ExecuteNonQuery(ProdutoSql.Comando("UPDATE DETNEW..ContasAReceber SET Tipo = @Nova, NumParc = @Parcelas, NumeroDuplicata = @Nsu WHERE CodEmpresa = @Loja AND ChaveNFE = @Cupom AND Tipo = @Atual",
                 "@Nova", novaForma, "@Parcelas", parcelas, "@Nsu", nsu ?? "", "@Loja", loja, "@Cupom", cupom.ToString(), "@Atual", formaAtual));
         }
+
+        // What the till records of a counter pre-sale: its closing in progress or done
+        // (CAIXA..PDV_RetornoPreVendas, status A or B) and a Farmácia Popular authorisation not yet
+        // printed (CAIXA..PDV_FarmaPopAutorizacao).
+
+        public static bool BuscaRetornoPreVendasAndamento(long numPrevenda, int codEmpresa)
+        {
+            return Retorno(numPrevenda, codEmpresa, "A");
+        }
+
+        public static bool BuscaRetornoPreVendasBaixada(long numPrevenda, int codEmpresa)
+        {
+            return Retorno(numPrevenda, codEmpresa, "B");
+        }
+
+        public static bool FarmPopAutorizadaAnteriormente(long numPrevenda, int codEmpresa)
+        {
+            return Convert.ToInt32(DAL.ExecuteScalar(ProdutoSql.Comando("SELECT COUNT(*) FROM CAIXA..PDV_FarmaPopAutorizacao WHERE NumPrevenda = @NumPrevenda AND CodEmpresa = @CodEmpresa AND Impresso = 0",
+                "@NumPrevenda", numPrevenda, "@CodEmpresa", codEmpresa))) > 0;
+        }
+
+        private static bool Retorno(long numPrevenda, int codEmpresa, string status)
+        {
+            return Convert.ToInt32(DAL.ExecuteScalar(ProdutoSql.Comando("SELECT COUNT(*) FROM CAIXA..PDV_RetornoPreVendas WHERE NumPrevenda = @NumPrevenda AND CodEmpresa = @CodEmpresa AND Status = @Status",
+                "@NumPrevenda", numPrevenda, "@CodEmpresa", codEmpresa, "@Status", status))) > 0;
+        }
     }
 }
