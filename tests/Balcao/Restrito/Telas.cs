@@ -59,6 +59,7 @@ namespace Tests.Balcao.Restrito
         protected TelaTeste()
         {
             EvveTia.BancoEvveTia.Ligar();
+            global::Balcao.Geral.Loja = 1;
             System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("pt-BR");
         }
 
