@@ -68,11 +68,17 @@ namespace Janus.Windows.GridEX
             if (source == null) return;
             var props = ItemProperties(source, member);
             if (props == null) return;
+            int posicao = 0;
             foreach (PropertyDescriptor p in props)
             {
                 if (typeof(IList).IsAssignableFrom(p.PropertyType) && p.PropertyType != typeof(byte[])) continue;
+                // A column that code made by its index before the data came ("Column2") is the
+                // source's field at that position, as the lost layout had it.
                 var col = Columns.FindByMember(p.Name) ?? Columns.FindByKey(p.Name);
-                if (col == null)
+                var porIndice = col == null ? Columns.FindByKey("Column" + posicao)?.Unbound() : null;
+                posicao++;
+                if (porIndice != null) porIndice.DataMember = p.Name;
+                else if (col == null)
                     Columns.Add(new GridEXColumn(p.Name, p.PropertyType == typeof(bool) || p.PropertyType == typeof(bool?) ? ColumnType.CheckBox : ColumnType.Text));
                 else if (string.IsNullOrEmpty(col.DataMember)) col.DataMember = p.Name;
             }
@@ -217,6 +223,8 @@ namespace Janus.Windows.GridEX
             }
         }
         public string Caption { get => GridColumn.HeaderText; set => GridColumn.HeaderText = value; }
+        /// <summary>The column when it shows no field of the source yet (none, or its own key); null when it does.</summary>
+        internal GridEXColumn Unbound() => string.IsNullOrEmpty(DataMember) || DataMember == Key ? this : null;
         /// <summary>The field of the data source that the column shows.</summary>
         public string DataMember
         {

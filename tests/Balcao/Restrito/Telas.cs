@@ -87,6 +87,12 @@ namespace Tests.Balcao.Restrito
             grade.CurrentCell = grade.Rows[linha].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
         }
 
+        /// <summary>The grid column that shows the field.</summary>
+        public static int Coluna(DataGridView grade, string campo)
+        {
+            return grade.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == campo).Index;
+        }
+
         public static void Executar(string sql, params object[] nomesValores)
         {
             var comando = CommandSql.Select(sql);
