@@ -315,3 +315,24 @@ CREATE TABLE TiposMovimentacao (
     Tipo int NULL
 )
 GO
+-- 004 dashboards: the till's log of sales, each value stored encrypted, and the time of each
+-- logged sale.
+CREATE TABLE LogCaixa (
+    CodEmpresa_Lc int NOT NULL,
+    Numero_Lc int NOT NULL,
+    DataHora_Lc datetime NULL,
+    Col1_Lc varbinary(256) NULL,
+    Col2_Lc varbinary(256) NULL,
+    Col3_Lc varbinary(256) NULL,
+    Col4_Lc varbinary(256) NULL,
+    Col5_Lc varbinary(256) NULL,
+    Col7_Lc varbinary(256) NULL,
+    Col8_Lc varbinary(256) NULL
+)
+GO
+CREATE TABLE LogCaixaSoldaren (
+    CodEmpresa_Lcf int NOT NULL,
+    Numero_Lcf int NOT NULL,
+    DataHora_Lcf datetime NULL
+)
+GO

@@ -501,7 +501,10 @@ CREATE TABLE PREVENDA (
     CodEmpresa int NOT NULL,
     NumPreVenda int NOT NULL,
     NumVendedor int NULL,
-    Receita varchar(200) NULL
+    Receita varchar(200) NULL,
+    CodPessoa int NULL,
+    Data datetime NULL,
+    Status varchar(2) NULL
 )
 GO
 CREATE TABLE ProdProxVencimento (
@@ -1030,5 +1033,28 @@ CREATE TABLE ConveniadoLoja (
     CodPessoa bigint NOT NULL,
     CodLoja int NOT NULL,
     PRIMARY KEY (CodPessoa, CodLoja)
+)
+GO
+-- 004 dashboards: the items of a pre-sale (returns are pre-sales with Status 'D') and each store's
+-- ABC-curve review windows per line.
+CREATE TABLE PreVendaProd (
+    CodEmpresa int NOT NULL,
+    NumPreVenda int NOT NULL,
+    CodProduto bigint NOT NULL,
+    CodVendedor int NULL,
+    QuantSol int NULL,
+    Preco numeric(15,2) NULL,
+    PLiquido numeric(15,2) NULL,
+    PrecoCad numeric(15,2) NULL,
+    ValorSub numeric(15,2) NULL
+)
+GO
+CREATE TABLE ProdLinhaSoldaren (
+    CodEmpresa int NOT NULL,
+    CodLinha int NOT NULL,
+    RevisaoA int NULL,
+    RevisaoB int NULL,
+    RevisaoC int NULL,
+    PRIMARY KEY (CodEmpresa, CodLinha)
 )
 GO

@@ -49,3 +49,24 @@ CREATE TABLE ProdPrecificacao (
     DescricaoPrecificacao varchar(100) NULL
 )
 GO
+-- 004 dashboards: the stores, the sellers and the pre-sales sold through a PBM programme.
+CREATE TABLE EmpresaNf (
+    CodEmpresa int NOT NULL PRIMARY KEY,
+    RazaoSocial varchar(100) NULL
+)
+GO
+CREATE TABLE Vendedor (
+    CodVendedor int NOT NULL,
+    CodEmpresa int NOT NULL,
+    NomeVendedor varchar(60) NULL,
+    Status int NULL,
+    PRIMARY KEY (CodVendedor, CodEmpresa)
+)
+GO
+CREATE TABLE PreVendaPBM (
+    CodEmpresa int NOT NULL,
+    NumPrevenda int NOT NULL,
+    CodPrograma int NULL,
+    PRIMARY KEY (CodEmpresa, NumPrevenda)
+)
+GO

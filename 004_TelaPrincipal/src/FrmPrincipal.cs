@@ -1,7 +1,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using DevExpress.DashboardWin;
 using DevExpress.XtraEditors;
+using TelaPrincipal.DashBoard.DashBoardCompras;
 using TelaPrincipal.Modelos;
 using TelaPrincipal.Persistencia;
 
@@ -9,9 +11,9 @@ namespace TelaPrincipal
 {
     /// <summary>
     /// The dashboards' start screen, opened by the administrative program as an MDI child. Its tiles
-    /// open the sales and stock analysis screens and the commission dashboards for each kind of
-    /// commission, each as a child of the same MDI parent, after handing them the connection string
-    /// that the administrative program set on Persistencia.Conexao.
+    /// open the sales and stock analysis screens, the commission dashboards for each kind of
+    /// commission and the purchases dashboard, each as a child of the same MDI parent, after handing
+    /// them the connection string that the administrative program set on Persistencia.Conexao.
     /// </summary>
     public class FrmPrincipal : XtraForm
     {
@@ -33,6 +35,7 @@ namespace TelaPrincipal
             AdicionarTile("COMISSÃO PRECIFICAÇÃO RECEBIDO ÚLT. 60 DIAS", (s, e) => AbrirComissao(EnumTipoComissao.ComPrecificacaoDataRecUltSessentaDias, "COMISSÃO POR PRECIFICAÇÃO - CONVÊNIO RECEBIDO NOS ÚLTIMOS 60 DIAS"));
             AdicionarTile("COMISSÃO PRECIFICAÇÃO CONVÊNIO RECEBIDO", (s, e) => AbrirComissao(EnumTipoComissao.ComPrecificacaoDataRecConv, "COMISSÃO POR PRECIFICAÇÃO - CONVÊNIO RECEBIDO"));
             AdicionarTile("COMISSÃO GRUPO CONVÊNIO RECEBIDO", (s, e) => AbrirComissao(EnumTipoComissao.GrupoComissaoConvRecebido, "COMISSÃO POR GRUPO - CONVÊNIO RECEBIDO"));
+            AdicionarTile("TOP 20 PRODUTOS COMPRADOS", (s, e) => AbrirComprasTop20());
             Controls.Add(tileControl1);
         }
 
@@ -63,6 +66,18 @@ namespace TelaPrincipal
             FrmComissaoOpcoes.TipoComissao = tipo;
             FrmComissaoOpcoes.Titulo = titulo;
             Mostrar(FrmComissaoOpcoes.Instancia);
+        }
+
+        /// <summary>The purchases dashboard has no tile screen of its own: it opens in a window with its viewer.</summary>
+        public void AbrirComprasTop20()
+        {
+            DashComprasTOP20Produtos.conexao = Conexao.StringConexao;
+            DashboardViewer viewer = new DashboardViewer { Dock = DockStyle.Fill };
+            XtraForm tela = new XtraForm { Text = "TOP 20 PRODUTOS COMPRADOS", ClientSize = new Size(1000, 600) };
+            tela.Controls.Add(viewer);
+            Mostrar(tela);
+            viewer.Dashboard = new DashComprasTOP20Produtos();
+            viewer.ShowDashboardParametersForm();
         }
 
         private void Mostrar(Form tela)

@@ -217,6 +217,8 @@ namespace DevExpress.XtraEditors
         }
         /// <summary>The items as DevExpress lists them: each with its check state.</summary>
         public new CheckedListBoxControlItems Items => new CheckedListBoxControlItems(this, base.Items);
+        /// <summary>Kept: a Windows Forms checked list takes one selected item at a time.</summary>
+        public new SelectionMode SelectionMode { get; set; }
     }
 
     // Tiles: each item is a button that raises ItemClick with itself.

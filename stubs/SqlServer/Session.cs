@@ -650,7 +650,7 @@ partial class Session : IDisposable
         string sql = tr.Statement(tokens);
         var temp = System.Text.RegularExpressions.Regex.Match(sql, @"^(CREATE TEMP TABLE|SELECT .* INTO TEMP) (tmp_\w+)", System.Text.RegularExpressions.RegexOptions.Singleline);
         if (rpcBatch && temp.Success) batchTemps.Add(temp.Groups[2].Value);
-        for (int attempt = 0; ; attempt++)
+        for (int attempt = 0, unions = 0; ; attempt++)
         {
             if (InTran) Pg("SAVEPOINT tsql_statement");
             try
@@ -670,11 +670,32 @@ partial class Session : IDisposable
             catch (PostgresException e)
             {
                 if (InTran) Pg("ROLLBACK TO SAVEPOINT tsql_statement");
+                if (unions++ < 10 && UnionConverte(e, ref sql)) { attempt--; continue; }
                 if (attempt < 2 && tr.Params.Count > 0 && e.SqlState is "42883" or "42804" or "42P18" or "22P02" or "42725") continue;
                 if (Environment.GetEnvironmentVariable("SQLSERVER_TRACE") != null) Console.Error.WriteLine($"{e.MessageText}\n  in: {sql}");
                 throw;
             }
         }
+    }
+
+    /// <summary>UNION branches whose column is text in one and a number or date in another: SQL Server
+    /// converts the text to the other type (type precedence), PostgreSQL refuses. The text expression
+    /// that PostgreSQL points at is cast to the other branch's type, and the statement runs again.</summary>
+    static bool UnionConverte(PostgresException e, ref string sql)
+    {
+        var m = System.Text.RegularExpressions.Regex.Match(e.MessageText, @"^UNION types (.+) and (citext|text|character varying) cannot be matched$");
+        if (e.SqlState != "42804" || !m.Success || e.Position < 1 || e.Position > sql.Length) return false;
+        int start = e.Position - 1, end = start, depth = 0;
+        for (; end < sql.Length; end++)
+        {
+            char c = sql[end];
+            if (c == '\'') { end = sql.IndexOf('\'', end + 1); if (end < 0) return false; continue; }
+            if (c == '(') depth++;
+            else if (c == ')') { if (depth == 0) break; depth--; }
+            else if (depth == 0 && (c == ',' || char.IsWhiteSpace(c) && System.Text.RegularExpressions.Regex.IsMatch(sql.Substring(end), @"^\s+(AS|FROM|UNION|INTO|WHERE)\b", System.Text.RegularExpressions.RegexOptions.IgnoreCase))) break;
+        }
+        sql = sql.Substring(0, start) + "CAST(" + sql.Substring(start, end - start) + " AS " + m.Groups[1].Value + ")" + sql.Substring(end);
+        return true;
     }
 
     /// <summary>A variable as a positional parameter: typed first, then untyped (attempt 1) or as text (attempt 2).</summary>

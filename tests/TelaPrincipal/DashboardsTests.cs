@@ -1,9 +1,13 @@
 using System;
+using System.Globalization;
+using System.Threading;
 using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using TelaPrincipal.DashBoard.DashBoardVendas;
 using EvveTia.Classes.Config;
 using TelaPrincipal;
 using Xunit;
@@ -32,6 +36,17 @@ namespace Tests.TelaPrincipal
             }
         }
 
+        /// <summary>The administrative program's window: closing it closes the screens opened in it.</summary>
+        private sealed class Mdi : Form
+        {
+            public Mdi() { IsMdiContainer = true; }
+            protected override void Dispose(bool disposing)
+            {
+                foreach (var filho in MdiChildren) filho.Close();
+                base.Dispose(disposing);
+            }
+        }
+
         private static void Clicar(Control tela, string tile)
         {
             var botao = Todos(tela).OfType<Button>().First(b => b.Text == tile);
@@ -49,14 +64,22 @@ namespace Tests.TelaPrincipal
             }
         }
 
-        /// <summary>Confirms the dashboard's parameter form (its default dates) as soon as it opens.</summary>
-        private static Timer ConfirmarParametros()
+        /// <summary>Answers OK to each dialog that opens (a dashboard's parameter form with its default
+        /// dates, a message box) and keeps what each said, for the failure message.</summary>
+        private static System.Collections.Generic.List<string> Ditos = new System.Collections.Generic.List<string>();
+
+        private static System.Windows.Forms.Timer Confirmar(System.Collections.Generic.List<string> ditos = null)
         {
-            var timer = new Timer { Interval = 50 };
+            Ditos = ditos = ditos ?? new System.Collections.Generic.List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                var f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Text == "Parameters" && x.Visible);
-                if (f != null) { timer.Stop(); f.DialogResult = DialogResult.OK; }
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.Visible).ToList())
+                {
+                    var texto = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f);
+                    ditos.Add(f.Text + " " + texto);
+                    f.DialogResult = DialogResult.OK;
+                }
             };
             timer.Start();
             return timer;
@@ -87,10 +110,10 @@ namespace Tests.TelaPrincipal
             return (cod, cod, cod, cod);
         }
 
-        private static void Venda(int loja, int cupom, long produto, int precificacao, double quantidade, double total, double precoCad)
+        private static void Venda(int loja, int cupom, long produto, int precificacao, double quantidade, double total, double precoCad, int vendedor = 0)
         {
             Sql("INSERT INTO caixa..CupomFiscal (CodEmpresa_cf, NroCupom_cf, Sequencia_cf, DataHora_cf, Status_cf, CodProduto_cf, Quantidade_cf, PrecoTotal_cf, PrecoCad_cf, Desconto_cf, CodPrecificacao_cf, NroVendedor_cf) " +
-                "VALUES (@p0, @p1, 1, @p2, 'F', @p3, @p4, @p5, @p6, @p7, @p8, 0)", loja, cupom, DateTime.Now.AddDays(-1), produto, quantidade, total, precoCad, precoCad * quantidade - total, precificacao);
+                "VALUES (@p0, @p1, 1, @p2, 'F', @p3, @p4, @p5, @p6, @p7, @p8, @p9)", loja, cupom, DateTime.Now.AddDays(-1), produto, quantidade, total, precoCad, precoCad * quantidade - total, precificacao, vendedor);
         }
 
         [Fact]
@@ -99,20 +122,19 @@ namespace Tests.TelaPrincipal
             var c = Cadastro();
             Venda(c.loja, 1, c.produto, c.precificacao, 2, 180, 100);
             Venda(c.loja, 2, c.produto, c.precificacao, 1, 100, 100);
-            using (var mdi = new Form { IsMdiContainer = true })
+            using (var mdi = new Mdi())
             {
                 var principal = AbrirPrincipal(mdi);
                 Clicar(principal, "ANÁLISE DE VENDAS");
                 var vendas = mdi.MdiChildren.OfType<FrmVendas>().Single();
                 Assert.Equal(StringConexao, FrmVendas.conexao);
-                using (ConfirmarParametros())
+                using (Confirmar())
                     Clicar(vendas, "VENDAS\nPOR LINHA");
                 var linha = Linhas(vendas).Rows.Cast<DataRow>().Single(r => (string)r["Linha"] == "LINHA " + c.linha);
                 Assert.Equal(3m, linha["Quantidade"]);
                 Assert.Equal(280m, linha["TotalVenda"]);
                 Assert.Equal(120m, linha["Custo"]);
                 Assert.Equal(160m, linha["Lucro"]);
-                mdi.Close();
             }
         }
 
@@ -124,18 +146,17 @@ namespace Tests.TelaPrincipal
             Sql("INSERT INTO DETNEW..ProdPrecificacaoFaixaCom (CodPrecificacao, Faixa, Comissao) VALUES (@p0, 10, 1)", c.precificacao);
             Venda(c.loja, 1, c.produto, c.precificacao, 1, 100, 100);   // no discount: band 5, 3%
             Venda(c.loja, 2, c.produto, c.precificacao, 1, 92, 100);    // 8% off: band 10, 1%
-            using (var mdi = new Form { IsMdiContainer = true })
+            using (var mdi = new Mdi())
             {
                 var principal = AbrirPrincipal(mdi);
                 Clicar(principal, "COMISSÃO POR PRECIFICAÇÃO");
                 var opcoes = mdi.MdiChildren.OfType<FrmComissaoOpcoes>().Single();
-                using (ConfirmarParametros())
+                using (Confirmar())
                     Clicar(opcoes, "ANALÍTICO");
                 var linhas = Linhas(opcoes).Rows.Cast<DataRow>().Where(r => (string)r["DescricaoPrecificacao"] == "PREC " + c.precificacao)
                     .ToDictionary(r => Convert.ToDecimal(r["Faixa"]), r => (decimal)r["ValorComissao"]);
                 Assert.Equal(3.00m, Math.Round(linhas[5m], 2));
                 Assert.Equal(0.92m, Math.Round(linhas[10m], 2));
-                mdi.Close();
             }
         }
 
@@ -146,7 +167,7 @@ namespace Tests.TelaPrincipal
             Sql("INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa, Classe, Demanda) VALUES (@p0, @p1, 'A', 2)", c.produto, c.loja);
             Sql("INSERT INTO DETNEW..ProdEstoque (CodProduto, CodEmpresa, Lote, Quantidade) VALUES (@p0, @p1, 'L1', 3)", c.produto, c.loja);
             Sql("INSERT INTO DETNEW..ProdEstoque (CodProduto, CodEmpresa, Lote, Quantidade) VALUES (@p0, @p1, 'L2', 2)", c.produto, c.loja);
-            using (var mdi = new Form { IsMdiContainer = true })
+            using (var mdi = new Mdi())
             {
                 var principal = AbrirPrincipal(mdi);
                 Clicar(principal, "ANÁLISE DE ESTOQUE");
@@ -155,7 +176,152 @@ namespace Tests.TelaPrincipal
                 var linha = Linhas(estoque).Rows.Cast<DataRow>().Single(r => (string)r["Linha"] == "LINHA " + c.linha);
                 Assert.Equal(5m, linha["Estoque"]);
                 Assert.Equal(200m, linha["TotalCusto"]);
-                mdi.Close();
+            }
+        }
+    
+        private static object Valor(object linha, string campo) => System.ComponentModel.TypeDescriptor.GetProperties(linha)[campo].GetValue(linha);
+
+        private static T Achar<T>(Control tela, string nome) where T : Control => Todos(tela).OfType<T>().First(c => c.Name == nome);
+
+        private static void Devolucao(int loja, int numero, long produto, int quantidade, decimal preco)
+        {
+            Sql("INSERT INTO DETNEW..PreVenda (CodEmpresa, NumPreVenda, Data, Status) VALUES (@p0, @p1, @p2, 'D')", loja, numero, DateTime.Now.AddDays(-1));
+            Sql("INSERT INTO DETNEW..PreVendaProd (CodEmpresa, NumPreVenda, CodProduto, QuantSol, PLiquido) VALUES (@p0, @p1, @p2, @p3, @p4)", loja, numero, produto, quantidade, preco);
+        }
+
+        [Fact]
+        public void The_store_average_ticket_divides_the_day_sales_less_returns_by_the_receipts()
+        {
+            var cultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+            try
+            {
+                var c = Cadastro();
+                Sql("INSERT INTO SoldarenNew..EmpresaNf (CodEmpresa, RazaoSocial) VALUES (@p0, @p1)", c.loja, "LOJA " + c.loja);
+                Venda(c.loja, 1, c.produto, c.precificacao, 2, 180, 100);
+                Venda(c.loja, 2, c.produto, c.precificacao, 1, 100, 100);
+                Devolucao(c.loja, 1, c.produto, 1, 40);
+                var ditos = new System.Collections.Generic.List<string>();
+                using (var mdi = new Mdi())
+                using (Confirmar(ditos))
+                {
+                    var principal = AbrirPrincipal(mdi);
+                    Clicar(principal, "ANÁLISE DE VENDAS");
+                    var vendas = mdi.MdiChildren.OfType<FrmVendas>().Single();
+                    Clicar(vendas, "TICKET MÉDIO LOJA");
+                    var uc = Todos(vendas).OfType<UcTicketMedioLoja>().Single();
+                    var lojas = Achar<CheckedListBoxControl>(uc, "ListBoxLojas");
+                    int i = lojas.Items.Cast<object>().Select(o => o.ToString()).ToList().IndexOf(c.loja + ", LOJA " + c.loja);
+                    lojas.SetItemChecked(i, true);
+                    lojas.SelectedIndex = i;
+                    Achar<DateEdit>(uc, "DtInicialConsulta").EditValue = DateTime.Today.AddDays(-1);
+                    Achar<DateEdit>(uc, "DtFinalConsulta").EditValue = DateTime.Today;
+                    Achar<Button>(uc, "BtnConsultar").PerformClick();
+                    var linhas = ((System.Collections.IList)Achar<DevExpress.XtraGrid.GridControl>(uc, "GridResultados").DataSource).Cast<object>().ToList();
+                    Assert.True(linhas.Count == 1, string.Join(" | ", ditos));
+                    var linha = linhas[0];
+                    Assert.Equal(2L, Valor(linha, "Atendimentos"));
+                    Assert.Equal(240d, Valor(linha, "TotalVenda"));
+                    Assert.Equal(120d, Valor(linha, "ValorTicketMedio"));
+                    }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = cultura;
+            }
+        }
+    
+        /// <summary>Opens the sales screen's panel tile and returns the panel docked in it.</summary>
+        private static T Painel<T>(Form mdi, string tile) where T : Control
+        {
+            Clicar(AbrirPrincipal(mdi), "ANÁLISE DE VENDAS");
+            var vendas = mdi.MdiChildren.OfType<FrmVendas>().Single();
+            Clicar(vendas, tile);
+            var painel = Todos(vendas).OfType<T>().SingleOrDefault();
+            Assert.True(painel != null, string.Join(" | ", Ditos));
+            return painel;
+        }
+
+        private static void Marcar(CheckedListBoxControl lista, Func<object, bool> qual)
+        {
+            var itens = lista.Items.Cast<object>().ToList();
+            lista.SetItemChecked(itens.FindIndex(i => qual(i)), true);
+        }
+
+        private static System.Collections.Generic.List<object> Resultado(Control painel, string grade)
+        {
+            var fonte = Achar<DevExpress.XtraGrid.GridControl>(painel, grade).DataSource;
+            var linhas = fonte is DataTable tabela ? tabela.DefaultView : (System.Collections.IEnumerable)fonte;
+            return linhas == null ? new System.Collections.Generic.List<object>() : linhas.Cast<object>().ToList();
+        }
+
+        [Fact]
+        public void The_seller_average_ticket_gives_the_seller_receipts_sales_and_profit()
+        {
+            var cultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+            try
+            {
+                var c = Cadastro();
+                Sql("INSERT INTO SoldarenNew..EmpresaNf (CodEmpresa, RazaoSocial) VALUES (@p0, @p1)", c.loja, "LOJA " + c.loja);
+                Sql("INSERT INTO SoldarenNew..Vendedor (CodVendedor, CodEmpresa, NomeVendedor, Status) VALUES (@p0, @p1, 'ANA', 0)", c.loja, c.loja);
+                Sql("INSERT INTO DETNEW..Vendedor (CodVendedor, CodEmpresa, NomeVendedor, Status) VALUES (@p0, @p1, 'ANA', 0)", c.loja, c.loja);
+                Venda(c.loja, 1, c.produto, c.precificacao, 2, 180, 100, c.loja);
+                Venda(c.loja, 2, c.produto, c.precificacao, 1, 100, 100, c.loja);
+                var ditos = new System.Collections.Generic.List<string>();
+                using (var mdi = new Mdi())
+                using (Confirmar(ditos))
+                {
+                    var uc = Painel<UcTicketMedioVendedor>(mdi, "TICKET MÉDIO VENDEDOR");
+                    Achar<LookUpEdit>(uc, "lupLojas").EditValue = (long)c.loja;
+                    Achar<LookUpEdit>(uc, "luVendedor").EditValue = c.loja;
+                    Achar<DateEdit>(uc, "dtInicialConsulta").EditValue = DateTime.Today.AddDays(-1);
+                    Achar<DateEdit>(uc, "dtFinalConsulta").EditValue = DateTime.Today;
+                    Achar<Button>(uc, "btnConsultar").PerformClick();
+                    var linhas = Resultado(uc, "GridResultados");
+                    Assert.True(linhas.Count == 1, string.Join(" | ", ditos));
+                    Assert.Equal("ANA", Valor(linhas[0], "NomeVendedor"));
+                    Assert.Equal(2L, Valor(linhas[0], "Atendimentos"));
+                    Assert.Equal(140d, Valor(linhas[0], "TicketMedio"));
+                    Assert.Equal(160d, Valor(linhas[0], "Rentabilidade"));
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = cultura;
+            }
+        }
+
+        [Fact]
+        public void Products_without_sales_lists_the_stocked_products_of_the_line_that_did_not_sell()
+        {
+            Tests.EvveTia.BancoEvveTia.Ligar();
+            var c = Cadastro();
+            long parado = c.produto + 1;
+            Sql("INSERT INTO SoldarenNew..EmpresaNf (CodEmpresa, RazaoSocial) VALUES (@p0, @p1)", c.loja, "LOJA " + c.loja);
+            Sql("INSERT INTO SoldarenNew..ProdLinha (CodLinha, Descricao) VALUES (@p0, @p1)", c.linha, "LINHA " + c.linha);
+            Sql("UPDATE DETNEW..Produto SET Status = 'A', DataCadastro = @p1 WHERE CodProduto = @p0", c.produto, DateTime.Today.AddYears(-1));
+            Sql("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodLinha, Status, DataCadastro) VALUES (@p0, 'PARADO', @p1, 'A', @p2)", parado, c.linha, DateTime.Today.AddYears(-1));
+            foreach (var produto in new[] { c.produto, parado })
+            {
+                Sql("INSERT INTO DETNEW..ProdEstoque (CodProduto, CodEmpresa, Lote, Quantidade) VALUES (@p0, @p1, 'L1', 4)", produto, c.loja);
+                Sql("INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa) VALUES (@p0, @p1)", produto, c.loja);
+            }
+            Sql("INSERT INTO DETNEW..ProdPreco (CodEmpresa, CodProduto, PrecoCusto, PrecoVenda) VALUES (@p0, @p1, 10, 20)", c.loja, parado);
+            Venda(c.loja, 1, c.produto, c.precificacao, 1, 100, 100);
+            var ditos = new System.Collections.Generic.List<string>();
+            using (var mdi = new Mdi())
+            using (Confirmar(ditos))
+            {
+                var uc = Painel<UcProdutosSemVenda>(mdi, "PRODUTOS SEM VENDA");
+                Marcar(Achar<CheckedListBoxControl>(uc, "checkListEmpresas"), i => ((global::TelaPrincipal.Modelos.EmpresaLinha)i).CodEmpresa == c.loja);
+                Marcar(Achar<CheckedListBoxControl>(uc, "checkListLinhas"), i => ((global::TelaPrincipal.Modelos.Linha)i).CodLinha == c.linha);
+                Achar<SpinEdit>(uc, "seQtdDias").EditValue = 30;
+                Achar<Button>(uc, "btnConsultar").PerformClick();
+                var linhas = Resultado(uc, "dgcProdutos").Cast<DataRowView>().ToList();
+                Assert.True(linhas.Count == 1, string.Join(" | ", ditos));
+                Assert.Equal(parado, Convert.ToInt64(linhas[0]["CodProduto"]));
+                Assert.Equal(40m, Convert.ToDecimal(linhas[0]["TotCusto"]));
             }
         }
     }
