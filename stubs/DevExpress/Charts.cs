@@ -86,7 +86,7 @@ namespace DevExpress.XtraCharts
         public string LegendName { get; set; }
         public string LegendTextPattern { get; set; }
         public string ToolTipHintDataMember { get; set; }
-        public Image ToolTipImage { get; set; }
+        public Image ToolTipImage { get; set; } = new Bitmap(1, 1);
         public string ValueDataMembersSerializable { get => string.Join(";", ValueDataMembers); set { ValueDataMembers.Clear(); if (!string.IsNullOrEmpty(value)) ValueDataMembers.AddRange(value.Split(';')); } }
         internal IEnumerable<SeriesPoint> GetPoints(object chartSource)
         {

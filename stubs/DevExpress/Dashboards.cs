@@ -286,8 +286,8 @@ namespace DevExpress.DashboardWin
             var result = new DataTable(item.Name);
             var src = item.DataSource as DevExpress.DataAccess.Sql.SqlDataSource;
             var table = src == null ? null : string.IsNullOrEmpty(item.DataMember) || !src.Result.Tables.Contains(item.DataMember) ? src.Result.Tables.Cast<DataTable>().FirstOrDefault() : src.Result.Tables[item.DataMember];
-            var dims = item.Dimensions.Where(d => table != null && table.Columns.Contains(d.DataMember)).ToList();
-            var meas = item.Measures.Where(m => table != null && table.Columns.Contains(m.DataMember)).ToList();
+            var dims = item.Dimensions.Where(d => table != null && d.DataMember != null && table.Columns.Contains(d.DataMember)).ToList();
+            var meas = item.Measures.Where(m => table != null && m.DataMember != null && table.Columns.Contains(m.DataMember)).ToList();
             foreach (var d in dims) result.Columns.Add(d.Caption, typeof(string));
             foreach (var m in meas) result.Columns.Add(m.Caption, typeof(decimal));
             if (table == null) return result;

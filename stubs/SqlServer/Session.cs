@@ -587,7 +587,8 @@ partial class Session : IDisposable
             TdsWriter.Kind.Dec => Convert.ToDecimal(v, CultureInfo.InvariantCulture),
             TdsWriter.Kind.Float => Convert.ToDouble(v, CultureInfo.InvariantCulture),
             TdsWriter.Kind.Real => Convert.ToSingle(v, CultureInfo.InvariantCulture),
-            TdsWriter.Kind.DateTime => v is DateTime ? v : Convert.ToDateTime(v, CultureInfo.GetCultureInfo("pt-BR")),
+            TdsWriter.Kind.DateTime => v is DateTime ? v : v is string ymd && System.Text.RegularExpressions.Regex.IsMatch(ymd.Trim(), @"^\d{8}$")
+                ? DateTime.ParseExact(ymd.Trim(), "yyyyMMdd", CultureInfo.InvariantCulture) : Convert.ToDateTime(v, CultureInfo.GetCultureInfo("pt-BR")),
             TdsWriter.Kind.Str => v is DateTime d ? d.ToString("yyyy-MM-dd HH:mm:ss.fff") : Convert.ToString(v, CultureInfo.InvariantCulture),
             _ => v
         };

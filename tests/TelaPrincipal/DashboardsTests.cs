@@ -85,9 +85,12 @@ namespace Tests.TelaPrincipal
             return timer;
         }
 
-        private static DataTable Linhas(Form tela)
+        /// <summary>The rows of the dashboard item that shows the given column.</summary>
+        private static DataTable Linhas(Form tela, string coluna = null)
         {
-            var grade = Todos(tela).OfType<DataGridView>().First(g => g.Visible && g.DataSource is DataTable);
+            var grade = Todos(tela).OfType<DataGridView>().FirstOrDefault(g => g.Visible && g.DataSource is DataTable t && (coluna == null || t.Columns.Contains(coluna)));
+            Assert.True(grade != null, string.Join(" | ", Ditos.Concat(Todos(tela).OfType<Label>().Select(l => l.Text))
+                .Concat(Todos(tela).OfType<DataGridView>().Select(g => string.Join(",", ((DataTable)g.DataSource).Columns.Cast<DataColumn>().Select(x => x.ColumnName))))));
             return (DataTable)grade.DataSource;
         }
 
@@ -322,6 +325,129 @@ namespace Tests.TelaPrincipal
                 Assert.True(linhas.Count == 1, string.Join(" | ", ditos));
                 Assert.Equal(parado, Convert.ToInt64(linhas[0]["CodProduto"]));
                 Assert.Equal(40m, Convert.ToDecimal(linhas[0]["TotCusto"]));
+            }
+        }
+    
+        [Fact]
+        public void The_gross_margin_dashboard_gives_each_line_its_sale_cost_maximum_price_and_profit()
+        {
+            var c = Cadastro();
+            Venda(c.loja, 1, c.produto, c.precificacao, 2, 180, 100);
+            Venda(c.loja, 2, c.produto, c.precificacao, 1, 100, 100);
+            using (var mdi = new Mdi())
+            using (Confirmar())
+            {
+                Clicar(AbrirPrincipal(mdi), "ANÁLISE DE VENDAS");
+                var vendas = mdi.MdiChildren.OfType<FrmVendas>().Single();
+                Clicar(vendas, "ANÁL. DE VENDAS x MARGEM BRUTA");
+                var linha = Linhas(vendas, "Lucro").Rows.Cast<DataRow>().Single(r => (string)r["Linha"] == "LINHA " + c.linha);
+                Assert.True(280m == (decimal)linha["Total Venda (R$)"], string.Join(" | ", Ditos));
+                Assert.Equal(120m, linha["C.M.V. (R$)"]);
+                Assert.Equal(300m, linha["P.M.C. (R$)"]);
+                Assert.Equal(160m, linha["Lucro"]);
+            }
+        }
+
+        [Fact]
+        public void The_commission_by_group_dashboard_sums_the_commission_of_the_seller_group()
+        {
+            var c = Cadastro();
+            Sql("INSERT INTO DETNEW..GrupoComissao (CodGrupoComissao, Descricao) VALUES (@p0, @p1)", c.loja, "GRUPO " + c.loja);
+            Sql("INSERT INTO DETNEW..Vendedor (CodVendedor, CodEmpresa, NomeVendedor, CodGrupoComissao) VALUES (@p0, @p0, 'BIA', @p0)", c.loja);
+            Sql("INSERT INTO DETNEW..ProdPrecificacaoFaixaCom (CodPrecificacao, Faixa, Comissao) VALUES (@p0, 10, 2)", c.precificacao);
+            Venda(c.loja, 1, c.produto, c.precificacao, 1, 100, 100, c.loja);
+            Venda(c.loja, 2, c.produto, c.precificacao, 2, 190, 100, c.loja);
+            using (var mdi = new Mdi())
+            using (Confirmar())
+            {
+                Clicar(AbrirPrincipal(mdi), "COMISSÃO POR GRUPO");
+                var opcoes = mdi.MdiChildren.OfType<FrmComissaoOpcoes>().Single();
+                Clicar(opcoes, "ANALÍTICO");
+                Assert.Equal("COMISSÃO POR GRUPO", opcoes.Text);
+                var linhas = Linhas(opcoes, "Comissao").Rows.Cast<DataRow>().Where(r => (string)r["DescricaoGrupoComissao"] == "GRUPO " + c.loja).ToList();
+                Assert.True(linhas.Count > 0, string.Join(" | ", Ditos));
+                Assert.Equal(5.80m, Math.Round(linhas.Sum(r => (decimal)r["Comissao"]), 2));
+            }
+        }
+
+        [Fact]
+        public void The_purchases_dashboard_ranks_the_store_products_by_quantity_bought()
+        {
+            var c = Cadastro();
+            long outro = c.produto + 1;
+            Sql("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodLinha) VALUES (@p0, @p1, @p2)", outro, "OUTRO " + c.loja, c.linha);
+            Sql("INSERT INTO DETNEW..NFEntradaCab (CodEmpresa, NumLanc, NumNF, DataLanc) VALUES (@p0, 1, 1, @p1)", c.loja, DateTime.Now);
+            Sql("INSERT INTO DETNEW..NFEntradaItens (CodEmpresa, NumLanc, NumNF, SeqItem, CodProduto, Quantidade, TotalItem) VALUES (@p0, 1, 1, 1, @p1, 3, 30)", c.loja, c.produto);
+            Sql("INSERT INTO DETNEW..NFEntradaItens (CodEmpresa, NumLanc, NumNF, SeqItem, CodProduto, Quantidade, TotalItem) VALUES (@p0, 1, 1, 2, @p1, 10, 50)", c.loja, outro);
+            using (var mdi = new Mdi())
+            using (Confirmar())
+            {
+                Clicar(AbrirPrincipal(mdi), "TOP 20 PRODUTOS COMPRADOS");
+                var tela = mdi.MdiChildren.Single(f => f.Text == "TOP 20 PRODUTOS COMPRADOS");
+                var linhas = Linhas(tela, "Posição").Rows.Cast<DataRow>().ToList();
+                Assert.True(linhas.Count > 0, string.Join(" | ", Ditos));
+                Assert.Equal("1", linhas.Single(r => (string)r["Produto"] == "OUTRO " + c.loja)["Posição"]);
+                Assert.Equal("2", linhas.Single(r => (string)r["Produto"] == "PRODUTO " + c.loja)["Posição"]);
+            }
+        }
+    
+        [Fact]
+        public void Sales_by_weekday_sums_the_store_receipts_of_each_day_by_the_time_they_were_paid()
+        {
+            Tests.EvveTia.BancoEvveTia.Ligar();
+            var c = Cadastro();
+            Sql("INSERT INTO SoldarenNew..EmpresaNf (CodEmpresa, RazaoSocial) VALUES (@p0, @p1)", c.loja, "LOJA " + c.loja);
+            var pago = DateTime.Today.AddDays(-1).AddHours(10);
+            foreach (var (cupom, total) in new[] { (1, 180d), (2, 100d) })
+            {
+                Sql("INSERT INTO caixa..CupomFiscal (CodEmpresa_cf, NroCupom_cf, Sequencia_cf, NroEcf_cf, DataHora_cf, Status_cf, CodProduto_cf, Quantidade_cf, PrecoTotal_cf) VALUES (@p0, @p1, 1, 'E1', @p2, 'F', @p3, 1, @p4)",
+                    c.loja, cupom, pago, c.produto, total);
+                Sql("INSERT INTO caixa..CupomFormaPagto (NroEcf_cfp, NroCupom_cfp, CodEmpresa_cfp, DataHora_cfp, Valor_cfp) VALUES ('E1', @p0, @p1, @p2, @p3)", cupom, c.loja, pago, total);
+            }
+            using (var mdi = new Mdi())
+            using (Confirmar())
+            {
+                var uc = Painel<UcVendaPorDiaSeman>(mdi, "VENDA POR DIA DA SEMANA");
+                Achar<LookUpEdit>(uc, "lupLojas").EditValue = (long)c.loja;
+                Achar<LookUpEdit>(uc, "lupDias").EditValue = (int)pago.DayOfWeek + 1;
+                Achar<DateEdit>(uc, "dtInicialConsulta").EditValue = DateTime.Today.AddDays(-7);
+                Achar<DateEdit>(uc, "dtFinalConsulta").EditValue = DateTime.Today;
+                Achar<Button>(uc, "btnConsultar").PerformClick();
+                var linhas = Resultado(uc, "dgcVendaDia").Cast<DataRowView>().ToList();
+                Assert.True(linhas.Count == 1, string.Join(" | ", Ditos));
+                Assert.Equal(new[] { "DOMINGO", "SEGUNDA", "TERCA", "QUARTA", "QUINTA", "SEXTA", "SABADO" }[(int)pago.DayOfWeek], linhas[0]["DIASEMANA"]);
+                Assert.Equal(280m, Convert.ToDecimal(linhas[0]["TotalVenda"]));
+                Assert.Equal(2, Convert.ToInt32(linhas[0]["QtdTicket"]));
+            }
+        }
+    
+        [Fact]
+        public void Seller_follow_up_gives_each_seller_and_product_the_gross_and_net_sale_discount_and_profit()
+        {
+            Tests.EvveTia.BancoEvveTia.Ligar();
+            var c = Cadastro();
+            Sql("INSERT INTO SoldarenNew..EmpresaNf (CodEmpresa, RazaoSocial) VALUES (@p0, @p1)", c.loja, "LOJA " + c.loja);
+            Sql("INSERT INTO SoldarenNew..ProdPrecificacao (CodPrecificacao, DescricaoPrecificacao) VALUES (@p0, @p1)", c.precificacao, "PREC " + c.precificacao);
+            Sql("INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa, CodPrecificacao) VALUES (@p0, @p1, @p2)", c.produto, c.loja, c.precificacao);
+            Sql("INSERT INTO DETNEW..Vendedor (CodVendedor, CodEmpresa, NomeVendedor) VALUES (@p0, @p0, 'CAIO')", c.loja);
+            Venda(c.loja, 1, c.produto, c.precificacao, 2, 180, 100, c.loja);
+            Venda(c.loja, 2, c.produto, c.precificacao, 1, 100, 100, c.loja);
+            using (var mdi = new Mdi())
+            using (Confirmar())
+            {
+                var uc = Painel<UcAcompanhamentoVendedor>(mdi, "ACOMPANHAMENTO VENDEDOR");
+                Marcar(Achar<CheckedListBoxControl>(uc, "checkListEmpresas"), i => ((global::TelaPrincipal.Modelos.EmpresaLinha)i).CodEmpresa == c.loja);
+                Marcar(Achar<CheckedListBoxControl>(uc, "checkListLinhas"), i => ((global::TelaPrincipal.Modelos.Precificacao)i).CodPrecificacao == c.precificacao);
+                Achar<DateEdit>(uc, "dtInicialConsulta").EditValue = DateTime.Today.AddDays(-1);
+                Achar<DateEdit>(uc, "dtFinalConsulta").EditValue = DateTime.Today;
+                Achar<Button>(uc, "btnConsultar").PerformClick();
+                var linhas = Resultado(uc, "dgcAcompanhamentoVendedor").Cast<DataRowView>().ToList();
+                Assert.True(linhas.Count == 1, string.Join(" | ", Ditos));
+                Assert.Equal("CAIO", linhas[0]["Vendedor"]);
+                Assert.Equal(300m, Convert.ToDecimal(linhas[0]["TotalBruto"]));
+                Assert.Equal(280m, Convert.ToDecimal(linhas[0]["TotalLiquido"]));
+                Assert.Equal(20m, Convert.ToDecimal(linhas[0]["Desconto"]));
+                Assert.Equal(160m, Convert.ToDecimal(linhas[0]["LucroReal"]));
             }
         }
     }

@@ -174,7 +174,7 @@ namespace TelaPrincipal.DashBoard.DashBoardVendas
                 // null.
                 var selectedFilial = (EmpresaLinha)lupLojas.GetSelectedDataRow();
                 long codFilial = selectedFilial.CodEmpresa;
-                int semanaSelecionada = lupDias.GetSelectedDataRow().ToInt32();
+                int semanaSelecionada = lupDias.EditValue.ToInt32();
 
                 DbHelper dbHelper = new DbHelper();
 
