@@ -135,5 +135,12 @@ namespace Balcao
         {
             GrupoVend = GrupoVenda.Listar();
         }
+
+        /// <summary>A loja atual, a mesma de EvveTia.Classes.Geral.Geral.NumeroLoja.</summary>
+        public static int NumeroLoja
+        {
+            get => EvveTia.Classes.Geral.Geral.NumeroLoja;
+            set => EvveTia.Classes.Geral.Geral.NumeroLoja = value;
+        }
     }
 }
