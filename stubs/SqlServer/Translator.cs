@@ -83,6 +83,16 @@ class Translator
     {
         if (name.StartsWith("#")) name = "tmp_" + name.TrimStart('#');
         name = name.ToLowerInvariant();
+        // PostgreSQL keeps 63 bytes of a name; SQL Server 128 characters. A longer name keeps its
+        // start and ends in a hash of the whole, so names that differ only past 63 stay apart.
+        if (System.Text.Encoding.UTF8.GetByteCount(name) > 63)
+        {
+            uint hash = 2166136261;
+            foreach (char ch in name) hash = (hash ^ ch) * 16777619;
+            string start = name.Substring(0, 50);
+            while (System.Text.Encoding.UTF8.GetByteCount(start) > 50) start = start.Substring(0, start.Length - 1);
+            name = start + "_" + hash.ToString("x8");
+        }
         bool simple = name.Length > 0 && (char.IsLetter(name[0]) || name[0] == '_') && name.All(ch => char.IsLetterOrDigit(ch) || ch == '_' || ch == '$');
         return simple && !PgReserved.Contains(name) ? name : "\"" + name.Replace("\"", "\"\"") + "\"";
     }
@@ -672,6 +682,15 @@ class Translator
         {
             var defs = SplitCommas(ColumnDefs(rest.Skip(1).ToList()).Items);
             return head.Concat(JoinCommas(defs.Select(d => new List<object> { Raw("ADD COLUMN") }.Concat(d).ToList()))).ToList();
+        }
+        if ((IsW(rest[0], "NOCHECK") || IsW(rest[0], "CHECK")) && rest.Count > 2 && IsW(rest[1], "CONSTRAINT"))
+        {
+            // NOCHECK / CHECK CONSTRAINT: PostgreSQL enforces a foreign key by triggers on both
+            // tables; they are switched off and on again (existing rows are not checked again).
+            string table = Emit(new List<object> { head[2] }).Trim().Replace("'", "''");
+            string which = IsW(rest[2], "ALL") ? "" : $" AND c.conname = '{Ident(((Tok)rest[2]).S).Trim('"').Replace("'", "''")}'";
+            return new List<object> { Raw($"DO $$ DECLARE r record; BEGIN FOR r IN SELECT tg.tgname, tg.tgrelid::regclass AS rel FROM pg_trigger tg JOIN pg_constraint c ON c.oid = tg.tgconstraint " +
+                $"WHERE c.conrelid = '{table}'::regclass{which} LOOP EXECUTE format('ALTER TABLE %s {(IsW(rest[0], "NOCHECK") ? "DISABLE" : "ENABLE")} TRIGGER %I', r.rel, r.tgname); END LOOP; END $$") };
         }
         if (IsW(rest[0], "ALTER") && IsW(rest[1], "COLUMN"))
         {
