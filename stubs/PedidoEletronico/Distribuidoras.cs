@@ -156,7 +156,7 @@ class FtpServidor
                     using (var arq = File.Create(caminho))
                         await dados.GetStream().CopyToAsync(arq);
                     passivo.Stop();
-                    if (Path.GetDirectoryName(caminho) == _raiz.TrimEnd('/')) Responder(caminho);
+                    if (Path.GetDirectoryName(caminho) == _raiz.TrimEnd('/')) Responder(caminho, usuario);
                     await escritor.WriteLineAsync("226 Recebido");
                     break;
                 case "RETR": case "LIST": case "NLST":
@@ -186,9 +186,10 @@ class FtpServidor
         }
     }
 
-    void Responder(string pedido)
+    void Responder(string pedido, string usuario)
     {
         var linhas = File.ReadAllLines(pedido).Where(l => l.Length > 0).ToList();
+        if (ResponderLayout(pedido, linhas, usuario)) return;
         if (linhas.Count > 1 && linhas[0][0] == '1' && linhas[1][0] == '2' && linhas.Any(l => l[0] == '7' && l.Length >= 38))
         {
             ResponderNumerado(pedido, linhas);
@@ -226,5 +227,63 @@ class FtpServidor
             retorno.Add("02" + codigo + new string(' ', 13) + pedida.ToString("D5") + atendida.ToString("D5"));
         }
         File.WriteAllLines(Path.Combine(_raiz, "Retorno", Path.GetFileName(pedido)), retorno);
+    }
+
+    /// <summary>
+    /// The other file distributors' layouts, each answered in the layout its reader takes:
+    /// the "01".."05" order (Panarello, JC, MedCentro) gets "01" + the store's CNPJ, "02" and
+    /// "09" + product (13) + quantity served (7) per "04" item; Santa Cruz's order (header with
+    /// "EC1N") gets "1" + client (6) + order (12) and "2" + product (14) + quantity asked (5) +
+    /// quantity not served (5); PharmLink's ("1" + CNPJ, "2" + 8 zeros + distributor CNPJ + order)
+    /// gets "01" + CNPJ + order (8) and "06" + product (13) + quantity served (4); DrogaCenter's
+    /// ("1" + client (6) + terms, "2" + order (7)) gets "01" + the CNPJ that is the FTP login and
+    /// "08" + product (10) + served (5) + asked (5) + price (10, cents).
+    /// </summary>
+    bool ResponderLayout(string pedido, List<string> linhas, string usuario)
+    {
+        var retorno = new List<string>();
+        int Servir(string codigo, int pedida) => Math.Max(0, _estoque.Baixar(long.Parse(codigo).ToString(), pedida));
+        if (linhas[0].StartsWith("01") && linhas.Any(l => l.StartsWith("04")))
+        {
+            foreach (var l in linhas)
+                if (l.StartsWith("01") && l.Length >= 36)
+                {
+                    string cnpj = l.Substring(22, 14);
+                    retorno.Add("01" + cnpj);
+                    retorno.Add("02" + new string(' ', 31) + cnpj.PadLeft(15, '0'));
+                }
+                else if (l.StartsWith("04") && l.Length >= 36)
+                    retorno.Add("09" + l.Substring(2, 13) + Servir(l.Substring(2, 13), int.Parse(l.Substring(29, 7))).ToString("D7"));
+        }
+        else if (linhas[0][0] == '1' && linhas[0].Contains("EC1N"))
+        {
+            foreach (var l in linhas)
+                if (l[0] == '1') retorno.Add("1" + l.Substring(1, 6) + "0" + l.Substring(7, 11));
+                else if (l[0] == '2' && l.Length >= 20)
+                {
+                    int pedida = int.Parse(l.Substring(15, 5));
+                    retorno.Add("2" + l.Substring(1, 14) + pedida.ToString("D5") + (pedida - Servir(l.Substring(1, 14), pedida)).ToString("D5"));
+                }
+        }
+        else if (linhas.Count > 1 && linhas[0][0] == '1' && linhas[1].StartsWith("200000000") && linhas[1].Length == 31)
+        {
+            retorno.Add("01" + linhas[0].Substring(1, 14) + linhas[1].Substring(23, 8));
+            foreach (var l in linhas.Where(l => l[0] == '7' && l.Length >= 18))
+                retorno.Add("06" + l.Substring(1, 13) + Servir(l.Substring(1, 13), int.Parse(l.Substring(14, 4))).ToString("D4"));
+        }
+        else if (linhas.Count > 1 && linhas[0][0] == '1' && linhas[0].Length == 11 && linhas[1][0] == '2' && linhas[1].Length == 8)
+        {
+            retorno.Add("01" + new string(usuario.Where(char.IsDigit).ToArray()).PadLeft(14, '0'));
+            foreach (var l in linhas.Where(l => l[0] == '7' && l.Length >= 16))
+            {
+                int pedida = int.Parse(l.Substring(11, 5));
+                var item = _estoque.Itens.FirstOrDefault(e => e.CodProduto == long.Parse(l.Substring(1, 10)));
+                retorno.Add("08" + l.Substring(1, 10) + Servir(l.Substring(1, 10), pedida).ToString("D5") + pedida.ToString("D5")
+                    + ((long)Math.Round((item?.PrecoVenda ?? 0) * 100)).ToString("D10"));
+            }
+        }
+        else return false;
+        File.WriteAllLines(Path.Combine(_raiz, "Retorno", Path.GetFileName(pedido)), retorno);
+        return true;
     }
 }

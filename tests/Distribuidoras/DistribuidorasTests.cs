@@ -137,6 +137,20 @@ namespace Tests.Distribuidoras
     }
 
     [Collection("Distribuidoras")]
+    public class MedCentroTests : DistribuidorasBase, IClassFixture<FtpFixture>
+    {
+        [Fact]
+        public void MedCentro_order_file_goes_by_FTP_and_its_reply_of_units_served_marks_accepted_and_cut_items()
+        {
+            Pedido(14, 511, "1234", "127.0.0.1:2121");
+            var dialogos = Enviar(() => _Distribuidoras.RetornaDist(14).GerarArquivo(1, "511", 0, 1, 0, false));
+
+            Assert.True(Itens(511).Any(i => i.Faturado == 2), string.Join(" | ", dialogos));
+            AssertAtendido(511);
+        }
+    }
+
+    [Collection("Distribuidoras")]
     public class GoyazTests : DistribuidorasBase, IClassFixture<WebServiceFixture>
     {
         [Fact]
