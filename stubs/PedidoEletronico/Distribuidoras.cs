@@ -236,8 +236,8 @@ class FtpServidor
     /// "EC1N") gets "1" + client (6) + order (12) and "2" + product (14) + quantity asked (5) +
     /// quantity not served (5); PharmLink's ("1" + CNPJ, "2" + 8 zeros + distributor CNPJ + order)
     /// gets "01" + CNPJ + order (8) and "06" + product (13) + quantity served (4); DrogaCenter's
-    /// ("1" + client (6) + terms, "2" + order (7)) gets "01" + the CNPJ that is the FTP login and
-    /// "08" + product (10) + served (5) + asked (5) + price (10, cents).
+    /// ("1" + client (6) + terms, "2" + order (7)) gets "01" + the CNPJ that is the FTP login + the
+    /// order, and "08" + product (10) + served (5) + asked (5) + price (10, cents).
     /// </summary>
     bool ResponderLayout(string pedido, List<string> linhas, string usuario)
     {
@@ -273,7 +273,7 @@ class FtpServidor
         }
         else if (linhas.Count > 1 && linhas[0][0] == '1' && linhas[0].Length == 11 && linhas[1][0] == '2' && linhas[1].Length == 8)
         {
-            retorno.Add("01" + new string(usuario.Where(char.IsDigit).ToArray()).PadLeft(14, '0'));
+            retorno.Add("01" + new string(usuario.Where(char.IsDigit).ToArray()).PadLeft(14, '0') + linhas[1].Substring(1, 7));
             foreach (var l in linhas.Where(l => l[0] == '7' && l.Length >= 16))
             {
                 int pedida = int.Parse(l.Substring(11, 5));

@@ -151,6 +151,36 @@ namespace Tests.Distribuidoras
     }
 
     [Collection("Distribuidoras")]
+    public class PharmLinkTests : DistribuidorasBase, IClassFixture<FtpFixture>
+    {
+        [Fact]
+        public void PharmLink_order_file_goes_by_FTP_and_its_reply_marks_accepted_and_cut_items()
+        {
+            Pedido(8, 512, "1234", "127.0.0.1:2121");
+            Directory.CreateDirectory(Path.Combine(Geral.DiretAtual, "Arquiv"));
+            var dialogos = Enviar(() => _Distribuidoras.RetornaDist(8).GerarArquivo(1, "512", 0, 1, 0, false));
+
+            Assert.True(Itens(512).Any(i => i.Faturado == 2), string.Join(" | ", dialogos));
+            AssertAtendido(512);
+        }
+    }
+
+    [Collection("Distribuidoras")]
+    public class DrogaCenterTests : DistribuidorasBase, IClassFixture<FtpFixture>
+    {
+        [Fact]
+        public void DrogaCenter_reply_names_the_store_by_the_CNPJ_of_its_FTP_login_and_marks_accepted_and_cut_items()
+        {
+            Pedido(9, 513, "123456", "127.0.0.1:2121");
+            Sql("UPDATE DETNEW..DistribuidoresLoja SET login = '12345678000195' WHERE Distribuidor = 9");
+            var dialogos = Enviar(() => _Distribuidoras.RetornaDist(9).GerarArquivo(1, "513", 0, 1, 0, false));
+
+            Assert.True(Itens(513).Any(i => i.Faturado == 2), string.Join(" | ", dialogos));
+            AssertAtendido(513);
+        }
+    }
+
+    [Collection("Distribuidoras")]
     public class GoyazTests : DistribuidorasBase, IClassFixture<WebServiceFixture>
     {
         [Fact]
