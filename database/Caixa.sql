@@ -330,6 +330,27 @@ CREATE TABLE PDV_FarmaPopAutorizacao (
     Impresso bit NOT NULL
 )
 GO
+-- 004 dashboards: the till's log of sales, each value stored encrypted, and the time of each
+-- logged sale.
+CREATE TABLE LogCaixa (
+    CodEmpresa_Lc int NOT NULL,
+    Numero_Lc int NOT NULL,
+    DataHora_Lc datetime NULL,
+    Col1_Lc varbinary(256) NULL,
+    Col2_Lc varbinary(256) NULL,
+    Col3_Lc varbinary(256) NULL,
+    Col4_Lc varbinary(256) NULL,
+    Col5_Lc varbinary(256) NULL,
+    Col7_Lc varbinary(256) NULL,
+    Col8_Lc varbinary(256) NULL
+)
+GO
+CREATE TABLE LogCaixaSoldaren (
+    CodEmpresa_Lcf int NOT NULL,
+    Numero_Lcf int NOT NULL,
+    DataHora_Lcf datetime NULL
+)
+GO
 -- 002 Restrito, fechamento de caixa: os operadores, a marca de caixa fechado, as recargas de
 -- celular vendidas no caixa e a fila de comprovantes a imprimir.
 CREATE TABLE usuarios (

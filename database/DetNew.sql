@@ -518,6 +518,11 @@ CREATE TABLE PREVENDA (
     TipoPrescritor int NULL
 )
 GO
+    CodPessoa int NULL,
+    Data datetime NULL,
+    Status varchar(2) NULL
+)
+GO
 CREATE TABLE ProdProxVencimento (
     Id int NOT NULL PRIMARY KEY,
     CodEmpresa int NULL,
@@ -1047,6 +1052,29 @@ CREATE TABLE ConveniadoLoja (
     CodPessoa bigint NOT NULL,
     CodLoja int NOT NULL,
     PRIMARY KEY (CodPessoa, CodLoja)
+)
+GO
+-- 004 dashboards: the items of a pre-sale (returns are pre-sales with Status 'D') and each store's
+-- ABC-curve review windows per line.
+CREATE TABLE PreVendaProd (
+    CodEmpresa int NOT NULL,
+    NumPreVenda int NOT NULL,
+    CodProduto bigint NOT NULL,
+    CodVendedor int NULL,
+    QuantSol int NULL,
+    Preco numeric(15,2) NULL,
+    PLiquido numeric(15,2) NULL,
+    PrecoCad numeric(15,2) NULL,
+    ValorSub numeric(15,2) NULL
+)
+GO
+CREATE TABLE ProdLinhaSoldaren (
+    CodEmpresa int NOT NULL,
+    CodLinha int NOT NULL,
+    RevisaoA int NULL,
+    RevisaoB int NULL,
+    RevisaoC int NULL,
+    PRIMARY KEY (CodEmpresa, CodLinha)
 )
 GO
 CREATE TABLE NFeTransporte (
