@@ -1065,7 +1065,15 @@ CREATE TABLE PreVendaProd (
     Preco numeric(15,2) NULL,
     PLiquido numeric(15,2) NULL,
     PrecoCad numeric(15,2) NULL,
-    ValorSub numeric(15,2) NULL
+    ValorSub numeric(15,2) NULL,
+    Descricao varchar(100) NULL,
+    QuantAut int NULL,
+    Ean varchar(20) NULL,
+    Mensagem varchar(200) NULL,
+    Lote varchar(30) NULL,
+    TipoPreco int NULL,
+    CodPrecificacao int NULL,
+    Controlado bit NULL
 )
 GO
 CREATE TABLE ProdLinhaSoldaren (
@@ -1200,26 +1208,6 @@ CREATE TABLE PreVendaInfoPrecoPbm (
 GO
 -- 002 Balcao pre-sale: the items of a pre-sale, its delivery and payments (written by the PBM
 -- server), the coupon it carries and the store prices when it was saved.
-CREATE TABLE PrevendaProd (
-    CodEmpresa int NOT NULL,
-    NumPrevenda int NOT NULL,
-    CodProduto bigint NOT NULL,
-    Descricao varchar(100) NULL,
-    QuantSol int NULL,
-    QuantAut int NULL,
-    Ean varchar(20) NULL,
-    Preco decimal(15,2) NULL,
-    ValorSub decimal(15,2) NULL,
-    PLiquido decimal(15,2) NULL,
-    Mensagem varchar(200) NULL,
-    Lote varchar(30) NULL,
-    CodVendedor int NULL,
-    TipoPreco int NULL,
-    CodPrecificacao int NULL,
-    Controlado bit NULL,
-    PrecoCad decimal(15,2) NULL
-)
-GO
 CREATE TABLE PreVendaEntrega (
     CodLoja int NOT NULL,
     NumPrevenda bigint NOT NULL,
