@@ -30,6 +30,9 @@ namespace Tests.TorreZa
             int loja = BancoEvveTia.NovoCodigo();
             Gerenciador.Insert(new EmpresaNf { CodEmpresa = loja, RazaoSocial = "Farmacia Regera", NomeFant = "Regera", Cnpj = "11222333000181", InscEst = "123456", Endereco = "Rua A", NumCasa = "10", Bairro = "Centro", CEP = "01001000", CodCidade = 3550308, Telefone = "1133334444", RegimeTrib = 1 });
             Gerenciador.Insert(new NFeConfig { CodEmpresa = loja, IdTerminal = 0, TipoAmbiente = "2", NFeVersao = "4.00" });
+            // The tool opens on the first company and falls back to store 1's settings when that one has none.
+            if (NFeConfig.Config(1, 0) == null)
+                Gerenciador.Insert(new NFeConfig { CodEmpresa = 1, IdTerminal = 0, TipoAmbiente = "2", NFeVersao = "4.00" });
             var fornecedor = new Pessoa { CodPessoa = BancoEvveTia.NovoCodigo(), Nome = "Distribuidora Norte", Cpf = "44555666000199", IE = "ISENTO", Endereco = "Av B", NumCasa = "5", Bairro = "Industrial", CodCidade = 3550308, UF = "SP", CEP = 2002000, DataNascimento = DateTime.Today, DataCadastro = DateTime.Today };
             Gerenciador.Insert(fornecedor);
             var mes = new DateTime(1900 + BancoEvveTia.NovoCodigo() % 90, 1 + BancoEvveTia.NovoCodigo() % 12, 10);
