@@ -316,6 +316,41 @@ CREATE TABLE TiposMovimentacao (
     Tipo int NULL
 )
 GO
+-- The till's hold on a counter pre-sale: A while it is being closed, B once closed.
+CREATE TABLE PDV_RetornoPreVendas (
+    NumPrevenda bigint NOT NULL,
+    CodEmpresa int NOT NULL,
+    Status char(1) NOT NULL
+)
+GO
+-- Farmácia Popular authorisations taken at the till for a pre-sale, until the coupon is printed.
+CREATE TABLE PDV_FarmaPopAutorizacao (
+    NumPrevenda bigint NOT NULL,
+    CodEmpresa int NOT NULL,
+    Impresso bit NOT NULL
+)
+GO
+-- 004 dashboards: the till's log of sales, each value stored encrypted, and the time of each
+-- logged sale.
+CREATE TABLE LogCaixa (
+    CodEmpresa_Lc int NOT NULL,
+    Numero_Lc int NOT NULL,
+    DataHora_Lc datetime NULL,
+    Col1_Lc varbinary(256) NULL,
+    Col2_Lc varbinary(256) NULL,
+    Col3_Lc varbinary(256) NULL,
+    Col4_Lc varbinary(256) NULL,
+    Col5_Lc varbinary(256) NULL,
+    Col7_Lc varbinary(256) NULL,
+    Col8_Lc varbinary(256) NULL
+)
+GO
+CREATE TABLE LogCaixaSoldaren (
+    CodEmpresa_Lcf int NOT NULL,
+    Numero_Lcf int NOT NULL,
+    DataHora_Lcf datetime NULL
+)
+GO
 -- 002 Restrito, fechamento de caixa: os operadores, a marca de caixa fechado, as recargas de
 -- celular vendidas no caixa e a fila de comprovantes a imprimir.
 CREATE TABLE usuarios (

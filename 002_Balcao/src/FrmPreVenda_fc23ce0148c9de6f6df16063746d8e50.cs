@@ -27,6 +27,7 @@ using DevExpress.XtraReports.Design;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Localization;
 using ConfigPermissao = SelroVia._ClassesUtil.ConfigPermissao;
+using FormaPagto = NFCe.Classes.Cupom.FormaPagto;
 
 namespace Balcao
 {
@@ -71,7 +72,7 @@ namespace Balcao
                 frm.prg = Prdg;
                 frm.GuidAtu = GuidAtuJust;
                 frm.CustoOper = CustoOper;
-                frm.Valor = PrdAtual.ValorLiq;
+                frm.Valor = (double)PrdAtual.ValorLiq;
 
                 frm.ShowDialog();
                 GuidAtuJust = frm.GuidAtu;
