@@ -7,6 +7,7 @@ using EvveTia.Classes.Geral;
 using EvveTia;
 using System.Transactions;
 using Balcao.WSPBM;
+using EvveTia.Classes.Beneficios;
 using EvveTia.Classes.AcessoDados;
 
 namespace Balcao
