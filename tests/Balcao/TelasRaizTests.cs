@@ -47,6 +47,22 @@ namespace Tests.Balcao
             Assert.Equal(3, Convert.ToInt32(linha["EstoqueSngpc"]));
         }
 
+        [Fact]
+        public void The_options_dialog_returns_the_chosen_item_and_null_when_cancelled()
+        {
+            foreach (string botao in new[] { "btnConf", "btnCanc" })
+                using (var opcoes = new global::Balcao.FrmOpcoes { DataSource = new System.Collections.Generic.List<string> { "MARIA", "JOSE" } })
+                {
+                    opcoes.Show();
+                    Campo<System.Windows.Forms.ListBox>(opcoes, "lstOpc").SelectedIndex = 1;
+                    Campo<System.Windows.Forms.Button>(opcoes, botao).PerformClick();
+                    Assert.Equal(botao == "btnConf" ? "JOSE" : null, opcoes.Retorno);
+                }
+        }
+
+        private static T Campo<T>(object dono, string nome) =>
+            (T)dono.GetType().GetField(nome, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dono);
+
         private static void Sql(string sql, params object[] valores)
         {
             using (var conexao = new SqlConnection("Data Source=127.0.0.1,1433;Initial Catalog=DetNew;User ID=sa;Password=sa"))
