@@ -236,5 +236,34 @@ namespace EvveTia
         {
             return lista.Skip((pagina - 1) * tamanhoPagina).Take(tamanhoPagina).ToList();
         }
+
+        /// <summary>
+        /// Uma lista de TResult com as propriedades de mesmo nome e tipo copiadas de cada item.
+        /// </summary>
+        public static List<TResult> ListObjectDerived<TResult, TSource>(this List<TSource> lista) where TResult : new()
+        {
+            var propriedades = typeof(TResult).GetProperties().Where(p => p.CanWrite)
+                .Select(p => new { Destino = p, Origem = typeof(TSource).GetProperty(p.Name) })
+                .Where(p => p.Origem != null && p.Origem.CanRead && p.Destino.PropertyType.IsAssignableFrom(p.Origem.PropertyType)).ToList();
+            return lista.Select(item =>
+            {
+                var novo = new TResult();
+                propriedades.ForEach(p => p.Destino.SetValue(novo, p.Origem.GetValue(item)));
+                return novo;
+            }).ToList();
+        }
+
+        public static double RoundDouble(this double valor, int casas)
+        {
+            return Math.Round(valor, casas, MidpointRounding.AwayFromZero);
+        }
+
+        /// <summary>
+        /// O texto convertido no tipo; vazio dá o valor padrão do tipo.
+        /// </summary>
+        public static T ConvertTo<T>(this string texto)
+        {
+            return Vazio(texto) ? default(T) : (T)Convert.ChangeType(texto, typeof(T), Cultura);
+        }
     }
 }

@@ -840,6 +840,7 @@ CREATE TABLE NfEntradaBoletoItens (
     CodPessoa int NULL,
     CodBarra varchar(60) NULL,
     Valor numeric(15,2) NULL,
+    Desconto numeric(15,2) NULL,
     Vencimento datetime NULL,
     DataEmissao datetime NULL,
     DataLancamento datetime NULL,
@@ -1039,5 +1040,35 @@ CREATE TABLE NFeTransporte (
     NumLanc int NOT NULL,
     CodPessoa int NULL,
     ModFrete varchar(1) NULL
+)
+GO
+CREATE TABLE CFOPCad (
+    CFOP varchar(4) NOT NULL PRIMARY KEY,
+    DescricaoCFOP varchar(255) NULL
+)
+GO
+CREATE TABLE CfopVinculoNF (
+    CFOPNF varchar(4) NOT NULL PRIMARY KEY,
+    CFOP varchar(4) NULL
+)
+GO
+CREATE TABLE NFEntradaTransporte (
+    ChaveNFE varchar(44) NOT NULL PRIMARY KEY,
+    CodEmpresa int NULL,
+    NumLanc int NULL,
+    ModFrete varchar(1) NULL,
+    CodPessoa int NULL,
+    ValorFrete numeric(15,2) NULL
+)
+GO
+CREATE TABLE NfEntradaPedido (
+    CodEmpresa int NOT NULL,
+    NumLanc int NOT NULL,
+    NumPedido bigint NOT NULL,
+    CodProduto bigint NOT NULL,
+    Quantidade numeric(12,3) NULL,
+    QuantNF numeric(12,3) NULL,
+    Saldo numeric(12,3) NULL,
+    PRIMARY KEY (CodEmpresa, NumLanc, NumPedido, CodProduto)
 )
 GO

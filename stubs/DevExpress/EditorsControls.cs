@@ -196,6 +196,7 @@ namespace DevExpress.XtraEditors.Controls
         public string FormatString { get; set; }
         public HorzAlignment Alignment { get; set; }
         public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
+        public LookUpColumnInfo(string fieldName, int width, string caption) : this(fieldName, caption, width) { }
     }
     public class LookUpColumnInfoCollection : Collection<LookUpColumnInfo>
     {

@@ -22,6 +22,8 @@ using Panel = System.Windows.Forms.Panel;
 using ToolTipIcon = System.Windows.Forms.ToolTipIcon;
 using ButtonItem = DevComponents.DotNetBar.ButtonItem;
 using System.IO;
+using ConfigPermissao = SelroVia._ClassesUtil.ConfigPermissao;
+using Gerenciador = EvveTia.Classes.AcessoDados.Gerenciador;
 
 namespace Balcao.Notas
 {

@@ -12,8 +12,8 @@ using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
 using DevExpress.XtraEditors;
 using SelroVia._ClassesUtil;
-using SelroVia.__Forms;
 using Point = System.Drawing.Point;
+using ConfigPermissao = SelroVia._ClassesUtil.ConfigPermissao;
 
 namespace Balcao.Notas
 {
@@ -262,7 +262,7 @@ namespace Balcao.Notas
 
                     // If permission is denied, nothing changes, but the panel below is still
                     // hidden and cleared.
-                    if (ConfigPermissao.Validar("NFECONFERENCIA", "ALTEMBALAGEM", out var i))
+                    if (ConfigPermissao.Validar("NFECONFERENCIA", "ALTEMBALAGEM", out string i))
                     {
                         gridItensNota.UpdateData();
                         gridItensNota.Refetch();
@@ -353,7 +353,7 @@ namespace Balcao.Notas
                     if (Mbox.Show($"Confirma Excluir a Nota nº {txtNumNF.Text} ???",
                         MboxBtn.YesNo) == DialogResult.Yes)
                     {
-                        if (ConfigPermissao.Validar("NFENTRADA", "EXCLUIRNOTA", out var i))
+                        if (ConfigPermissao.Validar("NFENTRADA", "EXCLUIRNOTA", out string i))
                         {
                             var cabItem = (NfEntradaCab)bindingSourceNfCab.DataSource;
                             // The note's header, items, boleto items, boleto header and lots are
@@ -424,7 +424,7 @@ namespace Balcao.Notas
             {
                 // Permission is checked first. Each failed precondition returns silently without a
                 // message.
-                if (!ConfigPermissao.Validar("NFENTRADA", "ALTERAR_CODPROD_CONFERENCIA", out var permissaoUsuario))
+                if (!ConfigPermissao.Validar("NFENTRADA", "ALTERAR_CODPROD_CONFERENCIA", out string permissaoUsuario))
                     return;
 
                 if (!(gridItensNota.RecordCount > 0))

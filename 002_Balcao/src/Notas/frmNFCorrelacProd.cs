@@ -8,6 +8,7 @@ using SelroVia._ClassesUtil;
 using EvveTia;
 using EvveTia.Classes.Produtos;
 using EvveTia.Classes.Notas;
+using ConfigPermissao = SelroVia._ClassesUtil.ConfigPermissao;
 
 namespace Balcao.Notas
 {

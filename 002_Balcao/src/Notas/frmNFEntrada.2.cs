@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using ConfigPermissao = SelroVia._ClassesUtil.ConfigPermissao;
 
 namespace Balcao.Notas
 {
@@ -466,30 +467,22 @@ namespace Balcao.Notas
         public TextEdit txtTotalBaseIcmsSubst;
         public TextEdit txtTotalIcmsSubst;
         public TextEdit txtTotalProdutos;
-        private LookUpEdit cmbCstIcms;
         public TextEdit txtSerieNF;
-        private TextEdit txtTotalItem;
 
         public DateEdit txtFaturaVencimento;
 
-        private TextEdit txtFaturaValor;
-        private GridEX gridFatura;
         public TextEdit txtTotalNF;
 
         public DateEdit txtDataLanc;
 
         public TextEdit txtTotalIcms;
         public TextEdit txtAliquotaIcms;
-        private GridEX gridItensNota;
 
         public DateEdit txtDataEmissao;
 
         public TextEdit txtNumNF;
-        private LookUpEdit cmbEmpresaCodigo;
-        private ButtonEdit txtFornCodigo;
 
         public ButtonEdit txtChaveNFe;
-        private TextEdit txtFaturaCodBarra;
         public ButtonItem btnAlterarNota;
 
     }

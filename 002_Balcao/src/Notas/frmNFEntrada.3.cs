@@ -1,5 +1,4 @@
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Layout;
 using SelroVia._ClassesUtil;
 using EvveTia;
 using DevExpress.XtraEditors;
@@ -15,12 +14,10 @@ using System.Linq;
 using System.Transactions;
 using System.Web;
 using System.Windows.Forms;
-using TwainDotNet;
 using System.Windows.Forms.DataVisualization.Charting;
 using Point = System.Drawing.Point;
 using System.Drawing;
 using Controles;
-using NFe.Danfe;
 using Classes = EvveTia.Classes;
 
 namespace Balcao.Notas

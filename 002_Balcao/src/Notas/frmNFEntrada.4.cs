@@ -9,26 +9,15 @@ using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using System.Linq;
 using System.Drawing;
-using Balcao.Notas.Relatorios;
 using EvveTia.Classes.Notas;
-using TwainDotNet;
-using TwainDotNet.WinFroms;
-using EvveTia.Classes.Comercial;
 using DevExpress.XtraDialogs;
-using Janus.Windows.GridEX.EditControls;
-using EvveTia.Classes.Venda;
 using EvveTia.Classes.Geral;
 using EvveTia.Classes.Compras;
 using DevExpress.XtraBars.ToolbarForm;
 using NFeLib;
 using Controles;
 using DevExpress.XtraSplashScreen;
-using Balcao.XML;
-using Balcao.Comercial;
 using DevExpress.XtraEditors.Mask;
-using EvveTia.Classes.Estoque;
-using Balcao.Depo;
-using NFeLib.Modelo;
 using EvveTia.Classes.Financeiro;
 
 namespace Balcao.Notas

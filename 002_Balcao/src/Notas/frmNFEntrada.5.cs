@@ -7,7 +7,6 @@ using EvveTia.Classes.Notas;
 using EvveTia.Classes.Produtos;
 using EvveTia.Classes.XmlNFe;
 using Janus.Windows.GridEX;
-using Janus.Windows.GridEX.EditControls;
 using SelroVia;
 using SelroVia._ClassesUtil;
 using System;

@@ -2757,104 +2757,18 @@ namespace Balcao.Notas
         /// the supplier search handler.
         /// </summary>
         private DevExpress.XtraEditors.ButtonEdit txtFornCodigo;
-        private DevExpress.XtraEditors.TextEdit txtEmpresaCidade;
         /// <summary>
         /// Typing is disabled, so a company can only be picked from the popup, which lists
         /// CodEmpresa and RazaoSocial. Each change fires cmbEmpresaCodigo_EditValueChanged.
         /// </summary>
         private DevExpress.XtraEditors.LookUpEdit cmbEmpresaCodigo;
-        /// <summary>
-        /// Both date editors, like the due date, accept 1900-01-01 through 9999-12-31.
-        /// </summary>
-        private DevExpress.XtraEditors.DateEdit txtDataEmissao;
-        private DevExpress.XtraEditors.TextEdit txtNumNF;
-        private System.Windows.Forms.Label SkinLabel29;
         private DevComponents.DotNetBar.PanelEx panelEx6;
         private DevComponents.DotNetBar.PanelEx panelEx5;
         private DevComponents.DotNetBar.PanelEx panelEx4;
-        private DevExpress.XtraEditors.TextEdit txtTotalIcms;
-        private DevExpress.XtraEditors.DateEdit txtDataLanc;
-        private System.Windows.Forms.Label label28;
         private DevExpress.XtraEditors.MemoEdit txtObservacoes;
-        private System.Windows.Forms.Label label13;
-        /// <summary>
-        /// The total editors are disabled and do not cause validation. Their EditValue starts as
-        /// the string "0,00" rather than a number, so code reading it must cope with a string until
-        /// it is set.
-        /// </summary>
-        private DevExpress.XtraEditors.TextEdit txtTotalNF;
-        private System.Windows.Forms.Label label12;
-        private DevExpress.XtraEditors.TextEdit txtTotalBCIcms;
-        private DevExpress.XtraEditors.TextEdit txtTotalAcrescimo;
-        /// <summary>
-        /// Capped at two characters.
-        /// </summary>
-        private DevExpress.XtraEditors.TextEdit txtSerieNF;
-        private DevExpress.XtraEditors.TextEdit txtTotalIPI;
-        private System.Windows.Forms.Label label8;
-        private DevExpress.XtraEditors.TextEdit txtTotalBaseIcmsSubst;
-        private DevExpress.XtraEditors.TextEdit txtFornBairro;
-        private DevExpress.XtraEditors.TextEdit txtTotalIcmsSubst;
-        private DevExpress.XtraEditors.TextEdit txtFornCnpj;
-        private DevExpress.XtraEditors.TextEdit txtTotalDesconto;
-        private DevExpress.XtraEditors.TextEdit txtTotalProdutos;
-        private DevExpress.XtraEditors.ButtonEdit txtChaveNFe;
-        private System.Windows.Forms.Label SkinLabel41;
-        private DevExpress.XtraEditors.TextEdit txtEmpresaCnpj;
-        private System.Windows.Forms.Label SkinLabel42;
-        private System.Windows.Forms.Label SkinLabel3;
-        private System.Windows.Forms.Label SkinLabel12;
-        private System.Windows.Forms.Label label5;
-        private System.Windows.Forms.Label SkinLabel18;
-        private System.Windows.Forms.Label label4;
-        private System.Windows.Forms.Label SkinLabel7;
-        private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.Label SkinLabel14;
-        private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.Label SkinLabel43;
         private DevExpress.XtraEditors.TextEdit txtEmpresaUF;
-        private System.Windows.Forms.Label LblCodigoCliente;
-        private DevExpress.XtraEditors.TextEdit txtEmpresaTelefone;
-        private DevExpress.XtraEditors.TextEdit txtEmpresaCep;
-        private DevExpress.XtraEditors.TextEdit txtEmpresaBairro;
-        private DevExpress.XtraEditors.TextEdit txtEmpresaEndereco;
-        private DevExpress.XtraEditors.TextEdit txtEmpresaInscrEst;
-        private DevExpress.XtraEditors.TextEdit txtStatusNF;
-        private DevExpress.XtraEditors.TextEdit txtNumLanc;
-        private DevExpress.XtraEditors.TextEdit txtEmpresaNome;
-        private DevExpress.XtraEditors.TextEdit txtFornRazaoSocial;
-        private DevExpress.XtraEditors.TextEdit txtFornUF;
-        private DevExpress.XtraEditors.TextEdit txtFornCEP;
-        private DevExpress.XtraEditors.TextEdit txtFornTelefone;
-        private DevExpress.XtraEditors.TextEdit txtFornCidade;
-        private DevExpress.XtraEditors.TextEdit txtFornEndereco;
-        private DevExpress.XtraEditors.TextEdit txtFornrInscEst;
-        private System.Windows.Forms.Label SkinLabel6;
-        private System.Windows.Forms.Label SkinLabel23;
-        private System.Windows.Forms.Label SkinLabel24;
-        private System.Windows.Forms.Label SkinLabel25;
-        private System.Windows.Forms.Label SkinLabel26;
-        private System.Windows.Forms.Label SkinLabel31;
-        private System.Windows.Forms.Label SkinLabel47;
-        private System.Windows.Forms.Label SkinLabel30;
-        private System.Windows.Forms.Label SkinLabel40;
-        private System.Windows.Forms.Label SkinLabel28;
-        private System.Windows.Forms.Label SkinLabel62;
-        private System.Windows.Forms.Label SkinLabel64;
-        private System.Windows.Forms.Label SkinLabel65;
-        private System.Windows.Forms.Label SkinLabel67;
-        private System.Windows.Forms.Label SkinLabel69;
-        private System.Windows.Forms.Label SkinLabel1;
-        private System.Windows.Forms.Label label1;
         private DevComponents.DotNetBar.SuperTabItem tbCabecalhoNF;
-        private DevComponents.DotNetBar.SuperTabControlPanel superTabControlPanel2;
         private DevComponents.DotNetBar.PanelEx panelEx9;
-        /// <summary>
-        /// Its columns come from the resource entry gridItensNota_Layout_0.LayoutString, so
-        /// renaming a bound field means editing that resource. It allows single selection only and
-        /// keeps a total row fixed at the bottom.
-        /// </summary>
-        private Janus.Windows.GridEX.GridEX gridItensNota;
         private DevComponents.DotNetBar.PanelEx panelEx10;
         /// <summary>
         /// Collapses and expands panelProdutoImposto, the product and tax entry area above the item
@@ -2863,51 +2777,14 @@ namespace Balcao.Notas
         private DevComponents.DotNetBar.ExpandableSplitter expandableSplitter1;
         private DevComponents.DotNetBar.PanelEx panelProdutoImposto;
         private DevComponents.DotNetBar.PanelEx panelEx8;
-        private DevComponents.DotNetBar.ButtonX btnExcluirItem;
-        private DevComponents.DotNetBar.ButtonX btnIncluirItem;
         private DevComponents.DotNetBar.PanelEx panelEx3;
-        private DevComponents.DotNetBar.ButtonX btnAlterarItem;
-        /// <summary>
-        /// Uses mask "f", with no explicit digit count, while the other rate fields use "f2". Its
-        /// typed text is capped at six characters.
-        /// </summary>
-        private DevExpress.XtraEditors.TextEdit txtAliquotaIcms;
-        private DevExpress.XtraEditors.TextEdit txtAliquotaIcmsSubst;
         private DevExpress.XtraEditors.ButtonEdit txtCFOPDescricao;
         private DevExpress.XtraEditors.LookUpEdit cmbCstIcms;
         private DevExpress.XtraEditors.ButtonEdit txtCFOPItem;
-        private DevExpress.XtraEditors.TextEdit txtBaseIcmsSubst;
-        private DevExpress.XtraEditors.TextEdit txtBCIcms;
-        private DevExpress.XtraEditors.TextEdit txtValorIcms;
-        private DevExpress.XtraEditors.TextEdit txtValorIPI;
-        private DevExpress.XtraEditors.TextEdit txtAliquotaIPI;
-        private DevExpress.XtraEditors.TextEdit txtValorIcmsSubst;
-        private System.Windows.Forms.Label SkinLabel57;
-        private System.Windows.Forms.Label SkinLabel50;
-        private System.Windows.Forms.Label SkinLabel56;
-        private System.Windows.Forms.Label SkinLabel49;
-        private System.Windows.Forms.Label label17;
-        private System.Windows.Forms.Label SkinLabel51;
-        private System.Windows.Forms.Label label9;
-        private System.Windows.Forms.Label SkinLabel55;
-        private System.Windows.Forms.Label SkinLabel54;
-        private System.Windows.Forms.Label SkinLabel48;
         private DevExpress.XtraEditors.ButtonEdit txtCodProduto;
-        private DevExpress.XtraEditors.TextEdit txtDescricaoProduto;
         private DevComponents.DotNetBar.PanelEx panelEx2;
         private DevExpress.XtraEditors.TextEdit txtTotalItem;
-        private System.Windows.Forms.Label SkinLabel11;
         private DevExpress.XtraEditors.TextEdit txtValorUnitarioItem;
-        private System.Windows.Forms.Label SkinLabel9;
-        /// <summary>
-        /// The f0 mask means quantities are whole numbers only, so a fractional quantity cannot be
-        /// entered.
-        /// </summary>
-        private DevExpress.XtraEditors.TextEdit txtQuantidadeProduto;
-        private System.Windows.Forms.Label LblCodigo;
-        private System.Windows.Forms.Label SkinLabel10;
-        private DevExpress.XtraEditors.TextEdit txtUnidadeVenda;
-        private System.Windows.Forms.Label SkinLabel53;
         private DevComponents.DotNetBar.SuperTabItem tbItensNFE;
         private DevComponents.DotNetBar.SuperTabControlPanel superTabControlPanel4;
         /// <summary>
@@ -2921,12 +2798,8 @@ namespace Balcao.Notas
         /// gridFatura_Layout_0.LayoutString.
         /// </summary>
         private Janus.Windows.GridEX.GridEX gridFatura;
-        private DevExpress.XtraEditors.DateEdit txtFaturaVencimento;
-        private System.Windows.Forms.Label label11;
         private DevExpress.XtraEditors.TextEdit txtFaturaValor;
         private DevComponents.DotNetBar.ButtonX btnFaturaIncluirItem;
-        private System.Windows.Forms.Label SkinLabel46;
-        private System.Windows.Forms.Label label10;
         private DevComponents.DotNetBar.SuperTabItem tbDadosFatura;
         private DevComponents.Editors.ComboItem comboItem8;
         private DevComponents.Editors.ComboItem comboItem9;
@@ -2938,11 +2811,6 @@ namespace Balcao.Notas
         private DevComponents.Editors.ComboItem comboItem2;
         private DevComponents.Editors.ComboItem comboItem1;
         private DevComponents.DotNetBar.Bar bar3;
-        private DevComponents.DotNetBar.ButtonItem btnNovaNota;
-        private DevComponents.DotNetBar.ButtonItem btnConsultarNota;
-        private DevComponents.DotNetBar.ButtonItem btnGravarNota;
-        private DevComponents.DotNetBar.ButtonItem btnAlterarNota;
-        private DevComponents.DotNetBar.ButtonItem btnExcluirNota;
         private DevComponents.DotNetBar.ButtonItem btnEtiqueta;
         private DevComponents.DotNetBar.SuperTooltip superTooltip1;
         private DevComponents.DotNetBar.PanelEx panelEx7;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using EvveTia.Classes.Fiscal;
 using EvveTia.Classes.Notas;
 using Janus.Windows.GridEX;
 using SelroVia._ClassesUtil;

@@ -10,21 +10,11 @@ using EvveTia.Forms;
 using EvveTia.Classes.Produtos;
 using EvveTia.Classes.Geral;
 using EvveTia.Classes.Notas;
-using EvveTia.Classes.Contas;
 
 namespace Balcao.Notas
 {
     public partial class frmNFEntrada : DevExpress.XtraEditors.XtraForm
     {
-        private DevComponents.DotNetBar.SuperTabControl tabControlNF;
-        private DevComponents.DotNetBar.SuperTabControlPanel superTabControlPanel1;
-        private DevComponents.DotNetBar.SuperTabItem tbCabecalhoNF;
-        private DevComponents.DotNetBar.SuperTabItem tbItensNFE;
-        public DevExpress.XtraEditors.TextEdit txtValorIcmsSubst;
-        public DevExpress.XtraEditors.TextEdit txtBaseIcmsSubst;
-        public DevExpress.XtraEditors.TextEdit txtAliquotaIPI;
-        public DevExpress.XtraEditors.TextEdit txtValorIcms;
-        public DevExpress.XtraEditors.TextEdit txtBCIcms;
         public System.Windows.Forms.Label SkinLabel11;
         public System.Windows.Forms.Label LblCodigo;
         public System.Windows.Forms.Label SkinLabel48;
@@ -37,7 +27,6 @@ namespace Balcao.Notas
         public DevExpress.XtraEditors.TextEdit txtQuantidadeProduto;
         public System.Windows.Forms.Label SkinLabel9;
         public System.Windows.Forms.Label SkinLabel10;
-        public DevExpress.XtraEditors.TextEdit txtValorIPI;
         public System.Windows.Forms.Label SkinLabel49;
         public System.Windows.Forms.Label SkinLabel56;
         public DevExpress.XtraEditors.TextEdit txtEmpresaTelefone;
@@ -45,9 +34,6 @@ namespace Balcao.Notas
         public DevExpress.XtraEditors.TextEdit txtEmpresaBairro;
         public DevExpress.XtraEditors.TextEdit txtEmpresaEndereco;
         public DevExpress.XtraEditors.TextEdit txtEmpresaInscrEst;
-        public DevExpress.XtraEditors.TextEdit txtStatusNF;
-        public DevExpress.XtraEditors.TextEdit txtNumLanc;
-        public DevExpress.XtraEditors.TextEdit txtEmpresaNome;
         public DevExpress.XtraEditors.TextEdit txtFornRazaoSocial;
         public DevExpress.XtraEditors.TextEdit txtFornUF;
         public DevExpress.XtraEditors.TextEdit txtFornCEP;
@@ -72,13 +58,8 @@ namespace Balcao.Notas
         public System.Windows.Forms.Label SkinLabel69;
         public System.Windows.Forms.Label SkinLabel1;
         public System.Windows.Forms.Label LblCodigoCliente;
-        public DevExpress.XtraEditors.TextEdit txtTotalBCIcms;
         public DevExpress.XtraEditors.TextEdit txtTotalAcrescimo;
-        public DevExpress.XtraEditors.TextEdit txtTotalIPI;
-        public DevExpress.XtraEditors.TextEdit txtTotalBaseIcmsSubst;
-        public DevExpress.XtraEditors.TextEdit txtTotalIcmsSubst;
         public DevExpress.XtraEditors.TextEdit txtTotalDesconto;
-        public DevExpress.XtraEditors.TextEdit txtTotalProdutos;
         public System.Windows.Forms.Label SkinLabel41;
         public System.Windows.Forms.Label SkinLabel42;
         public System.Windows.Forms.Label SkinLabel3;
@@ -87,87 +68,36 @@ namespace Balcao.Notas
         public System.Windows.Forms.Label SkinLabel7;
         public System.Windows.Forms.Label SkinLabel14;
         public System.Windows.Forms.Label SkinLabel43;
-        private DevExpress.XtraEditors.TextEdit txtEmpresaUF;
         public System.Windows.Forms.Label label1;
         public System.Windows.Forms.Label label2;
         public System.Windows.Forms.Label label4;
         public System.Windows.Forms.Label label3;
         public System.Windows.Forms.Label label5;
-        private DevExpress.XtraEditors.LookUpEdit cmbCstIcms;
         public DevExpress.XtraEditors.TextEdit txtEmpresaCnpj;
         public DevExpress.XtraEditors.TextEdit txtFornBairro;
         public DevExpress.XtraEditors.TextEdit txtFornCnpj;
-        public DevExpress.XtraEditors.TextEdit txtSerieNF;
         public System.Windows.Forms.Label label8;
-        private DevExpress.XtraEditors.TextEdit txtTotalItem;
         public System.Windows.Forms.Label label9;
-        private DevExpress.XtraEditors.ButtonEdit txtCFOPItem;
         public DevExpress.XtraEditors.TextEdit txtDescricaoProduto;
-        private DevExpress.XtraEditors.ButtonEdit txtCodProduto;
-        private DevComponents.DotNetBar.SuperTabControlPanel superTabControlPanel4;
         public System.Windows.Forms.Label SkinLabel46;
-        private DevComponents.DotNetBar.SuperTabItem tbDadosFatura;
-        public DevExpress.XtraEditors.DateEdit txtFaturaVencimento;
         public System.Windows.Forms.Label label11;
         public System.Windows.Forms.Label label10;
-        private DevExpress.XtraEditors.TextEdit txtFaturaValor;
-        private Janus.Windows.GridEX.GridEX gridFatura;
-        public DevExpress.XtraEditors.TextEdit txtTotalNF;
         public System.Windows.Forms.Label label12;
         public System.Windows.Forms.Label label13;
-        private DevExpress.XtraEditors.TextEdit txtValorUnitarioItem;
-        private DevComponents.DotNetBar.ButtonX btnFaturaIncluirItem;
-        private DevComponents.DotNetBar.ButtonX btnFaturaExcluirItem;
-        private DevExpress.XtraEditors.MemoEdit txtObservacoes;
-        private DevComponents.Editors.ComboItem comboItem2;
-        private DevComponents.Editors.ComboItem comboItem1;
-        private DevExpress.XtraEditors.ButtonEdit txtCFOPDescricao;
-        public DevExpress.XtraEditors.DateEdit txtDataLanc;
         public System.Windows.Forms.Label label28;
-        private DevComponents.DotNetBar.Bar bar3;
-        public DevExpress.XtraEditors.TextEdit txtTotalIcms;
         public DevExpress.XtraEditors.TextEdit txtAliquotaIcmsSubst;
         public System.Windows.Forms.Label label17;
-        private DevComponents.DotNetBar.PanelEx panelEx2;
-        private DevComponents.DotNetBar.PanelEx panelEx4;
-        private DevComponents.DotNetBar.PanelEx panelEx6;
-        private DevComponents.DotNetBar.PanelEx panelEx5;
-        private DevComponents.DotNetBar.SuperTooltip superTooltip1;
-        public DevExpress.XtraEditors.TextEdit txtAliquotaIcms;
-        private DevComponents.DotNetBar.PanelEx panelEx7;
         public DevExpress.XtraEditors.TextEdit txtUnidadeVenda;
         public System.Windows.Forms.Label SkinLabel53;
-        private DevComponents.DotNetBar.PanelEx panelProdutoImposto;
-        private DevComponents.DotNetBar.PanelEx panelEx8;
-        private DevComponents.DotNetBar.PanelEx panelEx9;
-        private DevComponents.DotNetBar.PanelEx panelEx10;
-        private DevComponents.DotNetBar.PanelEx panelEx3;
-        private DevComponents.DotNetBar.ExpandableSplitter expandableSplitter1;
-        private Janus.Windows.GridEX.GridEX gridItensNota;
-        private DevComponents.Editors.ComboItem comboItem3;
-        private DevComponents.Editors.ComboItem comboItem4;
-        private DevComponents.Editors.ComboItem comboItem5;
-        private DevComponents.Editors.ComboItem comboItem6;
-        private DevComponents.Editors.ComboItem comboItem7;
-        private DevComponents.Editors.ComboItem comboItem8;
-        private DevComponents.Editors.ComboItem comboItem9;
-        public DevExpress.XtraEditors.DateEdit txtDataEmissao;
-        public DevExpress.XtraEditors.TextEdit txtNumNF;
         public System.Windows.Forms.Label SkinLabel29;
-        private DevExpress.XtraEditors.LookUpEdit cmbEmpresaCodigo;
         public DevExpress.XtraEditors.TextEdit txtEmpresaCidade;
-        private DevExpress.XtraEditors.ButtonEdit txtFornCodigo;
-        public DevExpress.XtraEditors.ButtonEdit txtChaveNFe;
         public DevComponents.DotNetBar.ButtonItem btnGravarNota;
         public DevComponents.DotNetBar.ButtonItem btnExcluirNota;
-        private DevExpress.XtraEditors.TextEdit txtFaturaCodBarra;
         public DevComponents.DotNetBar.ButtonX btnAlterarItem;
         public DevComponents.DotNetBar.ButtonX btnExcluirItem;
         public DevComponents.DotNetBar.ButtonX btnIncluirItem;
         public DevComponents.DotNetBar.ButtonItem btnNovaNota;
-        public DevComponents.DotNetBar.ButtonItem btnAlterarNota;
         public DevComponents.DotNetBar.ButtonItem btnConsultarNota;
-        private DevComponents.DotNetBar.ButtonItem btnEtiqueta;
 
        /// <summary>
        /// Only the value 1 makes Load bind both grids to new empty lists. With any other value the
@@ -175,7 +105,6 @@ namespace Balcao.Notas
        /// </summary>
        public int TipoAberturaTela = 1;
 
-        private System.ComponentModel.IContainer components = null;
 
         #region "Eventos"
         public frmNFEntrada()
@@ -312,7 +241,7 @@ namespace Balcao.Notas
         {
             try
             {
-                FrmConsulta<CFOPCad> f = new FrmConsulta<CFOPCad>();
+                EvveTia.Forms.FrmConsulta<CFOPCad> f = new EvveTia.Forms.FrmConsulta<CFOPCad>();
                 f.DataSource = CFOPCad.Busca();
                 f.SourceMember = "DescricaoCFOP";
                 f.ShowDialog();

@@ -6,6 +6,7 @@ using SelroVia._ClassesUtil;
 using EvveTia.Classes.AcessoDados;
 using EvveTia.Classes.Notas;
 using EvveTia;
+using Gerenciador = EvveTia.Classes.AcessoDados.Gerenciador;
 
 namespace Balcao.Notas
 {

@@ -9,6 +9,7 @@ using EvveTia;
 using EvveTia.Classes;
 using EvveTia.Classes.Notas;
 using SelroVia._ClassesUtil;
+using ConfigPermissao = SelroVia._ClassesUtil.ConfigPermissao;
 
 namespace Balcao.Notas
 {

@@ -16,6 +16,7 @@ using SelroVia._ClassesUtil;
 using SelroVia;
 using DevExpress.XtraEditors;
 using Balcao.Notas;
+using ConfigPermissao = SelroVia._ClassesUtil.ConfigPermissao;
 
 namespace Balcao.Notas
 {
@@ -550,6 +551,138 @@ namespace Balcao.Notas
                 AtivarProgressBar(false, string.Empty);
                 Mbox.Show("Rotina gridItensNota_RowDoubleClick - Descrição Erro " + ex.Message, MboxBtn.OK, MboxImg.Erro);
             }
+        }
+
+        /// <summary>
+        /// Etiquetas dos itens da nota, uma por unidade: "Etiqueta Entrada" e "Etiqueta Alteração"
+        /// dão o título; o tipo escolhido dá o relatório (Normal nº 2, Gôndola uma por produto).
+        /// </summary>
+        private void GerarEtiqueta(object sender, EventArgs e)
+        {
+            try
+            {
+                int maxCaracDesc = Convert.ToInt32("0" + EvveTia.Classes.AcessoDados.Gerenciador.BuscaConfigGeral("W_TAMETIQUETA"));
+                if (maxCaracDesc == 0) maxCaracDesc = 30;
+                bool gondola = cmbTpEtq.SelectedIndex == 1;
+                var etiqueta = new DataTable();
+                etiqueta.Columns.Add("CodProduto", typeof(long));
+                etiqueta.Columns.Add("Descricao", typeof(string));
+                etiqueta.Columns.Add("PMaximo", typeof(float));
+                etiqueta.Columns.Add("PVenda", typeof(float));
+                foreach (NfEntradaItens item in (List<NfEntradaItens>)gridItensNota.DataSource ?? new List<NfEntradaItens>())
+                {
+                    var produto = ProdutoGeral.Buscar(Geral.Loja, item.CodProduto);
+                    if (produto == null) continue;
+                    string descricao = produto.BProduto.DescricaoProduto ?? string.Empty;
+                    for (int x = 0; x < (gondola ? 1 : item.Quantidade); x++)
+                        etiqueta.Rows.Add(item.CodProduto, descricao.Left(maxCaracDesc), produto.BProdPreco.PrecoMaximo,
+                                          produto.BProdPreco.PrecoPromocao > 0 ? produto.BProdPreco.PrecoPromocao : produto.BProdPreco.PrecoVenda);
+                }
+                if (etiqueta.Rows.Count == 0)
+                {
+                    Mbox.Show("Não há dados para gerar etiqueta!!!");
+                    return;
+                }
+                new SelroVia._FormsReport.frmViewReport
+                {
+                    gridRelatorio = { DataSource = ReportView.ListaReportView().Where(l => gondola ? (l.NomeRelatorio ?? string.Empty).Contains("ETIQUETA GONDOLA") : l.NumRelatorio == 2).ToList() },
+                    DgcConsulta = { DataSource = etiqueta },
+                    Text = ((DevComponents.DotNetBar.ButtonItem)sender).Name == "btnEtiqEntrada" ? "Relatório Etiquetas Entrada" : "Relatório Etiqueta Alteração"
+                }.ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                Mbox.Show("Rotina GerarEtiqueta - Descrição Erro " + ex.Message, MboxBtn.OK, MboxImg.Erro);
+            }
+        }
+
+        private void btnEtiqAvulsa_Click(object sender, EventArgs e)
+        {
+            new FrmEtiqAvulsa { Gondola = cmbTpEtq.SelectedIndex == 1 }.ShowDialog();
+        }
+
+        private void btnImportarXml_Click(object sender, EventArgs e)
+        {
+            btnImpXmlArq_Click(sender, e);
+        }
+
+        /// <summary>
+        /// Lança a nota do arquivo XML escolhido (a mesma gravação da importação pelo portal) e a
+        /// carrega como a chave lida.
+        /// </summary>
+        private void btnImpXmlArq_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (txtNumLanc.Text != "0") return;
+                string arquivo;
+                using (var dialogo = new OpenFileDialog { Filter = "XML da NF-e (*.xml)|*.xml" })
+                {
+                    if (dialogo.ShowDialog(this) != DialogResult.OK) return;
+                    arquivo = dialogo.FileName;
+                }
+                var xml = new System.Xml.XmlDocument();
+                xml.Load(arquivo);
+                var nFeBase = EvveTia.Classes.XmlNFe.NfeBaseXml.Ler(xml);
+                if (nFeBase == null)
+                {
+                    Mbox.Show("O arquivo não é o XML de uma NF-e.", MboxBtn.OK, MboxImg.Erro);
+                    return;
+                }
+                txtChaveNFe.Text = nFeBase.NfeCab.ChaveNFE;
+                if (!NfEntradaCab.GetExistChaveNfe(txtChaveNFe.Text) &&
+                    new EvveTia.Classes.XmlNFe.NfeGravarDb().SetGravarNF(nFeBase, Produto.GetListCodBarra(), CfopVinculoNF.GetCadCFOP()) != 1)
+                {
+                    Mbox.Show("Nota Fiscal não é da Empresa ou NF já foi importada anteriormente!!!", MboxBtn.OK, MboxImg.Alerta);
+                    return;
+                }
+                LeituraChaveNFe();
+            }
+            catch (Exception ex)
+            {
+                Mbox.Show("Rotina btnImpXmlArq_Click - Descrição Erro " + ex.Message, MboxBtn.OK, MboxImg.Erro);
+            }
+        }
+
+        private void btnImpXmlWebservice_Click(object sender, EventArgs e)
+        {
+            if (txtNumLanc.Text == "0" && txtChaveNFe.Text.Length == 44) LeituraChaveNFe();
+        }
+
+        /// <summary>
+        /// Nota fechada: o primeiro clique libera as duplicatas; o seguinte grava as duplicatas da
+        /// tela na nota.
+        /// </summary>
+        private void btnAlterarFatura_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                var notaFiscalCab = (NfEntradaCab)this.bindingSourceNfCab.DataSource;
+                if (!this.panelFatura.Enabled)
+                {
+                    this.panelFatura.Enabled = true;
+                    return;
+                }
+                var boletos = (List<NfEntradaBoletoItens>)this.gridFatura.DataSource ?? new List<NfEntradaBoletoItens>();
+                NfEntradaCab.AlterarNota(notaFiscalCab, (List<NfEntradaItens>)this.gridItensNota.DataSource, boletos);
+                this.panelFatura.Enabled = false;
+                Mbox.Show("Fatura gravada com sucesso.", MboxBtn.OK, MboxImg.Info);
+            }
+            catch (Exception ex)
+            {
+                Mbox.Show("Rotina btnAlterarFatura_Click - Descrição Erro " + ex.Message, MboxBtn.OK, MboxImg.Erro);
+            }
+        }
+
+        private void btnAjuda_Click(object sender, EventArgs e)
+        {
+            Mbox.Show("Bipe a chave da NF-e e tecle Enter para carregar a nota." + Environment.NewLine + "F6 - Gravar a nota" + Environment.NewLine + "F8 - Excluir a nota", MboxBtn.OK, MboxImg.Info);
+        }
+
+        private void frmPedidoEntradaNF_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F6 && btnGravarLanc.Enabled) btnGravarLanc.RaiseClick();
+            else if (e.KeyCode == Keys.F8 && btnExcluirNota.Enabled) btnExcluirNota.RaiseClick();
         }
     }
 }

@@ -1215,12 +1215,8 @@ namespace Balcao.Notas
         #endregion
 
         private Janus.Windows.GridEX.GridEX gridFatura;
-        private DevExpress.XtraEditors.DateEdit txtFaturaVencimento;
-        private System.Windows.Forms.Label label11;
         private DevExpress.XtraEditors.TextEdit txtFaturaValor;
         private DevExpress.XtraEditors.TextEdit txtFaturaCodBarra;
-        private System.Windows.Forms.Label SkinLabel46;
-        private System.Windows.Forms.Label label10;
         private DevComponents.DotNetBar.ExpandablePanel panelTop;
         private DevComponents.DotNetBar.Bar barMenu;
         private DevComponents.DotNetBar.ButtonItem btnNovoLanc;
@@ -1243,33 +1239,10 @@ namespace Balcao.Notas
         private DevComponents.DotNetBar.ButtonX btnAlterarFatura;
         private DevComponents.DotNetBar.ButtonX btnFaturaExcluirItem;
         private DevExpress.XtraEditors.TextEdit txtFaturaDesconto;
-        private System.Windows.Forms.Label label3;
         private DevComponents.DotNetBar.ButtonItem btnEtiqueta;
         private DevComponents.DotNetBar.ButtonItem btnEtiqAvulsa;
-        private DevComponents.DotNetBar.ButtonItem btnExcluirNota;
         private System.Windows.Forms.BindingSource bindingSourceNfCab;
         private DevExpress.XtraEditors.TextEdit txtValorFrete;
-        private System.Windows.Forms.Label label5;
-        private DevExpress.XtraEditors.TextEdit txtDataHGrav;
-        private System.Windows.Forms.Label label4;
-        private System.Windows.Forms.Label SkinLabel40;
-        private DevExpress.XtraEditors.DateEdit txtDataLanc;
-        private DevExpress.XtraEditors.TextEdit txtFornNome;
-        private DevExpress.XtraEditors.TextEdit txtTotalNF;
-        private DevExpress.XtraEditors.TextEdit txtStatusNF;
-        private DevExpress.XtraEditors.TextEdit txtNumLanc;
-        private DevExpress.XtraEditors.DateEdit txtDataEmissao;
-        private DevExpress.XtraEditors.TextEdit txtEmpresaNome;
-        private DevExpress.XtraEditors.ButtonEdit txtChaveNFe;
-        private DevExpress.XtraEditors.TextEdit txtNumNF;
-        private System.Windows.Forms.Label SkinLabel29;
-        private System.Windows.Forms.Label label6;
-        private System.Windows.Forms.Label SkinLabel47;
-        private System.Windows.Forms.Label SkinLabel28;
-        private System.Windows.Forms.Label label28;
-        private System.Windows.Forms.Label SkinLabel30;
-        private System.Windows.Forms.Label SkinLabel1;
-        private System.Windows.Forms.Label label12;
         private Janus.Windows.GridEX.GridEX gridItensNota;
         private DevComponents.DotNetBar.ButtonItem btnLiberarFatura;
         private DevComponents.DotNetBar.Controls.CircularProgress circularProgressAtualizando;

@@ -20,20 +20,10 @@ namespace Balcao.Notas
     public partial class frmPedidoEntradaNF : DevExpress.XtraEditors.XtraForm
     {
         #region Controles
-        private DevComponents.DotNetBar.Bar barMenu;
-        private DevComponents.DotNetBar.ButtonItem btnNovoLanc;
-        private DevComponents.DotNetBar.ButtonItem btnGravarLanc;
-        private DevComponents.DotNetBar.PanelEx panelEx2;
-        private Janus.Windows.GridEX.GridEX gridFatura;
         public DevExpress.XtraEditors.DateEdit txtFaturaVencimento;
         public System.Windows.Forms.Label label11;
-        private DevExpress.XtraEditors.TextEdit txtFaturaValor;
-        private DevExpress.XtraEditors.TextEdit txtFaturaCodBarra;
         public System.Windows.Forms.Label SkinLabel46;
         public System.Windows.Forms.Label label10;
-        private DevComponents.DotNetBar.ExpandablePanel panelTop;
-        private DevComponents.DotNetBar.ExpandablePanel panelFatura;
-        private DevComponents.DotNetBar.ExpandablePanel panelDadosNF;
         public System.Windows.Forms.Label SkinLabel40;
         public DevExpress.XtraEditors.DateEdit txtDataLanc;
         public DevExpress.XtraEditors.TextEdit txtFornNome;
@@ -51,39 +41,12 @@ namespace Balcao.Notas
         public System.Windows.Forms.Label SkinLabel30;
         public System.Windows.Forms.Label SkinLabel1;
         public System.Windows.Forms.Label label12;
-        private Janus.Windows.GridEX.GridEX gridItensNota;
-        private Janus.Windows.GridEX.GridEX gridPedidos;
-        private DevComponents.DotNetBar.ButtonX btnFaturaExcluirItem;
-        private DevComponents.DotNetBar.ButtonX btnFaturaIncluirItem;
-        private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.BindingSource bindingSourceNfCab;
-        private DevComponents.DotNetBar.LabelX lblAtualizando;
-        private DevComponents.DotNetBar.Controls.CircularProgress circularProgressAtualizando;
         public DevComponents.DotNetBar.ButtonItem btnExcluirNota;
-        private DevComponents.DotNetBar.ButtonItem btnEtiqueta;
-        private DevComponents.DotNetBar.ButtonItem btnLiberarFatura;
-        private DevComponents.DotNetBar.LabelX labelX1;
-        private DevComponents.DotNetBar.ButtonItem btnImportarXml;
-        private DevComponents.DotNetBar.ButtonX btnAlterarFatura;
-        private DevExpress.XtraEditors.TextEdit txtFaturaDesconto;
         public System.Windows.Forms.Label label3;
         public DevExpress.XtraEditors.TextEdit txtDataHGrav;
         public System.Windows.Forms.Label label4;
-        private DevExpress.XtraEditors.TextEdit txtValorFrete;
         public System.Windows.Forms.Label label5;
-        private DevComponents.DotNetBar.ButtonItem btnConsultarLanc;
-        private DevComponents.DotNetBar.ButtonItem btnImpXmlArq;
-        private DevComponents.DotNetBar.ButtonItem btnImpXmlWebservice;
-        private DevComponents.DotNetBar.ButtonItem btnEtiqEntrada;
-        private DevComponents.DotNetBar.ButtonItem btnEtiquetaAlt;
         public DevExpress.XtraEditors.ButtonEdit txtChaveNFe;
-        private DevComponents.DotNetBar.ButtonItem btnEtiqAvulsa;
-        private DevComponents.DotNetBar.ComboBoxItem cmbTpEtq;
-        private DevComponents.Editors.ComboItem comboItem1;
-        private DevComponents.Editors.ComboItem comboItem2;
-        private DevComponents.DotNetBar.ButtonItem btnAjuda;
-        private System.ComponentModel.IContainer components = null;
         #endregion
 
         #region Construtor       

@@ -16,7 +16,7 @@ namespace Balcao.Notas
 
             // The company filter defaults to the current store. The public property lets a caller
             // change it before searching.
-            CodEmpresa = Balcao.Geral.Loja;
+            CodEmpresa = Geral.Loja;
         }
 
         private void frmPesquisaNotaEntrada_Load(object sender, EventArgs e)

@@ -2216,5 +2216,12 @@ namespace Balcao.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        
+        public static System.Drawing.Icon Maximus_BALCAO_Azul {
+            get {
+                object obj = ResourceManager.GetObject("Maximus_BALCAO_Azul", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
     }
 }

@@ -95,6 +95,8 @@ namespace EvveTia.Classes.Notas
         public DateTime DataEmissao { get; set; }
         [Coluna(NAO_MAPEADA = true)]
         public string NomePessoa { get; set; }
+        [Coluna(NAO_MAPEADA = true)]
+        public float PrecoMaximo { get; set; }
         /// <summary>
         /// Lotes do item, preenchidos pela tela que os mostra.
         /// </summary>
@@ -130,5 +132,9 @@ namespace EvveTia.Classes.Notas
         public float PrecoMaximo { get; set; }
         [Coluna(NAO_MAPEADA = true)]
         public bool Ok { get; set; }
+        [Coluna(NAO_MAPEADA = true)]
+        public string MedControlado { get; set; }
+        [Coluna(NAO_MAPEADA = true)]
+        public string MedAntibiotico { get; set; }
     }
 }

@@ -133,6 +133,35 @@ namespace EvveTia.Classes.Notas
         {
             DAL.ExecuteNonQuery(ProdutoSql.Comando("DELETE FROM DETNEW..NfEntradaCab WHERE CodEmpresa = @CodEmpresa AND NumLanc = @NumLanc", "@CodEmpresa", cab.CodEmpresa, "@NumLanc", cab.NumLanc));
         }
+        /// <summary>
+        /// O status da nota da chave; vazio quando a chave não foi lançada.
+        /// </summary>
+        public static string StatusNota(string chaveNfe)
+        {
+            return GetFindNFe(chaveNfe).Status ?? string.Empty;
+        }
+
+        /// <summary>
+        /// Notas da empresa no período de lançamento cujo número, fornecedor, status e confirmação
+        /// de recebimento atendem aos filtros (LIKE).
+        /// </summary>
+        public static List<NfEntradaCab> GetPesquisaNF(DateTime dataInicial, DateTime dataFinal, string numNF, string nomePessoa, string status, int codEmpresa, string confRecNF)
+        {
+            return ListT<NfEntradaCab>(ProdutoSql.Comando(SqlCab + "WHERE NfEntradaCab.CodEmpresa = @CodEmpresa AND " + SqlPesquisa,
+                "@CodEmpresa", codEmpresa, "@DataInicial", dataInicial.Date, "@DataFinal", dataFinal.Date.AddDays(1), "@NumNF", numNF ?? "%", "@Nome", nomePessoa ?? "%", "@Status", status ?? "%", "@ConfRecNF", confRecNF ?? "%"));
+        }
+
+        /// <summary>
+        /// Como GetPesquisaNF; a empresa 0 (a central) pesquisa as notas de todas as lojas.
+        /// </summary>
+        public static List<NfEntradaCab> GetPesquisaNF2(DateTime dataInicial, DateTime dataFinal, string numNF, string nomePessoa, string status, int codEmpresa, string confRecNF)
+        {
+            return ListT<NfEntradaCab>(ProdutoSql.Comando(SqlCab + "WHERE (@CodEmpresa = 0 OR NfEntradaCab.CodEmpresa = @CodEmpresa) AND " + SqlPesquisa,
+                "@CodEmpresa", codEmpresa, "@DataInicial", dataInicial.Date, "@DataFinal", dataFinal.Date.AddDays(1), "@NumNF", numNF ?? "%", "@Nome", nomePessoa ?? "%", "@Status", status ?? "%", "@ConfRecNF", confRecNF ?? "%"));
+        }
+
+        private const string SqlPesquisa = "NfEntradaCab.DataLanc >= @DataInicial AND NfEntradaCab.DataLanc < @DataFinal AND CAST(NfEntradaCab.NumNF AS varchar(20)) LIKE @NumNF " +
+                                           "AND COALESCE(Pessoa.Nome, '') LIKE @Nome AND COALESCE(NfEntradaCab.Status, '') LIKE @Status AND COALESCE(NfEntradaCab.ConfRecNF, 'N') LIKE @ConfRecNF ORDER BY NfEntradaCab.DataLanc, NfEntradaCab.NumNF";
     }
 
     /// <summary>
@@ -153,7 +182,7 @@ namespace EvveTia.Classes.Notas
 
         public static List<NfEntradaItens> GetItensNfe(long numLanc, int codEmpresa)
         {
-            return ListT<NfEntradaItens>(ProdutoSql.Comando("SELECT NfEntradaItens.*, Produto.DescricaoProduto FROM DETNEW..NfEntradaItens LEFT JOIN DETNEW..Produto ON Produto.CodProduto = NfEntradaItens.CodProduto " +
+            return ListT<NfEntradaItens>(ProdutoSql.Comando("SELECT NfEntradaItens.*, Produto.DescricaoProduto, Produto.MedControlado FROM DETNEW..NfEntradaItens LEFT JOIN DETNEW..Produto ON Produto.CodProduto = NfEntradaItens.CodProduto " +
                                                             "WHERE NfEntradaItens.CodEmpresa = @CodEmpresa AND NfEntradaItens.NumLanc = @NumLanc ORDER BY NfEntradaItens.SeqItem", "@CodEmpresa", codEmpresa, "@NumLanc", numLanc));
         }
 
@@ -179,6 +208,43 @@ namespace EvveTia.Classes.Notas
         {
             DAL.ExecuteNonQuery(ProdutoSql.Comando("DELETE FROM DETNEW..NfEntradaItens WHERE CodEmpresa = @CodEmpresa AND NumLanc = @NumLanc", "@CodEmpresa", cab.CodEmpresa, "@NumLanc", cab.NumLanc));
         }
+        /// <summary>
+        /// Quantidade ainda pendente no pedido para este item (crítica da nota contra o pedido).
+        /// </summary>
+        [DalviZa.Db.Coluna(NAO_MAPEADA = true)]
+        public float QuantPedido { get; set; }
+
+        [Coluna(NAO_MAPEADA = true)]
+        public float PrecoVenda { get; set; }
+        [Coluna(NAO_MAPEADA = true)]
+        public float PrecoPromocao { get; set; }
+
+        /// <summary>
+        /// Itens da nota da chave que ainda não têm produto da loja (CodProduto 0).
+        /// </summary>
+        public static List<NfEntradaItens> GetProdutosSemCorrelacao(string chaveNfe)
+        {
+            return ListT<NfEntradaItens>(ProdutoSql.Comando("SELECT NfEntradaItens.* FROM DETNEW..NfEntradaItens WHERE NfEntradaItens.ChaveNFE = @ChaveNFE AND COALESCE(NfEntradaItens.CodProduto, 0) = 0 ORDER BY NfEntradaItens.SeqItem",
+                "@ChaveNFE", chaveNfe ?? string.Empty));
+        }
+
+        /// <summary>
+        /// Dá aos itens sem produto da nota da chave o produto e a embalagem da correlação do
+        /// fornecedor da nota (mesmo código de barras e código do fornecedor).
+        /// </summary>
+        public static void UpdateCorrelacaoNfItens(string chaveNfe)
+        {
+            foreach (NfEntradaItens item in GetProdutosSemCorrelacao(chaveNfe))
+            {
+                ProdCorrelCodBarra correlacao = ListT<ProdCorrelCodBarra>(ProdutoSql.Comando("SELECT ProdCorrelCodBarra.* FROM DETNEW..ProdCorrelCodBarra INNER JOIN DETNEW..NfEntradaCab ON NfEntradaCab.CodPessoa = ProdCorrelCodBarra.CodPessoa " +
+                                                                                            "WHERE NfEntradaCab.ChaveNFE = @ChaveNFE AND ProdCorrelCodBarra.CodBarra = @CodBarra AND ProdCorrelCodBarra.CodProdForn = @CodProdForn AND ProdCorrelCodBarra.CodProduto > 0",
+                    "@ChaveNFE", chaveNfe, "@CodBarra", item.CodBarra ?? string.Empty, "@CodProdForn", item.CodProdFornec ?? string.Empty)).FirstOrDefault();
+                if (correlacao == null) continue;
+                item.CodProduto = correlacao.CodProduto;
+                item.QtdEmbCompra = correlacao.QtdEmbCompra;
+                UpdateItemNfe(item);
+            }
+        }
     }
 
     /// <summary>
@@ -189,7 +255,7 @@ namespace EvveTia.Classes.Notas
     {
         public static List<NfEntradaProdLotes> GetLotesProdutoNF(long numLanc, int codEmpresa)
         {
-            return ListT<NfEntradaProdLotes>(ProdutoSql.Comando("SELECT NfEntradaProdLotes.*, Produto.DescricaoProduto FROM DETNEW..NfEntradaProdLotes LEFT JOIN DETNEW..Produto ON Produto.CodProduto = NfEntradaProdLotes.CodProduto " +
+            return ListT<NfEntradaProdLotes>(ProdutoSql.Comando("SELECT NfEntradaProdLotes.*, Produto.DescricaoProduto, Produto.MedControlado, Produto.MedAntibiotico FROM DETNEW..NfEntradaProdLotes LEFT JOIN DETNEW..Produto ON Produto.CodProduto = NfEntradaProdLotes.CodProduto " +
                                                                 "WHERE NfEntradaProdLotes.CodEmpresa = @CodEmpresa AND NfEntradaProdLotes.NumLanc = @NumLanc ORDER BY NfEntradaProdLotes.SeqItem, NfEntradaProdLotes.NumLote", "@CodEmpresa", codEmpresa, "@NumLanc", numLanc));
         }
 
@@ -253,6 +319,7 @@ namespace EvveTia.Classes.Notas
         public int CodPessoa { get; set; }
         public string CodBarra { get; set; }
         public float Valor { get; set; }
+        public float Desconto { get; set; }
         public DateTime Vencimento { get; set; }
         public DateTime DataEmissao { get; set; }
         public DateTime DataLancamento { get; set; }

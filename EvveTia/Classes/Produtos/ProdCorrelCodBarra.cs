@@ -71,5 +71,30 @@ namespace EvveTia.Classes.Produtos
         {
             correlacoes.ForEach(Delete);
         }
+
+        /// <summary>
+        /// Grava a correlação do fornecedor para cada item ligado a um produto (código de barras e
+        /// código do fornecedor do item), e o produto no próprio item da nota.
+        /// </summary>
+        public static void SetCorrelacionarProdNF(List<Notas.NfEntradaItens> itens, int codPessoa)
+        {
+            foreach (Notas.NfEntradaItens item in itens.Where(i => i.CodProduto > 0))
+            {
+                AlterarCorrelacao(item, codPessoa);
+                Notas.NfEntradaItens.UpdateItemNfe(item);
+            }
+        }
+
+        /// <summary>
+        /// Liga o código de barras e o código do fornecedor do item ao produto do item: altera a
+        /// correlação que já existe ou inclui uma nova.
+        /// </summary>
+        public static void AlterarCorrelacao(Notas.NfEntradaItens item, int codPessoa)
+        {
+            var correlacao = new ProdCorrelCodBarra { CodPessoa = codPessoa, CodBarra = item.CodBarra ?? string.Empty, CodProdForn = item.CodProdFornec ?? string.Empty, CodProduto = item.CodProduto, QtdEmbCompra = Math.Max(item.QtdEmbCompra, 1) };
+            bool existe = Convert.ToInt32(DAL.ExecuteScalar(ProdutoSql.Comando("SELECT COUNT(*) FROM DETNEW..ProdCorrelCodBarra WHERE CodPessoa = @CodPessoa AND CodBarra = @CodBarra AND CodProdForn = @CodProdForn", correlacao.Chave()))) > 0;
+            if (existe) Update(correlacao);
+            else AddNew(correlacao);
+        }
     }
 }
