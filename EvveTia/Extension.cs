@@ -193,9 +193,15 @@ namespace EvveTia
         /// <summary>
         /// Data de vencimento do boleto pelo fator de vencimento (dias desde 07/10/1997).
         /// </summary>
+        /// <summary>
+        /// Vencimento do fator do boleto: dias desde 07/10/1997; o fator voltou a 1000 em
+        /// 22/02/2025 (FEBRABAN), e vale o ciclo mais perto de hoje.
+        /// </summary>
         public static DateTime ConvertDateFatorVencBoleto(this int fator)
         {
-            return new DateTime(1997, 10, 7).AddDays(fator);
+            DateTime vencimento = new DateTime(1997, 10, 7).AddDays(fator);
+            while (vencimento.AddDays(4500) < DateTime.Today) vencimento = vencimento.AddDays(9000);
+            return vencimento;
         }
 
         public static bool ValidaEmail(this string email)
