@@ -109,3 +109,54 @@ CREATE TABLE HistoricoTurno (
     DataHora datetime NULL
 )
 GO
+
+-- Ponto eletrônico (002 Ponto): as marcações do dia de cada funcionário e o banco de horas do mês.
+CREATE TABLE ControlePonto (
+    CodFuncionario int NOT NULL,
+    Data date NOT NULL,
+    Entrada time NULL,
+    SaidaAlm time NULL,
+    RetAlm time NULL,
+    Saida time NULL,
+    Loja int NULL,
+    MtvFalta int NULL,
+    JustFalta varchar(60) NULL,
+    Obs varchar(200) NULL,
+    Conf int NULL
+)
+GO
+CREATE TABLE BancoHorasPonto (
+    CodFuncionario int NOT NULL,
+    Mes int NOT NULL,
+    Ano int NOT NULL,
+    HorasExtra int NULL
+)
+GO
+-- 002 Restrito: o fechamento confirmado do operador, o valor informado de cada forma de pagamento.
+CREATE TABLE FechaCaixa (
+    Codigo int NULL,
+    Operador int NULL,
+    Data datetime NULL,
+    CentroCust int NULL,
+    ValorLanc numeric(15,2) NULL,
+    CodEmpresa int NULL,
+    Gerente varchar(30) NULL
+)
+GO
+-- 002 Balcao pre-sale: each earlier version of a pre-sale's items, numbered per pre-sale.
+CREATE TABLE HistPreVendaProd (
+    NumLanc int NOT NULL,
+    NumPrevenda bigint NOT NULL,
+    CodProduto bigint NOT NULL,
+    QuantSol int NULL,
+    QuantAut int NULL,
+    Ean varchar(20) NULL,
+    Preco decimal(15,2) NULL,
+    ValorSub decimal(15,2) NULL,
+    PLiquido decimal(15,2) NULL,
+    Mensagem varchar(200) NULL,
+    Lote varchar(30) NULL,
+    CodEmpresa int NOT NULL,
+    CodVendedor int NULL
+)
+GO

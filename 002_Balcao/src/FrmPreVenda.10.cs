@@ -17,27 +17,17 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports;
 using DevExpress.XtraReports.UI;
 using Balcao.ApiWsPbmBalcao;
-using Balcao.Base;
-using Balcao.Base._Classes;
 using Balcao.PBMS;
-using Balcao.Repositorios;
 using EvveTia;
 using EvveTia.Classes;
 using EvveTia.Classes.Beneficios;
 using EvveTia.Classes.Geral;
 using EvveTia.Classes.Caixa;
-using EvveTia.Interface.Geral;
 using DalviZa;
 using SelroVia._ClassesUtil;
-using SelroVia.Relatorios;
 using EvveTia.Classes.Config;
 using EvveTia.Classes.Convenio;
 using EvveTia.Classes.Produtos;
-using EvveTia.Classes.Servicos;
-using Balcao.Base.ClassesExtend;
-using DalviZa.GerenciadorNegocio;
-using Balcao.PBM;
-using EvveTia.Classes.Convenio.ConveniadoSegmentos;
 
 #endregion
 
@@ -117,7 +107,7 @@ namespace Balcao
                             qtd = 1;
 
                         // The quantity decides which multi-unit promotional tier applies.
-                        return ProdPromocaoMult.RetornaPrecoPromoMult(Prd, qtd);
+                        return (decimal)ProdPromocaoMult.RetornaPrecoPromoMult(Prd, qtd);
                     }
 
                     return Prd.BProdPreco.PrecoVenda.ToDecimal();
@@ -261,7 +251,7 @@ namespace Balcao
                 if (!TrataProdutos())
                     return;
 
-                Balcao.PBMS.FrmEP frm = new FrmEP(_identificadorVendaPbm) { Convenio = 10, Banner = id };
+                global::Balcao.PBMS.FrmEP frm = new FrmEP(_identificadorVendaPbm) { Convenio = 10, Banner = id };
 
                 CaregarPBM = true;
                 CarregarDados(true);

@@ -10,30 +10,14 @@ using EvveTia.Classes;
 using EvveTia.Classes.Beneficios;
 using EvveTia.Classes.Config;
 using EvveTia.Classes.Geral;
-using EvveTia.Classes.NotaFiscal;
 using EvveTia.Classes.Produtos;
-using EvveTia.Controles;
 using DalviZa;
 using DalviZa.Db;
-using DalviZa.Transacional;
 using DalviZa.Util;
-using MaximusIntegracao.MaximusIntegracaoEntregasWs;
-using MaximusModel;
-using MaximusModel.Models;
-using BraviMex.ApiSngpcMaximus;
 using SelroVia;
 using SelroVia._ClassesUtil;
-using SelroVia._FormsConfig;
 using SelroVia._FormsConvenio;
-using SelroVia._FormsFarmaceutico;
-using SelroVia._FormsLogin;
-using SelroVia._FormsProduto;
-using SelroVia._FormsReceita;
 using SelroVia._FormsReport;
-using SelroVia._UserControl;
-using SelroVia._UserControl.FarmacoControlado.Controles;
-using MX.Common.Modelo.Core;
-using MX.Common.Modelo.Vendas.Core;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -135,7 +119,7 @@ namespace  Balcao
             // product with no tiers gets an empty list.
             List<ProdPromocaoMult> listaMultiplo = ProdPromocaoMult.ListaGeral.ContainsKey(Prd.BProduto.CodProduto) ? ProdPromocaoMult.ListaGeral[Prd.BProduto.CodProduto].OrderByDescending(b => b.PPromMultiplo).ToList() : new List<ProdPromocaoMult>();
             int index = Produtos.FindIndex(i => i.Codigo == PrdAtual.Codigo);
-            decimal prcPromocao = ProdPromocaoMult.RetoraPrecoProm(Prd, local_qtde, listaMultiplo);
+            decimal prcPromocao = (decimal)ProdPromocaoMult.RetoraPrecoProm(Prd, local_qtde, listaMultiplo);
             // When no promotion applies, the regular selling price is used as the total.
             if (prcPromocao == 0)
                 prcPromocao = Prd.BProdPreco.PrecoVenda.ToDecimal();

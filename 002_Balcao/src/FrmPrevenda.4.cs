@@ -3,29 +3,15 @@ using DevExpress.XtraBars;
 using Balcao.ApiWsPbmBalcao;
 using EvveTia;
 using EvveTia.Classes.Caixa;
-using EvveTia.Classes.Compartilhado;
 using EvveTia.Classes.Config;
 using EvveTia.Classes.Convenio;
-using EvveTia.Classes.Cpfnanota;
-using EvveTia.Classes.Fidelidade;
 using EvveTia.Classes.Geral;
 using EvveTia.Classes.Gestao;
-using EvveTia.Classes.Impressora;
 using EvveTia.Classes.Produtos;
-using EvveTia.Controls;
-using EvveTia.Controls.Debug;
-using EvveTia.Controls.Helpers;
-using EvveTia.Imp;
-using EvveTia.LeituraArquivo;
-using EntityFramework.Entity;
-using EntityFramework.FiscalVencimentoBalcao;
 using DalviZa;
 using DalviZa.Db;
-using DalviZa.Helpers;
 using DalviZa.Util;
 using SelroVia._ClassesUtil;
-using SelroVia.Balcao;
-using SelroVia.Balcao.Impressao;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -34,11 +20,8 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Runtime.Remoting.Messaging;
-using System.ServiceModel;
 using System.Web.Services.Protocols;
 using System.Windows.Forms;
-using SelroVia.Balcao.Impressao.ImpressaoOrcamento;
-using SelroVia.BeltavikImpressao;
 
 namespace Balcao
 {
@@ -574,15 +557,5 @@ namespace Balcao
         } 
         #endregion
 
-        #region ImprimirOrcamento
-        /// <summary>
-        /// Prints the quote with the current benefit programme data. segViaRenegociacao is passed
-        /// through unchanged.
-        /// </summary>
-        private void MontarOrcamento(long numPre, bool segViaRenegociacao = false)
-        {
-            Impressao.ImprimirOrcamento(numPre, _pbm, segViaRenegociacao);
-        }
-        #endregion  
     }
 }

@@ -7,27 +7,13 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using EvveTia;
-using EvveTia.Banco.Produto;
 using EvveTia.Classes.AcessoDados;
 using EvveTia.Classes.Config;
-using EvveTia.Classes.Empresa;
-using EvveTia.Classes.Financeiro.Cheques;
-using EvveTia.Classes.Forms;
-using EvveTia.Classes.Forms.Report;
 using EvveTia.Classes.Geral;
-using EvveTia.Classes.Lista;
-using EvveTia.Classes.Pedidos;
-using EvveTia.Classes.Relatorios;
-using EvveTia.Forms.Report;
-using EvveTia.Producao.ConciliacaoCartao;
-using EvveTia.Properties;
 using EvveTia.Forms;
-using Framework;
 using Balcao.Restrito;
 using System.Diagnostics;
-using Soldaren.WsGeral;
 using System.Text;
-using EvveTia.Classes.Extensoes;
 using DevComponents.DotNetBar;
 namespace Soldaren
 {
@@ -2489,6 +2475,29 @@ namespace Soldaren
             this.menuStrip1.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
+        }
+
+        /// <summary>
+        /// Botões da faixa e do menu de customização: abre a tela cujo tipo está em
+        /// AccessibleDescription, depois da permissão do departamento em
+        /// AccessibleDefaultActionDescription, como TolItemMenuClic_Click faz com os atalhos.
+        /// </summary>
+        private void ItemMenuClic_Click(object sender, EventArgs e)
+        {
+            var c1 = ((ButtonItem)sender).AccessibleDescription;
+            var c2 = ((ButtonItem)sender).AccessibleDefaultActionDescription;
+            string Retorno = "";
+            if (!ConfigPermADM.Validar(c2, Controle.DepartAtual, ref Retorno))
+            {
+                return;
+            }
+
+            Form tela = Controle.AbrirForm(c1);
+            if (tela != null)
+            {
+                tela.MdiParent = this;
+                tela.Show();
+            }
         }
     }
 }

@@ -21,6 +21,9 @@ namespace DevExpress.XtraEditors
     {
         public bool CloseBox { get => ControlBox; set => ControlBox = value; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        /// <summary>The form's background image and its layout, as the designer stores them.</summary>
+        public Image BackgroundImageStore { get => BackgroundImage; set => BackgroundImage = value; }
+        public ImageLayout BackgroundImageLayoutStore { get => BackgroundImageLayout; set => BackgroundImageLayout = value; }
     }
 
     public class XtraUserControl : UserControl
@@ -217,6 +220,8 @@ namespace DevExpress.XtraEditors
         }
         /// <summary>The items as DevExpress lists them: each with its check state.</summary>
         public new CheckedListBoxControlItems Items => new CheckedListBoxControlItems(this, base.Items);
+        /// <summary>Kept: a Windows Forms checked list takes one selected item at a time.</summary>
+        public new SelectionMode SelectionMode { get; set; }
     }
 
     // Tiles: each item is a button that raises ItemClick with itself.

@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using System;
 
 using EvveTia.Classes.Produtos;
+using Soldaren.Geral;
 using EvveTia;
 using System.Linq;
 using System.Collections.Generic;
@@ -15,6 +16,7 @@ using Janus.Windows.GridEX;
 
 namespace Soldaren.Produtos
 {
+    using Geral = EvveTia.Geral;
     public partial class frmProdAltPrecosGlobal : OfficeForm
     {
         #region variaveis
