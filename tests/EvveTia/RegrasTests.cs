@@ -19,7 +19,7 @@ namespace Tests.EvveTia
             Assert.False(Extension.ValidadeCodeEan("7891234567896"));
             Assert.True(Extension.ValidadeCodeEan(Extension.GerarCodBarraEAN13(123)));
             Assert.Equal(5, Extension.DigitoModule10("001905009"));
-            Assert.Equal(new DateTime(2000, 7, 3), Extension.ConvertDateFatorVencBoleto(1000));
+            Assert.Equal(new DateTime(2025, 2, 22), Extension.ConvertDateFatorVencBoleto(1000));
         }
 
         [Fact]
