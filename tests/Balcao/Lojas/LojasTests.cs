@@ -258,5 +258,29 @@ namespace Tests.Balcao.Lojas
             }
             Assert.Equal(";77;", DAL.ExecuteScalar(CommandSql.Select("SELECT MAX(NotasPed) FROM DETNEW..PedidoRetornos WHERE NumPedido = " + pedido)));
         }
+    
+        [Fact]
+        public void A_customer_is_saved_with_a_new_code_and_is_deleted_only_while_no_sale_stands_in_their_name()
+        {
+            object cadastro = Activator.CreateInstance(typeof(global::Balcao.Geral).Assembly.GetType("Balcao.Balcao._FmrCadPessoa"), true);
+            var comCompra = new global::EvveTia.Classes.Geral.Pessoa { Nome = "CLIENTE COM COMPRA", Tipo = 0, DataNascimento = DateTime.Today, DataCadastro = DateTime.Today };
+            var semCompra = new global::EvveTia.Classes.Geral.Pessoa { Nome = "CLIENTE SEM COMPRA", Tipo = 0, DataNascimento = DateTime.Today, DataCadastro = DateTime.Today };
+            Chamar(cadastro, "Gravar", comCompra);
+            Chamar(cadastro, "Gravar", semCompra);
+            Assert.True(semCompra.CodPessoa > comCompra.CodPessoa);
+            Assert.Equal("CLIENTE COM COMPRA", global::EvveTia.Classes.Geral.Pessoa.Buscar(comCompra.CodPessoa).Nome);
+            Sql("INSERT INTO CAIXA..CupomFiscal (CodEmpresa_cf, NroCupom_cf, Sequencia_cf, DataHora_cf, Status_cf, Cliente_cf, CodProduto_cf, Quantidade_cf) VALUES (@Loja, @Cupom, 1, @Data, 'F', @Cli, 1, 1)",
+                "@Loja", Loja, "@Cupom", BancoEvveTia.NovoCodigo(), "@Data", DateTime.Now, "@Cli", comCompra.CodPessoa);
+
+            using (var atendente = new Atendente())
+            {
+                var excluir = cadastro.GetType().GetMethod("Excluir");
+                Assert.False((bool)excluir.Invoke(cadastro, new object[] { comCompra }));
+                Assert.True((bool)excluir.Invoke(cadastro, new object[] { semCompra }));
+                Assert.Single(atendente.Mensagens);
+            }
+            Assert.NotNull(global::EvveTia.Classes.Geral.Pessoa.Buscar(comCompra.CodPessoa));
+            Assert.Null(global::EvveTia.Classes.Geral.Pessoa.Buscar(semCompra.CodPessoa));
+        }
     }
 }
