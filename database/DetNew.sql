@@ -515,12 +515,8 @@ CREATE TABLE PREVENDA (
     UsrAprovou varchar(30) NULL,
     Crm int NULL,
     UfCrm varchar(2) NULL,
-    TipoPrescritor int NULL
-)
-GO
-    CodPessoa int NULL,
-    Data datetime NULL,
-    Status varchar(2) NULL
+    TipoPrescritor int NULL,
+    CodPessoa int NULL
 )
 GO
 CREATE TABLE ProdProxVencimento (

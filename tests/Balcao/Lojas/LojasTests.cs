@@ -282,5 +282,29 @@ namespace Tests.Balcao.Lojas
             Assert.NotNull(global::EvveTia.Classes.Geral.Pessoa.Buscar(comCompra.CodPessoa));
             Assert.Null(global::EvveTia.Classes.Geral.Pessoa.Buscar(semCompra.CodPessoa));
         }
+    
+        [Fact]
+        public void Confirming_continuous_use_saves_only_the_ticked_products_for_the_customer()
+        {
+            int cliente = BancoEvveTia.NovoCodigo();
+            long marcado = NovoProduto("METFORMINA"), outro = NovoProduto("PROTETOR SOLAR");
+            using (var tela = new global::Balcao.Balcao.FrmUsoContinuo { CodPessoa = cliente })
+            {
+                tela.SetProdutos(new List<global::Balcao.ApiWsPbmBalcao.ProdAutorizacao>
+                {
+                    new global::Balcao.ApiWsPbmBalcao.ProdAutorizacao { Codigo = marcado.ToString(), Descricao = "METFORMINA", Quantidade = 2 },
+                    new global::Balcao.ApiWsPbmBalcao.ProdAutorizacao { Codigo = outro.ToString(), Descricao = "PROTETOR SOLAR", Quantidade = 1 }
+                });
+                tela.Show();
+                var grade = (Janus.Windows.GridEX.GridEX)Campo(tela, "dgUsoContinuo");
+                grade.GetRows().Single(r => ((global::EvveTia.Classes.Geral.PesUsoContinuo)r.DataRow).CodProduto == marcado).IsChecked = true;
+                Chamar(tela, "btnConfirm_Click", null, EventArgs.Empty);
+
+                Assert.True(tela.Retorno);
+                var salvo = global::EvveTia.Classes.Geral.PesUsoContinuo.Buscar(cliente).Single();
+                Assert.Equal(marcado, salvo.CodProduto);
+                Assert.Equal(2, salvo.QtdUltCompra);
+            }
+        }
     }
 }
