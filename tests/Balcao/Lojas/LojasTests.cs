@@ -306,5 +306,31 @@ namespace Tests.Balcao.Lojas
                 Assert.Equal(2, salvo.QtdUltCompra);
             }
         }
+    
+        [Fact]
+        public void Receiving_a_new_model_transfer_refuses_an_unexplained_divergence_and_closes_the_check_when_counts_match()
+        {
+            long a = NovoProduto("LORATADINA");
+            var transf = new global::EvveTia.Classes._Transferencia.Transf { CodLojaOrigem = 2, CodLojaDestino = Loja, Status = global::EvveTia.Classes._Transferencia.eStatusTransfProduto.Conferencia };
+            transf = global::EvveTia.Classes._Transferencia.Transf.Salva(transf, global::DalviZa.Db.eTipoPersistencia.INSERIR, Loja);
+            global::EvveTia.Classes._Transferencia.TransfProduto.Salvar(transf, new List<global::EvveTia.Classes._Transferencia.TransfProduto> { new global::EvveTia.Classes._Transferencia.TransfProduto { CodProduto = a, Qtde = 2 } });
+            var origem = new global::EvveTia.Classes.Geral.EmpresaNf { CodEmpresa = 2, RazaoSocial = "LOJA 2" };
+            using (var atendente = new Atendente())
+            using (var tela = new global::Balcao.Balcao._Transferencia.FrmAdicionarProdutosTransf(transf, origem, false, false, true))
+            {
+                tela.Show();
+                Escanear(tela, "txtPesquisarProduto", "txtPesquisarProduto_KeyPress", a.ToString());
+                Chamar(tela, "btnConfirmar_Click", null, EventArgs.Empty);
+                Assert.Single(atendente.Mensagens);
+                Assert.NotEqual(DialogResult.OK, tela.DialogResult);
+
+                Escanear(tela, "txtPesquisarProduto", "txtPesquisarProduto_KeyPress", a.ToString());
+                Chamar(tela, "btnConfirmar_Click", null, EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, tela.DialogResult);
+                Assert.Equal(2, global::EvveTia.Classes._Transferencia.TransfProduto.GetTransfProdutos(transf).Single().QtdeRecebida);
+                Assert.Equal((int)global::EvveTia.Classes._Transferencia.eStatusTransfProduto.Conferido,
+                    Convert.ToInt32(DAL.ExecuteScalar(CommandSql.Select("SELECT Status FROM DETNEW..Transf WHERE CodTransf = " + transf.CodTransf))));
+            }
+        }
     }
 }
