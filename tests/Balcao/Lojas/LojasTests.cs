@@ -258,5 +258,79 @@ namespace Tests.Balcao.Lojas
             }
             Assert.Equal(";77;", DAL.ExecuteScalar(CommandSql.Select("SELECT MAX(NotasPed) FROM DETNEW..PedidoRetornos WHERE NumPedido = " + pedido)));
         }
+    
+        [Fact]
+        public void A_customer_is_saved_with_a_new_code_and_is_deleted_only_while_no_sale_stands_in_their_name()
+        {
+            object cadastro = Activator.CreateInstance(typeof(global::Balcao.Geral).Assembly.GetType("Balcao.Balcao._FmrCadPessoa"), true);
+            var comCompra = new global::EvveTia.Classes.Geral.Pessoa { Nome = "CLIENTE COM COMPRA", Tipo = 0, DataNascimento = DateTime.Today, DataCadastro = DateTime.Today };
+            var semCompra = new global::EvveTia.Classes.Geral.Pessoa { Nome = "CLIENTE SEM COMPRA", Tipo = 0, DataNascimento = DateTime.Today, DataCadastro = DateTime.Today };
+            Chamar(cadastro, "Gravar", comCompra);
+            Chamar(cadastro, "Gravar", semCompra);
+            Assert.True(semCompra.CodPessoa > comCompra.CodPessoa);
+            Assert.Equal("CLIENTE COM COMPRA", global::EvveTia.Classes.Geral.Pessoa.Buscar(comCompra.CodPessoa).Nome);
+            Sql("INSERT INTO CAIXA..CupomFiscal (CodEmpresa_cf, NroCupom_cf, Sequencia_cf, DataHora_cf, Status_cf, Cliente_cf, CodProduto_cf, Quantidade_cf) VALUES (@Loja, @Cupom, 1, @Data, 'F', @Cli, 1, 1)",
+                "@Loja", Loja, "@Cupom", BancoEvveTia.NovoCodigo(), "@Data", DateTime.Now, "@Cli", comCompra.CodPessoa);
+
+            using (var atendente = new Atendente())
+            {
+                var excluir = cadastro.GetType().GetMethod("Excluir");
+                Assert.False((bool)excluir.Invoke(cadastro, new object[] { comCompra }));
+                Assert.True((bool)excluir.Invoke(cadastro, new object[] { semCompra }));
+                Assert.Single(atendente.Mensagens);
+            }
+            Assert.NotNull(global::EvveTia.Classes.Geral.Pessoa.Buscar(comCompra.CodPessoa));
+            Assert.Null(global::EvveTia.Classes.Geral.Pessoa.Buscar(semCompra.CodPessoa));
+        }
+    
+        [Fact]
+        public void Confirming_continuous_use_saves_only_the_ticked_products_for_the_customer()
+        {
+            int cliente = BancoEvveTia.NovoCodigo();
+            long marcado = NovoProduto("METFORMINA"), outro = NovoProduto("PROTETOR SOLAR");
+            using (var tela = new global::Balcao.Balcao.FrmUsoContinuo { CodPessoa = cliente })
+            {
+                tela.SetProdutos(new List<global::Balcao.ApiWsPbmBalcao.ProdAutorizacao>
+                {
+                    new global::Balcao.ApiWsPbmBalcao.ProdAutorizacao { Codigo = marcado.ToString(), Descricao = "METFORMINA", Quantidade = 2 },
+                    new global::Balcao.ApiWsPbmBalcao.ProdAutorizacao { Codigo = outro.ToString(), Descricao = "PROTETOR SOLAR", Quantidade = 1 }
+                });
+                tela.Show();
+                var grade = (Janus.Windows.GridEX.GridEX)Campo(tela, "dgUsoContinuo");
+                grade.GetRows().Single(r => ((global::EvveTia.Classes.Geral.PesUsoContinuo)r.DataRow).CodProduto == marcado).IsChecked = true;
+                Chamar(tela, "btnConfirm_Click", null, EventArgs.Empty);
+
+                Assert.True(tela.Retorno);
+                var salvo = global::EvveTia.Classes.Geral.PesUsoContinuo.Buscar(cliente).Single();
+                Assert.Equal(marcado, salvo.CodProduto);
+                Assert.Equal(2, salvo.QtdUltCompra);
+            }
+        }
+    
+        [Fact]
+        public void Receiving_a_new_model_transfer_refuses_an_unexplained_divergence_and_closes_the_check_when_counts_match()
+        {
+            long a = NovoProduto("LORATADINA");
+            var transf = new global::EvveTia.Classes._Transferencia.Transf { CodLojaOrigem = 2, CodLojaDestino = Loja, Status = global::EvveTia.Classes._Transferencia.eStatusTransfProduto.Conferencia };
+            transf = global::EvveTia.Classes._Transferencia.Transf.Salva(transf, global::DalviZa.Db.eTipoPersistencia.INSERIR, Loja);
+            global::EvveTia.Classes._Transferencia.TransfProduto.Salvar(transf, new List<global::EvveTia.Classes._Transferencia.TransfProduto> { new global::EvveTia.Classes._Transferencia.TransfProduto { CodProduto = a, Qtde = 2 } });
+            var origem = new global::EvveTia.Classes.Geral.EmpresaNf { CodEmpresa = 2, RazaoSocial = "LOJA 2" };
+            using (var atendente = new Atendente())
+            using (var tela = new global::Balcao.Balcao._Transferencia.FrmAdicionarProdutosTransf(transf, origem, false, false, true))
+            {
+                tela.Show();
+                Escanear(tela, "txtPesquisarProduto", "txtPesquisarProduto_KeyPress", a.ToString());
+                Chamar(tela, "btnConfirmar_Click", null, EventArgs.Empty);
+                Assert.Single(atendente.Mensagens);
+                Assert.NotEqual(DialogResult.OK, tela.DialogResult);
+
+                Escanear(tela, "txtPesquisarProduto", "txtPesquisarProduto_KeyPress", a.ToString());
+                Chamar(tela, "btnConfirmar_Click", null, EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, tela.DialogResult);
+                Assert.Equal(2, global::EvveTia.Classes._Transferencia.TransfProduto.GetTransfProdutos(transf).Single().QtdeRecebida);
+                Assert.Equal((int)global::EvveTia.Classes._Transferencia.eStatusTransfProduto.Conferido,
+                    Convert.ToInt32(DAL.ExecuteScalar(CommandSql.Select("SELECT Status FROM DETNEW..Transf WHERE CodTransf = " + transf.CodTransf))));
+            }
+        }
     }
 }
