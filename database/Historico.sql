@@ -160,3 +160,14 @@ CREATE TABLE HistPreVendaProd (
     CodVendedor int NULL
 )
 GO
+-- The products of an agreement purchase (the counter's pre-sale deletes them with the purchase).
+CREATE TABLE ProdComprasConv (
+    CodEmpresa int NOT NULL,
+    CodPessoa int NOT NULL,
+    Autorizacao bigint NOT NULL,
+    CodProduto bigint NULL,
+    Quantidade int NULL,
+    Valor numeric(15,2) NULL,
+    AnteDuplicacao varchar(30) NULL
+)
+GO

@@ -86,6 +86,71 @@ namespace Tests.Balcao.PreVenda
             });
         }
 
+        [Fact]
+        public void A_customer_typed_by_code_goes_with_the_saved_pre_sale()
+        {
+            long produto = NovoProduto();
+            int vendedor = NovoVendedor(produto, 0);
+            int cliente = vendedor;
+            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES (@p0, 'MARIA CLIENTE')", cliente);
+            NaTela((tela, atendente) =>
+            {
+                Campo(tela, "txtCodCliente").EditValue = cliente.ToString();
+                tela.txtCodCliente_KeyPress(null, new KeyPressEventArgs('\r'));
+                Assert.Equal(cliente, Geral.CliAtual.CodPessoa);
+                Assert.Equal("MARIA CLIENTE", Campo(tela, "txtNomeCliente").EditValue);
+
+                tela.AdicionarItem(vendedor, produto.ToString());
+                var salva = Geral.ApiWsPbm.BuscaAutorizacao(Gravar(tela, atendente));
+                Assert.Equal(cliente, salva.CodCliPV);
+                Assert.Equal("MARIA CLIENTE", salva.NomePac);
+            });
+        }
+
+        [Fact]
+        public void F5_asks_before_dropping_the_items_that_were_not_saved()
+        {
+            long produto = NovoProduto();
+            int vendedor = NovoVendedor(produto, 0);
+            NaTela((tela, atendente) =>
+            {
+                tela.AdicionarItem(vendedor, produto.ToString());
+                Tecla(tela, Keys.F5);
+                Assert.Contains(atendente.Mensagens, m => m.Contains("DESEJA LIMPAR E DESCONSIDERAR AS ALTERAÇÕES?"));
+                Assert.Empty(tela.Produtos);
+            });
+        }
+
+        [Fact]
+        public void F10_cancels_a_saved_pre_sale_with_the_justification_typed()
+        {
+            long produto = NovoProduto();
+            int vendedor = NovoVendedor(produto, 0);
+            NaTela((tela, atendente) =>
+            {
+                tela.AdicionarItem(vendedor, produto.ToString());
+                long numero = Gravar(tela, atendente);
+                tela.AbrirPreVenda(numero);
+
+                using (var justificativa = new Timer { Interval = 50 })
+                {
+                    justificativa.Tick += (s, e) =>
+                    {
+                        var input = Application.OpenForms.OfType<global::Balcao.FrmInput>().FirstOrDefault(f => f.Visible);
+                        if (input == null) return;
+                        justificativa.Stop();
+                        FindAll<DevExpress.XtraEditors.MemoEdit>(input).Single().Text = "CLIENTE DESISTIU";
+                        FindAll<DevExpress.XtraEditors.SimpleButton>(input).Single().PerformClick();
+                    };
+                    justificativa.Start();
+                    Tecla(tela, Keys.F10);
+                }
+
+                Assert.Equal("C", Geral.ApiWsPbm.BuscaAutorizacao(numero).Status);
+                Assert.Equal("CLIENTE DESISTIU", Convert.ToString(Escalar("SELECT MAX(Descricao) FROM Historico..LogSistema WHERE Acao = 'EXCLVENDA' AND Valor = @p0", (float)numero)));
+            });
+        }
+
         /// <summary>Opens the pre-sale in a main window, answering its message boxes with OK.</summary>
         private static void NaTela(Action<FrmPreVenda, Atendente> corpo)
         {
@@ -110,6 +175,21 @@ namespace Tests.Balcao.PreVenda
             atendente.Mensagens.Clear();
             Tecla(tela, Keys.F2);
             return Convert.ToInt64(atendente.Mensagens.First(m => m.StartsWith("PRÉ-VENDA Nº")).Split(':')[1].Trim());
+        }
+
+        private static System.Collections.Generic.IEnumerable<T> FindAll<T>(Control pai) where T : Control
+        {
+            foreach (Control c in pai.Controls)
+            {
+                if (c is T t) yield return t;
+                foreach (var d in FindAll<T>(c)) yield return d;
+            }
+        }
+
+        /// <summary>An editor of the screen, as the user types in it.</summary>
+        private static DevExpress.XtraEditors.TextEdit Campo(FrmPreVenda tela, string nome)
+        {
+            return (DevExpress.XtraEditors.TextEdit)typeof(FrmPreVenda).GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tela);
         }
 
         /// <summary>A key as the form receives it from the keyboard, before the focused editor.</summary>
