@@ -151,6 +151,69 @@ namespace Tests.Balcao.PreVenda
             });
         }
 
+        [Fact]
+        public void F9_takes_the_payment_and_saves_the_sale_with_it()
+        {
+            long produto = NovoProduto();
+            int vendedor = NovoVendedor(produto, 0);
+            int forma = vendedor % 30000 + 1000;
+            Sql("INSERT INTO CAIXA..FormaPagto (Codigo_fp, Descricao_fp, IsAtiva) VALUES (@p0, 'DINHEIRO', 1)", forma);
+            NaTela((tela, atendente) =>
+            {
+                tela.AdicionarItem(vendedor, produto.ToString());
+                using (var pagamento = new Timer { Interval = 50 })
+                {
+                    pagamento.Tick += (s, e) =>
+                    {
+                        var uc = global::Balcao.UcFormaPagamento._instancia;
+                        if (uc?.FindForm() == null || !uc.FindForm().Visible) return;
+                        pagamento.Stop();
+                        uc.cbbFormaPagamento.EditValue = forma;
+                        FindAll<DevExpress.XtraEditors.SimpleButton>(uc).Single(b => b.Text == "Adicionar").PerformClick();
+                        FindAll<DevExpress.XtraEditors.SimpleButton>(uc).Single(b => b.Text == "Confirmar").PerformClick();
+                    };
+                    pagamento.Start();
+                    Tecla(tela, Keys.F9);
+                }
+
+                long numero = Convert.ToInt64(atendente.Mensagens.First(m => m.StartsWith("PRÉ-VENDA Nº")).Split(':')[1].Trim());
+                var pago = Assert.Single(Geral.ApiWsPbm.BuscaAutorizacao(numero).Fechamento);
+                Assert.Equal(forma, pago.CodFormaPagto);
+                Assert.Equal(8.5m, pago.Valor);
+            });
+        }
+
+        [Fact]
+        public void F4_takes_the_delivery_and_finishing_the_sale_saves_it_with_the_pre_sale()
+        {
+            long produto = NovoProduto();
+            int vendedor = NovoVendedor(produto, 0);
+            NaTela((tela, atendente) =>
+            {
+                tela.AdicionarItem(vendedor, produto.ToString());
+                using (var entrega = new Timer { Interval = 50 })
+                {
+                    entrega.Tick += (s, e) =>
+                    {
+                        var uc = global::Balcao.UcEntrega._instancia;
+                        if (uc?.FindForm() == null || !uc.FindForm().Visible) return;
+                        entrega.Stop();
+                        uc.txtContato.EditValue = "JOAO";
+                        uc.txtEndereco.EditValue = "RUA A, 10";
+                        FindAll<DevExpress.XtraEditors.SimpleButton>(uc).Single(b => b.Text == "Confirmar").PerformClick();
+                    };
+                    entrega.Start();
+                    Tecla(tela, Keys.F4);
+                }
+
+                Assert.Contains(atendente.Mensagens, m => m.Contains("DESEJA FINALIZAR A VENDA AGORA?"));
+                long numero = Convert.ToInt64(atendente.Mensagens.First(m => m.StartsWith("PRÉ-VENDA Nº")).Split(':')[1].Trim());
+                var salva = Geral.ApiWsPbm.BuscaAutorizacao(numero);
+                Assert.Equal("JOAO", salva.Entrega.Contato);
+                Assert.Equal("RUA A, 10", salva.Entrega.Endereco);
+            });
+        }
+
         /// <summary>Opens the pre-sale in a main window, answering its message boxes with OK.</summary>
         private static void NaTela(Action<FrmPreVenda, Atendente> corpo)
         {
