@@ -14,11 +14,14 @@ namespace Balcao
     /// </summary>
     public static class Geral
     {
-        /// <summary>A loja atual, a mesma de EvveTia.Classes.Geral.Geral.NumeroLoja.</summary>
+        /// <summary>
+        /// A loja atual, a mesma de EvveTia.Classes.Geral.Geral.NumeroLoja e da que as rotinas de
+        /// DalviZa e a pré-venda leem (GerenciadorStatico.NumeroLoja).
+        /// </summary>
         public static int Loja
         {
             get => EvveTia.Classes.Geral.Geral.NumeroLoja;
-            set => EvveTia.Classes.Geral.Geral.NumeroLoja = value;
+            set => EvveTia.Classes.Geral.Geral.NumeroLoja = DalviZa.GerenciadorStatico.NumeroLoja = value;
         }
 
         public static bool AcessoADM

@@ -214,6 +214,41 @@ namespace Tests.Balcao.PreVenda
             });
         }
 
+        [Fact]
+        public void Alt_O_saves_a_quote_and_prints_its_lines_with_the_store_and_the_prices()
+        {
+            long produto = NovoProduto();
+            int vendedor = NovoVendedor(produto, 0);
+            Sql("INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial) SELECT 1, 'FARMACIA CENTRO' WHERE NOT EXISTS (SELECT 1 FROM DETNEW..EmpresaNf WHERE CodEmpresa = 1)");
+            NaTela((tela, atendente) =>
+            {
+                tela.AdicionarItem(vendedor, produto.ToString());
+                System.Collections.Generic.List<global::Balcao.Orcamento> linhas = null;
+                using (var relatorio = new Timer { Interval = 50 })
+                {
+                    relatorio.Tick += (s, e) =>
+                    {
+                        var frm = Application.OpenForms.OfType<global::SelroVia._FormsReport.frmViewReport>().FirstOrDefault(f => f.Visible);
+                        if (frm == null) return;
+                        relatorio.Stop();
+                        linhas = (System.Collections.Generic.List<global::Balcao.Orcamento>)frm.DgcConsulta.DataSource;
+                        frm.Close();
+                    };
+                    relatorio.Start();
+                    Tecla(tela, Keys.O | Keys.Alt);
+                }
+
+                long numero = Convert.ToInt64(atendente.Mensagens.First(m => m.StartsWith("ORÇAMENTO Nº")).Split(':')[1].Trim());
+                Assert.Equal("O", Geral.ApiWsPbm.BuscaAutorizacao(numero).Status);
+                var linha = Assert.Single(linhas);
+                Assert.Equal(produto, linha.CodProduto);
+                Assert.Equal("DIPIRONA 500MG", linha.DescricaoProduto);
+                Assert.Equal(10m, linha.PrecoMaximo);
+                Assert.Equal(8.5m, linha.Liquido);
+                Assert.Equal(1.5m, linha.TotalDesconto);
+            });
+        }
+
         /// <summary>Opens the pre-sale in a main window, answering its message boxes with OK.</summary>
         private static void NaTela(Action<FrmPreVenda, Atendente> corpo)
         {
