@@ -135,7 +135,9 @@ namespace EvveTia
         PERGUNTA,
         Question,
         Interrogacao,
-        Confirmacao
+        Confirmacao,
+        // 020 FrmListaSep's name for an error.
+        Error = Erro
     }
 
     /// <summary>

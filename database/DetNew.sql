@@ -1032,3 +1032,14 @@ CREATE TABLE ConveniadoLoja (
     PRIMARY KEY (CodPessoa, CodLoja)
 )
 GO
+CREATE TABLE ListaSeparacao (
+    IdItem int NOT NULL PRIMARY KEY,
+    CodEmpresa int NOT NULL,
+    NumLanc bigint NOT NULL,
+    CodProduto int NOT NULL,
+    Lote varchar(30) NULL,
+    Quantidade int NOT NULL,
+    QuantidadeConf int NOT NULL DEFAULT 0,
+    Status char(1) NULL
+)
+GO

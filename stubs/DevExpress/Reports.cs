@@ -72,7 +72,8 @@ namespace DevExpress.XtraReports.UI
         public int PageWidth => Landscape ? 1169 : 827;
         public PrintingSystemBase PrintingSystem { get; private set; }
         /// <summary>Reads a saved layout; a layout this stand-in cannot read leaves the report listing every field.</summary>
-        public void LoadLayoutFromXml(Stream stream) { }
+        public void LoadLayoutFromXml(Stream stream) { layoutXml = new StreamReader(stream).ReadToEnd(); }
+        private string layoutXml = "";
         /// <summary>Builds the pages' text from the bands over the data source's rows.</summary>
         public void CreateDocument()
         {
@@ -97,6 +98,8 @@ namespace DevExpress.XtraReports.UI
             PrintingSystem.PageSettings.Landscape = Landscape;
         }
         public void Print(string printerName) { CreateDocument(); SimpleDocument.Print(PrintingSystem.Title, PrintingSystem.Rows, printerName); }
+        /// <summary>Writes the layout that was loaded, as it was read.</summary>
+        public void SaveLayoutToXml(Stream stream) { var bytes = System.Text.Encoding.UTF8.GetBytes(layoutXml); stream.Write(bytes, 0, bytes.Length); }
     }
 }
 namespace DevExpress.XtraReports.Parameters { internal class NamespaceAnchor { } }

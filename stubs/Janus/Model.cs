@@ -512,7 +512,7 @@ namespace Janus.Windows.GridEX
         public Image Image
         {
             get { var c = Cell; return c != null && GridEXRow.CellImages.TryGetValue(c, out var i) ? i : null; }
-            set { var c = Cell; if (c == null) return; GridEXRow.CellImages.Remove(c); if (value != null) GridEXRow.CellImages.Add(c, value); row.Grid.InvalidateCell(c); }
+            set { var c = Cell; if (c == null || ReferenceEquals(Image, value)) return; GridEXRow.CellImages.Remove(c); if (value != null) GridEXRow.CellImages.Add(c, value); row.Grid.InvalidateCell(c); }
         }
 
         public GridEXFormatStyle FormatStyle

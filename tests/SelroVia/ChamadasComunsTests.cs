@@ -26,7 +26,7 @@ namespace Tests.SelroVia
         /// Answers the dialogs that the code opens while it waits on them: a message box by the
         /// named button, a login with the next "login:senha" (or Cancelar when none is left).
         /// </summary>
-        private sealed class Atendente : IDisposable
+        internal sealed class Atendente : IDisposable
         {
             private readonly Timer _timer = new Timer { Interval = 50 };
             private readonly HashSet<Form> _atendidas = new HashSet<Form>();
@@ -45,6 +45,11 @@ namespace Tests.SelroVia
                             Mensagens.Add(mbox.Msn);
                             ((Button)mbox.Controls.Find(botaoMbox, true)[0]).PerformClick();
                         }
+                        else if (tela.GetType().Name == "MessageBoxForm")
+                        {
+                            Mensagens.Add(tela.Controls.OfType<Label>().Select(l => l.Text).FirstOrDefault() ?? tela.Text);
+                            ((IButtonControl)tela.AcceptButton).PerformClick();
+                        }
                         else if (tela is FrmLogin login)
                         {
                             if (fila.Count == 0) { ((Button)login.CancelButton).PerformClick(); continue; }
@@ -62,7 +67,7 @@ namespace Tests.SelroVia
             public void Dispose() { _timer.Stop(); _timer.Dispose(); }
         }
 
-        private static string NovoUsuario(string tipo, string departamento)
+        internal static string NovoUsuario(string tipo, string departamento)
         {
             string login = BancoEvveTia.NovaChave("U");
             Gerenciador.Insert(new Usuario { CodPessoa = BancoEvveTia.NovoCodigo(), Login = login, Senha = "12", Tipo = tipo, Departamento = departamento });
@@ -188,7 +193,7 @@ namespace Tests.SelroVia
             }
         }
 
-        private static void SqlCommandComParametros(string sql, string nome, string valor)
+        internal static void SqlCommandComParametros(string sql, string nome, string valor)
         {
             var comando = CommandSql.Select(sql);
             comando.Parameters.Add(DAL.ObjectParameter(nome, valor));

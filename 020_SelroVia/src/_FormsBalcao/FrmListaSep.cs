@@ -1,3 +1,5 @@
+using TipoMensagem = EvveTia.TipoMensagem;
+using ButoesMensagem = EvveTia.ButoesMensagem;
 using EvveTia.Classes.Config;
 using EvveTia.Classes.Geral;
 using EvveTia.Classes.Produtos;

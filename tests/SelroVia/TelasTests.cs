@@ -1,0 +1,99 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using EvveTia.Classes.Produtos;
+using SelroVia._ClassesUtil;
+using SelroVia._FormsBalcao;
+using SelroVia._FormsProdutos._Produtos;
+using SelroVia._FormsUtil;
+using Tests.EvveTia;
+using Xunit;
+using Atendente = Tests.SelroVia.ChamadasComunsTests.Atendente;
+
+namespace Tests.SelroVia
+{
+    public class TelasTests
+    {
+        public TelasTests() { BancoEvveTia.Ligar(); }
+
+        /// <summary>A control or item that the screen's designer keeps private.</summary>
+        internal static T Campo<T>(object tela, string nome)
+        {
+            return (T)tela.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(tela);
+        }
+
+        [Fact]
+        public void The_report_designer_saves_a_new_report_under_the_next_number_with_its_parameters()
+        {
+            string nome = BancoEvveTia.NovaChave("REL");
+            int proximo = ReportView.ListaReportView().Select(r => r.NumRelatorio).DefaultIfEmpty(0).Max() + 1;
+            using (var tela = new frmRptViewDesigner())
+            using (new Atendente("btnSim"))
+            {
+                tela.Show();
+                Application.DoEvents();
+                Campo<DevComponents.DotNetBar.TextBoxItem>(tela, "txtNomeRelatorio").Text = nome;
+                Campo<FastColoredTextBoxNS.FastColoredTextBox>(tela, "txtStringSql").Text = "SELECT Login FROM DETNEW..Usuario WHERE Tipo = @Tipo";
+                Campo<DevComponents.DotNetBar.ButtonItem>(tela, "btnGerarParametrosXml").RaiseClick();
+                Campo<DevComponents.DotNetBar.ButtonItem>(tela, "btnGravarRptView").RaiseClick();
+            }
+            ReportView salvo = ReportView.ListaReportView().Single(r => r.NomeRelatorio == nome);
+            Assert.Equal(proximo, salvo.NumRelatorio);
+            Assert.Contains("Tipo", salvo.XmlParametros);
+        }
+
+        [Fact]
+        public void A_price_zone_is_added_renamed_and_deleted()
+        {
+            int codigo = BancoEvveTia.NovoCodigo();
+            using (var tela = new FrmZonaPreco())
+            using (new Atendente("btnSim"))
+            {
+                tela.Show();
+                Application.DoEvents();
+                tela.txtCodZona.Value = codigo;
+                tela.txtDescricao.Text = "zona norte";
+                tela.btnGravar.PerformClick();
+                Assert.Equal("ZONA NORTE", ZonaPreco.BuscaZonaById(codigo).Descricao);
+                tela.txtDescricao.Text = "zona sul";
+                tela.btnGravar.PerformClick();
+                Assert.Equal("ZONA SUL", ZonaPreco.BuscaZonaById(codigo).Descricao);
+                tela.dgvZonas.CurrentCell = tela.dgvZonas.Rows.Cast<DataGridViewRow>().Single(r => ((ZonaPreco)r.DataBoundItem).CodZona == codigo).Cells[0];
+                tela.btnExcluir.PerformClick();
+                Application.DoEvents();
+            }
+            Assert.Null(ZonaPreco.BuscaZonaById(codigo));
+        }
+    
+        [Fact]
+        public void A_separation_list_is_counted_by_barcode_and_saved_only_when_every_item_matches()
+        {
+            int empresa = BancoEvveTia.NovoCodigo(), produto = BancoEvveTia.NovoCodigo(), item = BancoEvveTia.NovoCodigo();
+            long lista = BancoEvveTia.NovoCodigo();
+            string barra = "789" + BancoEvveTia.NovoCodigo();
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodBarra) VALUES (" + produto + ", 'DIPIRONA', @Barra)", "@Barra", barra);
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..ListaSeparacao (IdItem, CodEmpresa, NumLanc, CodProduto, Lote, Quantidade, QuantidadeConf, Status) VALUES (" + item + ", " + empresa + ", " + lista + ", " + produto + ", @Lote, 2, 0, 'A')", "@Lote", "L1");
+            using (var tela = new FrmListaSep(empresa, lista))
+            using (var atendente = new Atendente("btnSim"))
+            {
+                tela.Show();
+                Application.DoEvents();
+                var gravar = Campo<DevComponents.DotNetBar.ButtonItem>(tela, "btnGravar");
+                MethodInfo leitura = typeof(FrmListaSep).GetMethod("txtCodBarra_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
+                tela.txtCodBarra.Text = barra;
+                leitura.Invoke(tela, new object[] { tela.txtCodBarra, new KeyPressEventArgs((char)13) });
+                Assert.Equal(1, ListaSeparacao.ConsultaLista(empresa, lista).Single().QuantidadeConf);
+                gravar.RaiseClick();
+                Assert.Equal("A", ListaSeparacao.ConsultaLista(empresa, lista).Single().Status);
+                tela.txtCodBarra.Text = barra;
+                leitura.Invoke(tela, new object[] { tela.txtCodBarra, new KeyPressEventArgs((char)13) });
+                gravar.RaiseClick();
+                Assert.True(tela.GravacaoOk);
+            }
+            ListaSeparacao gravada = ListaSeparacao.ConsultaLista(empresa, lista).Single();
+            Assert.Equal(2, gravada.QuantidadeConf);
+            Assert.Equal("C", gravada.Status);
+            Assert.Equal("DIPIRONA", gravada.DescricaoProduto);
+        }
+    }
+}
