@@ -337,7 +337,8 @@ CREATE TABLE NFEntradaCab (
     ConfData datetime NULL,
     ConfHora varchar(8) NULL,
     ConfConferente varchar(50) NULL,
-    ConfRecNF varchar(1) NULL
+    ConfRecNF varchar(1) NULL,
+    HoraLanc varchar(30) NULL
 )
 GO
 CREATE TABLE NFEntradaItens (
@@ -435,7 +436,8 @@ CREATE TABLE NfSaidaCab (
     InfProtCanc varchar(max) NULL,
     MotivoCancelamento varchar(255) NULL,
     SignatureAut varchar(max) NULL,
-    DevDocRef varchar(44) NULL
+    DevDocRef varchar(44) NULL,
+    HoraLanc varchar(30) NULL
 )
 GO
 CREATE TABLE NFSaidaItens (
@@ -1032,6 +1034,77 @@ CREATE TABLE ConveniadoLoja (
     PRIMARY KEY (CodPessoa, CodLoja)
 )
 GO
+CREATE TABLE NFeTransporte (
+    CodEmpresa int NOT NULL,
+    NumLanc int NOT NULL,
+    CodPessoa int NULL,
+    ModFrete varchar(1) NULL
+)
+GO
+-- Contas a receber (002 Restrito, 005 Financeiro): as parcelas das vendas a prazo, pelo cupom.
+CREATE TABLE ContasAReceber (
+    CodEmpresa int NOT NULL,
+    NumeroLanc int NOT NULL,
+    CodFornecedor int NULL,
+    CentroCusto int NULL,
+    DataLancamento datetime NULL,
+    DataVencimento datetime NULL,
+    ValorTotal numeric(15,2) NULL,
+    Desconto numeric(15,2) NULL,
+    ValorLiquido numeric(15,2) NULL,
+    NumeroDuplicata varchar(60) NULL,
+    NumParc int NULL,
+    Status varchar(1) NULL,
+    ChaveNFE varchar(60) NULL,
+    Tipo int NULL,
+    PRIMARY KEY (CodEmpresa, NumeroLanc)
+)
+GO
+-- Marcas gerais por chave (002 Restrito: W_CAIXAFECHA, o caixa do operador fechado no dia).
+CREATE TABLE TEMPGERAL (
+    Chave varchar(60) NULL,
+    Valor1 varchar(100) NULL,
+    Valor2 varchar(100) NULL,
+    Valor3 varchar(100) NULL,
+    Valor4 varchar(100) NULL
+)
+GO
+-- 002 Balcao pre-sale: temporary unblock of an agreement member's limit for one pre-sale.
+CREATE TABLE ConveniadoDesbloqueioTemp (
+    IdDesbloqTemp varchar(40) NOT NULL PRIMARY KEY,
+    IdLoja int NOT NULL,
+    IdCliente int NOT NULL,
+    IdVendedor int NULL,
+    NumPrevenda bigint NULL,
+    ResponsavelDesbloq varchar(50) NULL,
+    Autorizacao varchar(50) NULL,
+    DataHoraDesbloq datetime NULL,
+    QtdeItens int NULL,
+    ValorCompra decimal(15,2) NULL,
+    StatusDesbloq varchar(1) NULL
+)
+GO
+-- 002 Balcao pre-sale: the numbered basket that carries a pre-sale to the till.
+CREATE TABLE CestasVinculadas (
+    NumCesta varchar(20) NOT NULL,
+    NumPrevenda bigint NOT NULL,
+    CodEmpresa int NOT NULL
+)
+GO
+-- 002 Balcao pre-sale: the customer's benefit plans, their extra discount by pricing group, and
+-- the cards that carry them.
+CREATE TABLE Beneficios (
+    CodBeneficio int NOT NULL PRIMARY KEY,
+    Descricao varchar(60) NULL,
+    TipoPreco int NULL,
+    ConsPV int NULL
+)
+GO
+CREATE TABLE BeneficioGrupo (
+    CodBeneficio int NOT NULL,
+    CodPrecificacao int NOT NULL,
+    DescAdicional float NULL,
+    PRIMARY KEY (CodBeneficio, CodPrecificacao)
 CREATE TABLE ListaSeparacao (
     IdItem int NOT NULL PRIMARY KEY,
     CodEmpresa int NOT NULL,

@@ -44,7 +44,16 @@ namespace DalviZa.Db
         None = NAO_REPLICA,
         // 020 SelroVia's report designer: sent to every store, or kept in this one.
         ForceDadosView = GERAL,
-        ExecSqlTempAny = NAO_REPLICA
+        ExecSqlTempAny = NAO_REPLICA,
+        // 002 Balcão's cash closing: to the counter's stores, to the stores named (the store's PDV), or kept here.
+        Balcao = GERAL,
+        PDV = SELECIONADO,
+        SUSPENDER = NAO_REPLICA,
+        // 002 Balcao's pre-sale: kept in this store, or sent to every store.
+        Off = NAO_REPLICA,
+        On = GERAL,
+        Lojas = GERAL,
+        TodasLojas = GERAL
     }
 
 
