@@ -1105,6 +1105,8 @@ CREATE TABLE BeneficioGrupo (
     CodPrecificacao int NOT NULL,
     DescAdicional float NULL,
     PRIMARY KEY (CodBeneficio, CodPrecificacao)
+)
+GO
 CREATE TABLE ListaSeparacao (
     IdItem int NOT NULL PRIMARY KEY,
     CodEmpresa int NOT NULL,
