@@ -1118,3 +1118,19 @@ CREATE TABLE ListaSeparacao (
     Status char(1) NULL
 )
 GO
+CREATE TABLE PedidoFilial (
+    NumPedido int NOT NULL,
+    CodEmpresa int NOT NULL,
+    CodProduto bigint NOT NULL,
+    Qtde int NOT NULL,
+    PRIMARY KEY (NumPedido, CodEmpresa, CodProduto)
+)
+GO
+CREATE TABLE AvaliacaoPedidoRetorno (
+    NumPedido int NOT NULL,
+    CodEmpresa int NOT NULL,
+    CodProduto bigint NOT NULL,
+    Qtde int NOT NULL,
+    PRIMARY KEY (NumPedido, CodEmpresa, CodProduto)
+)
+GO
