@@ -14,20 +14,15 @@ using DevExpress.XtraPrinting.Preview;
 using DevExpress.XtraWaitForm;
 using EvveTia;
 using EvveTia.Classes.Beneficios;
-using EvveTia.Classes.Clientes;
 using EvveTia.Classes.Config;
 using EvveTia.Classes.Geral;
-using EvveTia.Classes.Planos;
 using EvveTia.Classes.Produtos;
 using DevExpress.XtraGrid;
 using SelroVia._ClassesUtil;
 using SelroVia._FormsReport;
 using SelroVia._FormsUtil;
 using SelroVia.Properties;
-using Janus.Windows.EditControls;
 using Janus.Windows.GridEX;
-using EvveTia.Classes.NFCe;
-using Balcao.Verificacao;
 
 namespace Balcao.Balcao
 {
@@ -138,7 +133,7 @@ namespace Balcao.Balcao
                             // promotion price always takes priority over the plan.
                             if (BenAtual.CodBeneficio > 0)
                             {
-                                PrecoUsar = Beneficios.RetornaPrecoBen(BenAtual, ProdGe);
+                                PrecoUsar = (float)Beneficios.RetornaPrecoBen(BenAtual, ProdGe);
 
                                 // The plan's price type is shifted down by one and kept at zero or
                                 // above.
@@ -440,7 +435,7 @@ namespace Balcao.Balcao
                     AtualizacaoConcluida = false;
                 }));
 
-                var listaPr = ProdutoGeral.Listar(Geral.NumeroLoja);
+                var listaPr = ProdutoGeral.Listar(Geral.Loja);
 
                 // An empty result keeps the previous price list.
                 if (listaPr.Count > 0)
@@ -679,7 +674,7 @@ namespace Balcao.Balcao
 
                             if (BenAtual.CodBeneficio > 0)
                             {
-                                PrecoUsar = Beneficios.RetornaPrecoBen(BenAtual, ProdGe);
+                                PrecoUsar = (float)Beneficios.RetornaPrecoBen(BenAtual, ProdGe);
 
                                 Item.TipoPreco = BenAtual.TipoPreco - 1;     // Novo Cod. Preco Order
                                 if (Item.TipoPreco < 0) Item.TipoPreco = 0;
