@@ -503,7 +503,20 @@ CREATE TABLE PREVENDA (
     CodEmpresa int NOT NULL,
     NumPreVenda int NOT NULL,
     NumVendedor int NULL,
-    Receita varchar(200) NULL
+    Receita varchar(200) NULL,
+    Status varchar(2) NULL,
+    CodCliPV int NULL,
+    NomePac varchar(100) NULL,
+    NumCartao varchar(30) NULL,
+    CodPBM int NULL,
+    NSU varchar(30) NULL,
+    Data datetime NULL,
+    Gerente varchar(30) NULL,
+    UsrAprovou varchar(30) NULL,
+    Crm int NULL,
+    UfCrm varchar(2) NULL,
+    TipoPrescritor int NULL,
+    CodPessoa int NULL
 )
 GO
 CREATE TABLE ProdProxVencimento (
@@ -555,6 +568,7 @@ CREATE TABLE ProdPrecificacao (
     AlteraPreco char(1) NULL,
     Agrupador varchar(30) NULL,
     RefCalcPmaximo varchar(20) NULL,
+    PrecoLimitador int NULL,
     PrecCalcPmaximo real NULL,
     TipoComissao int NULL,
     Tipo varchar(20) NULL,
@@ -823,6 +837,8 @@ CREATE TABLE NFeConfig (
     PRIMARY KEY (CodEmpresa, IdTerminal)
 )
 GO
+INSERT INTO NFeConfig (CodEmpresa, IdTerminal, TipoAmbiente, NFeVersao, NFeVersaoEvento, NFeVersaoDownload, NumBuscaRespWS, IntervaloBuscaWS, IsA3) VALUES (1, 0, '2', '4.00', '1.00', '1.00', 3, 5, 0)
+GO
 CREATE TABLE NfEntradaBoletoCab (
     CodEmpresa int NOT NULL,
     NumLanc bigint NOT NULL,
@@ -840,6 +856,7 @@ CREATE TABLE NfEntradaBoletoItens (
     CodPessoa int NULL,
     CodBarra varchar(60) NULL,
     Valor numeric(15,2) NULL,
+    Desconto numeric(15,2) NULL,
     Vencimento datetime NULL,
     DataEmissao datetime NULL,
     DataLancamento datetime NULL,
@@ -961,7 +978,9 @@ CREATE TABLE PedidoRetornos (
     Preco float NULL,
     Desconto float NULL,
     DataEnvio datetime NULL,
-    Faturado int NULL
+    Faturado int NULL,
+    ItemLiberado int NULL,
+    NotasPed varchar(500) NULL
 )
 GO
 CREATE TABLE Pe_Distribuidores (
@@ -1034,11 +1053,72 @@ CREATE TABLE ConveniadoLoja (
     PRIMARY KEY (CodPessoa, CodLoja)
 )
 GO
+-- 004 dashboards: the items of a pre-sale (returns are pre-sales with Status 'D') and each store's
+-- ABC-curve review windows per line.
+CREATE TABLE PreVendaProd (
+    CodEmpresa int NOT NULL,
+    NumPreVenda int NOT NULL,
+    CodProduto bigint NOT NULL,
+    CodVendedor int NULL,
+    QuantSol int NULL,
+    Preco numeric(15,2) NULL,
+    PLiquido numeric(15,2) NULL,
+    PrecoCad numeric(15,2) NULL,
+    ValorSub numeric(15,2) NULL,
+    Descricao varchar(100) NULL,
+    QuantAut int NULL,
+    Ean varchar(20) NULL,
+    Mensagem varchar(200) NULL,
+    Lote varchar(30) NULL,
+    TipoPreco int NULL,
+    CodPrecificacao int NULL,
+    Controlado bit NULL
+)
+GO
+CREATE TABLE ProdLinhaSoldaren (
+    CodEmpresa int NOT NULL,
+    CodLinha int NOT NULL,
+    RevisaoA int NULL,
+    RevisaoB int NULL,
+    RevisaoC int NULL,
+    PRIMARY KEY (CodEmpresa, CodLinha)
+)
+GO
 CREATE TABLE NFeTransporte (
     CodEmpresa int NOT NULL,
     NumLanc int NOT NULL,
     CodPessoa int NULL,
     ModFrete varchar(1) NULL
+)
+GO
+CREATE TABLE CFOPCad (
+    CFOP varchar(4) NOT NULL PRIMARY KEY,
+    DescricaoCFOP varchar(255) NULL
+)
+GO
+CREATE TABLE CfopVinculoNF (
+    CFOPNF varchar(4) NOT NULL PRIMARY KEY,
+    CFOP varchar(4) NULL
+)
+GO
+CREATE TABLE NFEntradaTransporte (
+    ChaveNFE varchar(44) NOT NULL PRIMARY KEY,
+    CodEmpresa int NULL,
+    NumLanc int NULL,
+    ModFrete varchar(1) NULL,
+    CodPessoa int NULL,
+    ValorFrete numeric(15,2) NULL
+)
+GO
+CREATE TABLE NfEntradaPedido (
+    CodEmpresa int NOT NULL,
+    NumLanc int NOT NULL,
+    NumPedido bigint NOT NULL,
+    CodProduto bigint NOT NULL,
+    Quantidade numeric(12,3) NULL,
+    QuantNF numeric(12,3) NULL,
+    Saldo numeric(12,3) NULL,
+    PRIMARY KEY (CodEmpresa, NumLanc, NumPedido, CodProduto)
 )
 GO
 -- Contas a receber (002 Restrito, 005 Financeiro): as parcelas das vendas a prazo, pelo cupom.
@@ -1071,7 +1151,7 @@ CREATE TABLE TEMPGERAL (
 GO
 -- 002 Balcao pre-sale: temporary unblock of an agreement member's limit for one pre-sale.
 CREATE TABLE ConveniadoDesbloqueioTemp (
-    IdDesbloqTemp varchar(40) NOT NULL PRIMARY KEY,
+    IdDesbloqTemp uniqueidentifier NOT NULL PRIMARY KEY,
     IdLoja int NOT NULL,
     IdCliente int NOT NULL,
     IdVendedor int NULL,
@@ -1107,6 +1187,120 @@ CREATE TABLE BeneficioGrupo (
     PRIMARY KEY (CodBeneficio, CodPrecificacao)
 )
 GO
+CREATE TABLE ProdEstoqueDistribuidor (
+    Distribuidor int NOT NULL,
+    CodProduto bigint NOT NULL,
+    Quantidade int NULL,
+    DataAtualizacao datetime NULL,
+    PRIMARY KEY (Distribuidor, CodProduto)
+)
+GO
+CREATE TABLE BeneficioTrocaPontos (
+    CodEmpresa int NOT NULL,
+    NumPrevenda bigint NOT NULL,
+    CodPessoa int NULL,
+    IdCadCartao int NULL,
+    TipoTroca varchar(30) NULL,
+    Valor decimal(15,2) NULL,
+    Pontos decimal(15,2) NULL,
+    TotalVenda decimal(15,2) NULL,
+    IsConcluido bit NULL,
+    PRIMARY KEY (CodEmpresa, NumPrevenda)
+)
+GO
+CREATE TABLE CartoesBeneficio (
+    NumCartao bigint NOT NULL PRIMARY KEY,
+    CodBeneficio int NULL,
+    PontosAcum real NULL
+)
+GO
+-- A customer's continuous-use products, with the last purchase.
+CREATE TABLE PesUsoContinuo (
+    CodPessoa int NOT NULL,
+    CodProduto bigint NOT NULL,
+    QtdUltCompra int NULL,
+    DataUltCompra datetime NULL,
+    CodEmpresa int NULL,
+    NumUltPrevenda bigint NULL,
+    QtdCxMes int NULL,
+    PRIMARY KEY (CodPessoa, CodProduto)
+)
+GO
+-- Prices a PBM gave for a sale's items, kept by the sale's identifier until it has a number.
+CREATE TABLE PreVendaInfoPrecoPbm (
+    Identificador varchar(40) NOT NULL,
+    CodEmpresa int NOT NULL,
+    CodProduto bigint NOT NULL,
+    Preco decimal(15,2) NULL,
+    NumPrevenda bigint NULL
+)
+GO
+-- 002 Balcao pre-sale: the items of a pre-sale, its delivery and payments (written by the PBM
+-- server), the coupon it carries and the store prices when it was saved.
+CREATE TABLE PreVendaEntrega (
+    CodLoja int NOT NULL,
+    NumPrevenda bigint NOT NULL,
+    Contato varchar(100) NULL,
+    Telefone varchar(100) NULL,
+    Endereco varchar(150) NULL,
+    Bairro varchar(60) NULL,
+    Cidade varchar(60) NULL,
+    CodFormaPagto int NULL,
+    TaxaEntrega decimal(15,2) NULL,
+    TrocoP decimal(15,2) NULL
+)
+GO
+CREATE TABLE PreVendaFechamento (
+    CodLoja int NOT NULL,
+    NumPrevenda bigint NOT NULL,
+    CodFormaPagto int NULL,
+    Descricao varchar(60) NULL,
+    Valor decimal(15,2) NULL
+)
+GO
+CREATE TABLE PreVendaCupom (
+    NumPrevenda bigint NOT NULL,
+    Cupom varchar(60) NULL,
+    CodEmpresa int NOT NULL
+)
+GO
+CREATE TABLE PreVendaProdPrecoAtual (
+    NumPreVenda bigint NOT NULL,
+    CodProduto bigint NOT NULL,
+    CodEmpresa int NOT NULL,
+    PrecoVenda real NULL,
+    PrecoVenda2 real NULL,
+    PrecoVenda3 real NULL,
+    PrecoVenda4 real NULL,
+    PrecoCusto real NULL,
+    PrecoFabrica real NULL,
+    PrecoMaximo real NULL
+)
+GO
+-- 002 Balcao pre-sale returns (written by the PBM server): the pre-sales that are returns, their
+-- link to the pre-sale they return, and the quantities given back.
+CREATE TABLE PreVendaDevolucao (
+    CodLoja int NOT NULL,
+    NumPrevenda bigint NOT NULL
+)
+GO
+CREATE TABLE PreVendaAutorizacaoDevolucao (
+    CodEmpresa int NOT NULL,
+    NumPrevendaOriginal bigint NOT NULL,
+    NumPrevendaDevolucao bigint NOT NULL,
+    DataDevolucao datetime NULL,
+    Concluida bit NULL
+)
+GO
+CREATE TABLE PreVendaProdAutorizacaoDevolucao (
+    CodEmpresa int NOT NULL,
+    NumPrevendaOriginal bigint NOT NULL,
+    NumPrevendaDevolucao bigint NOT NULL,
+    CodigoProduto bigint NOT NULL,
+    QuantidadeOriginal int NULL,
+    QuantidadeDevolvida int NULL
+)
+GO
 CREATE TABLE ContabilContador (
     CodEmpresa int NOT NULL PRIMARY KEY,
     NomeContador varchar(100) NULL,
@@ -1122,5 +1316,32 @@ CREATE TABLE ContabilContador (
     Telefone varchar(20) NULL,
     Fax varchar(20) NULL,
     Email varchar(100) NULL
+)
+GO
+CREATE TABLE ListaSeparacao (
+    IdItem int NOT NULL PRIMARY KEY,
+    CodEmpresa int NOT NULL,
+    NumLanc bigint NOT NULL,
+    CodProduto int NOT NULL,
+    Lote varchar(30) NULL,
+    Quantidade int NOT NULL,
+    QuantidadeConf int NOT NULL DEFAULT 0,
+    Status char(1) NULL
+)
+GO
+CREATE TABLE PedidoFilial (
+    NumPedido int NOT NULL,
+    CodEmpresa int NOT NULL,
+    CodProduto bigint NOT NULL,
+    Qtde int NOT NULL,
+    PRIMARY KEY (NumPedido, CodEmpresa, CodProduto)
+)
+GO
+CREATE TABLE AvaliacaoPedidoRetorno (
+    NumPedido int NOT NULL,
+    CodEmpresa int NOT NULL,
+    CodProduto bigint NOT NULL,
+    Qtde int NOT NULL,
+    PRIMARY KEY (NumPedido, CodEmpresa, CodProduto)
 )
 GO

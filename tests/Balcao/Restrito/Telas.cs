@@ -59,6 +59,7 @@ namespace Tests.Balcao.Restrito
         protected TelaTeste()
         {
             EvveTia.BancoEvveTia.Ligar();
+            global::Balcao.Geral.Loja = 1;
             System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("pt-BR");
         }
 
@@ -84,6 +85,12 @@ namespace Tests.Balcao.Restrito
         {
             Application.DoEvents();
             grade.CurrentCell = grade.Rows[linha].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+        }
+
+        /// <summary>The grid column that shows the field.</summary>
+        public static int Coluna(DataGridView grade, string campo)
+        {
+            return grade.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == campo).Index;
         }
 
         public static void Executar(string sql, params object[] nomesValores)
