@@ -46,5 +46,8 @@ namespace Balcao.Notas
             dgvItens.DataSource = null;
             dgvItens.DataSource = itens;
         }
+
+        /// <summary>A loja pela qual a janela administrativa emite a nota.</summary>
+        public int _idLojaAdm;
     }
 }

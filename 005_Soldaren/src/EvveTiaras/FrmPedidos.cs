@@ -16,6 +16,11 @@ using Janus.Windows.GridEX;
 using System.Collections.Generic;
 using Balcao.Notas;
 using Message = EvveTia.Geral.Message;
+using TipoMensagem = EvveTia.TipoMensagem;
+using Mensagem = EvveTia.Mensagem;
+using ButoesMensagem = EvveTia.ButoesMensagem;
+using Properties = Soldaren.Properties;
+using Soldaren.Geral;
 
 namespace EvveTiaras
 {
