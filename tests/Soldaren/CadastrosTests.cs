@@ -55,6 +55,42 @@ namespace Tests.Soldaren
             });
         }
 
+        [Fact]
+        public void A_product_group_is_registered_renamed_and_kept_while_a_product_is_in_it()
+        {
+            int codigo = BancoEvveTia.NovoCodigo();
+            var mensagens = new List<string>();
+            Ui.Run(() =>
+            {
+                var tela = new frmProdGrupo();
+                tela.Show();
+                using (Responder(mensagens))
+                {
+                    Campo<Control>(tela, "txtCodGrupo").Text = codigo.ToString();
+                    Campo<Control>(tela, "txtDescricao").Text = "GRUPO TESTE";
+                    Campo<ButtonItem>(tela, "btnGravar").RaiseClick();
+                    Assert.Equal("GRUPO TESTE", ProdGrupo.Buscar(codigo).Descricao);
+
+                    Campo<Control>(tela, "txtPesquisaDados").Text = codigo.ToString();
+                    var grade = Campo<GridEX>(tela, "gridGrupo");
+                    tela.GetType().GetMethod("gridGrupo_RowDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(tela, new object[] { grade, new RowActionEventArgs(grade.GetRows().Single()) });
+                    Campo<Control>(tela, "txtDescricao").Text = "GRUPO RENOMEADO";
+                    Campo<ButtonItem>(tela, "btnAlterar").RaiseClick();
+                    Assert.Equal("GRUPO RENOMEADO", ProdGrupo.Buscar(codigo).Descricao);
+
+                    new DataBaseHelper().ExecuteNonQuery("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodGrupo) VALUES (" + codigo + ", 'PRODUTO DO GRUPO', " + codigo + ")");
+                    Campo<Control>(tela, "txtPesquisaDados").Text = codigo.ToString();
+                    tela.GetType().GetMethod("gridGrupo_RowDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(tela, new object[] { grade, new RowActionEventArgs(grade.GetRows().Single()) });
+                    Campo<ButtonItem>(tela, "btnExcluir").RaiseClick();
+                    Assert.NotNull(ProdGrupo.Buscar(codigo));
+                    Assert.Contains(mensagens, m => m.Contains("Grupo não pode ser excluído pois existe(m) 1 "));
+                }
+                tela.Dispose();
+            });
+        }
+
         /// <summary>Responde com o primeiro botão (Sim/OK) às caixas de mensagem que a tela abre (as deste
         /// thread, não as dos testes que correm ao lado) e guarda os seus textos.</summary>
         internal static IDisposable Responder(List<string> mensagens)
