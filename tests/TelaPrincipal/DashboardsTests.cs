@@ -450,5 +450,38 @@ namespace Tests.TelaPrincipal
                 Assert.Equal(160m, Convert.ToDecimal(linhas[0]["LucroReal"]));
             }
         }
+    
+        [Fact]
+        public void The_line_analytic_panel_gives_each_product_of_the_checked_line_its_sale_discount_and_share()
+        {
+            Tests.EvveTia.BancoEvveTia.Ligar();
+            var c = Cadastro();
+            Sql("INSERT INTO SoldarenNew..EmpresaNf (CodEmpresa, RazaoSocial) VALUES (@p0, @p1)", c.loja, "LOJA " + c.loja);
+            Sql("INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa, CodPrecificacao) VALUES (@p0, @p1, @p2)", c.produto, c.loja, c.precificacao);
+            Venda(c.loja, 1, c.produto, c.precificacao, 2, 180, 100);
+            Venda(c.loja, 2, c.produto, c.precificacao, 1, 100, 100);
+            var cultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+            using (var mdi = new Mdi())
+            using (Confirmar())
+            try
+            {
+                var uc = Painel<UcVendaLinhaAnalitico>(mdi, "VENDAS POR LINHA ANALÍTICO");
+                Marcar(uc.checkedListEmpresa, i => ((global::TelaPrincipal.Modelos.EmpresaLinha)i).CodEmpresa == c.loja);
+                Marcar(uc.checkedListFiltro, i => ((global::TelaPrincipal.Modelos.EmpresaLinha)i).CodEmpresa == c.linha);
+                uc.dtInicial.EditValue = DateTime.Today.AddDays(-1);
+                uc.dtFinal.EditValue = DateTime.Today;
+                uc.btnConsultar.PerformClick();
+                var linhas = ((DataTable)uc.gridControl.DataSource).Rows.Cast<DataRow>().ToList();
+                Assert.True(linhas.Count == 1, string.Join(" | ", Ditos));
+                Assert.Equal(280m, Convert.ToDecimal(linhas[0]["TotalVenda"]));
+                Assert.Equal(20m, Convert.ToDecimal(linhas[0]["DescontoReal"]));
+                Assert.Equal(100m, Math.Round(Convert.ToDecimal(linhas[0]["Participacao"]), 2));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = cultura;
+            }
+        }
     }
 }
