@@ -364,7 +364,7 @@ namespace DevExpress.XtraGrid.Views.Base
             focusedRowHandle = handle;
             if (focusedColumn == null) focusedColumn = VisibleColumns.FirstOrDefault();
             OnFocusedCellMoved();
-            if (prev != handle || force)
+            if (prev != handle || force && handle != GridControl.InvalidRowHandle)
             {
                 FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, handle));
                 FocusedRowObjectChanged?.Invoke(this, new FocusedRowObjectChangedEventArgs(handle, GetRow(handle)));

@@ -8,6 +8,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using TelaPrincipal.DashBoard.DashBoardVendas;
+using TelaPrincipal.DashBoard.DashBoardEstoque;
 using EvveTia.Classes.Config;
 using TelaPrincipal;
 using Xunit;
@@ -481,6 +482,25 @@ namespace Tests.TelaPrincipal
             finally
             {
                 Thread.CurrentThread.CurrentCulture = cultura;
+            }
+        }
+    
+        [Fact]
+        public void The_reallocation_tile_sets_up_its_procedure_and_refills_the_six_months_sales_table()
+        {
+            var c = Cadastro();
+            Venda(c.loja, 1, c.produto, c.precificacao, 2, 180, 100);
+            using (var mdi = new Mdi())
+            using (Confirmar())
+            {
+                Clicar(AbrirPrincipal(mdi), "ANÁLISE DE ESTOQUE");
+                var estoque = mdi.MdiChildren.OfType<FrmRelatorios>().Single();
+                Clicar(estoque, "REMANEJAMENTO DE ESTOQUE");
+                Assert.True(Todos(estoque).OfType<UcRemanejamentoEstoque>().Count() == 1, string.Join(" | ", Ditos));
+                var procedure = global::TelaPrincipal.Persistencia.Conexao.ExecutarConsulta(CommandType.Text, "SELECT name FROM sys.procedures WHERE name = 'RemanejamentoEstoque'");
+                Assert.Equal(1, procedure.Rows.Count);
+                var vendas = global::TelaPrincipal.Persistencia.Conexao.ExecutarConsulta(CommandType.Text, "SELECT Quantidade_Cf, PrecoTotal_Cf FROM caixa..TMPcupomfiscalSAG WHERE CodEmpresa_cf = " + c.loja);
+                Assert.Equal(180m, Convert.ToDecimal(Assert.Single(vendas.Rows.Cast<DataRow>())["PrecoTotal_Cf"]));
             }
         }
     }
