@@ -21,7 +21,9 @@ namespace Tests.Distribuidoras
             DAL.StringConnection = "Data Source=127.0.0.1,1433;Initial Catalog=DetNew;User ID=sa;Password=sa";
             DAL.ExecuteNonQuerySR(CommandSql.Select("IF NOT EXISTS (SELECT 1 FROM DETNEW..EmpresaNf WHERE CodEmpresa = 1) INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial, Cnpj) VALUES (1, 'LOJA 1', '12345678000195')"));
             DAL.ExecuteNonQuerySR(CommandSql.Select("DELETE FROM DETNEW..Produto WHERE CodBarra = '7891058001155'; INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodBarra) VALUES (987001, 'DIPIRONA LOJA', '7891058001155')"));
-            Assert.Equal("OK", new AlnoNix().BuscaListaProdutoDistribuidora().MsnErro);
+            // The price list is loaded once per run: the model test's order keeps the distributor.
+            if (!new DistribuidoraProduto().GetAll(p => p.CodDistribuidora == 1).Any())
+                Assert.Equal("OK", new AlnoNix().BuscaListaProdutoDistribuidora().MsnErro);
 
             using (var lista = new FrmListaProduto())
             {
@@ -40,6 +42,7 @@ namespace Tests.Distribuidoras
                 finally
                 {
                     correcao.Close();
+                    new CorrelacaoProdutoDistribudoraLoja().DeletarCorrelacaoDistribuidora(1);
                 }
             }
         }
