@@ -468,8 +468,8 @@ namespace Tests.TelaPrincipal
             try
             {
                 var uc = Painel<UcVendaLinhaAnalitico>(mdi, "VENDAS POR LINHA ANALÍTICO");
-                Marcar(uc.checkedListEmpresa, i => ((global::TelaPrincipal.Modelos.EmpresaLinha)i).CodEmpresa == c.loja);
-                Marcar(uc.checkedListFiltro, i => ((global::TelaPrincipal.Modelos.EmpresaLinha)i).CodEmpresa == c.linha);
+                Marcar(uc.checkedListEmpresa, i => ((System.Collections.Generic.KeyValuePair<long, string>)i).Key == c.loja);
+                Marcar(uc.checkedListFiltro, i => ((System.Collections.Generic.KeyValuePair<long, string>)i).Key == c.linha);
                 uc.dtInicial.EditValue = DateTime.Today.AddDays(-1);
                 uc.dtFinal.EditValue = DateTime.Today;
                 uc.btnConsultar.PerformClick();

@@ -1,11 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using TelaPrincipal.Modelos;
 using TelaPrincipal.Persistencia;
 
 namespace TelaPrincipal.DashBoard
@@ -42,8 +42,8 @@ namespace TelaPrincipal.DashBoard
             dtFinal.DateTime = DateTime.Today;
             dtInicial.Visible = dtFinal.Visible = periodo;
             checkedListFiltro.Visible = sqlFiltro != null;
-            checkedListEmpresa.ValueMember = checkedListFiltro.ValueMember = "CodEmpresa";
-            checkedListEmpresa.DisplayMember = "Razao";
+            checkedListEmpresa.ValueMember = checkedListFiltro.ValueMember = "Key";
+            checkedListEmpresa.DisplayMember = checkedListFiltro.DisplayMember = "Value";
             Panel topo = new Panel { Dock = DockStyle.Top, Height = 36 };
             topo.Controls.AddRange(new Control[] { dtInicial, dtFinal, btnConsultar, btnImprimir });
             Controls.Add(gridControl);
@@ -57,14 +57,16 @@ namespace TelaPrincipal.DashBoard
 
         public void CarregarListas()
         {
-            checkedListEmpresa.DataSource = Conexao.ExecutarConsulta(CommandType.Text, "SELECT CodEmpresa, RazaoSocial FROM SoldarenNew..EmpresaNf ORDER BY CodEmpresa")
-                .Rows.Cast<DataRow>().Select(r => new EmpresaLinha { CodEmpresa = Convert.ToInt64(r[0]), Razao = Convert.ToString(r[1]) }).ToList();
+            checkedListEmpresa.DataSource = Lista("SELECT CodEmpresa, RazaoSocial FROM SoldarenNew..EmpresaNf ORDER BY CodEmpresa");
             if (_sqlFiltro != null)
-            {
-                checkedListFiltro.DataSource = Conexao.ExecutarConsulta(CommandType.Text, _sqlFiltro)
-                    .Rows.Cast<DataRow>().Select(r => new EmpresaLinha { CodEmpresa = Convert.ToInt64(r[0]), Razao = Convert.ToString(r[1]) }).ToList();
-                checkedListFiltro.DisplayMember = "Razao";
-            }
+                checkedListFiltro.DataSource = Lista(_sqlFiltro);
+        }
+
+        /// <summary>The rows of a query of code and description as the items of a checked list.</summary>
+        private static List<KeyValuePair<long, string>> Lista(string sql)
+        {
+            return Conexao.ExecutarConsulta(CommandType.Text, sql).Rows.Cast<DataRow>()
+                .Select(r => new KeyValuePair<long, string>(Convert.ToInt64(r[0]), Convert.ToString(r[1]))).ToList();
         }
 
         /// <summary>Runs the query for the checked stores and codes, after asking for at least one of each.</summary>
@@ -83,7 +85,7 @@ namespace TelaPrincipal.DashBoard
 
         private static string Marcados(CheckedListBoxControl lista)
         {
-            return string.Join(",", lista.CheckedItems.Cast<EmpresaLinha>().Select(i => i.CodEmpresa));
+            return string.Join(",", lista.CheckedItems.Cast<KeyValuePair<long, string>>().Select(i => i.Key));
         }
     }
 }
