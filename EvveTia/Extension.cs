@@ -193,9 +193,15 @@ namespace EvveTia
         /// <summary>
         /// Data de vencimento do boleto pelo fator de vencimento (dias desde 07/10/1997).
         /// </summary>
+        /// <summary>
+        /// Vencimento do fator do boleto: dias desde 07/10/1997; o fator voltou a 1000 em
+        /// 22/02/2025 (FEBRABAN), e vale o ciclo mais perto de hoje.
+        /// </summary>
         public static DateTime ConvertDateFatorVencBoleto(this int fator)
         {
-            return new DateTime(1997, 10, 7).AddDays(fator);
+            DateTime vencimento = new DateTime(1997, 10, 7).AddDays(fator);
+            while (vencimento.AddDays(4500) < DateTime.Today) vencimento = vencimento.AddDays(9000);
+            return vencimento;
         }
 
         public static bool ValidaEmail(this string email)
@@ -237,6 +243,35 @@ namespace EvveTia
             return lista.Skip((pagina - 1) * tamanhoPagina).Take(tamanhoPagina).ToList();
         }
 
+        /// <summary>
+        /// Uma lista de TResult com as propriedades de mesmo nome e tipo copiadas de cada item.
+        /// </summary>
+        public static List<TResult> ListObjectDerived<TResult, TSource>(this List<TSource> lista) where TResult : new()
+        {
+            var propriedades = typeof(TResult).GetProperties().Where(p => p.CanWrite)
+                .Select(p => new { Destino = p, Origem = typeof(TSource).GetProperty(p.Name) })
+                .Where(p => p.Origem != null && p.Origem.CanRead && p.Destino.PropertyType.IsAssignableFrom(p.Origem.PropertyType)).ToList();
+            return lista.Select(item =>
+            {
+                var novo = new TResult();
+                propriedades.ForEach(p => p.Destino.SetValue(novo, p.Origem.GetValue(item)));
+                return novo;
+            }).ToList();
+        }
+
+        public static double RoundDouble(this double valor, int casas)
+        {
+            return Math.Round(valor, casas, MidpointRounding.AwayFromZero);
+        }
+
+        /// <summary>
+        /// O texto convertido no tipo; vazio dá o valor padrão do tipo.
+        /// </summary>
+        public static T ConvertTo<T>(this string texto)
+        {
+            return Vazio(texto) ? default(T) : (T)Convert.ChangeType(texto, typeof(T), Cultura);
+        }
+
         /// <summary>O objeto como o tipo que o chamador sabe que ele tem.</summary>
         public static T As<T>(this object valor) { return (T)valor; }
         /// <summary>
@@ -272,6 +307,14 @@ namespace EvveTia
                 if (digitos[tamanho - 2 + verificador] - '0' != (resto < 2 ? 0 : 11 - resto)) return false;
             }
             return true;
+        }
+
+        /// <summary>
+        /// Aplica a ação a cada item da lista que atende à condição.
+        /// </summary>
+        public static void UpdateAll<T>(this List<T> lista, Func<T, bool> condicao, Action<T> acao)
+        {
+            foreach (T item in lista.Where(condicao).ToList()) acao(item);
         }
     }
 }

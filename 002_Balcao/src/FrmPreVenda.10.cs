@@ -17,6 +17,7 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports;
 using DevExpress.XtraReports.UI;
 using Balcao.ApiWsPbmBalcao;
+using Balcao.PBMS;
 using EvveTia;
 using EvveTia.Classes;
 using EvveTia.Classes.Beneficios;
@@ -106,7 +107,7 @@ namespace Balcao
                             qtd = 1;
 
                         // The quantity decides which multi-unit promotional tier applies.
-                        return ProdPromocaoMult.RetornaPrecoPromoMult(Prd, qtd);
+                        return (decimal)ProdPromocaoMult.RetornaPrecoPromoMult(Prd, qtd);
                     }
 
                     return Prd.BProdPreco.PrecoVenda.ToDecimal();
@@ -250,7 +251,7 @@ namespace Balcao
                 if (!TrataProdutos())
                     return;
 
-                Balcao.PBMS.FrmEP frm = new FrmEP(_identificadorVendaPbm) { Convenio = 10, Banner = id };
+                global::Balcao.PBMS.FrmEP frm = new FrmEP(_identificadorVendaPbm) { Convenio = 10, Banner = id };
 
                 CaregarPBM = true;
                 CarregarDados(true);

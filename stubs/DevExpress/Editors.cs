@@ -155,7 +155,7 @@ namespace DevExpress.XtraEditors
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); if (!box.Focused) box.Focus(); }
         protected override void OnReadOnlyChanged() => box.ReadOnly = ReadOnly;
         protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); box.Enabled = Enabled; }
-        protected override void OnBackColorChanged(EventArgs e) { base.OnBackColorChanged(e); box.BackColor = BackColor; }
+        protected override void OnBackColorChanged(EventArgs e) { base.OnBackColorChanged(e); box.BackColor = BackColor.A == 255 ? BackColor : Parent?.BackColor ?? SystemColors.Control; }
         protected override void OnForeColorChanged(EventArgs e) { base.OnForeColorChanged(e); box.ForeColor = ForeColor; }
         protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); box.Font = Font; }
         protected override void OnPropertiesChanged() { ApplySettings(); base.OnPropertiesChanged(); }

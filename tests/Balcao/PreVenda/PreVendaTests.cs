@@ -1,0 +1,343 @@
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using EvveTia.Classes.AcessoDados;
+using Tests.Balcao.Notas;
+using Tests.ValdaRo;
+using Xunit;
+using Geral = Balcao.Geral;
+using FrmPreVenda = Balcao.FrmPreVenda;
+
+namespace Tests.Balcao.PreVenda
+{
+    /// <summary>
+    /// The counter's pre-sale screen inside the main window, against the SQL Server stand-in and the
+    /// PBM server's stand-in, with the settings of Soldaren.ini.
+    /// </summary>
+    public class PreVendaTests : IClassFixture<BalcaoFixture>
+    {
+        private const string Banco = "Data Source=127.0.0.1,1433;Initial Catalog=DetNew;User ID=sa;Password=sa";
+
+        public PreVendaTests(BalcaoFixture servicos)
+        {
+            DAL.StringConnection = Banco;
+            Geral.LeArquivoIni();
+        }
+
+        [Fact]
+        public void A_product_typed_by_code_with_the_seller_set_is_saved_by_F2_as_a_numbered_pre_sale()
+        {
+            long produto = NovoProduto();
+            int vendedor = NovoVendedor(produto, 0);
+            NaTela((tela, atendente) =>
+            {
+                tela.AdicionarItem(vendedor, produto.ToString());
+                Assert.Equal(produto.ToString(), Assert.Single(tela.Produtos).Codigo);
+
+                long numero = Gravar(tela, atendente);
+                var salva = Geral.ApiWsPbm.BuscaAutorizacao(numero);
+                Assert.Equal(vendedor, salva.NumVendedorPv);
+                var item = Assert.Single(salva.Produtos);
+                Assert.Equal(produto.ToString(), item.Codigo);
+                Assert.Equal(1, item.Quantidade);
+                Assert.Equal(8.5m, item.ValorLiq);
+            });
+        }
+
+        [Fact]
+        public void A_saved_pre_sale_reopened_by_number_takes_a_new_quantity_and_its_earlier_items_go_to_the_history()
+        {
+            long produto = NovoProduto();
+            int vendedor = NovoVendedor(produto, 0);
+            NaTela((tela, atendente) =>
+            {
+                tela.AdicionarItem(vendedor, produto.ToString());
+                long numero = Gravar(tela, atendente);
+
+                tela.AbrirPreVenda(numero);
+                Assert.Equal(produto.ToString(), Assert.Single(tela.Produtos).Codigo);
+                // The line is picked in the items grid, as a click and Enter on its row do.
+                tela.LinhaAtual = 0;
+                tela.SetarCampos(tela._ucGridItensPreVenda.dgvListaProdutoPreVenda);
+                tela.txtQuantidade.EditValue = "3";
+                tela.txtQuantidade_KeyDown(tela.txtQuantidade, new KeyEventArgs(Keys.Enter));
+                atendente.Mensagens.Clear();
+                Tecla(tela, Keys.F2);
+                Assert.Contains("ALTERAÇÃO GRAVADA COM SUCESSO!", atendente.Mensagens);
+
+                Assert.Equal(3, Assert.Single(Geral.ApiWsPbm.BuscaAutorizacao(numero).Produtos).Quantidade);
+                Assert.Equal(1, Convert.ToInt32(Escalar("SELECT QuantSol FROM Historico..HistPreVendaProd WHERE CodEmpresa = 1 AND NumPrevenda = @p0 AND NumLanc = 1", numero)));
+            });
+        }
+
+        [Fact]
+        public void A_pre_sale_whose_seller_is_blocked_is_not_saved()
+        {
+            long produto = NovoProduto();
+            int bloqueado = NovoVendedor(produto, 1);
+            NaTela((tela, atendente) =>
+            {
+                tela.AdicionarItem(bloqueado, produto.ToString());
+                Tecla(tela, Keys.F2);
+                Assert.Contains("EXISTE VENDEDOR(ES) BLOQUEADO(S) NESSA PREVENDA", atendente.Mensagens);
+                Assert.Equal(0, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM DETNEW..PREVENDA WHERE NumVendedor = @p0", bloqueado)));
+            });
+        }
+
+        [Fact]
+        public void A_customer_typed_by_code_goes_with_the_saved_pre_sale()
+        {
+            long produto = NovoProduto();
+            int vendedor = NovoVendedor(produto, 0);
+            int cliente = vendedor;
+            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES (@p0, 'MARIA CLIENTE')", cliente);
+            NaTela((tela, atendente) =>
+            {
+                Campo(tela, "txtCodCliente").EditValue = cliente.ToString();
+                tela.txtCodCliente_KeyPress(null, new KeyPressEventArgs('\r'));
+                Assert.Equal(cliente, Geral.CliAtual.CodPessoa);
+                Assert.Equal("MARIA CLIENTE", Campo(tela, "txtNomeCliente").EditValue);
+
+                tela.AdicionarItem(vendedor, produto.ToString());
+                var salva = Geral.ApiWsPbm.BuscaAutorizacao(Gravar(tela, atendente));
+                Assert.Equal(cliente, salva.CodCliPV);
+                Assert.Equal("MARIA CLIENTE", salva.NomePac);
+            });
+        }
+
+        [Fact]
+        public void F5_asks_before_dropping_the_items_that_were_not_saved()
+        {
+            long produto = NovoProduto();
+            int vendedor = NovoVendedor(produto, 0);
+            NaTela((tela, atendente) =>
+            {
+                tela.AdicionarItem(vendedor, produto.ToString());
+                Tecla(tela, Keys.F5);
+                Assert.Contains(atendente.Mensagens, m => m.Contains("DESEJA LIMPAR E DESCONSIDERAR AS ALTERAÇÕES?"));
+                Assert.Empty(tela.Produtos);
+            });
+        }
+
+        [Fact]
+        public void F10_cancels_a_saved_pre_sale_with_the_justification_typed()
+        {
+            long produto = NovoProduto();
+            int vendedor = NovoVendedor(produto, 0);
+            NaTela((tela, atendente) =>
+            {
+                tela.AdicionarItem(vendedor, produto.ToString());
+                long numero = Gravar(tela, atendente);
+                tela.AbrirPreVenda(numero);
+
+                using (var justificativa = new Timer { Interval = 50 })
+                {
+                    justificativa.Tick += (s, e) =>
+                    {
+                        var input = Application.OpenForms.OfType<global::Balcao.FrmInput>().FirstOrDefault(f => f.Visible);
+                        if (input == null) return;
+                        justificativa.Stop();
+                        FindAll<DevExpress.XtraEditors.MemoEdit>(input).Single().Text = "CLIENTE DESISTIU";
+                        FindAll<DevExpress.XtraEditors.SimpleButton>(input).Single().PerformClick();
+                    };
+                    justificativa.Start();
+                    Tecla(tela, Keys.F10);
+                }
+
+                Assert.Equal("C", Geral.ApiWsPbm.BuscaAutorizacao(numero).Status);
+                Assert.Equal("CLIENTE DESISTIU", Convert.ToString(Escalar("SELECT MAX(Descricao) FROM Historico..LogSistema WHERE Acao = 'EXCLVENDA' AND Valor = @p0", (float)numero)));
+            });
+        }
+
+        [Fact]
+        public void F9_takes_the_payment_and_saves_the_sale_with_it()
+        {
+            long produto = NovoProduto();
+            int vendedor = NovoVendedor(produto, 0);
+            int forma = vendedor % 30000 + 1000;
+            Sql("INSERT INTO CAIXA..FormaPagto (Codigo_fp, Descricao_fp, IsAtiva) VALUES (@p0, 'DINHEIRO', 1)", forma);
+            NaTela((tela, atendente) =>
+            {
+                tela.AdicionarItem(vendedor, produto.ToString());
+                using (var pagamento = new Timer { Interval = 50 })
+                {
+                    pagamento.Tick += (s, e) =>
+                    {
+                        var uc = global::Balcao.UcFormaPagamento._instancia;
+                        if (uc?.FindForm() == null || !uc.FindForm().Visible) return;
+                        pagamento.Stop();
+                        uc.cbbFormaPagamento.EditValue = forma;
+                        FindAll<DevExpress.XtraEditors.SimpleButton>(uc).Single(b => b.Text == "Adicionar").PerformClick();
+                        FindAll<DevExpress.XtraEditors.SimpleButton>(uc).Single(b => b.Text == "Confirmar").PerformClick();
+                    };
+                    pagamento.Start();
+                    Tecla(tela, Keys.F9);
+                }
+
+                long numero = Convert.ToInt64(atendente.Mensagens.First(m => m.StartsWith("PRÉ-VENDA Nº")).Split(':')[1].Trim());
+                var pago = Assert.Single(Geral.ApiWsPbm.BuscaAutorizacao(numero).Fechamento);
+                Assert.Equal(forma, pago.CodFormaPagto);
+                Assert.Equal(8.5m, pago.Valor);
+            });
+        }
+
+        [Fact]
+        public void F4_takes_the_delivery_and_finishing_the_sale_saves_it_with_the_pre_sale()
+        {
+            long produto = NovoProduto();
+            int vendedor = NovoVendedor(produto, 0);
+            NaTela((tela, atendente) =>
+            {
+                tela.AdicionarItem(vendedor, produto.ToString());
+                using (var entrega = new Timer { Interval = 50 })
+                {
+                    entrega.Tick += (s, e) =>
+                    {
+                        var uc = global::Balcao.UcEntrega._instancia;
+                        if (uc?.FindForm() == null || !uc.FindForm().Visible) return;
+                        entrega.Stop();
+                        uc.txtContato.EditValue = "JOAO";
+                        uc.txtEndereco.EditValue = "RUA A, 10";
+                        FindAll<DevExpress.XtraEditors.SimpleButton>(uc).Single(b => b.Text == "Confirmar").PerformClick();
+                    };
+                    entrega.Start();
+                    Tecla(tela, Keys.F4);
+                }
+
+                Assert.Contains(atendente.Mensagens, m => m.Contains("DESEJA FINALIZAR A VENDA AGORA?"));
+                long numero = Convert.ToInt64(atendente.Mensagens.First(m => m.StartsWith("PRÉ-VENDA Nº")).Split(':')[1].Trim());
+                var salva = Geral.ApiWsPbm.BuscaAutorizacao(numero);
+                Assert.Equal("JOAO", salva.Entrega.Contato);
+                Assert.Equal("RUA A, 10", salva.Entrega.Endereco);
+            });
+        }
+
+        [Fact]
+        public void Alt_O_saves_a_quote_and_prints_its_lines_with_the_store_and_the_prices()
+        {
+            long produto = NovoProduto();
+            int vendedor = NovoVendedor(produto, 0);
+            Sql("INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial) SELECT 1, 'FARMACIA CENTRO' WHERE NOT EXISTS (SELECT 1 FROM DETNEW..EmpresaNf WHERE CodEmpresa = 1)");
+            NaTela((tela, atendente) =>
+            {
+                tela.AdicionarItem(vendedor, produto.ToString());
+                System.Collections.Generic.List<global::Balcao.Orcamento> linhas = null;
+                using (var relatorio = new Timer { Interval = 50 })
+                {
+                    relatorio.Tick += (s, e) =>
+                    {
+                        var frm = Application.OpenForms.OfType<global::SelroVia._FormsReport.frmViewReport>().FirstOrDefault(f => f.Visible);
+                        if (frm == null) return;
+                        relatorio.Stop();
+                        linhas = (System.Collections.Generic.List<global::Balcao.Orcamento>)frm.DgcConsulta.DataSource;
+                        frm.Close();
+                    };
+                    relatorio.Start();
+                    Tecla(tela, Keys.O | Keys.Alt);
+                }
+
+                long numero = Convert.ToInt64(atendente.Mensagens.First(m => m.StartsWith("ORÇAMENTO Nº")).Split(':')[1].Trim());
+                Assert.Equal("O", Geral.ApiWsPbm.BuscaAutorizacao(numero).Status);
+                var linha = Assert.Single(linhas);
+                Assert.Equal(produto, linha.CodProduto);
+                Assert.Equal("DIPIRONA 500MG", linha.DescricaoProduto);
+                Assert.Equal(10m, linha.PrecoMaximo);
+                Assert.Equal(8.5m, linha.Liquido);
+                Assert.Equal(1.5m, linha.TotalDesconto);
+            });
+        }
+
+        /// <summary>Opens the pre-sale in a main window, answering its message boxes with OK.</summary>
+        private static void NaTela(Action<FrmPreVenda, Atendente> corpo)
+        {
+            Ui.Run(() =>
+            {
+                using (var principal = new Form { IsMdiContainer = true })
+                using (var atendente = new Atendente())
+                {
+                    principal.Show();
+                    FrmPreVenda tela = FrmPreVenda.Instancia;
+                    tela.MdiParent = principal;
+                    tela.Show();
+                    try { corpo(tela, atendente); }
+                    finally { principal.Close(); }
+                }
+            });
+        }
+
+        /// <summary>F2, then the number that the "Pré-Venda Nº" message shows.</summary>
+        private static long Gravar(FrmPreVenda tela, Atendente atendente)
+        {
+            atendente.Mensagens.Clear();
+            Tecla(tela, Keys.F2);
+            return Convert.ToInt64(atendente.Mensagens.First(m => m.StartsWith("PRÉ-VENDA Nº")).Split(':')[1].Trim());
+        }
+
+        private static System.Collections.Generic.IEnumerable<T> FindAll<T>(Control pai) where T : Control
+        {
+            foreach (Control c in pai.Controls)
+            {
+                if (c is T t) yield return t;
+                foreach (var d in FindAll<T>(c)) yield return d;
+            }
+        }
+
+        /// <summary>An editor of the screen, as the user types in it.</summary>
+        private static DevExpress.XtraEditors.TextEdit Campo(FrmPreVenda tela, string nome)
+        {
+            return (DevExpress.XtraEditors.TextEdit)typeof(FrmPreVenda).GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tela);
+        }
+
+        /// <summary>A key as the form receives it from the keyboard, before the focused editor.</summary>
+        private static void Tecla(Form tela, Keys tecla)
+        {
+            typeof(Form).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tela, new object[] { new Message(), tecla });
+        }
+
+        private static long NovoProduto()
+        {
+            long produto = new Random().Next(100000, int.MaxValue);
+            Sql("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodBarra, Status, MedControlado) VALUES (@p0, 'DIPIRONA 500MG', @p1, 'A', 'N')", produto, "789" + produto);
+            Sql("INSERT INTO DETNEW..ProdPreco (CodProduto, CodEmpresa, PrecoVenda, PrecoMaximo, PrecoCusto) VALUES (@p0, 1, 8.5, 10, 4)", produto);
+            Sql("INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa, Classe, Demanda) VALUES (@p0, 1, 'A', 2)", produto);
+            return produto;
+        }
+
+        private static int NovoVendedor(long produto, int status)
+        {
+            int vendedor = (int)(produto % 1000000) + 1;
+            Sql("INSERT INTO DETNEW..Vendedor (CodVendedor, CodEmpresa, NomeVendedor, Status) VALUES (@p0, 1, 'VENDEDOR TESTE', @p1)", vendedor, status);
+            return vendedor;
+        }
+
+        private static object Escalar(string sql, params object[] valores)
+        {
+            using (var conexao = new SqlConnection(Banco))
+            using (var comando = Comando(conexao, sql, valores))
+            {
+                conexao.Open();
+                return comando.ExecuteScalar();
+            }
+        }
+
+        private static void Sql(string sql, params object[] valores)
+        {
+            using (var conexao = new SqlConnection(Banco))
+            using (var comando = Comando(conexao, sql, valores))
+            {
+                conexao.Open();
+                comando.ExecuteNonQuery();
+            }
+        }
+
+        private static SqlCommand Comando(SqlConnection conexao, string sql, object[] valores)
+        {
+            var comando = new SqlCommand(sql, conexao);
+            for (int i = 0; i < valores.Length; i++)
+                comando.Parameters.AddWithValue("@p" + i, valores[i]);
+            return comando;
+        }
+    }
+}
