@@ -8,6 +8,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using TelaPrincipal.DashBoard.DashBoardVendas;
+using TelaPrincipal.DashBoard.DashBoardEstoque;
 using EvveTia.Classes.Config;
 using TelaPrincipal;
 using Xunit;
@@ -448,6 +449,58 @@ namespace Tests.TelaPrincipal
                 Assert.Equal(280m, Convert.ToDecimal(linhas[0]["TotalLiquido"]));
                 Assert.Equal(20m, Convert.ToDecimal(linhas[0]["Desconto"]));
                 Assert.Equal(160m, Convert.ToDecimal(linhas[0]["LucroReal"]));
+            }
+        }
+    
+        [Fact]
+        public void The_line_analytic_panel_gives_each_product_of_the_checked_line_its_sale_discount_and_share()
+        {
+            Tests.EvveTia.BancoEvveTia.Ligar();
+            var c = Cadastro();
+            Sql("INSERT INTO SoldarenNew..EmpresaNf (CodEmpresa, RazaoSocial) VALUES (@p0, @p1)", c.loja, "LOJA " + c.loja);
+            Sql("INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa, CodPrecificacao) VALUES (@p0, @p1, @p2)", c.produto, c.loja, c.precificacao);
+            Venda(c.loja, 1, c.produto, c.precificacao, 2, 180, 100);
+            Venda(c.loja, 2, c.produto, c.precificacao, 1, 100, 100);
+            var cultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+            using (var mdi = new Mdi())
+            using (Confirmar())
+            try
+            {
+                var uc = Painel<UcVendaLinhaAnalitico>(mdi, "VENDAS POR LINHA ANALÍTICO");
+                Marcar(uc.checkedListEmpresa, i => ((System.Collections.Generic.KeyValuePair<long, string>)i).Key == c.loja);
+                Marcar(uc.checkedListFiltro, i => ((System.Collections.Generic.KeyValuePair<long, string>)i).Key == c.linha);
+                uc.dtInicial.EditValue = DateTime.Today.AddDays(-1);
+                uc.dtFinal.EditValue = DateTime.Today;
+                uc.btnConsultar.PerformClick();
+                var linhas = ((DataTable)uc.gridControl.DataSource).Rows.Cast<DataRow>().ToList();
+                Assert.True(linhas.Count == 1, string.Join(" | ", Ditos));
+                Assert.Equal(280m, Convert.ToDecimal(linhas[0]["TotalVenda"]));
+                Assert.Equal(20m, Convert.ToDecimal(linhas[0]["DescontoReal"]));
+                Assert.Equal(100m, Math.Round(Convert.ToDecimal(linhas[0]["Participacao"]), 2));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = cultura;
+            }
+        }
+    
+        [Fact]
+        public void The_reallocation_tile_sets_up_its_procedure_and_refills_the_six_months_sales_table()
+        {
+            var c = Cadastro();
+            Venda(c.loja, 1, c.produto, c.precificacao, 2, 180, 100);
+            using (var mdi = new Mdi())
+            using (Confirmar())
+            {
+                Clicar(AbrirPrincipal(mdi), "ANÁLISE DE ESTOQUE");
+                var estoque = mdi.MdiChildren.OfType<FrmRelatorios>().Single();
+                Clicar(estoque, "REMANEJAMENTO DE ESTOQUE");
+                Assert.True(Todos(estoque).OfType<UcRemanejamentoEstoque>().Count() == 1, string.Join(" | ", Ditos));
+                var procedure = global::TelaPrincipal.Persistencia.Conexao.ExecutarConsulta(CommandType.Text, "SELECT name FROM sys.procedures WHERE name = 'RemanejamentoEstoque'");
+                Assert.Equal(1, procedure.Rows.Count);
+                var vendas = global::TelaPrincipal.Persistencia.Conexao.ExecutarConsulta(CommandType.Text, "SELECT Quantidade_Cf, PrecoTotal_Cf FROM caixa..TMPcupomfiscalSAG WHERE CodEmpresa_cf = " + c.loja);
+                Assert.Equal(180m, Convert.ToDecimal(Assert.Single(vendas.Rows.Cast<DataRow>())["PrecoTotal_Cf"]));
             }
         }
     }
