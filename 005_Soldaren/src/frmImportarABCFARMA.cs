@@ -14,7 +14,6 @@ using EvveTia.Classes.Produtos;
 
 namespace Soldaren
 {
-    using Geral = EvveTia.Geral;
     public partial class frmImportarABCFARMA : OfficeForm
     {
         public frmImportarABCFARMA()
@@ -121,7 +120,7 @@ namespace Soldaren
             int cont = 0;
             // Only the rows the grid reports through RowCount are written and logged, so an active
             // row filter limits what is saved.
-            if (Geral.Message.Show("Deseja alterar os " + gridConsulta.RowCount.ToString() + " itens selecionados?", TipoMensagem.Pergunta,
+            if (EvveTia.Geral.Message.Show("Deseja alterar os " + gridConsulta.RowCount.ToString() + " itens selecionados?", TipoMensagem.Pergunta,
                 Mensagem.Botoes_SimNao) == Convert.ToByte(ButoesMensagem.Nao))
                 return;
 
