@@ -249,7 +249,7 @@ namespace DevExpress.XtraGrid.Views.Base
             CalculateSummaries();
             OnRowsRebuilt();
             if (oldCount != order.Count) RowCountChanged?.Invoke(this, EventArgs.Empty);
-            SetFocusedRow(newFocus, force: !keepFocus);
+            SetFocusedRow(newFocus, force: !keepFocus && newFocus != GridControl.InvalidRowHandle);
         }
         int IndexOfRow(object row) { for (int h = 0; h < order.Count; h++) if (ReferenceEquals(source[order[h]], row) || (source[order[h]] is DataRowView a && row is DataRowView b && a.Row == b.Row)) return h; return -1; }
         protected virtual void OnRowsRebuilt() { }

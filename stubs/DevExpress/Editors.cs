@@ -128,12 +128,19 @@ namespace DevExpress.XtraEditors
     {
         protected readonly TextBox box;
         bool syncing, fromText;
+        // The text last announced by TextChanged: showing the NullText of an empty value changes nothing.
+        string announcedText = "";
         public TextEdit()
         {
             box = new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle, Dock = DockStyle.Fill };
             Controls.Add(box);
             Size = new Size(100, 20);
-            box.TextChanged += (s, e) => { if (!syncing) TextToValue(); base.OnTextChanged(e); };
+            box.TextChanged += (s, e) =>
+            {
+                if (!syncing) TextToValue();
+                var text = syncing && (EditValue == null || EditValue is DBNull) ? "" : box.Text;
+                if (text != announcedText) { announcedText = text; base.OnTextChanged(e); }
+            };
             box.KeyDown += (s, e) => OnKeyDown(e);
             box.KeyUp += (s, e) => OnKeyUp(e);
             box.KeyPress += (s, e) => { OnKeyPress(e); if (!e.Handled) FilterKey(e); };
