@@ -837,6 +837,8 @@ CREATE TABLE NFeConfig (
     PRIMARY KEY (CodEmpresa, IdTerminal)
 )
 GO
+INSERT INTO NFeConfig (CodEmpresa, IdTerminal, TipoAmbiente, NFeVersao, NFeVersaoEvento, NFeVersaoDownload, NumBuscaRespWS, IntervaloBuscaWS, IsA3) VALUES (1, 0, '2', '4.00', '1.00', '1.00', 3, 5, 0)
+GO
 CREATE TABLE NfEntradaBoletoCab (
     CodEmpresa int NOT NULL,
     NumLanc bigint NOT NULL,
@@ -854,6 +856,7 @@ CREATE TABLE NfEntradaBoletoItens (
     CodPessoa int NULL,
     CodBarra varchar(60) NULL,
     Valor numeric(15,2) NULL,
+    Desconto numeric(15,2) NULL,
     Vencimento datetime NULL,
     DataEmissao datetime NULL,
     DataLancamento datetime NULL,
@@ -1088,6 +1091,36 @@ CREATE TABLE NFeTransporte (
     ModFrete varchar(1) NULL
 )
 GO
+CREATE TABLE CFOPCad (
+    CFOP varchar(4) NOT NULL PRIMARY KEY,
+    DescricaoCFOP varchar(255) NULL
+)
+GO
+CREATE TABLE CfopVinculoNF (
+    CFOPNF varchar(4) NOT NULL PRIMARY KEY,
+    CFOP varchar(4) NULL
+)
+GO
+CREATE TABLE NFEntradaTransporte (
+    ChaveNFE varchar(44) NOT NULL PRIMARY KEY,
+    CodEmpresa int NULL,
+    NumLanc int NULL,
+    ModFrete varchar(1) NULL,
+    CodPessoa int NULL,
+    ValorFrete numeric(15,2) NULL
+)
+GO
+CREATE TABLE NfEntradaPedido (
+    CodEmpresa int NOT NULL,
+    NumLanc int NOT NULL,
+    NumPedido bigint NOT NULL,
+    CodProduto bigint NOT NULL,
+    Quantidade numeric(12,3) NULL,
+    QuantNF numeric(12,3) NULL,
+    Saldo numeric(12,3) NULL,
+    PRIMARY KEY (CodEmpresa, NumLanc, NumPedido, CodProduto)
+)
+GO
 -- Contas a receber (002 Restrito, 005 Financeiro): as parcelas das vendas a prazo, pelo cupom.
 CREATE TABLE ContasAReceber (
     CodEmpresa int NOT NULL,
@@ -1283,5 +1316,32 @@ CREATE TABLE ContabilContador (
     Telefone varchar(20) NULL,
     Fax varchar(20) NULL,
     Email varchar(100) NULL
+)
+GO
+CREATE TABLE ListaSeparacao (
+    IdItem int NOT NULL PRIMARY KEY,
+    CodEmpresa int NOT NULL,
+    NumLanc bigint NOT NULL,
+    CodProduto int NOT NULL,
+    Lote varchar(30) NULL,
+    Quantidade int NOT NULL,
+    QuantidadeConf int NOT NULL DEFAULT 0,
+    Status char(1) NULL
+)
+GO
+CREATE TABLE PedidoFilial (
+    NumPedido int NOT NULL,
+    CodEmpresa int NOT NULL,
+    CodProduto bigint NOT NULL,
+    Qtde int NOT NULL,
+    PRIMARY KEY (NumPedido, CodEmpresa, CodProduto)
+)
+GO
+CREATE TABLE AvaliacaoPedidoRetorno (
+    NumPedido int NOT NULL,
+    CodEmpresa int NOT NULL,
+    CodProduto bigint NOT NULL,
+    Qtde int NOT NULL,
+    PRIMARY KEY (NumPedido, CodEmpresa, CodProduto)
 )
 GO

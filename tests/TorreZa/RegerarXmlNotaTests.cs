@@ -30,6 +30,7 @@ namespace Tests.TorreZa
             int loja = BancoEvveTia.NovoCodigo();
             Gerenciador.Insert(new EmpresaNf { CodEmpresa = loja, RazaoSocial = "Farmacia Regera", NomeFant = "Regera", Cnpj = "11222333000181", InscEst = "123456", Endereco = "Rua A", NumCasa = "10", Bairro = "Centro", CEP = "01001000", CodCidade = 3550308, Telefone = "1133334444", RegimeTrib = 1 });
             Gerenciador.Insert(new NFeConfig { CodEmpresa = loja, IdTerminal = 0, TipoAmbiente = "2", NFeVersao = "4.00" });
+            if (NFeConfig.Config(1, 0) == null) Gerenciador.Insert(new NFeConfig { CodEmpresa = 1, IdTerminal = 0, TipoAmbiente = "2", NFeVersao = "4.00" });
             var fornecedor = new Pessoa { CodPessoa = BancoEvveTia.NovoCodigo(), Nome = "Distribuidora Norte", Cpf = "44555666000199", IE = "ISENTO", Endereco = "Av B", NumCasa = "5", Bairro = "Industrial", CodCidade = 3550308, UF = "SP", CEP = 2002000, DataNascimento = DateTime.Today, DataCadastro = DateTime.Today };
             Gerenciador.Insert(fornecedor);
             var mes = new DateTime(1900 + BancoEvveTia.NovoCodigo() % 90, 1 + BancoEvveTia.NovoCodigo() % 12, 10);
@@ -52,12 +53,18 @@ namespace Tests.TorreZa
                 using (var atendente = new Atendente())
                 {
                     tela.Show();
-                    empresas.ItemIndex = ((List<EmpresaNf>)empresas.Properties.DataSource).FindIndex(e => e.CodEmpresa == loja);
-                    tela.txtDataInicial.DateTime = new DateTime(mes.Year, mes.Month, 1);
-                    tela.txtDataFinal.DateTime = new DateTime(mes.Year, mes.Month, 28);
-                    Campo<DevComponents.DotNetBar.ButtonItem>(tela, "btnGerarXml").RaiseClick();
-                    tela.Hide();
-                    tela.Dispose();
+                    try
+                    {
+                        empresas.EditValue = ((List<EmpresaNf>)empresas.Properties.DataSource).Single(e => e.CodEmpresa == loja);
+                        tela.txtDataInicial.DateTime = new DateTime(mes.Year, mes.Month, 1);
+                        tela.txtDataFinal.DateTime = new DateTime(mes.Year, mes.Month, 28);
+                        Campo<DevComponents.DotNetBar.ButtonItem>(tela, "btnGerarXml").RaiseClick();
+                    }
+                    finally
+                    {
+                        tela.Hide();
+                        tela.Dispose();
+                    }
                     Assert.Contains(atendente.Mensagens, m => m.ToUpperInvariant().StartsWith("ARQUIVOS XML GERADOS COM SUCESSO"));
                 }
                 string arquivo = Directory.GetCurrentDirectory() + @"\NFeEntrada\" + mes.ToString("MM-yyyy") + @"\" + chave + "-nfe-proc.xml";

@@ -86,6 +86,169 @@ namespace Tests.Balcao.PreVenda
             });
         }
 
+        [Fact]
+        public void A_customer_typed_by_code_goes_with_the_saved_pre_sale()
+        {
+            long produto = NovoProduto();
+            int vendedor = NovoVendedor(produto, 0);
+            int cliente = vendedor;
+            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES (@p0, 'MARIA CLIENTE')", cliente);
+            NaTela((tela, atendente) =>
+            {
+                Campo(tela, "txtCodCliente").EditValue = cliente.ToString();
+                tela.txtCodCliente_KeyPress(null, new KeyPressEventArgs('\r'));
+                Assert.Equal(cliente, Geral.CliAtual.CodPessoa);
+                Assert.Equal("MARIA CLIENTE", Campo(tela, "txtNomeCliente").EditValue);
+
+                tela.AdicionarItem(vendedor, produto.ToString());
+                var salva = Geral.ApiWsPbm.BuscaAutorizacao(Gravar(tela, atendente));
+                Assert.Equal(cliente, salva.CodCliPV);
+                Assert.Equal("MARIA CLIENTE", salva.NomePac);
+            });
+        }
+
+        [Fact]
+        public void F5_asks_before_dropping_the_items_that_were_not_saved()
+        {
+            long produto = NovoProduto();
+            int vendedor = NovoVendedor(produto, 0);
+            NaTela((tela, atendente) =>
+            {
+                tela.AdicionarItem(vendedor, produto.ToString());
+                Tecla(tela, Keys.F5);
+                Assert.Contains(atendente.Mensagens, m => m.Contains("DESEJA LIMPAR E DESCONSIDERAR AS ALTERAÇÕES?"));
+                Assert.Empty(tela.Produtos);
+            });
+        }
+
+        [Fact]
+        public void F10_cancels_a_saved_pre_sale_with_the_justification_typed()
+        {
+            long produto = NovoProduto();
+            int vendedor = NovoVendedor(produto, 0);
+            NaTela((tela, atendente) =>
+            {
+                tela.AdicionarItem(vendedor, produto.ToString());
+                long numero = Gravar(tela, atendente);
+                tela.AbrirPreVenda(numero);
+
+                using (var justificativa = new Timer { Interval = 50 })
+                {
+                    justificativa.Tick += (s, e) =>
+                    {
+                        var input = Application.OpenForms.OfType<global::Balcao.FrmInput>().FirstOrDefault(f => f.Visible);
+                        if (input == null) return;
+                        justificativa.Stop();
+                        FindAll<DevExpress.XtraEditors.MemoEdit>(input).Single().Text = "CLIENTE DESISTIU";
+                        FindAll<DevExpress.XtraEditors.SimpleButton>(input).Single().PerformClick();
+                    };
+                    justificativa.Start();
+                    Tecla(tela, Keys.F10);
+                }
+
+                Assert.Equal("C", Geral.ApiWsPbm.BuscaAutorizacao(numero).Status);
+                Assert.Equal("CLIENTE DESISTIU", Convert.ToString(Escalar("SELECT MAX(Descricao) FROM Historico..LogSistema WHERE Acao = 'EXCLVENDA' AND Valor = @p0", (float)numero)));
+            });
+        }
+
+        [Fact]
+        public void F9_takes_the_payment_and_saves_the_sale_with_it()
+        {
+            long produto = NovoProduto();
+            int vendedor = NovoVendedor(produto, 0);
+            int forma = vendedor % 30000 + 1000;
+            Sql("INSERT INTO CAIXA..FormaPagto (Codigo_fp, Descricao_fp, IsAtiva) VALUES (@p0, 'DINHEIRO', 1)", forma);
+            NaTela((tela, atendente) =>
+            {
+                tela.AdicionarItem(vendedor, produto.ToString());
+                using (var pagamento = new Timer { Interval = 50 })
+                {
+                    pagamento.Tick += (s, e) =>
+                    {
+                        var uc = global::Balcao.UcFormaPagamento._instancia;
+                        if (uc?.FindForm() == null || !uc.FindForm().Visible) return;
+                        pagamento.Stop();
+                        uc.cbbFormaPagamento.EditValue = forma;
+                        FindAll<DevExpress.XtraEditors.SimpleButton>(uc).Single(b => b.Text == "Adicionar").PerformClick();
+                        FindAll<DevExpress.XtraEditors.SimpleButton>(uc).Single(b => b.Text == "Confirmar").PerformClick();
+                    };
+                    pagamento.Start();
+                    Tecla(tela, Keys.F9);
+                }
+
+                long numero = Convert.ToInt64(atendente.Mensagens.First(m => m.StartsWith("PRÉ-VENDA Nº")).Split(':')[1].Trim());
+                var pago = Assert.Single(Geral.ApiWsPbm.BuscaAutorizacao(numero).Fechamento);
+                Assert.Equal(forma, pago.CodFormaPagto);
+                Assert.Equal(8.5m, pago.Valor);
+            });
+        }
+
+        [Fact]
+        public void F4_takes_the_delivery_and_finishing_the_sale_saves_it_with_the_pre_sale()
+        {
+            long produto = NovoProduto();
+            int vendedor = NovoVendedor(produto, 0);
+            NaTela((tela, atendente) =>
+            {
+                tela.AdicionarItem(vendedor, produto.ToString());
+                using (var entrega = new Timer { Interval = 50 })
+                {
+                    entrega.Tick += (s, e) =>
+                    {
+                        var uc = global::Balcao.UcEntrega._instancia;
+                        if (uc?.FindForm() == null || !uc.FindForm().Visible) return;
+                        entrega.Stop();
+                        uc.txtContato.EditValue = "JOAO";
+                        uc.txtEndereco.EditValue = "RUA A, 10";
+                        FindAll<DevExpress.XtraEditors.SimpleButton>(uc).Single(b => b.Text == "Confirmar").PerformClick();
+                    };
+                    entrega.Start();
+                    Tecla(tela, Keys.F4);
+                }
+
+                Assert.Contains(atendente.Mensagens, m => m.Contains("DESEJA FINALIZAR A VENDA AGORA?"));
+                long numero = Convert.ToInt64(atendente.Mensagens.First(m => m.StartsWith("PRÉ-VENDA Nº")).Split(':')[1].Trim());
+                var salva = Geral.ApiWsPbm.BuscaAutorizacao(numero);
+                Assert.Equal("JOAO", salva.Entrega.Contato);
+                Assert.Equal("RUA A, 10", salva.Entrega.Endereco);
+            });
+        }
+
+        [Fact]
+        public void Alt_O_saves_a_quote_and_prints_its_lines_with_the_store_and_the_prices()
+        {
+            long produto = NovoProduto();
+            int vendedor = NovoVendedor(produto, 0);
+            Sql("INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial) SELECT 1, 'FARMACIA CENTRO' WHERE NOT EXISTS (SELECT 1 FROM DETNEW..EmpresaNf WHERE CodEmpresa = 1)");
+            NaTela((tela, atendente) =>
+            {
+                tela.AdicionarItem(vendedor, produto.ToString());
+                System.Collections.Generic.List<global::Balcao.Orcamento> linhas = null;
+                using (var relatorio = new Timer { Interval = 50 })
+                {
+                    relatorio.Tick += (s, e) =>
+                    {
+                        var frm = Application.OpenForms.OfType<global::SelroVia._FormsReport.frmViewReport>().FirstOrDefault(f => f.Visible);
+                        if (frm == null) return;
+                        relatorio.Stop();
+                        linhas = (System.Collections.Generic.List<global::Balcao.Orcamento>)frm.DgcConsulta.DataSource;
+                        frm.Close();
+                    };
+                    relatorio.Start();
+                    Tecla(tela, Keys.O | Keys.Alt);
+                }
+
+                long numero = Convert.ToInt64(atendente.Mensagens.First(m => m.StartsWith("ORÇAMENTO Nº")).Split(':')[1].Trim());
+                Assert.Equal("O", Geral.ApiWsPbm.BuscaAutorizacao(numero).Status);
+                var linha = Assert.Single(linhas);
+                Assert.Equal(produto, linha.CodProduto);
+                Assert.Equal("DIPIRONA 500MG", linha.DescricaoProduto);
+                Assert.Equal(10m, linha.PrecoMaximo);
+                Assert.Equal(8.5m, linha.Liquido);
+                Assert.Equal(1.5m, linha.TotalDesconto);
+            });
+        }
+
         /// <summary>Opens the pre-sale in a main window, answering its message boxes with OK.</summary>
         private static void NaTela(Action<FrmPreVenda, Atendente> corpo)
         {
@@ -110,6 +273,21 @@ namespace Tests.Balcao.PreVenda
             atendente.Mensagens.Clear();
             Tecla(tela, Keys.F2);
             return Convert.ToInt64(atendente.Mensagens.First(m => m.StartsWith("PRÉ-VENDA Nº")).Split(':')[1].Trim());
+        }
+
+        private static System.Collections.Generic.IEnumerable<T> FindAll<T>(Control pai) where T : Control
+        {
+            foreach (Control c in pai.Controls)
+            {
+                if (c is T t) yield return t;
+                foreach (var d in FindAll<T>(c)) yield return d;
+            }
+        }
+
+        /// <summary>An editor of the screen, as the user types in it.</summary>
+        private static DevExpress.XtraEditors.TextEdit Campo(FrmPreVenda tela, string nome)
+        {
+            return (DevExpress.XtraEditors.TextEdit)typeof(FrmPreVenda).GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tela);
         }
 
         /// <summary>A key as the form receives it from the keyboard, before the focused editor.</summary>
