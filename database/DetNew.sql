@@ -515,7 +515,8 @@ CREATE TABLE PREVENDA (
     UsrAprovou varchar(30) NULL,
     Crm int NULL,
     UfCrm varchar(2) NULL,
-    TipoPrescritor int NULL
+    TipoPrescritor int NULL,
+    CodPessoa int NULL
 )
 GO
 CREATE TABLE ProdProxVencimento (
@@ -974,7 +975,9 @@ CREATE TABLE PedidoRetornos (
     Preco float NULL,
     Desconto float NULL,
     DataEnvio datetime NULL,
-    Faturado int NULL
+    Faturado int NULL,
+    ItemLiberado int NULL,
+    NotasPed varchar(500) NULL
 )
 GO
 CREATE TABLE Pe_Distribuidores (
@@ -1045,6 +1048,37 @@ CREATE TABLE ConveniadoLoja (
     CodPessoa bigint NOT NULL,
     CodLoja int NOT NULL,
     PRIMARY KEY (CodPessoa, CodLoja)
+)
+GO
+-- 004 dashboards: the items of a pre-sale (returns are pre-sales with Status 'D') and each store's
+-- ABC-curve review windows per line.
+CREATE TABLE PreVendaProd (
+    CodEmpresa int NOT NULL,
+    NumPreVenda int NOT NULL,
+    CodProduto bigint NOT NULL,
+    CodVendedor int NULL,
+    QuantSol int NULL,
+    Preco numeric(15,2) NULL,
+    PLiquido numeric(15,2) NULL,
+    PrecoCad numeric(15,2) NULL,
+    ValorSub numeric(15,2) NULL,
+    Descricao varchar(100) NULL,
+    QuantAut int NULL,
+    Ean varchar(20) NULL,
+    Mensagem varchar(200) NULL,
+    Lote varchar(30) NULL,
+    TipoPreco int NULL,
+    CodPrecificacao int NULL,
+    Controlado bit NULL
+)
+GO
+CREATE TABLE ProdLinhaSoldaren (
+    CodEmpresa int NOT NULL,
+    CodLinha int NOT NULL,
+    RevisaoA int NULL,
+    RevisaoB int NULL,
+    RevisaoC int NULL,
+    PRIMARY KEY (CodEmpresa, CodLinha)
 )
 GO
 CREATE TABLE NFeTransporte (
@@ -1120,6 +1154,14 @@ CREATE TABLE BeneficioGrupo (
     PRIMARY KEY (CodBeneficio, CodPrecificacao)
 )
 GO
+CREATE TABLE ProdEstoqueDistribuidor (
+    Distribuidor int NOT NULL,
+    CodProduto bigint NOT NULL,
+    Quantidade int NULL,
+    DataAtualizacao datetime NULL,
+    PRIMARY KEY (Distribuidor, CodProduto)
+)
+GO
 CREATE TABLE BeneficioTrocaPontos (
     CodEmpresa int NOT NULL,
     NumPrevenda bigint NOT NULL,
@@ -1162,26 +1204,6 @@ CREATE TABLE PreVendaInfoPrecoPbm (
 GO
 -- 002 Balcao pre-sale: the items of a pre-sale, its delivery and payments (written by the PBM
 -- server), the coupon it carries and the store prices when it was saved.
-CREATE TABLE PrevendaProd (
-    CodEmpresa int NOT NULL,
-    NumPrevenda int NOT NULL,
-    CodProduto bigint NOT NULL,
-    Descricao varchar(100) NULL,
-    QuantSol int NULL,
-    QuantAut int NULL,
-    Ean varchar(20) NULL,
-    Preco decimal(15,2) NULL,
-    ValorSub decimal(15,2) NULL,
-    PLiquido decimal(15,2) NULL,
-    Mensagem varchar(200) NULL,
-    Lote varchar(30) NULL,
-    CodVendedor int NULL,
-    TipoPreco int NULL,
-    CodPrecificacao int NULL,
-    Controlado bit NULL,
-    PrecoCad decimal(15,2) NULL
-)
-GO
 CREATE TABLE PreVendaEntrega (
     CodLoja int NOT NULL,
     NumPrevenda bigint NOT NULL,
@@ -1244,5 +1266,22 @@ CREATE TABLE PreVendaProdAutorizacaoDevolucao (
     CodigoProduto bigint NOT NULL,
     QuantidadeOriginal int NULL,
     QuantidadeDevolvida int NULL
+)
+GO
+CREATE TABLE ContabilContador (
+    CodEmpresa int NOT NULL PRIMARY KEY,
+    NomeContador varchar(100) NULL,
+    CNPJ varchar(18) NULL,
+    CPF varchar(14) NULL,
+    CRC varchar(20) NULL,
+    Endereco varchar(100) NULL,
+    NumeroCasa varchar(10) NULL,
+    Complemento varchar(60) NULL,
+    Bairro varchar(60) NULL,
+    CEP varchar(10) NULL,
+    CodCidade int NULL,
+    Telefone varchar(20) NULL,
+    Fax varchar(20) NULL,
+    Email varchar(100) NULL
 )
 GO
