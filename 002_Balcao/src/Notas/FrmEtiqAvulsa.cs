@@ -28,7 +28,7 @@ namespace Balcao.Notas
         public FrmEtiqAvulsa()
         {
             InitializeComponent();
-            this.Icon = Balcao.Properties.Resources.Beltavik_BALCAO_Azul;
+            this.Icon = Properties.Resources.Beltavik_BALCAO_Azul;
         }
 
         private void btnOrcamentoIncluir_Click(object sender, EventArgs e)

@@ -2226,6 +2226,13 @@ namespace Balcao.Properties {
             }
         }
         
+        public static System.Drawing.Icon Maximus_BALCAO_Azul {
+            get {
+                object obj = ResourceManager.GetObject("Maximus_BALCAO_Azul", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
         public static System.Drawing.Bitmap cog_16px {
             get {
                 object obj = ResourceManager.GetObject("cog_16px", resourceCulture);
