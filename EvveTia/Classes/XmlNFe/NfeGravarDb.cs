@@ -14,10 +14,10 @@ namespace EvveTia.Classes.XmlNFe
     public class NfeGravarDb
     {
         /// <summary>
-        /// Grava a nota: os itens recebem o CFOP de entrada vinculado ao CFOP da nota e o produto
-        /// do seu código de barras; o fornecedor é cadastrado quando o CNPJ não existe. Devolve 1
-        /// gravada, -1 sem cabeçalho ou itens, 0 quando a nota não é de uma empresa do sistema ou
-        /// a chave já foi lançada.
+        /// Grava a nota: os itens recebem o CFOP de entrada vinculado ao CFOP da nota, o produto
+        /// do seu código de barras e ficam sem divergência, a conferir; o fornecedor é cadastrado
+        /// quando o CNPJ não existe. Devolve 1 gravada, -1 sem cabeçalho ou itens, 0 quando a nota
+        /// não é de uma empresa do sistema ou a chave já foi lançada.
         /// </summary>
         public int SetGravarNF(NfeBaseXml nfe, List<ProdCodBarra> codBarras, List<CfopVinculoNF> cfops)
         {
@@ -37,6 +37,7 @@ namespace EvveTia.Classes.XmlNFe
             {
                 item.CFOP = cfops.FirstOrDefault(c => c.CFOPNF == item.CFOPNF)?.CFOP ?? item.CFOPNF;
                 item.CodProduto = string.IsNullOrEmpty(item.CodBarra) ? 0 : codBarras.FirstOrDefault(b => b.CodBarra == item.CodBarra)?.CodProduto ?? 0;
+                item.ConfDivergencia = "N";
             }
             NfEntradaCab.GravarNota(cab, nfe.NfeItens, nfe.NfeBoletos);
             foreach (NfEntradaProdLotes lote in nfe.NfeLotes)

@@ -55,6 +55,17 @@ namespace Tests.Balcao.Notas
             return global::EvveTia.Extension.ChaveNfe(chave);
         }
 
+        /// <summary>The note of quantidade units imported as the receiving screens import it; its key.</summary>
+        public string NotaImportada(int quantidade)
+        {
+            string chave = NovaChave();
+            var xml = new System.Xml.XmlDocument();
+            xml.Load(XmlNota(chave, quantidade));
+            new global::EvveTia.Classes.XmlNFe.NfeGravarDb().SetGravarNF(global::EvveTia.Classes.XmlNFe.NfeBaseXml.Ler(xml),
+                global::EvveTia.Classes.Produtos.Produto.GetListCodBarra(), global::EvveTia.Classes.Notas.CfopVinculoNF.GetCadCFOP());
+            return chave;
+        }
+
         /// <summary>The NF-e XML of quantidade units at 4.00 of the product, written to a file.</summary>
         public string XmlNota(string chave, int quantidade)
         {

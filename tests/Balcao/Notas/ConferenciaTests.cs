@@ -1,0 +1,46 @@
+using System.Reflection;
+using System.Windows.Forms;
+using Balcao.Notas;
+using DevComponents.DotNetBar;
+using EvveTia.Classes.Notas;
+using Xunit;
+
+namespace Tests.Balcao.Notas
+{
+    public class ConferenciaTests
+    {
+        private static T Campo<T>(object dono, string nome) =>
+            (T)dono.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(dono);
+
+        private static void Bipar(FrmNfConferencia tela, string codBarra, int quantidade)
+        {
+            Campo<Control>(tela, "txtQuantidade").Text = quantidade.ToString();
+            Campo<Control>(tela, "txtCodigoBarra").Text = codBarra;
+            typeof(FrmNfConferencia).GetMethod("txtCodigoBarra_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tela, new object[] { null, new KeyPressEventArgs('\r') });
+        }
+
+        [Fact]
+        public void The_check_is_saved_only_once_the_scanned_count_equals_the_invoice_quantity()
+        {
+            using var banco = new NotasBanco();
+            string chave = banco.NotaImportada(10);
+
+            using (var tela = new FrmNfConferencia(chave))
+            using (var atendente = new Atendente())
+            {
+                tela.Show();
+                Bipar(tela, banco.CodBarra, 4);
+                Campo<ButtonItem>(tela, "btnGravarNota").RaiseClick();
+                Assert.Contains(atendente.Mensagens, m => m.ToUpperInvariant().Contains("DIFERENTE DA QUANTIDADE CONFERIDA"));
+                Assert.NotEqual("F", NfEntradaCab.GetFindNFe(chave).ConfStatus);
+
+                Bipar(tela, banco.CodBarra, 6);
+                Campo<ButtonItem>(tela, "btnGravarNota").RaiseClick();
+                Assert.Contains(atendente.Mensagens, m => m.ToUpperInvariant().StartsWith("CONFERÊNCIA GRAVADA COM SUCESSO"));
+            }
+            NfEntradaCab nota = NfEntradaCab.GetFindNFe(chave);
+            Assert.Equal("F", nota.ConfStatus);
+            Assert.Equal(10f, Assert.Single(NfEntradaItens.GetItensNfe(nota.NumLanc, nota.CodEmpresa)).ConfQuantidade);
+        }
+    }
+}
