@@ -1318,3 +1318,30 @@ CREATE TABLE ContabilContador (
     Email varchar(100) NULL
 )
 GO
+CREATE TABLE ListaSeparacao (
+    IdItem int NOT NULL PRIMARY KEY,
+    CodEmpresa int NOT NULL,
+    NumLanc bigint NOT NULL,
+    CodProduto int NOT NULL,
+    Lote varchar(30) NULL,
+    Quantidade int NOT NULL,
+    QuantidadeConf int NOT NULL DEFAULT 0,
+    Status char(1) NULL
+)
+GO
+CREATE TABLE PedidoFilial (
+    NumPedido int NOT NULL,
+    CodEmpresa int NOT NULL,
+    CodProduto bigint NOT NULL,
+    Qtde int NOT NULL,
+    PRIMARY KEY (NumPedido, CodEmpresa, CodProduto)
+)
+GO
+CREATE TABLE AvaliacaoPedidoRetorno (
+    NumPedido int NOT NULL,
+    CodEmpresa int NOT NULL,
+    CodProduto bigint NOT NULL,
+    Qtde int NOT NULL,
+    PRIMARY KEY (NumPedido, CodEmpresa, CodProduto)
+)
+GO
