@@ -57,6 +57,8 @@ CREATE TABLE EmpresaNf (
     NFeDestUltNSU varchar(15) NULL
 )
 GO
+INSERT INTO EmpresaNf (CodEmpresa, RazaoSocial, Cnpj) VALUES (1, 'LOJA 1', '12345678000195')
+GO
 CREATE TABLE Cidades (
     CodMunicipio int NOT NULL PRIMARY KEY,
     Nome varchar(60) NULL,

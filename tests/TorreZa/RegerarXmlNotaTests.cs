@@ -30,7 +30,6 @@ namespace Tests.TorreZa
             int loja = BancoEvveTia.NovoCodigo();
             Gerenciador.Insert(new EmpresaNf { CodEmpresa = loja, RazaoSocial = "Farmacia Regera", NomeFant = "Regera", Cnpj = "11222333000181", InscEst = "123456", Endereco = "Rua A", NumCasa = "10", Bairro = "Centro", CEP = "01001000", CodCidade = 3550308, Telefone = "1133334444", RegimeTrib = 1 });
             Gerenciador.Insert(new NFeConfig { CodEmpresa = loja, IdTerminal = 0, TipoAmbiente = "2", NFeVersao = "4.00" });
-            if (EmpresaNf.GetFindEmpresa(1) == null) Gerenciador.Insert(new EmpresaNf { CodEmpresa = 1, RazaoSocial = "LOJA 1", Cnpj = "12345678000195" });
             if (NFeConfig.Config(1, 0) == null) Gerenciador.Insert(new NFeConfig { CodEmpresa = 1, IdTerminal = 0, TipoAmbiente = "2", NFeVersao = "4.00" });
             var fornecedor = new Pessoa { CodPessoa = BancoEvveTia.NovoCodigo(), Nome = "Distribuidora Norte", Cpf = "44555666000199", IE = "ISENTO", Endereco = "Av B", NumCasa = "5", Bairro = "Industrial", CodCidade = 3550308, UF = "SP", CEP = 2002000, DataNascimento = DateTime.Today, DataCadastro = DateTime.Today };
             Gerenciador.Insert(fornecedor);

@@ -31,8 +31,12 @@ namespace Tests.Balcao.Notas
                     }
                     else if (_telas.TryGetValue(tela.GetType(), out Action<Form> acao))
                     {
-                        try { acao(tela); }
-                        catch (Exception ex) { Mensagens.Add(tela.GetType().Name + ": " + ex); tela.Close(); }
+                        // Run after this tick, so that a message box the action opens is answered too.
+                        tela.BeginInvoke((MethodInvoker)(() =>
+                        {
+                            try { acao(tela); }
+                            catch (Exception ex) { Mensagens.Add(tela.GetType().Name + ": " + ex); tela.Close(); }
+                        }));
                     }
                 }
             };
