@@ -136,11 +136,11 @@ namespace Balcao
             GrupoVend = GrupoVenda.Listar();
         }
 
-        /// <summary>O número da loja no EvveTia (Classes.Geral.Geral.NumeroLoja).</summary>
+        /// <summary>A loja atual, a mesma de EvveTia.Classes.Geral.Geral.NumeroLoja.</summary>
         public static int NumeroLoja
         {
-            get { return EvveTia.Classes.Geral.Geral.NumeroLoja; }
-            set { EvveTia.Classes.Geral.Geral.NumeroLoja = value; }
+            get => EvveTia.Classes.Geral.Geral.NumeroLoja;
+            set => EvveTia.Classes.Geral.Geral.NumeroLoja = value;
         }
     }
 }

@@ -48,7 +48,12 @@ namespace DalviZa.Db
         // 002 Balcão's cash closing: to the counter's stores, to the stores named (the store's PDV), or kept here.
         Balcao = GERAL,
         PDV = SELECIONADO,
-        SUSPENDER = NAO_REPLICA
+        SUSPENDER = NAO_REPLICA,
+        // 002 Balcao's pre-sale: kept in this store, or sent to every store.
+        Off = NAO_REPLICA,
+        On = GERAL,
+        Lojas = GERAL,
+        TodasLojas = GERAL
     }
 
 

@@ -319,5 +319,10 @@ namespace SelroVia._ClassesUtil
         {
             return Show(msn, botao, icone, MboxTamanho.Pequena, MboxRedimensionar.Nao);
         }
+        /// <summary>The same box, for callers that name the icon and the size.</summary>
+        public static DialogResult Show(string msn, MboxImg iconMensagem, MboxTamanho msgTamanho)
+        {
+            return Show(msn, iconMensagem, msgTamanho, MboxRedimensionar.Nao);
+        }
     }
 }
