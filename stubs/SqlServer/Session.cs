@@ -376,6 +376,7 @@ partial class Session : IDisposable
             case "real": c.Kind = TdsWriter.Kind.Real; break;
             case "datetime": case "smalldatetime": case "datetime2": case "date": c.Kind = TdsWriter.Kind.DateTime; break;
             case "uniqueidentifier": c.Kind = TdsWriter.Kind.Guid; break;
+            case "time": c.Kind = TdsWriter.Kind.Time; break;
             case "varbinary": case "binary": case "image": c.Kind = TdsWriter.Kind.Bin; break;
             default: c.Kind = TdsWriter.Kind.Str; break;
         }
@@ -699,6 +700,7 @@ partial class Session : IDisposable
             TdsWriter.Kind.Float => NpgsqlDbType.Double,
             TdsWriter.Kind.Real => NpgsqlDbType.Real,
             TdsWriter.Kind.DateTime => NpgsqlDbType.Timestamp,
+            TdsWriter.Kind.Time => NpgsqlDbType.Time,
             TdsWriter.Kind.Guid => NpgsqlDbType.Uuid,
             TdsWriter.Kind.Bin => NpgsqlDbType.Bytea,
             _ => NpgsqlDbType.Unknown

@@ -60,6 +60,9 @@ CREATE OR REPLACE FUNCTION public.datediff(text, timestamp, timestamp) RETURNS i
     WHEN 'second' THEN floor(extract(epoch FROM date_trunc('second', $3) - date_trunc('second', $2)))::integer
     WHEN 'millisecond' THEN floor(extract(epoch FROM $3 - $2) * 1000)::integer
     ELSE ($3::date - $2::date) END $$;
+-- DATEDIFF between two times of day (time columns) counts as on one same day
+CREATE OR REPLACE FUNCTION public.datediff(text, time, time) RETURNS integer LANGUAGE sql IMMUTABLE AS $$
+  SELECT public.datediff($1, date '2000-01-01' + $2, date '2000-01-01' + $3) $$;
 CREATE OR REPLACE FUNCTION public.datepart(text, timestamp) RETURNS integer LANGUAGE sql IMMUTABLE AS $$
   SELECT CASE public.tsql_part($1)
     WHEN 'weekday' THEN extract(dow FROM $2)::integer + 1

@@ -61,12 +61,12 @@ namespace EvveTia.Classes.Produtos
         }
 
         /// <summary>
-        /// Soma a quantidade à contagem do item.
+        /// Soma a quantidade à contagem gravada do item (a tela já somou a sua cópia).
         /// </summary>
         public static void AdicionarQuant(Balanco item, int quantidade)
         {
-            item.QuantAtual += quantidade;
-            GravarContagem(item, item.QuantAtual);
+            DAL.ExecuteNonQuery(ProdutoSql.Comando("UPDATE HISTORICO..Balanco SET QuantAtual = COALESCE(QuantAtual, 0) + @Quantidade WHERE CodEmpresa = @CodEmpresa AND NumBalanco = @NumBalanco AND CodProduto = @CodProduto",
+                "@Quantidade", quantidade, "@CodEmpresa", item.CodEmpresa, "@NumBalanco", item.NumBalanco, "@CodProduto", item.CodProduto));
         }
 
         /// <summary>

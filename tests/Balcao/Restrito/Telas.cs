@@ -60,6 +60,7 @@ namespace Tests.Balcao.Restrito
         {
             EvveTia.BancoEvveTia.Ligar();
             global::Balcao.Geral.Loja = 1;
+            global::EvveTia.Classes.Geral.Geral.NumeroLoja = 1;
             System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("pt-BR");
         }
 

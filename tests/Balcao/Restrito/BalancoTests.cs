@@ -1,0 +1,50 @@
+using System;
+using System.Windows.Forms;
+using Balcao.Restrito;
+using global::EvveTia.Classes.Produtos;
+using Xunit;
+
+namespace Tests.Balcao.Restrito
+{
+    public class BalancoTests : TelaTeste
+    {
+        [Fact]
+        public void A_count_made_by_description_is_scanned_item_by_item_and_applied_as_the_stock()
+        {
+            long produto = EvveTia.BancoEvveTia.NovoCodigo();
+            string descricao = "BAL" + produto + " SORO";
+            Telas.Executar("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodBarra, Status, MedControlado) VALUES (@Cod, @Desc, @Barra, 'A', 'N')", "@Cod", produto, "@Desc", descricao, "@Barra", "789" + produto);
+            ProdEstoque.AlterarQuant(produto, 1, 5);
+            Telas.Executar("DELETE FROM DETNEW..ConfigPermissao WHERE Tela = 'BALANCO'");
+            Telas.Executar("INSERT INTO DETNEW..ConfigPermissao (Tela, Funcao, Nivel) VALUES ('BALANCO', 'GRAVAR', 'G,A')");
+            string gerente = Telas.NovoUsuario("G");
+
+            using (var atendente = new Atendente(gerente + ":12"))
+            using (var tela = new FrmBalanco())
+            {
+                tela.Show();
+                Telas.Campo<DevComponents.DotNetBar.ButtonItem>(tela, "btnNovoLanc").RaiseClick();
+                Telas.Campo<DevExpress.XtraEditors.LookUpEdit>(tela, "cmbCampoAlterar").ItemIndex = 6;
+                Telas.Campo<TextBox>(tela, "txtValorCampoAlterar").Text = "BAL" + produto;
+                Telas.Campo<TextBox>(tela, "txtNome").Text = "CONTAGEM SOROS";
+                Telas.Campo<Button>(tela, "cmdGerar").PerformClick();
+                var item = Assert.Single(Balanco.Buscar(1, Balanco.Buscar(1).FindLast(b => b.Nome == "CONTAGEM SOROS").NumBalanco, false));
+                Assert.Equal(5, item.QuantAnt);
+
+                var leitor = Telas.Campo<DevExpress.XtraEditors.TextEdit>(tela, "txtCodigoBarra");
+                for (int i = 0; i < 2; i++)
+                {
+                    leitor.Text = "789" + produto;
+                    Telas.Acionar(tela, "txtCodigoBarra_KeyPress", leitor, new KeyPressEventArgs('\r'));
+                }
+                Assert.Equal(2, Assert.Single(Balanco.Buscar(1, item.NumBalanco, false)).QuantAtual);
+                leitor.Text = "0000";
+                Telas.Acionar(tela, "txtCodigoBarra_KeyPress", leitor, new KeyPressEventArgs('\r'));
+                Assert.Contains("PRODUTO NÃO ENCONTRADO", atendente.Mensagens);
+
+                Telas.Campo<DevComponents.DotNetBar.ButtonItem>(tela, "btnGravarLanc").RaiseClick();
+            }
+            Assert.Equal(2, ProdEstoque.Buscar(produto, 1, false).Quantidade);
+        }
+    }
+}

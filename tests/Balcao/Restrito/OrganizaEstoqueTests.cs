@@ -1,0 +1,36 @@
+using System.Linq;
+using System.Windows.Forms;
+using Balcao.Restrito;
+using global::EvveTia.Classes.Produtos;
+using Janus.Windows.GridEX;
+using Xunit;
+
+namespace Tests.Balcao.Restrito
+{
+    public class OrganizaEstoqueTests : TelaTeste
+    {
+        [Fact]
+        public void A_ticked_product_with_negative_stock_is_zeroed_by_a_manager_and_the_change_recorded()
+        {
+            long negativo = EvveTia.BancoEvveTia.NovoCodigo();
+            Telas.Executar("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, Status, MedControlado) VALUES (@Cod, 'ALCOOL 70', 'A', 'N')", "@Cod", negativo);
+            ProdEstoque.AlterarQuant(negativo, 1, -3);
+            string gerente = Telas.NovoUsuario("G");
+
+            using (new Atendente(gerente + ":12"))
+            using (var tela = new FrmOrganizaEstoque())
+            {
+                tela.Show();
+                Telas.Campo<RadioButton>(tela, "rbop1").Checked = true;
+                Telas.Campo<ToolStripButton>(tela, "tolGerar").PerformClick();
+                var grade = Telas.Campo<GridEX>(tela, "dgBalanco");
+                var linha = grade.GetRows().Single(r => ((global::EvveTia.Classes.Geral.Transferencia)r.DataRow).CodProduto == negativo);
+                Assert.Equal(-3, ((global::EvveTia.Classes.Geral.Transferencia)linha.DataRow).Quantidade);
+                linha.IsChecked = true;
+                Telas.Campo<ToolStripButton>(tela, "tolGravar").PerformClick();
+            }
+            Assert.Equal(0, ProdEstoque.Buscar(negativo, 1, false).Quantidade);
+            Assert.Equal(1, System.Convert.ToInt32(Telas.Valor("SELECT COUNT(*) FROM Historico..MovimentacoesProd WHERE CodProduto = @Cod AND Tipo = 'AJUSTE' AND ValorAntigo = -3 AND NovoValor = 0", "@Cod", negativo)));
+        }
+    }
+}
