@@ -503,7 +503,24 @@ CREATE TABLE PREVENDA (
     CodEmpresa int NOT NULL,
     NumPreVenda int NOT NULL,
     NumVendedor int NULL,
-    Receita varchar(200) NULL
+    Receita varchar(200) NULL,
+    Status varchar(2) NULL,
+    CodCliPV int NULL,
+    NomePac varchar(100) NULL,
+    NumCartao varchar(30) NULL,
+    CodPBM int NULL,
+    NSU varchar(30) NULL,
+    Data datetime NULL,
+    Gerente varchar(30) NULL,
+    UsrAprovou varchar(30) NULL,
+    Crm int NULL,
+    UfCrm varchar(2) NULL,
+    TipoPrescritor int NULL
+)
+GO
+    CodPessoa int NULL,
+    Data datetime NULL,
+    Status varchar(2) NULL
 )
 GO
 CREATE TABLE ProdProxVencimento (
@@ -555,6 +572,7 @@ CREATE TABLE ProdPrecificacao (
     AlteraPreco char(1) NULL,
     Agrupador varchar(30) NULL,
     RefCalcPmaximo varchar(20) NULL,
+    PrecoLimitador int NULL,
     PrecCalcPmaximo real NULL,
     TipoComissao int NULL,
     Tipo varchar(20) NULL,
@@ -961,7 +979,9 @@ CREATE TABLE PedidoRetornos (
     Preco float NULL,
     Desconto float NULL,
     DataEnvio datetime NULL,
-    Faturado int NULL
+    Faturado int NULL,
+    ItemLiberado int NULL,
+    NotasPed varchar(500) NULL
 )
 GO
 CREATE TABLE Pe_Distribuidores (
@@ -1034,6 +1054,37 @@ CREATE TABLE ConveniadoLoja (
     PRIMARY KEY (CodPessoa, CodLoja)
 )
 GO
+-- 004 dashboards: the items of a pre-sale (returns are pre-sales with Status 'D') and each store's
+-- ABC-curve review windows per line.
+CREATE TABLE PreVendaProd (
+    CodEmpresa int NOT NULL,
+    NumPreVenda int NOT NULL,
+    CodProduto bigint NOT NULL,
+    CodVendedor int NULL,
+    QuantSol int NULL,
+    Preco numeric(15,2) NULL,
+    PLiquido numeric(15,2) NULL,
+    PrecoCad numeric(15,2) NULL,
+    ValorSub numeric(15,2) NULL,
+    Descricao varchar(100) NULL,
+    QuantAut int NULL,
+    Ean varchar(20) NULL,
+    Mensagem varchar(200) NULL,
+    Lote varchar(30) NULL,
+    TipoPreco int NULL,
+    CodPrecificacao int NULL,
+    Controlado bit NULL
+)
+GO
+CREATE TABLE ProdLinhaSoldaren (
+    CodEmpresa int NOT NULL,
+    CodLinha int NOT NULL,
+    RevisaoA int NULL,
+    RevisaoB int NULL,
+    RevisaoC int NULL,
+    PRIMARY KEY (CodEmpresa, CodLinha)
+)
+GO
 CREATE TABLE NFeTransporte (
     CodEmpresa int NOT NULL,
     NumLanc int NOT NULL,
@@ -1071,7 +1122,7 @@ CREATE TABLE TEMPGERAL (
 GO
 -- 002 Balcao pre-sale: temporary unblock of an agreement member's limit for one pre-sale.
 CREATE TABLE ConveniadoDesbloqueioTemp (
-    IdDesbloqTemp varchar(40) NOT NULL PRIMARY KEY,
+    IdDesbloqTemp uniqueidentifier NOT NULL PRIMARY KEY,
     IdLoja int NOT NULL,
     IdCliente int NOT NULL,
     IdVendedor int NULL,
@@ -1105,5 +1156,136 @@ CREATE TABLE BeneficioGrupo (
     CodPrecificacao int NOT NULL,
     DescAdicional float NULL,
     PRIMARY KEY (CodBeneficio, CodPrecificacao)
+)
+GO
+CREATE TABLE ProdEstoqueDistribuidor (
+    Distribuidor int NOT NULL,
+    CodProduto bigint NOT NULL,
+    Quantidade int NULL,
+    DataAtualizacao datetime NULL,
+    PRIMARY KEY (Distribuidor, CodProduto)
+)
+GO
+CREATE TABLE BeneficioTrocaPontos (
+    CodEmpresa int NOT NULL,
+    NumPrevenda bigint NOT NULL,
+    CodPessoa int NULL,
+    IdCadCartao int NULL,
+    TipoTroca varchar(30) NULL,
+    Valor decimal(15,2) NULL,
+    Pontos decimal(15,2) NULL,
+    TotalVenda decimal(15,2) NULL,
+    IsConcluido bit NULL,
+    PRIMARY KEY (CodEmpresa, NumPrevenda)
+)
+GO
+CREATE TABLE CartoesBeneficio (
+    NumCartao bigint NOT NULL PRIMARY KEY,
+    CodBeneficio int NULL,
+    PontosAcum real NULL
+)
+GO
+-- A customer's continuous-use products, with the last purchase.
+CREATE TABLE PesUsoContinuo (
+    CodPessoa int NOT NULL,
+    CodProduto bigint NOT NULL,
+    QtdUltCompra int NULL,
+    DataUltCompra datetime NULL,
+    CodEmpresa int NULL,
+    NumUltPrevenda bigint NULL,
+    QtdCxMes int NULL,
+    PRIMARY KEY (CodPessoa, CodProduto)
+)
+GO
+-- Prices a PBM gave for a sale's items, kept by the sale's identifier until it has a number.
+CREATE TABLE PreVendaInfoPrecoPbm (
+    Identificador varchar(40) NOT NULL,
+    CodEmpresa int NOT NULL,
+    CodProduto bigint NOT NULL,
+    Preco decimal(15,2) NULL,
+    NumPrevenda bigint NULL
+)
+GO
+-- 002 Balcao pre-sale: the items of a pre-sale, its delivery and payments (written by the PBM
+-- server), the coupon it carries and the store prices when it was saved.
+CREATE TABLE PreVendaEntrega (
+    CodLoja int NOT NULL,
+    NumPrevenda bigint NOT NULL,
+    Contato varchar(100) NULL,
+    Telefone varchar(100) NULL,
+    Endereco varchar(150) NULL,
+    Bairro varchar(60) NULL,
+    Cidade varchar(60) NULL,
+    CodFormaPagto int NULL,
+    TaxaEntrega decimal(15,2) NULL,
+    TrocoP decimal(15,2) NULL
+)
+GO
+CREATE TABLE PreVendaFechamento (
+    CodLoja int NOT NULL,
+    NumPrevenda bigint NOT NULL,
+    CodFormaPagto int NULL,
+    Descricao varchar(60) NULL,
+    Valor decimal(15,2) NULL
+)
+GO
+CREATE TABLE PreVendaCupom (
+    NumPrevenda bigint NOT NULL,
+    Cupom varchar(60) NULL,
+    CodEmpresa int NOT NULL
+)
+GO
+CREATE TABLE PreVendaProdPrecoAtual (
+    NumPreVenda bigint NOT NULL,
+    CodProduto bigint NOT NULL,
+    CodEmpresa int NOT NULL,
+    PrecoVenda real NULL,
+    PrecoVenda2 real NULL,
+    PrecoVenda3 real NULL,
+    PrecoVenda4 real NULL,
+    PrecoCusto real NULL,
+    PrecoFabrica real NULL,
+    PrecoMaximo real NULL
+)
+GO
+-- 002 Balcao pre-sale returns (written by the PBM server): the pre-sales that are returns, their
+-- link to the pre-sale they return, and the quantities given back.
+CREATE TABLE PreVendaDevolucao (
+    CodLoja int NOT NULL,
+    NumPrevenda bigint NOT NULL
+)
+GO
+CREATE TABLE PreVendaAutorizacaoDevolucao (
+    CodEmpresa int NOT NULL,
+    NumPrevendaOriginal bigint NOT NULL,
+    NumPrevendaDevolucao bigint NOT NULL,
+    DataDevolucao datetime NULL,
+    Concluida bit NULL
+)
+GO
+CREATE TABLE PreVendaProdAutorizacaoDevolucao (
+    CodEmpresa int NOT NULL,
+    NumPrevendaOriginal bigint NOT NULL,
+    NumPrevendaDevolucao bigint NOT NULL,
+    CodigoProduto bigint NOT NULL,
+    QuantidadeOriginal int NULL,
+    QuantidadeDevolvida int NULL
+)
+GO
+CREATE TABLE ContabilContador (
+    CodEmpresa int NOT NULL PRIMARY KEY,
+    NomeContador varchar(100) NULL,
+    CNPJ varchar(18) NULL,
+    CPF varchar(14) NULL,
+    CRC varchar(20) NULL,
+    Endereco varchar(100) NULL,
+    NumeroCasa varchar(10) NULL,
+    Complemento varchar(60) NULL,
+    Bairro varchar(60) NULL,
+    CEP varchar(10) NULL,
+    CodCidade int NULL,
+    Telefone varchar(20) NULL,
+    Fax varchar(20) NULL,
+    Email varchar(100) NULL
 )
 GO

@@ -2216,10 +2216,33 @@ namespace Balcao.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+
+        /// <summary>
+        ///   A blank vector image (the resource is not in the tree).
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage prev {
+            get {
+                return new DevExpress.Utils.Svg.SvgImage();
+            }
+        }
         
         public static System.Drawing.Bitmap cog_16px {
             get {
                 object obj = ResourceManager.GetObject("cog_16px", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static System.Drawing.Bitmap novo {
+            get {
+                object obj = ResourceManager.GetObject("novo", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static System.Drawing.Bitmap Delete1 {
+            get {
+                object obj = ResourceManager.GetObject("Delete1", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }

@@ -45,6 +45,9 @@ namespace DalviZa.Db
         // 020 SelroVia's report designer: sent to every store, or kept in this one.
         ForceDadosView = GERAL,
         ExecSqlTempAny = NAO_REPLICA,
+        // 020 SelroVia's delivery board: to the integration server, where the deliveries' app reads them.
+        Integrada = INTEGRACAO,
+        Mobile = INTEGRACAO,
         // 002 Balcão's cash closing: to the counter's stores, to the stores named (the store's PDV), or kept here.
         Balcao = GERAL,
         PDV = SELECIONADO,
