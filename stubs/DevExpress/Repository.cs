@@ -269,6 +269,9 @@ namespace DevExpress.XtraEditors.Repository
         public object GetRowByKeyValue(object key)
         {
             if (key == null || key is DBNull) return null;
+            // without a ValueMember the value is the row itself, found by identity, not by its text
+            if (string.IsNullOrEmpty(ValueMember))
+                foreach (var r in GetRows()) if (ReferenceEquals(r, key) || r.Equals(key)) return r;
             foreach (var r in GetRows())
             {
                 var v = string.IsNullOrEmpty(ValueMember) ? r : GetRowValue(r, ValueMember);

@@ -403,6 +403,8 @@ namespace Janus.Windows.GridEX
         static readonly ConditionalWeakTable<DataGridViewRow, GridEXFormatStyle> rowStyles = new ConditionalWeakTable<DataGridViewRow, GridEXFormatStyle>();
         internal static readonly ConditionalWeakTable<DataGridViewCell, GridEXFormatStyle> CellStyles = new ConditionalWeakTable<DataGridViewCell, GridEXFormatStyle>();
         internal static readonly ConditionalWeakTable<DataGridViewCell, Image> CellImages = new ConditionalWeakTable<DataGridViewCell, Image>();
+        /// <summary>Texts shown in typed cells instead of their values (set through GridEXCell.Text).</summary>
+        internal static readonly ConditionalWeakTable<DataGridViewCell, string> CellTexts = new ConditionalWeakTable<DataGridViewCell, string>();
         readonly GridEX grid;
         internal readonly DataGridViewRow Row;
 
@@ -431,7 +433,10 @@ namespace Janus.Windows.GridEX
             get => grid.Columns[GridEX.SelectorName] is DataGridViewColumn c && Row.Cells[c.Index].Value is bool b && b;
             set
             {
-                if (grid.Columns[GridEX.SelectorName] is DataGridViewColumn c) Row.Cells[c.Index].Value = value;
+                int i = Row.Index;
+                var c = grid.Selector();
+                // a column made now may have given the grid new row objects
+                (i >= 0 && i < grid.Rows.Count ? grid.Rows[i] : Row).Cells[c.Index].Value = value;
             }
         }
 
@@ -513,7 +518,16 @@ namespace Janus.Windows.GridEX
                 var v = c?.FormattedValue ?? Value;
                 return v == null || v is DBNull ? "" : v.ToString();
             }
-            set => Value = value;
+            set
+            {
+                var c = Cell;
+                var item = row.DataRow;
+                var tipo = item == null || string.IsNullOrEmpty(Column.DataMember) ? null : TypeDescriptor.GetProperties(item)[Column.DataMember]?.PropertyType;
+                if (c == null || tipo == null || tipo == typeof(string) || tipo == typeof(object)) { Value = value; return; }
+                // a typed cell keeps its value and shows the text
+                GridEXRow.CellTexts.Remove(c);
+                GridEXRow.CellTexts.Add(c, value);
+            }
         }
 
         /// <summary>Image drawn at the left of the cell.</summary>

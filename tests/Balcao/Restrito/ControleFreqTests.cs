@@ -1,0 +1,50 @@
+using System;
+using System.Linq;
+using Balcao.Ponto;
+using DevExpress.XtraEditors;
+using global::EvveTia.Classes.Financeiro;
+using Janus.Windows.GridEX;
+using Xunit;
+
+namespace Tests.Balcao.Restrito
+{
+    public class ControleFreqTests : TelaTeste
+    {
+        [Fact]
+        public void The_timesheet_lists_a_day_with_its_worked_minutes_and_the_manager_fixes_the_exit_and_confirms_it()
+        {
+            int funcionario = EvveTia.BancoEvveTia.NovoCodigo();
+            DateTime dia = new DateTime(2002, 1, 1).AddDays(funcionario % 4000);
+            Telas.Executar("IF NOT EXISTS (SELECT 1 FROM DETNEW..EmpresaNf WHERE CodEmpresa = 1) INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial, NomeFant) VALUES (1, 'FARMACIA LOJA 1', 'LOJA 1')");
+            Telas.Executar("INSERT INTO DETNEW..Funcionario (CodFuncionario, CodEmpresa, Nome, CPF, HoraEnt, HoraSai, Intervalo, Local, Status) VALUES (@F, 1, @Nome, @F, '08:00', '17:00', 1, 1, 0)", "@F", funcionario, "@Nome", "ZE " + funcionario);
+            Telas.Executar("INSERT INTO Historico..ControlePonto (CodFuncionario, Data, Entrada, SaidaAlm, RetAlm, Saida, Loja, MtvFalta, Conf) VALUES (@F, @Dia, '08:00', '12:00', '13:00', '18:00', 1, 0, 0)", "@F", funcionario, "@Dia", dia);
+
+            using (new Atendente())
+            using (var tela = new FrmControleFreq { Tipo = "A" })
+            {
+                tela.Show();
+                tela.dtDataIni.DateTime = dia;
+                tela.DtDataFim.DateTime = dia;
+                var funcionarios = Telas.Campo<LookUpEdit>(tela, "cmbFuncionario");
+                funcionarios.ItemIndex = ((System.Collections.Generic.List<global::EvveTia.Classes.Geral.Funcionario>)funcionarios.Properties.DataSource).FindIndex(f => f.CodFuncionario == funcionario);
+                Telas.Campo<DevComponents.DotNetBar.ButtonX>(tela, "btnGerar").PerformClick();
+
+                var grade = Telas.Campo<GridEX>(tela, "grdCompras");
+                var linha = grade.GetRows().Single();
+                var ponto = (ControlePonto)linha.DataRow;
+                Assert.Equal(540, ponto.Horas);
+                Assert.Equal(480, ponto.Jornada);
+
+                Telas.Acionar(tela, "grdCompras_RowDoubleClick", grade, new RowActionEventArgs(linha));
+                tela.txtHoraSai.Text = "17:00";
+                Telas.Campo<DevComponents.DotNetBar.ButtonX>(tela, "btnConfSelP").PerformClick();
+                linha.IsChecked = true;
+                Telas.Campo<DevComponents.DotNetBar.ButtonX>(tela, "btnConfSel").PerformClick();
+            }
+            var corrigido = ControlePonto.BuscarDia(" WHERE ControlePonto.CodFuncionario = " + funcionario, dia, 1).Single();
+            Assert.Equal(new TimeSpan(17, 0, 0), corrigido.Saida);
+            Assert.Equal(480, corrigido.Horas);
+            Assert.Equal(1, corrigido.Conf);
+        }
+    }
+}
