@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using EvveTia.Classes.Produtos;
 using SelroVia._ClassesUtil;
 using SelroVia._FormsBalcao;
+using SelroVia._FormsProdutos._Compras;
 using SelroVia._FormsProdutos._Produtos;
 using SelroVia._FormsUtil;
 using Tests.EvveTia;
@@ -94,6 +95,35 @@ namespace Tests.SelroVia
             Assert.Equal(2, gravada.QuantidadeConf);
             Assert.Equal("C", gravada.Status);
             Assert.Equal("DIPIRONA", gravada.DescricaoProduto);
+        }
+    
+        [Fact]
+        public void A_branch_order_keeps_only_this_stores_items_and_sends_back_the_ones_approved()
+        {
+            int loja = global::EvveTia.Classes.Geral.Geral.NumeroLoja, pedido = BancoEvveTia.NovoCodigo(), produto = BancoEvveTia.NovoCodigo();
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto) VALUES (" + produto + ", @D)", "@D", "AMOXICILINA");
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..ProdPreco (CodEmpresa, CodProduto, PrecoCusto, PrecoVenda) VALUES (" + loja + ", " + produto + ", 2, 5)", "@D", "");
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..PedidoFilial (NumPedido, CodEmpresa, CodProduto, Qtde) VALUES (" + pedido + ", " + loja + ", " + produto + ", 10)", "@D", "");
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..PedidoFilial (NumPedido, CodEmpresa, CodProduto, Qtde) VALUES (" + pedido + ", " + (loja + 1) + ", " + produto + ", 3)", "@D", "");
+            using (var tela = new FrmVerificaPedidoFilial())
+            {
+                tela.Show();
+                Campo<DevExpress.XtraBars.BarEditItem>(tela, "barItemPedido").EditValue = pedido;
+                Campo<DevExpress.XtraBars.BarLargeButtonItem>(tela, "btnCarregar").PerformClick();
+                var itens = (System.Data.DataTable)Campo<DevExpress.XtraGrid.GridControl>(tela, "dgc").DataSource;
+                var item = Assert.Single(itens.Rows.Cast<System.Data.DataRow>());
+                Assert.Equal(20d, System.Convert.ToDouble(item["CUSTOTOTAL"]));
+                Assert.Equal(50d, System.Convert.ToDouble(item["RETORNOVENDA"]));
+                item["PRODUTOAVALIADO"] = true;
+                Campo<DevExpress.XtraBars.BarLargeButtonItem>(tela, "btnEnviarAvaliacao").PerformClick();
+            }
+            using (var retorno = new FrmVerificaPedidoFilial { Retorno = pedido })
+            {
+                retorno.Show();
+                Campo<DevExpress.XtraBars.BarLargeButtonItem>(retorno, "btnCarregar").PerformClick();
+                var aprovados = (System.Data.DataTable)Campo<DevExpress.XtraGrid.GridControl>(retorno, "dgc").DataSource;
+                Assert.Equal(10, System.Convert.ToInt32(Assert.Single(aprovados.Rows.Cast<System.Data.DataRow>())["QTDE"]));
+            }
         }
     }
 }

@@ -1,4 +1,3 @@
-using DevComponents.AdvTree;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -7,21 +6,16 @@ using EvveTia;
 using EvveTia.Classes.Config;
 using EvveTia.Classes.Geral;
 using EvveTia.Classes.Notas;
-using EvveTia.Classes.Review;
 using EvveTia.Classes.Sngpc;
 using Janus.Windows.GridEX;
 using ValdaNix;
-using BraviMex.DataBase;
 using SelroVia._ClassesUtil;
-using SelroVia.Relatorios;
-using SelroVia.Relatorios.Entrada;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using SelroVia._RecursosMx;
 
 namespace SelroVia._FormsNotas
 {

@@ -4,14 +4,9 @@ using Janus.Windows.GridEX;
 using EvveTia.Classes;
 using EvveTia.Classes.Config;
 using EvveTia.Classes.Cadastros;
-using EvveTia.Classes.Movimentacao;
 using EvveTia.Classes.Notas;
-using EvveTia.Classes.Produto;
 using DalviZa;
-using SelroVia.Classes;
 using SelroVia._ClassesUtil;
-using NFeClass;
-using Nfse.Classes;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -23,7 +18,6 @@ namespace SelroVia._FormsNotas
 {
     public partial class frmNFEntrada : XtraForm
     {
-        public TextEdit txtAliquotaIcmsSubst;
 
         /// <summary>
         /// Sets the colour and enabled state of every entry field and action button listed here in

@@ -14,7 +14,6 @@ namespace SelroVia._FormsNotas
     using FastColoredTextBoxNS;
     using Janus.Windows.GridEX;
     using SelroVia._ClassesUtil;
-    using SelroVia._FormsCadastros;
 
     public partial class frmNFEntrada : XtraForm
     {

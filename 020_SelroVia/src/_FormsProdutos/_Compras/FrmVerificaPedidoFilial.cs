@@ -98,7 +98,7 @@ namespace SelroVia._FormsProdutos._Compras
             {
                 // The overlay has to be closed on every exit path, including a denied permission,
                 // or it stays over the form.
-                if (!ConfigPermissao.Validar("AVALIACAOPEDIDO", "ENVIAR_PEDIDO", out Usuario user))
+                if (!SelroVia._ClassesUtil.ConfigPermissao.Validar("AVALIACAOPEDIDO", "ENVIAR_PEDIDO", out Usuario user))
                 {
                     splashHandle.Close();
                     return;
@@ -162,7 +162,7 @@ namespace SelroVia._FormsProdutos._Compras
                 // The history is looked up only while the panel is switched on. With no rows,
                 // FocusedRowHandle is negative and GetDataRow returns null, so this line would
                 // throw.
-                DgcInfoProdutos.DataSource = HistoricoProduto.BuscaProdMovMensalAvaliacaoPedidoFilia(Geral.NumeroLoja, Convert.ToInt64(dgv.GetDataRow(dgv.FocusedRowHandle)["CodProduto"]));
+                DgcInfoProdutos.DataSource = HistoricoProduto.BuscaProdMovMensalAvaliacaoPedidoFilia(EvveTia.Classes.Geral.Geral.NumeroLoja, Convert.ToInt64(dgv.GetDataRow(dgv.FocusedRowHandle)["CodProduto"]));
             }
         }
 
