@@ -1093,7 +1093,8 @@ CREATE TABLE NFeTransporte (
 GO
 CREATE TABLE CFOPCad (
     CFOP varchar(4) NOT NULL PRIMARY KEY,
-    DescricaoCFOP varchar(255) NULL
+    DescricaoCFOP varchar(255) NULL,
+    CodigoPlanoConta varchar(60) NULL
 )
 GO
 CREATE TABLE CfopVinculoNF (

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using EvveTia.Classes.Produtos;
 using SelroVia._ClassesUtil;
 using SelroVia._FormsBalcao;
+using SelroVia._FormsFiscais;
 using SelroVia._FormsProdutos._Compras;
 using SelroVia._FormsProdutos._Produtos;
 using SelroVia._FormsUtil;
@@ -124,6 +125,23 @@ namespace Tests.SelroVia
                 var aprovados = (System.Data.DataTable)Campo<DevExpress.XtraGrid.GridControl>(retorno, "dgc").DataSource;
                 Assert.Equal(10, System.Convert.ToInt32(Assert.Single(aprovados.Rows.Cast<System.Data.DataRow>())["QTDE"]));
             }
+        }
+    
+        [Fact]
+        public void The_account_code_typed_for_a_CFOP_is_saved_to_its_nature_of_operation()
+        {
+            string cfop = BancoEvveTia.NovaChave("Z").Substring(0, 4);
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..CFOPCad (CFOP, DescricaoCFOP) VALUES (@C, 'COMPRA PARA COMERCIALIZACAO')", "@C", cfop);
+            using (var tela = new FrmPlanoContasSpedNaturezaOperacao())
+            using (new Atendente("btnSim"))
+            {
+                tela.Show();
+                Application.DoEvents();
+                DataGridViewRow linha = tela.dgvCfop.Rows.Cast<DataGridViewRow>().Single(r => ((global::EvveTia.Classes.Notas.CFOPCad)r.DataBoundItem).CFOP == cfop);
+                linha.Cells["CodigoPlanoConta"].Value = "1.1.03.001";
+                tela.btnGravar.PerformClick();
+            }
+            Assert.Equal("1.1.03.001", global::EvveTia.Classes.Notas.CFOPCad.Busca(cfop).CodigoPlanoConta);
         }
     }
 }

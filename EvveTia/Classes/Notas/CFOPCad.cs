@@ -28,5 +28,10 @@ namespace EvveTia.Classes.Notas
         {
             return ListT<CFOPCad>(ProdutoSql.Comando("SELECT * FROM DETNEW..CFOPCad WHERE CFOP = @CFOP", "@CFOP", cfop ?? string.Empty)).FirstOrDefault();
         }
+
+        /// <summary>
+        /// Conta do plano de contas contábil (SPED) em que entram as notas desta natureza de operação.
+        /// </summary>
+        public string CodigoPlanoConta { get; set; }
     }
 }
