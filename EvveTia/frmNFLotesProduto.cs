@@ -32,5 +32,40 @@ namespace EvveTia
             if (gridLotesProd.CurrentRow?.DataRow is NfEntradaProdLotes lote)
                 NfEntradaProdLotes.UpdateLoteProdNF(lote, lote.NumLote);
         }
+
+        /// <summary>
+        /// Os lotes de um item que a tela que abre já tem; a alteração de um lote da nota de
+        /// entrada é gravada no dgvProdutoLotes_CellValueChanged.
+        /// </summary>
+        public frmNFLotesProduto(System.Collections.Generic.List<NFBaseItensLote> lotes) : this()
+        {
+            gridLotesProd.CellUpdated -= gridLotesProd_CellUpdated;
+            gridLotesProd.CellValueChanged += dgvProdutoLotes_CellValueChanged;
+            gridLotesProd.DataSource = lotes;
+        }
+
+        private void dgvProdutoLotes_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            gridLotesProd_CellUpdated(sender, null);
+        }
+
+        /// <summary>
+        /// Aberta pela consulta de itens de nota: só a quantidade de cada lote é digitada.
+        /// </summary>
+        public void ConfgurarAberturaFrmPesqNfeItensEntrada()
+        {
+            foreach (GridEXColumn coluna in gridLotesProd.RootTable.Columns)
+                if (coluna.Key != "QuantLote") coluna.EditType = EditType.NoEdit;
+        }
+
+        public GridEX GetGridView()
+        {
+            return gridLotesProd;
+        }
+
+        public void AtualizarDataSource()
+        {
+            gridLotesProd.UpdateData();
+        }
     }
 }

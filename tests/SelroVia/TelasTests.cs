@@ -5,6 +5,7 @@ using EvveTia.Classes.Produtos;
 using SelroVia._ClassesUtil;
 using SelroVia._FormsBalcao;
 using SelroVia._FormsFiscais;
+using SelroVia._FormsNotas;
 using SelroVia._FormsProdutos._Compras;
 using SelroVia._FormsProdutos._Produtos;
 using SelroVia._FormsUtil;
@@ -142,6 +143,37 @@ namespace Tests.SelroVia
                 tela.btnGravar.PerformClick();
             }
             Assert.Equal("1.1.03.001", global::EvveTia.Classes.Notas.CFOPCad.Busca(cfop).CodigoPlanoConta);
+        }
+    
+        [Fact]
+        public void The_entry_note_search_finds_a_note_by_number_by_entry_date_and_by_its_own_date()
+        {
+            long numero = BancoEvveTia.NovoCodigo();
+            System.DateTime emissao = System.DateTime.Today.AddDays(-20);
+            var insercao = global::EvveTia.Classes.AcessoDados.CommandSql.Select("INSERT INTO DETNEW..NFEntradaCab (CodEmpresa, NumLanc, NumNF, CodPessoa, DataEmissao, DataLanc, Status, SerieNF) VALUES (1, @Lanc, @Num, 0, @Emissao, @Lanc2, 'F', '1')");
+            insercao.Parameters.Add(global::EvveTia.Classes.AcessoDados.DAL.ObjectParameter("@Lanc", BancoEvveTia.NovoCodigo()));
+            insercao.Parameters.Add(global::EvveTia.Classes.AcessoDados.DAL.ObjectParameter("@Num", numero));
+            insercao.Parameters.Add(global::EvveTia.Classes.AcessoDados.DAL.ObjectParameter("@Emissao", emissao));
+            insercao.Parameters.Add(global::EvveTia.Classes.AcessoDados.DAL.ObjectParameter("@Lanc2", System.DateTime.Today));
+            global::EvveTia.Classes.AcessoDados.DAL.ExecuteNonQuerySR(insercao);
+            using (var tela = new frmPesquisaNFEntrada())
+            {
+                tela.Show();
+                var consultar = Campo<DevExpress.XtraBars.BarLargeButtonItem>(tela, "btnConsultarNotas");
+                System.Func<int> achadas = () => ((System.Collections.Generic.List<global::EvveTia.Classes.Notas.NfEntradaCab>)tela.dgcNotas.DataSource).Count(n => n.NumNF == numero.ToString());
+                Campo<DevExpress.XtraBars.BarEditItem>(tela, "txtNumNota").EditValue = numero.ToString();
+                consultar.PerformClick();
+                Assert.Equal(1, achadas());
+                Campo<DevExpress.XtraBars.BarEditItem>(tela, "cbbData").EditValue = "GRAVAÇÃO";
+                Campo<DevExpress.XtraBars.BarEditItem>(tela, "dtpDataInicial").EditValue = emissao.ToString("dd/MM/yyyy");
+                Campo<DevExpress.XtraBars.BarEditItem>(tela, "dtpDataFinal").EditValue = emissao.ToString("dd/MM/yyyy");
+                consultar.PerformClick();
+                Assert.Equal(1, achadas());
+                Campo<DevExpress.XtraBars.BarEditItem>(tela, "dtpDataInicial").EditValue = System.DateTime.Today.ToString("dd/MM/yyyy");
+                Campo<DevExpress.XtraBars.BarEditItem>(tela, "dtpDataFinal").EditValue = System.DateTime.Today.ToString("dd/MM/yyyy");
+                consultar.PerformClick();
+                Assert.Equal(0, achadas());
+            }
         }
     }
 }

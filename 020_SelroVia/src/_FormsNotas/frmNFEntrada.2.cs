@@ -418,7 +418,7 @@ namespace SelroVia._FormsNotas
 						Usuario usuarioLiberacao;
 						// The permission check comes after the user confirms, and the audit log is
 						// written before saving. A failed save therefore still leaves a log entry.
-						if (ConfigPermissao.Validar("NFENTRADA", "GRAVARNOTA", out usuarioLiberacao))
+						if (SelroVia._ClassesUtil.ConfigPermissao.Validar("NFENTRADA", "GRAVARNOTA", out usuarioLiberacao))
 							LogSistema.GravaLog("GRAVARNOTA", usuarioLiberacao.Login, "FrmEntrada", "", Convert.ToSingle(txtNumNF.Text));
 						else return;
 

@@ -4,6 +4,7 @@ using EvveTia.Classes.Config;
 using EvveTia.Classes.Financeiro;
 using EvveTia.Classes.Geral;
 using EvveTia.Classes.Notas;
+using EvveTia.Classes.XmlNFe;
 using EvveTia.Classes.Produtos;
 using DevComponents.DotNetBar;
 using DalviZa;
@@ -74,7 +75,7 @@ namespace SelroVia._FormsNotas
                     // A return value of 1 means the invoice was stored; any other value is
                     // reported as belonging to another company or already imported, so a key can
                     // only be imported once.
-                    var rNote = gvNfe.SetGravarNF(objNfe, Produto.GetListCodBarra(), CfopVinculoNF.GetCadCFOP(), true);
+                    var rNote = gvNfe.SetGravarNF(objNfe, Produto.GetListCodBarra(), CfopVinculoNF.GetCadCFOP());
                     if (rNote == 1)
                     {
                         // The method returns true when items are still unlinked, so the invoice is
@@ -268,7 +269,7 @@ namespace SelroVia._FormsNotas
                 foreach (var itens in nfItens)
                 {
                     var objProduto =
-                        ProdutoGeral.Buscar(Geral.NumeroLoja, itens.CodProduto);
+                        ProdutoGeral.Buscar(EvveTia.Classes.Geral.Geral.NumeroLoja, itens.CodProduto);
                     if (objProduto == null)
                         continue;
 

@@ -525,7 +525,7 @@ namespace SelroVia._FormsNotas
                     txtFornrInscEst.Text = pessoa.RG.ToString();
                     txtFornEndereco.Text = pessoa.Endereco + " " + pessoa.NumCasa;
                     txtFornBairro.Text = pessoa.Bairro;
-                    txtFornCEP.Text = pessoa.CEP;
+                    txtFornCEP.Text = Convert.ToString(pessoa.CEP);
                     txtFornCidade.Text = pessoa.NomeCidade;
                     txtFornUF.Text = pessoa.UF;
                     txtFornTelefone.Text = pessoa.TelFixo;
@@ -671,5 +671,12 @@ namespace SelroVia._FormsNotas
             }
         }
         #endregion
+
+        /// <summary>
+        /// The administrative program's menu opens the screen with administrator access.
+        /// </summary>
+        public frmNFEntrada() : this(true)
+        {
+        }
     }
 }

@@ -184,7 +184,7 @@ namespace SelroVia._FormsNotas
                     itemNota.LotesProduto[0].QuantLote = Convert.ToSingle(e.Value);
                 else
                 {
-                    var frmLote = new frmNFLotesProduto(itemNota.LotesProduto);
+                    var frmLote = new EvveTia.frmNFLotesProduto(itemNota.LotesProduto);
                     frmLote.ConfgurarAberturaFrmPesqNfeItensEntrada();
                     frmLote.Width = frmLote.Width - 150;
                     // The lot grid's own CellValueChanged handler is detached before the dialog

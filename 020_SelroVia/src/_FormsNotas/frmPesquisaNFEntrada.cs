@@ -350,5 +350,12 @@ unchecked ((btnAbertas.Checked ? "A" : "%")),
 
 
         #endregion
+
+        /// <summary>
+        /// The administrative program's menu opens the screen with administrator access.
+        /// </summary>
+        public frmPesquisaNFEntrada() : this(true)
+        {
+        }
     }
 }

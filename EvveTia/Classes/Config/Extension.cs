@@ -55,5 +55,7 @@ namespace EvveTia.Classes.Config
         public static bool ValidaEmail<T>(this T email) { return EvveTia.Extension.ValidaEmail(Convert.ToString(email)); }
         public static string ToStringFile<T>(this T caminho) { return EvveTia.Extension.ToStringFile(Convert.ToString(caminho)); }
         public static string Right<T>(this T texto, int tamanho) { return EvveTia.Extension.Right(Convert.ToString(texto), tamanho); }
+        public static double RoundDouble(this double valor, int casas) { return EvveTia.Extension.RoundDouble(valor, casas); }
+        public static T ConvertTo<T>(this string texto) { return EvveTia.Extension.ConvertTo<T>(texto); }
     }
 }

@@ -102,6 +102,18 @@ namespace EvveTia.Classes.Notas
         /// </summary>
         [Coluna(NAO_MAPEADA = true)]
         public List<NFBaseItensLote> LotesProduto { get; set; }
+        /// <summary>
+        /// Preço unitário comercial da nota; zero quando a nota só traz o ValorUnitario.
+        /// </summary>
+        [Coluna(NAO_MAPEADA = true)]
+        public float ValorUnitComer { get; set; }
+        [Coluna(NAO_MAPEADA = true)]
+        public float ValorFCP { get; set; }
+        /// <summary>
+        /// Fornecedor ou cliente da nota do item.
+        /// </summary>
+        [Coluna(NAO_MAPEADA = true)]
+        public int CodPessoa { get; set; }
     }
 
     /// <summary>

@@ -162,6 +162,27 @@ namespace EvveTia.Classes.Notas
 
         private const string SqlPesquisa = "NfEntradaCab.DataLanc >= @DataInicial AND NfEntradaCab.DataLanc < @DataFinal AND CAST(NfEntradaCab.NumNF AS varchar(20)) LIKE @NumNF " +
                                            "AND COALESCE(Pessoa.Nome, '') LIKE @Nome AND COALESCE(NfEntradaCab.Status, '') LIKE @Status AND COALESCE(NfEntradaCab.ConfRecNF, 'N') LIKE @ConfRecNF ORDER BY NfEntradaCab.DataLanc, NfEntradaCab.NumNF";
+
+        /// <summary>
+        /// A pesquisa com o tipo de data do período: 0 a data de lançamento, outro a data da nota
+        /// (emissão), a única outra data que a nota guarda.
+        /// </summary>
+        public static List<NfEntradaCab> GetPesquisaNF(DateTime dataInicial, DateTime dataFinal, string numNF, string nomePessoa, string status, int codEmpresa, string confRecNF, int tipoData)
+        {
+            return PorTipoData(GetPesquisaNF(tipoData == 0 ? dataInicial : Sempre.Item1, tipoData == 0 ? dataFinal : Sempre.Item2, numNF, nomePessoa, status, codEmpresa, confRecNF), dataInicial, dataFinal, tipoData);
+        }
+
+        public static List<NfEntradaCab> GetPesquisaNF2(DateTime dataInicial, DateTime dataFinal, string numNF, string nomePessoa, string status, int codEmpresa, string confRecNF, int tipoData)
+        {
+            return PorTipoData(GetPesquisaNF2(tipoData == 0 ? dataInicial : Sempre.Item1, tipoData == 0 ? dataFinal : Sempre.Item2, numNF, nomePessoa, status, codEmpresa, confRecNF), dataInicial, dataFinal, tipoData);
+        }
+
+        private static List<NfEntradaCab> PorTipoData(List<NfEntradaCab> notas, DateTime dataInicial, DateTime dataFinal, int tipoData)
+        {
+            return tipoData == 0 ? notas : notas.Where(n => n.DataEmissao.Date >= dataInicial.Date && n.DataEmissao.Date <= dataFinal.Date).ToList();
+        }
+
+        private static readonly Tuple<DateTime, DateTime> Sempre = Tuple.Create(new DateTime(1900, 1, 1), new DateTime(9000, 1, 1));
     }
 
     /// <summary>
@@ -191,7 +212,7 @@ namespace EvveTia.Classes.Notas
         /// </summary>
         public static List<NfEntradaItens> ConsultaItensNfPeriodo(DateTime dataInicial, DateTime dataFinal, string numNF, int codEmpresa)
         {
-            return ListT<NfEntradaItens>(ProdutoSql.Comando("SELECT NfEntradaItens.*, Produto.DescricaoProduto, NfEntradaCab.DataEmissao, Pessoa.Nome AS NomePessoa FROM DETNEW..NfEntradaItens " +
+            return ListT<NfEntradaItens>(ProdutoSql.Comando("SELECT NfEntradaItens.*, Produto.DescricaoProduto, NfEntradaCab.DataEmissao, NfEntradaCab.CodPessoa, Pessoa.Nome AS NomePessoa FROM DETNEW..NfEntradaItens " +
                                                             "INNER JOIN DETNEW..NfEntradaCab ON NfEntradaCab.CodEmpresa = NfEntradaItens.CodEmpresa AND NfEntradaCab.NumLanc = NfEntradaItens.NumLanc " +
                                                             "LEFT JOIN DETNEW..Produto ON Produto.CodProduto = NfEntradaItens.CodProduto LEFT JOIN DETNEW..Pessoa ON Pessoa.CodPessoa = NfEntradaCab.CodPessoa " +
                                                             "WHERE NfEntradaItens.CodEmpresa = @CodEmpresa AND NfEntradaCab.DataLanc >= @DataInicial AND NfEntradaCab.DataLanc < @DataFinal AND CAST(NfEntradaCab.NumNF AS varchar(20)) LIKE @NumNF " +

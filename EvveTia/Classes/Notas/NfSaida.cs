@@ -82,7 +82,7 @@ namespace EvveTia.Classes.Notas
         public float CofinsValor { get; set; }
         public float IpiBaseCalculo { get; set; }
 
-        private const string SqlItens = "SELECT NFSaidaItens.*, Produto.DescricaoProduto, NfSaidaCab.DataEmissao, Pessoa.Nome AS NomePessoa FROM DETNEW..NFSaidaItens " +
+        private const string SqlItens = "SELECT NFSaidaItens.*, Produto.DescricaoProduto, NfSaidaCab.DataEmissao, NfSaidaCab.CodPessoa, Pessoa.Nome AS NomePessoa FROM DETNEW..NFSaidaItens " +
                                         "INNER JOIN DETNEW..NfSaidaCab ON NfSaidaCab.CodEmpresa = NFSaidaItens.CodEmpresa AND NfSaidaCab.NumLanc = NFSaidaItens.NumLanc " +
                                         "LEFT JOIN DETNEW..Produto ON Produto.CodProduto = NFSaidaItens.CodProduto LEFT JOIN DETNEW..Pessoa ON Pessoa.CodPessoa = NfSaidaCab.CodPessoa ";
 

@@ -65,7 +65,7 @@ namespace SelroVia._FormsProdutos._Produtos
                     else
                     {
                         Usuario usuario;
-                        if (!ConfigPermissao.Validar("FRMNFCORRELACPROD", "CORRELACIONAR", out usuario))
+                        if (!SelroVia._ClassesUtil.ConfigPermissao.Validar("FRMNFCORRELACPROD", "CORRELACIONAR", out usuario))
                             return;
 
                         // The item that receives the code is the focused row of the upper grid,
@@ -152,7 +152,7 @@ namespace SelroVia._FormsProdutos._Produtos
             if (Mbox.Show("Confirma a exclusão da nota nº " + num + "?", MboxBtn.YesNo, MboxImg.Pergunta, MboxTamanho.Pequena, MboxRedimensionar.Nao) == DialogResult.Yes)
             {
                 Usuario usuario;
-                if (ConfigPermissao.Validar("NFENTRADA", "EXCLUIRNOTA", out usuario))
+                if (SelroVia._ClassesUtil.ConfigPermissao.Validar("NFENTRADA", "EXCLUIRNOTA", out usuario))
                 {
                     NfEntradaCab cab = NfEntradaCab.GetFindNFe(itemNF.ChaveNFE);
                     NfEntradaCab.DeleteNF(cab);
@@ -246,7 +246,7 @@ namespace SelroVia._FormsProdutos._Produtos
         {
             Permitido = true;
             Usuario usuario;
-            if (!ConfigPermissao.Validar("NFENTRADA", "GRAVARCORRELACAO", out usuario))
+            if (!SelroVia._ClassesUtil.ConfigPermissao.Validar("NFENTRADA", "GRAVARCORRELACAO", out usuario))
             {
                 Permitido = false;
                 return;
