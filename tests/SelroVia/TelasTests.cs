@@ -150,7 +150,7 @@ namespace Tests.SelroVia
         {
             long numero = BancoEvveTia.NovoCodigo();
             System.DateTime emissao = System.DateTime.Today.AddDays(-20);
-            var insercao = global::EvveTia.Classes.AcessoDados.CommandSql.Select("INSERT INTO DETNEW..NFEntradaCab (CodEmpresa, NumLanc, NumNF, CodPessoa, DataEmissao, DataLanc, Status, SerieNF) VALUES (1, @Lanc, @Num, 0, @Emissao, @Lanc2, 'F', '1')");
+            var insercao = global::EvveTia.Classes.AcessoDados.CommandSql.Select("INSERT INTO DETNEW..NFEntradaCab (CodEmpresa, NumLanc, NumNF, CodPessoa, DataEmissao, DataLanc, Status, SerieNF) VALUES (1, @Lanc, @Num, 0, @Emissao, @Lanc2, 'A', '1')");
             insercao.Parameters.Add(global::EvveTia.Classes.AcessoDados.DAL.ObjectParameter("@Lanc", BancoEvveTia.NovoCodigo()));
             insercao.Parameters.Add(global::EvveTia.Classes.AcessoDados.DAL.ObjectParameter("@Num", numero));
             insercao.Parameters.Add(global::EvveTia.Classes.AcessoDados.DAL.ObjectParameter("@Emissao", emissao));
