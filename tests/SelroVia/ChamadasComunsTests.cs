@@ -50,6 +50,8 @@ namespace Tests.SelroVia
                             Mensagens.Add(tela.Controls.OfType<Label>().Select(l => l.Text).FirstOrDefault() ?? tela.Text);
                             ((IButtonControl)tela.AcceptButton).PerformClick();
                         }
+                        else if (tela is global::EvveTia.Forms.frmPesquisaProduto)
+                            tela.Close();
                         else if (tela is FrmLogin login)
                         {
                             if (fila.Count == 0) { ((Button)login.CancelButton).PerformClick(); continue; }

@@ -175,5 +175,26 @@ namespace Tests.SelroVia
                 Assert.Equal(0, achadas());
             }
         }
+    
+        [Fact]
+        public void An_offer_changed_in_the_offers_screen_is_saved_to_the_store_price()
+        {
+            int produto = BancoEvveTia.NovoCodigo();
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto) VALUES (" + produto + ", @D)", "@D", "LORATADINA");
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..ProdPreco (CodEmpresa, CodProduto, PrecoVenda, PrecoPromocao, PPromMultiplo) VALUES (1, " + produto + ", 10, 9, 2)", "@D", "");
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..ProdPromocaoMult (CodProduto, CodEmpresa, PPromMultiplo, PrecoPromocao) VALUES (" + produto + ", 1, 2, 9)", "@D", "");
+            using (new Atendente("btnSim"))
+            using (var tela = new global::SelroVia._FormsProdutos._Produtos.FrmGerenciamentoPromocoes())
+            {
+                tela.Show();
+                Campo<DevExpress.XtraBars.BarLargeButtonItem>(tela, "btnConsultar").PerformClick();
+                var ofertas = (System.Collections.Generic.List<global::EvveTia.Classes.Produtos.ProdGerenciadorOferta>)Campo<DevExpress.XtraGrid.GridControl>(tela, "dgc").DataSource;
+                var oferta = ofertas.Single(o => o.Produto.CodProduto == produto);
+                oferta.PromocaoMultipla.PrecoPromocao = 8;
+                oferta.Modificado = true;
+                Campo<DevExpress.XtraBars.BarLargeButtonItem>(tela, "btnSalvar").PerformClick();
+            }
+            Assert.Equal(8f, global::EvveTia.Classes.Produtos.ProdPreco.Buscar(produto, 1).PrecoPromocao);
+        }
     }
 }
