@@ -156,7 +156,7 @@ namespace Tests.SelroVia
             insercao.Parameters.Add(global::EvveTia.Classes.AcessoDados.DAL.ObjectParameter("@Emissao", emissao));
             insercao.Parameters.Add(global::EvveTia.Classes.AcessoDados.DAL.ObjectParameter("@Lanc2", System.DateTime.Today));
             global::EvveTia.Classes.AcessoDados.DAL.ExecuteNonQuerySR(insercao);
-            using (var tela = new frmPesquisaNFEntrada())
+            using (var tela = new frmPesquisaNFEntrada { Empresa = 1 })
             {
                 tela.Show();
                 var consultar = Campo<DevExpress.XtraBars.BarLargeButtonItem>(tela, "btnConsultarNotas");
