@@ -1095,7 +1095,8 @@ CREATE TABLE NFeTransporte (
 GO
 CREATE TABLE CFOPCad (
     CFOP varchar(4) NOT NULL PRIMARY KEY,
-    DescricaoCFOP varchar(255) NULL
+    DescricaoCFOP varchar(255) NULL,
+    CodigoPlanoConta varchar(60) NULL
 )
 GO
 CREATE TABLE CfopVinculoNF (

@@ -7,18 +7,9 @@ using EvveTia.Classes;
 using EvveTia.Classes.AcessoDados;
 using EvveTia.Classes.Config;
 using EvveTia.Classes.Geral;
-using EvveTia.Classes.Internacao;
 using EvveTia.Classes.Notas;
-using EvveTia.Classes.NotasBO;
 using EvveTia.Classes.Produtos;
-using EvveTia.Classes.Utils;
 using EvveTia.Forms;
-using EvveTia.Forms.Cadastro.Notas;
-using EvveTia.Forms.Estoque.Produtos;
-using EvveTia.Forms.Financeiro.ContasAPagar;
-using EvveTia.Forms.FormsNotas;
-using EvveTia.Forms.Produtos;
-using EvveTia.ViewModels;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevExpress.XtraEditors;
@@ -534,7 +525,7 @@ namespace SelroVia._FormsNotas
                     txtFornrInscEst.Text = pessoa.RG.ToString();
                     txtFornEndereco.Text = pessoa.Endereco + " " + pessoa.NumCasa;
                     txtFornBairro.Text = pessoa.Bairro;
-                    txtFornCEP.Text = pessoa.CEP;
+                    txtFornCEP.Text = Convert.ToString(pessoa.CEP);
                     txtFornCidade.Text = pessoa.NomeCidade;
                     txtFornUF.Text = pessoa.UF;
                     txtFornTelefone.Text = pessoa.TelFixo;
@@ -680,5 +671,12 @@ namespace SelroVia._FormsNotas
             }
         }
         #endregion
+
+        /// <summary>
+        /// The administrative program's menu opens the screen with administrator access.
+        /// </summary>
+        public frmNFEntrada() : this(true)
+        {
+        }
     }
 }
