@@ -171,3 +171,18 @@ CREATE TABLE ProdComprasConv (
     AnteDuplicacao varchar(30) NULL
 )
 GO
+-- 005 Soldaren: the scheduled tasks that FrmPesquisaTarefa lists.
+CREATE TABLE TarefaAgendada (
+    id int NOT NULL PRIMARY KEY,
+    nome varchar(100) NULL,
+    comando_sql varchar(4000) NULL,
+    iniciar_em datetime NULL,
+    repetir_tarefa_a_cada_valor int NULL,
+    repetir_tarefa_a_cada_chave varchar(20) NULL,
+    usar_parametro_empresa_xml bit NULL,
+    repetir_tarefa_as varchar(20) NULL,
+    paralelismo int NULL,
+    is_ativo bit NULL,
+    tentativas int NULL
+)
+GO

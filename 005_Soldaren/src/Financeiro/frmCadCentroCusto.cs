@@ -11,6 +11,8 @@ using EvveTia.Classes.Financeiro;
 using EvveTia.Classes.Geral;
 using DevComponents.DotNetBar;
 using Janus.Windows.GridEX;
+using NFCe.Classes.Cupom;
+using Comp = EvveTia;
 
 
 namespace Soldaren.Financeiro {

@@ -11,7 +11,6 @@ using EvveTia.Classes.AcessoDados;
 using DevComponents.DotNetBar;
 using EvveTia;
 using Janus.Windows.GridEX;
-using EvveTia.Interfaces;
 
 namespace Soldaren.Financeiro
 {

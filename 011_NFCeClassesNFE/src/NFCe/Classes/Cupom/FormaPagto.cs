@@ -190,6 +190,58 @@ namespace NFCe.Classes.Cupom
                 return lst;
             }
         }
+
+        /// <summary>
+        /// As bandeiras de cartão cadastradas (Caixa..BandeiraCart), lidas de novo a cada chamada.
+        /// </summary>
+        public static List<BandeiraCart> BuscarBandeiras()
+        {
+            List<BandeiraCart> lst = new List<BandeiraCart>();
+            using (IDataReader dr = new DbHelper().GetDataReader(DbHelper.CriarComando("SELECT CodBandeira, Descricao, CnpjAdm FROM Caixa..BandeiraCart ORDER BY CodBandeira"), false))
+            {
+                while (dr.Read())
+                    lst.Add(new BandeiraCart { CodBandeira = Convert.ToInt32(dr.GetValue(0)), Descricao = Convert.ToString(dr.GetValue(1)), CnpjAdmin = Convert.ToString(dr.GetValue(2)) });
+            }
+            return lst;
+        }
+
+        public static void AlterarBandeira(int codBandeira, string cnpjAdm)
+        {
+            IDbCommand comm = DbHelper.CriarComando("UPDATE Caixa..BandeiraCart SET CnpjAdm = @CnpjAdm WHERE CodBandeira = @CodBandeira");
+            AdicionarParametro(comm, "@CnpjAdm", cnpjAdm);
+            AdicionarParametro(comm, "@CodBandeira", codBandeira);
+            new DbHelper().ExecuteNonQuery(comm, eTipoReplicacao.NonUpdatable, null, true);
+        }
+
+        public static void InserirFormaPagto(FormaPagto fp)
+        {
+            GravarFormaPagto("INSERT INTO Caixa..FormaPagto (Codigo_fp, Descricao_fp, Prazo_fp, TipoTef_fp, Taxa_fp, CodBand_fp, IsAtiva) VALUES (@Codigo, @Descricao, @Prazo, @TipoTef, @Taxa, @CodBand, 1)", fp);
+        }
+
+        public static void AlterarFormaPagto(FormaPagto fp)
+        {
+            GravarFormaPagto("UPDATE Caixa..FormaPagto SET Descricao_fp = @Descricao, Prazo_fp = @Prazo, TipoTef_fp = @TipoTef, Taxa_fp = @Taxa, CodBand_fp = @CodBand WHERE Codigo_fp = @Codigo", fp);
+        }
+
+        private static void GravarFormaPagto(string sql, FormaPagto fp)
+        {
+            IDbCommand comm = DbHelper.CriarComando(sql);
+            AdicionarParametro(comm, "@Codigo", fp.Codigo);
+            AdicionarParametro(comm, "@Descricao", fp.Descricao);
+            AdicionarParametro(comm, "@Prazo", fp.PrazoPgto);
+            AdicionarParametro(comm, "@TipoTef", fp.TipoTef);
+            AdicionarParametro(comm, "@Taxa", fp.Taxa);
+            AdicionarParametro(comm, "@CodBand", fp.CodBand);
+            new DbHelper().ExecuteNonQuery(comm, eTipoReplicacao.NonUpdatable, null, true);
+        }
+
+        private static void AdicionarParametro(IDbCommand comm, string nome, object valor)
+        {
+            IDbDataParameter par = comm.CreateParameter();
+            par.ParameterName = nome;
+            par.Value = valor ?? (object)DBNull.Value;
+            comm.Parameters.Add(par);
+        }
     }
     /// <summary>
     /// Card brands are loaded once per process into a static list; later database changes are not

@@ -1,0 +1,82 @@
+using System.Linq;
+using System.Collections.Generic;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using DalviZa.Db;
+using DevComponents.DotNetBar;
+using EvveTia.Classes.Financeiro;
+using Janus.Windows.GridEX;
+using NFCe.Classes.Cupom;
+using Soldaren.Financeiro;
+using Soldaren.Geral;
+using Tests.EvveTia;
+using Xunit;
+using Ui = Tests.ValdaRo.Ui;
+using static Tests.Soldaren.CadastrosTests;
+
+namespace Tests.Soldaren
+{
+    public class FinanceiroTests
+    {
+        public FinanceiroTests()
+        {
+            BancoEvveTia.Ligar();
+        }
+
+        [Fact]
+        public void A_credit_cost_centre_is_registered_with_its_payment_method_and_altered_later()
+        {
+            int codigo = BancoEvveTia.NovoCodigo();
+            var mensagens = new List<string>();
+            Ui.Run(() =>
+            {
+                var tela = new frmCadCentroCusto();
+                tela.Show();
+                using (Responder(mensagens))
+                {
+                    Campo<Control>(tela, "txtCodGrupo").Text = codigo.ToString();
+                    Campo<Control>(tela, "txtDescricao").Text = "CARTAO TESTE";
+                    Campo<ComboBox>(tela, "cmbTipo").SelectedIndex = 1;
+                    Campo<CheckBox>(tela, "chkFormaPagto").Checked = true;
+                    Campo<Control>(tela, "txtPrazo").Text = "30";
+                    Campo<ComboBox>(tela, "cmbTipoTef").SelectedIndex = 1;
+                    Campo<ButtonItem>(tela, "btnGravar").RaiseClick();
+                    Application.DoEvents();
+                    Assert.Equal(1, CentroCusto.Listar(1).Single(c => c.CodCusto == codigo).Tipo);
+                    FormaPagto forma = FormaPagto.Lista().Single(f => f.Codigo == codigo);
+                    Assert.Equal(30, forma.PrazoPgto);
+                    Assert.Equal(1, forma.TipoTef);
+
+                    Campo<Control>(tela, "txtPesquisaDados").Text = codigo.ToString();
+                    Campo<ButtonItem>(tela, "btnConsultar").RaiseClick();
+                    var grade = Campo<GridEX>(tela, "gridGrupo");
+                    tela.GetType().GetMethod("gridGrupo_RowDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(tela, new object[] { grade, new RowActionEventArgs(grade.GetRows().Single()) });
+                    Assert.Equal("30", Campo<Control>(tela, "txtPrazo").Text);
+                    Campo<Control>(tela, "txtPrazo").Text = "45";
+                    Campo<ButtonItem>(tela, "btnAlterar").RaiseClick();
+                    Assert.Equal(45, FormaPagto.Lista().Single(f => f.Codigo == codigo).PrazoPgto);
+                }
+                tela.Dispose();
+            });
+        }
+
+        [Fact]
+        public void The_task_search_lists_the_scheduled_tasks_and_returns_the_one_double_clicked()
+        {
+            int id = BancoEvveTia.NovoCodigo();
+            new DataBaseHelper().ExecuteNonQuery("INSERT INTO HISTORICO..TarefaAgendada (id, nome, comando_sql, is_ativo) VALUES (" + id + ", 'TAREFA TESTE', 'SELECT 1', 1)");
+            Ui.Run(() =>
+            {
+                var tela = new FrmPesquisaTarefa();
+                tela.Show();
+                var grade = Campo<DevExpress.XtraGrid.Views.Grid.GridView>(tela, "dgvTarefas");
+                var tabela = (DataTable)Campo<DevExpress.XtraGrid.GridControl>(tela, "dgcTarefas").DataSource;
+                grade.FocusedRowHandle = tabela.Rows.IndexOf(tabela.Select("id = " + id).Single());
+                tela.GetType().GetMethod("dgvTarefas_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tela, new object[] { grade, System.EventArgs.Empty });
+                Assert.Equal("TAREFA TESTE", tela.TarefaSelecionada["nome"]);
+            });
+        }
+    }
+}
