@@ -901,7 +901,9 @@ CREATE TABLE DadosBancarios (
     DVAgencia varchar(2) NULL,
     NumConta varchar(20) NULL,
     DVConta varchar(2) NULL,
-    ConvenioPag varchar(20) NULL
+    ConvenioPag varchar(20) NULL,
+    SaldoInicial numeric(15,2) NULL,
+    DataSaldo datetime NULL
 )
 GO
 CREATE TABLE CartaoPessoa (
@@ -1343,5 +1345,11 @@ CREATE TABLE AvaliacaoPedidoRetorno (
     CodProduto bigint NOT NULL,
     Qtde int NOT NULL,
     PRIMARY KEY (NumPedido, CodEmpresa, CodProduto)
+)
+GO
+-- 005 Soldaren: the banks that a bank account (DadosBancarios) can belong to.
+CREATE TABLE Bancos (
+    NumBanco int NOT NULL PRIMARY KEY,
+    NomeBanco varchar(60) NULL
 )
 GO

@@ -78,5 +78,53 @@ namespace Tests.Soldaren
                 Assert.Equal("TAREFA TESTE", tela.TarefaSelecionada["nome"]);
             });
         }
+
+        [Fact]
+        public void A_bank_account_is_registered_for_a_company_and_the_bank_slips_see_it()
+        {
+            int banco = BancoEvveTia.NovoCodigo();
+            new DataBaseHelper().ExecuteNonQuery("INSERT INTO DETNEW..Bancos (NumBanco, NomeBanco) VALUES (" + banco + ", 'BANCO TESTE')");
+            new DataBaseHelper().ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM DETNEW..EmpresaNf WHERE CodEmpresa = 1) INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial) VALUES (1, 'LOJA 1')");
+            var mensagens = new List<string>();
+            Ui.Run(() =>
+            {
+                var tela = new frmCadContaCorrente();
+                tela.Show();
+                var fechaMbox = new Timer { Interval = 50 };
+                fechaMbox.Tick += (s, e) =>
+                {
+                    foreach (Form caixa in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "FrmMbox").ToList())
+                    {
+                        mensagens.Add(string.Join(" ", caixa.Controls.Cast<Control>().SelectMany(c => new[] { c.Text }.Concat(c.Controls.Cast<Control>().Select(d => d.Text)))));
+                        caixa.Close();
+                    }
+                };
+                fechaMbox.Start();
+                tela.GetType().GetMethod("btnNovo_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tela, new object[] { tela, System.EventArgs.Empty });
+                Campo<DevExpress.XtraEditors.LookUpEdit>(tela, "cbbEmpresa").EditValue = 1;
+                Campo<DevExpress.XtraEditors.LookUpEdit>(tela, "cbbBancos").EditValue = banco;
+                Campo<Control>(tela, "txt_Descricao").Text = "CONTA " + banco;
+                Campo<DevExpress.XtraEditors.TextEdit>(tela, "txt_Agencia").EditValue = "1234";
+                Campo<DevExpress.XtraEditors.TextEdit>(tela, "txt_DvAgencia").EditValue = "5";
+                Campo<DevExpress.XtraEditors.TextEdit>(tela, "txt_Conta").EditValue = "98765";
+                Campo<DevExpress.XtraEditors.TextEdit>(tela, "txt_DvConta").EditValue = "0";
+                Campo<DevExpress.XtraEditors.TextEdit>(tela, "txt_ConvPagamento").EditValue = "777";
+                Campo<DevExpress.XtraEditors.TextEdit>(tela, "txtSaldoInicial").EditValue = "100";
+                tela.GetType().GetMethod("btnGravar_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tela, new object[] { tela, System.EventArgs.Empty });
+                Assert.Contains(mensagens, m => m.Contains("DIGITE UM DIGITO VERIFICADOR VÁLIDO PARA CONTA!"));
+                Assert.DoesNotContain(DadosBancarios.Buscar(1), c => c.Descricao == "CONTA " + banco);
+
+                Campo<DevExpress.XtraEditors.TextEdit>(tela, "txt_DvConta").EditValue = "3";
+                tela.ValidateChildren();
+                tela.GetType().GetMethod("btnGravar_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tela, new object[] { tela, System.EventArgs.Empty });
+                DadosBancarios conta = DadosBancarios.Buscar(1).SingleOrDefault(c => c.Descricao == "CONTA " + banco);
+                Assert.True(conta != null, string.Join(" | ", mensagens));
+                Assert.Equal("BANCO TESTE", conta.NomeBanco);
+                Assert.Equal("98765", conta.NumConta);
+                Assert.Equal("777", conta.ConvenioPag);
+                fechaMbox.Dispose();
+                tela.Dispose();
+            });
+        }
     }
 }

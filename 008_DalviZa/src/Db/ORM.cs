@@ -17,7 +17,11 @@ namespace DalviZa.Db
         Atualizar = EDITAR,
         // 020 SelroVia's report designer: a change is a delete followed by an insert.
         Insert = INSERIR,
-        CancelTemp = DELETAR
+        CancelTemp = DELETAR,
+        // 005 Soldaren's bank-account screen.
+        Gravar = INSERIR,
+        Alterar = EDITAR,
+        Deletar = DELETAR
 
     }
 
