@@ -382,3 +382,22 @@ CREATE TABLE Impressoes (
     Data datetime NULL
 )
 GO
+-- 005 Soldaren: the E14 records (one per fiscal coupon) imported from the printers' Cat52 files.
+CREATE TABLE Cat52RegE14 (
+    NumeroFabricante varchar(20) NOT NULL,
+    Modelo varchar(20) NULL,
+    NumeroUsuario varchar(2) NULL,
+    CCF varchar(6) NULL,
+    COO int NOT NULL,
+    ValorBruto numeric(15,2) NULL,
+    Desconto numeric(15,2) NULL,
+    TipoDesconto varchar(1) NULL,
+    Acrescimo numeric(15,2) NULL,
+    TipoAcrescimo varchar(1) NULL,
+    ValorLiquido numeric(15,2) NULL,
+    Cancelado varchar(1) NULL,
+    CanceladoAcrescimo numeric(15,2) NULL,
+    OrdemDescontoAcrescimo varchar(1) NULL,
+    PRIMARY KEY (NumeroFabricante, COO)
+)
+GO

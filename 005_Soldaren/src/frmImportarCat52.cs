@@ -254,7 +254,7 @@ namespace Soldaren
                 DAL.ExecuteNonQuerySR(CommandSql.Select("update DETNEW..prevenda set status ='D' where NumPrevenda IN( select PreVenda_cf from CAIXA..cupomfiscal " +
   "inner join CAIXA..Cat52RegE14 on NumeroFabricante = NroECF_cf and NroCupom_cf = COO " +
  "where datahora_cf between '" + DtIni.Value.ToString("dd/MM/yyyy") + " 00:00:00' and '" + DrFim.Value.ToString("dd/MM/yyyy") + " 23:59:59' " +
-  "   and (case  when Status_Cf='C' THEN 'S' ELSE 'N' END) <> cancelado and Status_Cf ='C' )and CodEmpresa =" + Geral.NumeroLoja));
+  "   and (case  when Status_Cf='C' THEN 'S' ELSE 'N' END) <> cancelado and Status_Cf ='C' )and CodEmpresa =" + EvveTia.Geral.NumeroLoja));
 
             }
             lblStatusBar.Text = "Cat Organizado ";

@@ -84,7 +84,7 @@ namespace Tests.Soldaren
         {
             int banco = BancoEvveTia.NovoCodigo();
             new DataBaseHelper().ExecuteNonQuery("INSERT INTO DETNEW..Bancos (NumBanco, NomeBanco) VALUES (" + banco + ", 'BANCO TESTE')");
-            new DataBaseHelper().ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM DETNEW..EmpresaNf WHERE CodEmpresa = 1) INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial) VALUES (1, 'LOJA 1')");
+            new DataBaseHelper().ExecuteNonQuery("INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial) VALUES (" + banco + ", 'LOJA " + banco + "')");
             var mensagens = new List<string>();
             Ui.Run(() =>
             {
@@ -101,7 +101,7 @@ namespace Tests.Soldaren
                 };
                 fechaMbox.Start();
                 tela.GetType().GetMethod("btnNovo_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tela, new object[] { tela, System.EventArgs.Empty });
-                Campo<DevExpress.XtraEditors.LookUpEdit>(tela, "cbbEmpresa").EditValue = 1;
+                Campo<DevExpress.XtraEditors.LookUpEdit>(tela, "cbbEmpresa").EditValue = banco;
                 Campo<DevExpress.XtraEditors.LookUpEdit>(tela, "cbbBancos").EditValue = banco;
                 Campo<Control>(tela, "txt_Descricao").Text = "CONTA " + banco;
                 Campo<DevExpress.XtraEditors.TextEdit>(tela, "txt_Agencia").EditValue = "1234";
@@ -112,12 +112,12 @@ namespace Tests.Soldaren
                 Campo<DevExpress.XtraEditors.TextEdit>(tela, "txtSaldoInicial").EditValue = "100";
                 tela.GetType().GetMethod("btnGravar_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tela, new object[] { tela, System.EventArgs.Empty });
                 Assert.Contains(mensagens, m => m.Contains("DIGITE UM DIGITO VERIFICADOR VÁLIDO PARA CONTA!"));
-                Assert.DoesNotContain(DadosBancarios.Buscar(1), c => c.Descricao == "CONTA " + banco);
+                Assert.DoesNotContain(DadosBancarios.Buscar(banco), c => c.Descricao == "CONTA " + banco);
 
                 Campo<DevExpress.XtraEditors.TextEdit>(tela, "txt_DvConta").EditValue = "3";
                 tela.ValidateChildren();
                 tela.GetType().GetMethod("btnGravar_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tela, new object[] { tela, System.EventArgs.Empty });
-                DadosBancarios conta = DadosBancarios.Buscar(1).SingleOrDefault(c => c.Descricao == "CONTA " + banco);
+                DadosBancarios conta = DadosBancarios.Buscar(banco).SingleOrDefault(c => c.Descricao == "CONTA " + banco);
                 Assert.True(conta != null, string.Join(" | ", mensagens));
                 Assert.Equal("BANCO TESTE", conta.NomeBanco);
                 Assert.Equal("98765", conta.NumConta);

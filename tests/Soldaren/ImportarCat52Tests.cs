@@ -1,0 +1,58 @@
+using System.Globalization;
+using System.IO;
+using System.Threading;
+using DalviZa.Db;
+using DevComponents.DotNetBar;
+using Soldaren;
+using Tests.EvveTia;
+using Xunit;
+using Ui = Tests.ValdaRo.Ui;
+using static Tests.Soldaren.CadastrosTests;
+
+namespace Tests.Soldaren
+{
+    public class ImportarCat52Tests
+    {
+        public ImportarCat52Tests()
+        {
+            BancoEvveTia.Ligar();
+        }
+
+        /// <summary>Uma linha E14 nas posições que a importação lê.</summary>
+        private static string LinhaE14(string fabricante, string coo, string data, string bruto, string liquido, string cancelado)
+        {
+            return "E14" + fabricante.PadRight(20) + " " + "MODELO X".PadRight(20) + "01" + "000321" + coo + data
+                + bruto + "00000000000" + "00" + "V" + "00000000000" + "00" + "V" + liquido + cancelado + "00000000000" + "00" + "D";
+        }
+
+        [Fact]
+        public void The_coupons_of_a_Cat52_file_are_imported_and_a_line_with_an_invalid_date_is_skipped()
+        {
+            string fabricante = "FAB" + BancoEvveTia.NovoCodigo();
+            string pasta = Path.Combine(Path.GetTempPath(), fabricante);
+            Directory.CreateDirectory(pasta);
+            File.WriteAllLines(Path.Combine(pasta, "ECF.TXT"), new[]
+            {
+                "E01" + fabricante,
+                LinhaE14(fabricante, "004567", "20240315", "00000000123456", "00000000120000", "N"),
+                LinhaE14(fabricante, "004568", "20241340", "00000000001000", "00000000001000", "N")
+            });
+            var mensagens = new System.Collections.Generic.List<string>();
+            Ui.Run(() =>
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+                var tela = new frmImportarCat52();
+                tela.Show();
+                Campo<DevExpress.XtraEditors.ButtonEdit>(tela, "txtDiretorio").Text = pasta;
+                using (Responder(mensagens)) Campo<ButtonItem>(tela, "btnImportarCat52").RaiseClick();
+                tela.Dispose();
+            });
+            var linhas = new DataBaseHelper().GetDataTable("SELECT COO, ValorBruto, ValorLiquido, Cancelado FROM CAIXA..Cat52RegE14 WHERE NumeroFabricante = '" + fabricante + "'");
+            Assert.Empty(mensagens);
+            Assert.Equal(1, linhas.Rows.Count);
+            Assert.Equal(4567, System.Convert.ToInt32(linhas.Rows[0]["COO"]));
+            Assert.Equal(1234.56m, System.Convert.ToDecimal(linhas.Rows[0]["ValorBruto"]));
+            Assert.Equal(1200m, System.Convert.ToDecimal(linhas.Rows[0]["ValorLiquido"]));
+        }
+    }
+}
