@@ -40,12 +40,17 @@ namespace Tests.Soldaren
             var mensagens = new System.Collections.Generic.List<string>();
             Ui.Run(() =>
             {
-                Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
-                var tela = new frmImportarCat52();
-                tela.Show();
-                Campo<DevExpress.XtraEditors.ButtonEdit>(tela, "txtDiretorio").Text = pasta;
-                using (Responder(mensagens)) Campo<ButtonItem>(tela, "btnImportarCat52").RaiseClick();
-                tela.Dispose();
+                CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR"); // a loja lê os valores "1234,56"
+                try
+                {
+                    var tela = new frmImportarCat52();
+                    tela.Show();
+                    Campo<DevExpress.XtraEditors.ButtonEdit>(tela, "txtDiretorio").Text = pasta;
+                    using (Responder(mensagens)) Campo<ButtonItem>(tela, "btnImportarCat52").RaiseClick();
+                    tela.Dispose();
+                }
+                finally { Thread.CurrentThread.CurrentCulture = cultura; }
             });
             var linhas = new DataBaseHelper().GetDataTable("SELECT COO, ValorBruto, ValorLiquido, Cancelado FROM CAIXA..Cat52RegE14 WHERE NumeroFabricante = '" + fabricante + "'");
             Assert.Empty(mensagens);
