@@ -118,6 +118,8 @@ namespace DevExpress.Data
             if (b == null || b is DBNull) return false;
             if (a.Equals(b)) return true;
             if (IsNumber(a) && IsNumber(b)) return Convert.ToDecimal(a) == Convert.ToDecimal(b);
+            // Two rows of a list (no ValueMember) are equal only as themselves, not by their type name.
+            if (!(a is IConvertible) && !(b is IConvertible)) return false;
             return string.Equals(Convert.ToString(a, CultureInfo.InvariantCulture), Convert.ToString(b, CultureInfo.InvariantCulture), StringComparison.OrdinalIgnoreCase);
         }
         public static bool IsNumber(object o) => o is int || o is long || o is short || o is decimal || o is double || o is float || o is byte;
