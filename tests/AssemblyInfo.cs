@@ -11,7 +11,13 @@ namespace Tests
     {
         // A screen's exception reaches the test that showed it, not a handler that a form of an earlier
         // test registered for the whole program (its message box would wait for a click).
+        // Mono posts every awaited continuation of a screen to the thread that first made this context:
+        // the runner's thread, where the tests run and pump, not a helper thread that a test starts.
         [ModuleInitializer]
-        internal static void Iniciar() => Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
+        internal static void Iniciar()
+        {
+            Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
+            new WindowsFormsSynchronizationContext().Dispose();
+        }
     }
 }

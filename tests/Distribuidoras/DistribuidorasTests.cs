@@ -172,8 +172,17 @@ namespace Tests.Distribuidoras
         public void DrogaCenter_reply_names_the_store_by_the_CNPJ_of_its_FTP_login_and_marks_accepted_and_cut_items()
         {
             Pedido(9, 513, "123456", "127.0.0.1:2121");
-            Sql("UPDATE DETNEW..DistribuidoresLoja SET login = '12345678000195' WHERE Distribuidor = 9");
-            var dialogos = Enviar(() => _Distribuidoras.RetornaDist(9).GerarArquivo(1, "513", 0, 1, 0, false));
+            // Other tests' stores share store 1's CNPJ; for this run it is store 1's alone.
+            string cnpj = Convert.ToString(DAL.ExecuteScalar(CommandSql.Select("SELECT Cnpj FROM DETNEW..EmpresaNf WHERE CodEmpresa = 1")));
+            Sql("UPDATE DETNEW..EmpresaNf SET Cnpj = '11444777000161' WHERE CodEmpresa = 1; UPDATE DETNEW..DistribuidoresLoja SET login = '11444777000161' WHERE Distribuidor = 9");
+            List<string> dialogos;
+            try { dialogos = Enviar(() => _Distribuidoras.RetornaDist(9).GerarArquivo(1, "513", 0, 1, 0, false)); }
+            finally
+            {
+                var volta = CommandSql.Select("UPDATE DETNEW..EmpresaNf SET Cnpj = @Cnpj WHERE CodEmpresa = 1");
+                volta.Parameters.AddRange(CommandSql.CreateCommandParams("@Cnpj", cnpj));
+                DAL.ExecuteNonQuerySR(volta);
+            }
 
             Assert.True(Itens(513).Any(i => i.Faturado == 2), string.Join(" | ", dialogos));
             AssertAtendido(513);
