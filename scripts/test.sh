@@ -23,18 +23,22 @@ cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.* tests/bin/De
 cp tests/bin/Debug/Tests.dll.config tests/bin/Debug/xunit.console.exe.config
 RUNNER=tests/bin/Debug/xunit.console.exe
 set +e
-rm -f TestResults.xml
-timeout 2400 mono "$RUNNER" tests/bin/Debug/Tests.dll -noshadow -appdomains denied -xml TestResults.xml &
+rm -f TestResults.xml TestRun.log
+timeout 2400 mono "$RUNNER" tests/bin/Debug/Tests.dll -noshadow -appdomains denied -xml TestResults.xml > >(tee TestRun.log) 2>&1 &
 RUNNER_PID=$!
 # A thread that a test left running can keep Mono from exiting once the results are written.
+# A test still running after longRunningTestSeconds (tests/xunit.runner.json) hangs: the run stops.
 while kill -0 $RUNNER_PID 2>/dev/null; do
+  if grep -q "\[Long Running Test\]" TestRun.log 2>/dev/null; then
+    pkill -P $RUNNER_PID 2>/dev/null; kill $RUNNER_PID 2>/dev/null; rm -f TestResults.xml; break
+  fi
   if [ -s TestResults.xml ] && [ $(( $(date +%s) - $(stat -c %Y TestResults.xml) )) -gt 20 ]; then
     pkill -P $RUNNER_PID 2>/dev/null; kill $RUNNER_PID 2>/dev/null; break
   fi
   sleep 2
 done
 wait $RUNNER_PID 2>/dev/null
-[ -f TestResults.xml ] || { echo "the test run did not finish"; echo "0 passed, 1 failed"; exit 1; }
+[ -f TestResults.xml ] || { grep "\[Long Running Test\]" TestRun.log; echo "the test run did not finish"; echo "0 passed, 1 failed"; exit 1; }
 python3 - <<'PY'
 import xml.etree.ElementTree as ET
 a = ET.parse('TestResults.xml').getroot().find('assembly')
