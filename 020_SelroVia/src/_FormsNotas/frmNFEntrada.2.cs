@@ -1,4 +1,3 @@
-using DevComponents.AdvTree;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -7,21 +6,16 @@ using EvveTia;
 using EvveTia.Classes.Config;
 using EvveTia.Classes.Geral;
 using EvveTia.Classes.Notas;
-using EvveTia.Classes.Review;
 using EvveTia.Classes.Sngpc;
 using Janus.Windows.GridEX;
 using ValdaNix;
-using BraviMex.DataBase;
 using SelroVia._ClassesUtil;
-using SelroVia.Relatorios;
-using SelroVia.Relatorios.Entrada;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using SelroVia._RecursosMx;
 
 namespace SelroVia._FormsNotas
 {
@@ -424,7 +418,7 @@ namespace SelroVia._FormsNotas
 						Usuario usuarioLiberacao;
 						// The permission check comes after the user confirms, and the audit log is
 						// written before saving. A failed save therefore still leaves a log entry.
-						if (ConfigPermissao.Validar("NFENTRADA", "GRAVARNOTA", out usuarioLiberacao))
+						if (SelroVia._ClassesUtil.ConfigPermissao.Validar("NFENTRADA", "GRAVARNOTA", out usuarioLiberacao))
 							LogSistema.GravaLog("GRAVARNOTA", usuarioLiberacao.Login, "FrmEntrada", "", Convert.ToSingle(txtNumNF.Text));
 						else return;
 
