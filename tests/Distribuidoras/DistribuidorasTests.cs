@@ -28,8 +28,11 @@ namespace Tests.Distribuidoras
     [CollectionDefinition("Distribuidoras")]
     public class DistribuidorasCollection { }
 
-    public abstract class DistribuidorasBase
+    public abstract class DistribuidorasBase : IDisposable
     {
+        /// <summary>Store 1's CNPJ before the test: other tests' stores share it, and the replies name the store by it.</summary>
+        private static string _cnpjLoja1;
+
         const string Conexao = "Data Source=127.0.0.1,1433;Initial Catalog=DetNew;User ID=sa;Password=sa";
 
         protected DistribuidorasBase()
@@ -39,6 +42,15 @@ namespace Tests.Distribuidoras
             Geral.DiretAtual = Path.Combine(Path.GetTempPath(), "dist-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(Geral.DiretAtual, "Upload"));
             Directory.CreateDirectory(Path.Combine(Geral.DiretAtual, "Download"));
+        }
+
+        public void Dispose()
+        {
+            if (_cnpjLoja1 == null) return;
+            var volta = CommandSql.Select("UPDATE DETNEW..EmpresaNf SET Cnpj = @Cnpj WHERE CodEmpresa = 1");
+            volta.Parameters.AddRange(CommandSql.CreateCommandParams("@Cnpj", _cnpjLoja1));
+            DAL.ExecuteNonQuerySR(volta);
+            _cnpjLoja1 = null;
         }
 
         protected static void Sql(string sql)
@@ -57,6 +69,8 @@ namespace Tests.Distribuidoras
             Sql($"INSERT INTO DETNEW..Distribuidores (Codigo, Nome, Nome_Dpe, Condicao, CodPessoa) VALUES ({dist}, 'DIST {dist}', 'DIST {dist}', '01', 50)");
             Sql($"INSERT INTO DETNEW..DistribuidoresLoja (CodEmpresa, Distribuidor, Codigo, codPrincipal, EndEletronico, login, senha, CmpExt1, CmpExt2, NumUltPed) VALUES (1, {dist}, '{codCliente}', '{codCliente}', '{endereco}', 'cliente', 'senha', '02', '1', 100)");
             Sql("IF NOT EXISTS (SELECT 1 FROM DETNEW..EmpresaNf WHERE CodEmpresa = 1) INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial, Cnpj) VALUES (1, 'LOJA 1', '12345678000195')");
+            _cnpjLoja1 = _cnpjLoja1 ?? Convert.ToString(DAL.ExecuteScalar(CommandSql.Select("SELECT Cnpj FROM DETNEW..EmpresaNf WHERE CodEmpresa = 1")));
+            Sql("UPDATE DETNEW..EmpresaNf SET Cnpj = '11444777000161' WHERE CodEmpresa = 1");
             foreach (var p in new[] { (3890, "DIPIRONA", 5), (3891, "PARACETAMOL", 4), (3892, "AMOXICILINA", 2) })
             {
                 Sql($"IF NOT EXISTS (SELECT 1 FROM DETNEW..Produto WHERE CodProduto = {p.Item1}) INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto) VALUES ({p.Item1}, '{p.Item2}')");
@@ -172,17 +186,8 @@ namespace Tests.Distribuidoras
         public void DrogaCenter_reply_names_the_store_by_the_CNPJ_of_its_FTP_login_and_marks_accepted_and_cut_items()
         {
             Pedido(9, 513, "123456", "127.0.0.1:2121");
-            // Other tests' stores share store 1's CNPJ; for this run it is store 1's alone.
-            string cnpj = Convert.ToString(DAL.ExecuteScalar(CommandSql.Select("SELECT Cnpj FROM DETNEW..EmpresaNf WHERE CodEmpresa = 1")));
-            Sql("UPDATE DETNEW..EmpresaNf SET Cnpj = '11444777000161' WHERE CodEmpresa = 1; UPDATE DETNEW..DistribuidoresLoja SET login = '11444777000161' WHERE Distribuidor = 9");
-            List<string> dialogos;
-            try { dialogos = Enviar(() => _Distribuidoras.RetornaDist(9).GerarArquivo(1, "513", 0, 1, 0, false)); }
-            finally
-            {
-                var volta = CommandSql.Select("UPDATE DETNEW..EmpresaNf SET Cnpj = @Cnpj WHERE CodEmpresa = 1");
-                volta.Parameters.AddRange(CommandSql.CreateCommandParams("@Cnpj", cnpj));
-                DAL.ExecuteNonQuerySR(volta);
-            }
+            Sql("UPDATE DETNEW..DistribuidoresLoja SET login = '11444777000161' WHERE Distribuidor = 9");
+            var dialogos = Enviar(() => _Distribuidoras.RetornaDist(9).GerarArquivo(1, "513", 0, 1, 0, false));
 
             Assert.True(Itens(513).Any(i => i.Faturado == 2), string.Join(" | ", dialogos));
             AssertAtendido(513);
