@@ -57,6 +57,8 @@ CREATE TABLE EmpresaNf (
     NFeDestUltNSU varchar(15) NULL
 )
 GO
+INSERT INTO EmpresaNf (CodEmpresa, RazaoSocial, Cnpj) VALUES (1, 'LOJA 1', '12345678000195')
+GO
 CREATE TABLE Cidades (
     CodMunicipio int NOT NULL PRIMARY KEY,
     Nome varchar(60) NULL,
@@ -1095,7 +1097,8 @@ CREATE TABLE NFeTransporte (
 GO
 CREATE TABLE CFOPCad (
     CFOP varchar(4) NOT NULL PRIMARY KEY,
-    DescricaoCFOP varchar(255) NULL
+    DescricaoCFOP varchar(255) NULL,
+    CodigoPlanoConta varchar(60) NULL
 )
 GO
 CREATE TABLE CfopVinculoNF (

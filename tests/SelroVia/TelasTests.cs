@@ -4,6 +4,9 @@ using System.Windows.Forms;
 using EvveTia.Classes.Produtos;
 using SelroVia._ClassesUtil;
 using SelroVia._FormsBalcao;
+using SelroVia._FormsFiscais;
+using SelroVia._FormsNotas;
+using SelroVia._FormsProdutos._Compras;
 using SelroVia._FormsProdutos._Produtos;
 using SelroVia._FormsUtil;
 using Tests.EvveTia;
@@ -94,6 +97,104 @@ namespace Tests.SelroVia
             Assert.Equal(2, gravada.QuantidadeConf);
             Assert.Equal("C", gravada.Status);
             Assert.Equal("DIPIRONA", gravada.DescricaoProduto);
+        }
+    
+        [Fact]
+        public void A_branch_order_keeps_only_this_stores_items_and_sends_back_the_ones_approved()
+        {
+            int loja = global::EvveTia.Classes.Geral.Geral.NumeroLoja, pedido = BancoEvveTia.NovoCodigo(), produto = BancoEvveTia.NovoCodigo();
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto) VALUES (" + produto + ", @D)", "@D", "AMOXICILINA");
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..ProdPreco (CodEmpresa, CodProduto, PrecoCusto, PrecoVenda) VALUES (" + loja + ", " + produto + ", 2, 5)", "@D", "");
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..PedidoFilial (NumPedido, CodEmpresa, CodProduto, Qtde) VALUES (" + pedido + ", " + loja + ", " + produto + ", 10)", "@D", "");
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..PedidoFilial (NumPedido, CodEmpresa, CodProduto, Qtde) VALUES (" + pedido + ", " + (loja + 1) + ", " + produto + ", 3)", "@D", "");
+            using (var tela = new FrmVerificaPedidoFilial())
+            {
+                tela.Show();
+                Campo<DevExpress.XtraBars.BarEditItem>(tela, "barItemPedido").EditValue = pedido;
+                Campo<DevExpress.XtraBars.BarLargeButtonItem>(tela, "btnCarregar").PerformClick();
+                var itens = (System.Data.DataTable)Campo<DevExpress.XtraGrid.GridControl>(tela, "dgc").DataSource;
+                var item = Assert.Single(itens.Rows.Cast<System.Data.DataRow>());
+                Assert.Equal(20d, System.Convert.ToDouble(item["CUSTOTOTAL"]));
+                Assert.Equal(50d, System.Convert.ToDouble(item["RETORNOVENDA"]));
+                item["PRODUTOAVALIADO"] = true;
+                Campo<DevExpress.XtraBars.BarLargeButtonItem>(tela, "btnEnviarAvaliacao").PerformClick();
+            }
+            using (var retorno = new FrmVerificaPedidoFilial { Retorno = pedido })
+            {
+                retorno.Show();
+                Campo<DevExpress.XtraBars.BarLargeButtonItem>(retorno, "btnCarregar").PerformClick();
+                var aprovados = (System.Data.DataTable)Campo<DevExpress.XtraGrid.GridControl>(retorno, "dgc").DataSource;
+                Assert.Equal(10, System.Convert.ToInt32(Assert.Single(aprovados.Rows.Cast<System.Data.DataRow>())["QTDE"]));
+            }
+        }
+    
+        [Fact]
+        public void The_account_code_typed_for_a_CFOP_is_saved_to_its_nature_of_operation()
+        {
+            string cfop = BancoEvveTia.NovaChave("Z").Substring(0, 4);
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..CFOPCad (CFOP, DescricaoCFOP) VALUES (@C, 'COMPRA PARA COMERCIALIZACAO')", "@C", cfop);
+            using (var tela = new FrmPlanoContasSpedNaturezaOperacao())
+            using (new Atendente("btnSim"))
+            {
+                tela.Show();
+                Application.DoEvents();
+                DataGridViewRow linha = tela.dgvCfop.Rows.Cast<DataGridViewRow>().Single(r => ((global::EvveTia.Classes.Notas.CFOPCad)r.DataBoundItem).CFOP == cfop);
+                linha.Cells["CodigoPlanoConta"].Value = "1.1.03.001";
+                tela.btnGravar.PerformClick();
+            }
+            Assert.Equal("1.1.03.001", global::EvveTia.Classes.Notas.CFOPCad.Busca(cfop).CodigoPlanoConta);
+        }
+    
+        [Fact]
+        public void The_entry_note_search_finds_a_note_by_number_by_entry_date_and_by_its_own_date()
+        {
+            long numero = BancoEvveTia.NovoCodigo();
+            System.DateTime emissao = System.DateTime.Today.AddDays(-20);
+            var insercao = global::EvveTia.Classes.AcessoDados.CommandSql.Select("INSERT INTO DETNEW..NFEntradaCab (CodEmpresa, NumLanc, NumNF, CodPessoa, DataEmissao, DataLanc, Status, SerieNF) VALUES (1, @Lanc, @Num, 0, @Emissao, @Lanc2, 'A', '1')");
+            insercao.Parameters.Add(global::EvveTia.Classes.AcessoDados.DAL.ObjectParameter("@Lanc", BancoEvveTia.NovoCodigo()));
+            insercao.Parameters.Add(global::EvveTia.Classes.AcessoDados.DAL.ObjectParameter("@Num", numero));
+            insercao.Parameters.Add(global::EvveTia.Classes.AcessoDados.DAL.ObjectParameter("@Emissao", emissao));
+            insercao.Parameters.Add(global::EvveTia.Classes.AcessoDados.DAL.ObjectParameter("@Lanc2", System.DateTime.Today));
+            global::EvveTia.Classes.AcessoDados.DAL.ExecuteNonQuerySR(insercao);
+            using (var tela = new frmPesquisaNFEntrada { Empresa = 1 })
+            {
+                tela.Show();
+                var consultar = Campo<DevExpress.XtraBars.BarLargeButtonItem>(tela, "btnConsultarNotas");
+                System.Func<int> achadas = () => ((System.Collections.Generic.List<global::EvveTia.Classes.Notas.NfEntradaCab>)tela.dgcNotas.DataSource).Count(n => n.NumNF == numero.ToString());
+                Campo<DevExpress.XtraBars.BarEditItem>(tela, "txtNumNota").EditValue = numero.ToString();
+                consultar.PerformClick();
+                Assert.Equal(1, achadas());
+                Campo<DevExpress.XtraBars.BarEditItem>(tela, "cbbData").EditValue = "GRAVAÇÃO";
+                Campo<DevExpress.XtraBars.BarEditItem>(tela, "dtpDataInicial").EditValue = emissao.ToString("dd/MM/yyyy");
+                Campo<DevExpress.XtraBars.BarEditItem>(tela, "dtpDataFinal").EditValue = emissao.ToString("dd/MM/yyyy");
+                consultar.PerformClick();
+                Assert.Equal(1, achadas());
+                Campo<DevExpress.XtraBars.BarEditItem>(tela, "dtpDataInicial").EditValue = System.DateTime.Today.ToString("dd/MM/yyyy");
+                Campo<DevExpress.XtraBars.BarEditItem>(tela, "dtpDataFinal").EditValue = System.DateTime.Today.ToString("dd/MM/yyyy");
+                consultar.PerformClick();
+                Assert.Equal(0, achadas());
+            }
+        }
+    
+        [Fact]
+        public void An_offer_changed_in_the_offers_screen_is_saved_to_the_store_price()
+        {
+            int produto = BancoEvveTia.NovoCodigo();
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto) VALUES (" + produto + ", @D)", "@D", "LORATADINA");
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..ProdPreco (CodEmpresa, CodProduto, PrecoVenda, PrecoPromocao, PPromMultiplo) VALUES (1, " + produto + ", 10, 9, 2)", "@D", "");
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..ProdPromocaoMult (CodProduto, CodEmpresa, PPromMultiplo, PrecoPromocao) VALUES (" + produto + ", 1, 2, 9)", "@D", "");
+            using (new Atendente("btnSim"))
+            using (var tela = new global::SelroVia._FormsProdutos._Produtos.FrmGerenciamentoPromocoes())
+            {
+                tela.Show();
+                Campo<DevExpress.XtraBars.BarLargeButtonItem>(tela, "btnConsultar").PerformClick();
+                var ofertas = (System.Collections.Generic.List<global::EvveTia.Classes.Produtos.ProdGerenciadorOferta>)Campo<DevExpress.XtraGrid.GridControl>(tela, "dgc").DataSource;
+                var oferta = ofertas.Single(o => o.Produto.CodProduto == produto);
+                oferta.PromocaoMultipla.PrecoPromocao = 8;
+                oferta.Modificado = true;
+                Campo<DevExpress.XtraBars.BarLargeButtonItem>(tela, "btnSalvar").PerformClick();
+            }
+            Assert.Equal(8f, global::EvveTia.Classes.Produtos.ProdPreco.Buscar(produto, 1).PrecoPromocao);
         }
     }
 }
