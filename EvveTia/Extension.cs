@@ -296,7 +296,7 @@ namespace EvveTia
         // do primeiro são os do segundo sem o primeiro peso.
         private static bool DigitosConferem(string texto, int tamanho, int[] pesos)
         {
-            string digitos = new string((texto ?? string.Empty).Where(char.IsDigit).ToArray());
+            string digitos = texto.ValuesNumeric();
             if (digitos.Length != tamanho || digitos.Distinct().Count() == 1) return false;
             for (int verificador = 0; verificador < 2; verificador++)
             {

@@ -141,7 +141,7 @@ namespace Balcao
         /// <summary>Só os dígitos: "123.456.789-09" vira "12345678909".</summary>
         public static string FiltrarNumeros(string texto)
         {
-            return new string((texto ?? string.Empty).Where(char.IsDigit).ToArray());
+            return EvveTia.Extension.ValuesNumeric(texto);
         }
 
         /// <summary>Recarrega os grupos de venda (as precificações que cada grupo pode vender).</summary>
@@ -150,11 +150,11 @@ namespace Balcao
             GrupoVend = GrupoVenda.Listar();
         }
 
-        /// <summary>A loja atual, a mesma de EvveTia.Classes.Geral.Geral.NumeroLoja.</summary>
+        /// <summary>O mesmo que Loja.</summary>
         public static int NumeroLoja
         {
-            get => EvveTia.Classes.Geral.Geral.NumeroLoja;
-            set => EvveTia.Classes.Geral.Geral.NumeroLoja = value;
+            get => Loja;
+            set => Loja = value;
         }
     }
 }

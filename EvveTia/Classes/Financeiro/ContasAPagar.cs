@@ -119,7 +119,7 @@ namespace EvveTia.Classes.Financeiro
         /// </summary>
         private static string CodigoBarras(string linha)
         {
-            linha = new string((linha ?? string.Empty).Where(char.IsDigit).ToArray());
+            linha = linha.ValuesNumeric();
             if (linha.Length != 47) return linha;
             return linha.Substring(0, 4) + linha.Substring(32, 15) + linha.Substring(4, 5) + linha.Substring(10, 10) + linha.Substring(21, 10);
         }
@@ -136,7 +136,7 @@ namespace EvveTia.Classes.Financeiro
             int sequencial = Directory.GetFiles(pasta, "*.REM").Length + 1;
             DateTime agora = DateTime.Now;
             string banco = Num(conta.NumBanco, 3);
-            string cnpj = Num(new string((empresa.Cnpj ?? string.Empty).Where(char.IsDigit).ToArray()), 14);
+            string cnpj = Num(empresa.Cnpj.ValuesNumeric(), 14);
             string contaEmpresa = cnpj + Alfa(conta.ConvenioPag, 20) + Num(conta.NumAgencia, 5) + Alfa(conta.DVAgencia, 1) + Num(conta.NumConta, 12) + Alfa(conta.DVConta, 1) + " ";
 
             var linhas = new List<string>
@@ -144,8 +144,8 @@ namespace EvveTia.Classes.Financeiro
                 banco + "0000" + "0" + Alfa("", 9) + "2" + contaEmpresa + Alfa(empresa.RazaoSocial, 30) + Alfa(conta.NomeBanco, 30) + Alfa("", 10) + "1" +
                 agora.ToString("ddMMyyyyHHmmss") + Num(sequencial, 6) + "089" + "00000" + Alfa("", 69),
                 banco + "0001" + "1" + "C" + "20" + "31" + "040" + " " + "2" + contaEmpresa + Alfa(empresa.RazaoSocial, 30) + Alfa("", 40) +
-                Alfa(empresa.Endereco, 30) + Num(new string((empresa.NumCasa ?? string.Empty).Where(char.IsDigit).ToArray()), 5) + Alfa("", 15) + Alfa("", 20) +
-                Num(new string((empresa.CEP ?? string.Empty).Where(char.IsDigit).ToArray()), 8) + Alfa("", 2) + Alfa("", 18)
+                Alfa(empresa.Endereco, 30) + Num(empresa.NumCasa.ValuesNumeric(), 5) + Alfa("", 15) + Alfa("", 20) +
+                Num(empresa.CEP.ValuesNumeric(), 8) + Alfa("", 2) + Alfa("", 18)
             };
             int registro = 0;
             foreach (ContasAPagar c in contas)

@@ -22,7 +22,7 @@ namespace EvveTia.Classes.XmlNFe
         public int SetGravarNF(NfeBaseXml nfe, List<ProdCodBarra> codBarras, List<CfopVinculoNF> cfops)
         {
             if (nfe?.NfeCab == null || nfe.NfeItens == null || nfe.NfeItens.Count == 0) return -1;
-            EmpresaNf empresa = EmpresaNf.Buscar().FirstOrDefault(e => Digitos(e.Cnpj) == nfe.CnpjDestinatario);
+            EmpresaNf empresa = EmpresaNf.Buscar().FirstOrDefault(e => e.Cnpj.ValuesNumeric() == nfe.CnpjDestinatario);
             if (empresa == null || NfEntradaCab.GetExistChaveNfe(nfe.NfeCab.ChaveNFE)) return 0;
 
             NfEntradaCab cab = nfe.NfeCab;
@@ -52,23 +52,18 @@ namespace EvveTia.Classes.XmlNFe
             Gerenciador.Insert(new NFEntradaTransporte
             {
                 ChaveNFE = cab.ChaveNFE, CodEmpresa = cab.CodEmpresa, NumLanc = cab.NumLanc, ModFrete = nfe.ModFrete,
-                CodPessoa = string.IsNullOrEmpty(nfe.CnpjTransportadora) ? 0 : Pessoa.Buscar().FirstOrDefault(p => Digitos(p.Cpf) == nfe.CnpjTransportadora)?.CodPessoa ?? 0
+                CodPessoa = string.IsNullOrEmpty(nfe.CnpjTransportadora) ? 0 : Pessoa.Buscar().FirstOrDefault(p => p.Cpf.ValuesNumeric() == nfe.CnpjTransportadora)?.CodPessoa ?? 0
             });
             return 1;
         }
 
         private static int Fornecedor(string cnpj, string nome, string ie)
         {
-            Pessoa fornecedor = Pessoa.Buscar().FirstOrDefault(p => Digitos(p.Cpf) == cnpj);
+            Pessoa fornecedor = Pessoa.Buscar().FirstOrDefault(p => p.Cpf.ValuesNumeric() == cnpj);
             if (fornecedor != null) return fornecedor.CodPessoa;
             fornecedor = new Pessoa { CodPessoa = Pessoa.ProxCodigo(), Nome = nome, Cpf = cnpj, IE = ie, Tipo = 1, DataCadastro = DateTime.Now, DataNascimento = DateTime.Now };
             Gerenciador.Insert(fornecedor);
             return fornecedor.CodPessoa;
-        }
-
-        private static string Digitos(string texto)
-        {
-            return new string((texto ?? string.Empty).Where(char.IsDigit).ToArray());
         }
     }
 }
