@@ -1356,3 +1356,31 @@ CREATE TABLE Bancos (
     NomeBanco varchar(60) NULL
 )
 GO
+-- Prescriptions entered for the IMS / Close-Up audit (frmIMSLanc), and their items.
+CREATE TABLE RecImsCab (
+    CodEmpresa int NOT NULL,
+    NumLanc bigint NOT NULL,
+    TipoLanc int NULL,
+    DataLanc datetime NULL,
+    HoraLanc datetime NULL,
+    DataPresc datetime NULL,
+    RegistroPresc varchar(20) NULL,
+    ConselhoPresc varchar(10) NULL,
+    UfPresc varchar(2) NULL,
+    CodVendedor int NULL,
+    RegEnviado varchar(1) NULL,
+    PRIMARY KEY (CodEmpresa, NumLanc)
+)
+GO
+CREATE TABLE RecImsItens (
+    CodEmpresa int NOT NULL,
+    NumLanc bigint NOT NULL,
+    SeqItem int NOT NULL,
+    CodProduto bigint NULL,
+    Quantidade int NULL,
+    ValorUnitario real NULL,
+    TotalItem real NULL,
+    TipoProd varchar(1) NULL,
+    PRIMARY KEY (CodEmpresa, NumLanc, SeqItem)
+)
+GO

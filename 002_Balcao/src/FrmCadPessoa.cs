@@ -1069,25 +1069,25 @@ namespace Balcao
            
             // Opens the sales screen, or reuses the one already open, then loads the current
             // client before opening or filling the pre-sale.
-            Form telaVenda = Geral.AbrirForm("Balcao.FrmPrincipal");
+            Form telaVenda = Geral.AbrirForm("Balcao.FrmPreVenda");
             if (telaVenda != null)
             {
                 telaVenda.MdiParent = this.MdiParent;
                 telaVenda.Show();
             }
-            ((FrmPrincipal)Geral.TelasAbertas["Balcao.FrmPrincipal"]).DetalharCliAtu();
-            ((FrmPrincipal)Geral.TelasAbertas["Balcao.FrmPrincipal"]).AbrirPreVenda(CodPvConsulta);
+            ((FrmPreVenda)Geral.TelasAbertas["Balcao.FrmPreVenda"]).DetalharCliAtu();
+            ((FrmPreVenda)Geral.TelasAbertas["Balcao.FrmPreVenda"]).AbrirPreVenda(CodPvConsulta);
         }
 
         private void btnGerarPV_Click(object sender, EventArgs e)
         {
-            Form telaVenda = Geral.AbrirForm("Balcao.FrmPrincipal");
+            Form telaVenda = Geral.AbrirForm("Balcao.FrmPreVenda");
             if (telaVenda != null)
             {
                 telaVenda.MdiParent = this.MdiParent;
                 telaVenda.Show();
             }
-            ((FrmPrincipal)Geral.TelasAbertas["Balcao.FrmPrincipal"]).DetalharCliAtu();
+            ((FrmPreVenda)Geral.TelasAbertas["Balcao.FrmPreVenda"]).DetalharCliAtu();
             List<ProdAutorizacao> prods = new List<ProdAutorizacao>();
             Janus.Windows.GridEX.GridEXRow[] rows = dgHistorico.GetCheckedRows();
             foreach (Janus.Windows.GridEX.GridEXRow row in rows)
@@ -1128,7 +1128,7 @@ namespace Balcao
                 prods.Add(prod);
             }
 
-            ((FrmPrincipal)Geral.TelasAbertas["Balcao.FrmPrincipal"]).AdicionarItensPV(prods);
+            ((FrmPreVenda)Geral.TelasAbertas["Balcao.FrmPreVenda"]).AdicionarItensPV(prods);
         }
 
         

@@ -378,5 +378,20 @@ namespace Balcao
             }
             MostrarGridItensPreVenda();
         }
+
+        /// <summary>
+        /// Itens das telas que montam itens do cliente antigo do PBM (lista de preços, histórico e
+        /// cadastro do cliente, transferências): os mesmos campos, em decimal.
+        /// </summary>
+        public void AdicionarItensPV(List<WSPBM.ProdAutorizacao> produtos)
+        {
+            AdicionarItensPV(produtos?.ConvertAll(p =>
+            {
+                var item = new ApiWsPbmBalcao.ProdAutorizacao();
+                foreach (var campo in typeof(ApiWsPbmBalcao.ProdAutorizacao).GetProperties())
+                    campo.SetValue(item, Convert.ChangeType(typeof(WSPBM.ProdAutorizacao).GetProperty(campo.Name).GetValue(p), campo.PropertyType));
+                return item;
+            }));
+        }
     }
 }

@@ -283,6 +283,8 @@ namespace Balcao
         /// </summary>
         public FrmPreVenda()
         {
+            // Opened by name (Geral.AbrirForm), the screen is the Instancia that its controls reach.
+            _instancia = this;
             InitializeComponent();
             CarregarUserControl();
             CarregarValoresIniciais();

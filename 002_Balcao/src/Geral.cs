@@ -156,5 +156,9 @@ namespace Balcao
             get => Loja;
             set => Loja = value;
         }
+
+        /// <summary>A troca com a operadora do PBM (FrmOrizon), criada no primeiro uso.</summary>
+        public static FrmComunic FrmC => _frmC ?? (_frmC = new FrmComunic());
+        private static FrmComunic _frmC;
     }
 }

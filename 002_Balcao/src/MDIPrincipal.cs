@@ -30,7 +30,7 @@ namespace Balcao
         {
             switch (Codigo)
             {
-                case 0: return "Balcao.FrmPrincipal";
+                case 0: return "Balcao.FrmPreVenda";
                 case 1: return "Balcao.Balcao.frmListaPrecos";
                 case 2: return "Balcao.Balcao.frmListaAbcFarma";
                 case 3: return "Balcao.Balcao.frmListaBulario";

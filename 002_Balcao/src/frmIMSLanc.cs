@@ -437,7 +437,7 @@ namespace Balcao
                         {
                             if (Mbox.Show("Deseja utilizar os itens importados em uma prevenda?", SelroVia._ClassesUtil.MboxBtn.YesNo) == DialogResult.Yes)
                             {
-                                Form Frm = Geral.AbrirForm("Balcao.FrmPrincipal");
+                                Form Frm = Geral.AbrirForm("Balcao.FrmPreVenda");
                                 if (Frm != null)
                                 {
                                     this.btnNovoIMS_Click(sender, e);
@@ -445,9 +445,9 @@ namespace Balcao
                                     Frm.Show();
                                 }
 
-                                ((FrmPrincipal)Geral.TelasAbertas[("Balcao.FrmPrincipal")]).DetalharCliAtu();
+                                ((FrmPreVenda)Geral.TelasAbertas[("Balcao.FrmPreVenda")]).DetalharCliAtu();
 
-                                ((FrmPrincipal)Geral.TelasAbertas[("Balcao.FrmPrincipal")]).AdicionarItensPV(this.ItensImportados);
+                                ((FrmPreVenda)Geral.TelasAbertas[("Balcao.FrmPreVenda")]).AdicionarItensPV(this.ItensImportados);
 
                                 return;
                             }
@@ -459,7 +459,7 @@ namespace Balcao
                         if (this.Tela == 1)
                         {
                             this.btnNovoIMS_Click(sender, e);
-                            Form Frm = Geral.AbrirForm("Balcao.FrmPrincipal");
+                            Form Frm = Geral.AbrirForm("Balcao.FrmPreVenda");
                             if (Frm != null)
                             {
                                 Frm.MdiParent = this.MdiParent;

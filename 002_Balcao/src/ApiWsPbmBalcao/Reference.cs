@@ -88,6 +88,36 @@ namespace Balcao.ApiWsPbmBalcao
         {
             return (ProdAutorizacaoDevolucao[])Invoke("GetPreVendaProdAutorizacaoDevolucao", new object[] { NumPrevenda, Loja })[0];
         }
+
+        [SoapDocumentMethod("http://tempuri.org/GetProxTrans", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
+        public long GetProxTrans()
+        {
+            return (long)Invoke("GetProxTrans", new object[0])[0];
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/ConfirmaAutorizacao", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
+        public bool ConfirmaAutorizacao(int Convenio, ref Autorizacao Autor)
+        {
+            object[] resultado = Invoke("ConfirmaAutorizacao", new object[] { Convenio, Autor });
+            Autor = (Autorizacao)resultado[1];
+            return (bool)resultado[0];
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/ConsultaAutorizacao", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
+        public bool ConsultaAutorizacao(int Convenio, ref Autorizacao Autor)
+        {
+            object[] resultado = Invoke("ConsultaAutorizacao", new object[] { Convenio, Autor });
+            Autor = (Autorizacao)resultado[1];
+            return (bool)resultado[0];
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/CancelaAutorizacao", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
+        public bool CancelaAutorizacao(int Convenio, ref Autorizacao Autor)
+        {
+            object[] resultado = Invoke("CancelaAutorizacao", new object[] { Convenio, Autor });
+            Autor = (Autorizacao)resultado[1];
+            return (bool)resultado[0];
+        }
     }
 
     [XmlType(Namespace = "http://tempuri.org/")]

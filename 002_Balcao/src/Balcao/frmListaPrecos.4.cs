@@ -540,7 +540,7 @@ namespace Balcao.Balcao
             }
             if (e.Button.Properties.Caption == "CONFIRMAR")
             {
-                Form frm = Geral.AbrirForm("Balcao.FrmPrincipal");
+                Form frm = Geral.AbrirForm("Balcao.FrmPreVenda");
                 if (frm != null)
                 {
                     frm.MdiParent = this.MdiParent;
@@ -548,7 +548,7 @@ namespace Balcao.Balcao
                 }
                 // Geral.TelasAbertas is expected to hold the sale screen once AbrirForm has run,
                 // whether it was newly opened or already open.
-                FrmPrincipal frmSou = (FrmPrincipal)Geral.TelasAbertas["Balcao.FrmPrincipal"];
+                FrmPreVenda frmSou = (FrmPreVenda)Geral.TelasAbertas["Balcao.FrmPreVenda"];
 
                 frmSou.AdicionarItensPV((List<ProdAutorizacao>)dgcOrcamento.DataSource);
 

@@ -89,7 +89,7 @@ namespace Balcao.Balcao
         {
 
             
-            System.Windows.Forms.Form frmAbrir = Geral.AbrirForm("Balcao.FrmPrincipal");
+            System.Windows.Forms.Form frmAbrir = Geral.AbrirForm("Balcao.FrmPreVenda");
 
             if (frmAbrir != null)
             {
@@ -100,7 +100,7 @@ namespace Balcao.Balcao
 
 
 
-            ((FrmPrincipal)Geral.TelasAbertas["Balcao.FrmPrincipal"]).AdicionarItensPV((System.Collections.Generic.List<global::Balcao.WSPBM.ProdAutorizacao>)dgcOrcamento.DataSource);
+            ((FrmPreVenda)Geral.TelasAbertas["Balcao.FrmPreVenda"]).AdicionarItensPV((System.Collections.Generic.List<global::Balcao.WSPBM.ProdAutorizacao>)dgcOrcamento.DataSource);
             ItensOrc = new System.Collections.Generic.List<global::Balcao.WSPBM.ProdAutorizacao>();
             ValoresDesc = new System.Collections.Generic.Dictionary<long, double>();
             dgcOrcamento.DataSource = null;

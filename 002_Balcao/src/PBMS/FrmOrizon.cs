@@ -1,5 +1,4 @@
 using EvveTia.Classes.AcessoDados;
-using EvveTia.Classes.Convenios;
 using EvveTia.Classes.Produtos;
 using System;
 using System.Collections.Generic;
@@ -86,12 +85,12 @@ namespace Balcao.PBMS
 		{
 			Geral.AutorAtual.PDV = 1;
 			Geral.AutorAtual.NumCupom = 123456;
-			Geral.WSPBM.ConfirmaAutorizacao(Convenio, ref Geral.AutorAtual);
+			Geral.ApiWsPbm.ConfirmaAutorizacao(Convenio, ref Geral.AutorAtual);
 		}
 
-		private WSPBM.ProdAutorizacao ConvertProdAuto(ProdutoGeral Prg)
+		private ApiWsPbmBalcao.ProdAutorizacao ConvertProdAuto(ProdutoGeral Prg)
 		{
-			WSPBM.ProdAutorizacao PA = new WSPBM.ProdAutorizacao
+			ApiWsPbmBalcao.ProdAutorizacao PA = new ApiWsPbmBalcao.ProdAutorizacao
 			{
 				Codigo = Prg.BProduto.CodProduto.ToString(),
 				Descricao = Prg.DescricaoProduto,
@@ -108,9 +107,9 @@ namespace Balcao.PBMS
 			}
 
 			// Rounds to two decimals through a string, e.g. 19.999 becomes 20.00.
-			PA.PMaximo = Convert.ToDouble(Prg.BProdPreco.PrecoMaximo.ToString("0.00"));
-			PA.PrecoFP = Convert.ToDouble(Prg.PrecoFP.ToString("0.00"));
-			PA.ValorBase = Convert.ToDouble(Prg.BProdPreco.PrecoVenda.ToString("0.00"));
+			PA.PMaximo = Convert.ToDecimal(Prg.BProdPreco.PrecoMaximo.ToString("0.00"));
+			PA.PrecoFP = Convert.ToDecimal(Prg.PrecoFP.ToString("0.00"));
+			PA.ValorBase = Convert.ToDecimal(Prg.BProdPreco.PrecoVenda.ToString("0.00"));
 			PA.QuantEmb = Prg.QuantEmbFP;
 			PA.UN = Prg.UNFP;
 			// Any value other than "N", including null, counts as controlled.
@@ -123,7 +122,7 @@ namespace Balcao.PBMS
 		{
 			if (Convert.ToInt32(e.KeyChar) == 13)
 			{
-				Geral.AutorAtual.NumTransInter = Geral.WSPBM.GetProxTrans();
+				Geral.AutorAtual.NumTransInter = Geral.ApiWsPbm.GetProxTrans();
 				Geral.AutorAtual.NSU = this.txtAutorizacao.Text;
 				// For program 6 the typed text is also the card number.
 				if (this.Convenio == 6)
@@ -134,22 +133,22 @@ namespace Balcao.PBMS
 				// Geral.AutorAtual is read only after this modal dialog returns.
 				Geral.FrmC.ShowDialog();
 
-				Geral.WSPBM.Timeout = 180000;
+				Geral.ApiWsPbm.Timeout = 180000;
 
 				Geral.AutorAtual.NumCartao = Geral.LimparCaracteres(Geral.AutorAtual.NumCartao);
 
 				if (string.IsNullOrEmpty(Geral.AutorAtual.NumCartao))
 					Geral.AutorAtual.NumCartao = "";
 
-				List<WSPBM.ProdAutorizacao> ProdBalcao = new List<WSPBM.ProdAutorizacao>();
-				WSPBM.ProdAutorizacao ProdAtual = new WSPBM.ProdAutorizacao();
+				List<ApiWsPbmBalcao.ProdAutorizacao> ProdBalcao = new List<ApiWsPbmBalcao.ProdAutorizacao>();
+				ApiWsPbmBalcao.ProdAutorizacao ProdAtual = new ApiWsPbmBalcao.ProdAutorizacao();
 				// Works on a copy but writes through the same index k, so both lists must keep the
 				// same order.
 				ProdBalcao.AddRange(Geral.AutorAtual.Produtos);
 
 				for (int k = 0; k < ProdBalcao.Count; k++)
 				{
-					WSPBM.ProdAutorizacao Prod = new WSPBM.ProdAutorizacao();
+					ApiWsPbmBalcao.ProdAutorizacao Prod = new ApiWsPbmBalcao.ProdAutorizacao();
 
 					var PrdBar = ProdCodBarra.Buscar(ProdBalcao[k].Ean);
 
@@ -170,21 +169,21 @@ namespace Balcao.PBMS
 					{
 						// The subsidy is maximum minus net, e.g. 50.00 - 35.00 = 15.00.
 						Geral.AutorAtual.Produtos[k].ValorBase = Geral.AutorAtual.Produtos[k].PMaximo;
-						Geral.AutorAtual.Produtos[k].Quantidade = Geral.AutorAtual.Produtos[k].QuantAut;
+						Geral.AutorAtual.Produtos[k].Quantidade = (int)Geral.AutorAtual.Produtos[k].QuantAut;
 						Geral.AutorAtual.Produtos[k].ValorSubs = Geral.AutorAtual.Produtos[k].ValorBase - Geral.AutorAtual.Produtos[k].ValorLiq;
 
-						double vLiqCompApr = 0;
+						decimal vLiqCompApr = 0;
 						// Net price from the local maximum price and the authorized discount, e.g.
 						// PMaximo 50.00 with Desconto 20 gives 40.00.
-						vLiqCompApr = Prod.PMaximo - (Prod.PMaximo * (Geral.AutorAtual.Produtos[k].Desconto / 100d));
+						vLiqCompApr = Prod.PMaximo - (Prod.PMaximo * (Geral.AutorAtual.Produtos[k].Desconto / 100m));
 
 						if (vLiqCompApr < Geral.AutorAtual.Produtos[k].ValorLiq)
 						{
 							Geral.AutorAtual.Produtos[k].ValorBase = Prod.PMaximo;
 							// "F" rounds to two decimals in the current culture, and the value is
 							// parsed back in that culture.
-							Geral.AutorAtual.Produtos[k].ValorLiq = Convert.ToDouble(vLiqCompApr.ToString("F"));
-							Geral.AutorAtual.Produtos[k].Quantidade = Geral.AutorAtual.Produtos[k].QuantAut;
+							Geral.AutorAtual.Produtos[k].ValorLiq = Convert.ToDecimal(vLiqCompApr.ToString("F"));
+							Geral.AutorAtual.Produtos[k].Quantidade = (int)Geral.AutorAtual.Produtos[k].QuantAut;
 							Geral.AutorAtual.Produtos[k].ValorSubs = Geral.AutorAtual.Produtos[k].ValorBase - Geral.AutorAtual.Produtos[k].ValorLiq;
 						}
 
@@ -194,7 +193,7 @@ namespace Balcao.PBMS
 						{
 							Geral.AutorAtual.Produtos[k].ValorBase = Prod.PMaximo;
 							Geral.AutorAtual.Produtos[k].ValorLiq = Prod.ValorBase;
-							Geral.AutorAtual.Produtos[k].Quantidade = Geral.AutorAtual.Produtos[k].QuantAut;
+							Geral.AutorAtual.Produtos[k].Quantidade = (int)Geral.AutorAtual.Produtos[k].QuantAut;
 							Geral.AutorAtual.Produtos[k].ValorSubs = Geral.AutorAtual.Produtos[k].ValorBase - Geral.AutorAtual.Produtos[k].ValorLiq;
 
 						}

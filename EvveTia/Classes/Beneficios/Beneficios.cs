@@ -63,6 +63,12 @@ namespace EvveTia.Classes.Beneficios
                 default: return "BProdPreco.PrecoVenda";
             }
         }
+
+        /// <summary>Todos os benefícios, para a escolha no cadastro do cliente.</summary>
+        public static List<Beneficios> Buscar()
+        {
+            return ListT<Beneficios>(ProdutoSql.Comando("SELECT * FROM DETNEW..Beneficios ORDER BY Descricao"));
+        }
     }
 
     /// <summary>Desconto adicional (%) do plano para um grupo de precificação.</summary>

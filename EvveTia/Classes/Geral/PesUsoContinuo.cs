@@ -46,5 +46,11 @@ namespace EvveTia.Classes.Geral
             DAL.ExecuteNonQuery(ProdutoSql.Comando("UPDATE DETNEW..PesUsoContinuo SET NumUltPrevenda = @NumPrevenda WHERE CodPessoa = @CodPessoa AND CodEmpresa = @CodEmpresa AND NumUltPrevenda = 0",
                 "@NumPrevenda", numPrevenda, "@CodPessoa", codPessoa, "@CodEmpresa", codEmpresa));
         }
+
+        /// <summary>Tira o produto do uso contínuo do cliente.</summary>
+        public static void Excluir(int codPessoa, long codProduto)
+        {
+            DAL.ExecuteNonQuery(ProdutoSql.Comando("DELETE FROM DETNEW..PesUsoContinuo WHERE CodPessoa = @CodPessoa AND CodProduto = @CodProduto", "@CodPessoa", codPessoa, "@CodProduto", codProduto));
+        }
     }
 }
