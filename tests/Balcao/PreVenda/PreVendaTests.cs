@@ -27,40 +27,50 @@ namespace Tests.Balcao.PreVenda
         }
 
         [Fact]
-        public void A_product_typed_by_code_with_the_seller_set_is_saved_by_F2_as_a_numbered_pre_sale()
+        public void A_product_typed_by_code_takes_a_quantity_and_a_discount_and_F2_saves_it_as_a_numbered_pre_sale()
         {
-            long produto = NovoProduto();
-            int vendedor = NovoVendedor(produto, 0);
-            NaTela((tela, atendente) =>
+            NaVenda((tela, atendente, produto, vendedor) =>
             {
-                tela.AdicionarItem(vendedor, produto.ToString());
                 Assert.Equal(produto.ToString(), Assert.Single(tela.Produtos).Codigo);
+                Linha(tela, 0);
+                tela.txtQuantidade.EditValue = "2";
+                tela.txtQuantidade_KeyDown(tela.txtQuantidade, new KeyEventArgs(Keys.Enter));
+                Linha(tela, 0);
+                Desconto(tela, "20");
 
                 long numero = Gravar(tela, atendente);
                 var salva = Geral.ApiWsPbm.BuscaAutorizacao(numero);
                 Assert.Equal(vendedor, salva.NumVendedorPv);
                 var item = Assert.Single(salva.Produtos);
                 Assert.Equal(produto.ToString(), item.Codigo);
-                Assert.Equal(1, item.Quantidade);
-                Assert.Equal(8.5m, item.ValorLiq);
+                Assert.Equal(2, item.Quantidade);
+                Assert.Equal(8m, item.ValorLiq);
+                Assert.Equal(2, Convert.ToInt32(Escalar("SELECT QuantSol FROM DETNEW..PrevendaProd WHERE CodEmpresa = 1 AND NumPrevenda = @p0", numero)));
+            });
+        }
+
+        [Fact]
+        public void A_discount_past_the_store_maximum_is_refused_and_the_price_stays()
+        {
+            NaVenda((tela, atendente, produto, vendedor) =>
+            {
+                Linha(tela, 0);
+                Desconto(tela, "50");
+                Assert.Contains(atendente.Mensagens, m => m.StartsWith("DESCONTO EXCEDIDO."));
+                Assert.Equal(8.5m, Assert.Single(tela.Produtos).ValorLiq);
             });
         }
 
         [Fact]
         public void A_saved_pre_sale_reopened_by_number_takes_a_new_quantity_and_its_earlier_items_go_to_the_history()
         {
-            long produto = NovoProduto();
-            int vendedor = NovoVendedor(produto, 0);
-            NaTela((tela, atendente) =>
+            NaVenda((tela, atendente, produto, vendedor) =>
             {
-                tela.AdicionarItem(vendedor, produto.ToString());
                 long numero = Gravar(tela, atendente);
 
                 tela.AbrirPreVenda(numero);
                 Assert.Equal(produto.ToString(), Assert.Single(tela.Produtos).Codigo);
-                // The line is picked in the items grid, as a click and Enter on its row do.
-                tela.LinhaAtual = 0;
-                tela.SetarCampos(tela._ucGridItensPreVenda.dgvListaProdutoPreVenda);
+                Linha(tela, 0);
                 tela.txtQuantidade.EditValue = "3";
                 tela.txtQuantidade_KeyDown(tela.txtQuantidade, new KeyEventArgs(Keys.Enter));
                 atendente.Mensagens.Clear();
@@ -110,11 +120,8 @@ namespace Tests.Balcao.PreVenda
         [Fact]
         public void F5_asks_before_dropping_the_items_that_were_not_saved()
         {
-            long produto = NovoProduto();
-            int vendedor = NovoVendedor(produto, 0);
-            NaTela((tela, atendente) =>
+            NaVenda((tela, atendente, produto, vendedor) =>
             {
-                tela.AdicionarItem(vendedor, produto.ToString());
                 Tecla(tela, Keys.F5);
                 Assert.Contains(atendente.Mensagens, m => m.Contains("DESEJA LIMPAR E DESCONSIDERAR AS ALTERAÇÕES?"));
                 Assert.Empty(tela.Produtos);
@@ -124,11 +131,8 @@ namespace Tests.Balcao.PreVenda
         [Fact]
         public void F10_cancels_a_saved_pre_sale_with_the_justification_typed()
         {
-            long produto = NovoProduto();
-            int vendedor = NovoVendedor(produto, 0);
-            NaTela((tela, atendente) =>
+            NaVenda((tela, atendente, produto, vendedor) =>
             {
-                tela.AdicionarItem(vendedor, produto.ToString());
                 long numero = Gravar(tela, atendente);
                 tela.AbrirPreVenda(numero);
 
@@ -154,13 +158,11 @@ namespace Tests.Balcao.PreVenda
         [Fact]
         public void F9_takes_the_payment_and_saves_the_sale_with_it()
         {
-            long produto = NovoProduto();
-            int vendedor = NovoVendedor(produto, 0);
-            int forma = vendedor % 30000 + 1000;
+            // The payment methods are read when the screen opens.
+            int forma = new Random().Next(1000, 31000);
             Sql("INSERT INTO CAIXA..FormaPagto (Codigo_fp, Descricao_fp, IsAtiva) VALUES (@p0, 'DINHEIRO', 1)", forma);
-            NaTela((tela, atendente) =>
+            NaVenda((tela, atendente, produto, vendedor) =>
             {
-                tela.AdicionarItem(vendedor, produto.ToString());
                 using (var pagamento = new Timer { Interval = 50 })
                 {
                     pagamento.Tick += (s, e) =>
@@ -186,11 +188,8 @@ namespace Tests.Balcao.PreVenda
         [Fact]
         public void F4_takes_the_delivery_and_finishing_the_sale_saves_it_with_the_pre_sale()
         {
-            long produto = NovoProduto();
-            int vendedor = NovoVendedor(produto, 0);
-            NaTela((tela, atendente) =>
+            NaVenda((tela, atendente, produto, vendedor) =>
             {
-                tela.AdicionarItem(vendedor, produto.ToString());
                 using (var entrega = new Timer { Interval = 50 })
                 {
                     entrega.Tick += (s, e) =>
@@ -217,12 +216,9 @@ namespace Tests.Balcao.PreVenda
         [Fact]
         public void Alt_O_saves_a_quote_and_prints_its_lines_with_the_store_and_the_prices()
         {
-            long produto = NovoProduto();
-            int vendedor = NovoVendedor(produto, 0);
             Sql("INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial) SELECT 1, 'FARMACIA CENTRO' WHERE NOT EXISTS (SELECT 1 FROM DETNEW..EmpresaNf WHERE CodEmpresa = 1)");
-            NaTela((tela, atendente) =>
+            NaVenda((tela, atendente, produto, vendedor) =>
             {
-                tela.AdicionarItem(vendedor, produto.ToString());
                 System.Collections.Generic.List<global::Balcao.Orcamento> linhas = null;
                 using (var relatorio = new Timer { Interval = 50 })
                 {
@@ -249,6 +245,58 @@ namespace Tests.Balcao.PreVenda
             });
         }
 
+        [Fact]
+        public void A_customer_typed_in_the_record_is_saved_by_Gravar_and_kept_as_the_current_customer()
+        {
+            int cidade = new Random().Next(1000000, int.MaxValue);
+            string nome = "JOANA " + cidade;
+            Sql("INSERT INTO DETNEW..Cidades (CodMunicipio, Nome, UF) VALUES (@p0, 'ANAPOLIS', 'GO')", cidade);
+            var mensagens = new System.Collections.Generic.List<string>();
+            Ui.Run(() =>
+            {
+                using (var tela = new global::Balcao.FrmCadPessoa())
+                using (Tests.Soldaren.CadastrosTests.Responder(mensagens))
+                {
+                    tela.Show();
+                    Tests.Soldaren.CadastrosTests.Campo<TextBox>(tela, "txtNome").Text = nome;
+                    Tests.Soldaren.CadastrosTests.Campo<ComboBox>(tela, "cmbUf").SelectedItem = "GO";
+                    Tests.Soldaren.CadastrosTests.Campo<ComboBox>(tela, "CmbCidade").SelectedValue = cidade;
+                    Tests.Soldaren.CadastrosTests.Campo<DevComponents.DotNetBar.ButtonItem>(tela, "tolSalvar").RaiseClick();
+                }
+            });
+            Assert.Contains(mensagens, m => m.Contains("Gravado com sucesso!"));
+            Assert.Equal(nome, Geral.CliAtual.Nome);
+            Assert.Equal(cidade, Convert.ToInt32(Escalar("SELECT CodCidade FROM DETNEW..Pessoa WHERE CodPessoa = @p0", Geral.CliAtual.CodPessoa)));
+        }
+
+        [Fact]
+        public void The_price_list_finds_a_word_inside_the_description_only_after_a_percent_sign()
+        {
+            long produto = NovoProduto("XAROPE MARCA" + new Random().Next(100000, 999999));
+            string marca = Convert.ToString(Escalar("SELECT DescricaoProduto FROM DETNEW..Produto WHERE CodProduto = @p0", produto)).Substring(7);
+            Ui.Run(() =>
+            {
+                using (var principal = new Form { IsMdiContainer = true })
+                {
+                    principal.Show();
+                    var lista = global::Balcao.Balcao.frmListaPrecos.Instancia;
+                    lista.MdiParent = principal;
+                    lista.Show();
+                    for (int i = 0; i < 300 && !lista.lstListaPrecos.Any(p => p.BProduto.CodProduto == produto); i++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(100);
+                    }
+                    lista.txtCriterioPesquisaProduto.EditValue = marca;
+                    Assert.Empty((System.Collections.IList)lista.dgcListaProduto.DataSource);
+                    lista.txtCriterioPesquisaProduto.EditValue = "%" + marca;
+                    var achado = Assert.Single((System.Collections.Generic.List<global::EvveTia.Classes.Produtos.ProdutoGeral>)lista.dgcListaProduto.DataSource);
+                    Assert.Equal(produto, achado.BProduto.CodProduto);
+                    principal.Close();
+                }
+            });
+        }
+
         /// <summary>Opens the pre-sale in a main window, answering its message boxes with OK.</summary>
         private static void NaTela(Action<FrmPreVenda, Atendente> corpo)
         {
@@ -265,6 +313,32 @@ namespace Tests.Balcao.PreVenda
                     finally { principal.Close(); }
                 }
             });
+        }
+
+        /// <summary>A new product typed by code, with its seller set, on the open pre-sale.</summary>
+        private static void NaVenda(Action<FrmPreVenda, Atendente, long, int> corpo)
+        {
+            long produto = NovoProduto();
+            int vendedor = NovoVendedor(produto, 0);
+            NaTela((tela, atendente) =>
+            {
+                tela.AdicionarItem(vendedor, produto.ToString());
+                corpo(tela, atendente, produto, vendedor);
+            });
+        }
+
+        /// <summary>The line picked in the items grid, as a click and Enter on its row do.</summary>
+        private static void Linha(FrmPreVenda tela, int linha)
+        {
+            tela.LinhaAtual = linha;
+            tela.SetarCampos(tela._ucGridItensPreVenda.dgvListaProdutoPreVenda);
+        }
+
+        /// <summary>A discount in % typed on the picked line, then Enter.</summary>
+        private static void Desconto(FrmPreVenda tela, string percentual)
+        {
+            tela.txtDescontoPercentual.EditValue = percentual;
+            typeof(FrmPreVenda).GetMethod("txtDescontoPercentual_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tela, new object[] { tela.txtDescontoPercentual, new KeyPressEventArgs('\r') });
         }
 
         /// <summary>F2, then the number that the "Pré-Venda Nº" message shows.</summary>
@@ -296,12 +370,12 @@ namespace Tests.Balcao.PreVenda
             typeof(Form).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tela, new object[] { new Message(), tecla });
         }
 
-        private static long NovoProduto()
+        private static long NovoProduto(string descricao = "DIPIRONA 500MG")
         {
             long produto = new Random().Next(100000, int.MaxValue);
-            Sql("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodBarra, Status, MedControlado) VALUES (@p0, 'DIPIRONA 500MG', @p1, 'A', 'N')", produto, "789" + produto);
+            Sql("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodBarra, Status, MedControlado) VALUES (@p0, @p2, @p1, 'A', 'N')", produto, "789" + produto, descricao);
             Sql("INSERT INTO DETNEW..ProdPreco (CodProduto, CodEmpresa, PrecoVenda, PrecoMaximo, PrecoCusto) VALUES (@p0, 1, 8.5, 10, 4)", produto);
-            Sql("INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa, Classe, Demanda) VALUES (@p0, 1, 'A', 2)", produto);
+            Sql("INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa, Classe, Demanda, DescMax, MaxDesconto) VALUES (@p0, 1, 'A', 2, 20, 20)", produto);
             return produto;
         }
 
