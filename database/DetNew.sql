@@ -1356,3 +1356,34 @@ CREATE TABLE Bancos (
     NomeBanco varchar(60) NULL
 )
 GO
+
+CREATE TABLE RecImsCab (
+    CodEmpresa INT NOT NULL,
+    NumLanc INT NOT NULL,
+    TipoLanc INT NOT NULL,
+    DataLanc DATETIME NULL,
+    HoraLanc DATETIME NULL,
+    DataPresc DATETIME NULL,
+    RegistroPresc VARCHAR(20) NULL,
+    ConselhoPresc VARCHAR(10) NULL,
+    UfPresc VARCHAR(2) NULL,
+    CodVendedor INT NULL,
+    RegEnviado CHAR(1) NULL,
+    PRIMARY KEY (CodEmpresa, NumLanc)
+);
+GO
+
+CREATE TABLE RecImsItens (
+    CodEmpresa INT NOT NULL,
+    NumLanc INT NOT NULL,
+    SeqItem INT NOT NULL,
+    TipoLanc INT NOT NULL,
+    CodProduto BIGINT NULL,
+    DescricaoProduto VARCHAR(120) NULL,
+    Quantidade INT NULL,
+    ValorUnitario FLOAT NULL,
+    TotalItem FLOAT NULL,
+    TipoProd VARCHAR(2) NULL,
+    PRIMARY KEY (CodEmpresa, NumLanc, SeqItem)
+);
+GO

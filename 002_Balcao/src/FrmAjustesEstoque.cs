@@ -6,7 +6,6 @@ using DevComponents.DotNetBar;
 using EvveTia;
 using EvveTia.Forms;
 using EvveTia.Classes;
-using EvveTia.Forms.Extras;
 using Janus.Windows.GridEX;
 
 namespace Balcao
@@ -176,7 +175,7 @@ namespace Balcao
 
         private void btnCancelarAuto_Click(object sender, EventArgs e)
         {
-            frmCompraEmergencia frm = new frmCompraEmergencia();
+            Balcao.frmCompraEmergencia frm = new Balcao.frmCompraEmergencia();
             frm.Show();
         }
 

@@ -11,9 +11,9 @@ using EvveTia.Forms;
 using static EvveTia.Classes.Produtos.HistoricoProduto;
 using EvveTia.Classes.Notas;
 using EvveTia.Classes.Geral;
-using EvveTia.Classes.BaseNFs;
 using EvveTia.Classes.AcessoDados;
 using Janus.Windows.GridEX;
+using Gerenciador = EvveTia.Classes.AcessoDados.Gerenciador;
 
 namespace Balcao
 {

@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using EvveTia.Classes.Cadastros;
 using EvveTia.Classes.Config;
 using EvveTia;
-using EvveTia.Classes.Framework;
 
 namespace Balcao
 {
@@ -266,7 +265,7 @@ namespace Balcao
                             lstMenuDetalheQuimicos.DataSource = lstProdutosNomesQuimicos.Where(l => l.CodProd == CodProd).ToList();
 
                             //Fabricante
-                            int codFabric = ((BEP)lstboxMenuPrincipal.GetItem(lstboxMenuPrincipal.SelectedIndex)).CodFabric;
+                            int codFabricante = ((BEP)lstboxMenuPrincipal.GetItem(lstboxMenuPrincipal.SelectedIndex)).CodFabric;
 
                             break;
                         default:

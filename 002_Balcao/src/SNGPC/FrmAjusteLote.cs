@@ -274,7 +274,7 @@ namespace Balcao.SNGPC
         private void dgEstInv_ColumnButtonClick(object sender, Janus.Windows.GridEX.ColumnActionEventArgs e)
         {
             // Opens the movement history of the product in column 0 of the current row.
-            FrmMovProduto f3 = new FrmMovProduto(Convert.ToInt64(dgEstInv.CurrentRow.Cells[0].Value), true);
+            Balcao.FrmMovProduto f3 = new Balcao.FrmMovProduto(Convert.ToInt64(dgEstInv.CurrentRow.Cells[0].Value), true);
 
             f3.ShowDialog();
         }
