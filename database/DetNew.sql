@@ -1356,31 +1356,34 @@ CREATE TABLE Bancos (
     NomeBanco varchar(60) NULL
 )
 GO
--- Prescriptions entered for the IMS / Close-Up audit (frmIMSLanc), and their items.
+
 CREATE TABLE RecImsCab (
-    CodEmpresa int NOT NULL,
-    NumLanc bigint NOT NULL,
-    TipoLanc int NULL,
-    DataLanc datetime NULL,
-    HoraLanc datetime NULL,
-    DataPresc datetime NULL,
-    RegistroPresc varchar(20) NULL,
-    ConselhoPresc varchar(10) NULL,
-    UfPresc varchar(2) NULL,
-    CodVendedor int NULL,
-    RegEnviado varchar(1) NULL,
+    CodEmpresa INT NOT NULL,
+    NumLanc INT NOT NULL,
+    TipoLanc INT NOT NULL,
+    DataLanc DATETIME NULL,
+    HoraLanc DATETIME NULL,
+    DataPresc DATETIME NULL,
+    RegistroPresc VARCHAR(20) NULL,
+    ConselhoPresc VARCHAR(10) NULL,
+    UfPresc VARCHAR(2) NULL,
+    CodVendedor INT NULL,
+    RegEnviado CHAR(1) NULL,
     PRIMARY KEY (CodEmpresa, NumLanc)
-)
+);
 GO
+
 CREATE TABLE RecImsItens (
-    CodEmpresa int NOT NULL,
-    NumLanc bigint NOT NULL,
-    SeqItem int NOT NULL,
-    CodProduto bigint NULL,
-    Quantidade int NULL,
-    ValorUnitario real NULL,
-    TotalItem real NULL,
-    TipoProd varchar(1) NULL,
+    CodEmpresa INT NOT NULL,
+    NumLanc INT NOT NULL,
+    SeqItem INT NOT NULL,
+    TipoLanc INT NOT NULL,
+    CodProduto BIGINT NULL,
+    DescricaoProduto VARCHAR(120) NULL,
+    Quantidade INT NULL,
+    ValorUnitario FLOAT NULL,
+    TotalItem FLOAT NULL,
+    TipoProd VARCHAR(2) NULL,
     PRIMARY KEY (CodEmpresa, NumLanc, SeqItem)
-)
+);
 GO

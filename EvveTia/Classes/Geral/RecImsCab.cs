@@ -1,16 +1,17 @@
 using System;
 using System.Collections.Generic;
-using System.Net;
+using System.IO;
+using System.Linq;
 using System.Text;
+using System.Data.SqlClient;
 using DalviZa.Db;
 using EvveTia.Classes.AcessoDados;
-using EvveTia.Classes.Produtos;
 
 namespace EvveTia.Classes.Geral
 {
     /// <summary>
-    /// Lançamento de receita para a auditoria IMS / Close-Up (DETNEW..RecImsCab): prescritor,
-    /// datas e vendedor. TipoLanc 2 é o lançado na tela; RegEnviado "S" quando já foi enviado.
+    /// Lançamentos de receitas para IMS/Close-Up (DETNEW..RecImsCab), com os itens em RecImsItens.
+    /// Os lançamentos desta tela são do tipo 2 e saem nos arquivos com RegEnviado "N".
     /// </summary>
     [DataBase(NOME = "DETNEW..")]
     public class RecImsCab : Gerenciador
@@ -18,7 +19,7 @@ namespace EvveTia.Classes.Geral
         [Coluna(CHAVE_PRIMARIA = true)]
         public int CodEmpresa { get; set; }
         [Coluna(CHAVE_PRIMARIA = true)]
-        public long NumLanc { get; set; }
+        public int NumLanc { get; set; }
         public int TipoLanc { get; set; } = 2;
         public DateTime DataLanc { get; set; }
         public DateTime HoraLanc { get; set; }
@@ -26,80 +27,82 @@ namespace EvveTia.Classes.Geral
         public string RegistroPresc { get; set; }
         public string ConselhoPresc { get; set; }
         public string UfPresc { get; set; }
-        [Coluna(NAO_MAPEADA = true)]
-        public string NomePresc { get; set; }
         public int CodVendedor { get; set; }
         public string RegEnviado { get; set; }
+        [Coluna(NAO_MAPEADA = true)]
+        public string NomePresc { get; set; }
 
-        private const string SqlCab = "SELECT c.*, p.Nome_Presc AS NomePresc FROM DETNEW..RecImsCab c LEFT JOIN SNGPC..Prescritores p ON p.Registro_Presc = c.RegistroPresc AND p.Uf_Presc = c.UfPresc AND p.Conselho_Presc = c.ConselhoPresc ";
+        private const string SelectCab = "SELECT C.CodEmpresa, C.NumLanc, C.TipoLanc, C.DataLanc, C.HoraLanc, C.DataPresc, C.RegistroPresc, C.ConselhoPresc, C.UfPresc, C.CodVendedor, C.RegEnviado, P.Nome_Presc AS NomePresc FROM DETNEW..RecImsCab C LEFT JOIN SNGPC..Prescritores P ON P.Registro_Presc = C.RegistroPresc AND P.Uf_Presc = C.UfPresc AND P.Conselho_Presc = C.ConselhoPresc ";
 
-        public static long ProxNumLanc(int codEmpresa)
+        public static int ProxNumLanc(int codEmpresa)
         {
-            return Convert.ToInt64(DAL.ExecuteScalar(ProdutoSql.Comando("SELECT COALESCE(MAX(NumLanc), 0) + 1 FROM DETNEW..RecImsCab WHERE CodEmpresa = @CodEmpresa", "@CodEmpresa", codEmpresa)));
+            SqlCommand comando = CommandSql.Select("SELECT ISNULL(MAX(NumLanc), 0) + 1 FROM DETNEW..RecImsCab WHERE CodEmpresa = @CodEmpresa");
+            comando.Parameters.Add(DAL.ObjectParameter("@CodEmpresa", codEmpresa));
+            return Convert.ToInt32(DAL.ExecuteScalar(comando));
         }
 
-        /// <summary>Grava o lançamento e os seus itens, numerados pela ordem da lista.</summary>
         public static void GravarLanc(RecImsCab cab, List<RecImsItens> itens)
         {
-            ProdutoSql.Salvar(cab);
-            DAL.ExecuteNonQuery(ProdutoSql.Comando("DELETE FROM DETNEW..RecImsItens WHERE CodEmpresa = @CodEmpresa AND NumLanc = @NumLanc", "@CodEmpresa", cab.CodEmpresa, "@NumLanc", cab.NumLanc));
-            int seq = 0;
-            foreach (RecImsItens item in itens ?? new List<RecImsItens>())
+            Insert(cab);
+            itens.ForEach(l => l.TipoLanc = cab.TipoLanc);
+            ExecuteBlockCommand(itens);
+        }
+
+        public static void ExcluirLanc(int codEmpresa, int numLanc)
+        {
+            foreach (string tabela in new[] { "RecImsItens", "RecImsCab" })
             {
-                item.SeqItem = ++seq;
-                ProdutoSql.Salvar(item);
+                SqlCommand comando = CommandSql.Select("DELETE FROM DETNEW.." + tabela + " WHERE CodEmpresa = @CodEmpresa AND NumLanc = @NumLanc");
+                comando.Parameters.AddRange(CommandSql.CreateCommandParams("@CodEmpresa", codEmpresa, "@NumLanc", numLanc));
+                DAL.ExecuteNonQuery(comando);
             }
         }
 
-        public static void ExcluirLanc(int codEmpresa, long numLanc)
-        {
-            DAL.ExecuteNonQuery(ProdutoSql.Comando("DELETE FROM DETNEW..RecImsItens WHERE CodEmpresa = @CodEmpresa AND NumLanc = @NumLanc", "@CodEmpresa", codEmpresa, "@NumLanc", numLanc));
-            DAL.ExecuteNonQuery(ProdutoSql.Comando("DELETE FROM DETNEW..RecImsCab WHERE CodEmpresa = @CodEmpresa AND NumLanc = @NumLanc", "@CodEmpresa", codEmpresa, "@NumLanc", numLanc));
-        }
-
-        /// <summary>Os lançamentos da loja com data entre as duas (dias inteiros).</summary>
+        /// <summary>
+        /// Os lançamentos da empresa com data de lançamento entre as duas datas (inclusive).
+        /// </summary>
         public static List<RecImsCab> ListaReceitas(int codEmpresa, DateTime dataIni, DateTime dataFim)
         {
-            return ListT<RecImsCab>(ProdutoSql.Comando(SqlCab + "WHERE c.CodEmpresa = @CodEmpresa AND c.DataLanc >= @DataIni AND c.DataLanc < @DataFim ORDER BY c.NumLanc",
-                "@CodEmpresa", codEmpresa, "@DataIni", dataIni.Date, "@DataFim", dataFim.Date.AddDays(1)));
+            SqlCommand comando = CommandSql.Select(SelectCab + "WHERE C.CodEmpresa = @CodEmpresa AND C.DataLanc >= @DataIni AND C.DataLanc < @DataFim ORDER BY C.NumLanc");
+            comando.Parameters.AddRange(CommandSql.CreateCommandParams("@CodEmpresa", codEmpresa, "@DataIni", dataIni.Date, "@DataFim", dataFim.Date.AddDays(1)));
+            return ListT<RecImsCab>(comando);
         }
 
-        /// <summary>Envia os lançamentos não enviados da loja ao FTP da IMS (W_FTPIMS) e os marca enviados.</summary>
         public static void EnviarDadosImsFtp()
         {
-            List<RecImsCab> pendentes = Pendentes();
-            Enviar("W_FTPIMS", "IMS", pendentes);
-            foreach (RecImsCab cab in pendentes)
-                DAL.ExecuteNonQuery(ProdutoSql.Comando("UPDATE DETNEW..RecImsCab SET RegEnviado = 'S' WHERE CodEmpresa = @CodEmpresa AND NumLanc = @NumLanc", "@CodEmpresa", cab.CodEmpresa, "@NumLanc", cab.NumLanc));
+            EnviarDados("W_DIRETORIO_ARQUIVOS_RECEITAS_IMS", "IMS");
         }
 
-        /// <summary>Envia os lançamentos não enviados da loja ao FTP da Close-Up (W_FTPCLOSEUP).</summary>
         public static void EnviarDadosClosUpFtp()
         {
-            Enviar("W_FTPCLOSEUP", "CLOSEUP", Pendentes());
-        }
-
-        private static List<RecImsCab> Pendentes()
-        {
-            return ListT<RecImsCab>(ProdutoSql.Comando(SqlCab + "WHERE c.CodEmpresa = @CodEmpresa AND c.RegEnviado = 'N' ORDER BY c.NumLanc", "@CodEmpresa", Geral.NumeroLoja));
+            EnviarDados("W_DIRETORIO_ARQUIVOS_RECEITAS_CLOSEUP", "CLOSEUP");
         }
 
         /// <summary>
-        /// Um arquivo por envio, uma linha por item: loja;lançamento;data da receita;conselho;
-        /// registro;UF;vendedor;produto;quantidade;valor, para ftp://usuario:senha@servidor/pasta da chave.
+        /// Grava os lançamentos da loja ainda não enviados, um item por linha, no diretório que o
+        /// cadastro da empresa guarda na chave dada, e os marca como enviados. Sem diretório
+        /// configurado, nada é gravado.
         /// </summary>
-        private static void Enviar(string chave, string prefixo, List<RecImsCab> lancamentos)
+        private static void EnviarDados(string chaveDiretorio, string prefixo)
         {
-            string destino = Gerenciador.BuscaConfigGeral(chave);
-            if (string.IsNullOrEmpty(destino))
-                throw new InvalidOperationException("Configuração " + chave + " (servidor FTP) não informada.");
-            var texto = new StringBuilder();
-            foreach (RecImsCab cab in lancamentos)
-                foreach (RecImsItens item in RecImsItens.ListaItensIms(cab.CodEmpresa, cab.NumLanc, cab.TipoLanc))
-                    texto.AppendLine(string.Join(";", cab.CodEmpresa, cab.NumLanc, cab.DataPresc.ToString("yyyyMMdd"), cab.ConselhoPresc, cab.RegistroPresc, cab.UfPresc, cab.CodVendedor,
-                        item.CodProduto, item.Quantidade, item.TotalItem.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)));
-            using (var ftp = new WebClient())
-                ftp.UploadData(destino.TrimEnd('/') + "/" + prefixo + "_" + Geral.NumeroLoja + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".txt", Encoding.UTF8.GetBytes(texto.ToString()));
+            string diretorio = Gerenciador.BuscaConfigGeral(chaveDiretorio);
+            if (string.IsNullOrEmpty(diretorio))
+                return;
+            int loja = Geral.NumeroLoja;
+            SqlCommand comando = CommandSql.Select(SelectCab + "WHERE C.CodEmpresa = @CodEmpresa AND C.RegEnviado = 'N' ORDER BY C.NumLanc");
+            comando.Parameters.Add(DAL.ObjectParameter("@CodEmpresa", loja));
+            List<RecImsCab> pendentes = ListT<RecImsCab>(comando);
+            if (pendentes.Count == 0)
+                return;
+            StringBuilder arquivo = new StringBuilder();
+            foreach (RecImsCab cab in pendentes)
+                foreach (RecImsItens item in RecImsItens.ListaItensIms(loja, cab.NumLanc, cab.TipoLanc))
+                    arquivo.AppendLine(string.Join(";", cab.CodEmpresa, cab.NumLanc, cab.DataLanc.ToString("yyyyMMdd"), cab.DataPresc.ToString("yyyyMMdd"), cab.ConselhoPresc, cab.RegistroPresc, cab.UfPresc, item.SeqItem, item.CodProduto, item.Quantidade, item.ValorUnitario.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)));
+            Directory.CreateDirectory(diretorio);
+            File.WriteAllText(Path.Combine(diretorio, prefixo + "_" + loja + "_" + Config.Parametrizacao.DataAtualServidor().ToString("yyyyMMddHHmmss") + ".txt"), arquivo.ToString());
+            SqlCommand enviado = CommandSql.Select("UPDATE DETNEW..RecImsCab SET RegEnviado = 'S' WHERE CodEmpresa = @CodEmpresa AND NumLanc BETWEEN @Primeiro AND @Ultimo AND RegEnviado = 'N'");
+            enviado.Parameters.AddRange(CommandSql.CreateCommandParams("@CodEmpresa", loja, "@Primeiro", pendentes.Min(l => l.NumLanc), "@Ultimo", pendentes.Max(l => l.NumLanc)));
+            DAL.ExecuteNonQuery(enviado);
         }
     }
 }

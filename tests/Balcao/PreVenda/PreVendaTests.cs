@@ -160,7 +160,7 @@ namespace Tests.Balcao.PreVenda
         {
             // The payment methods are read when the screen opens.
             int forma = new Random().Next(1000, 31000);
-            Sql("INSERT INTO CAIXA..FormaPagto (Codigo_fp, Descricao_fp, IsAtiva) VALUES (@p0, 'DINHEIRO', 1)", forma);
+            Sql("INSERT INTO CAIXA..FormaPagto (Codigo_fp, Descricao_fp, IsAtiva) VALUES (@p0, 'CARTAO DEBITO', 1)", forma);
             NaVenda((tela, atendente, produto, vendedor) =>
             {
                 using (var pagamento = new Timer { Interval = 50 })
