@@ -118,6 +118,24 @@ namespace Tests.Balcao.PreVenda
         }
 
         [Fact]
+        public void Ctrl_H_opens_the_record_of_the_customer_typed_on_the_purchase_history_of_the_month()
+        {
+            int cliente = new Random().Next(1000000, int.MaxValue);
+            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES (@p0, 'PAULO CLIENTE')", cliente);
+            Sql("INSERT INTO CAIXA..CupomFiscal (CodEmpresa_cf, NroCupom_cf, Sequencia_cf, DataHora_cf, Status_cf, CodProduto_cf, Quantidade_cf, PrecoTotal_cf, Cliente_cf, PreVenda_cf) VALUES (1, @p0, 1, @p1, 'F', 1, 1, 12.5, @p0, 77)", cliente, DateTime.Now);
+            NaTela((tela, atendente) =>
+            {
+                Campo(tela, "txtCodCliente").EditValue = cliente.ToString();
+                tela.txtCodCliente_KeyPress(null, new KeyPressEventArgs('\r'));
+                Tecla(tela, Keys.H | Keys.Control);
+                var registro = (global::Balcao.FrmCadPessoa)Geral.TelasAbertas["Balcao.FrmCadPessoa"];
+                var compra = ((System.Data.DataTable)registro.dgHistorico.DataSource).Rows.Cast<System.Data.DataRow>().Single();
+                Assert.Equal(77, Convert.ToInt32(compra["PreVenda"]));
+                registro.Close();
+            });
+        }
+
+        [Fact]
         public void F5_asks_before_dropping_the_items_that_were_not_saved()
         {
             NaVenda((tela, atendente, produto, vendedor) =>
