@@ -28,20 +28,6 @@ namespace Balcao.WSPBM
         {
             return (ProdAutorizacao)Invoke("BuscaProduto", new object[] { Ean })[0];
         }
-
-        [SoapDocumentMethod("http://tempuri.org/GetProxTrans", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
-        public long GetProxTrans()
-        {
-            return (long)Invoke("GetProxTrans", new object[0])[0];
-        }
-
-        [SoapDocumentMethod("http://tempuri.org/ConfirmaAutorizacao", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
-        public bool ConfirmaAutorizacao(int Convenio, ref Autorizacao Autor)
-        {
-            object[] resultado = Invoke("ConfirmaAutorizacao", new object[] { Convenio, Autor });
-            Autor = (Autorizacao)resultado[1];
-            return (bool)resultado[0];
-        }
     }
 
     [XmlType(Namespace = "http://tempuri.org/")]
