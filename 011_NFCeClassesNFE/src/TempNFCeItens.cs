@@ -1,7 +1,5 @@
 using EvveTia.Classes.AcessoDados;
 using EvveTia.Classes.Config;
-using EvveTia.Classes.GenericCRUD;
-using EvveTia.Classes.NFE.Gerador;
 using EvveTia.Classes.Produtos;
 using NFCe.Classes.Config;
 using NFCe.Classes.NFE.Funcoes;

@@ -38,7 +38,7 @@ namespace Balcao.Notas
             {
                 ActiveControl = txtDataInicial;
 
-                Extension.ApplicationVisualStyles(gridConsultaNota);
+                EvveTia.Extension.ApplicationVisualStyles(gridConsultaNota);
                 txtDataInicial.Focus();
 
                 // When the caller supplies DataSource, the grid shows it directly, and column 4 is

@@ -21,7 +21,7 @@ namespace EvveTia.Classes.Produtos
         public string UniComer { get; set; }
         public string Tributacao { get; set; }
         public string CstIcms { get; set; }
-        public float AliquotaIcms { get; set; }
+        public decimal AliquotaIcms { get; set; }
         public decimal PercImposto { get; set; }
         public float PrecoVenda { get; set; }
         public int CodComissao { get; set; }

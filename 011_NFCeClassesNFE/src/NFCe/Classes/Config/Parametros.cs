@@ -12,6 +12,7 @@ namespace NFCe.Classes.Config
         public static Pessoa PessoaAtual { get; set; }
         public static int CodOperadorAtual { get; set; }
         public static string CpfVendaAtual { get; set; } = string.Empty;
+        public static EmpresaNf EmpresaAtual { get; set; }
 
         /// <summary>True when some network interface other than loopback is up.</summary>
         public static bool IsInternetConnected()
