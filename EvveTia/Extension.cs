@@ -316,5 +316,15 @@ namespace EvveTia
         {
             foreach (T item in lista.Where(condicao).ToList()) acao(item);
         }
+    
+        /// <summary>The text with each of its lines cut into pieces of at most tamanho characters, one a line.</summary>
+        public static string QuebrarString(this string texto, int tamanho)
+        {
+            var linhas = new List<string>();
+            foreach (string linha in (texto ?? string.Empty).Replace("\r\n", "\n").Split('\n'))
+                for (int i = 0; i == 0 || i < linha.Length; i += tamanho)
+                    linhas.Add(linha.Substring(i, Math.Min(tamanho, linha.Length - i)));
+            return string.Join(Environment.NewLine, linhas);
+        }
     }
 }

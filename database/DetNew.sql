@@ -1356,3 +1356,36 @@ CREATE TABLE Bancos (
     NomeBanco varchar(60) NULL
 )
 GO
+-- 002 Notas: events that SEFAZ registered on notes (correction letters, recipient's manifestations).
+CREATE TABLE NFeEventos (
+    ChaveNFe varchar(44) NOT NULL,
+    CodEvento int NOT NULL,
+    SeqEvento int NOT NULL,
+    DataEvento datetime NULL,
+    DataHoraRecEvento varchar(30) NULL,
+    NumProtocolo varchar(20) NULL,
+    SignatureAut varchar(max) NULL,
+    InfProtAut varchar(max) NULL,
+    Texto varchar(max) NULL,
+    Status varchar(3) NULL,
+    PRIMARY KEY (ChaveNFe, CodEvento, SeqEvento)
+)
+GO
+-- 002 Notas: NF-e issued to a store, read from the national distribution service (frmNFeDestinadas).
+CREATE TABLE NFeDestinadas (
+    CodEmpresa int NOT NULL,
+    chNFe varchar(44) NOT NULL,
+    NSU varchar(15) NULL,
+    CNPJ varchar(14) NULL,
+    xNome varchar(100) NULL,
+    IE varchar(20) NULL,
+    dEmi datetime NULL,
+    tpNF varchar(1) NULL,
+    vNF numeric(15,2) NULL,
+    digVal varchar(40) NULL,
+    dhRecbto datetime NULL,
+    cSitNFe varchar(1) NULL,
+    cSitConf varchar(6) NULL,
+    PRIMARY KEY (CodEmpresa, chNFe)
+)
+GO

@@ -406,7 +406,7 @@ namespace Soldaren
             // 
             // conferirNotaToolStripMenuItem
             // 
-            this.conferirNotaToolStripMenuItem.AccessibleDescription = "Balcao.Notas.frmNFConferencia";
+            this.conferirNotaToolStripMenuItem.AccessibleDescription = "Balcao.Notas.FrmNfConferencia";
             this.conferirNotaToolStripMenuItem.Name = "conferirNotaToolStripMenuItem";
             this.conferirNotaToolStripMenuItem.Size = new System.Drawing.Size(186, 22);
             this.conferirNotaToolStripMenuItem.Text = "Conferir Nota";

@@ -2083,7 +2083,7 @@ namespace Soldaren
             this.ribbonBar1.VerticalItemAlignment = DevComponents.DotNetBar.eVerticalItemsAlignment.Middle;
 
             this.btnConferirNF.AccessibleDefaultActionDescription = "ConferirNota";
-            this.btnConferirNF.AccessibleDescription = "Balcao.Notas.frmNFConferencia";
+            this.btnConferirNF.AccessibleDescription = "Balcao.Notas.FrmNfConferencia";
             this.btnConferirNF.AccessibleName = "1";
             this.btnConferirNF.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
             this.btnConferirNF.Cursor = System.Windows.Forms.Cursors.Hand;

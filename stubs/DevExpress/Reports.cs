@@ -77,6 +77,7 @@ namespace DevExpress.XtraReports.UI
         /// <summary>Builds the pages' text from the bands over the data source's rows.</summary>
         public void CreateDocument()
         {
+            BeforePrint?.Invoke(this, new PrintEventArgs());
             var rows = new List<string[]>();
             var data = DevExpress.Data.ListSourceHelper.GetList(DataSource is DataSet ds && !string.IsNullOrEmpty(DataMember) ? ds.Tables[DataMember] : DataSource);
             var detail = Bands.OfType<DetailBand>().FirstOrDefault();
@@ -100,6 +101,10 @@ namespace DevExpress.XtraReports.UI
         public void Print(string printerName) { CreateDocument(); SimpleDocument.Print(PrintingSystem.Title, PrintingSystem.Rows, printerName); }
         /// <summary>Writes the layout that was loaded, as it was read.</summary>
         public void SaveLayoutToXml(Stream stream) { var bytes = System.Text.Encoding.UTF8.GetBytes(layoutXml); stream.Write(bytes, 0, bytes.Length); }
+        /// <summary>Raised before the pages are built, so a report can fill its labels from its data.</summary>
+        public event PrintEventHandler BeforePrint;
+        /// <summary>Builds the pages and writes them as a PDF file.</summary>
+        public void ExportToPdf(string path) { CreateDocument(); SimpleDocument.WritePdf(path, PrintingSystem.Title, PrintingSystem.Rows); }
     }
 }
 namespace DevExpress.XtraReports.Parameters { internal class NamespaceAnchor { } }

@@ -19,7 +19,6 @@ using SelroVia._ClassesUtil;
 using SelroVia._FormsNotas;
 using SelroVia._FormsProdutos;
 using SelroVia._FormsReport;
-using SelroVia._FormsRH;
 using SelroVia._FormsUtil;
 using System;
 using System.Collections.Generic;
@@ -358,7 +357,7 @@ namespace Balcao.Notas
                         _frm.DadosEnvioNFe(empresa, cliente, null, null, null, null);
                         _frm.EmitenteNFe = empresa;
                         _frm.CCeNFe(empresa.Cnpj, seqEvento, nfCab.ChaveNFE, textoCorrecaoCCe);
-                        _frm.ProcessoNFe = TipoProcessoNFe.CCe;
+                        _frm.ProcessoNFe = TipoProcessoNFe.CCeNFe;
                         _frm.Text = "Processo Envio Carta Correção(CC-e)";
                         _frm.ShowDialog();
 
@@ -541,7 +540,7 @@ namespace Balcao.Notas
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Balcao.Notas.frmCCe));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmCCe));
             Janus.Windows.GridEX.GridEXLayout gridItensCCe_Layout_0 = new Janus.Windows.GridEX.GridEXLayout();
             Janus.Windows.Common.Layouts.JanusLayoutReference gridItensCCe_Layout_0_Reference_0 = new Janus.Windows.Common.Layouts.JanusLayoutReference("GridEXLayoutData.SelectedFormatStyle.BackgroundImage");
             Janus.Windows.Common.Layouts.JanusLayoutReference gridItensCCe_Layout_0_Reference_1 = new Janus.Windows.Common.Layouts.JanusLayoutReference("GridEXLayoutData.SelectedInactiveFormatStyle.BackgroundImage");

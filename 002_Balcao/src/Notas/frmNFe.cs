@@ -49,5 +49,15 @@ namespace Balcao.Notas
 
         /// <summary>A loja pela qual a janela administrativa emite a nota.</summary>
         public int _idLojaAdm;
+
+        /// <summary>Shows a note already saved: its number, key and status, and its items.</summary>
+        public void CarregarDadosNotaFiscal(NFSaidaCab nota, List<NFSaidaItens> itens)
+        {
+            CodNatOper = nota.CodNatOper;
+            Itens = itens;
+            lblNatOper.Text = "NF-e " + nota.NumNF + " Chave " + nota.ChaveNFE + " Status " + nota.Status + " - Natureza da operação: " + nota.CodNatOper;
+            dgvItens.DataSource = null;
+            dgvItens.DataSource = itens;
+        }
     }
 }

@@ -4,6 +4,7 @@ using EvveTia.Classes.Geral;
 using EvveTia.Classes.Notas.NFE;
 using EvveTia.Classes.Notas.NFE.FuncoesDiversas;
 using EvveTia.NFe;
+using Extension = EvveTia.Extension;
 using DevExpress.XtraReports.UI;
 using Janus.Windows.GridEX;
 using SelroVia;

@@ -13,6 +13,15 @@ using System.Xml.Serialization;
 using EvveTia;
 using System.Text.RegularExpressions;
 using EvveTia.Classes.BaseNFs;
+using EvveTia.Classes.Notas.NFE.FuncoesDiversas;
+using NFeLib.NFE.BaseNF;
+using NFeLib.NFE.BaseNF.AssinaturaDig;
+using NFeLib.NFE.BaseNF.Informacoes.Identificacao;
+using NFeLib.NFE.BaseNF.Servicos.Autorizacao;
+using NFeLib.NFE.BaseNF.Servicos.ConsSitNFe;
+using NFeLib.NFE.BaseNF.Servicos.DownloadNFe;
+using NFeLib.NFE.BaseNF.Servicos.RecepcaoEvento;
+using NFeLib.NFE.Utils;
 
 namespace Balcao.Notas
 {
@@ -280,7 +289,7 @@ namespace Balcao.Notas
                 enviNFe lote = new enviNFe();
                 NFe nfe = 
                     NFeXml.GerarNFe(nfeConfig, this.emitente, this.destinatario, this.notaCab, this.lstItensNF,
-                    FinalidadeNFe, LstNFReferencia, this.transporteVolumes, this.transportadora, null, "55", "0", null);
+                    FinalidadeNFe, LstNFReferencia, this.transporteVolumes, this.transportadora, null, "55", null);
 
                 XmlDocument xmlNFe = new XmlDocument();
                 xmlNFe = nfe.Serializar();
@@ -357,7 +366,7 @@ namespace Balcao.Notas
                                 // to notaCab before the result query runs. If that query then
                                 // fails or times out, the next run finds NumRecEnvLote filled and
                                 // goes straight to the query without sending the invoice again.
-                                if (retEnvNFe.cStat == "103")
+                                if (retEnvNFe.cStat == 103)
                                 {
                                     // The parent form must have been set through FormParent and
                                     // must contain a control named "txtNumRecLote". Find searches
@@ -449,7 +458,7 @@ namespace Balcao.Notas
                         // places: the parent field, the database row and notaCab. The next run
                         // will then send the invoice again instead of querying a receipt that is
                         // no longer usable.
-                        if (retConsReciLote.cStat == "999")
+                        if (retConsReciLote.cStat == 999)
                         {
                             formParent.Controls.Find("txtNumRecLote", true).FirstOrDefault().Text = string.Empty;
                             formParent.Refresh();
@@ -461,7 +470,7 @@ namespace Balcao.Notas
                     // A "105" reply is only reported, and the receipt is kept. The code's own
                     // message for it says the batch was received but not yet processed, so a later
                     // run can query the same receipt again.
-                    if (retConsReciLote.cStat == "105")
+                    if (retConsReciLote.cStat == 105)
                     {
                         listBoxMsg.Items.Add("Status.........: " + retConsReciLote.cStat);
                         listBoxMsg.Items.Add("Nº Recido......: " + retConsReciLote.nRec);
@@ -469,7 +478,7 @@ namespace Balcao.Notas
                         listBoxMsg.Items.Add("Motivo.........: " + retConsReciLote.xMotivo);
                         listBoxMsg.Items.Add("Observação.....:   Lote Recebido só que ainda não foi Processado, Tente mais Tarde Obter o Retorno...");
                     }
-                    else if (retConsReciLote.protNFe[0].infProt.cStat == "100")
+                    else if (retConsReciLote.protNFe[0].infProt.cStat == 100)
                     {
                         ProcessarFinalizacaoNFe(retConsReciLote, nfe);
 
@@ -610,7 +619,7 @@ namespace Balcao.Notas
                         Refresh();
                         System.Threading.Thread.Sleep(nfeConfig.IntervaloBuscaWS);
                     }
-                    else if (retorno.cStat == "105")
+                    else if (retorno.cStat == 105)
                     {
                         listBoxMsg.Items.Add("PROCESSO CONSULTA RECEBIMENTO LOTE NFE - BUSCANDO RESPOSTA TENTATIVA "
                             + tentativa.ToString() + " de " + nfeConfig.NumBuscaRespWS.ToString());
@@ -791,7 +800,7 @@ namespace Balcao.Notas
                                 // event result carries "135". The whole reply is serialized into
                                 // InfProtCanc, and the status becomes "C". Any other status leaves
                                 // notaCab unchanged and the window open.
-                                if (retorno.retEvento[0].infEvento.cStat == "135")
+                                if (retorno.retEvento[0].infEvento.cStat == 135)
                                 {
                                     statusProcessoCancelamento = true;
                                     notaCab.InfProtCanc = FuncoesNFe.Serializar(retorno).OuterXml;
@@ -885,27 +894,27 @@ namespace Balcao.Notas
                         // On "100", the returned protocol replaces the authorization data on
                         // notaCab, and the status becomes "F". This matches what
                         // ProcessarFinalizacaoNFe stores after a normal submission.
-                        if (retorno.cStat == "100")
+                        if (retorno.cStat == 100)
                         {
-                            listBoxMsg.Items.Add("Status NFe......: " + retorno.protNFe[0].infProt.cStat);
-                            listBoxMsg.Items.Add("Motivo..........: " + retorno.protNFe[0].infProt.xMotivo);
+                            listBoxMsg.Items.Add("Status NFe......: " + retorno.protNFe.infProt.cStat);
+                            listBoxMsg.Items.Add("Motivo..........: " + retorno.protNFe.infProt.xMotivo);
                             listBoxMsg.Items.Add("Versão..........: " + retorno.versao);
-                            listBoxMsg.Items.Add("Tipo Ambiente...: " + retorno.protNFe[0].infProt.tpAmb);
-                            listBoxMsg.Items.Add("Versão Aplicação: " + retorno.protNFe[0].infProt.verAplic);
-                            listBoxMsg.Items.Add("Chave NFe.......: " + retorno.protNFe[0].infProt.chNFe);
+                            listBoxMsg.Items.Add("Tipo Ambiente...: " + retorno.protNFe.infProt.tpAmb);
+                            listBoxMsg.Items.Add("Versão Aplicação: " + retorno.protNFe.infProt.verAplic);
+                            listBoxMsg.Items.Add("Chave NFe.......: " + retorno.protNFe.infProt.chNFe);
                             // The receipt date is reformatted through Convert.ToDateTime, which
                             // parses with the current culture. A value it cannot parse falls into
                             // the catch block after the earlier lines have already been listed.
-                            listBoxMsg.Items.Add("Data Recebimento: " + Convert.ToDateTime(retorno.protNFe[0].infProt.dhRecbto).ToString("dd/MM/yyyy HH:mm:ss"));
-                            listBoxMsg.Items.Add("Número Protocolo: " + retorno.protNFe[0].infProt.nProt);
-                            listBoxMsg.Items.Add("Digito Validador: " + retorno.protNFe[0].infProt.digVal);
+                            listBoxMsg.Items.Add("Data Recebimento: " + Convert.ToDateTime(retorno.protNFe.infProt.dhRecbto).ToString("dd/MM/yyyy HH:mm:ss"));
+                            listBoxMsg.Items.Add("Número Protocolo: " + retorno.protNFe.infProt.nProt);
+                            listBoxMsg.Items.Add("Digito Validador: " + retorno.protNFe.infProt.digVal);
 
-                            XmlDocument xmlProtocolo = retorno.protNFe[0].Serializar();
+                            XmlDocument xmlProtocolo = retorno.protNFe.Serializar();
                             xmlProtocolo.RemoveChild(xmlProtocolo.FirstChild);
                             notaCab.InfProtAut = xmlProtocolo.OuterXml;
-                            notaCab.NumProtAut = retorno.protNFe[0].infProt.nProt;
+                            notaCab.NumProtAut = retorno.protNFe.infProt.nProt;
                             notaCab.Status = "F";
-                            notaCab.DataHoraRecAut = retorno.protNFe[0].infProt.dhRecbto;
+                            notaCab.DataHoraRecAut = retorno.protNFe.infProt.dhRecbto;
 
                             consultaSitacaoNFe = retorno;
                             this.Close();
@@ -1046,7 +1055,7 @@ namespace Balcao.Notas
 
                             if (retorno.retEvento.Count > 0)
                             {
-                                if (retorno.retEvento[0].infEvento.cStat == "135")
+                                if (retorno.retEvento[0].infEvento.cStat == 135)
                                 {
                                     NFeEventos nfeEvento = new NFeEventos();
                                     nfeEvento.ChaveNFe = eventoManifDestChaveNFe;
@@ -1056,7 +1065,7 @@ namespace Balcao.Notas
                                     // dhRegEvento.
                                     nfeEvento.DataEvento = System.DateTime.Now.ToString("dd/MM/yyyy").ToDateTime();
                                     nfeEvento.SeqEvento = eventoManifDestSequencia.ToInt32();
-                                    nfeEvento.Status = retorno.retEvento[0].infEvento.cStat;
+                                    nfeEvento.Status = retorno.retEvento[0].infEvento.cStat.ToString();
                                     nfeEvento.NumProtocolo = retorno.retEvento[0].infEvento.nProt;
                                     nfeEvento.DataHoraRecEvento = retorno.retEvento[0].infEvento.dhRegEvento;
                                     Gerenciador.Insert<NFeEventos>(nfeEvento);
@@ -1321,20 +1330,18 @@ namespace Balcao.Notas
 
                             if (retorno.retEvento.Count > 0)
                             {
-                                if (retorno.retEvento[0].infEvento.cStat == "135")
+                                if (retorno.retEvento[0].infEvento.cStat == 135)
                                 {
                                     if (!Directory.Exists(pathNFe + "\\Xml"))
                                     {
                                         Directory.CreateDirectory(pathNFe + "\\Xml");
                                     }
-                                    // The event is rebuilt as a procEvento. The signature returned
-                                    // with the reply is removed, and the local event is given the
-                                    // signature deserialized from assinaturaDig. This stored copy
+                                    // The event is rebuilt as a procEventoNFe, and the local event
+                                    // is given the signature deserialized from assinaturaDig. This stored copy
                                     // is then saved under Xml as "<protocol>-cce-proc.xml".
-                                    retorno.retEvento[0].Signature = null;
                                     eventoNFe.Signature = assinaturaEvento;
 
-                                    procEvento procEven = new procEvento();
+                                    procEventoNFe procEven = new procEventoNFe();
                                     procEven.versao = nfeConfig.NFeVersaoEvento;
                                     procEven.evento = eventoNFe;
                                     procEven.retEvento = retorno.retEvento[0];
@@ -1353,7 +1360,7 @@ namespace Balcao.Notas
                                     eventoCCe.SignatureAut = assinaturaDig.OuterXml;
                                     eventoCCe.InfProtAut = conEvento.OuterXml;
                                     eventoCCe.Texto = eventoCCeTextoCorrecao;
-                                    eventoCCe.Status = retorno.retEvento[0].infEvento.cStat;
+                                    eventoCCe.Status = retorno.retEvento[0].infEvento.cStat.ToString();
                                     // The event code stored here is fixed. It does not come from
                                     // the TipoEvento value used to build the event.
                                     eventoCCe.CodEvento = 110110;

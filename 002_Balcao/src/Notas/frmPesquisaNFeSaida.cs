@@ -2,6 +2,7 @@ using EvveTia;
 using EvveTia.Classes.Geral;
 using EvveTia.Classes.Notas;
 using EvveTia.Classes.Notas.NFE;
+using EvveTia.Classes.Notas.NFE.FuncoesDiversas;
 using EvveTia.Reports;
 using DevComponents.DotNetBar;
 using DevExpress.XtraEditors;

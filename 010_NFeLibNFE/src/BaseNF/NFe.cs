@@ -37,5 +37,11 @@ namespace NFeLib.NFE.BaseNF
         public string versao { get; set; }
         public NFe NFe { get; set; }
         public Protocolo.protNFe protNFe { get; set; }
+
+        /// <summary>The nfeProc of a signed note and the first protocol of the lot's answer.</summary>
+        public static System.Xml.XmlDocument XmlNFeProcessada(Servicos.Autorizacao.retConsReciNFe retorno, NFe nfe, string versao)
+        {
+            return Utils.FunctionNFe.GeraXmlNFeProc(versao, Utils.FunctionNFe.Serializar(nfe), Utils.FunctionNFe.Serializar(retorno.protNFe[0]));
+        }
     }
 }

@@ -461,8 +461,32 @@ namespace NFeLib.NFE.Utils
         public XmlDocument Assinar(XmlDocument docXML, string pUri, X509Certificate2 pCertificado, out XmlElement assinaturaDig)
         {
             XmlDocument assinado = Assinar(docXML, pUri, pCertificado, out assinaturaDig, out string mensagem);
-            if (!string.IsNullOrEmpty(mensagem)) throw new Exception(mensagem);
+            if (assinaturaDig == null) throw new Exception(mensagem);
             return assinado;
+        }
+
+        /// <summary>
+        /// O certificado instalado no repositório do usuário (MY) com a série dada; null com a
+        /// mensagem quando não há ou quando está vencido.
+        /// </summary>
+        public static X509Certificate2 BuscaCertificado(out string msg, string serieCertificado)
+        {
+            var store = new X509Store("MY", StoreLocation.CurrentUser);
+            store.Open(OpenFlags.ReadOnly);
+            X509Certificate2Collection encontrados = store.Certificates.Find(X509FindType.FindBySerialNumber, serieCertificado ?? string.Empty, false);
+            store.Close();
+            if (encontrados.Count == 0)
+            {
+                msg = "Certificado Digital configurado no Sistema não encontrado!!!";
+                return null;
+            }
+            if (encontrados[0].NotAfter < DateTime.Now)
+            {
+                msg = "Data de validade Certificado '" + encontrados[0].NotAfter.ToString("dd/MM/yyyy") + "' expirada!";
+                return null;
+            }
+            msg = string.Empty;
+            return encontrados[0];
         }
 
         #endregion Metodos

@@ -23,6 +23,11 @@ namespace NFeLib.NFE.Utils
         ConfirmacaoOperacao = 210200,
         CienciaOperacao = 210210,
         DesconhecimentoOperacao = 210220,
-        OperacaoNaoRealizada = 210240
+        OperacaoNaoRealizada = 210240,
+        // The names that the counter's (002) event screens use for the same codes.
+        CartaCorretiva = CartaCorrecao,
+        ConfirmacaoDaOperacao = ConfirmacaoOperacao,
+        CienciaDaOperacao = CienciaOperacao,
+        DesconhecimentoDaOperacao = DesconhecimentoOperacao
     }
 }

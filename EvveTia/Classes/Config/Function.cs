@@ -44,5 +44,10 @@ namespace EvveTia.Classes.Config
             Delegate tratador = Delegate.CreateDelegate(infoEvento.EventHandlerType, dono, metodo, false, true);
             infoEvento.GetRemoveMethod(true).Invoke(objeto, new object[] { tratador });
         }
+
+        public static string DecompressGZip(byte[] bytes)
+        {
+            return Extensoes.DecompressGZip(bytes);
+        }
     }
 }

@@ -1,4 +1,6 @@
+using System;
 using System.Xml;
+using NFeLib.NFE.BaseNF.Servicos.RecepcaoEvento;
 using NFeLib.NFE.Utils;
 
 namespace EvveTia.Classes.Notas.NFE.FuncoesDiversas
@@ -16,6 +18,49 @@ namespace EvveTia.Classes.Notas.NFE.FuncoesDiversas
         public static T DeserializarNFe<T>(string xml) where T : class, new()
         {
             return FunctionNFe.DeserializarNFe<T>(xml);
+        }
+
+        /// <summary>
+        /// Um evento da nota (versão 1.00) para assinar pelo Id "ID" + tipo + chave + sequência com
+        /// dois dígitos; cOrgao é a UF que o recebe (91 = ambiente nacional).
+        /// </summary>
+        public static evento EventoNFe(NFeConfig config, string chaveNFe, string cOrgao, string cnpj, string seqEvento, string descEvento, TipoEvento tipoEvento)
+        {
+            string codEvento = ((int)tipoEvento).ToString();
+            var evento = new evento { versao = "1.00", infEvento = new infEventoEnv() };
+            evento.infEvento.Id = "ID" + codEvento + chaveNFe + seqEvento.PadLeft(2, '0');
+            evento.infEvento.cOrgao = cOrgao;
+            evento.infEvento.tpAmb = config.TipoAmbiente;
+            evento.infEvento.CNPJ = cnpj;
+            evento.infEvento.chNFe = chaveNFe;
+            evento.infEvento.dhEvento = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:sszzz");
+            evento.infEvento.tpEvento = codEvento;
+            evento.infEvento.nSeqEvento = seqEvento;
+            evento.infEvento.verEvento = "1.00";
+            evento.infEvento.soldarenEvento.versao = "1.00";
+            evento.infEvento.soldarenEvento.descEvento = descEvento;
+            return evento;
+        }
+
+        /// <summary>O evento de cancelamento (sequência 1) da nota autorizada pelo protocolo dado.</summary>
+        public static evento NFeEventoCancelamento(NFeConfig config, string chaveNFe, string cOrgao, string cnpj, string numProtAut, string motivo)
+        {
+            var evento = EventoNFe(config, chaveNFe, cOrgao, cnpj, "1", "Cancelamento", TipoEvento.Cancelamento);
+            evento.infEvento.soldarenEvento.nProt = numProtAut;
+            evento.infEvento.soldarenEvento.xJust = motivo;
+            return evento;
+        }
+
+        public static XmlDocument GeraXMLEventoNFe(evento evento)
+        {
+            return FunctionNFe.Serializar(evento);
+        }
+
+        /// <summary>O lote de eventos (envEvento) com o evento assinado.</summary>
+        public static XmlDocument GeraLoteEnventoNFe(XmlDocument xmlEventoAssinado, int numLote)
+        {
+            if (xmlEventoAssinado.FirstChild is XmlDeclaration) xmlEventoAssinado.RemoveChild(xmlEventoAssinado.FirstChild);
+            return FunctionNFe.GerarLoteEventoNFe(xmlEventoAssinado, numLote, "1.00");
         }
     }
 }

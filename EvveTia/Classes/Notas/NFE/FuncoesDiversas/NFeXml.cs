@@ -22,13 +22,13 @@ namespace EvveTia.Classes.Notas.NFE.FuncoesDiversas
     /// </summary>
     public static class NFeXml
     {
-        public static NFe GerarNFe(NFeConfig config, EmpresaNf empresa, Pessoa pessoa, NFBaseCab cab, IEnumerable<NFBaseItens> itens,
+        public static NFeLib.NFE.BaseNF.NFe GerarNFe(NFeConfig config, EmpresaNf empresa, Pessoa pessoa, NFBaseCab cab, IEnumerable<NFBaseItens> itens,
             string finNFe, List<NFref> nfRef, NFeTransporte transporte, Pessoa transportadora, string dataEmissao, string modelo, pag pagamento)
         {
             string chave = cab.ChaveNFE ?? string.Empty;
             DateTime emissao;
             if (!DateTime.TryParse(dataEmissao, new CultureInfo("pt-BR"), DateTimeStyles.None, out emissao)) emissao = cab.DataEmissao;
-            var nfe = new NFe { infNFe = { versao = config.NFeVersao, Id = "NFe" + chave } };
+            var nfe = new NFeLib.NFE.BaseNF.NFe { infNFe = { versao = config.NFeVersao, Id = "NFe" + chave } };
             nfe.infNFe.ide = new ide
             {
                 cUF = empresa.CodUf.ToString(),

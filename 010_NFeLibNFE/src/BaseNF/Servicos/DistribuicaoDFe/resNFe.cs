@@ -1,6 +1,6 @@
 using System.Xml.Serialization;
 
-namespace NFCe.Classes.NFE.BaseNF.Servicos.DistribuicaoDFe
+namespace NFeLib.NFE.BaseNF.Servicos.DistribuicaoDFe
 {
     /// <summary>
     /// XmlRoot matters only at the document root; inside ret the property name sets the element.

@@ -1,0 +1,13 @@
+namespace EvveTia.Classes.Notas.NFE
+{
+    /// <summary>The SEFAZ flow that frmNFeEnviarWS runs when its timer fires.</summary>
+    public enum TipoProcessoNFe
+    {
+        GerarNFe,
+        CancelarNFe,
+        ConsultaNFe,
+        ManifestacaoDestinatario,
+        DownloadXmlNFe,
+        CCeNFe
+    }
+}
