@@ -882,6 +882,7 @@ CREATE TABLE ContasAPagar (
     Status varchar(1) NULL,
     ChaveNFE varchar(60) NULL,
     Obs varchar(255) NULL,
+    NumDocumento varchar(60) NULL,
     PRIMARY KEY (CodEmpresa, NumeroLanc)
 )
 GO
@@ -1354,5 +1355,17 @@ GO
 CREATE TABLE Bancos (
     NumBanco int NOT NULL PRIMARY KEY,
     NomeBanco varchar(60) NULL
+)
+GO
+-- 020 FrmTrocaPontoBen: what a benefit gives for its points.
+CREATE TABLE BeneficioProduto (
+    CodBeneficio int NOT NULL,
+    Id int NOT NULL,
+    DescricaoItem varchar(100) NULL,
+    QtdPontos int NULL,
+    Valor real NULL,
+    TipoValor tinyint NULL,
+    TrocaValor tinyint NULL,
+    PRIMARY KEY (CodBeneficio, Id)
 )
 GO

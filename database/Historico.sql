@@ -186,3 +186,18 @@ CREATE TABLE TarefaAgendada (
     tentativas int NULL
 )
 GO
+-- 020 FrmTrocaPontoBen: each item exchanged for a card's points (Feito 1: a product handed over).
+CREATE TABLE TrocaPontoBen (
+    CodEmpresa int NOT NULL,
+    Id int NOT NULL,
+    CodBeneficio int NULL,
+    CodCartao bigint NULL,
+    CodPessoa int NULL,
+    QtdPontos int NULL,
+    DescricaoItem varchar(100) NULL,
+    UsrTroca varchar(30) NULL,
+    Data datetime NULL,
+    Feito int NULL,
+    PRIMARY KEY (CodEmpresa, Id)
+)
+GO

@@ -43,7 +43,17 @@ namespace DevExpress.XtraEditors
     public class BaseEdit : BaseControl, ISupportInitialize
     {
         object editValue; RepositoryItem properties; bool inEditValue;
-        public BaseEdit() { properties = CreateRepositoryItem(); properties.OwnerEdit = this; }
+        public BaseEdit()
+        {
+            properties = CreateRepositoryItem(); properties.OwnerEdit = this;
+            // An empty editor (DBNull) writes null, or a value type's default, to its bound property, as .NET's formatting Binding
+            // leaves it; Mono's Binding pushes the DBNull itself and throws.
+            DataBindings.CollectionChanged += (s, e) =>
+            {
+                if (e.Action == CollectionChangeAction.Add && e.Element is Binding b)
+                    b.Parse += (o, a) => { if (a.Value is DBNull && a.DesiredType != null && a.DesiredType != typeof(object)) a.Value = a.DesiredType.IsValueType && Nullable.GetUnderlyingType(a.DesiredType) == null ? Activator.CreateInstance(a.DesiredType) : null; };
+            };
+        }
         protected virtual RepositoryItem CreateRepositoryItem() => new RepositoryItem();
         public RepositoryItem Properties => properties;
         /// <summary>Works on a grid column's repository item itself, so that its handlers get this editor's events.</summary>

@@ -224,7 +224,7 @@ class Parser
     {
         var r = new List<Tok> { t[p++] };
         string first = r[0].U;
-        int depth = 0, cases = 0;
+        int depth = r[0].IsOp("(") ? 1 : 0, cases = 0;
         bool seenSelect = first == "SELECT", seenSet = false;
         while (p < t.Count)
         {

@@ -12,6 +12,7 @@ using SelroVia._ClassesUtil;
 using EvveTia.Classes.Config;
 using DalviZa.Db;
 using EvveTia.Classes.AcessoDados;
+using TipoMensagem = EvveTia.TipoMensagem;
 
 namespace SelroVia._FormsConvenio
 {
@@ -76,7 +77,7 @@ namespace SelroVia._FormsConvenio
                     item.Id = Convert.ToInt32(DAL.ExecuteScalar(CommandSql.Select("(select COALESCE(max(id),0)+1 from Historico..TrocaPontoBen where CodEmpresa =" + Geral.NumeroLoja +")")));
                     DAL.ExecuteNonQuery(CommandSql.Select("insert into Historico..TrocaPontoBen(CodBeneficio,CodCartao,CodPessoa,QtdPontos,DescricaoItem,UsrTroca,Data,CodEmpresa,Id,Feito) VALUES(" + Codbeneficio + "," + CodCartao + "," + CodPessoa +
                         "," + item.QtdPontos + ",'" + (item.DescricaoItem ?? "").Replace("'", "''") + "','" + (User.Login ?? "").Replace("'", "''") + "',getdate()," + Geral.NumeroLoja +","+item.Id +"," + ((item.TrocaValor == 0) ? 1 : 0) +");"));
-                    DAL.ExecuteNonQuery(CommandSql.Select("Update DETNEW..CartoesBeneficio set PontosAcum =(PontosAcum - " + item.QtdPontos + ") where NumCartao =" + CodCartao +" and CodBeneficio ="+Codbeneficio));
+                    DAL.ExecuteNonQuery(CommandSql.Select("Update DETNEW..CartoesBeneficio set PontosAcum =(PontosAcum - " + item.QtdProd * item.QtdPontos + ") where NumCartao =" + CodCartao +" and CodBeneficio ="+Codbeneficio));
                     GerarComprovante(item);
                         }
                 Geral.Message.Show("Troca realizada com sucesso!");

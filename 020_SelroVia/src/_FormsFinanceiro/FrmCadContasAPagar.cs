@@ -249,14 +249,21 @@ namespace SelroVia._FormsFinanceiro
         /// </summary>
         private void btnDeletar_ItemClick(object sender, ItemClickEventArgs e)
         {
-
+            if (!(dgv.GetRow(dgv.FocusedRowHandle) is EvveTia.Classes.Financeiro.ContasAPagar conta)) return;
+            EvveTia.Classes.Financeiro.ContasAPagar.ExcluirConta(conta);
+            CarregarContas();
         }
         /// <summary>
         /// Evento click do botão salvar
         /// </summary>
         private void btnSalvar_ItemClick(object sender, ItemClickEventArgs e)
         {
-
+            if (!(contasAPagarBindingSource.Current is EvveTia.Classes.Financeiro.ContasAPagar conta)) return;
+            contasAPagarBindingSource.EndEdit();
+            if (conta.CodEmpresa == 0) conta.CodEmpresa = EvveTia.Classes.Geral.Geral.NumeroLoja;
+            EvveTia.Classes.Financeiro.ContasAPagar.GravarConta(conta);
+            HabilitarCampos(false);
+            CarregarContas();
         }
         /// <summary>
         /// Evento click do botão recarregar
@@ -340,6 +347,7 @@ namespace SelroVia._FormsFinanceiro
         /// </summary>
         private void btnPesquisarFiltro_Click(object sender, EventArgs e)
         {
+            CarregarContasUsandoFiltros(txtDataInicialFiltro.DateTime, txtDataFinalFiltro.DateTime);
         }
         #endregion
 

@@ -185,5 +185,20 @@ namespace EvveTia.Classes.Financeiro
             string semAcento = new string((texto ?? string.Empty).Normalize(NormalizationForm.FormD).Where(ch => CharUnicodeInfo.GetUnicodeCategory(ch) != UnicodeCategory.NonSpacingMark).ToArray()).ToUpperInvariant();
             return semAcento.Length > tamanho ? semAcento.Substring(0, tamanho) : semAcento.PadRight(tamanho);
         }
+
+        /// <summary>Número do documento de cobrança (FrmCadContasAPagar).</summary>
+        public string NumDocumento { get; set; }
+
+        /// <summary>Marcada na grade para pagar (só na tela).</summary>
+        [Coluna(NAO_MAPEADA = true)]
+        public bool IsSelected { get; set; }
+
+        /// <summary>
+        /// Todas as contas da loja atual.
+        /// </summary>
+        public static List<ContasAPagar> Buscar()
+        {
+            return ListT<ContasAPagar>(ProdutoSql.Comando(SqlLista + "WHERE ContasAPagar.CodEmpresa = @CodEmpresa ORDER BY ContasAPagar.DataVencimento, ContasAPagar.NumeroLanc", "@CodEmpresa", Geral.Geral.NumeroLoja));
+        }
     }
 }

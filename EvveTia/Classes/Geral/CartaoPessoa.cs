@@ -43,5 +43,14 @@ namespace EvveTia.Classes.Geral
         {
             DAL.ExecuteNonQuery(ProdutoSql.Comando("DELETE FROM DETNEW..CartaoPessoa WHERE NumCartao = @NumCartao", "@NumCartao", (long)cartao.NumCartao));
         }
+
+        private Beneficios.CartoesBeneficio _cartao;
+
+        /// <summary>O cartão de benefício do número, com os pontos; sem ele, um vazio.</summary>
+        [Coluna(NAO_MAPEADA = true)]
+        public Beneficios.CartoesBeneficio Cartao
+        {
+            get { return _cartao ?? (_cartao = Beneficios.CartoesBeneficio.Buscar(NumCartao) ?? new Beneficios.CartoesBeneficio()); }
+        }
     }
 }

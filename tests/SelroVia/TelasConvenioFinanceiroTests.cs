@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DalviZa.Db;
+using EvveTia.Classes.AcessoDados;
+using EvveTia.Classes.Beneficios;
+using EvveTia.Classes.Financeiro;
+using SelroVia._FormsConvenio;
+using SelroVia._FormsFinanceiro;
+using Tests.EvveTia;
+using Xunit;
+using static Tests.SelroVia.ChamadasComunsTests;
+using static Tests.SelroVia.TelasTests;
+
+namespace Tests.SelroVia
+{
+    public class TelasConvenioFinanceiroTests
+    {
+        public TelasConvenioFinanceiroTests() { BancoEvveTia.Ligar(); }
+
+        private static void Sql(string sql) { SqlCommandComParametros(sql, "@Nada", ""); }
+
+        private static void Esperar(Func<bool> pronto)
+        {
+            for (int i = 0; i < 100 && !pronto(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+        }
+
+        /// <summary>A card with 200 points of a benefit that gives one item for 50 points.</summary>
+        private static int CartaoComPontos(string item, out int pessoa)
+        {
+            pessoa = BancoEvveTia.NovoCodigo();
+            // Card numbers pass through a float in CartaoPessoa: kept below 2^24 so they stay exact.
+            int cartao = BancoEvveTia.NovoCodigo() % 16000000, beneficio = BancoEvveTia.NovoCodigo();
+            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES (" + pessoa + ", 'MARIA DA SILVA')");
+            Sql("INSERT INTO DETNEW..CartaoPessoa (NumCartao, CodPessoa, CodEmpresa, Status) VALUES (" + cartao + ", " + pessoa + ", 1, 'A')");
+            Sql("INSERT INTO DETNEW..CartoesBeneficio (NumCartao, CodBeneficio, PontosAcum) VALUES (" + cartao + ", " + beneficio + ", 200)");
+            Sql("INSERT INTO DETNEW..Beneficios (CodBeneficio, Descricao) VALUES (" + beneficio + ", 'CLUBE')");
+            SqlCommandComParametros("INSERT INTO DETNEW..BeneficioProduto (CodBeneficio, Id, DescricaoItem, QtdPontos, Valor, TipoValor, TrocaValor) VALUES (" + beneficio + ", 1, @Item, 50, 0, 0, 0)", "@Item", item);
+            return cartao;
+        }
+
+        private static void Trocar(FrmTrocaPontoBen tela, int quantidade)
+        {
+            tela.Show();
+            Esperar(() => Campo<Janus.Windows.GridEX.GridEX>(tela, "dgProdutos").DataSource is List<BeneficioProduto>);
+            ((List<BeneficioProduto>)Campo<Janus.Windows.GridEX.GridEX>(tela, "dgProdutos").DataSource).Single().QtdProd = quantidade;
+            Campo<DevComponents.DotNetBar.ButtonX>(tela, "btnGerarPV").PerformClick();
+        }
+
+        [Fact]
+        public void Points_exchanged_for_a_benefit_item_are_debited_recorded_under_the_supervisor_and_a_voucher_is_queued()
+        {
+            string item = BancoEvveTia.NovaChave("NECESSAIRE");
+            int cartao = CartaoComPontos(item, out int pessoa);
+            Sql("IF NOT EXISTS (SELECT 1 FROM DETNEW..ConfigPermissao WHERE Tela = 'BENEFICIO' AND Funcao = 'TROCARPONTO') INSERT INTO DETNEW..ConfigPermissao (Tela, Funcao, Nivel) VALUES ('BENEFICIO', 'TROCARPONTO', 'G')");
+            string gerente = NovoUsuario("G", "BALCAO");
+            using (var tela = new FrmTrocaPontoBen(pessoa, cartao))
+            using (new Atendente("btnSim", gerente + ":12"))
+                Trocar(tela, 2);
+            Assert.Equal(100f, CartoesBeneficio.Buscar(cartao).PontosAcum);
+            var troca = new DataBaseHelper().GetDataTable("SELECT UsrTroca, Feito FROM Historico..TrocaPontoBen WHERE CodCartao = " + cartao).Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal(gerente, troca["UsrTroca"]);
+            Assert.Equal(1, Convert.ToInt32(troca["Feito"]));
+            string voucher = Convert.ToString(DAL.ExecuteScalar(CommandSql.Select("SELECT Relatorio FROM CAIXA..Impressoes WHERE Relatorio LIKE '%" + item + "%'")));
+            Assert.Contains("Qtd Pontos .: 100", voucher);
+        }
+
+        [Fact]
+        public void Points_beyond_the_balance_are_not_exchanged()
+        {
+            string item = BancoEvveTia.NovaChave("SQUEEZE");
+            int cartao = CartaoComPontos(item, out int pessoa);
+            using (var tela = new FrmTrocaPontoBen(pessoa, cartao))
+            using (new Atendente("btnSim"))
+                Trocar(tela, 5);
+            Assert.Equal(200f, CartoesBeneficio.Buscar(cartao).PontosAcum);
+            Assert.Equal(0, Convert.ToInt32(DAL.ExecuteScalar(CommandSql.Select("SELECT COUNT(*) FROM Historico..TrocaPontoBen WHERE CodCartao = " + cartao))));
+        }
+
+        [Fact]
+        public void A_bill_is_registered_then_ticked_and_paid()
+        {
+            string documento = BancoEvveTia.NovaChave("DOC");
+            using (var tela = new FrmCadContasAPagar())
+            {
+                tela.Show();
+                Application.DoEvents();
+                Campo<DevExpress.XtraBars.BarLargeButtonItem>(tela, "btnNovo").PerformClick();
+                Campo<DevExpress.XtraEditors.TextEdit>(tela, "txtNumeroDocumento").EditValue = documento;
+                Campo<DevExpress.XtraEditors.DateEdit>(tela, "txtDataVencimento").EditValue = DateTime.Today.AddDays(10);
+                Campo<DevExpress.XtraEditors.DateEdit>(tela, "txtDataEmissao").EditValue = DateTime.Today;
+                Campo<DevExpress.XtraEditors.SpinEdit>(tela, "txtValorTotal").EditValue = 150m;
+                Campo<DevExpress.XtraEditors.SpinEdit>(tela, "txtValor").EditValue = 150m;
+                Campo<DevExpress.XtraBars.BarLargeButtonItem>(tela, "btnSalvar").PerformClick();
+
+                ContasAPagar conta = ContasAPagar.Buscar().Single(c => c.NumDocumento == documento);
+                Assert.Equal("A", conta.Status);
+                Assert.Equal(150f, conta.ValorTotal);
+
+                var dgv = Campo<DevExpress.XtraGrid.Views.Grid.GridView>(tela, "dgv");
+                for (int h = 0; h < dgv.RowCount; h++)
+                    if (((ContasAPagar)dgv.GetRow(h)).NumDocumento == documento) dgv.SelectRow(h);
+                using (var pagador = new Timer { Interval = 50 })
+                {
+                    pagador.Tick += (s, e) => Application.OpenForms.OfType<FrmEfetuarPagamentoContasAPagar>().FirstOrDefault()?.btnConfirmar.PerformClick();
+                    pagador.Start();
+                    Campo<DevExpress.XtraBars.BarLargeButtonItem>(tela, "btnPagar").PerformClick();
+                }
+            }
+            Assert.Equal("B", ContasAPagar.Buscar().Single(c => c.NumDocumento == documento).Status);
+        }
+    }
+}
