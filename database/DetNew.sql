@@ -1143,6 +1143,7 @@ CREATE TABLE ContasAReceber (
     Status varchar(1) NULL,
     ChaveNFE varchar(60) NULL,
     Tipo int NULL,
+    Compensada int NULL,
     PRIMARY KEY (CodEmpresa, NumeroLanc)
 )
 GO

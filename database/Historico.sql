@@ -98,6 +98,9 @@ CREATE TABLE ComprasConvenio (
     Status varchar(1) NULL,
     AnteDuplicacao varchar(30) NULL,
     NroCupom_Cfp int NULL,
+    Data datetime NULL,
+    DataVencimento datetime NULL,
+    DataBaixa datetime NULL,
     PRIMARY KEY (CodEmpresa, CodPessoa, Autorizacao, Parcela)
 )
 GO
@@ -168,7 +171,10 @@ CREATE TABLE ProdComprasConv (
     CodProduto bigint NULL,
     Quantidade int NULL,
     Valor numeric(15,2) NULL,
-    AnteDuplicacao varchar(30) NULL
+    AnteDuplicacao varchar(30) NULL,
+    Quant int NULL,
+    PrecoUnitario numeric(15,2) NULL,
+    PrecoTotal numeric(15,2) NULL
 )
 GO
 -- 005 Soldaren: the scheduled tasks that FrmPesquisaTarefa lists.

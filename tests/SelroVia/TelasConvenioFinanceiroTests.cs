@@ -6,6 +6,7 @@ using DalviZa.Db;
 using EvveTia.Classes.AcessoDados;
 using EvveTia.Classes.Beneficios;
 using EvveTia.Classes.Financeiro;
+using SelroVia._FormsCaixa;
 using SelroVia._FormsConvenio;
 using SelroVia._FormsFinanceiro;
 using Tests.EvveTia;
@@ -109,6 +110,79 @@ namespace Tests.SelroVia
                 }
             }
             Assert.Equal("B", ContasAPagar.Buscar().Single(c => c.NumDocumento == documento).Status);
+        }
+
+        /// <summary>A blocked member of an agreement with two instalments of purchase A (40 each) and one of purchase B (25.50) open.</summary>
+        private static int ConveniadoComCompras(out long compraA, out long compraB)
+        {
+            int pessoa = BancoEvveTia.NovoCodigo();
+            compraA = BancoEvveTia.NovoCodigo(); compraB = compraA + 1;
+            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES (" + pessoa + ", 'JOSE CONVENIADO')");
+            Sql("INSERT INTO DETNEW..Conveniados (CodPessoa, CodConvenio, Credito, Status, MtvBloqueio) VALUES (" + pessoa + ", 1, 500, 'B', 'ATRASO')");
+            foreach (string compra in new[] { compraA + ", 1, 40", compraA + ", 2, 40", compraB + ", 1, 25.50" })
+                Sql("INSERT INTO HISTORICO..ComprasConvenio (CodEmpresa, CodPessoa, Autorizacao, Parcela, Valor, Status, Data, DataVencimento) VALUES (1, " + pessoa + ", " + compra + ", 'A', GETDATE(), GETDATE())");
+            return pessoa;
+        }
+
+        /// <summary>Types the member's code, ticks the open instalments of the purchase and confirms with the amount received.</summary>
+        private static FrmPagtoConvenio Pagar(int pessoa, long compra, double? recebido)
+        {
+            global::DalviZa.GerenciadorStatico.NumeroLoja = 1;
+            var tela = new FrmPagtoConvenio();
+            tela.Show();
+            Application.DoEvents();
+            var codigo = Campo<DevExpress.XtraEditors.ButtonEdit>(tela, "TxtIdConveniado");
+            codigo.EditValue = pessoa;
+            typeof(FrmPagtoConvenio).GetMethod("TxtIdConveniado_KeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(tela, new object[] { codigo, new KeyPressEventArgs((char)13) });
+            var grade = Campo<DevExpress.XtraGrid.Views.Grid.GridView>(tela, "DgvComprasAPagar");
+            for (int h = 0; h < grade.RowCount; h++)
+                if (Convert.ToString(grade.GetDataRow(h)["autorizacao"]).StartsWith(compra + "|")) grade.SelectRow(h);
+            if (recebido != null) Campo<DevExpress.XtraEditors.SpinEdit>(tela, "TxtValorRecebido").EditValue = recebido.Value;
+            Campo<DevExpress.XtraEditors.SimpleButton>(tela, "BtnConfirmar").PerformClick();
+            return tela;
+        }
+
+        private static System.Data.DataTable Compras(int pessoa)
+        {
+            return new DataBaseHelper().GetDataTable("SELECT Autorizacao, Parcela, Valor, Status, DataBaixa FROM HISTORICO..ComprasConvenio WHERE CodPessoa = " + pessoa + " ORDER BY Autorizacao, Parcela");
+        }
+
+        [Fact]
+        public void An_agreement_members_ticked_purchase_is_paid_the_member_unblocked_and_the_receipt_entered()
+        {
+            int pessoa = ConveniadoComCompras(out long compraA, out long compraB);
+            string desbloqueia = global::DalviZa.Util.ConfiguracaoGeral.CONV_DESBLOQ_ATO_PAG;
+            global::DalviZa.Util.ConfiguracaoGeral.CONV_DESBLOQ_ATO_PAG = "1";
+            try
+            {
+                using (new Atendente("btnSim"))
+                using (FrmPagtoConvenio tela = Pagar(pessoa, compraA, null))
+                {
+                    Assert.True(tela.Imprimir);
+                    Assert.Equal(80d, tela.ValorPago);
+                }
+            }
+            finally { global::DalviZa.Util.ConfiguracaoGeral.CONV_DESBLOQ_ATO_PAG = desbloqueia; }
+            var compras = Compras(pessoa).Rows.Cast<System.Data.DataRow>().ToList();
+            Assert.Equal(new[] { "B", "B", "A" }, compras.Select(r => (string)r["Status"]));
+            Assert.All(compras.Take(2), r => Assert.NotEqual(DBNull.Value, r["DataBaixa"]));
+            Assert.Equal("A", Convert.ToString(DAL.ExecuteScalar(CommandSql.Select("SELECT Status FROM DETNEW..Conveniados WHERE CodPessoa = " + pessoa))));
+            var recebimento = new DataBaseHelper().GetDataTable("SELECT ValorLiquido, Status FROM DETNEW..ContasAReceber WHERE CodFornecedor = " + pessoa).Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal(80m, Convert.ToDecimal(recebimento["ValorLiquido"]));
+            Assert.Equal("B", recebimento["Status"]);
+        }
+
+        [Fact]
+        public void Paying_less_than_the_ticked_purchase_leaves_the_rest_open_as_a_purchase_without_products()
+        {
+            int pessoa = ConveniadoComCompras(out long compraA, out long compraB);
+            using (var atendente = new Atendente("btnSim"))
+            using (Pagar(pessoa, compraB, 20))
+                Assert.Contains(atendente.Mensagens, m => m.Contains("DIVERGENCIA"));
+            var abertas = Compras(pessoa).Rows.Cast<System.Data.DataRow>().Where(r => (string)r["Status"] == "A").ToList();
+            Assert.Equal(new[] { 40m, 40m, 5.50m }, abertas.Select(r => Convert.ToDecimal(r["Valor"])));
+            Assert.DoesNotContain(abertas, r => Convert.ToInt64(r["Autorizacao"]) == compraB);
         }
     }
 }

@@ -60,7 +60,9 @@ namespace DalviZa.Db
         Off = NAO_REPLICA,
         On = GERAL,
         Lojas = GERAL,
-        TodasLojas = GERAL
+        TodasLojas = GERAL,
+        // 020 SelroVia's convênio payment: the receivable entry goes to every store.
+        Replicar = GERAL
     }
 
 

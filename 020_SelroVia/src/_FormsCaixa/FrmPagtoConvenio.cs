@@ -19,6 +19,7 @@ using DevExpress.XtraEditors;
 using DalviZa;
 using DalviZa.Db;
 using DalviZa.Util;
+using Geral = EvveTia.Classes.Geral.Geral;
 
 namespace SelroVia._FormsCaixa
 {

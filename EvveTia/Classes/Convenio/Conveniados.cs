@@ -56,5 +56,13 @@ namespace EvveTia.Classes.Convenio
         {
             return Pessoa.ProxCodigo();
         }
+
+        /// <summary>
+        /// Desbloqueia o conveniado (status A, sem motivo de bloqueio), como o caixa faz ao receber.
+        /// </summary>
+        public static void DesbloquearClienteConveniadoCaixa(int codPessoa)
+        {
+            DAL.ExecuteNonQuery(ProdutoSql.Comando("UPDATE DETNEW..Conveniados SET Status = 'A', MtvBloqueio = NULL WHERE CodPessoa = @CodPessoa", "@CodPessoa", codPessoa));
+        }
     }
 }

@@ -10,26 +10,26 @@ namespace EvveTia.Classes.Gestao
         public string NomeVendedor { get; set; }
         public int Dia { get; set; }
         public string NomeDia { get; set; }
-        public decimal MetaGeral { get; set; }
-        public decimal VendaGeral { get; set; }
-        public decimal MetaMed { get; set; }
-        public decimal VendaMed { get; set; }
-        public decimal MetaMedG1 { get; set; }
-        public decimal VendaMedG1 { get; set; }
-        public decimal MetaMedG2 { get; set; }
-        public decimal VendaMedG2 { get; set; }
-        public decimal MetaPerf { get; set; }
-        public decimal VendaPerf { get; set; }
-        public decimal MetaPerfG1 { get; set; }
-        public decimal VendaPerfG1 { get; set; }
-        public decimal MetaPerfG2 { get; set; }
-        public decimal VendaPerfG2 { get; set; }
-        public decimal MetaOriginal { get; set; }
-        public decimal MetaOriginalMed { get; set; }
-        public decimal MetaOriginalMedG1 { get; set; }
-        public decimal MetaOriginalMedG2 { get; set; }
-        public decimal MetaOriginalPerf { get; set; }
-        public decimal MetaOriginalPerfG1 { get; set; }
-        public decimal MetaOriginalPerfG2 { get; set; }
+        public double MetaGeral { get; set; }
+        public double VendaGeral { get; set; }
+        public double MetaMed { get; set; }
+        public double VendaMed { get; set; }
+        public double MetaMedG1 { get; set; }
+        public double VendaMedG1 { get; set; }
+        public double MetaMedG2 { get; set; }
+        public double VendaMedG2 { get; set; }
+        public double MetaPerf { get; set; }
+        public double VendaPerf { get; set; }
+        public double MetaPerfG1 { get; set; }
+        public double VendaPerfG1 { get; set; }
+        public double MetaPerfG2 { get; set; }
+        public double VendaPerfG2 { get; set; }
+        public double MetaOriginal { get; set; }
+        public double MetaOriginalMed { get; set; }
+        public double MetaOriginalMedG1 { get; set; }
+        public double MetaOriginalMedG2 { get; set; }
+        public double MetaOriginalPerf { get; set; }
+        public double MetaOriginalPerfG1 { get; set; }
+        public double MetaOriginalPerfG2 { get; set; }
     }
 }
