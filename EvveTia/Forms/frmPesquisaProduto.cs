@@ -43,7 +43,7 @@ namespace EvveTia.Forms
             KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) Close(); };
             Load += (s, e) =>
             {
-                listaProdutos = Produto.GetListProdutoSimp(Origem, false, !ExibeDesativados);
+                listaProdutos = Produto.GetListProdutoSimp(Origem, SoControlado, !ExibeDesativados);
                 txtCriterio.Text = _descricaoProduto ?? string.Empty;
                 Filtrar();
                 txtCriterio.Focus();
@@ -69,5 +69,8 @@ namespace EvveTia.Forms
             DialogResult = DialogResult.OK;
             Close();
         }
+
+        /// <summary>Lista só os medicamentos controlados.</summary>
+        public bool SoControlado { get; set; }
     }
 }

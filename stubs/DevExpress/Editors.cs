@@ -727,15 +727,21 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemRadioGroup();
         public new RepositoryItemRadioGroup Properties => (RepositoryItemRadioGroup)base.Properties;
         public event EventHandler SelectedIndexChanged;
-        public int SelectedIndex { get => Properties.Items.GetItemIndexByValue(EditValue); set => EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null; }
+        // The item chosen, which tells apart items that share one value (as all items without a value do).
+        int chosen = -1;
+        public int SelectedIndex
+        {
+            get => chosen >= 0 && chosen < Properties.Items.Count && Equals(Properties.Items[chosen].Value, EditValue) ? chosen : Properties.Items.GetItemIndexByValue(EditValue);
+            set { chosen = value; EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null; UpdateDisplay(); }
+        }
         void Rebuild()
         {
             panel.Controls.Clear();
             foreach (var item in Properties.Items)
             {
                 var rb = new RadioButton { Text = item.Description, AutoSize = true, Enabled = item.Enabled, Tag = item };
-                var it = item;
-                rb.CheckedChanged += (s, e) => { if (!syncing && rb.Checked) EditValue = it.Value; };
+                int indice = panel.Controls.Count;
+                rb.CheckedChanged += (s, e) => { if (!syncing && rb.Checked) SelectedIndex = indice; };
                 panel.Controls.Add(rb);
             }
             UpdateDisplay();

@@ -4,6 +4,8 @@ using System.Linq;
 using System.Windows.Forms;
 using EvveTia.Classes.Gestao;
 using SelroVia._FormsBalcao;
+using SelroVia._FormsReport;
+using SelroVia._FormsSNGPC;
 using Tests.EvveTia;
 using Xunit;
 using static Tests.SelroVia.ChamadasComunsTests;
@@ -56,6 +58,132 @@ namespace Tests.SelroVia
                 }
             }
             finally { global::DalviZa.Util.ConfiguracaoGeral.W_VISUALIZARAPENASMETADIARIA = diaria; }
+        }
+
+        /// <summary>
+        /// A controlled product of list B2 in store 1 with, in a year of its own: 5 units in before
+        /// February, 10 in on 5 February, 3 out on a prescription on 1 March and 1 out without a lot on 10 March.
+        /// </summary>
+        private static long ControladoMovimentado(out int ano)
+        {
+            ano = 2200 + BancoEvveTia.NovoCodigo() % 500;
+            long produto = BancoEvveTia.NovoCodigo();
+            Sql("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, NumRegistroMS, MedControlado, Status) VALUES (" + produto + ", 'CLONAZEPAM 2MG', '1234567890123', 'S', 'A')");
+            Sql("INSERT INTO DETNEW..ProdSngpc (CodProduto, Lista, ClasseTer) VALUES (" + produto + ", 'B2', 2)");
+            foreach (string m in new[] { "1, '" + ano + "-01-10', 'L1', 5", "1, '" + ano + "-02-05', 'L1', 10", "2, '" + ano + "-03-01', 'L1', 3", "3, '" + ano + "-03-10', '', 1" })
+                Sql("INSERT INTO SNGPC..Movimentacoes (Tipo_Mov, Data_Mov, Lote_Mov, Quantidade_Mov, Loja_Mov, Id_Mov, NumDocumento_Mov, CodProd_Mov, AConfirm_Mov) VALUES (" + m + ", 1, " + BancoEvveTia.NovoCodigo() + ", 1, " + produto + ", 0)");
+            return produto;
+        }
+
+        /// <summary>The lines of the report that the click previews (its header lines, then the field names and one line per row).</summary>
+        private static List<string[]> Previa(FrmConsultarRelatorios tela, string botao)
+        {
+            List<string[]> linhas = null;
+            using (var previa = new Timer { Interval = 50 })
+            {
+                previa.Tick += (s, e) =>
+                {
+                    frmRptPrint janela = Application.OpenForms.OfType<frmRptPrint>().FirstOrDefault();
+                    if (janela == null) return;
+                    linhas = (List<string[]>)typeof(DevExpress.XtraPrinting.PrintingSystemBase).GetField("Rows", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(janela.printControlReport.PrintingSystem);
+                    janela.Close();
+                };
+                previa.Start();
+                Campo<DevExpress.XtraEditors.SimpleButton>(tela, botao).PerformClick();
+            }
+            return linhas;
+        }
+
+        /// <summary>The report's row for the product, by field name.</summary>
+        private static Dictionary<string, string> Linha(List<string[]> linhas, long produto)
+        {
+            string[] campos = linhas.First(l => l.Contains("CodProduto"));
+            string[] linha = linhas.Single(l => l.Length == campos.Length && l[Array.IndexOf(campos, "CodProduto")] == produto.ToString());
+            return campos.Select((c, i) => new { c, v = linha[i] }).ToDictionary(x => x.c, x => x.v);
+        }
+
+        private static FrmConsultarRelatorios Relatorios()
+        {
+            var tela = new FrmConsultarRelatorios();
+            tela.Show();
+            Application.DoEvents();
+            return tela;
+        }
+
+        private static void Periodo(FrmConsultarRelatorios tela, string inicial, string final, int ano)
+        {
+            Campo<DevExpress.XtraEditors.DateEdit>(tela, inicial).EditValue = new DateTime(ano, 2, 1);
+            Campo<DevExpress.XtraEditors.DateEdit>(tela, final).EditValue = new DateTime(ano, 4, 30);
+        }
+
+        [Fact]
+        public void The_quarterly_balance_of_the_ticked_lists_gives_each_products_stock_before_entries_exits_and_stock_after()
+        {
+            long produto = ControladoMovimentado(out int ano);
+            using (var tela = Relatorios())
+            using (new Atendente("btnSim"))
+            {
+                Periodo(tela, "txtInicialBalanceteTrimestral", "txtFinalBalanceteTrimestral", ano);
+                Campo<DevExpress.XtraEditors.TextEdit>(tela, "txtExercicio").EditValue = ano;
+                Campo<DevExpress.XtraEditors.TextEdit>(tela, "txtMes").EditValue = 4;
+                Campo<DevExpress.XtraEditors.TextEdit>(tela, "txtNumeroLicencaTrimestral").EditValue = "LIC-77";
+                Campo<DevExpress.XtraEditors.CheckEdit>(tela, "chkListaB2").Checked = true;
+                List<string[]> linhas = Previa(tela, "btnConsultarRelatorio");
+                Assert.Contains(linhas, l => l[0].Contains("LICENÇA: LIC-77"));
+                Dictionary<string, string> linha = Linha(linhas, produto);
+                Assert.Equal(new[] { "5", "10", "4", "11" }, new[] { linha["EstoqueInicial"], linha["Entradas"], linha["Saidas"], linha["EstoqueFinal"] });
+            }
+        }
+
+        [Fact]
+        public void The_monthly_balance_covers_only_the_chosen_list_and_names_the_pharmacist()
+        {
+            long produto = ControladoMovimentado(out int ano);
+            using (var tela = Relatorios())
+            using (new Atendente("btnSim"))
+            {
+                Periodo(tela, "txtInicialBalanceteMensal", "txtFinalBalanceteMensal", ano);
+                Campo<DevExpress.XtraEditors.TextEdit>(tela, "txtExercicioMensal").EditValue = ano;
+                Campo<DevExpress.XtraEditors.TextEdit>(tela, "txtMesMensal").EditValue = 4;
+                Campo<DevExpress.XtraEditors.TextEdit>(tela, "txtNumeroLicencaMensal").EditValue = "LIC-77";
+                Campo<DevExpress.XtraEditors.TextEdit>(tela, "txtFarmaceutico").EditValue = "DRA. LUCIA CRF 1234";
+                var lista = Campo<DevExpress.XtraEditors.RadioGroup>(tela, "radioListasMensal");
+                lista.SelectedIndex = 0;
+                Assert.DoesNotContain(Previa(tela, "btnConsultarBalanceteMensal"), l => l.Contains(produto.ToString()));
+                lista.SelectedIndex = 1;
+                List<string[]> linhas = Previa(tela, "btnConsultarBalanceteMensal");
+                Assert.Contains(linhas, l => l[0] == "FARMACÊUTICO: DRA. LUCIA CRF 1234");
+                Assert.Equal("11", Linha(linhas, produto)["EstoqueFinal"]);
+            }
+        }
+
+        [Fact]
+        public void The_period_reports_list_every_movement_and_as_errors_only_the_one_without_a_lot()
+        {
+            long produto = ControladoMovimentado(out int ano);
+            using (var tela = Relatorios())
+            using (new Atendente("btnSim"))
+            {
+                Periodo(tela, "dtInicialMovPeriodo", "dtFinalMovPeriodo", ano);
+                Assert.Equal(new[] { "ENTRADA", "RECEITA", "OUTRAS SAIDAS" }, Previa(tela, "btnConsultarMovPeriodo").Where(l => l.Contains(produto.ToString())).Select(l => l[1]));
+                Periodo(tela, "txtInicialErrosPeriodo", "txtFinalErrosPeriodo", ano);
+                Assert.Equal("SEM LOTE", Assert.Single(Previa(tela, "btnConsultarErrosPeriodo").Where(l => l.Contains(produto.ToString()))).Last());
+            }
+        }
+
+        [Fact]
+        public void The_controlled_stock_report_sums_a_products_lots_unless_asked_by_lot()
+        {
+            long produto = ControladoMovimentado(out int ano);
+            Sql("INSERT INTO SNGPC..Prod_Estoque (Loja_Est, CodProd_Est, Lote_Est, Quantidade_Est) VALUES (1, " + produto + ", 'L1', 4)");
+            Sql("INSERT INTO SNGPC..Prod_Estoque (Loja_Est, CodProd_Est, Lote_Est, Quantidade_Est) VALUES (1, " + produto + ", 'L2', 6)");
+            using (var tela = Relatorios())
+            using (new Atendente("btnSim"))
+            {
+                Assert.Equal("10", Linha(Previa(tela, "btnGerarRelatorio"), produto)["Quantidade"]);
+                Campo<DevExpress.XtraEditors.ToggleSwitch>(tela, "tsEstoqueLote").IsOn = true;
+                Assert.Equal(2, Previa(tela, "btnGerarRelatorio").Count(l => l.Contains(produto.ToString())));
+            }
         }
     }
 }
