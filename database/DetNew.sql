@@ -882,6 +882,7 @@ CREATE TABLE ContasAPagar (
     Status varchar(1) NULL,
     ChaveNFE varchar(60) NULL,
     Obs varchar(255) NULL,
+    NumDocumento varchar(60) NULL,
     PRIMARY KEY (CodEmpresa, NumeroLanc)
 )
 GO
@@ -1142,6 +1143,7 @@ CREATE TABLE ContasAReceber (
     Status varchar(1) NULL,
     ChaveNFE varchar(60) NULL,
     Tipo int NULL,
+    Compensada int NULL,
     PRIMARY KEY (CodEmpresa, NumeroLanc)
 )
 GO
@@ -1389,6 +1391,19 @@ CREATE TABLE NFeDestinadas (
     PRIMARY KEY (CodEmpresa, chNFe)
 )
 GO
+-- 020 FrmTrocaPontoBen: what a benefit gives for its points.
+CREATE TABLE BeneficioProduto (
+    CodBeneficio int NOT NULL,
+    Id int NOT NULL,
+    DescricaoItem varchar(100) NULL,
+    QtdPontos int NULL,
+    Valor real NULL,
+    TipoValor tinyint NULL,
+    TrocaValor tinyint NULL,
+    PRIMARY KEY (CodBeneficio, Id)
+)
+GO
+
 CREATE TABLE RecImsCab (
     CodEmpresa INT NOT NULL,
     NumLanc INT NOT NULL,
