@@ -115,12 +115,96 @@ namespace EvveTia.Classes.Produtos
         }
 
         /// <summary>
-        /// Os preços da loja dos produtos com alguma alteração registrada desde a data.
+        /// Os preços da loja com as margens da precificação de cada produto, para a alteração de
+        /// preços; com a data, só os produtos movimentados desde ela, com a quantidade (QuantMov).
         /// </summary>
-        public static DataTable GetAltPrecos(int codEmpresa, DateTime dataIni)
+        public static DataTable GetAltPrecos(int codEmpresa, DateTime? dataIni)
         {
-            return DAL.GetDataTable(ProdutoSql.Comando(SqlPrecos + "WHERE Produto.CodProduto IN (SELECT CodProduto FROM HISTORICO..AlteracoesProd WHERE DataAlt >= @DataIni) ORDER BY Produto.DescricaoProduto",
-                "@CodEmpresa", codEmpresa, "@DataIni", dataIni.Date));
+            if (dataIni == null)
+                return TabelaAltPrecos(ProdutoSql.Comando(SqlAltPrecos("0") + "ORDER BY Produto.DescricaoProduto", "@CodEmpresa", codEmpresa), false);
+            const string movimento = "FROM HISTORICO..MovimentacoesProd M WHERE M.CodProduto = Produto.CodProduto AND M.CodEmpresa = @CodEmpresa AND M.DataHora >= @DataIni";
+            return TabelaAltPrecos(ProdutoSql.Comando(SqlAltPrecos("(SELECT SUM(ABS(M.NovoValor - M.ValorAntigo)) " + movimento + ")") + "WHERE EXISTS (SELECT 1 " + movimento + ") ORDER BY Produto.DescricaoProduto",
+                "@CodEmpresa", codEmpresa, "@DataIni", dataIni.Value.Date), false);
+        }
+        /// <summary>
+        /// Os preços da loja (0: a primeira loja de cada produto) dos produtos de uma precificação,
+        /// com os preços sugeridos pela nova margem; os filtros por fabricante, linha e grupo valem
+        /// quando diferentes de 0.
+        /// </summary>
+        public static DataTable GetAltPrecosPrecificacao(int codEmpresa, ProdPrecificacao precificacao, float novaMargem, int codFabricante, int codLinha, int codGrupo)
+        {
+            DataTable tabela = TabelaAltPrecos(ProdutoSql.Comando(SqlAltPrecos("0") + "WHERE ProdLoja.CodPrecificacao = @CodPrecificacao AND (@CodFabricante = 0 OR Produto.CodFabricante = @CodFabricante) AND (@CodLinha = 0 OR Produto.CodLinha = @CodLinha) AND (@CodGrupo = 0 OR Produto.CodGrupo = @CodGrupo) ORDER BY Produto.DescricaoProduto",
+                "@CodEmpresa", codEmpresa, "@CodPrecificacao", precificacao.CodPrecificacao, "@CodFabricante", codFabricante, "@CodLinha", codLinha, "@CodGrupo", codGrupo), true, (decimal)novaMargem);
+            foreach (DataRow linha in tabela.Rows)
+            {
+                linha["CustoNF"] = linha["PrecoCusto"];
+                linha["FabricaNF"] = linha["PrecoFabrica"];
+            }
+            return tabela;
+        }
+
+        private static readonly string[] PrecosAlt = { "PrecoFabrica", "PrecoCusto", "PrecoVenda", "PrecoVenda2", "PrecoVenda3", "PrecoVenda4", "PrecoMaximo", "PrecoPromocao" };
+
+        internal static string SqlAltPrecos(string quantMov)
+        {
+            return "SELECT Produto.CodProduto, Produto.DescricaoProduto, ProdFabricante.NomeFantasia AS NomeFabricante, ProdLinha.Descricao AS DescricaoLinha, ProdPrecificacao.DescricaoPrecificacao, Produto.CodGrupoPreco, ProdLoja.Status, "
+                + string.Join(", ", PrecosAlt.Select(c => "CAST(COALESCE(ProdPreco." + c + ", 0) AS decimal(15,2)) AS " + c))
+                + ", ProdPrecificacao.PrecoReferencia, ProdPrecificacao.RefCalcPmaximo, ProdPrecificacao.TipoMargem, "
+                + string.Join(", ", new[] { "", "2", "3", "4" }.Select(n => "CAST(COALESCE(ProdPrecificacao.MargemLucro" + n + ", 0) AS decimal(15,2)) AS MargemLucro" + n))
+                + ", COALESCE(" + quantMov + ", 0) AS QuantMov FROM DETNEW..Produto INNER JOIN DETNEW..ProdPreco ON ProdPreco.CodProduto = Produto.CodProduto AND ProdPreco.CodEmpresa = "
+                + "CASE WHEN @CodEmpresa = 0 THEN (SELECT MIN(P.CodEmpresa) FROM DETNEW..ProdPreco P WHERE P.CodProduto = Produto.CodProduto) ELSE @CodEmpresa END "
+                + "LEFT JOIN DETNEW..ProdLoja ON ProdLoja.CodProduto = Produto.CodProduto AND ProdLoja.CodEmpresa = ProdPreco.CodEmpresa LEFT JOIN DETNEW..ProdPrecificacao ON ProdPrecificacao.CodPrecificacao = ProdLoja.CodPrecificacao "
+                + "LEFT JOIN DETNEW..ProdFabricante ON ProdFabricante.CodFabricante = Produto.CodFabricante LEFT JOIN DETNEW..ProdLinha ON ProdLinha.CodLinha = Produto.CodLinha ";
+        }
+
+        /// <summary>
+        /// A tabela da alteração de preços: as margens de cada preço sobre a referência da
+        /// precificação (sobre o PrecoMaximo a margem é desconto), a margem do máximo sobre a sua
+        /// base (RefCalcPmaximo), a da fábrica sobre o custo e a da promoção sobre a venda. Com
+        /// sugerir, também os preços sugeridos pela margemSugerida (nula: a da precificação).
+        /// </summary>
+        internal static DataTable TabelaAltPrecos(System.Data.SqlClient.SqlCommand comando, bool sugerir, decimal? margemSugerida = null)
+        {
+            DataTable tabela = DAL.GetDataTable(comando);
+            IEnumerable<string> colunas = new[] { "MargemFabrCusto", "MargemVendaPerc", "MargemVenda2Perc", "MargemVenda3Perc", "MargemVenda4Perc", "MargemMaximoPerc", "MargemPromocaoPerc" };
+            if (sugerir) colunas = colunas.Concat(new[] { "CustoNF", "FabricaNF", "VendaSugerido", "Venda2Sugerido", "Venda3Sugerido", "Venda4Sugerido", "PromocaoSugerido", "FabricaSugerido", "CustoSugerido", "MargemVendaValor", "MargemPromocaoValor" });
+            foreach (string coluna in colunas.Where(c => !tabela.Columns.Contains(c)))
+                tabela.Columns.Add(coluna, typeof(decimal));
+            tabela.Columns.Add("Alterado", typeof(bool));
+            foreach (DataRow linha in tabela.Rows)
+            {
+                if (string.IsNullOrEmpty(linha["PrecoReferencia"] as string)) linha["PrecoReferencia"] = "PrecoCusto";
+                if (string.IsNullOrEmpty(linha["RefCalcPmaximo"] as string)) linha["RefCalcPmaximo"] = "PrecoMaximo";
+                if (string.IsNullOrEmpty(linha["TipoMargem"] as string)) linha["TipoMargem"] = "V";
+                string referencia = linha["PrecoReferencia"].ToString();
+                decimal valorReferencia = Convert.ToDecimal(linha[referencia]);
+                int sinal = referencia == "PrecoMaximo" ? -1 : 1;
+                foreach (string n in new[] { "", "2", "3", "4" })
+                {
+                    linha["MargemVenda" + n + "Perc"] = Margem(Convert.ToDecimal(linha["PrecoVenda" + n]), valorReferencia, sinal);
+                    decimal margem = n == "" && margemSugerida != null ? margemSugerida.Value : Convert.ToDecimal(linha["MargemLucro" + n]);
+                    if (sugerir) linha["Venda" + n + "Sugerido"] = Math.Round(valorReferencia + valorReferencia * margem / 100 * sinal, 2);
+                }
+                linha["MargemMaximoPerc"] = Margem(Convert.ToDecimal(linha["PrecoMaximo"]), Convert.ToDecimal(linha[linha["RefCalcPmaximo"].ToString()]), 1);
+                linha["MargemFabrCusto"] = Margem(Convert.ToDecimal(linha["PrecoFabrica"]), Convert.ToDecimal(linha["PrecoCusto"]), 1);
+                decimal venda = Convert.ToDecimal(linha["PrecoVenda"]), promocao = Convert.ToDecimal(linha["PrecoPromocao"]);
+                linha["MargemPromocaoPerc"] = promocao > 0 && venda > 0 ? Math.Round((venda - promocao) / venda * 100, 2) : 0;
+                linha["Alterado"] = false;
+                if (!sugerir) continue;
+                linha["PromocaoSugerido"] = promocao;
+                linha["FabricaSugerido"] = linha["PrecoFabrica"];
+                linha["CustoSugerido"] = linha["PrecoCusto"];
+                linha["MargemVendaValor"] = venda - valorReferencia;
+                linha["MargemPromocaoValor"] = promocao - valorReferencia;
+            }
+            foreach (string n in new[] { "", "2", "3", "4" }) tabela.Columns.Remove("MargemLucro" + n);
+            tabela.AcceptChanges();
+            return tabela;
+        }
+
+        private static decimal Margem(decimal preco, decimal referencia, int sinal)
+        {
+            return referencia > 0 ? Math.Round((preco - referencia) / referencia * 100 * sinal, 2) : 0;
         }
     }
 }
