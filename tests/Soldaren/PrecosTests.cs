@@ -5,6 +5,8 @@ using System.Linq;
 using System.Windows.Forms;
 using DalviZa.Db;
 using DevComponents.DotNetBar;
+using EvveTia.Classes.Geral;
+using EvveTia.Classes.Produtos;
 using Janus.Windows.GridEX;
 using Soldaren.Geral;
 using Soldaren.Produtos;
@@ -74,6 +76,76 @@ namespace Tests.Soldaren
                 }
                 tela.Dispose();
             });
+        }
+        [Fact]
+        public void An_invoice_with_a_higher_cost_raises_the_cost_and_the_sale_price_to_the_suggested_ones()
+        {
+            int precificacao = BancoEvveTia.NovoCodigo();
+            long codigo = Produto(precificacao, "PrecoCusto", 5, 6.5f, 20);
+            int numLanc = BancoEvveTia.NovoCodigo();
+            string chave = BancoEvveTia.NovaChave("5201").PadRight(44, '0');
+            var db = new DataBaseHelper();
+            db.ExecuteNonQuery($"INSERT INTO DETNEW..NFEntradaCab (CodEmpresa, NumLanc, NumNF, ChaveNfe, DataEmissao, DataLanc, TotalNF) VALUES (1, {numLanc}, {numLanc}, '{chave}', '2026-01-10', '2026-01-10', 12)");
+            db.ExecuteNonQuery($"INSERT INTO DETNEW..NFEntradaItens (CodEmpresa, NumLanc, NumNF, ChaveNfe, SeqItem, CodProduto, Quantidade, ValorUnitario, ValorProd, TotalItem) VALUES (1, {numLanc}, {numLanc}, '{chave}', 1, {codigo}, 2, 6, 12, 12)");
+            var mensagens = new List<string>();
+            Ui.Run(() =>
+            {
+                Controle.LoginAtual = "TESTE";
+                var tela = new frmProdAltPrecosGlobal();
+                tela.Show();
+                using (Responder(mensagens))
+                {
+                    var chaveNfe = Campo<Control>(tela, "txtChaveNFe");
+                    chaveNfe.Text = chave;
+                    tela.GetType().GetMethod("txtChaveNFe_KeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(tela, new object[] { chaveNfe, new KeyPressEventArgs('\r') });
+                    GridEX grade = tela.gridConsulta;
+                    DataRowView linha = (DataRowView)grade.GetRows().Single().DataRow;
+                    Assert.Equal(7.8m, Convert.ToDecimal(linha["VendaSugerido"]));
+
+                    Selecionar(grade, codigo);
+                    Campo<ButtonItem>(tela, "btnAlterarPrecos").RaiseClick();
+                    Campo<ButtonItem>(tela, "btnGravar").RaiseClick();
+                    Assert.Contains(mensagens, m => m.Contains("Alterações Gravadas com Sucesso"));
+                }
+                tela.Dispose();
+            });
+            Assert.Equal(7.8f, PrecoVenda(codigo));
+            Assert.Equal(6f, Convert.ToSingle(db.ExecuteScalar("SELECT PrecoCusto FROM DETNEW..ProdPreco WHERE CodEmpresa = 1 AND CodProduto = " + codigo)));
+        }
+
+        [Fact]
+        public void A_pricing_rule_is_saved_with_its_commission_bands_and_a_store_row_for_each_store()
+        {
+            var mensagens = new List<string>();
+            int codigo = 0;
+            Ui.Run(() =>
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR"); // as máscaras "f2" da loja
+                var tela = new frmProdPrecificacao();
+                tela.Show();
+                using (Responder(mensagens))
+                {
+                    codigo = Convert.ToInt32(Campo<Control>(tela, "txtCodPrecificacao").Text);
+                    Campo<Control>(tela, "txtDescricao").Text = "REGRA " + codigo;
+                    Campo<Control>(tela, "txtMargemLucro").Text = "25";
+                    var faixas = Campo<BindingSource>(tela, "bindingSourceFaixasConv");
+                    faixas.DataSource = new List<ProdPrecificacaoFaixaCom>();
+                    Campo<ButtonItem>(tela, "btnGravar").RaiseClick();
+                    Assert.Contains(mensagens, m => m.Contains("Cadastre pelo menos uma faixa"));
+                    Assert.Null(ProdPrecificacao.Find(codigo));
+
+                    faixas.DataSource = new List<ProdPrecificacaoFaixaCom> { new ProdPrecificacaoFaixaCom { Faixa = 100, Comissao = 2 } };
+                    Campo<ButtonItem>(tela, "btnGravar").RaiseClick();
+                    Assert.Contains(mensagens, m => m.Contains("Precificação Gravada com Sucesso"));
+                }
+                tela.Dispose();
+            });
+            ProdPrecificacao regra = ProdPrecificacao.Find(codigo);
+            Assert.Equal(25f, regra.MargemLucro);
+            Assert.Equal("PrecoCusto", regra.PrecoReferencia);
+            Assert.Equal(2f, ProdPrecificacaoFaixaCom.Buscar().Single(f => f.CodPrecificacao == codigo).Comissao);
+            Assert.Equal(EmpresaNf.Buscar().Count, ProdPrecificacaoSoldaren.Buscar().Count(p => p.CodPrecificacao == codigo));
         }
     }
 }

@@ -84,7 +84,7 @@ namespace Soldaren.Produtos
         {
             try
             {
-                string User = Gerenciador.BuscaConfigGeral("W_USRPERMALTPMMARGEM");
+                string User = EvveTia.Gerenciador.BuscaConfigGeral("W_USRPERMALTPMMARGEM");
 
                 if (!string.IsNullOrEmpty(User))
                 {

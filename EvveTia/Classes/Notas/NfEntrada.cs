@@ -267,6 +267,48 @@ namespace EvveTia.Classes.Notas
                 UpdateItemNfe(item);
             }
         }
+
+        /// <summary>
+        /// A alteração de preços pelos itens da nota (ProdutoBase.TabelaAltPrecos): CustoNF é o total do
+        /// item por unidade, com a parte do item no que o total da nota soma além dos itens (frete,
+        /// impostos), FabricaNF o valor unitário da nota; os preços sugeridos vêm das margens da
+        /// precificação de cada produto. Com codProdutos, só esses produtos.
+        /// </summary>
+        public static System.Data.DataTable GetAltPrecosItensNfe(int codEmpresa, long numLanc, string chaveNfe, decimal totalNF, List<long> codProdutos)
+        {
+            decimal totalItens = Convert.ToDecimal(DAL.ExecuteScalar(ProdutoSql.Comando("SELECT COALESCE(SUM(TotalItem), 0) FROM DETNEW..NfEntradaItens WHERE CodEmpresa = @CodEmpresa AND NumLanc = @NumLanc", "@CodEmpresa", codEmpresa, "@NumLanc", numLanc)));
+            System.Data.DataTable tabela = ProdutoBase.TabelaAltPrecos(ProdutoSql.Comando(ProdutoBase.SqlAltPrecos("0", SqlItensNota) + "WHERE NI.CodEmpresa = @CodEmpresa AND NI.NumLanc = @NumLanc AND NI.ChaveNfe = @ChaveNfe AND NI.Quantidade > 0 ORDER BY Produto.DescricaoProduto",
+                "@CodEmpresa", codEmpresa, "@NumLanc", numLanc, "@ChaveNfe", chaveNfe ?? string.Empty, "@Fator", totalItens > 0 && totalNF > 0 ? totalNF / totalItens : 1m), true);
+            if (codProdutos != null)
+                foreach (System.Data.DataRow linha in tabela.Select().Where(l => !codProdutos.Contains(Convert.ToInt64(l["CodProduto"]))))
+                    tabela.Rows.Remove(linha);
+            return tabela;
+        }
+
+        /// <summary>
+        /// A alteração de preços pela última nota da loja (Geral.NumeroLoja) lançada no período que traz cada produto.
+        /// </summary>
+        public static System.Data.DataTable GetAltPrecosItensNfe(DateTime dataIni, DateTime dataFim)
+        {
+            return ProdutoBase.TabelaAltPrecos(ProdutoSql.Comando(ProdutoBase.SqlAltPrecos("0", SqlItensNota) + "WHERE NI.Quantidade > 0 AND NI.NumLanc = (SELECT MAX(C.NumLanc) FROM DETNEW..NfEntradaCab C INNER JOIN DETNEW..NfEntradaItens I ON I.CodEmpresa = C.CodEmpresa AND I.NumLanc = C.NumLanc "
+                + "WHERE I.CodProduto = Produto.CodProduto AND C.CodEmpresa = ProdPreco.CodEmpresa AND C.DataLanc >= @DataIni AND C.DataLanc < @DataFim) ORDER BY Produto.DescricaoProduto",
+                "@CodEmpresa", Geral.Geral.NumeroLoja, "@DataIni", dataIni.Date, "@DataFim", dataFim.Date.AddDays(1), "@Fator", 1m), true);
+        }
+
+        private const string SqlItensNota = "INNER JOIN DETNEW..NfEntradaItens NI ON NI.CodProduto = Produto.CodProduto AND NI.CodEmpresa = ProdPreco.CodEmpresa";
+
+        /// <summary>
+        /// Os preços dos outros produtos dos grupos de preço dos itens da nota, com a promoção do item
+        /// da nota do mesmo grupo, para que o grupo fique com uma promoção só.
+        /// </summary>
+        public static List<ProdPreco> GetGrupoPrecoItensNfe(NfEntradaCab nota)
+        {
+            return ListT<ProdPreco>(ProdutoSql.Comando("SELECT ProdPreco.CodProduto, ProdPreco.CodEmpresa, Nota.PrecoPromocao, Nota.DataValPromocao FROM DETNEW..NfEntradaItens NI "
+                + "INNER JOIN DETNEW..Produto PN ON PN.CodProduto = NI.CodProduto INNER JOIN DETNEW..ProdPreco Nota ON Nota.CodProduto = NI.CodProduto AND Nota.CodEmpresa = NI.CodEmpresa "
+                + "INNER JOIN DETNEW..Produto ON Produto.CodGrupoPreco = PN.CodGrupoPreco INNER JOIN DETNEW..ProdPreco ON ProdPreco.CodProduto = Produto.CodProduto AND ProdPreco.CodEmpresa = NI.CodEmpresa "
+                + "WHERE NI.CodEmpresa = @CodEmpresa AND NI.NumLanc = @NumLanc AND PN.CodGrupoPreco > 1 AND Produto.CodProduto NOT IN (SELECT CodProduto FROM DETNEW..NfEntradaItens WHERE CodEmpresa = @CodEmpresa AND NumLanc = @NumLanc AND CodProduto IS NOT NULL)",
+                "@CodEmpresa", nota.CodEmpresa, "@NumLanc", nota.NumLanc)).GroupBy(p => p.CodProduto).Select(g => g.First()).ToList();
+        }
     }
 
     /// <summary>

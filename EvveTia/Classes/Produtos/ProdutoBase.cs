@@ -133,28 +133,23 @@ namespace EvveTia.Classes.Produtos
         /// </summary>
         public static DataTable GetAltPrecosPrecificacao(int codEmpresa, ProdPrecificacao precificacao, float novaMargem, int codFabricante, int codLinha, int codGrupo)
         {
-            DataTable tabela = TabelaAltPrecos(ProdutoSql.Comando(SqlAltPrecos("0") + "WHERE ProdLoja.CodPrecificacao = @CodPrecificacao AND (@CodFabricante = 0 OR Produto.CodFabricante = @CodFabricante) AND (@CodLinha = 0 OR Produto.CodLinha = @CodLinha) AND (@CodGrupo = 0 OR Produto.CodGrupo = @CodGrupo) ORDER BY Produto.DescricaoProduto",
+            return TabelaAltPrecos(ProdutoSql.Comando(SqlAltPrecos("0") + "WHERE ProdLoja.CodPrecificacao = @CodPrecificacao AND (@CodFabricante = 0 OR Produto.CodFabricante = @CodFabricante) AND (@CodLinha = 0 OR Produto.CodLinha = @CodLinha) AND (@CodGrupo = 0 OR Produto.CodGrupo = @CodGrupo) ORDER BY Produto.DescricaoProduto",
                 "@CodEmpresa", codEmpresa, "@CodPrecificacao", precificacao.CodPrecificacao, "@CodFabricante", codFabricante, "@CodLinha", codLinha, "@CodGrupo", codGrupo), true, (decimal)novaMargem);
-            foreach (DataRow linha in tabela.Rows)
-            {
-                linha["CustoNF"] = linha["PrecoCusto"];
-                linha["FabricaNF"] = linha["PrecoFabrica"];
-            }
-            return tabela;
         }
 
         private static readonly string[] PrecosAlt = { "PrecoFabrica", "PrecoCusto", "PrecoVenda", "PrecoVenda2", "PrecoVenda3", "PrecoVenda4", "PrecoMaximo", "PrecoPromocao" };
 
-        internal static string SqlAltPrecos(string quantMov)
+        internal static string SqlAltPrecos(string quantMov, string itensNota = null)
         {
             return "SELECT Produto.CodProduto, Produto.DescricaoProduto, ProdFabricante.NomeFantasia AS NomeFabricante, ProdLinha.Descricao AS DescricaoLinha, ProdPrecificacao.DescricaoPrecificacao, Produto.CodGrupoPreco, ProdLoja.Status, "
                 + string.Join(", ", PrecosAlt.Select(c => "CAST(COALESCE(ProdPreco." + c + ", 0) AS decimal(15,2)) AS " + c))
                 + ", ProdPrecificacao.PrecoReferencia, ProdPrecificacao.RefCalcPmaximo, ProdPrecificacao.TipoMargem, "
                 + string.Join(", ", new[] { "", "2", "3", "4" }.Select(n => "CAST(COALESCE(ProdPrecificacao.MargemLucro" + n + ", 0) AS decimal(15,2)) AS MargemLucro" + n))
-                + ", COALESCE(" + quantMov + ", 0) AS QuantMov FROM DETNEW..Produto INNER JOIN DETNEW..ProdPreco ON ProdPreco.CodProduto = Produto.CodProduto AND ProdPreco.CodEmpresa = "
+                + ", COALESCE(" + quantMov + ", 0) AS QuantMov"
+                + (itensNota == null ? "" : ", CAST(NI.TotalItem / NI.Quantidade * @Fator AS decimal(15,2)) AS CustoNF, CAST(NI.ValorUnitario AS decimal(15,2)) AS FabricaNF") + " FROM DETNEW..Produto INNER JOIN DETNEW..ProdPreco ON ProdPreco.CodProduto = Produto.CodProduto AND ProdPreco.CodEmpresa = "
                 + "CASE WHEN @CodEmpresa = 0 THEN (SELECT MIN(P.CodEmpresa) FROM DETNEW..ProdPreco P WHERE P.CodProduto = Produto.CodProduto) ELSE @CodEmpresa END "
                 + "LEFT JOIN DETNEW..ProdLoja ON ProdLoja.CodProduto = Produto.CodProduto AND ProdLoja.CodEmpresa = ProdPreco.CodEmpresa LEFT JOIN DETNEW..ProdPrecificacao ON ProdPrecificacao.CodPrecificacao = ProdLoja.CodPrecificacao "
-                + "LEFT JOIN DETNEW..ProdFabricante ON ProdFabricante.CodFabricante = Produto.CodFabricante LEFT JOIN DETNEW..ProdLinha ON ProdLinha.CodLinha = Produto.CodLinha ";
+                + "LEFT JOIN DETNEW..ProdFabricante ON ProdFabricante.CodFabricante = Produto.CodFabricante LEFT JOIN DETNEW..ProdLinha ON ProdLinha.CodLinha = Produto.CodLinha " + itensNota + " ";
         }
 
         /// <summary>
@@ -177,25 +172,29 @@ namespace EvveTia.Classes.Produtos
                 if (string.IsNullOrEmpty(linha["RefCalcPmaximo"] as string)) linha["RefCalcPmaximo"] = "PrecoMaximo";
                 if (string.IsNullOrEmpty(linha["TipoMargem"] as string)) linha["TipoMargem"] = "V";
                 string referencia = linha["PrecoReferencia"].ToString();
-                decimal valorReferencia = Convert.ToDecimal(linha[referencia]);
                 int sinal = referencia == "PrecoMaximo" ? -1 : 1;
+                decimal venda = Convert.ToDecimal(linha["PrecoVenda"]), promocao = Convert.ToDecimal(linha["PrecoPromocao"]);
                 foreach (string n in new[] { "", "2", "3", "4" })
-                {
-                    linha["MargemVenda" + n + "Perc"] = Margem(Convert.ToDecimal(linha["PrecoVenda" + n]), valorReferencia, sinal);
-                    decimal margem = n == "" && margemSugerida != null ? margemSugerida.Value : Convert.ToDecimal(linha["MargemLucro" + n]);
-                    if (sugerir) linha["Venda" + n + "Sugerido"] = Math.Round(valorReferencia + valorReferencia * margem / 100 * sinal, 2);
-                }
+                    linha["MargemVenda" + n + "Perc"] = Margem(Convert.ToDecimal(linha["PrecoVenda" + n]), Convert.ToDecimal(linha[referencia]), sinal);
                 linha["MargemMaximoPerc"] = Margem(Convert.ToDecimal(linha["PrecoMaximo"]), Convert.ToDecimal(linha[linha["RefCalcPmaximo"].ToString()]), 1);
                 linha["MargemFabrCusto"] = Margem(Convert.ToDecimal(linha["PrecoFabrica"]), Convert.ToDecimal(linha["PrecoCusto"]), 1);
-                decimal venda = Convert.ToDecimal(linha["PrecoVenda"]), promocao = Convert.ToDecimal(linha["PrecoPromocao"]);
                 linha["MargemPromocaoPerc"] = promocao > 0 && venda > 0 ? Math.Round((venda - promocao) / venda * 100, 2) : 0;
                 linha["Alterado"] = false;
                 if (!sugerir) continue;
+                // Sem nota, o custo e a fábrica da nota são os do cadastro; a sugestão parte deles.
+                if (linha["CustoNF"] == DBNull.Value) linha["CustoNF"] = linha["PrecoCusto"];
+                if (linha["FabricaNF"] == DBNull.Value) linha["FabricaNF"] = linha["PrecoFabrica"];
+                linha["CustoSugerido"] = linha["CustoNF"];
+                linha["FabricaSugerido"] = linha["FabricaNF"];
+                decimal valorReferencia = Convert.ToDecimal(linha[referencia == "PrecoCusto" ? "CustoSugerido" : referencia == "PrecoFabrica" ? "FabricaSugerido" : referencia]);
+                foreach (string n in new[] { "", "2", "3", "4" })
+                {
+                    decimal margem = n == "" && margemSugerida != null ? margemSugerida.Value : Convert.ToDecimal(linha["MargemLucro" + n]);
+                    linha["Venda" + n + "Sugerido"] = Math.Round(valorReferencia + valorReferencia * margem / 100 * sinal, 2);
+                }
                 linha["PromocaoSugerido"] = promocao;
-                linha["FabricaSugerido"] = linha["PrecoFabrica"];
-                linha["CustoSugerido"] = linha["PrecoCusto"];
-                linha["MargemVendaValor"] = venda - valorReferencia;
-                linha["MargemPromocaoValor"] = promocao - valorReferencia;
+                linha["MargemVendaValor"] = venda - Convert.ToDecimal(linha["CustoNF"]);
+                linha["MargemPromocaoValor"] = promocao - Convert.ToDecimal(linha["CustoNF"]);
             }
             foreach (string n in new[] { "", "2", "3", "4" }) tabela.Columns.Remove("MargemLucro" + n);
             tabela.AcceptChanges();
