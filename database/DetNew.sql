@@ -1182,10 +1182,12 @@ CREATE TABLE Beneficios (
     CodBeneficio int NOT NULL PRIMARY KEY,
     Descricao varchar(60) NULL,
     TipoPreco int NULL,
-    ConsPV int NULL
+    ConsPV int NULL,
+    DescAdicional float NULL,
+    AcumPonto int NULL
 )
 GO
-CREATE TABLE BeneficioGrupo (
+CREATE TABLE BeneficioDescSoldaren (
     CodBeneficio int NOT NULL,
     CodPrecificacao int NOT NULL,
     DescAdicional float NULL,
@@ -1354,5 +1356,34 @@ GO
 CREATE TABLE Bancos (
     NumBanco int NOT NULL PRIMARY KEY,
     NomeBanco varchar(60) NULL
+)
+GO
+-- ABCFarma price table, imported by the administrative program (005 frmImportarABCFARMA).
+CREATE TABLE AbcFarma (
+    MED_ABC varchar(20) NULL,
+    MED_BARRA varchar(20) NULL,
+    MED_DES varchar(100) NULL,
+    MED_REGIMS varchar(20) NULL,
+    MED_PLA18 decimal(15,2) NULL,
+    MED_PCO18 decimal(15,2) NULL
+)
+GO
+-- Benefit programmes (005 Pessoa.FrmCadBeneficio): items exchanged for points, and points by sale value.
+CREATE TABLE BeneficioProduto (
+    CodBeneficio int NOT NULL,
+    DescricaoItem varchar(100) NULL,
+    QtdPontos int NULL,
+    Valor real NULL,
+    TipoValor tinyint NULL,
+    TrocaValor tinyint NULL,
+    Imagem varbinary(max) NULL,
+    NsImg bit NULL
+)
+GO
+CREATE TABLE BeneficioFaixaPontuacao (
+    CodBeneficio int NOT NULL,
+    VendasAcimaIgual decimal(15,2) NOT NULL,
+    GeraPontos int NULL,
+    PRIMARY KEY (CodBeneficio, VendasAcimaIgual)
 )
 GO

@@ -10,7 +10,8 @@ CREATE TABLE Produto (
     DescricaoProduto varchar(100) NULL,
     CodBarra varchar(20) NULL,
     CodLinha int NULL,
-    Status char(1) NULL
+    Status char(1) NULL,
+    EmbVendaQtd int NULL
 )
 GO
 CREATE TABLE ProdPreco (
@@ -19,6 +20,9 @@ CREATE TABLE ProdPreco (
     PrecoCusto real NULL,
     PrecoFabrica real NULL,
     PrecoVenda real NULL,
+    PrecoVenda2 real NULL,
+    PrecoVenda3 real NULL,
+    PrecoVenda4 real NULL,
     PrecoMaximo decimal(15,2) NULL,
     PrecoPromocao real NULL,
     DataValPromocao datetime NULL,

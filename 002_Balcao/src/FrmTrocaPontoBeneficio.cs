@@ -32,7 +32,7 @@ namespace Balcao
             var linha = new FlowLayoutPanel { Dock = DockStyle.Fill };
             linha.Controls.AddRange(new Control[] { lblPontos, cbbTipoTroca, txtValor, btnConfirmar });
             Controls.Add(linha);
-            Load += (s, e) => lblPontos.Text = "Pontos: " + (CartoesBeneficio.Buscar(_idCadCartao)?.PontosAcum ?? 0);
+            Load += (s, e) => lblPontos.Text = "Pontos: " + (CartoesBeneficio.Buscar((float)_idCadCartao)?.PontosAcum ?? 0);
         }
 
         private void Confirmar()

@@ -7,6 +7,7 @@ using DalviZa.Db;
 using DevComponents.DotNetBar;
 using EvveTia.Classes.Produtos;
 using Janus.Windows.GridEX;
+using SelroVia._FormsUtil;
 using Soldaren.Produtos;
 using Tests.EvveTia;
 using Xunit;
@@ -91,17 +92,17 @@ namespace Tests.Soldaren
             });
         }
 
-        /// <summary>Responde com o primeiro botão (Sim/OK) às caixas de mensagem que a tela abre (as deste
+        /// <summary>Responde com o primeiro botão (Sim/OK) às caixas de mensagem (e FrmMbox) que a tela abre (as deste
         /// thread, não as dos testes que correm ao lado) e guarda os seus textos.</summary>
         internal static IDisposable Responder(List<string> mensagens)
         {
             var relogio = new Timer { Interval = 50 };
             relogio.Tick += (s, e) =>
             {
-                foreach (Form caixa in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !f.InvokeRequired && f.GetType().Name.Contains("MessageBox")).ToList())
+                foreach (Form caixa in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !f.InvokeRequired && (f.GetType().Name.Contains("MessageBox") || f is FrmMbox)).ToList())
                 {
-                    mensagens.Add(string.Join(" ", Textos(caixa)));
-                    Button botao = caixa.Controls.OfType<Button>().FirstOrDefault(); // Sim ou OK
+                    mensagens.Add(caixa is FrmMbox mbox ? mbox.Msn : string.Join(" ", Textos(caixa)));
+                    Button botao = caixa is FrmMbox ? (Button)caixa.AcceptButton : caixa.Controls.OfType<Button>().FirstOrDefault(); // Sim ou OK
                     if (botao != null) botao.PerformClick(); else caixa.Close();
                 }
             };

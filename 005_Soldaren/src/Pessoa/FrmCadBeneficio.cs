@@ -317,7 +317,7 @@ namespace Soldaren.Pessoa
             // Preselects the first pricing table so that GetSelectedDataRow has a row to return.
             cmbPrecificacao.ItemIndex = 0;
             
-            picImg.Image = Geral.RetornaIcone("dollar_sign");
+            picImg.Image = EvveTia.Classes.Geral.Geral.RetornaIcone("dollar_sign");
 
             // A Tag that is not null marks the picture as the default icon rather than a chosen
             // image.
@@ -431,7 +431,7 @@ namespace Soldaren.Pessoa
             dgBenProduto.DataSource = null;
             dgBenProduto.DataSource = lstProdutos;
 
-            picImg.Image = Geral.RetornaIcone("dollar_sign");
+            picImg.Image = EvveTia.Classes.Geral.Geral.RetornaIcone("dollar_sign");
 
             // Marks the picture as the default again for the next product.
             picImg.Tag = picImg.Image;

@@ -21,7 +21,10 @@ namespace DalviZa.Db
         // 005 Soldaren's bank-account screen.
         Gravar = INSERIR,
         Alterar = EDITAR,
-        Deletar = DELETAR
+        Deletar = DELETAR,
+        // 005 Soldaren's benefit and seller screens.
+        Incluir = INSERIR,
+        Excluir = DELETAR
 
     }
 

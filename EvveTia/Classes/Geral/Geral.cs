@@ -76,5 +76,11 @@ namespace EvveTia.Classes.Geral
         {
             return valor.ToString(CultureInfo.InvariantCulture);
         }
+
+        /// <summary>O ícone do nome: as imagens da biblioteca não estão no projeto, é um quadro em branco.</summary>
+        public static System.Drawing.Image RetornaIcone(string nome)
+        {
+            return new System.Drawing.Bitmap(32, 32);
+        }
     }
 }
