@@ -1142,6 +1142,7 @@ CREATE TABLE ContasAReceber (
     Status varchar(1) NULL,
     ChaveNFE varchar(60) NULL,
     Tipo int NULL,
+    DataCompensacao datetime NULL,
     PRIMARY KEY (CodEmpresa, NumeroLanc)
 )
 GO

@@ -14,6 +14,8 @@ using Janus.Windows.GridEX;
 
 namespace Soldaren.Financeiro
 {
+    using Geral = EvveTia.Geral;
+
     public partial class frmContasAReceber : OfficeForm
     {
         private string TipoD;
@@ -327,6 +329,7 @@ namespace Soldaren.Financeiro
                 ContasAReceber con = Temp[0];
                 con.NumeroLanc = 0;
                 con.ValorTotal = Extension.ToDecimalFloat(temp);
+                con.ValorLiquido = con.ValorTotal;
                 con.Desconto = 0;
                 ContasAReceber.GravarConta(con);
             }
@@ -498,7 +501,7 @@ namespace Soldaren.Financeiro
 
         private void tolImprimir_Click(object sender, EventArgs e)
         {
-            printJanus.ImprimirJanus(gridContasAReceber, "Contas a Receber");
+            EvveTia.Classes.Geral.printJanus.ImprimirJanus(gridContasAReceber, "Contas a Receber");
         }
 
         private void cmbStatus_SelectedIndexChanged(object sender, EventArgs e)
@@ -566,7 +569,7 @@ namespace Soldaren.Financeiro
         /// </summary>
         private void txtCodCliente_KeyPressRet(object Sender)
         {
-            Pessoa pes = Pessoa.Buscar(Convert.ToInt32(txtCodCliente.Text));
+            EvveTia.Classes.Geral.Pessoa pes = EvveTia.Classes.Geral.Pessoa.Buscar(Convert.ToInt32(txtCodCliente.Text));
             if (pes != null)
             {
                 if (pes.CodPessoa > 0)

@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DalviZa.Db;
+using EvveTia.Classes.Financeiro;
+using Janus.Windows.GridEX;
+using Soldaren.Financeiro;
+using Tests.EvveTia;
+using Xunit;
+using Ui = Tests.ValdaRo.Ui;
+using static Tests.Soldaren.CadastrosTests;
+
+namespace Tests.Soldaren
+{
+    public class ContasAReceberTests
+    {
+        public ContasAReceberTests()
+        {
+            BancoEvveTia.Ligar();
+        }
+
+        [Fact]
+        public void A_receivable_is_created_and_received_in_part_the_rest_billed_again_and_an_overpayment_refused()
+        {
+            int codigo = BancoEvveTia.NovoCodigo();
+            string documento = "DOC" + codigo;
+            var db = new DataBaseHelper();
+            db.ExecuteNonQuery("INSERT INTO DETNEW..Cidades (CodMunicipio, Nome, UF) VALUES (" + codigo + ", 'CIDADE', 'GO')");
+            db.ExecuteNonQuery("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, Cpf, CodCidade) VALUES (" + codigo + ", 'CLIENTE " + codigo + "', '12345678901', " + codigo + ")");
+            var mensagens = new List<string>();
+            Ui.Run(() =>
+            {
+                var tela = new frmContasAReceber();
+                tela.Show();
+                using (Responder(mensagens))
+                {
+                    Campo<ComboBox>(tela, "cmbTipoConta").SelectedIndex = 1; // BOLETO
+                    Campo<global::Controles.TextFieldSql>(tela, "txtCodCliente").SelectedValue = codigo;
+                    Campo<TextBox>(tela, "txtValTot").Text = "150";
+                    Campo<TextBox>(tela, "txtDesconto").Text = "0";
+                    Campo<TextBox>(tela, "txtValor").Text = "150";
+                    Campo<TextBox>(tela, "txtParcela").Text = "1";
+                    Campo<TextBox>(tela, "txtNumeroDoc").Text = documento;
+                    Campo<ToolStripButton>(tela, "tolGravar").PerformClick();
+
+                    Campo<GridEX>(tela, "gridContasAReceber").GetRows().Single(r => ((ContasAReceber)r.DataRow).ChaveNFE == documento).IsChecked = true;
+                    Campo<ToolStripButton>(tela, "tolReceber").PerformClick();
+                    Campo<DevExpress.XtraEditors.DateEdit>(tela, "DataCompensacao").DateTime = DateTime.Today;
+                    Campo<TextBox>(tela, "txtTotalRec").Text = "200";
+                    Campo<Button>(tela, "btnConfirma").PerformClick();
+                    Assert.All(ContasAReceber.Buscar(DateTime.Today, DateTime.Today, null).Where(c => c.ChaveNFE == documento), c => Assert.Equal("A", c.Status));
+                    Campo<TextBox>(tela, "txtTotalRec").Text = "100";
+                    Campo<Button>(tela, "btnConfirma").PerformClick();
+                }
+                tela.Dispose();
+            });
+            var contas = ContasAReceber.Buscar(DateTime.Today, DateTime.Today, null).Where(c => c.ChaveNFE == documento).OrderBy(c => c.NumeroLanc).ToList();
+            Assert.Equal(2, contas.Count);
+            Assert.Equal(new[] { "B", "A" }, contas.Select(c => c.Status));
+            Assert.Equal(150f, contas[0].ValorLiquido);
+            Assert.Equal(50f, contas[1].ValorLiquido);
+            Assert.All(contas, c => Assert.Equal(codigo, c.CodFornecedor));
+            Assert.Contains(mensagens, m => m.Contains("Não e aceito recebimento maior que o total"));
+            Assert.Contains(mensagens, m => m.Contains("A diferença de R$ 50"));
+        }
+    }
+}
