@@ -385,7 +385,15 @@ CREATE TABLE NFEntradaItens (
     ConfTipoOperacao int NULL,
     ConfObservacao varchar(255) NULL,
     StatusProd varchar(1) NULL,
-    StatusDiverg varchar(1) NULL
+    StatusDiverg varchar(1) NULL,
+    PisCST varchar(3) NULL,
+    PisBaseCalculo numeric(15,4) NULL,
+    PisAliquota numeric(15,4) NULL,
+    PisValor numeric(15,4) NULL,
+    CofinsCST varchar(3) NULL,
+    CofinsBaseCalculo numeric(15,4) NULL,
+    CofinsAliquota numeric(15,4) NULL,
+    CofinsValor numeric(15,4) NULL
 )
 GO
 CREATE TABLE NfEntradaProdLotes (
@@ -1386,5 +1394,28 @@ CREATE TABLE BeneficioFaixaPontuacao (
     VendasAcimaIgual decimal(15,2) NOT NULL,
     GeraPontos int NULL,
     PRIMARY KEY (CodBeneficio, VendasAcimaIgual)
+)
+GO
+-- SPED Contribuições (005 frmGeracaoSpedContrib): rates, previous credit balances and the energy and
+-- rent cost centres of a company's period (yyyyMM), and the chart of accounts of register 0500.
+CREATE TABLE SpedContribParametrizacao (
+    CodEmpresa int NOT NULL,
+    Periodo int NOT NULL,
+    PisAliquota decimal(15,4) NULL,
+    CofinsAliquota decimal(15,4) NULL,
+    SaldoPisPeriodoAnterior decimal(15,2) NULL,
+    SaldoCofinsPeriodoAnterior decimal(15,2) NULL,
+    CentroCustoEnergia int NULL,
+    CentroCustoAluguel int NULL,
+    PRIMARY KEY (CodEmpresa, Periodo)
+)
+GO
+CREATE TABLE SpedPlanoContasContabeis (
+    Chave varchar(60) NULL,
+    CodConta varchar(60) NOT NULL PRIMARY KEY,
+    NomeConta varchar(100) NULL,
+    CodNatureza varchar(2) NULL,
+    IndTipoConta varchar(1) NULL,
+    Nivel int NULL
 )
 GO

@@ -292,9 +292,9 @@ namespace Soldaren.Geral
             _dicRegistrosSped.Add("0140", bloco0.ContadorReg0140);
             // Gerar Linhas Registro 0150
             Dictionary<string, int> dicRepete = new Dictionary<string, int>();
-            List<Pessoa> lstpessoas = Bloco0DadosBd.SpedReg0150(txtDataInicial.Text.ToDateTime(), txtDataFinal.Text.ToDateTime(), codEmpresa);
+            List<EvveTia.Classes.Geral.Pessoa> lstpessoas = Bloco0DadosBd.SpedReg0150(txtDataInicial.Text.ToDateTime(), txtDataFinal.Text.ToDateTime(), codEmpresa);
             int qtdReg0150 = lstpessoas.Count;
-            foreach (Pessoa pessoa in lstpessoas)
+            foreach (EvveTia.Classes.Geral.Pessoa pessoa in lstpessoas)
             {
                 i++;
                 if (!dicRepete.ContainsKey(pessoa.Cpf))
@@ -668,8 +668,8 @@ namespace Soldaren.Geral
                         // Each bill's Pis and Cofins is its total times the rate as a percentage,
                         // rounded to 2 places. For example, 1000.00 at 1.65 gives 16.50, and at
                         // 7.60 gives 76.00.
-                        decimal valorPis = (documento.ValorTotal * (aliquotaPis / 100)).RoundDecimal(2);
-                        decimal valorCofins = (documento.ValorTotal * (aliquotaCofins / 100)).RoundDecimal(2);
+                        decimal valorPis = ((decimal)documento.ValorTotal * (aliquotaPis / 100)).RoundDecimal(2);
+                        decimal valorCofins = ((decimal)documento.ValorTotal * (aliquotaCofins / 100)).RoundDecimal(2);
                         // Each energy bill writes C500 followed by its C501 (Pis) and C505
                         // (Cofins) lines, in that order.
                         _fileTxt.WriteLine(blocoC.GerarRegC500(documento.CnpjCpf,
@@ -833,8 +833,8 @@ namespace Soldaren.Geral
                 //**********************************************************************************//
                 decimal entradaMercadoInterno = (decimal)_lstNFeItensEntrSaid.Where(l => l.CodNatOper == 0).Sum(l => l.PisBaseCalculo);
                 decimal entradaImportacao = (decimal)_lstNFeItensEntrSaid.Where(l => l.CodNatOper == 3).Sum(l => l.PisBaseCalculo);
-                decimal vlrKwhEnergia = lstDocEnergia.Sum(l => l.ValorTotal);
-                decimal vlrLocacaoImoveis = lstDocAluguel.Sum(l => l.ValorTotal);
+                decimal vlrKwhEnergia = lstDocEnergia.Sum(l => (decimal)l.ValorTotal);
+                decimal vlrLocacaoImoveis = lstDocAluguel.Sum(l => (decimal)l.ValorTotal);
 
                 decimal totalCreditosPis = entradaMercadoInterno + entradaImportacao + vlrKwhEnergia + vlrLocacaoImoveis;
                 //**********************************************************************************//
@@ -875,8 +875,8 @@ namespace Soldaren.Geral
                 //**********************************************************************************//
                 decimal entradaMercadoInternoCofins = (decimal)_lstNFeItensEntrSaid.Where(l => l.CodNatOper == 0).Sum(l => l.CofinsBaseCalculo);
                 decimal entradaImportacaoCofins = (decimal)_lstNFeItensEntrSaid.Where(l => l.CodNatOper == 3).Sum(l => l.CofinsBaseCalculo);
-                decimal vlrKwhEnergiaCofins = lstDocEnergia.Sum(l => l.ValorTotal);
-                decimal vlrLocacaoImoveisCofins = lstDocAluguel.Sum(l => l.ValorTotal);
+                decimal vlrKwhEnergiaCofins = lstDocEnergia.Sum(l => (decimal)l.ValorTotal);
+                decimal vlrLocacaoImoveisCofins = lstDocAluguel.Sum(l => (decimal)l.ValorTotal);
                 decimal totalCreditosCofins = entradaMercadoInternoCofins + entradaImportacaoCofins + vlrKwhEnergiaCofins + vlrLocacaoImoveisCofins;
 
                 //**********************************************************************************//

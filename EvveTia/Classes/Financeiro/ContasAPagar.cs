@@ -185,5 +185,9 @@ namespace EvveTia.Classes.Financeiro
             string semAcento = new string((texto ?? string.Empty).Normalize(NormalizationForm.FormD).Where(ch => CharUnicodeInfo.GetUnicodeCategory(ch) != UnicodeCategory.NonSpacingMark).ToArray()).ToUpperInvariant();
             return semAcento.Length > tamanho ? semAcento.Substring(0, tamanho) : semAcento.PadRight(tamanho);
         }
+
+        /// <summary>CNPJ ou CPF do fornecedor (SPED Contribuições).</summary>
+        [Coluna(NAO_MAPEADA = true)]
+        public string CnpjCpf { get; set; }
     }
 }

@@ -44,6 +44,15 @@ namespace EvveTia.Classes.Notas
         public string NomePessoa { get; set; }
         [Coluna(NAO_MAPEADA = true)]
         public string NomeEmpresa { get; set; }
+        /// <summary>SPED: 0 nota de entrada, 1 de saída.</summary>
+        [Coluna(NAO_MAPEADA = true)]
+        public int TipoNF { get; set; }
+        /// <summary>SPED: modelo do documento, "55" NF-e, "65" NFC-e.</summary>
+        [Coluna(NAO_MAPEADA = true)]
+        public string Modelo { get; set; }
+        /// <summary>SPED: situação do documento, "00" regular, "02" cancelado.</summary>
+        [Coluna(NAO_MAPEADA = true)]
+        public string CodSituacaoNF { get; set; }
     }
 
     /// <summary>
@@ -114,6 +123,26 @@ namespace EvveTia.Classes.Notas
         /// </summary>
         [Coluna(NAO_MAPEADA = true)]
         public int CodPessoa { get; set; }
+        public string PisCST { get; set; }
+        public float PisBaseCalculo { get; set; }
+        public float PisAliquota { get; set; }
+        public float PisValor { get; set; }
+        public string CofinsCST { get; set; }
+        public float CofinsBaseCalculo { get; set; }
+        public float CofinsAliquota { get; set; }
+        public float CofinsValor { get; set; }
+        /// <summary>SPED: 0 nota de entrada, 1 de saída.</summary>
+        [Coluna(NAO_MAPEADA = true)]
+        public int TipoNF { get; set; }
+        /// <summary>SPED: "0" entrada, "1" saída.</summary>
+        [Coluna(NAO_MAPEADA = true)]
+        public string TipoOperacao { get; set; }
+        /// <summary>SPED: situação do documento, "00" regular, "02" cancelado.</summary>
+        [Coluna(NAO_MAPEADA = true)]
+        public string CodSituacaoNF { get; set; }
+        /// <summary>SPED: origem da entrada, 0 mercado interno, 3 importação.</summary>
+        [Coluna(NAO_MAPEADA = true)]
+        public int CodNatOper { get; set; }
     }
 
     /// <summary>

@@ -67,19 +67,11 @@ namespace EvveTia.Classes.Notas
     }
 
     /// <summary>
-    /// Item da nota de saída (DETNEW..NFSaidaItens), com PIS, COFINS e IPI.
+    /// Item da nota de saída (DETNEW..NFSaidaItens), com a base do IPI (PIS e COFINS vêm de NFBaseItens).
     /// </summary>
     [DataBase(NOME = "DETNEW..")]
     public class NFSaidaItens : NFBaseItens
     {
-        public string PisCST { get; set; }
-        public float PisBaseCalculo { get; set; }
-        public float PisAliquota { get; set; }
-        public float PisValor { get; set; }
-        public string CofinsCST { get; set; }
-        public float CofinsBaseCalculo { get; set; }
-        public float CofinsAliquota { get; set; }
-        public float CofinsValor { get; set; }
         public float IpiBaseCalculo { get; set; }
 
         private const string SqlItens = "SELECT NFSaidaItens.*, Produto.DescricaoProduto, NfSaidaCab.DataEmissao, NfSaidaCab.CodPessoa, Pessoa.Nome AS NomePessoa FROM DETNEW..NFSaidaItens " +
