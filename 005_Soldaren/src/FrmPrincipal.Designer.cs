@@ -537,7 +537,7 @@ namespace Soldaren
             // 
             // fechaCaixaToolStripMenuItem
             // 
-            this.fechaCaixaToolStripMenuItem.AccessibleDescription = "Balcao.FrmFechamentoOperador";
+            this.fechaCaixaToolStripMenuItem.AccessibleDescription = "Balcao.Restrito.FrmFechamentoOperadorNovo";
             this.fechaCaixaToolStripMenuItem.AccessibleName = "1";
             this.fechaCaixaToolStripMenuItem.Name = "fechaCaixaToolStripMenuItem";
             this.fechaCaixaToolStripMenuItem.Size = new System.Drawing.Size(165, 22);

@@ -14,6 +14,10 @@ using EvveTia.Classes.AcessoDados;
 using EvveTia.Classes.Config;
 using EvveTiaras;
 using Soldaren.Estoque;
+using Soldaren.Geral;
+using Gerenciador = EvveTia.Classes.AcessoDados.Gerenciador;
+using frmViewReport = SelroVia._FormsReport.frmViewReport;
+using frmRptViewDesigner = SelroVia._FormsUtil.frmRptViewDesigner;
 
 namespace Soldaren
 {
@@ -403,7 +407,7 @@ namespace Soldaren
 
         private void criarRelatorioToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            EvveTia.Classes.Forms.Report.frmRptViewDesigner report = new frmRptViewDesigner();
+            frmRptViewDesigner report = new frmRptViewDesigner();
             report.Show();
         }
 
@@ -450,7 +454,7 @@ namespace Soldaren
             Form NovaForm = Controle.AbrirForm(Nome);
             if (NovaForm != null)
             {
-                ((Balcao.FrmFechamentoOperador)NovaForm).Adm = true;
+                ((Balcao.Restrito.FrmFechamentoOperadorNovo)NovaForm).Adm = true;
                 NovaForm.Show();
             }
         }
@@ -476,7 +480,7 @@ namespace Soldaren
 
         private void geradorRelatorioToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            EvveTia.Forms.Report.FrmReportFacil frmReport = new EvveTia.Forms.Report.FrmReportFacil();
+            SelroVia._FormsReport.FrmReportFacil frmReport = new SelroVia._FormsReport.FrmReportFacil();
             frmReport.MdiParent = this;
             frmReport.Show();
         }

@@ -15,6 +15,11 @@ using Balcao.Restrito;
 using System.Diagnostics;
 using System.Text;
 using DevComponents.DotNetBar;
+using Soldaren.Geral;
+using ConfigPermADM = SelroVia._ClassesUtil.ConfigPermADM;
+using frmViewReport = SelroVia._FormsReport.frmViewReport;
+using frmRptViewDesigner = SelroVia._FormsUtil.frmRptViewDesigner;
+using FrmReportFacil = SelroVia._FormsReport.FrmReportFacil;
 namespace Soldaren
 {
     public partial class frmMdiFacil : DevComponents.DotNetBar.Office2007RibbonForm
@@ -597,7 +602,7 @@ namespace Soldaren
             Form tela = Controle.AbrirForm(form);
             if (tela != null)
             {
-                ((Balcao.FrmFechamentoOperador)tela).Adm = true;
+                ((Balcao.Restrito.FrmFechamentoOperadorNovo)tela).Adm = true;
                 tela.Show();
             }
 
@@ -797,7 +802,7 @@ namespace Soldaren
                 case 12:
                     return "Balcao.Restrito.FrmBalanco";
                 case 13:
-                    return "Balcao.FrmFechamentoOperador";
+                    return "Balcao.Restrito.FrmFechamentoOperadorNovo";
                 case 14:
                     return "Balcao.Restrito.FrmInvSNGPC";
                 case 15:
@@ -835,7 +840,7 @@ namespace Soldaren
                     Process.Start(psi2);
                     break;
                 case 22:
-                    Form lblC22 = Controle.AbrirForm((Form)new EvveTia.Forms.FrmEntregas());
+                    Form lblC22 = Controle.AbrirForm((Form)new SelroVia._FormsCaixa.FrmEntregas());
                     lblC22.MdiParent = this;
                     lblC22.Show();
                     break;
@@ -1929,7 +1934,7 @@ namespace Soldaren
             this.btnInfoVendas.Click += new System.EventHandler(this.ItemMenuClic_Click);
 
             this.btnFechaCaixa.AccessibleDefaultActionDescription = "FechaCaixa";
-            this.btnFechaCaixa.AccessibleDescription = "Balcao.FrmFechamentoOperador";
+            this.btnFechaCaixa.AccessibleDescription = "Balcao.Restrito.FrmFechamentoOperadorNovo";
             this.btnFechaCaixa.AccessibleName = "1";
             this.btnFechaCaixa.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
             this.btnFechaCaixa.Cursor = System.Windows.Forms.Cursors.Hand;

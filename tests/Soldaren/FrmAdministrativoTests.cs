@@ -10,18 +10,19 @@ using DevExpress.XtraBars.Ribbon;
 using EvveTia.Classes.AcessoDados;
 using Soldaren;
 using Soldaren.Geral;
+using Tests.Balcao;
 using Tests.EvveTia;
 using Xunit;
 using Ui = Tests.ValdaRo.Ui;
 
 namespace Tests.Soldaren
 {
-    public class FrmAdministrativoTests : IClassFixture<LicencaFixture>, IDisposable
+    public class FrmAdministrativoTests : IClassFixture<BalcaoFixture>, IDisposable
     {
         private readonly string _conexao = ConfigurationManager.ConnectionStrings["ConnectionString"].ConnectionString;
         private readonly string _pastaAnterior = Environment.CurrentDirectory;
 
-        public FrmAdministrativoTests(LicencaFixture licenca)
+        public FrmAdministrativoTests(BalcaoFixture servicos)
         {
             BancoEvveTia.Ligar();
             Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "soldaren-" + Guid.NewGuid().ToString("N"))).FullName;
@@ -44,6 +45,27 @@ namespace Tests.Soldaren
                 Assert.Equal("http://127.0.0.1/SNGPC/ws/WsSNGPC.asmx", Controle.WsSn.Url);
                 Assert.False(Campo<RibbonControl>(adm, "ribbon").Enabled);
                 adm.Dispose();
+            });
+        }
+
+        [Fact]
+        public void Without_the_connection_list_the_ini_names_the_services_and_the_PBM_server_the_database()
+        {
+            File.Delete("XmlMultiConexoes.xml");
+            Ui.Run(() =>
+            {
+                try
+                {
+                    var adm = new FrmAdministrativo();
+                    adm.Show();
+                    Assert.Equal("http://127.0.0.1:8090/Ws/WsSNGPC.asmx", Controle.WsSn.Url);
+                    Assert.Equal("Data Source=127.0.0.1,1433;User ID=sa;Password=sa;Initial Catalog=soldarenNEW", DAL.StringConnection);
+                    adm.Dispose();
+                }
+                finally
+                {
+                    DAL.StringConnection = DataBaseHelper.UrlBanco = _conexao;
+                }
             });
         }
 

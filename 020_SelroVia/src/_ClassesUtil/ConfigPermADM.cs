@@ -50,5 +50,15 @@ namespace SelroVia._ClassesUtil
         }
 
 
+        /// <summary>
+        /// The same check, giving the login of the user who authorised it (left as it was when no
+        /// login was asked).
+        /// </summary>
+        public static bool Validar(string Funcao, string DepAtual, ref string usuario)
+        {
+            bool valido = Validar(Funcao, DepAtual, out Usuario login);
+            if (login.Login != null) usuario = login.Login;
+            return valido;
+        }
     }
 }
