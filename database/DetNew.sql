@@ -216,6 +216,7 @@ CREATE TABLE ProdPreco (
     DataValPromocao datetime NULL,
     PercDesconto real NULL,
     PrecoDelimitador real NULL,
+    PerCom real NULL,
     PRIMARY KEY (CodEmpresa, CodProduto)
 )
 GO
@@ -1354,5 +1355,12 @@ GO
 CREATE TABLE Bancos (
     NumBanco int NOT NULL PRIMARY KEY,
     NomeBanco varchar(60) NULL
+)
+GO
+-- 020 SelroVia frmProduto: the convênios of each PBM programme (CodPbm = the programme's place in its list).
+CREATE TABLE PbmConvenios (
+    CodPbm int NOT NULL,
+    Descricao varchar(60) NOT NULL,
+    PRIMARY KEY (CodPbm, Descricao)
 )
 GO

@@ -103,5 +103,14 @@ namespace EvveTia.Classes.Produtos
                 meses.Rows.Add(mes.Year, mes.Month, vendas.Rows.Cast<DataRow>().Where(r => Convert.ToDateTime(r["DataHora_cf"]).Year == mes.Year && Convert.ToDateTime(r["DataHora_cf"]).Month == mes.Month).Sum(r => Convert.ToDouble(r["Quantidade_cf"])));
             return meses;
         }
+
+        /// <summary>
+        /// Movimentações do produto na loja no período: todas (entradas, transferências, vendas, notas
+        /// de saída e ajustes, como a busca por loja e produto) com movimentoCompleto, só os ajustes sem ele.
+        /// </summary>
+        public static DataTable BuscarHistoricoProd(DateTime dataIni, DateTime dataFim, int codEmpresa, long codProduto, bool movimentoCompleto)
+        {
+            return movimentoCompleto ? BuscarHistoricoProd(codEmpresa, codProduto, dataIni, dataFim) : BuscarHistoricoProd(dataIni, dataFim, codEmpresa, codProduto);
+        }
     }
 }

@@ -115,5 +115,10 @@ namespace EvveTia.Classes.Produtos
             if (replicar) DAL.ExecuteNonQuery(comando);
             else DAL.ExecuteNonQuerySR(comando);
         }
+
+        /// <summary>
+        /// Percentual de comissão do vendedor sobre o preço na loja.
+        /// </summary>
+        public float PerCom { get; set; }
     }
 }

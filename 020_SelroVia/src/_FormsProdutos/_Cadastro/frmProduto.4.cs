@@ -186,7 +186,7 @@ namespace SelroVia._FormsProdutos._Cadastro
                 // owns it. The message shows the first such product.
                 if (listaCodBarra.Where(i => i.CodProduto != txtCodProduto.EditValue.ToInt32()).ToList().Count > 0)
                 {
-                    int codigoProduto =
+                    long codigoProduto =
                         listaCodBarra.Where(l => l.CodProduto != txtCodProduto.EditValue.ToInt32()).FirstOrDefault().CodProduto;
                     Mbox.Show("Código de Barra já foi Cadastrado no Código Produto " + codigoProduto.ToString().ToUpper(), MboxBtn.Ok, MboxImg.Informacao, MboxTamanho.Pequena, MboxRedimensionar.Nao);
                     xtcProduto.SelectedTabPage = xtpDadosProduto;
@@ -211,7 +211,7 @@ namespace SelroVia._FormsProdutos._Cadastro
                         if (listaCodBarra.Count > 0)
                             if (listaCodBarra.Where(l => l.CodProduto != prodCodBarra.CodProduto).ToList().Count > 0)
                             {
-                                int codigoProduto =
+                                long codigoProduto =
                                     listaCodBarra.Where(l => l.CodProduto != prodCodBarra.CodProduto).FirstOrDefault().CodProduto;
                                 Mbox.Show("Código de Barra " + prodCodBarra.CodBarra + " já foi Cadastrado no Código Produto " + codigoProduto.ToString().ToUpper(), MboxBtn.Ok, MboxImg.Informacao, MboxTamanho.Pequena, MboxRedimensionar.Nao);
                                 xtcProduto.SelectedTabPage = xtpDadosProduto;

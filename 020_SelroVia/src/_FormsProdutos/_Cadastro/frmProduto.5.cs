@@ -248,7 +248,7 @@ namespace SelroVia._FormsProdutos._Cadastro
                 // goes to the catch below.
                 var _ = new ProdCorrelCodBarra
                 {
-                    CodPessoa = (long)pes.CodPessoa,
+                    CodPessoa = (int)pes.CodPessoa,
                     CodProduto = txtCodProduto.EditValue.ToInt32(),
                     CodBarra = txtCodBarraCorrel.Text,
                     DescricaoProduto = txtDescricaoProduto.Text,

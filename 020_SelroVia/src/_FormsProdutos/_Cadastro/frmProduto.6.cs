@@ -14,17 +14,12 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraTab;
 using EvveTia;
 using EvveTia.Classes.Config;
-using EvveTia.Classes.Fiscal;
-using EvveTia.Classes.Frente_Caixa;
 using EvveTia.Classes.Geral;
 using EvveTia.Classes.Produtos;
 using EvveTia.Forms;
-using EvveTia.Forms.Ent_Saida;
-using EvveTia.Forms.Outros;
 using SelroVia._ClassesUtil;
-using SelroVia._FormsRelatorios;
-using SelroVia._FormsSngpc;
-using WebSNGPC;
+using ConfigPermissao = SelroVia._ClassesUtil.ConfigPermissao;
+using Geral = EvveTia.Classes.Geral.Geral;
 
 namespace SelroVia._FormsProdutos._Cadastro
 {

@@ -4,18 +4,6 @@ namespace SelroVia._FormsProdutos._Cadastro
 {
     public partial class frmProduto : DevExpress.XtraEditors.XtraForm
     {
-        private DevExpress.XtraEditors.ButtonEdit txtCodProduto;
-        public DevExpress.XtraEditors.TextEdit txtQuantEmbFP;
-        private DevExpress.XtraEditors.LookUpEdit cmbEmbFP;
-        private DevExpress.XtraTab.XtraTabControl xtcProduto;
-        private DevExpress.XtraTab.XtraTabPage xtpPbm;
-        private DevExpress.XtraEditors.SpinEdit txtPrecoFP;
-        private DevExpress.XtraEditors.SpinEdit seValorFP;
-        private DevExpress.XtraGrid.Views.Grid.GridView dgvFPop;
-        private System.Windows.Forms.BindingSource prodFpopularBindingSource;
-        private DevExpress.XtraEditors.LookUpEdit cbbLojaFp;
-        private DevExpress.XtraEditors.SimpleButton btnEditarProdFp;
-        private System.ComponentModel.IContainer components;
 
         private void txtPrecoFP_Leave(object sender, System.EventArgs e)
         {

@@ -336,6 +336,13 @@ namespace SelroVia._FormsProdutos._Cadastro
             InitializeComponent();
         }
 
+        /// <summary>
+        /// The administrative program opens the screen by its type, which hands no login.
+        /// </summary>
+        public frmProduto() : this(string.Empty)
+        {
+        }
+
         public long CodigoProduto { get; set; }
         /// <summary>
         /// Defaults to false. A caller that reads it after the form closes sees false unless a

@@ -847,98 +847,31 @@ namespace SelroVia._FormsProdutos._Cadastro
 
         }
 
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem39;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem38;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem41;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem42;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem43;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem46;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem47;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem48;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem51;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem55;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem52;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem53;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem54;
         /// <summary>
         /// Custom constraints pin this grid at 307 wide while a max height of 0 leaves the height
         /// free. Extra width therefore goes to the store grid next to it: 307 + 1043 = 1350.
         /// </summary>
-        private DevExpress.XtraLayout.LayoutControlItem lciGridPromocoes;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem49;
         /// <summary>
         /// The three store-item buttons are fixed at 36x34 and stacked in the x=1314 column at y
         /// 40, 74 and 108.
         /// </summary>
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem57;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem58;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem59;
-        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem2;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem67;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem50;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem44;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem45;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem33;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem56;
-        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem1;
 
 
-        private DevExpress.XtraEditors.LookUpEdit cmbConvenioPbm;
-        private System.Windows.Forms.Label lblConvPbm;
-        private DevExpress.XtraEditors.LookUpEdit cmbProgramasPbm;
-        private System.Windows.Forms.Label label34;
-        private System.Windows.Forms.Label label33;
-        private DevExpress.XtraEditors.TextEdit txtQuantEmbFP;
         /// <summary>
         /// The Farmácia Popular editors and the dgcFPop grid share this source. Selecting a grid
         /// row moves Current, and the editors then show that row. OnPropertyChanged writes each
         /// edit back to the row immediately.
         /// </summary>
-        private System.Windows.Forms.BindingSource prodFpopularBindingSource;
-        private System.Windows.Forms.Label label31;
-        private DevExpress.XtraEditors.LookUpEdit cmbEmbFP;
-        private System.Windows.Forms.Label label32;
 
-        private DevExpress.XtraEditors.SpinEdit txtPrecoFP;
-        private DevExpress.XtraTab.XtraTabControl xtcProduto;
-        private DevExpress.XtraTab.XtraTabPage xtpDadosProduto;
-        private DevExpress.XtraTab.XtraTabPage xtpDadosLoja;
         /// <summary>
         /// The tab starts disabled and its cgFpop group hidden, so the programme editor can't be
         /// reached until code changes both.
         /// </summary>
-        private DevExpress.XtraTab.XtraTabPage xtpPbm;
-        private DevExpress.XtraEditors.GroupControl groupControl1;
 
-        private DevExpress.XtraEditors.GroupControl cgFpop;
-        private DevExpress.XtraEditors.SimpleButton btnSalvarProdFp;
-        private DevExpress.XtraEditors.SimpleButton btnEditarProdFp;
-        private DevExpress.XtraEditors.SimpleButton btnDeletarProdFp;
-        private DevExpress.XtraEditors.SimpleButton btnNovoProdFp;
-        private DevExpress.XtraEditors.LookUpEdit cbbLojaFp;
-        private System.Windows.Forms.Label label2;
-        private DevExpress.XtraGrid.GridControl dgcFPop;
-        private DevExpress.XtraGrid.Views.Grid.GridView dgvFPop;
-        private DevExpress.XtraGrid.Columns.GridColumn colCodEmpresa1;
-        private DevExpress.XtraGrid.Columns.GridColumn colUN;
-        private DevExpress.XtraGrid.Columns.GridColumn colQuantEmb;
-        private DevExpress.XtraGrid.Columns.GridColumn colPreco;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn1;
-        private DevExpress.XtraEditors.SpinEdit seValorFP;
-        private System.Windows.Forms.Label label1;
-        private DevExpress.XtraTab.XtraTabPage xtpCorrelacao;
         /// <summary>
         /// cbbLojaFp lists these stores by EmpresaFullCnpj but stores CodEmpresa into the bound
         /// row.
         /// </summary>
-        private System.Windows.Forms.BindingSource empresaNfBindingSource;
-        private DevExpress.XtraTab.XtraTabPage xtpAlteracaoMovimentacao;
-        private DevExpress.XtraTab.XtraTabControl xtpAltMovPrincipal;
-        private DevExpress.XtraTab.XtraTabPage xtpAlteracao;
-        private DevExpress.XtraTab.XtraTabPage xtpMovimentacao;
-        private DevExpress.XtraTab.XtraTabPage xtpDemostrativoCompra;
-        private _FormsProdutos._Produto.ucProdutoDemostrativoComprasProduto ucProdutoDemostrativoComprasProduto1;
-        private DevExpress.XtraBars.BarToggleSwitchItem barToggleSwitchItem1;
 
     }
 }
