@@ -69,6 +69,7 @@ namespace DevExpress.Data
                 case DataRow r: { var c = r.Table.Columns[field]; return c == null ? null : r[c]; }
                 case IDictionary d: return d.Contains(field) ? d[field] : null;
             }
+            if (field.Contains(".")) { row = Dono(row, ref field); if (row == null) return null; }
             var p = FindProperty(row, field);
             return p?.GetValue(row);
         }
@@ -81,6 +82,7 @@ namespace DevExpress.Data
                 case DataRow r: { var c = r.Table.Columns[field]; if (c == null) return false; r[c] = ToType(value, c.DataType) ?? DBNull.Value; return true; }
                 case IDictionary d: d[field] = value; return true;
             }
+            if (field.Contains(".")) { row = Dono(row, ref field); if (row == null) return false; }
             var p = FindProperty(row, field);
             if (p == null || p.IsReadOnly) return false;
             p.SetValue(row, ToType(value, p.PropertyType));
@@ -93,6 +95,16 @@ namespace DevExpress.Data
             if (list is ITypedList tl) { foreach (PropertyDescriptor p in tl.GetItemProperties(null)) if (string.Equals(p.Name, field, StringComparison.OrdinalIgnoreCase)) return p.PropertyType; }
             if (list.Count > 0 && list[0] != null) return FindProperty(list[0], field)?.PropertyType;
             return null;
+        }
+        /// <summary>
+        /// A nested field ("BProdEstoque.Quantidade"): the object that holds its last part, and that part.
+        /// </summary>
+        static object Dono(object row, ref string field)
+        {
+            string[] partes = field.Split('.');
+            for (int i = 0; i < partes.Length - 1 && row != null; i++) row = FindProperty(row, partes[i])?.GetValue(row);
+            field = partes[partes.Length - 1];
+            return row;
         }
         static PropertyDescriptor FindProperty(object row, string field)
         {

@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTab;
+using EvveTia.Classes.AcessoDados;
+using EvveTia.Classes.Produtos;
+using SelroVia._FormsProdutos._Cadastro;
+using Tests.EvveTia;
+using Xunit;
+using Atendente = Tests.SelroVia.ChamadasComunsTests.Atendente;
+using static Tests.SelroVia.TelasTests;
+
+namespace Tests.SelroVia
+{
+    /// <summary>
+    /// The product screen runs as in the store: pt-BR culture, store 1.
+    /// </summary>
+    public class ProdutoTests : IDisposable
+    {
+        private readonly CultureInfo _cultura = CultureInfo.CurrentCulture;
+
+        public void Dispose() { CultureInfo.CurrentCulture = _cultura; }
+
+        public ProdutoTests()
+        {
+            BancoEvveTia.Ligar();
+            CultureInfo.CurrentCulture = new CultureInfo("pt-BR");
+            // The screen's lookups pick their first row; a product needs one of each.
+            foreach (string sql in new[]
+            {
+                "IF NOT EXISTS (SELECT 1 FROM DETNEW..ProdTipo) INSERT INTO DETNEW..ProdTipo (CodTipoProduto, Descricao) VALUES (1, 'MEDICAMENTO')",
+                "IF NOT EXISTS (SELECT 1 FROM DETNEW..ProdGrupoPreco) INSERT INTO DETNEW..ProdGrupoPreco (CodGrupoPreco, Descricao) VALUES (1, 'GERAL')",
+                "IF NOT EXISTS (SELECT 1 FROM DETNEW..ProdGrupo) INSERT INTO DETNEW..ProdGrupo (CodGrupo, Descricao) VALUES (1, 'GENERICOS')",
+                "IF NOT EXISTS (SELECT 1 FROM DETNEW..ProdFabricante) INSERT INTO DETNEW..ProdFabricante (CodFabricante, NomeFantasia) VALUES (1, 'EMS')",
+                "IF NOT EXISTS (SELECT 1 FROM DETNEW..ProdLinha) INSERT INTO DETNEW..ProdLinha (CodLinha, Descricao) VALUES (1, 'FARMA')",
+                "IF NOT EXISTS (SELECT 1 FROM DETNEW..ProdPrincipioAtivo) INSERT INTO DETNEW..ProdPrincipioAtivo (CodPrincipioAtivo, Descricao) VALUES (1, 'DIPIRONA')",
+                // A new product takes the second pricing rule.
+                "IF NOT EXISTS (SELECT 1 FROM DETNEW..ProdPrecificacao WHERE CodPrecificacao = 9001) INSERT INTO DETNEW..ProdPrecificacao (CodPrecificacao, DescricaoPrecificacao) VALUES (9001, 'PADRAO')",
+                "IF NOT EXISTS (SELECT 1 FROM DETNEW..ProdPrecificacao WHERE CodPrecificacao = 9002) INSERT INTO DETNEW..ProdPrecificacao (CodPrecificacao, DescricaoPrecificacao) VALUES (9002, 'PADRAO 2')",
+                "IF NOT EXISTS (SELECT 1 FROM DETNEW..ProdCstIcms) INSERT INTO DETNEW..ProdCstIcms (Cst, Descricao) VALUES ('00', 'TRIBUTADA')",
+                "IF NOT EXISTS (SELECT 1 FROM DETNEW..ProdCstPis) INSERT INTO DETNEW..ProdCstPis (Cst, Descricao) VALUES ('01', 'TRIBUTAVEL')",
+            })
+                DAL.ExecuteNonQuery(CommandSql.Select(sql));
+        }
+
+        private static object Chamar(object dono, string metodo, params object[] argumentos)
+        {
+            return dono.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dono, argumentos);
+        }
+
+        /// <summary>
+        /// A new product's data on the screen: description, main barcode, and the store fields that
+        /// "incluir" copies to every store.
+        /// </summary>
+        private static void Preencher(frmProduto tela, string descricao, string barra)
+        {
+            Campo<TextEdit>(tela, "txtDescricaoProduto").Text = descricao;
+            Campo<ButtonEdit>(tela, "txtCodBarra").EditValue = barra;
+            Campo<SpinEdit>(tela, "txtPrecoFabrica").Value = 6m;
+            Campo<SpinEdit>(tela, "txtPrecoCusto").Value = 5m;
+            Campo<SpinEdit>(tela, "txtPrecoMaximo").Value = 12m;
+            Campo<SpinEdit>(tela, "txtPrecoVenda").Value = 10.5m;
+            Campo<SpinEdit>(tela, "txtAliquotaIcms").Value = 18m;
+            Campo<XtraTabControl>(tela, "xtcProduto").SelectedTabPage = Campo<XtraTabPage>(tela, "xtpDadosLoja");
+            Application.DoEvents();
+            Campo<SimpleButton>(tela, "btnIncluirItenLoja").PerformClick();
+        }
+
+        [Fact]
+        public void A_product_is_saved_with_its_prices_barcodes_and_stock_and_found_again_by_its_code()
+        {
+            string barra = "789" + BancoEvveTia.NovoCodigo(), adicional = "790" + BancoEvveTia.NovoCodigo();
+            long codigo;
+            using (var tela = new frmProduto("TESTE"))
+            using (var atendente = new Atendente("btnSim"))
+            {
+                tela.Show();
+                Application.DoEvents();
+                codigo = Convert.ToInt64(Campo<ButtonEdit>(tela, "txtCodProduto").EditValue);
+                Preencher(tela, "DIPIRONA 500MG", barra);
+                ((List<ProdCodBarra>)Campo<BindingSource>(tela, "bindingSourceCodBarra").DataSource).Add(new ProdCodBarra { CodProduto = codigo, CodBarra = adicional });
+                // The stock is typed in the store grid, on store 1's row.
+                var grade = Campo<GridView>(tela, "dgvProdutoLoja");
+                int linha = Enumerable.Range(0, grade.RowCount).Single(l => ((ProdutoBase)grade.GetRow(l)).BProdLoja.CodEmpresa == 1);
+                grade.SetRowCellValue(linha, grade.Columns["BProdEstoque.Quantidade"], 7);
+                Campo<BarLargeButtonItem>(tela, "btnGravarProduto").PerformClick();
+                Assert.Contains("CADASTRO GRAVADO COM SUCESSO.", atendente.Mensagens);
+
+                // The search box on the toolbar: the code, then Enter.
+                Chamar(tela, "btnNovoProduto_ItemClick", null, null);
+                var pesquisa = new ButtonEdit { EditValue = codigo.ToString() };
+                Chamar(tela, "btnTxtPesquisarProduto_KeyDown", pesquisa, new KeyEventArgs(Keys.Return));
+                Assert.Equal("DIPIRONA 500MG", Campo<TextEdit>(tela, "txtDescricaoProduto").Text);
+                Assert.Equal(barra, Campo<ButtonEdit>(tela, "txtCodBarra").EditValue);
+                Assert.Equal(new[] { adicional }, ((List<ProdCodBarra>)Campo<BindingSource>(tela, "bindingSourceCodBarra").DataSource).Select(b => b.CodBarra));
+                var lojas = (List<ProdutoBase>)Campo<BindingSource>(tela, "produtoBaseBindingSource").DataSource;
+                ProdutoBase loja1 = lojas.Single(l => l.BProdLoja.CodEmpresa == 1);
+                Assert.Equal(10.5f, loja1.BProdPreco.PrecoVenda);
+                Assert.Equal(12f, loja1.BProdPreco.PrecoMaximo);
+                Assert.Equal(7, loja1.BProdEstoque.Quantidade);
+            }
+            Assert.Equal(codigo, ProdCodBarra.ListProdCodBarra(adicional).Single().CodProduto);
+        }
+    }
+}
