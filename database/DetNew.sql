@@ -1357,13 +1357,6 @@ CREATE TABLE Bancos (
     NomeBanco varchar(60) NULL
 )
 GO
--- 020 SelroVia frmProduto: the convênios of each PBM programme (CodPbm = the programme's place in its list).
-CREATE TABLE PbmConvenios (
-    CodPbm int NOT NULL,
-    Descricao varchar(60) NOT NULL,
-    PRIMARY KEY (CodPbm, Descricao)
-)
-GO
 
 CREATE TABLE RecImsCab (
     CodEmpresa INT NOT NULL,

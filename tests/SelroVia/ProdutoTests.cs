@@ -107,5 +107,62 @@ namespace Tests.SelroVia
             }
             Assert.Equal(codigo, ProdCodBarra.ListProdCodBarra(adicional).Single().CodProduto);
         }
-    }
+    
+        [Fact]
+        public void A_barcode_of_another_product_stops_the_save_and_a_code_taken_meanwhile_moves_the_product_to_the_next_one()
+        {
+            long outro = BancoEvveTia.NovoCodigo();
+            string barraOutro = "789" + outro, barra = "791" + BancoEvveTia.NovoCodigo();
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodBarra) VALUES (" + outro + ", 'OUTRO', @Barra)", "@Barra", barraOutro);
+            long proposto;
+            using (var tela = new frmProduto("TESTE"))
+            using (var atendente = new Atendente("btnSim"))
+            {
+                tela.Show();
+                Application.DoEvents();
+                proposto = Convert.ToInt64(Campo<ButtonEdit>(tela, "txtCodProduto").EditValue);
+                Preencher(tela, "NOVALGINA", barraOutro);
+                Campo<BarLargeButtonItem>(tela, "btnGravarProduto").PerformClick();
+                Assert.Contains("CÓDIGO DE BARRA JÁ FOI CADASTRADO NO CÓDIGO PRODUTO " + outro, atendente.Mensagens);
+                Assert.False(Produto.Exists(proposto));
+
+                // Another station saves a product under the proposed code first.
+                ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodBarra) VALUES (" + proposto + ", @Descricao, '')", "@Descricao", "DE OUTRA ESTACAO");
+                Campo<ButtonEdit>(tela, "txtCodBarra").EditValue = barra;
+                Campo<BarLargeButtonItem>(tela, "btnGravarProduto").PerformClick();
+                Assert.Contains("CADASTRO GRAVADO COM SUCESSO.", atendente.Mensagens);
+            }
+            long codigo = ProdCodBarra.ListProdCodBarra(barra).Single().CodProduto;
+            Assert.NotEqual(proposto, codigo);
+            Assert.Equal("NOVALGINA", Produto.Buscar(codigo).DescricaoProduto);
+            Assert.Equal("DE OUTRA ESTACAO", Produto.Buscar(proposto).DescricaoProduto);
+            Assert.Equal(10.5f, ProdPreco.Buscar(codigo, 1).PrecoVenda);
+        }
+
+        [Fact]
+        public void A_pbm_product_keeps_its_programme_and_agreement()
+        {
+            string convenio = BancoEvveTia.NovaChave("CONV");
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..PBMConvenios (CodPbm, CodConv, Descricao) VALUES (2, @Descricao, @Descricao)", "@Descricao", convenio);
+            using (var tela = new frmProduto("TESTE"))
+            using (new Atendente("btnSim"))
+            {
+                tela.Show();
+                Application.DoEvents();
+                long codigo = Convert.ToInt64(Campo<ButtonEdit>(tela, "txtCodProduto").EditValue);
+                Campo<LookUpEdit>(tela, "cmbProdPbm").ItemIndex = 1;
+                Campo<LookUpEdit>(tela, "cmbProgramasPbm").ItemIndex = 1;
+                var convenios = Campo<LookUpEdit>(tela, "cmbConvenioPbm");
+                convenios.ItemIndex = ((List<global::EvveTia.Classes.Geral.PbmConvenios>)convenios.Properties.DataSource).FindIndex(c => c.Descricao == convenio);
+                Preencher(tela, "GLIFAGE", "792" + BancoEvveTia.NovoCodigo());
+                Campo<BarLargeButtonItem>(tela, "btnGravarProduto").PerformClick();
+                Assert.Equal("EPHARMA - " + convenio, ProdPbm.Find(codigo).NomePbm);
+
+                Chamar(tela, "btnTxtPesquisarProduto_KeyDown", new ButtonEdit { EditValue = codigo.ToString() }, new KeyEventArgs(Keys.Return));
+                Assert.Equal("SIM", Campo<LookUpEdit>(tela, "cmbProdPbm").Text);
+                Assert.Equal("EPHARMA", Campo<LookUpEdit>(tela, "cmbProgramasPbm").Text);
+                Assert.Equal(convenio, convenios.Text);
+            }
+        }
+}
 }
