@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -162,6 +163,36 @@ namespace Tests.SelroVia
                 Assert.Equal("SIM", Campo<LookUpEdit>(tela, "cmbProdPbm").Text);
                 Assert.Equal("EPHARMA", Campo<LookUpEdit>(tela, "cmbProgramasPbm").Text);
                 Assert.Equal(convenio, convenios.Text);
+            }
+        }
+
+        [Fact]
+        public void The_tax_data_of_a_new_product_comes_from_imendes_by_its_barcode()
+        {
+            string barra = "793" + BancoEvveTia.NovoCodigo();
+            ChamadasComunsTests.SqlCommandComParametros("IF NOT EXISTS (SELECT 1 FROM DETNEW..ProdNCM WHERE CodNCM = @Ncm) INSERT INTO DETNEW..ProdNCM (CodNCM, Descricao) VALUES (@Ncm, 'MEDICAMENTOS')", "@Ncm", "30049099");
+            using (var imendes = new StandIn("IMendes", 8098))
+            using (var tela = new frmProduto("TESTE"))
+            using (var atendente = new Atendente("btnSim"))
+            {
+                Directory.CreateDirectory(imendes.PastaDados);
+                File.WriteAllText(Path.Combine(imendes.PastaDados, "produtos.json"), "[{\"id\": \"4410\", \"descricao\": \"DORFLEX 36 CPR\", \"produto\": [\"0" + barra + "\"], \"ncm\": \"30049099\", " +
+                    "\"lista\": \"P\", \"aliqipi\": \"0.00\", \"cstSai\": \"04\", \"regras\": {\"SP\": {\"cst\": \"60\", \"aliqicms\": \"18.00\", \"reducaobcicms\": \"0.00\", \"simbPDV\": \"F\"}}}]");
+                string antes = global::DalviZa.Util.ConfiguracaoGeral.S_CONSULTORIATRIBUTARIA;
+                global::DalviZa.Util.ConfiguracaoGeral.S_CONSULTORIATRIBUTARIA = "1";
+                try
+                {
+                    tela.Show();
+                    Application.DoEvents();
+                }
+                finally { global::DalviZa.Util.ConfiguracaoGeral.S_CONSULTORIATRIBUTARIA = antes; }
+                Campo<ButtonEdit>(tela, "txtCodBarra").EditValue = barra;
+                Campo<TextEdit>(tela, "txtDescricaoProduto").Text = "DORFLEX";
+                Campo<BarLargeButtonItem>(tela, "btnConsultaTributaria").PerformClick();
+                Assert.Contains("INFORMAÇÕES TRIBUTÁRIAS ATUALIZADAS.", atendente.Mensagens);
+                Assert.Equal("30049099", Campo<LookUpEdit>(tela, "cmbCodNCM").Text);
+                Assert.Equal("SUBST.TRIB", Campo<LookUpEdit>(tela, "cmbTributacao").Text);
+                Assert.Equal(18m, Campo<SpinEdit>(tela, "txtAliquotaIcms").Value);
             }
         }
 }
