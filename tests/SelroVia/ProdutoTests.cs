@@ -20,7 +20,8 @@ using static Tests.SelroVia.TelasTests;
 namespace Tests.SelroVia
 {
     /// <summary>
-    /// The product screen runs as in the store: pt-BR culture, store 1.
+    /// The product screen runs as in the administrative program: pt-BR culture, store 1 in both of
+    /// its store settings.
     /// </summary>
     public class ProdutoTests : IDisposable
     {
@@ -32,6 +33,7 @@ namespace Tests.SelroVia
         {
             BancoEvveTia.Ligar();
             CultureInfo.CurrentCulture = new CultureInfo("pt-BR");
+            global::DalviZa.GerenciadorStatico.NumeroLoja = 1;
             // The screen's lookups pick their first row; a product needs one of each.
             foreach (string sql in new[]
             {
@@ -193,6 +195,33 @@ namespace Tests.SelroVia
                 Assert.Equal("30049099", Campo<LookUpEdit>(tela, "cmbCodNCM").Text);
                 Assert.Equal("SUBST.TRIB", Campo<LookUpEdit>(tela, "cmbTributacao").Text);
                 Assert.Equal(18m, Campo<SpinEdit>(tela, "txtAliquotaIcms").Value);
+            }
+        }
+
+        [Fact]
+        public void The_movement_tab_carries_the_stock_from_before_the_period_through_sales_and_adjustments()
+        {
+            int produto = BancoEvveTia.NovoCodigo(), cupom = BancoEvveTia.NovoCodigo();
+            DateTime hoje = DateTime.Today;
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodBarra) VALUES (" + produto + ", 'AAS 100MG', @Barra)", "@Barra", "794" + produto);
+            foreach (var (hora, valor) in new[] { (hoje.AddDays(-1), 10), (hoje.AddHours(9), 20) })
+                ChamadasComunsTests.SqlCommandComParametros("INSERT INTO HISTORICO..MovimentacoesProd (CodEmpresa, CodProduto, DataHora, Tipo, UsrMov, NovoValor) VALUES (1, " + produto + ", '" + hora.ToString("yyyy-MM-dd HH:mm:ss") + "', 'AJUSTE', @Usuario, " + valor + ")", "@Usuario", "TESTE");
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO CAIXA..CupomFiscal (CodEmpresa_cf, NroCupom_cf, Sequencia_cf, DataHora_cf, CodProduto_cf, Quantidade_cf, Status_cf) VALUES (1, " + cupom + ", 1, '" + hoje.AddHours(8).ToString("yyyy-MM-dd HH:mm:ss") + "', " + produto + ", 3, @Status)", "@Status", "F");
+            using (var tela = new frmProduto("TESTE"))
+            using (new Atendente("btnSim"))
+            {
+                tela.Show();
+                Application.DoEvents();
+                Chamar(tela, "btnTxtPesquisarProduto_KeyDown", new ButtonEdit { EditValue = produto.ToString() }, new KeyEventArgs(Keys.Return));
+                Campo<XtraTabControl>(tela, "xtcProduto").SelectedTabPage = Campo<XtraTabPage>(tela, "xtpAlteracaoMovimentacao");
+                Campo<XtraTabControl>(tela, "xtpAltMovPrincipal").SelectedTabPage = Campo<XtraTabPage>(tela, "xtpMovimentacao");
+                Application.DoEvents();
+                Campo<DateTimePicker>(tela, "dtPerCConvIni").Value = hoje;
+                Campo<DateTimePicker>(tela, "dtPerCConvFim").Value = hoje;
+                Chamar(tela, "btnConsultarMov_Click", null, EventArgs.Empty);
+                var grade = Campo<Janus.Windows.GridEX.GridEX>(tela, "dgHistMov");
+                Assert.Equal("EST.ANT.: 10", Campo<Label>(tela, "lblEstoque").Text);
+                Assert.Equal(new[] { "VENDA 7", "AJUSTE 20" }, Enumerable.Range(0, grade.RowCount).Select(l => { grade.Row = l; return grade.CurrentRow.Cells[0].Value + " " + grade.CurrentRow.Cells[7].Value; }));
             }
         }
 }
