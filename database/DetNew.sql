@@ -216,6 +216,7 @@ CREATE TABLE ProdPreco (
     DataValPromocao datetime NULL,
     PercDesconto real NULL,
     PrecoDelimitador real NULL,
+    PerCom real NULL,
     PRIMARY KEY (CodEmpresa, CodProduto)
 )
 GO
@@ -385,7 +386,15 @@ CREATE TABLE NFEntradaItens (
     ConfTipoOperacao int NULL,
     ConfObservacao varchar(255) NULL,
     StatusProd varchar(1) NULL,
-    StatusDiverg varchar(1) NULL
+    StatusDiverg varchar(1) NULL,
+    PisCST varchar(3) NULL,
+    PisBaseCalculo numeric(15,4) NULL,
+    PisAliquota numeric(15,4) NULL,
+    PisValor numeric(15,4) NULL,
+    CofinsCST varchar(3) NULL,
+    CofinsBaseCalculo numeric(15,4) NULL,
+    CofinsAliquota numeric(15,4) NULL,
+    CofinsValor numeric(15,4) NULL
 )
 GO
 CREATE TABLE NfEntradaProdLotes (
@@ -882,6 +891,7 @@ CREATE TABLE ContasAPagar (
     Status varchar(1) NULL,
     ChaveNFE varchar(60) NULL,
     Obs varchar(255) NULL,
+    NumDocumento varchar(60) NULL,
     PRIMARY KEY (CodEmpresa, NumeroLanc)
 )
 GO
@@ -1142,6 +1152,8 @@ CREATE TABLE ContasAReceber (
     Status varchar(1) NULL,
     ChaveNFE varchar(60) NULL,
     Tipo int NULL,
+    Compensada int NULL,
+    DataCompensacao datetime NULL,
     PRIMARY KEY (CodEmpresa, NumeroLanc)
 )
 GO
@@ -1182,10 +1194,12 @@ CREATE TABLE Beneficios (
     CodBeneficio int NOT NULL PRIMARY KEY,
     Descricao varchar(60) NULL,
     TipoPreco int NULL,
-    ConsPV int NULL
+    ConsPV int NULL,
+    DescAdicional float NULL,
+    AcumPonto int NULL
 )
 GO
-CREATE TABLE BeneficioGrupo (
+CREATE TABLE BeneficioDescSoldaren (
     CodBeneficio int NOT NULL,
     CodPrecificacao int NOT NULL,
     DescAdicional float NULL,
@@ -1356,7 +1370,63 @@ CREATE TABLE Bancos (
     NomeBanco varchar(60) NULL
 )
 GO
-
+-- 002 Notas: events that SEFAZ registered on notes (correction letters, recipient's manifestations).
+CREATE TABLE NFeEventos (
+    ChaveNFe varchar(44) NOT NULL,
+    CodEvento int NOT NULL,
+    SeqEvento int NOT NULL,
+    DataEvento datetime NULL,
+    DataHoraRecEvento varchar(30) NULL,
+    NumProtocolo varchar(20) NULL,
+    SignatureAut varchar(max) NULL,
+    InfProtAut varchar(max) NULL,
+    Texto varchar(max) NULL,
+    Status varchar(3) NULL,
+    PRIMARY KEY (ChaveNFe, CodEvento, SeqEvento)
+)
+GO
+-- 002 Notas: NF-e issued to a store, read from the national distribution service (frmNFeDestinadas).
+CREATE TABLE NFeDestinadas (
+    CodEmpresa int NOT NULL,
+    chNFe varchar(44) NOT NULL,
+    NSU varchar(15) NULL,
+    CNPJ varchar(14) NULL,
+    xNome varchar(100) NULL,
+    IE varchar(20) NULL,
+    dEmi datetime NULL,
+    tpNF varchar(1) NULL,
+    vNF numeric(15,2) NULL,
+    digVal varchar(40) NULL,
+    dhRecbto datetime NULL,
+    cSitNFe varchar(1) NULL,
+    cSitConf varchar(6) NULL,
+    PRIMARY KEY (CodEmpresa, chNFe)
+)
+GO
+-- 020 FrmTrocaPontoBen: what a benefit gives for its points.
+CREATE TABLE BeneficioProduto (
+    CodBeneficio int NOT NULL,
+    Id int NOT NULL,
+    DescricaoItem varchar(100) NULL,
+    QtdPontos int NULL,
+    Valor real NULL,
+    TipoValor tinyint NULL,
+    TrocaValor tinyint NULL,
+    Imagem varbinary(max) NULL,
+    NsImg bit NULL,
+    PRIMARY KEY (CodBeneficio, Id)
+)
+GO
+-- ABCFarma price table, imported by the administrative program (005 frmImportarABCFARMA).
+CREATE TABLE AbcFarma (
+    MED_ABC varchar(20) NULL,
+    MED_BARRA varchar(20) NULL,
+    MED_DES varchar(100) NULL,
+    MED_REGIMS varchar(20) NULL,
+    MED_PLA18 decimal(15,2) NULL,
+    MED_PCO18 decimal(15,2) NULL
+)
+GO
 CREATE TABLE RecImsCab (
     CodEmpresa INT NOT NULL,
     NumLanc INT NOT NULL,
@@ -1386,4 +1456,35 @@ CREATE TABLE RecImsItens (
     TipoProd VARCHAR(2) NULL,
     PRIMARY KEY (CodEmpresa, NumLanc, SeqItem)
 );
+GO
+-- Benefit programmes (005 Pessoa.FrmCadBeneficio): points by sale value.
+CREATE TABLE BeneficioFaixaPontuacao (
+    CodBeneficio int NOT NULL,
+    VendasAcimaIgual decimal(15,2) NOT NULL,
+    GeraPontos int NULL,
+    PRIMARY KEY (CodBeneficio, VendasAcimaIgual)
+)
+GO
+-- SPED Contribuições (005 frmGeracaoSpedContrib): rates, previous credit balances and the energy and
+-- rent cost centres of a company's period (yyyyMM), and the chart of accounts of register 0500.
+CREATE TABLE SpedContribParametrizacao (
+    CodEmpresa int NOT NULL,
+    Periodo int NOT NULL,
+    PisAliquota decimal(15,4) NULL,
+    CofinsAliquota decimal(15,4) NULL,
+    SaldoPisPeriodoAnterior decimal(15,2) NULL,
+    SaldoCofinsPeriodoAnterior decimal(15,2) NULL,
+    CentroCustoEnergia int NULL,
+    CentroCustoAluguel int NULL,
+    PRIMARY KEY (CodEmpresa, Periodo)
+)
+GO
+CREATE TABLE SpedPlanoContasContabeis (
+    Chave varchar(60) NULL,
+    CodConta varchar(60) NOT NULL PRIMARY KEY,
+    NomeConta varchar(100) NULL,
+    CodNatureza varchar(2) NULL,
+    IndTipoConta varchar(1) NULL,
+    Nivel int NULL
+)
 GO

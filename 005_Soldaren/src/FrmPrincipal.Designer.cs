@@ -406,7 +406,7 @@ namespace Soldaren
             // 
             // conferirNotaToolStripMenuItem
             // 
-            this.conferirNotaToolStripMenuItem.AccessibleDescription = "Balcao.Notas.frmNFConferencia";
+            this.conferirNotaToolStripMenuItem.AccessibleDescription = "Balcao.Notas.FrmNfConferencia";
             this.conferirNotaToolStripMenuItem.Name = "conferirNotaToolStripMenuItem";
             this.conferirNotaToolStripMenuItem.Size = new System.Drawing.Size(186, 22);
             this.conferirNotaToolStripMenuItem.Text = "Conferir Nota";
@@ -537,7 +537,7 @@ namespace Soldaren
             // 
             // fechaCaixaToolStripMenuItem
             // 
-            this.fechaCaixaToolStripMenuItem.AccessibleDescription = "Balcao.FrmFechamentoOperador";
+            this.fechaCaixaToolStripMenuItem.AccessibleDescription = "Balcao.Restrito.FrmFechamentoOperadorNovo";
             this.fechaCaixaToolStripMenuItem.AccessibleName = "1";
             this.fechaCaixaToolStripMenuItem.Name = "fechaCaixaToolStripMenuItem";
             this.fechaCaixaToolStripMenuItem.Size = new System.Drawing.Size(165, 22);

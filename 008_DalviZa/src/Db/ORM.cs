@@ -21,7 +21,10 @@ namespace DalviZa.Db
         // 005 Soldaren's bank-account screen.
         Gravar = INSERIR,
         Alterar = EDITAR,
-        Deletar = DELETAR
+        Deletar = DELETAR,
+        // 005 Soldaren's benefit and seller screens.
+        Incluir = INSERIR,
+        Excluir = DELETAR
 
     }
 
@@ -60,7 +63,9 @@ namespace DalviZa.Db
         Off = NAO_REPLICA,
         On = GERAL,
         Lojas = GERAL,
-        TodasLojas = GERAL
+        TodasLojas = GERAL,
+        // 020 SelroVia's convênio payment: the receivable entry goes to every store.
+        Replicar = GERAL
     }
 
 

@@ -122,7 +122,8 @@ namespace Tests.Balcao.PreVenda
         {
             int cliente = new Random().Next(1000000, int.MaxValue);
             Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES (@p0, 'PAULO CLIENTE')", cliente);
-            Sql("INSERT INTO CAIXA..CupomFiscal (CodEmpresa_cf, NroCupom_cf, Sequencia_cf, DataHora_cf, Status_cf, CodProduto_cf, Quantidade_cf, PrecoTotal_cf, Cliente_cf, PreVenda_cf) VALUES (1, @p0, 1, @p1, 'F', 1, 1, 12.5, @p0, 77)", cliente, DateTime.Now);
+            // A coupon of another store: the history is the customer's in every store.
+            Sql("INSERT INTO CAIXA..CupomFiscal (CodEmpresa_cf, NroCupom_cf, Sequencia_cf, DataHora_cf, Status_cf, CodProduto_cf, Quantidade_cf, PrecoTotal_cf, Cliente_cf, PreVenda_cf) VALUES (2, @p0, 1, @p1, 'F', 1, 1, 12.5, @p0, 77)", cliente, DateTime.Now);
             NaTela((tela, atendente) =>
             {
                 Campo(tela, "txtCodCliente").EditValue = cliente.ToString();
