@@ -116,14 +116,14 @@ namespace Balcao
         {
             // AbrirForm returns null when the pre-sale form is already open, so it is looked up in
             // TelasAbertas in both cases.
-            Form frm = Geral.AbrirForm("Balcao.FrmPrincipal");
+            Form frm = Geral.AbrirForm("Balcao.FrmPreVenda");
             if (frm != null)
             {
                 frm.MdiParent = this.MdiParent;
                 frm.Show();
             }
-            ((FrmPrincipal)Geral.TelasAbertas["Balcao.FrmPrincipal"]).DetalharCliAtu();
-            ((FrmPrincipal)Geral.TelasAbertas["Balcao.FrmPrincipal"]).AdicionarItensPV((List<ProdAutorizacao>)gridOrcamento.DataSource);
+            ((FrmPreVenda)Geral.TelasAbertas["Balcao.FrmPreVenda"]).DetalharCliAtu();
+            ((FrmPreVenda)Geral.TelasAbertas["Balcao.FrmPreVenda"]).AdicionarItensPV((List<ProdAutorizacao>)gridOrcamento.DataSource);
             // The quote and its per-product discount credit totals are reset once the items are
             // handed to the pre-sale screen. Nothing is carried over to the next quote.
             ItensOrc = new List<ProdAutorizacao>();

@@ -776,7 +776,7 @@ namespace Soldaren
             switch (Codigo)
             {
                 case 0:
-                    return "Balcao.FrmPrincipal";
+                    return "Balcao.FrmPreVenda";
                 case 1:
                     return "Balcao.frmListaPrecos";
                 case 2:
