@@ -137,6 +137,24 @@ namespace Tests.Balcao.PreVenda
         }
 
         [Fact]
+        public void A_quote_finished_in_the_price_list_joins_the_open_pre_sale_adding_to_the_line_of_the_same_product()
+        {
+            NaVenda((tela, atendente, produto, vendedor) =>
+            {
+                var lista = global::Balcao.Balcao.frmListaPrecos.Instancia;
+                lista.MdiParent = tela.MdiParent;
+                lista.Show();
+                lista.dgcOrcamento.DataSource = new System.Collections.Generic.List<global::Balcao.WSPBM.ProdAutorizacao>
+                {
+                    new global::Balcao.WSPBM.ProdAutorizacao { Codigo = produto.ToString(), Descricao = "DIPIRONA 500MG", Quantidade = 2, ValorBase = 10, ValorLiq = 8.5, Total = 17 }
+                };
+                Tests.Soldaren.CadastrosTests.Campo<ToolStripMenuItem>(lista, "fINALIZARORCAMENTOToolStripMenuItem").PerformClick();
+                Assert.Equal(3, Assert.Single(tela.Produtos).Quantidade);
+                lista.Close();
+            });
+        }
+
+        [Fact]
         public void F5_asks_before_dropping_the_items_that_were_not_saved()
         {
             NaVenda((tela, atendente, produto, vendedor) =>
@@ -325,7 +343,8 @@ namespace Tests.Balcao.PreVenda
                 using (var atendente = new Atendente())
                 {
                     principal.Show();
-                    FrmPreVenda tela = FrmPreVenda.Instancia;
+                    // As the ribbon's code 0 opens it: by name, among the open screens.
+                    var tela = (FrmPreVenda)Geral.AbrirForm("Balcao.FrmPreVenda");
                     tela.MdiParent = principal;
                     tela.Show();
                     try { corpo(tela, atendente); }
