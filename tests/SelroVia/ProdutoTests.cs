@@ -224,5 +224,30 @@ namespace Tests.SelroVia
                 Assert.Equal(new[] { "VENDA 7", "AJUSTE 20" }, Enumerable.Range(0, grade.RowCount).Select(l => { grade.Row = l; return grade.CurrentRow.Cells[0].Value + " " + grade.CurrentRow.Cells[7].Value; }));
             }
         }
+
+        [Fact]
+        public void A_single_unit_promotion_goes_into_every_store_price_and_a_multiple_one_stands_beside_it()
+        {
+            long codigo;
+            using (var tela = new frmProduto("TESTE"))
+            using (var atendente = new Atendente("btnSim"))
+            {
+                tela.Show();
+                Application.DoEvents();
+                codigo = Convert.ToInt64(Campo<ButtonEdit>(tela, "txtCodProduto").EditValue);
+                Preencher(tela, "LOSARTANA 50MG", "795" + BancoEvveTia.NovoCodigo());
+                foreach (var (quantidade, preco) in new[] { ("1", 9.5m), ("3", 9m) })
+                {
+                    Campo<TextEdit>(tela, "txtMulPromocao").EditValue = quantidade;
+                    Campo<SpinEdit>(tela, "txtPrecoPromocao").Value = preco;
+                    Campo<SimpleButton>(tela, "btnAddPromocao").PerformClick();
+                }
+                Campo<BarLargeButtonItem>(tela, "btnGravarProduto").PerformClick();
+                Assert.Contains("CADASTRO GRAVADO COM SUCESSO.", atendente.Mensagens);
+            }
+            ProdPreco preco1 = ProdPreco.Buscar(codigo, 1);
+            Assert.Equal((9.5f, 1), (preco1.PrecoPromocao, preco1.PPromMultiplo));
+            Assert.Equal(new[] { (1, 9.5f), (3, 9f) }, ProdPromocaoMult.Buscar(codigo).Where(p => p.CodEmpresa == 1).OrderBy(p => p.PPromMultiplo).Select(p => (p.PPromMultiplo, p.PrecoPromocao)));
+        }
 }
 }
