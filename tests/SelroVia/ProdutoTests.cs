@@ -249,5 +249,37 @@ namespace Tests.SelroVia
             Assert.Equal((9.5f, 1), (preco1.PrecoPromocao, preco1.PPromMultiplo));
             Assert.Equal(new[] { (1, 9.5f), (3, 9f) }, ProdPromocaoMult.Buscar(codigo).Where(p => p.CodEmpresa == 1).OrderBy(p => p.PPromMultiplo).Select(p => (p.PPromMultiplo, p.PrecoPromocao)));
         }
+
+        [Fact]
+        public void A_saved_product_gets_its_supplier_correlation_on_the_next_save()
+        {
+            int fornecedor = BancoEvveTia.NovoCodigo();
+            string barraFornecedor = "796" + fornecedor;
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, Tipo) VALUES (" + fornecedor + ", @Nome, 1)", "@Nome", "DISTRIBUIDORA " + fornecedor);
+            long codigo;
+            using (var tela = new frmProduto("TESTE"))
+            using (var atendente = new Atendente("btnSim"))
+            {
+                tela.Show();
+                Application.DoEvents();
+                codigo = Convert.ToInt64(Campo<ButtonEdit>(tela, "txtCodProduto").EditValue);
+                Preencher(tela, "OMEPRAZOL 20MG", "797" + BancoEvveTia.NovoCodigo());
+                Campo<BarLargeButtonItem>(tela, "btnGravarProduto").PerformClick();
+
+                Chamar(tela, "btnTxtPesquisarProduto_KeyDown", new ButtonEdit { EditValue = codigo.ToString() }, new KeyEventArgs(Keys.Return));
+                Campo<XtraTabControl>(tela, "xtcProduto").SelectedTabPage = Campo<XtraTabPage>(tela, "xtpCorrelacao");
+                Application.DoEvents();
+                var fornecedores = Campo<LookUpEdit>(tela, "cmbPessoaCorrel");
+                fornecedores.ItemIndex = ((List<global::EvveTia.Classes.Geral.Pessoa>)fornecedores.Properties.DataSource).FindIndex(p => p.CodPessoa == fornecedor);
+                Campo<TextEdit>(tela, "txtCodBarraCorrel").EditValue = barraFornecedor;
+                Campo<TextEdit>(tela, "txtCodProdFornCorrel").EditValue = "F-77";
+                Campo<TextEdit>(tela, "txtEmbalagemCompra").EditValue = "12";
+                Campo<SimpleButton>(tela, "btnAddCorrelacao").PerformClick();
+                Campo<BarLargeButtonItem>(tela, "btnGravarProduto").PerformClick();
+                Assert.Equal(2, atendente.Mensagens.Count(m => m == "CADASTRO GRAVADO COM SUCESSO."));
+            }
+            ProdCorrelCodBarra correlacao = ProdCorrelCodBarra.BuscaRelacoesCodProduto(codigo).Single();
+            Assert.Equal((fornecedor, barraFornecedor, "F-77", 12), (correlacao.CodPessoa, correlacao.CodBarra, correlacao.CodProdForn, correlacao.QtdEmbCompra));
+        }
 }
 }
