@@ -224,5 +224,62 @@ namespace Tests.SelroVia
                 Assert.Equal(new[] { "VENDA 7", "AJUSTE 20" }, Enumerable.Range(0, grade.RowCount).Select(l => { grade.Row = l; return grade.CurrentRow.Cells[0].Value + " " + grade.CurrentRow.Cells[7].Value; }));
             }
         }
+
+        [Fact]
+        public void A_single_unit_promotion_goes_into_every_store_price_and_a_multiple_one_stands_beside_it()
+        {
+            long codigo;
+            using (var tela = new frmProduto("TESTE"))
+            using (var atendente = new Atendente("btnSim"))
+            {
+                tela.Show();
+                Application.DoEvents();
+                codigo = Convert.ToInt64(Campo<ButtonEdit>(tela, "txtCodProduto").EditValue);
+                Preencher(tela, "LOSARTANA 50MG", "795" + BancoEvveTia.NovoCodigo());
+                foreach (var (quantidade, preco) in new[] { ("1", 9.5m), ("3", 9m) })
+                {
+                    Campo<TextEdit>(tela, "txtMulPromocao").EditValue = quantidade;
+                    Campo<SpinEdit>(tela, "txtPrecoPromocao").Value = preco;
+                    Campo<SimpleButton>(tela, "btnAddPromocao").PerformClick();
+                }
+                Campo<BarLargeButtonItem>(tela, "btnGravarProduto").PerformClick();
+                Assert.Contains("CADASTRO GRAVADO COM SUCESSO.", atendente.Mensagens);
+            }
+            ProdPreco preco1 = ProdPreco.Buscar(codigo, 1);
+            Assert.Equal((9.5f, 1), (preco1.PrecoPromocao, preco1.PPromMultiplo));
+            Assert.Equal(new[] { (1, 9.5f), (3, 9f) }, ProdPromocaoMult.Buscar(codigo).Where(p => p.CodEmpresa == 1).OrderBy(p => p.PPromMultiplo).Select(p => (p.PPromMultiplo, p.PrecoPromocao)));
+        }
+
+        [Fact]
+        public void A_saved_product_gets_its_supplier_correlation_on_the_next_save()
+        {
+            int fornecedor = BancoEvveTia.NovoCodigo();
+            string barraFornecedor = "796" + fornecedor;
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, Tipo) VALUES (" + fornecedor + ", @Nome, 1)", "@Nome", "DISTRIBUIDORA " + fornecedor);
+            long codigo;
+            using (var tela = new frmProduto("TESTE"))
+            using (var atendente = new Atendente("btnSim"))
+            {
+                tela.Show();
+                Application.DoEvents();
+                codigo = Convert.ToInt64(Campo<ButtonEdit>(tela, "txtCodProduto").EditValue);
+                Preencher(tela, "OMEPRAZOL 20MG", "797" + BancoEvveTia.NovoCodigo());
+                Campo<BarLargeButtonItem>(tela, "btnGravarProduto").PerformClick();
+
+                Chamar(tela, "btnTxtPesquisarProduto_KeyDown", new ButtonEdit { EditValue = codigo.ToString() }, new KeyEventArgs(Keys.Return));
+                Campo<XtraTabControl>(tela, "xtcProduto").SelectedTabPage = Campo<XtraTabPage>(tela, "xtpCorrelacao");
+                Application.DoEvents();
+                var fornecedores = Campo<LookUpEdit>(tela, "cmbPessoaCorrel");
+                fornecedores.ItemIndex = ((List<global::EvveTia.Classes.Geral.Pessoa>)fornecedores.Properties.DataSource).FindIndex(p => p.CodPessoa == fornecedor);
+                Campo<TextEdit>(tela, "txtCodBarraCorrel").EditValue = barraFornecedor;
+                Campo<TextEdit>(tela, "txtCodProdFornCorrel").EditValue = "F-77";
+                Campo<TextEdit>(tela, "txtEmbalagemCompra").EditValue = "12";
+                Campo<SimpleButton>(tela, "btnAddCorrelacao").PerformClick();
+                Campo<BarLargeButtonItem>(tela, "btnGravarProduto").PerformClick();
+                Assert.Equal(2, atendente.Mensagens.Count(m => m == "CADASTRO GRAVADO COM SUCESSO."));
+            }
+            ProdCorrelCodBarra correlacao = ProdCorrelCodBarra.BuscaRelacoesCodProduto(codigo).Single();
+            Assert.Equal((fornecedor, barraFornecedor, "F-77", 12), (correlacao.CodPessoa, correlacao.CodBarra, correlacao.CodProdForn, correlacao.QtdEmbCompra));
+        }
 }
 }
