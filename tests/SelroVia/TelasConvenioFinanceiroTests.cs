@@ -184,5 +184,19 @@ namespace Tests.SelroVia
             Assert.Equal(new[] { 40m, 40m, 5.50m }, abertas.Select(r => Convert.ToDecimal(r["Valor"])));
             Assert.DoesNotContain(abertas, r => Convert.ToInt64(r["Autorizacao"]) == compraB);
         }
+
+        [Fact]
+        public void A_member_registered_for_other_stores_cannot_pay_in_this_one()
+        {
+            int pessoa = ConveniadoComCompras(out long compraA, out long compraB);
+            Sql("INSERT INTO DETNEW..ConveniadoLoja (CodPessoa, CodLoja) VALUES (" + pessoa + ", 2)");
+            using (var atendente = new Atendente("btnSim"))
+            using (FrmPagtoConvenio tela = Pagar(pessoa, compraA, null))
+            {
+                Assert.Contains(atendente.Mensagens, m => m.Contains("NÃO PODE PAGAR NO CONVÊNIO NESTA LOJA"));
+                Assert.False(tela.Imprimir);
+            }
+            Assert.All(Compras(pessoa).Rows.Cast<System.Data.DataRow>(), r => Assert.Equal("A", r["Status"]));
+        }
     }
 }

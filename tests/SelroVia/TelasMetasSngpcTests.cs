@@ -185,5 +185,28 @@ namespace Tests.SelroVia
                 Assert.Equal(2, Previa(tela, "btnGerarRelatorio").Count(l => l.Contains(produto.ToString())));
             }
         }
+
+        [Fact]
+        public void A_month_without_goals_asks_for_one_and_a_balance_without_a_list_is_not_issued()
+        {
+            using (var tela = new FrmAcompanhaMetas())
+            using (var atendente = new Atendente("btnSim"))
+            {
+                tela.Show();
+                Application.DoEvents();
+                Campo<DevExpress.XtraEditors.DateEdit>(tela, "dtData").EditValue = new DateTime(1990, 1, 1);
+                Campo<DevExpress.XtraEditors.SimpleButton>(tela, "btnConsultar").PerformClick();
+                Assert.Contains("CADASTRE UMA META PARA O MÊS SELECIONADO.", atendente.Mensagens);
+            }
+            using (var tela = Relatorios())
+            using (var atendente = new Atendente("btnSim"))
+            {
+                Campo<DevExpress.XtraEditors.TextEdit>(tela, "txtExercicio").EditValue = 2024;
+                Campo<DevExpress.XtraEditors.TextEdit>(tela, "txtMes").EditValue = 4;
+                Campo<DevExpress.XtraEditors.TextEdit>(tela, "txtNumeroLicencaTrimestral").EditValue = "LIC-77";
+                Assert.Null(Previa(tela, "btnConsultarRelatorio"));
+                Assert.Contains("SELECIONE PELO MENOS UM TIPO DE LISTA.", atendente.Mensagens);
+            }
+        }
     }
 }

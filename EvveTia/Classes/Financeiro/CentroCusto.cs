@@ -38,5 +38,9 @@ namespace EvveTia.Classes.Financeiro
         {
             return Convert.ToInt32(DAL.ExecuteScalar(CommandSql.Select("SELECT COALESCE(MAX(CodCusto), 0) FROM DETNEW..CentroCusto")));
         }
+
+        /// <summary>Código e descrição, como o filtro de contas a pagar os mostra.</summary>
+        [Coluna(NAO_MAPEADA = true)]
+        public string CentroCustoFull { get { return CodCusto + " - " + Descricao; } set { } }
     }
 }
