@@ -127,6 +127,15 @@ namespace Tests.SelroVia
         /// <summary>Types the member's code, ticks the open instalments of the purchase and confirms with the amount received.</summary>
         private static FrmPagtoConvenio Pagar(int pessoa, long compra, double? recebido)
         {
+            FrmPagtoConvenio tela = Selecionar(pessoa, compra);
+            if (recebido != null) Campo<DevExpress.XtraEditors.SpinEdit>(tela, "TxtValorRecebido").EditValue = recebido.Value;
+            Campo<DevExpress.XtraEditors.SimpleButton>(tela, "BtnConfirmar").PerformClick();
+            return tela;
+        }
+
+        /// <summary>Opens the screen on the member (typed code and Enter) with the open instalments of the purchase ticked, the last one focused.</summary>
+        private static FrmPagtoConvenio Selecionar(int pessoa, long compra)
+        {
             global::DalviZa.GerenciadorStatico.NumeroLoja = 1;
             var tela = new FrmPagtoConvenio();
             tela.Show();
@@ -137,9 +146,7 @@ namespace Tests.SelroVia
                 .Invoke(tela, new object[] { codigo, new KeyPressEventArgs((char)13) });
             var grade = Campo<DevExpress.XtraGrid.Views.Grid.GridView>(tela, "DgvComprasAPagar");
             for (int h = 0; h < grade.RowCount; h++)
-                if (Convert.ToString(grade.GetDataRow(h)["autorizacao"]).StartsWith(compra + "|")) grade.SelectRow(h);
-            if (recebido != null) Campo<DevExpress.XtraEditors.SpinEdit>(tela, "TxtValorRecebido").EditValue = recebido.Value;
-            Campo<DevExpress.XtraEditors.SimpleButton>(tela, "BtnConfirmar").PerformClick();
+                if (Convert.ToString(grade.GetDataRow(h)["autorizacao"]).StartsWith(compra + "|")) { grade.SelectRow(h); grade.FocusedRowHandle = h; }
             return tela;
         }
 
@@ -197,6 +204,26 @@ namespace Tests.SelroVia
                 Assert.False(tela.Imprimir);
             }
             Assert.All(Compras(pessoa).Rows.Cast<System.Data.DataRow>(), r => Assert.Equal("A", r["Status"]));
+        }
+
+        [Fact]
+        public void A_purchase_receipt_is_handed_back_with_its_products_for_the_caller_to_reprint()
+        {
+            int pessoa = ConveniadoComCompras(out long compraA, out long compraB);
+            long produto = BancoEvveTia.NovoCodigo();
+            Sql("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto) VALUES (" + produto + ", 'DORFLEX')");
+            Sql("INSERT INTO HISTORICO..ProdComprasConv (CodEmpresa, CodPessoa, Autorizacao, CodProduto, Quant, PrecoUnitario, PrecoTotal) VALUES (1, " + pessoa + ", " + compraB + ", " + produto + ", 2, 12.75, 25.50)");
+            using (new Atendente("btnSim"))
+            using (FrmPagtoConvenio tela = Selecionar(pessoa, compraB))
+            {
+                Campo<DevExpress.XtraEditors.SimpleButton>(tela, "BtnReimprimirComprovante").PerformClick();
+                Assert.True(tela.Imprimir);
+                Assert.Equal(global::EvveTia.Forms.CAIXA.eTipoRelatorio.ReimprimirComprovanteConvenio, tela._eTipoRelatorio);
+                Assert.Equal(compraB.ToString(), tela.AutorizacoesImp);
+                var item = Assert.Single(tela.produtos);
+                Assert.Equal("DORFLEX", item.DescricaoProduto);
+                Assert.Equal(25.50m, item.PrecoTotal);
+            }
         }
     }
 }
