@@ -187,7 +187,7 @@ namespace Tests.SelroVia
         }
 
         [Fact]
-        public void A_month_without_goals_asks_for_one_and_a_balance_without_a_list_is_not_issued()
+        public void A_month_without_goals_asks_for_one_and_a_balance_without_a_list_is_not_issued_until_one_is_ticked()
         {
             using (var tela = new FrmAcompanhaMetas())
             using (var atendente = new Atendente("btnSim"))
@@ -206,6 +206,8 @@ namespace Tests.SelroVia
                 Campo<DevExpress.XtraEditors.TextEdit>(tela, "txtNumeroLicencaTrimestral").EditValue = "LIC-77";
                 Assert.Null(Previa(tela, "btnConsultarRelatorio"));
                 Assert.Contains("SELECIONE PELO MENOS UM TIPO DE LISTA.", atendente.Mensagens);
+                Campo<DevExpress.XtraEditors.CheckEdit>(tela, "chkListaB2").Checked = true;
+                Assert.NotNull(Previa(tela, "btnConsultarRelatorio"));
             }
         }
     }

@@ -198,6 +198,7 @@ namespace SelroVia._FormsSNGPC {
                     };
                     // An empty string means no list checkbox was ticked.
                     if (string.IsNullOrEmpty(relatorioBalanceteTrimestral.Listas)) {
+                        ssmConsultarRelatorios.CloseWaitForm();
                         Mbox.Show("SELECIONE PELO MENOS UM TIPO DE LISTA.", MboxBtn.Ok, MboxImg.Atencao, MboxTamanho.Pequena, MboxRedimensionar.Nao);
                         return;
                     }
@@ -331,6 +332,7 @@ namespace SelroVia._FormsSNGPC {
                     };
                     // An empty string here means the radio group index did not map to a list.
                     if (string.IsNullOrEmpty(relatorioBalanceteMensal.Listas)) {
+                        ssmConsultarRelatorios.CloseWaitForm();
                         Mbox.Show("SELECIONE PELO MENOS UM TIPO DE LISTA.", MboxBtn.Ok, MboxImg.Atencao, MboxTamanho.Pequena, MboxRedimensionar.Nao);
                         return;
                     }
