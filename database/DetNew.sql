@@ -1123,6 +1123,9 @@ CREATE TABLE NfEntradaPedido (
     Quantidade numeric(12,3) NULL,
     QuantNF numeric(12,3) NULL,
     Saldo numeric(12,3) NULL,
+    ChaveNfe varchar(44) NULL,
+    Desconto real NULL,
+    Preco real NULL,
     PRIMARY KEY (CodEmpresa, NumLanc, NumPedido, CodProduto)
 )
 GO
@@ -1354,5 +1357,12 @@ GO
 CREATE TABLE Bancos (
     NumBanco int NOT NULL PRIMARY KEY,
     NomeBanco varchar(60) NULL
+)
+GO
+-- 005 Soldaren: the products of an entry invoice whose prices the invoice already changed.
+CREATE TABLE NfeModificada (
+    CodProduto bigint NOT NULL,
+    Chave varchar(44) NOT NULL,
+    Modificado bit NULL
 )
 GO

@@ -518,7 +518,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public void CopyToClipboard() { var t = Table(OptionsClipboard.CopyColumnHeaders != DefaultBoolean.False); var sel = GetSelectedRows(); var text = string.Join(Environment.NewLine, t.Select(r => string.Join("\t", r))); if (text.Length > 0) try { Clipboard.SetText(text); } catch (Exception) { } }
     }
 
-    [Flags] public enum GridRowCellState { Default = 0, Dirty = 1, Focused = 2, Selected = 4, GridFocused = 8, Pressed = 16, Hot = 32, Even = 64, Odd = 128, FocusedAndGridFocused = 10 }
+    [Flags] public enum GridRowCellState { Default = 0, Dirty = 1, Focused = 2, Selected = 4, GridFocused = 8, Pressed = 16, Hot = 32, Even = 64, Odd = 128, FocusedAndGridFocused = 10, FocusedCell = 256 }
     public class ViewFilter
     {
         readonly ColumnView view;

@@ -247,8 +247,8 @@ namespace DevExpress.XtraEditors.Controls
         public event EventHandler CollectionChanged;
         protected override void OnChanged() => CollectionChanged?.Invoke(this, EventArgs.Empty);
         public CheckedListBoxItem Add(object value) { var i = new CheckedListBoxItem(value); Add(i); return i; }
-        /// <summary>The checked items' values joined by the separator.</summary>
-        public object GetCheckedValues()
+        /// <summary>The checked items' values.</summary>
+        public List<object> GetCheckedValues()
         {
             var l = new List<object>();
             foreach (var i in this) if (i.CheckState == CheckState.Checked) l.Add(i.Value);

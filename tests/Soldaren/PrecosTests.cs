@@ -10,6 +10,7 @@ using EvveTia.Classes.Produtos;
 using Janus.Windows.GridEX;
 using Soldaren.Geral;
 using Soldaren.Produtos;
+using Tests.Balcao.Notas;
 using Tests.EvveTia;
 using Xunit;
 using static Tests.Soldaren.CadastrosTests;
@@ -36,6 +37,17 @@ namespace Tests.Soldaren
             db.ExecuteNonQuery("INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa, CodPrecificacao, Status) VALUES (" + codigo + ", 1, " + codPrecificacao + ", 'A')");
             db.ExecuteNonQuery(FormattableString.Invariant($"INSERT INTO DETNEW..ProdPreco (CodEmpresa, CodProduto, PrecoFabrica, PrecoCusto, PrecoVenda, PrecoMaximo, PrecoVenda2, PrecoVenda3, PrecoVenda4, PrecoPromocao) VALUES (1, {codigo}, {maximo}, {custo}, {venda}, {maximo}, 0, 0, 0, 0)"));
             return codigo;
+        }
+
+        /// <summary>Uma nota de entrada da loja 1 com duas unidades do produto a 6,00 (total 12,00).</summary>
+        internal static string Nota(long codigo, out int numLanc)
+        {
+            numLanc = BancoEvveTia.NovoCodigo();
+            string chave = BancoEvveTia.NovaChave("5201").PadRight(44, '0');
+            var db = new DataBaseHelper();
+            db.ExecuteNonQuery($"INSERT INTO DETNEW..NFEntradaCab (CodEmpresa, NumLanc, NumNF, ChaveNfe, DataEmissao, DataLanc, TotalNF, Status) VALUES (1, {numLanc}, {numLanc}, '{chave}', '2026-01-10', '2026-01-10', 12, 'F')");
+            db.ExecuteNonQuery($"INSERT INTO DETNEW..NFEntradaItens (CodEmpresa, NumLanc, NumNF, ChaveNfe, SeqItem, CodProduto, Quantidade, QtdComer, ValorUnitario, ValorProd, ValorDesconto, TotalItem) VALUES (1, {numLanc}, {numLanc}, '{chave}', 1, {codigo}, 2, 2, 6, 12, 0, 12)");
+            return chave;
         }
 
         internal static float PrecoVenda(long codigo) => Convert.ToSingle(new DataBaseHelper().ExecuteScalar("SELECT PrecoVenda FROM DETNEW..ProdPreco WHERE CodEmpresa = 1 AND CodProduto = " + codigo));
@@ -82,11 +94,8 @@ namespace Tests.Soldaren
         {
             int precificacao = BancoEvveTia.NovoCodigo();
             long codigo = Produto(precificacao, "PrecoCusto", 5, 6.5f, 20);
-            int numLanc = BancoEvveTia.NovoCodigo();
-            string chave = BancoEvveTia.NovaChave("5201").PadRight(44, '0');
+            string chave = Nota(codigo, out _);
             var db = new DataBaseHelper();
-            db.ExecuteNonQuery($"INSERT INTO DETNEW..NFEntradaCab (CodEmpresa, NumLanc, NumNF, ChaveNfe, DataEmissao, DataLanc, TotalNF) VALUES (1, {numLanc}, {numLanc}, '{chave}', '2026-01-10', '2026-01-10', 12)");
-            db.ExecuteNonQuery($"INSERT INTO DETNEW..NFEntradaItens (CodEmpresa, NumLanc, NumNF, ChaveNfe, SeqItem, CodProduto, Quantidade, ValorUnitario, ValorProd, TotalItem) VALUES (1, {numLanc}, {numLanc}, '{chave}', 1, {codigo}, 2, 6, 12, 12)");
             var mensagens = new List<string>();
             Ui.Run(() =>
             {
@@ -146,6 +155,53 @@ namespace Tests.Soldaren
             Assert.Equal("PrecoCusto", regra.PrecoReferencia);
             Assert.Equal(2f, ProdPrecificacaoFaixaCom.Buscar().Single(f => f.CodPrecificacao == codigo).Comissao);
             Assert.Equal(EmpresaNf.Buscar().Count, ProdPrecificacaoSoldaren.Buscar().Count(p => p.CodPrecificacao == codigo));
+        }
+        [Fact]
+        public void An_entry_invoice_is_criticised_against_its_order_and_the_suggested_price_is_saved_and_marked()
+        {
+            int precificacao = BancoEvveTia.NovoCodigo();
+            long codigo = Produto(precificacao, "PrecoCusto", 5, 6.5f, 20);
+            string chave = Nota(codigo, out int numLanc);
+            var db = new DataBaseHelper();
+            // o pedido pediu 3 ao mesmo preço de 6,00, sem desconto: a nota diverge só na quantidade
+            db.ExecuteNonQuery($"INSERT INTO DETNEW..NfEntradaPedido (CodEmpresa, NumLanc, NumPedido, CodProduto, Quantidade, ChaveNfe, Desconto, Preco) VALUES (1, {numLanc}, 77, {codigo}, 3, '{chave}', 0, 6)");
+            // a zona da loja 1 (que não tem zona), só enquanto o teste corre: a tela de zonas lista todas
+            db.ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM DETNEW..ZonaPreco WHERE CodZona = 0) INSERT INTO DETNEW..ZonaPreco (CodZona, Descricao) VALUES (0, 'ZONA DAS LOJAS SEM ZONA')");
+            Atendente atendente = null;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    Controle.LoginAtual = "TESTE";
+                    var tela = new frmProdAltEntMarg();
+                    tela.Show();
+                    using (atendente = new Atendente())
+                    {
+                        var chaveNfe = Campo<Control>(tela, "txtChaveNFe");
+                        chaveNfe.Text = chave;
+                        tela.GetType().GetMethod("txtChaveNFe_KeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(tela, new object[] { chaveNfe, new KeyPressEventArgs('\r') });
+                        var grade = Campo<DevExpress.XtraGrid.Views.Grid.GridView>(tela, "dgv");
+                        Assert.Equal(1, grade.RowCount);
+                        DataRow linha = grade.GetDataRow(0);
+                        Assert.Equal(6m, Convert.ToDecimal(linha["CustoNF"]));
+                        Assert.Equal(7.8m, Convert.ToDecimal(linha["VendaSugerido"]));
+                        Assert.Equal(2, Convert.ToInt32(linha["TipoDiv"]));
+                        Assert.Equal(3m, Convert.ToDecimal(linha["QtdPedido"]));
+
+                        grade.SelectRow(0);
+                        Campo<DevExpress.XtraBars.BarEditItem>(tela, "barEditItemCbbFiltroAlteracaoPreco").EditValue = "Venda Menor Pr.Sug";
+                        Campo<DevExpress.XtraBars.BarItem>(tela, "btnAlterarPreco").PerformClick();
+                        Assert.Equal(7.8m, Convert.ToDecimal(linha["PrecoVenda"]));
+                        Campo<DevExpress.XtraBars.BarItem>(tela, "btnGravarAlteracoes").PerformClick();
+                    }
+                    tela.Dispose();
+                });
+            }
+            finally { db.ExecuteNonQuery("DELETE FROM DETNEW..ZonaPreco WHERE CodZona = 0"); }
+            Assert.Contains(atendente.Mensagens, m => m.Contains("GRAVADAS COM SUCESSO"));
+            Assert.Equal(7.8f, PrecoVenda(codigo));
+            Assert.Equal(1, Convert.ToInt32(db.ExecuteScalar($"SELECT COUNT(*) FROM DETNEW..NfeModificada WHERE CodProduto = {codigo} AND Chave = '{chave}'")));
         }
     }
 }

@@ -35,6 +35,8 @@ namespace Balcao.Notas
             Text = "Nota Fiscal Eletrônica";
             Controls.Add(dgvItens);
             Controls.Add(lblNatOper);
+            Controls.Add(txtObservacoes);
+            Controls.Add(txtDevDocRef);
         }
 
         /// <summary>The note takes the nature of operation and these items in place of the ones it had.</summary>
@@ -49,5 +51,9 @@ namespace Balcao.Notas
 
         /// <summary>A loja pela qual a janela administrativa emite a nota.</summary>
         public int _idLojaAdm;
+
+        /// <summary>As observações da nota e a chave do documento que uma devolução referencia.</summary>
+        public readonly TextBox txtObservacoes = new TextBox { Dock = DockStyle.Bottom, Multiline = true, Height = 48 };
+        public readonly TextBox txtDevDocRef = new TextBox { Dock = DockStyle.Bottom };
     }
 }

@@ -4,10 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Data.Odbc;
 using EvveTia;
-using EvveTia.Classes.SqlServer;
-using EvveTia.DicionarioPrint;
-using EvveTia.DicionarioPrint.Enuns;
-using EvveTia.Classes.Comum;
 using System.Collections.Generic;
 using EvveTia.Classes.Geral;
 using EvveTia.Classes.Config;
@@ -18,14 +14,11 @@ using System.Linq;
 using System.Reflection;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
-using DevComponents.Editors.DateTimeAdv;
 using EvveTia.Forms;
 using Soldaren.Properties;
 using System.Drawing.Imaging;
 using DevExpress.XtraBars.Docking;
 using DalviZa.Util;
-using EvveTia.Enum;
-using EvveTia.Classes.WebServices;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Mask;
@@ -35,11 +28,9 @@ using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraGrid.Menu;
-using Janus.Windows.UI.CommandBars;
 using DalviZa.Db;
 using SelroVia._ClassesUtil;
 using SelroVia._FormsUtil;
-using EvveTia.UserControls.Dtiptxt;
 
 namespace Soldaren.Produtos
 {
@@ -251,7 +242,7 @@ namespace Soldaren.Produtos
                 {
                     Usuario usuario;
 
-                    if (!ConfigPermissao.Validar("PROD_ALT_PRECO_ZONA", "GRAVAR", out usuario)) return;
+                    if (!SelroVia._ClassesUtil.ConfigPermissao.Validar("PROD_ALT_PRECO_ZONA", "GRAVAR", out usuario)) return;
 
                     // A user whose price zone is -1 may save for any zone; any other user must
                     // belong to the zone loaded with the current store.
@@ -362,7 +353,7 @@ namespace Soldaren.Produtos
             if (Convert.ToInt32("0" + row["CodGrupoPreco"]?.ToString()) > 1)
             {
                 NfEntradaCab nfe = NfEntradaCab.GetFindNFe(txtChaveNFe.Text);
-                FrmConsulta<ProdPreco> frmConsulta = new FrmConsulta<ProdPreco>
+                EvveTia.Forms.FrmConsulta<ProdPreco> frmConsulta = new EvveTia.Forms.FrmConsulta<ProdPreco>
                 {
                     SourceMember = "DescricaoProduto",
                     DataSource = ProdPreco.GetItensGrupoPreco(nfe.CodEmpresa == 0 ? Geral.NumeroLoja : nfe.CodEmpresa, Convert.ToInt32("0" + row["CodGrupoPreco"]?.ToString()))

@@ -1,9 +1,6 @@
 using EvveTia.Classes.Config;
-using EvveTia.Classes.JFinanceiro;
 using EvveTia.Classes.Notas;
-using EvveTia.Classes.PBM;
 using EvveTia.Classes.Produtos;
-using EvveTia.Classes.Produtos.Estatistica;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -518,7 +515,7 @@ namespace Soldaren.Produtos
             }
             catch (Exception ex)
             {
-                SelroVia._ClassesUtil.Mbox.Show("Rotina frmProdAltGlobal_Load - Descrição Erro " + ex.Message, _ClassesUtil.MboxBtn.OK, _ClassesUtil.MboxImg.Warning);
+                SelroVia._ClassesUtil.Mbox.Show("Rotina frmProdAltGlobal_Load - Descrição Erro " + ex.Message, SelroVia._ClassesUtil.MboxBtn.OK, SelroVia._ClassesUtil.MboxImg.Warning);
             }
         }
 

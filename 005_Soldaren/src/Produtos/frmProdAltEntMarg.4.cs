@@ -16,7 +16,6 @@ using Balcao.Notas;
 using EvveTia.Classes.Config;
 using SelroVia._FormsNotas;
 using SelroVia._ClassesUtil;
-using EvveTia.Classes.Relatorios;
 
 namespace Soldaren.Produtos
 {
@@ -62,10 +61,10 @@ namespace Soldaren.Produtos
                 // observation text below.
                 nfe = NfEntradaCab.GetFindNFe(Convert.ToString(row["ChaveNFE"]));
                 ItensNota = NfEntradaItens.GetItensNfe(nfe.NumLanc, nfe.CodEmpresa);
-                Pessoa c = Pessoa.Buscar(nfe.CodPessoa);
+                EvveTia.Classes.Geral.Pessoa c = EvveTia.Classes.Geral.Pessoa.Buscar(nfe.CodPessoa);
                 // Sets the store number used elsewhere in the program to the invoice's company,
                 // and it stays changed after the return is prepared.
-                Geral.NumeroLoja = nfe.CodEmpresa;
+                EvveTia.Classes.Geral.Geral.NumeroLoja = nfe.CodEmpresa;
                 Balcao.Geral.Loja = nfe.CodEmpresa;
                 ProdutoGeral pg = ProdutoGeral.Buscar(nfe.CodEmpresa, Convert.ToInt64(row["CodProduto"]));
                 EmpresaNf emp = EmpresaNf.GetFindEmpresa(Convert.ToInt32(row["CodEmpresa"]));
@@ -227,10 +226,6 @@ namespace Soldaren.Produtos
                 if (item == null)
                     continue;
 
-                // ValorDesconto is reused to hold the row's PercDesconto value as the comparison
-                // price, not an actual discount.
-                item.ValorDesconto = Convert.ToSingle(dr["PercDesconto"]);
-
                 // With no product value, the promotion price stands in and the row's PercDesconto
                 // column takes CustoNF.
                 if (item.ValorProd <= 0)
@@ -238,6 +233,10 @@ namespace Soldaren.Produtos
                     dr["PercDesconto"] = dr["CustoNF"];
                     item.ValorProd = item.PrecoPromocao;
                 }
+
+                // ValorDesconto is reused to hold the row's PercDesconto value as the comparison
+                // price, not an actual discount.
+                item.ValorDesconto = Convert.ToSingle(dr["PercDesconto"]);
 
                 // Later checks override earlier ones: quantity mismatch gives 2, a price outside
                 // 0.05 either way gives 1, and an item absent from the order gives 3, whatever
@@ -305,7 +304,7 @@ namespace Soldaren.Produtos
 		{
 			try
 			{
-                frmPesquisaNFEntrada frm = new frmPesquisaNFEntrada(Balcao.Geral.AcessoADM);
+                SelroVia._FormsNotas.frmPesquisaNFEntrada frm = new SelroVia._FormsNotas.frmPesquisaNFEntrada(Balcao.Geral.AcessoADM);
                 frm.ShowDialog();
 
                 var NFe = frm.dgvNotas.GetRow(frm.dgvNotas.FocusedRowHandle) as NfEntradaCab;

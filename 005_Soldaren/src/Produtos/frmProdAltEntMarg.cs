@@ -9,7 +9,6 @@ using DalviZa.Util;
 using System.Linq;
 using SelroVia._ClassesUtil;
 using SelroVia._FormsUtil;
-using Sag.Desktop.Functions;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -203,7 +203,7 @@ namespace EvveTia.Classes.Notas
 
         public static List<NfEntradaItens> GetItensNfe(long numLanc, int codEmpresa)
         {
-            return ListT<NfEntradaItens>(ProdutoSql.Comando("SELECT NfEntradaItens.*, Produto.DescricaoProduto, Produto.MedControlado FROM DETNEW..NfEntradaItens LEFT JOIN DETNEW..Produto ON Produto.CodProduto = NfEntradaItens.CodProduto " +
+            return ListT<NfEntradaItens>(ProdutoSql.Comando("SELECT NfEntradaItens.*, Produto.DescricaoProduto, Produto.MedControlado, Produto.PisCofins FROM DETNEW..NfEntradaItens LEFT JOIN DETNEW..Produto ON Produto.CodProduto = NfEntradaItens.CodProduto " +
                                                             "WHERE NfEntradaItens.CodEmpresa = @CodEmpresa AND NfEntradaItens.NumLanc = @NumLanc ORDER BY NfEntradaItens.SeqItem", "@CodEmpresa", codEmpresa, "@NumLanc", numLanc));
         }
 
@@ -309,6 +309,10 @@ namespace EvveTia.Classes.Notas
                 + "WHERE NI.CodEmpresa = @CodEmpresa AND NI.NumLanc = @NumLanc AND PN.CodGrupoPreco > 1 AND Produto.CodProduto NOT IN (SELECT CodProduto FROM DETNEW..NfEntradaItens WHERE CodEmpresa = @CodEmpresa AND NumLanc = @NumLanc AND CodProduto IS NOT NULL)",
                 "@CodEmpresa", nota.CodEmpresa, "@NumLanc", nota.NumLanc)).GroupBy(p => p.CodProduto).Select(g => g.First()).ToList();
         }
+
+        /// <summary>O produto paga PIS/COFINS ("S"), do cadastro do produto.</summary>
+        [Coluna(NAO_MAPEADA = true)]
+        public string PisCofins { get; set; }
     }
 
     /// <summary>

@@ -139,14 +139,14 @@ namespace EvveTia.Classes.Produtos
 
         private static readonly string[] PrecosAlt = { "PrecoFabrica", "PrecoCusto", "PrecoVenda", "PrecoVenda2", "PrecoVenda3", "PrecoVenda4", "PrecoMaximo", "PrecoPromocao" };
 
-        internal static string SqlAltPrecos(string quantMov, string itensNota = null)
+        internal static string SqlAltPrecos(string quantMov, string itensNota = null, string colunas = "")
         {
             return "SELECT Produto.CodProduto, Produto.DescricaoProduto, ProdFabricante.NomeFantasia AS NomeFabricante, ProdLinha.Descricao AS DescricaoLinha, ProdPrecificacao.DescricaoPrecificacao, Produto.CodGrupoPreco, ProdLoja.Status, "
                 + string.Join(", ", PrecosAlt.Select(c => "CAST(COALESCE(ProdPreco." + c + ", 0) AS decimal(15,2)) AS " + c))
                 + ", ProdPrecificacao.PrecoReferencia, ProdPrecificacao.RefCalcPmaximo, ProdPrecificacao.TipoMargem, "
                 + string.Join(", ", new[] { "", "2", "3", "4" }.Select(n => "CAST(COALESCE(ProdPrecificacao.MargemLucro" + n + ", 0) AS decimal(15,2)) AS MargemLucro" + n))
                 + ", COALESCE(" + quantMov + ", 0) AS QuantMov"
-                + (itensNota == null ? "" : ", CAST(NI.TotalItem / NI.Quantidade * @Fator AS decimal(15,2)) AS CustoNF, CAST(NI.ValorUnitario AS decimal(15,2)) AS FabricaNF") + " FROM DETNEW..Produto INNER JOIN DETNEW..ProdPreco ON ProdPreco.CodProduto = Produto.CodProduto AND ProdPreco.CodEmpresa = "
+                + (itensNota == null ? "" : ", CAST(NI.TotalItem / NI.Quantidade * @Fator AS decimal(15,2)) AS CustoNF, CAST(NI.ValorUnitario AS decimal(15,2)) AS FabricaNF") + colunas + " FROM DETNEW..Produto INNER JOIN DETNEW..ProdPreco ON ProdPreco.CodProduto = Produto.CodProduto AND ProdPreco.CodEmpresa = "
                 + "CASE WHEN @CodEmpresa = 0 THEN (SELECT MIN(P.CodEmpresa) FROM DETNEW..ProdPreco P WHERE P.CodProduto = Produto.CodProduto) ELSE @CodEmpresa END "
                 + "LEFT JOIN DETNEW..ProdLoja ON ProdLoja.CodProduto = Produto.CodProduto AND ProdLoja.CodEmpresa = ProdPreco.CodEmpresa LEFT JOIN DETNEW..ProdPrecificacao ON ProdPrecificacao.CodPrecificacao = ProdLoja.CodPrecificacao "
                 + "LEFT JOIN DETNEW..ProdFabricante ON ProdFabricante.CodFabricante = Produto.CodFabricante LEFT JOIN DETNEW..ProdLinha ON ProdLinha.CodLinha = Produto.CodLinha " + itensNota + " ";
@@ -204,6 +204,48 @@ namespace EvveTia.Classes.Produtos
         private static decimal Margem(decimal preco, decimal referencia, int sinal)
         {
             return referencia > 0 ? Math.Round((preco - referencia) / referencia * 100 * sinal, 2) : 0;
+        }
+        /// <summary>
+        /// A alteração de preços na entrada das notas da loja: os itens da nota da chave ou, com as
+        /// datas (dd/MM/yyyy), das notas lançadas no período, uma linha por item, com o custo da
+        /// nota, os preços sugeridos, os valores do item, o percentual de desconto da nota e se a
+        /// nota já alterou o preço do produto (Modificado); as colunas da crítica do pedido
+        /// (DescPedido, QtdPedido, TipoDiv) vêm vazias. chaves traz as chaves das notas listadas.
+        /// </summary>
+        public static DataTable GetAltPrecosEntNF(int codEmpresa, string chaveNfe, out string[] chaves, string dataIni = null, string dataFim = null)
+        {
+            const string colunas = ", NI.ChaveNfe AS ChaveNFE, ProdPreco.CodEmpresa, NI.Quantidade, NI.QtdComer, NI.ValorUnitario AS ValorUnitComer, NI.ValorDesconto, NI.ValorAcrescimo, NI.ValorIcmsSubstTrib, NI.IpiValor, "
+                + "CAST(COALESCE(ProdPreco.PrecoDelimitador, 0) AS decimal(15,2)) AS PrecoDelimitador, CAST(CASE WHEN NI.ValorProd > 0 THEN NI.ValorDesconto / NI.ValorProd * 100 ELSE 0 END AS decimal(15,2)) AS PercDesconto, "
+                + "Pessoa.Nome, Pessoa.Nome AS NomeForn, NC.NumNF, CASE WHEN EXISTS (SELECT 1 FROM DETNEW..NfeModificada M WHERE M.CodProduto = Produto.CodProduto AND M.Chave = NI.ChaveNfe) THEN 1 ELSE 0 END AS Modificado";
+            const string juncoes = "INNER JOIN DETNEW..NfEntradaItens NI ON NI.CodProduto = Produto.CodProduto AND NI.CodEmpresa = ProdPreco.CodEmpresa "
+                + "INNER JOIN DETNEW..NfEntradaCab NC ON NC.CodEmpresa = NI.CodEmpresa AND NC.NumLanc = NI.NumLanc LEFT JOIN DETNEW..Pessoa ON Pessoa.CodPessoa = NC.CodPessoa";
+            string sql = SqlAltPrecos("0", juncoes, colunas) + "WHERE NI.CodEmpresa = @CodEmpresa AND NI.Quantidade > 0 AND ";
+            DataTable tabela = string.IsNullOrEmpty(dataIni)
+                ? TabelaAltPrecos(ProdutoSql.Comando(sql + "NI.ChaveNfe = @ChaveNfe ORDER BY Produto.DescricaoProduto", "@CodEmpresa", codEmpresa, "@ChaveNfe", chaveNfe ?? string.Empty, "@Fator", 1m), true)
+                : TabelaAltPrecos(ProdutoSql.Comando(sql + "NC.DataLanc >= @DataIni AND NC.DataLanc < @DataFim ORDER BY Produto.DescricaoProduto", "@CodEmpresa", codEmpresa, "@Fator", 1m,
+                    "@DataIni", DateTime.ParseExact(dataIni, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture), "@DataFim", DateTime.ParseExact(dataFim, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture).AddDays(1)), true);
+            tabela.Columns.Add("PercPrecoDelimitador", typeof(decimal));
+            tabela.Columns.Add("DescPedido", typeof(decimal));
+            tabela.Columns.Add("QtdPedido", typeof(decimal));
+            tabela.Columns.Add("TipoDiv", typeof(int));
+            // O custo e a venda de antes da nota, a variação do custo da nota e da venda sugerida
+            // sobre eles, e os preços sugeridos como a grade os mostra.
+            foreach (string coluna in new[] { "PCA", "PVA", "VARIACAO_CUSTO_ANTIGO", "VARIACAO_VENDA_ANTIGO", "VendaSugerido2", "Venda2Sugerido2", "Venda3Sugerido2", "Venda4Sugerido2" })
+                tabela.Columns.Add(coluna, typeof(decimal));
+            foreach (DataRow linha in tabela.Rows)
+            {
+                linha["PCA"] = linha["PrecoCusto"];
+                linha["PVA"] = linha["PrecoVenda"];
+                linha["VARIACAO_CUSTO_ANTIGO"] = Margem(Convert.ToDecimal(linha["CustoNF"]), Convert.ToDecimal(linha["PrecoCusto"]), 1);
+                linha["VARIACAO_VENDA_ANTIGO"] = Margem(Convert.ToDecimal(linha["VendaSugerido"]), Convert.ToDecimal(linha["PrecoVenda"]), 1);
+                foreach (string n in new[] { "", "2", "3", "4" }) linha["Venda" + n + "Sugerido2"] = linha["Venda" + n + "Sugerido"];
+                string referencia = linha["PrecoReferencia"].ToString();
+                decimal delimitador = Convert.ToDecimal(linha["PrecoDelimitador"]);
+                linha["PercPrecoDelimitador"] = delimitador > 0 ? Margem(delimitador, Convert.ToDecimal(linha[referencia]), referencia == "PrecoMaximo" ? -1 : 1) : 0;
+            }
+            tabela.AcceptChanges();
+            chaves = tabela.Rows.Cast<DataRow>().Select(l => l["ChaveNFE"].ToString()).Distinct().ToArray();
+            return tabela;
         }
     }
 }
