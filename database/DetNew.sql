@@ -882,6 +882,7 @@ CREATE TABLE ContasAPagar (
     Status varchar(1) NULL,
     ChaveNFE varchar(60) NULL,
     Obs varchar(255) NULL,
+    NumDocumento varchar(60) NULL,
     PRIMARY KEY (CodEmpresa, NumeroLanc)
 )
 GO
@@ -1145,6 +1146,7 @@ CREATE TABLE ContasAReceber (
     Status varchar(1) NULL,
     ChaveNFE varchar(60) NULL,
     Tipo int NULL,
+    Compensada int NULL,
     PRIMARY KEY (CodEmpresa, NumeroLanc)
 )
 GO
@@ -1365,4 +1367,80 @@ CREATE TABLE NfeModificada (
     Chave varchar(44) NOT NULL,
     Modificado bit NULL
 )
+GO
+-- 002 Notas: events that SEFAZ registered on notes (correction letters, recipient's manifestations).
+CREATE TABLE NFeEventos (
+    ChaveNFe varchar(44) NOT NULL,
+    CodEvento int NOT NULL,
+    SeqEvento int NOT NULL,
+    DataEvento datetime NULL,
+    DataHoraRecEvento varchar(30) NULL,
+    NumProtocolo varchar(20) NULL,
+    SignatureAut varchar(max) NULL,
+    InfProtAut varchar(max) NULL,
+    Texto varchar(max) NULL,
+    Status varchar(3) NULL,
+    PRIMARY KEY (ChaveNFe, CodEvento, SeqEvento)
+)
+GO
+-- 002 Notas: NF-e issued to a store, read from the national distribution service (frmNFeDestinadas).
+CREATE TABLE NFeDestinadas (
+    CodEmpresa int NOT NULL,
+    chNFe varchar(44) NOT NULL,
+    NSU varchar(15) NULL,
+    CNPJ varchar(14) NULL,
+    xNome varchar(100) NULL,
+    IE varchar(20) NULL,
+    dEmi datetime NULL,
+    tpNF varchar(1) NULL,
+    vNF numeric(15,2) NULL,
+    digVal varchar(40) NULL,
+    dhRecbto datetime NULL,
+    cSitNFe varchar(1) NULL,
+    cSitConf varchar(6) NULL,
+    PRIMARY KEY (CodEmpresa, chNFe)
+)
+GO
+-- 020 FrmTrocaPontoBen: what a benefit gives for its points.
+CREATE TABLE BeneficioProduto (
+    CodBeneficio int NOT NULL,
+    Id int NOT NULL,
+    DescricaoItem varchar(100) NULL,
+    QtdPontos int NULL,
+    Valor real NULL,
+    TipoValor tinyint NULL,
+    TrocaValor tinyint NULL,
+    PRIMARY KEY (CodBeneficio, Id)
+)
+GO
+
+CREATE TABLE RecImsCab (
+    CodEmpresa INT NOT NULL,
+    NumLanc INT NOT NULL,
+    TipoLanc INT NOT NULL,
+    DataLanc DATETIME NULL,
+    HoraLanc DATETIME NULL,
+    DataPresc DATETIME NULL,
+    RegistroPresc VARCHAR(20) NULL,
+    ConselhoPresc VARCHAR(10) NULL,
+    UfPresc VARCHAR(2) NULL,
+    CodVendedor INT NULL,
+    RegEnviado CHAR(1) NULL,
+    PRIMARY KEY (CodEmpresa, NumLanc)
+);
+GO
+
+CREATE TABLE RecImsItens (
+    CodEmpresa INT NOT NULL,
+    NumLanc INT NOT NULL,
+    SeqItem INT NOT NULL,
+    TipoLanc INT NOT NULL,
+    CodProduto BIGINT NULL,
+    DescricaoProduto VARCHAR(120) NULL,
+    Quantidade INT NULL,
+    ValorUnitario FLOAT NULL,
+    TotalItem FLOAT NULL,
+    TipoProd VARCHAR(2) NULL,
+    PRIMARY KEY (CodEmpresa, NumLanc, SeqItem)
+);
 GO

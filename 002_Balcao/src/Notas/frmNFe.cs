@@ -55,5 +55,15 @@ namespace Balcao.Notas
         /// <summary>As observações da nota e a chave do documento que uma devolução referencia.</summary>
         public readonly TextBox txtObservacoes = new TextBox { Dock = DockStyle.Bottom, Multiline = true, Height = 48 };
         public readonly TextBox txtDevDocRef = new TextBox { Dock = DockStyle.Bottom };
+
+        /// <summary>Shows a note already saved: its number, key and status, and its items.</summary>
+        public void CarregarDadosNotaFiscal(NFSaidaCab nota, List<NFSaidaItens> itens)
+        {
+            CodNatOper = nota.CodNatOper;
+            Itens = itens;
+            lblNatOper.Text = "NF-e " + nota.NumNF + " Chave " + nota.ChaveNFE + " Status " + nota.Status + " - Natureza da operação: " + nota.CodNatOper;
+            dgvItens.DataSource = null;
+            dgvItens.DataSource = itens;
+        }
     }
 }
