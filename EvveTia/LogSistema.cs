@@ -59,5 +59,13 @@ namespace EvveTia
             comando.Parameters.Add(DAL.ObjectParameter("@DataFinal", dataFinal.Date.AddDays(1)));
             return Gerenciador.ListT<LogSistema>(comando);
         }
+
+        /// <summary>
+        /// Grava a ação feita pelo administrativo em nome da loja informada, com o valor envolvido.
+        /// </summary>
+        public static void GravaLogAdm(string acao, int loja, string usuario, string tela, string descricao, float valor)
+        {
+            Gravar(acao, loja, usuario, tela, descricao, valor);
+        }
     }
 }

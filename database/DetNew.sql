@@ -362,6 +362,7 @@ CREATE TABLE NFEntradaItens (
     UniComer varchar(6) NULL,
     QtdComer numeric(15,4) NULL,
     ValorUnitario numeric(15,4) NULL,
+    ValorUnitComer numeric(15,4) NULL,
     ValorProd numeric(15,4) NULL,
     TotalItem numeric(15,4) NULL,
     ValorDesconto numeric(15,4) NULL,
@@ -1147,6 +1148,10 @@ CREATE TABLE ContasAReceber (
     ChaveNFE varchar(60) NULL,
     Tipo int NULL,
     Compensada int NULL,
+    Acrescimos numeric(15,2) NULL,
+    NomeFornecedor varchar(100) NULL,
+    NumArquivo int NULL,
+    TipoNota int NULL,
     PRIMARY KEY (CodEmpresa, NumeroLanc)
 )
 GO
@@ -1443,4 +1448,14 @@ CREATE TABLE RecImsItens (
     TipoProd VARCHAR(2) NULL,
     PRIMARY KEY (CodEmpresa, NumLanc, SeqItem)
 );
+GO
+-- 005 Soldaren: the order lines that an account from the order critique charges (Status A awaiting, B received).
+CREATE TABLE ContasVinculadas (
+    CodConta int NOT NULL,
+    CodFornecedor int NULL,
+    CodPedido bigint NULL,
+    CodProduto bigint NULL,
+    CodEmpresa int NULL,
+    Status char(1) NULL
+)
 GO

@@ -48,7 +48,7 @@ namespace Soldaren.Produtos
                 var frmPrec = new FrmConsulta<ProdPreco>
                 {
                     SourceMember = "DescricaoProduto",
-                    DataSource = ProdPreco.GetItensGrupoPreco(_NfEntrada.CodEmpresa==0?Geral.NumeroLoja:_NfEntrada.CodEmpresa, Convert.ToInt32("0" + row["CodGrupoPreco"]?.ToString()))
+                    DataSource = ProdPreco.GetItensGrupoPreco(_NfEntrada.CodEmpresa==0?EvveTia.Classes.Geral.Geral.NumeroLoja:_NfEntrada.CodEmpresa, Convert.ToInt32("0" + row["CodGrupoPreco"]?.ToString()))
                 };
                 frmPrec.ShowDialog();
             }
@@ -338,8 +338,8 @@ namespace Soldaren.Produtos
                 CodFornecedor = Convert.ToInt32(listPedidos[0].CodFornecedor),
                 DataLancamento = DateTime.Now,
                 DataVencimento = DateTime.Now.AddMonths(1),
-                ValorTotal = vlTotal,
-                ValorLiquido = vlTotal,
+                ValorTotal = (float)vlTotal,
+                ValorLiquido = (float)vlTotal,
                 CentroCusto = codCusto,
                 Desconto = 0,
                 Acrescimos = 0,

@@ -21,7 +21,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
 using DevExpress.XtraBars;
 using DevExpress.XtraSplashScreen;
-using MX_Imagens.Controle;
 
 namespace Soldaren.Produtos
 {
@@ -107,8 +106,8 @@ namespace Soldaren.Produtos
                 CodFornecedor = Convert.ToInt32(lstPedido[0].CodFornecedor),
                 DataLancamento = DateTime.Now,
                 DataVencimento = DateTime.Now.AddDays(30),
-                ValorTotal = vlPedido,
-                ValorLiquido = vlPedido,
+                ValorTotal = (float)vlPedido,
+                ValorLiquido = (float)vlPedido,
                 CentroCusto = iCentro,
                 Desconto = 0,
                 Acrescimos = 0,

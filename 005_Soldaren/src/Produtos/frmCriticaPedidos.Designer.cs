@@ -146,7 +146,7 @@ namespace Soldaren.Produtos
             this.colAtencao = new DevExpress.XtraGrid.Columns.GridColumn();
             this.txtSpinNumerico = new DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit();
             this.toolTipController = new DevExpress.Utils.ToolTipController(this.components);
-            this.splashScreenManager1 = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(global::Soldaren.Geral.WaitForm1), true, true);
+            this.splashScreenManager1 = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(global::SelroVia._FormsUtil.WaitForm1), true, true);
             this.panelDadosNF.SuspendLayout();
             this.panel2.SuspendLayout();
             this.pnData.SuspendLayout();

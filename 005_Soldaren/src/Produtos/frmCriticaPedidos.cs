@@ -1,4 +1,5 @@
 using DevExpress.XtraEditors;
+using Comp = EvveTia;
 using EvveTia.Classes.Config;
 using EvveTia.Classes.Financeiro;
 using EvveTia.Classes.Geral;
