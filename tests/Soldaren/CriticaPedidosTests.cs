@@ -18,31 +18,42 @@ namespace Tests.Soldaren
             BancoEvveTia.Ligar();
         }
 
-        [Fact]
-        public void An_invoice_that_brings_less_than_its_order_at_the_ordered_price_is_criticised_for_quantity_only()
+        /// <summary>Uma nota do fornecedor com 2 unidades a 6,00 do produto, pedidas 3 ao preço dado, sem desconto.</summary>
+        private static string NotaDoPedido(float precoPedido, out long codigo)
         {
-            long codigo = PrecosTests.Produto(BancoEvveTia.NovoCodigo(), "PrecoCusto", 5, 6.5f, 20);
+            codigo = PrecosTests.Produto(BancoEvveTia.NovoCodigo(), "PrecoCusto", 5, 6.5f, 20);
             string chave = PrecosTests.Nota(codigo, out int numLanc);
             int fornecedor = BancoEvveTia.NovoCodigo();
             var db = new DataBaseHelper();
             db.ExecuteNonQuery($"INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES ({fornecedor}, 'DISTRIBUIDORA TESTE')");
             db.ExecuteNonQuery($"UPDATE DETNEW..NFEntradaCab SET CodPessoa = {fornecedor} WHERE CodEmpresa = 1 AND NumLanc = {numLanc}");
             db.ExecuteNonQuery($"UPDATE DETNEW..NFEntradaItens SET ValorUnitComer = 6 WHERE CodEmpresa = 1 AND NumLanc = {numLanc}");
-            // pedidas 3 a 6,00 sem desconto; a nota traz 2 a 6,00
-            db.ExecuteNonQuery($"INSERT INTO DETNEW..NfEntradaPedido (CodEmpresa, NumLanc, NumPedido, CodProduto, Quantidade, ChaveNfe, Desconto, Preco) VALUES (1, {numLanc}, 78, {codigo}, 3, '{chave}', 0, 6)");
+            db.ExecuteNonQuery(FormattableString.Invariant($"INSERT INTO DETNEW..NfEntradaPedido (CodEmpresa, NumLanc, NumPedido, CodProduto, Quantidade, ChaveNfe, Desconto, Preco) VALUES (1, {numLanc}, {numLanc}, {codigo}, 3, '{chave}', 0, {precoPedido})"));
+            return chave;
+        }
+
+        private static DataRow Criticar(frmCriticaPedidos tela, string chave)
+        {
+            var chaveNfe = Campo<Control>(tela, "txtChaveNFe");
+            chaveNfe.Text = chave;
+            tela.GetType().GetMethod("txtChaveNFe_KeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(tela, new object[] { chaveNfe, new KeyPressEventArgs('\r') });
+            var grade = Campo<DevExpress.XtraGrid.Views.Grid.GridView>(tela, "dgv");
+            Assert.Equal(1, grade.RowCount);
+            return grade.GetDataRow(0);
+        }
+
+        [Fact]
+        public void An_invoice_that_brings_less_than_its_order_at_the_ordered_price_is_criticised_for_quantity_only()
+        {
+            string chave = NotaDoPedido(6, out _);
             Ui.Run(() =>
             {
                 var tela = new frmCriticaPedidos();
                 tela.Show();
                 using (new Atendente())
                 {
-                    var chaveNfe = Campo<Control>(tela, "txtChaveNFe");
-                    chaveNfe.Text = chave;
-                    tela.GetType().GetMethod("txtChaveNFe_KeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .Invoke(tela, new object[] { chaveNfe, new KeyPressEventArgs('\r') });
-                    var grade = Campo<DevExpress.XtraGrid.Views.Grid.GridView>(tela, "dgv");
-                    Assert.Equal(1, grade.RowCount);
-                    DataRow linha = grade.GetDataRow(0);
+                    DataRow linha = Criticar(tela, chave);
                     Assert.Equal(0m, Convert.ToDecimal(linha["DescDif"]));
                     Assert.True(Convert.ToInt32(linha["QuantDif"]) > 0);
                     Assert.StartsWith("Quantidade da Nfe é Menor do que do Pedido e não há divergência no Desconto", linha["Resultado"].ToString());
@@ -50,6 +61,30 @@ namespace Tests.Soldaren
                 }
                 tela.Dispose();
             });
+        }
+        [Fact]
+        public void An_invoice_billed_above_its_order_becomes_a_receivable_linked_to_the_order()
+        {
+            string chave = NotaDoPedido(5.5f, out long codigo);
+            var db = new DataBaseHelper();
+            db.ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM DETNEW..CentroCusto WHERE Tipo = 1) INSERT INTO DETNEW..CentroCusto (CodCusto, Descricao, Tipo) VALUES (" + BancoEvveTia.NovoCodigo() + ", 'RECEBIMENTOS', 1)");
+            Atendente atendente = null;
+            Ui.Run(() =>
+            {
+                var tela = new frmCriticaPedidos();
+                tela.Show();
+                using (atendente = new Atendente())
+                {
+                    Assert.Equal(0.5m, Convert.ToDecimal(Criticar(tela, chave)["DescDif"]));
+                    Campo<DevExpress.XtraGrid.Views.Grid.GridView>(tela, "dgv").SelectRow(0);
+                    Campo<DevExpress.XtraBars.BarItem>(tela, "btnGerarContaAReceber").PerformClick();
+                    Campo<Button>(tela, "btnConfirmarConta").PerformClick();
+                    Assert.StartsWith("Aguardando recebimento. Conta: ", Criticar(tela, chave)["Resultado"].ToString());
+                }
+                tela.Dispose();
+            });
+            Assert.Contains(atendente.Mensagens, m => m.StartsWith("CONTA GRAVADA."));
+            Assert.Equal(0.5f, Convert.ToSingle(db.ExecuteScalar("SELECT ValorLiquido FROM DETNEW..ContasAReceber C INNER JOIN DETNEW..ContasVinculadas V ON V.CodConta = C.NumeroLanc AND V.CodEmpresa = C.CodEmpresa WHERE V.CodProduto = " + codigo)));
         }
     }
 }

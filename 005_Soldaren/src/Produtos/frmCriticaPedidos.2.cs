@@ -278,9 +278,7 @@ namespace Soldaren.Produtos
 
             var rowHandless = dgv.GetSelectedRows();
 
-            // Starts at index 1, so the first handle returned by GetSelectedRows is never added to
-            // the list or the total.
-            for (int i = 1; i < rowHandless.Length; i++)
+            for (int i = 0; i < rowHandless.Length; i++)
             {
                 var handle = rowHandless[i];
                 //pegar o row e o table
