@@ -200,5 +200,8 @@ namespace EvveTia.Classes.Financeiro
         {
             return ListT<ContasAPagar>(ProdutoSql.Comando(SqlLista + "WHERE ContasAPagar.CodEmpresa = @CodEmpresa ORDER BY ContasAPagar.DataVencimento, ContasAPagar.NumeroLanc", "@CodEmpresa", Geral.Geral.NumeroLoja));
         }
+        /// <summary>CNPJ ou CPF do fornecedor (SPED Contribuições).</summary>
+        [Coluna(NAO_MAPEADA = true)]
+        public string CnpjCpf { get; set; }
     }
 }
