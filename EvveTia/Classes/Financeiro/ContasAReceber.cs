@@ -151,7 +151,6 @@ namespace EvveTia.Classes.Financeiro
                     .Append("</table><br/>");
             }
             return html.Append("</body></html>").ToString();
-
         }
 
         public float Acrescimos { get; set; }
@@ -171,5 +170,6 @@ namespace EvveTia.Classes.Financeiro
             foreach (Compras.ContasVinculadas pedido in pedidos)
                 DAL.ExecuteNonQuery(ProdutoSql.Comando("INSERT INTO DETNEW..ContasVinculadas (CodConta, CodFornecedor, CodPedido, CodProduto, CodEmpresa, Status) VALUES (@CodConta, @CodFornecedor, @CodPedido, @CodProduto, @CodEmpresa, 'A')",
                     "@CodConta", numeroLanc, "@CodFornecedor", pedido.CodFornecedor, "@CodPedido", pedido.CodPedido, "@CodProduto", pedido.CodProduto, "@CodEmpresa", pedido.CodEmpresa));
+        }
     }
 }
