@@ -1471,14 +1471,6 @@ CREATE TABLE RecImsItens (
     PRIMARY KEY (CodEmpresa, NumLanc, SeqItem)
 );
 GO
--- 005 Soldaren: the order lines that an account from the order critique charges (Status A awaiting, B received).
-CREATE TABLE ContasVinculadas (
-    CodConta int NOT NULL,
-    CodFornecedor int NULL,
-    CodPedido bigint NULL,
-    CodProduto bigint NULL,
-    CodEmpresa int NULL,
-    Status char(1) NULL
 -- Benefit programmes (005 Pessoa.FrmCadBeneficio): points by sale value.
 CREATE TABLE BeneficioFaixaPontuacao (
     CodBeneficio int NOT NULL,
@@ -1508,5 +1500,15 @@ CREATE TABLE SpedPlanoContasContabeis (
     CodNatureza varchar(2) NULL,
     IndTipoConta varchar(1) NULL,
     Nivel int NULL
+)
+GO
+-- 005 Soldaren: the order lines that an account from the order critique charges (Status A awaiting, B received).
+CREATE TABLE ContasVinculadas (
+    CodConta int NOT NULL,
+    CodFornecedor int NULL,
+    CodPedido bigint NULL,
+    CodProduto bigint NULL,
+    CodEmpresa int NULL,
+    Status char(1) NULL
 )
 GO
