@@ -203,5 +203,66 @@ namespace Tests.Soldaren
             Assert.Equal(7.8f, PrecoVenda(codigo));
             Assert.Equal(1, Convert.ToInt32(db.ExecuteScalar($"SELECT COUNT(*) FROM DETNEW..NfeModificada WHERE CodProduto = {codigo} AND Chave = '{chave}'")));
         }
+        [Fact]
+        public void Items_of_an_entry_invoice_chosen_on_the_repricing_screen_become_a_return_invoice_that_refers_to_it()
+        {
+            long codigo = Produto(BancoEvveTia.NovoCodigo(), "PrecoCusto", 5, 6.5f, 20);
+            string chave = Nota(codigo, out int numLanc);
+            int fornecedor = BancoEvveTia.NovoCodigo();
+            var db = new DataBaseHelper();
+            db.ExecuteNonQuery($"INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES ({fornecedor}, 'FORNECEDOR DEVOLUCAO')");
+            db.ExecuteNonQuery($"UPDATE DETNEW..NFEntradaCab SET CodPessoa = {fornecedor} WHERE CodEmpresa = 1 AND NumLanc = {numLanc}");
+            db.ExecuteNonQuery($"UPDATE DETNEW..NFEntradaItens SET CodBarra = '7891000100103', CodNCM = '30049099' WHERE CodEmpresa = 1 AND NumLanc = {numLanc}");
+            db.ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM DETNEW..ZonaPreco WHERE CodZona = 0) INSERT INTO DETNEW..ZonaPreco (CodZona, Descricao) VALUES (0, 'ZONA DAS LOJAS SEM ZONA')");
+            try
+            {
+                Ui.Run(() =>
+                {
+                    var tela = new frmProdAltEntMarg();
+                    tela.Show();
+                    using (new Atendente())
+                    {
+                        var chaveNfe = Campo<Control>(tela, "txtChaveNFe");
+                        chaveNfe.Text = chave;
+                        tela.GetType().GetMethod("txtChaveNFe_KeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(tela, new object[] { chaveNfe, new KeyPressEventArgs('\r') });
+                        Campo<DevExpress.XtraGrid.Views.Grid.GridView>(tela, "dgv").SelectRow(0);
+                        Campo<DevExpress.XtraBars.BarItem>(tela, "btnGerarDevolucao").PerformClick();
+                    }
+                    var devolucao = global::Balcao.Notas.frmNFe.Instancia;
+                    Assert.Equal(chave, devolucao.txtDevDocRef.Text);
+                    var item = devolucao.Itens.Single();
+                    Assert.Equal(codigo, item.CodProduto);
+                    Assert.Equal(2f, item.Quantidade);
+                    Assert.Equal(6f, item.ValorUnitario);
+                    devolucao.Close();
+                    tela.Dispose();
+                });
+            }
+            finally { db.ExecuteNonQuery("DELETE FROM DETNEW..ZonaPreco WHERE CodZona = 0"); }
+        }
+        [Fact]
+        public void A_pricing_rule_that_a_product_uses_is_not_deleted()
+        {
+            int precificacao = BancoEvveTia.NovoCodigo();
+            Produto(precificacao, "PrecoCusto", 5, 6.5f, 20);
+            var mensagens = new List<string>();
+            Ui.Run(() =>
+            {
+                var tela = new frmProdPrecificacao();
+                tela.Show();
+                using (Responder(mensagens))
+                {
+                    Campo<Control>(tela, "txtPesquisaDados").Text = precificacao.ToString();
+                    var grade = Campo<GridEX>(tela, "gridPrecificacao");
+                    tela.GetType().GetMethod("gridProdPrecificacao_RowDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(tela, new object[] { grade, new RowActionEventArgs(grade.GetRows().Single(r => ((ProdPrecificacao)r.DataRow).CodPrecificacao == precificacao)) });
+                    Campo<ButtonItem>(tela, "btnExcluir").RaiseClick();
+                }
+                tela.Dispose();
+            });
+            Assert.Contains(mensagens, m => m.Contains("não pode ser excluída pois existe(m) 1 "));
+            Assert.NotNull(ProdPrecificacao.Find(precificacao));
+        }
     }
 }
