@@ -71,7 +71,7 @@ namespace EvveTia.Classes.Beneficios
         /// </summary>
         public static float ProxVago(int codBeneficio)
         {
-            return Convert.ToSingle(DAL.ExecuteScalar(ProdutoSql.Comando("SELECT COALESCE(MIN(c.NumCartao + 1), (SELECT COALESCE(MAX(NumCartao), 0) + 1 FROM DETNEW..CartoesBeneficio)) FROM DETNEW..CartoesBeneficio c " +
+            return System.Convert.ToSingle(DAL.ExecuteScalar(ProdutoSql.Comando("SELECT COALESCE(MIN(c.NumCartao + 1), (SELECT COALESCE(MAX(NumCartao), 0) + 1 FROM DETNEW..CartoesBeneficio)) FROM DETNEW..CartoesBeneficio c " +
                 "WHERE c.CodBeneficio = @CodBeneficio AND NOT EXISTS (SELECT 1 FROM DETNEW..CartoesBeneficio d WHERE d.NumCartao = c.NumCartao + 1)", "@CodBeneficio", codBeneficio)));
         }
     }
