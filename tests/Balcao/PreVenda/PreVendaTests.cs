@@ -288,6 +288,23 @@ namespace Tests.Balcao.PreVenda
             int cidade = new Random().Next(1000000, int.MaxValue);
             string nome = "JOANA " + cidade;
             Sql("INSERT INTO DETNEW..Cidades (CodMunicipio, Nome, UF) VALUES (@p0, 'ANAPOLIS', 'GO')", cidade);
+            var mensagens = NoCadastro(nome, "GO", cidade);
+            Assert.Contains(mensagens, m => m.Contains("Gravado com sucesso!"));
+            Assert.Equal(nome, Geral.CliAtual.Nome);
+            Assert.Equal(cidade, Convert.ToInt32(Escalar("SELECT CodCidade FROM DETNEW..Pessoa WHERE CodPessoa = @p0", Geral.CliAtual.CodPessoa)));
+        }
+
+        [Fact]
+        public void A_customer_whose_state_has_no_city_on_file_is_not_saved()
+        {
+            string nome = "SEM CIDADE " + new Random().Next(1000000, int.MaxValue);
+            Assert.Contains(NoCadastro(nome, "AC", null), m => m.Contains("Selecione uma cidade"));
+            Assert.Equal(0, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM DETNEW..Pessoa WHERE Nome = @p0", nome)));
+        }
+
+        /// <summary>The customer record: name, state and city typed, then Gravar; the messages it showed.</summary>
+        private static System.Collections.Generic.List<string> NoCadastro(string nome, string uf, object cidade)
+        {
             var mensagens = new System.Collections.Generic.List<string>();
             Ui.Run(() =>
             {
@@ -296,14 +313,12 @@ namespace Tests.Balcao.PreVenda
                 {
                     tela.Show();
                     Tests.Soldaren.CadastrosTests.Campo<TextBox>(tela, "txtNome").Text = nome;
-                    Tests.Soldaren.CadastrosTests.Campo<ComboBox>(tela, "cmbUf").SelectedItem = "GO";
-                    Tests.Soldaren.CadastrosTests.Campo<ComboBox>(tela, "CmbCidade").SelectedValue = cidade;
+                    Tests.Soldaren.CadastrosTests.Campo<ComboBox>(tela, "cmbUf").SelectedItem = uf;
+                    if (cidade != null) Tests.Soldaren.CadastrosTests.Campo<ComboBox>(tela, "CmbCidade").SelectedValue = cidade;
                     Tests.Soldaren.CadastrosTests.Campo<DevComponents.DotNetBar.ButtonItem>(tela, "tolSalvar").RaiseClick();
                 }
             });
-            Assert.Contains(mensagens, m => m.Contains("Gravado com sucesso!"));
-            Assert.Equal(nome, Geral.CliAtual.Nome);
-            Assert.Equal(cidade, Convert.ToInt32(Escalar("SELECT CodCidade FROM DETNEW..Pessoa WHERE CodPessoa = @p0", Geral.CliAtual.CodPessoa)));
+            return mensagens;
         }
 
         [Fact]
