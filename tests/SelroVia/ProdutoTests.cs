@@ -110,7 +110,7 @@ namespace Tests.SelroVia
             }
             Assert.Equal(codigo, ProdCodBarra.ListProdCodBarra(adicional).Single().CodProduto);
         }
-    
+
         [Fact]
         public void A_barcode_of_another_product_stops_the_save_and_a_code_taken_meanwhile_moves_the_product_to_the_next_one()
         {
@@ -251,7 +251,7 @@ namespace Tests.SelroVia
         }
 
         [Fact]
-        public void A_saved_product_gets_its_supplier_correlation_on_the_next_save()
+        public void A_saved_product_gets_its_supplier_correlation_and_its_price_change_logged_on_the_next_save()
         {
             int fornecedor = BancoEvveTia.NovoCodigo();
             string barraFornecedor = "796" + fornecedor;
@@ -275,11 +275,60 @@ namespace Tests.SelroVia
                 Campo<TextEdit>(tela, "txtCodProdFornCorrel").EditValue = "F-77";
                 Campo<TextEdit>(tela, "txtEmbalagemCompra").EditValue = "12";
                 Campo<SimpleButton>(tela, "btnAddCorrelacao").PerformClick();
+                var grade = Campo<GridView>(tela, "dgvProdutoLoja");
+                grade.SetRowCellValue(Enumerable.Range(0, grade.RowCount).Single(l => ((ProdutoBase)grade.GetRow(l)).BProdLoja.CodEmpresa == 1), grade.Columns["BProdPreco.PrecoVenda"], 11.9f);
                 Campo<BarLargeButtonItem>(tela, "btnGravarProduto").PerformClick();
                 Assert.Equal(2, atendente.Mensagens.Count(m => m == "CADASTRO GRAVADO COM SUCESSO."));
             }
             ProdCorrelCodBarra correlacao = ProdCorrelCodBarra.BuscaRelacoesCodProduto(codigo).Single();
             Assert.Equal((fornecedor, barraFornecedor, "F-77", 12), (correlacao.CodPessoa, correlacao.CodBarra, correlacao.CodProdForn, correlacao.QtdEmbCompra));
+            Assert.Equal(11.9f, ProdPreco.Buscar(codigo, 1).PrecoVenda);
+            System.Data.DataRow alteracao = AlteracoesProd.Buscar(codigo, DateTime.Today, DateTime.Today).Rows.Cast<System.Data.DataRow>().Single(r => (string)r["DescCampo"] == "PrecoVenda" && Convert.ToInt32(r["CodEmpresa"]) == 1);
+            Assert.Equal(("10,5", "11,9", "TESTE"), ((string)alteracao["ValorAntigo"], (string)alteracao["ValorNovo"], (string)alteracao["UsuarioAlt"]));
         }
-}
+
+        [Fact]
+        public void A_clone_takes_the_next_code_with_the_prices_but_no_barcodes_nor_stock()
+        {
+            string barra = "798" + BancoEvveTia.NovoCodigo(), barraClone = "799" + BancoEvveTia.NovoCodigo();
+            long origem, clone;
+            using (var tela = new frmProduto("TESTE"))
+            {
+                var atendente = new Atendente("btnSim");
+                tela.Show();
+                Application.DoEvents();
+                origem = Convert.ToInt64(Campo<ButtonEdit>(tela, "txtCodProduto").EditValue);
+                Preencher(tela, "SINVASTATINA 20MG", barra);
+                var grade = Campo<GridView>(tela, "dgvProdutoLoja");
+                grade.SetRowCellValue(Enumerable.Range(0, grade.RowCount).Single(l => ((ProdutoBase)grade.GetRow(l)).BProdLoja.CodEmpresa == 1), grade.Columns["BProdEstoque.Quantidade"], 5);
+                Campo<BarLargeButtonItem>(tela, "btnGravarProduto").PerformClick();
+
+                // The search picks the product by its barcode (the answering helper would close it).
+                atendente.Dispose();
+                var escolha = new Timer { Interval = 50 };
+                escolha.Tick += (s, e) =>
+                {
+                    if (!(Application.OpenForms.OfType<global::EvveTia.Forms.frmPesquisaProduto>().FirstOrDefault() is global::EvveTia.Forms.frmPesquisaProduto pesquisa) || !pesquisa.Visible) return;
+                    escolha.Stop();
+                    pesquisa.Controls.OfType<TextBox>().Single().Text = barra;
+                    pesquisa.Close();
+                };
+                escolha.Start();
+                Campo<BarLargeButtonItem>(tela, "btnClonarProduto").PerformClick();
+                escolha.Dispose();
+                clone = Convert.ToInt64(Campo<ButtonEdit>(tela, "txtCodProduto").EditValue);
+                Assert.Equal("", Campo<ButtonEdit>(tela, "txtCodBarra").EditValue);
+                Campo<ButtonEdit>(tela, "txtCodBarra").EditValue = barraClone;
+                using (atendente = new Atendente("btnSim"))
+                {
+                    Campo<BarLargeButtonItem>(tela, "btnGravarProduto").PerformClick();
+                    Assert.Contains("CADASTRO GRAVADO COM SUCESSO.", atendente.Mensagens);
+                }
+            }
+            Assert.NotEqual(origem, clone);
+            Assert.Equal("SINVASTATINA 20MG", Produto.Buscar(clone).DescricaoProduto);
+            Assert.Equal(10.5f, ProdPreco.Buscar(clone, 1).PrecoVenda);
+            Assert.Equal((5, 0), (ProdEstoque.Buscar(origem, 1).Quantidade, ProdEstoque.Buscar(clone, 1).Quantidade));
+        }
+    }
 }
