@@ -386,7 +386,15 @@ CREATE TABLE NFEntradaItens (
     ConfTipoOperacao int NULL,
     ConfObservacao varchar(255) NULL,
     StatusProd varchar(1) NULL,
-    StatusDiverg varchar(1) NULL
+    StatusDiverg varchar(1) NULL,
+    PisCST varchar(3) NULL,
+    PisBaseCalculo numeric(15,4) NULL,
+    PisAliquota numeric(15,4) NULL,
+    PisValor numeric(15,4) NULL,
+    CofinsCST varchar(3) NULL,
+    CofinsBaseCalculo numeric(15,4) NULL,
+    CofinsAliquota numeric(15,4) NULL,
+    CofinsValor numeric(15,4) NULL
 )
 GO
 CREATE TABLE NfEntradaProdLotes (
@@ -1148,6 +1156,10 @@ CREATE TABLE ContasAReceber (
     PRIMARY KEY (CodEmpresa, NumeroLanc)
 )
 GO
+    DataCompensacao datetime NULL,
+    PRIMARY KEY (CodEmpresa, NumeroLanc)
+)
+GO
 -- Marcas gerais por chave (002 Restrito: W_CAIXAFECHA, o caixa do operador fechado no dia).
 CREATE TABLE TEMPGERAL (
     Chave varchar(60) NULL,
@@ -1185,10 +1197,12 @@ CREATE TABLE Beneficios (
     CodBeneficio int NOT NULL PRIMARY KEY,
     Descricao varchar(60) NULL,
     TipoPreco int NULL,
-    ConsPV int NULL
+    ConsPV int NULL,
+    DescAdicional float NULL,
+    AcumPonto int NULL
 )
 GO
-CREATE TABLE BeneficioGrupo (
+CREATE TABLE BeneficioDescSoldaren (
     CodBeneficio int NOT NULL,
     CodPrecificacao int NOT NULL,
     DescAdicional float NULL,
@@ -1401,10 +1415,21 @@ CREATE TABLE BeneficioProduto (
     Valor real NULL,
     TipoValor tinyint NULL,
     TrocaValor tinyint NULL,
+    Imagem varbinary(max) NULL,
+    NsImg bit NULL,
     PRIMARY KEY (CodBeneficio, Id)
 )
 GO
-
+-- ABCFarma price table, imported by the administrative program (005 frmImportarABCFARMA).
+CREATE TABLE AbcFarma (
+    MED_ABC varchar(20) NULL,
+    MED_BARRA varchar(20) NULL,
+    MED_DES varchar(100) NULL,
+    MED_REGIMS varchar(20) NULL,
+    MED_PLA18 decimal(15,2) NULL,
+    MED_PCO18 decimal(15,2) NULL
+)
+GO
 CREATE TABLE RecImsCab (
     CodEmpresa INT NOT NULL,
     NumLanc INT NOT NULL,
@@ -1434,4 +1459,35 @@ CREATE TABLE RecImsItens (
     TipoProd VARCHAR(2) NULL,
     PRIMARY KEY (CodEmpresa, NumLanc, SeqItem)
 );
+GO
+-- Benefit programmes (005 Pessoa.FrmCadBeneficio): points by sale value.
+CREATE TABLE BeneficioFaixaPontuacao (
+    CodBeneficio int NOT NULL,
+    VendasAcimaIgual decimal(15,2) NOT NULL,
+    GeraPontos int NULL,
+    PRIMARY KEY (CodBeneficio, VendasAcimaIgual)
+)
+GO
+-- SPED Contribuições (005 frmGeracaoSpedContrib): rates, previous credit balances and the energy and
+-- rent cost centres of a company's period (yyyyMM), and the chart of accounts of register 0500.
+CREATE TABLE SpedContribParametrizacao (
+    CodEmpresa int NOT NULL,
+    Periodo int NOT NULL,
+    PisAliquota decimal(15,4) NULL,
+    CofinsAliquota decimal(15,4) NULL,
+    SaldoPisPeriodoAnterior decimal(15,2) NULL,
+    SaldoCofinsPeriodoAnterior decimal(15,2) NULL,
+    CentroCustoEnergia int NULL,
+    CentroCustoAluguel int NULL,
+    PRIMARY KEY (CodEmpresa, Periodo)
+)
+GO
+CREATE TABLE SpedPlanoContasContabeis (
+    Chave varchar(60) NULL,
+    CodConta varchar(60) NOT NULL PRIMARY KEY,
+    NomeConta varchar(100) NULL,
+    CodNatureza varchar(2) NULL,
+    IndTipoConta varchar(1) NULL,
+    Nivel int NULL
+)
 GO
