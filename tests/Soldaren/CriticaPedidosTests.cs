@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using DalviZa.Db;
 using Soldaren.Produtos;
@@ -85,6 +86,26 @@ namespace Tests.Soldaren
             });
             Assert.Contains(atendente.Mensagens, m => m.StartsWith("CONTA GRAVADA."));
             Assert.Equal(0.5f, Convert.ToSingle(db.ExecuteScalar("SELECT ValorLiquido FROM DETNEW..ContasAReceber C INNER JOIN DETNEW..ContasVinculadas V ON V.CodConta = C.NumeroLanc AND V.CodEmpresa = C.CodEmpresa WHERE V.CodProduto = " + codigo)));
+        }
+        [Fact]
+        public void The_critique_of_a_period_lists_the_invoice_against_its_order()
+        {
+            string chave = NotaDoPedido(6, out _);
+            Ui.Run(() =>
+            {
+                var tela = new frmCriticaPedidos();
+                tela.Show();
+                using (new Atendente())
+                {
+                    Campo<DevExpress.XtraEditors.DateEdit>(tela, "DtDataIni").EditValue = new DateTime(2026, 1, 1);
+                    Campo<DevExpress.XtraEditors.DateEdit>(tela, "DtDataFim").EditValue = new DateTime(2026, 1, 31);
+                    Campo<Button>(tela, "btnGData").PerformClick();
+                    var grade = Campo<DevExpress.XtraGrid.Views.Grid.GridView>(tela, "dgv");
+                    DataRow linha = ((DataTable)grade.GridControl.DataSource).Select("ChaveNfe = '" + chave + "'").Single();
+                    Assert.StartsWith("Quantidade da Nfe é Menor do que do Pedido e não há divergência no Desconto", linha["Resultado"].ToString());
+                }
+                tela.Dispose();
+            });
         }
     }
 }
