@@ -264,5 +264,38 @@ namespace Tests.Soldaren
             Assert.Contains(mensagens, m => m.Contains("não pode ser excluída pois existe(m) 1 "));
             Assert.NotNull(ProdPrecificacao.Find(precificacao));
         }
+        [Fact]
+        public void A_new_margin_on_a_pricing_rule_opens_the_repricing_of_its_products_at_that_margin()
+        {
+            int precificacao = BancoEvveTia.NovoCodigo();
+            long codigo = Produto(precificacao, "PrecoCusto", 5, 6.5f, 20);
+            var mensagens = new List<string>();
+            Ui.Run(() =>
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR"); // as máscaras "f2" da loja
+                var tela = new frmProdPrecificacao();
+                tela.Show();
+                frmProdAltPrecosGlobal repreco;
+                using (Responder(mensagens))
+                {
+                    Campo<Control>(tela, "txtPesquisaDados").Text = precificacao.ToString();
+                    var grade = Campo<GridEX>(tela, "gridPrecificacao");
+                    GridEXRow regra = grade.GetRows().Single(r => ((ProdPrecificacao)r.DataRow).CodPrecificacao == precificacao);
+                    grade.MoveToRowIndex(regra.RowIndex);
+                    tela.GetType().GetMethod("gridProdPrecificacao_RowDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(tela, new object[] { grade, new RowActionEventArgs(regra) });
+                    Campo<Control>(tela, "txtMargemLucro").Text = "40";
+                    Campo<BindingSource>(tela, "bindingSourceFaixasConv").DataSource = new List<ProdPrecificacaoFaixaCom> { new ProdPrecificacaoFaixaCom { Faixa = 100, Comissao = 1 } };
+                    Campo<ButtonItem>(tela, "btnAlterar").RaiseClick();
+                    repreco = Application.OpenForms.OfType<frmProdAltPrecosGlobal>().Single();
+                }
+                Assert.Contains(mensagens, m => m.Contains("Precificação Alterada com Sucesso"));
+                DataRowView linha = repreco.gridConsulta.GetRows().Select(r => (DataRowView)r.DataRow).Single(r => Convert.ToInt64(r["CodProduto"]) == codigo);
+                Assert.Equal(7m, Convert.ToDecimal(linha["VendaSugerido"]));
+                repreco.Close();
+                tela.Dispose();
+            });
+            Assert.Equal(40f, ProdPrecificacao.Find(precificacao).MargemLucro);
+        }
     }
 }
