@@ -126,6 +126,7 @@ namespace EvveTia.Classes.Produtos
             return TabelaAltPrecos(ProdutoSql.Comando(SqlAltPrecos("(SELECT SUM(ABS(M.NovoValor - M.ValorAntigo)) " + movimento + ")") + "WHERE EXISTS (SELECT 1 " + movimento + ") ORDER BY Produto.DescricaoProduto",
                 "@CodEmpresa", codEmpresa, "@DataIni", dataIni.Value.Date), false);
         }
+
         /// <summary>
         /// Os preços da loja (0: a primeira loja de cada produto) dos produtos de uma precificação,
         /// com os preços sugeridos pela nova margem; os filtros por fabricante, linha e grupo valem
