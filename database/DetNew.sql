@@ -1153,9 +1153,6 @@ CREATE TABLE ContasAReceber (
     ChaveNFE varchar(60) NULL,
     Tipo int NULL,
     Compensada int NULL,
-    PRIMARY KEY (CodEmpresa, NumeroLanc)
-)
-GO
     DataCompensacao datetime NULL,
     PRIMARY KEY (CodEmpresa, NumeroLanc)
 )

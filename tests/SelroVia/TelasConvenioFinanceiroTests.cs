@@ -59,7 +59,7 @@ namespace Tests.SelroVia
             using (var tela = new FrmTrocaPontoBen(pessoa, cartao))
             using (new Atendente("btnSim", gerente + ":12"))
                 Trocar(tela, 2);
-            Assert.Equal(100f, CartoesBeneficio.Buscar(cartao).PontosAcum);
+            Assert.Equal(100f, CartoesBeneficio.Buscar((float)cartao).PontosAcum);
             var troca = new DataBaseHelper().GetDataTable("SELECT UsrTroca, Feito FROM Historico..TrocaPontoBen WHERE CodCartao = " + cartao).Rows.Cast<System.Data.DataRow>().Single();
             Assert.Equal(gerente, troca["UsrTroca"]);
             Assert.Equal(1, Convert.ToInt32(troca["Feito"]));
@@ -75,7 +75,7 @@ namespace Tests.SelroVia
             using (var tela = new FrmTrocaPontoBen(pessoa, cartao))
             using (new Atendente("btnSim"))
                 Trocar(tela, 5);
-            Assert.Equal(200f, CartoesBeneficio.Buscar(cartao).PontosAcum);
+            Assert.Equal(200f, CartoesBeneficio.Buscar((float)cartao).PontosAcum);
             Assert.Equal(0, Convert.ToInt32(DAL.ExecuteScalar(CommandSql.Select("SELECT COUNT(*) FROM Historico..TrocaPontoBen WHERE CodCartao = " + cartao))));
         }
 
