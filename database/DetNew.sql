@@ -363,6 +363,7 @@ CREATE TABLE NFEntradaItens (
     UniComer varchar(6) NULL,
     QtdComer numeric(15,4) NULL,
     ValorUnitario numeric(15,4) NULL,
+    ValorUnitComer numeric(15,4) NULL,
     ValorProd numeric(15,4) NULL,
     TotalItem numeric(15,4) NULL,
     ValorDesconto numeric(15,4) NULL,
@@ -1133,6 +1134,9 @@ CREATE TABLE NfEntradaPedido (
     Quantidade numeric(12,3) NULL,
     QuantNF numeric(12,3) NULL,
     Saldo numeric(12,3) NULL,
+    ChaveNfe varchar(44) NULL,
+    Desconto real NULL,
+    Preco real NULL,
     PRIMARY KEY (CodEmpresa, NumLanc, NumPedido, CodProduto)
 )
 GO
@@ -1153,6 +1157,10 @@ CREATE TABLE ContasAReceber (
     ChaveNFE varchar(60) NULL,
     Tipo int NULL,
     Compensada int NULL,
+    Acrescimos numeric(15,2) NULL,
+    NomeFornecedor varchar(100) NULL,
+    NumArquivo int NULL,
+    TipoNota int NULL,
     DataCompensacao datetime NULL,
     PRIMARY KEY (CodEmpresa, NumeroLanc)
 )
@@ -1370,6 +1378,13 @@ CREATE TABLE Bancos (
     NomeBanco varchar(60) NULL
 )
 GO
+-- 005 Soldaren: the products of an entry invoice whose prices the invoice already changed.
+CREATE TABLE NfeModificada (
+    CodProduto bigint NOT NULL,
+    Chave varchar(44) NOT NULL,
+    Modificado bit NULL
+)
+GO
 -- 002 Notas: events that SEFAZ registered on notes (correction letters, recipient's manifestations).
 CREATE TABLE NFeEventos (
     ChaveNFe varchar(44) NOT NULL,
@@ -1486,5 +1501,15 @@ CREATE TABLE SpedPlanoContasContabeis (
     CodNatureza varchar(2) NULL,
     IndTipoConta varchar(1) NULL,
     Nivel int NULL
+)
+GO
+-- 005 Soldaren: the order lines that an account from the order critique charges (Status A awaiting, B received).
+CREATE TABLE ContasVinculadas (
+    CodConta int NOT NULL,
+    CodFornecedor int NULL,
+    CodPedido bigint NULL,
+    CodProduto bigint NULL,
+    CodEmpresa int NULL,
+    Status char(1) NULL
 )
 GO
