@@ -1419,3 +1419,12 @@ CREATE TABLE SpedPlanoContasContabeis (
     Nivel int NULL
 )
 GO
+-- A seller's commission on profit per pricing profile (005 Pessoa.frmVendedor).
+CREATE TABLE ComissaoLucro (
+    CodEmpresa int NOT NULL,
+    CodVendedor int NOT NULL,
+    CodPrecificacao int NOT NULL,
+    PercentComissao decimal(15,2) NULL,
+    PRIMARY KEY (CodEmpresa, CodVendedor, CodPrecificacao)
+)
+GO

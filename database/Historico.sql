@@ -186,3 +186,22 @@ CREATE TABLE TarefaAgendada (
     tentativas int NULL
 )
 GO
+-- Supplier quotations of an order (005 EvveTiaras.FrmLancCot, EvveTia GerCotacao) and their closing.
+CREATE TABLE LancamentosCot (
+    CodEmpresa int NOT NULL,
+    NumCotacao varchar(30) NOT NULL,
+    CodDist int NOT NULL,
+    CodProduto bigint NOT NULL,
+    PrecoUnitario float NULL,
+    PrecoReal float NULL,
+    PRIMARY KEY (CodEmpresa, NumCotacao, CodDist, CodProduto)
+)
+GO
+CREATE TABLE CotacoesFechadas (
+    CodEmpresa int NOT NULL,
+    NumCotacao varchar(30) NOT NULL,
+    DataPedido datetime NOT NULL,
+    DataFechamento datetime NULL,
+    PRIMARY KEY (CodEmpresa, NumCotacao, DataPedido)
+)
+GO

@@ -141,7 +141,7 @@ namespace EvveTiaras
                 // identical to it, or the mail goes out without the spreadsheet.
                 _Excel.ExportarExcell("COTACAO " + NumPedido, @"C:\SOLDAREN\Cotacao" + NumPedido + ".xlsx", new String[] { "CodLocal", "Descricao", "Preco" }, (System.Data.DataTable)dgLanc.DataSource, true);
 
-                Email enviar = new Email();
+                EvveTia.Classes.Gerenciadores.Email enviar = new EvveTia.Classes.Gerenciadores.Email();
                 // Sender settings always come from the email account of company 1, whatever
                 // NumLoja is.
                 var dr = DAL.GetDataReader(CommandSql.Select("Select Nome,Endereco,senha,smtp,ssl,porta from DETNEW..Email where id IN(Select IdEmail FROM DETNEW..EmpresaNf Where CodEmpresa =1)"));

@@ -453,7 +453,7 @@ namespace Soldaren.Pessoa
 
                 // The reload clears and disables the fields and rebinds the seller grid after
                 // every successful insert, update or delete.
-                Mbox.Show(_persistencia.GetEnumDescription() + " realizada com sucesso!", MboxImg.Info); btnRecarregar_ItemClick(btnRecarregar, null);
+                Mbox.Show(_persistencia.GetDescription() + " realizada com sucesso!", MboxImg.Info); btnRecarregar_ItemClick(btnRecarregar, null);
             }
             catch (Exception ex)
             {
@@ -540,7 +540,7 @@ namespace Soldaren.Pessoa
             // The password is only decrypted when one is stored. Otherwise the field keeps
             // whatever it held before, from the previously focused seller.
             if (!string.IsNullOrEmpty(vendedor.Senha))
-                txtSenha.EditValue = Criptografia.DecryptPassword(vendedor.Senha);
+                txtSenha.EditValue = EvveTia.Criptografia.DecryptPassword(vendedor.Senha);
             txtCodVendedor.Enabled = false;
             txtCodVendedor.BackColor = Color.Transparent;
             cbbEmpresa.BackColor = Color.Transparent;

@@ -45,7 +45,8 @@ namespace EvveTia.Classes.Cadastros
         }
 
         /// <summary>
-        /// Os produtos da tabela (pelo código de barras) com os preços da loja atual e os sugeridos: fábrica e
+        /// Os produtos da tabela (pelo código de barras) com os preços da primeira loja (a gravação muda os
+        /// de todas) e os sugeridos: fábrica e
         /// máximo da tabela por unidade de venda (a embalagem dividida por EmbVendaQtd), e os preços de venda na
         /// mesma proporção do novo máximo sobre o atual (sem máximo atual, o novo máximo).
         /// </summary>
@@ -63,8 +64,8 @@ namespace EvveTia.Classes.Cadastros
                 "ROUND(A.MED_PLA18 / CASE WHEN P.EmbVendaQtd > 1 THEN P.EmbVendaQtd ELSE 1 END, 2) AS NovoPF, " +
                 "ROUND(A.MED_PCO18 / CASE WHEN P.EmbVendaQtd > 1 THEN P.EmbVendaQtd ELSE 1 END, 2) AS NovoPM " +
                 "FROM DETNEW..AbcFarma A INNER JOIN SoldarenNew..Produto P ON P.CodBarra = A.MED_BARRA " +
-                "INNER JOIN SoldarenNew..ProdPreco PP ON PP.CodProduto = P.CodProduto AND PP.CodEmpresa = @CodEmpresa) AS T ORDER BY DescricaoProduto",
-                "@CodEmpresa", Geral.Geral.NumeroLoja));
+                "INNER JOIN SoldarenNew..ProdPreco PP ON PP.CodProduto = P.CodProduto AND PP.CodEmpresa = (SELECT MIN(CodEmpresa) FROM SoldarenNew..ProdPreco WHERE CodProduto = P.CodProduto)) AS T " +
+                "ORDER BY DescricaoProduto"));
         }
 
         /// <summary>Executa os comandos na ordem, os UPDATE de preços e depois os das alterações.</summary>

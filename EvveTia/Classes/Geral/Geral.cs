@@ -72,7 +72,7 @@ namespace EvveTia.Classes.Geral
         /// <summary>
         /// Valor com ponto decimal para montar SQL: 12,5 vira "12.5".
         /// </summary>
-        public static string FormatarPrecoSQL(double valor)
+        public static string FormatarPrecoSQL(this double valor)
         {
             return valor.ToString(CultureInfo.InvariantCulture);
         }
@@ -81,6 +81,11 @@ namespace EvveTia.Classes.Geral
         public static System.Drawing.Image RetornaIcone(string nome)
         {
             return new System.Drawing.Bitmap(32, 32);
+        }
+
+        public static bool IsNumeric(string valor)
+        {
+            return EvveTia.Extension.IsNumeric(valor);
         }
     }
 }

@@ -42,5 +42,12 @@ namespace EvveTia.Classes.Geral
             if (!naoAbrir)
                 Process.Start(arquivo);
         }
+
+        /// <summary>As duas colunas pedidas (pelo nome no cabeçalho) de cada linha da primeira planilha.</summary>
+        public static List<String2D> ImportarExcell(string colunaChave, string colunaValor, string arquivo)
+        {
+            return MiniExcel.Query(arquivo, useHeaderRow: true).Cast<IDictionary<string, object>>()
+                .Select(l => new String2D { Chave = l.TryGetValue(colunaChave, out object chave) ? chave : null, Valor1 = l.TryGetValue(colunaValor, out object valor) ? valor : null }).ToList();
+        }
     }
 }

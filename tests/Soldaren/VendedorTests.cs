@@ -1,0 +1,55 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DalviZa.Db;
+using DevComponents.DotNetBar;
+using EvveTia.Classes.Geral;
+using EvveTia.Classes.Gestao;
+using Soldaren;
+using Tests.EvveTia;
+using Xunit;
+using Ui = Tests.ValdaRo.Ui;
+using static Tests.Soldaren.CadastrosTests;
+
+namespace Tests.Soldaren
+{
+    public class VendedorTests
+    {
+        public VendedorTests()
+        {
+            BancoEvveTia.Ligar();
+        }
+
+        [Fact]
+        public void A_seller_is_saved_for_a_store_and_one_without_a_name_is_refused()
+        {
+            int codigo = BancoEvveTia.NovoCodigo();
+            var db = new DataBaseHelper();
+            db.ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM DETNEW..GrupoMeta WHERE CodGrupoMeta = 0) INSERT INTO DETNEW..GrupoMeta (CodGrupoMeta, Descricao, CodPrecificacao, Tipo) VALUES (0, 'META', 1, 'MED')");
+            db.ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM DETNEW..GrupoVenda) INSERT INTO DETNEW..GrupoVenda (CodGrupoVenda, Descricao, CodPrecificacao) VALUES (1, 'VENDA', 1)");
+            db.ExecuteNonQuery("INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial, NomeFant) VALUES (" + codigo + ", 'LOJA', 'LOJA " + codigo + "')");
+            var mensagens = new List<string>();
+            Ui.Run(() =>
+            {
+                var tela = new frmVendedor();
+                tela.Show();
+                using (Responder(mensagens))
+                {
+                    Campo<ButtonItem>(tela, "btnNovo").RaiseClick();
+                    var empresas = Campo<DevExpress.XtraEditors.LookUpEdit>(tela, "cmbEmpresa");
+                    empresas.ItemIndex = ((List<EmpresaNf>)empresas.Properties.DataSource).FindIndex(e => e.CodEmpresa == codigo);
+                    Campo<System.Windows.Forms.Control>(tela, "txtMetaG1").Text = "1000";
+                    Campo<System.Windows.Forms.Control>(tela, "txtMetaG2").Text = "2000";
+                    Campo<ButtonItem>(tela, "btnGravar").RaiseClick();
+                    Campo<System.Windows.Forms.Control>(tela, "txtNomeVendedor").Text = "VENDEDOR " + codigo;
+                    Campo<ButtonItem>(tela, "btnGravar").RaiseClick();
+                }
+                tela.Dispose();
+            });
+            Assert.Contains(mensagens, m => m.Contains("Nome Vendedor inválido"));
+            Vendedor vendedor = Vendedor.Buscar().Single(v => v.NomeVendedor == "VENDEDOR " + codigo);
+            Assert.Equal(1000f, vendedor.MetaG1);
+            Assert.Equal(codigo, vendedor.CodEmpresa);
+        }
+    }
+}
