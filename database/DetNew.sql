@@ -216,6 +216,7 @@ CREATE TABLE ProdPreco (
     DataValPromocao datetime NULL,
     PercDesconto real NULL,
     PrecoDelimitador real NULL,
+    PerCom real NULL,
     PRIMARY KEY (CodEmpresa, CodProduto)
 )
 GO
@@ -362,6 +363,7 @@ CREATE TABLE NFEntradaItens (
     UniComer varchar(6) NULL,
     QtdComer numeric(15,4) NULL,
     ValorUnitario numeric(15,4) NULL,
+    ValorUnitComer numeric(15,4) NULL,
     ValorProd numeric(15,4) NULL,
     TotalItem numeric(15,4) NULL,
     ValorDesconto numeric(15,4) NULL,
@@ -890,6 +892,7 @@ CREATE TABLE ContasAPagar (
     Status varchar(1) NULL,
     ChaveNFE varchar(60) NULL,
     Obs varchar(255) NULL,
+    NumDocumento varchar(60) NULL,
     PRIMARY KEY (CodEmpresa, NumeroLanc)
 )
 GO
@@ -1131,6 +1134,9 @@ CREATE TABLE NfEntradaPedido (
     Quantidade numeric(12,3) NULL,
     QuantNF numeric(12,3) NULL,
     Saldo numeric(12,3) NULL,
+    ChaveNfe varchar(44) NULL,
+    Desconto real NULL,
+    Preco real NULL,
     PRIMARY KEY (CodEmpresa, NumLanc, NumPedido, CodProduto)
 )
 GO
@@ -1150,6 +1156,11 @@ CREATE TABLE ContasAReceber (
     Status varchar(1) NULL,
     ChaveNFE varchar(60) NULL,
     Tipo int NULL,
+    Compensada int NULL,
+    Acrescimos numeric(15,2) NULL,
+    NomeFornecedor varchar(100) NULL,
+    NumArquivo int NULL,
+    TipoNota int NULL,
     DataCompensacao datetime NULL,
     PRIMARY KEY (CodEmpresa, NumeroLanc)
 )
@@ -1367,6 +1378,60 @@ CREATE TABLE Bancos (
     NomeBanco varchar(60) NULL
 )
 GO
+-- 005 Soldaren: the products of an entry invoice whose prices the invoice already changed.
+CREATE TABLE NfeModificada (
+    CodProduto bigint NOT NULL,
+    Chave varchar(44) NOT NULL,
+    Modificado bit NULL
+)
+GO
+-- 002 Notas: events that SEFAZ registered on notes (correction letters, recipient's manifestations).
+CREATE TABLE NFeEventos (
+    ChaveNFe varchar(44) NOT NULL,
+    CodEvento int NOT NULL,
+    SeqEvento int NOT NULL,
+    DataEvento datetime NULL,
+    DataHoraRecEvento varchar(30) NULL,
+    NumProtocolo varchar(20) NULL,
+    SignatureAut varchar(max) NULL,
+    InfProtAut varchar(max) NULL,
+    Texto varchar(max) NULL,
+    Status varchar(3) NULL,
+    PRIMARY KEY (ChaveNFe, CodEvento, SeqEvento)
+)
+GO
+-- 002 Notas: NF-e issued to a store, read from the national distribution service (frmNFeDestinadas).
+CREATE TABLE NFeDestinadas (
+    CodEmpresa int NOT NULL,
+    chNFe varchar(44) NOT NULL,
+    NSU varchar(15) NULL,
+    CNPJ varchar(14) NULL,
+    xNome varchar(100) NULL,
+    IE varchar(20) NULL,
+    dEmi datetime NULL,
+    tpNF varchar(1) NULL,
+    vNF numeric(15,2) NULL,
+    digVal varchar(40) NULL,
+    dhRecbto datetime NULL,
+    cSitNFe varchar(1) NULL,
+    cSitConf varchar(6) NULL,
+    PRIMARY KEY (CodEmpresa, chNFe)
+)
+GO
+-- 020 FrmTrocaPontoBen: what a benefit gives for its points.
+CREATE TABLE BeneficioProduto (
+    CodBeneficio int NOT NULL,
+    Id int NOT NULL,
+    DescricaoItem varchar(100) NULL,
+    QtdPontos int NULL,
+    Valor real NULL,
+    TipoValor tinyint NULL,
+    TrocaValor tinyint NULL,
+    Imagem varbinary(max) NULL,
+    NsImg bit NULL,
+    PRIMARY KEY (CodBeneficio, Id)
+)
+GO
 -- ABCFarma price table, imported by the administrative program (005 frmImportarABCFARMA).
 CREATE TABLE AbcFarma (
     MED_ABC varchar(20) NULL,
@@ -1377,18 +1442,37 @@ CREATE TABLE AbcFarma (
     MED_PCO18 decimal(15,2) NULL
 )
 GO
--- Benefit programmes (005 Pessoa.FrmCadBeneficio): items exchanged for points, and points by sale value.
-CREATE TABLE BeneficioProduto (
-    CodBeneficio int NOT NULL,
-    DescricaoItem varchar(100) NULL,
-    QtdPontos int NULL,
-    Valor real NULL,
-    TipoValor tinyint NULL,
-    TrocaValor tinyint NULL,
-    Imagem varbinary(max) NULL,
-    NsImg bit NULL
-)
+CREATE TABLE RecImsCab (
+    CodEmpresa INT NOT NULL,
+    NumLanc INT NOT NULL,
+    TipoLanc INT NOT NULL,
+    DataLanc DATETIME NULL,
+    HoraLanc DATETIME NULL,
+    DataPresc DATETIME NULL,
+    RegistroPresc VARCHAR(20) NULL,
+    ConselhoPresc VARCHAR(10) NULL,
+    UfPresc VARCHAR(2) NULL,
+    CodVendedor INT NULL,
+    RegEnviado CHAR(1) NULL,
+    PRIMARY KEY (CodEmpresa, NumLanc)
+);
 GO
+
+CREATE TABLE RecImsItens (
+    CodEmpresa INT NOT NULL,
+    NumLanc INT NOT NULL,
+    SeqItem INT NOT NULL,
+    TipoLanc INT NOT NULL,
+    CodProduto BIGINT NULL,
+    DescricaoProduto VARCHAR(120) NULL,
+    Quantidade INT NULL,
+    ValorUnitario FLOAT NULL,
+    TotalItem FLOAT NULL,
+    TipoProd VARCHAR(2) NULL,
+    PRIMARY KEY (CodEmpresa, NumLanc, SeqItem)
+);
+GO
+-- Benefit programmes (005 Pessoa.FrmCadBeneficio): points by sale value.
 CREATE TABLE BeneficioFaixaPontuacao (
     CodBeneficio int NOT NULL,
     VendasAcimaIgual decimal(15,2) NOT NULL,
@@ -1426,5 +1510,15 @@ CREATE TABLE ComissaoLucro (
     CodPrecificacao int NOT NULL,
     PercentComissao decimal(15,2) NULL,
     PRIMARY KEY (CodEmpresa, CodVendedor, CodPrecificacao)
+)
+GO
+-- 005 Soldaren: the order lines that an account from the order critique charges (Status A awaiting, B received).
+CREATE TABLE ContasVinculadas (
+    CodConta int NOT NULL,
+    CodFornecedor int NULL,
+    CodPedido bigint NULL,
+    CodProduto bigint NULL,
+    CodEmpresa int NULL,
+    Status char(1) NULL
 )
 GO

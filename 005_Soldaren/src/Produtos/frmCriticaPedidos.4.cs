@@ -5,32 +5,22 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using EvveTia.Classes.Financeiro;
-using EvveTia.Classes.Estoque;
 using EvveTia.Classes.Config;
 using EvveTia.Classes.Compras;
-using Soldaren.Classes;
-using Soldaren.Classes.Compras;
-using Soldaren.Classes.Financeiro;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using EvveTiaras;
 using Janus.Windows.GridEX;
-using Janus.Windows.GridEX.EditControls;
-using DalviZa.Domain;
 using DalviZa.Util;
 using SelroVia;
-using SelroVia._ClassesBase;
 using SelroVia._ClassesUtil;
-using BRINOFEN.Compras;
 using PBM;
-using Soldaren.CSharp;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
 using DevExpress.XtraBars;
 using DevExpress.XtraSplashScreen;
-using MX_Imagens.Controle;
 
 namespace Soldaren.Produtos
 {
@@ -116,8 +106,8 @@ namespace Soldaren.Produtos
                 CodFornecedor = Convert.ToInt32(lstPedido[0].CodFornecedor),
                 DataLancamento = DateTime.Now,
                 DataVencimento = DateTime.Now.AddDays(30),
-                ValorTotal = vlPedido,
-                ValorLiquido = vlPedido,
+                ValorTotal = (float)vlPedido,
+                ValorLiquido = (float)vlPedido,
                 CentroCusto = iCentro,
                 Desconto = 0,
                 Acrescimos = 0,

@@ -13,11 +13,15 @@ namespace EvveTia.Classes.Beneficios
     /// <summary>
     /// Produto ou valor que o cartão troca por pontos (DETNEW..BeneficioProduto). TrocaValor 0 é um
     /// item, 1 um valor (TipoValor 0 em R$, 1 em % de desconto). NsImg: sem imagem própria.
+    /// Id numera os itens do benefício na ordem em que foram gravados.
     /// </summary>
     [DataBase(NOME = "DETNEW..")]
     public class BeneficioProduto : Gerenciador
     {
+        [Coluna(CHAVE_PRIMARIA = true)]
         public int CodBeneficio { get; set; }
+        [Coluna(CHAVE_PRIMARIA = true)]
+        public int Id { get; set; }
         public string DescricaoItem { get; set; }
         public int QtdPontos { get; set; }
         public float Valor { get; set; }
@@ -25,15 +29,18 @@ namespace EvveTia.Classes.Beneficios
         public byte TrocaValor { get; set; }
         public Image Imagem { get; set; }
         public bool NsImg { get; set; }
+        /// <summary>Quantos o cliente escolheu trocar (só na tela).</summary>
+        [Coluna(NAO_MAPEADA = true)]
+        public int QtdProd { get; set; }
 
         public static List<BeneficioProduto> Buscar(int codBeneficio)
         {
             DataTable tabela = DAL.GetDataTable(ProdutoSql.Comando("SELECT * FROM DETNEW..BeneficioProduto WHERE CodBeneficio = @CodBeneficio ORDER BY DescricaoItem", "@CodBeneficio", codBeneficio));
             return tabela.Rows.Cast<DataRow>().Select(linha => new BeneficioProduto
             {
-                CodBeneficio = Convert.ToInt32(linha["CodBeneficio"]), DescricaoItem = Convert.ToString(linha["DescricaoItem"]),
+                CodBeneficio = Convert.ToInt32(linha["CodBeneficio"]), Id = Convert.ToInt32(linha["Id"]), DescricaoItem = Convert.ToString(linha["DescricaoItem"]),
                 QtdPontos = Convert.ToInt32(linha["QtdPontos"]), Valor = Convert.ToSingle(linha["Valor"]), TipoValor = Convert.ToByte(linha["TipoValor"]),
-                TrocaValor = Convert.ToByte(linha["TrocaValor"]), NsImg = Convert.ToBoolean(linha["NsImg"]),
+                TrocaValor = Convert.ToByte(linha["TrocaValor"]), NsImg = linha["NsImg"] is bool nsImg && nsImg,
                 Imagem = linha["Imagem"] is byte[] bytes ? Image.FromStream(new MemoryStream(bytes)) : null
             }).ToList();
         }
@@ -46,8 +53,10 @@ namespace EvveTia.Classes.Beneficios
         /// <summary>Grava os produtos, com a imagem em PNG.</summary>
         public static void Gravar(List<BeneficioProduto> produtos)
         {
+            int id = 0;
             foreach (BeneficioProduto produto in produtos)
             {
+                produto.Id = ++id;
                 object imagem = DBNull.Value;
                 if (produto.Imagem != null)
                     using (MemoryStream png = new MemoryStream())
@@ -55,9 +64,9 @@ namespace EvveTia.Classes.Beneficios
                         produto.Imagem.Save(png, System.Drawing.Imaging.ImageFormat.Png);
                         imagem = png.ToArray();
                     }
-                DAL.ExecuteNonQuery(ProdutoSql.Comando("INSERT INTO DETNEW..BeneficioProduto (CodBeneficio, DescricaoItem, QtdPontos, Valor, TipoValor, TrocaValor, Imagem, NsImg) " +
-                    "VALUES (@CodBeneficio, @DescricaoItem, @QtdPontos, @Valor, @TipoValor, @TrocaValor, @Imagem, @NsImg)",
-                    "@CodBeneficio", produto.CodBeneficio, "@DescricaoItem", produto.DescricaoItem, "@QtdPontos", produto.QtdPontos, "@Valor", produto.Valor,
+                DAL.ExecuteNonQuery(ProdutoSql.Comando("INSERT INTO DETNEW..BeneficioProduto (CodBeneficio, Id, DescricaoItem, QtdPontos, Valor, TipoValor, TrocaValor, Imagem, NsImg) " +
+                    "VALUES (@CodBeneficio, @Id, @DescricaoItem, @QtdPontos, @Valor, @TipoValor, @TrocaValor, @Imagem, @NsImg)",
+                    "@CodBeneficio", produto.CodBeneficio, "@Id", produto.Id, "@DescricaoItem", produto.DescricaoItem, "@QtdPontos", produto.QtdPontos, "@Valor", produto.Valor,
                     "@TipoValor", produto.TipoValor, "@TrocaValor", produto.TrocaValor, "@Imagem", imagem, "@NsImg", produto.NsImg));
             }
         }

@@ -152,5 +152,24 @@ namespace EvveTia.Classes.Financeiro
             }
             return html.Append("</body></html>").ToString();
         }
+
+        public float Acrescimos { get; set; }
+        public string NomeFornecedor { get; set; }
+        public int NumArquivo { get; set; }
+        public int TipoNota { get; set; }
+
+        /// <summary>Os pedidos que a conta cobra, vinculados a ela ao gravá-la (DETNEW..ContasVinculadas).</summary>
+        [Coluna(NAO_MAPEADA = true)]
+        public List<Compras.ContasVinculadas> listPedidos { get; set; }
+
+        /// <summary>
+        /// Vincula os pedidos à conta, aguardando o recebimento (Status A).
+        /// </summary>
+        public static void GravarContaVinculada(List<Compras.ContasVinculadas> pedidos, long numeroLanc)
+        {
+            foreach (Compras.ContasVinculadas pedido in pedidos)
+                DAL.ExecuteNonQuery(ProdutoSql.Comando("INSERT INTO DETNEW..ContasVinculadas (CodConta, CodFornecedor, CodPedido, CodProduto, CodEmpresa, Status) VALUES (@CodConta, @CodFornecedor, @CodPedido, @CodProduto, @CodEmpresa, 'A')",
+                    "@CodConta", numeroLanc, "@CodFornecedor", pedido.CodFornecedor, "@CodPedido", pedido.CodPedido, "@CodProduto", pedido.CodProduto, "@CodEmpresa", pedido.CodEmpresa));
+        }
     }
 }

@@ -1,0 +1,268 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DalviZa.Db;
+using DevComponents.DotNetBar;
+using EvveTia.Classes.Geral;
+using EvveTia.Classes.Produtos;
+using Janus.Windows.GridEX;
+using Soldaren.Geral;
+using Soldaren.Produtos;
+using Tests.Balcao.Notas;
+using Tests.EvveTia;
+using Xunit;
+using static Tests.Soldaren.CadastrosTests;
+using Ui = Tests.ValdaRo.Ui;
+
+namespace Tests.Soldaren
+{
+    public class PrecosTests
+    {
+        public PrecosTests()
+        {
+            BancoEvveTia.Ligar();
+        }
+
+        /// <summary>Um produto da loja 1 com os preços dados e a precificação (que é criada com a
+        /// referência e as margens dadas).</summary>
+        internal static long Produto(int codPrecificacao, string referencia, float custo, float venda, float maximo, float margem = 30)
+        {
+            long codigo = BancoEvveTia.NovoCodigo();
+            var db = new DataBaseHelper();
+            db.ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM DETNEW..ProdPrecificacao WHERE CodPrecificacao = " + codPrecificacao + ") INSERT INTO DETNEW..ProdPrecificacao (CodPrecificacao, DescricaoPrecificacao, PrecoReferencia, MargemLucro, MargemLucro2, MargemLucro3, MargemLucro4, TipoMargem) VALUES ("
+                + codPrecificacao + ", 'PRECIFICACAO " + codPrecificacao + "', '" + referencia + "', " + margem + ", 0, 0, 0, 'V')");
+            db.ExecuteNonQuery("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto) VALUES (" + codigo + ", 'PRODUTO " + codigo + "')");
+            db.ExecuteNonQuery("INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa, CodPrecificacao, Status) VALUES (" + codigo + ", 1, " + codPrecificacao + ", 'A')");
+            db.ExecuteNonQuery(FormattableString.Invariant($"INSERT INTO DETNEW..ProdPreco (CodEmpresa, CodProduto, PrecoFabrica, PrecoCusto, PrecoVenda, PrecoMaximo, PrecoVenda2, PrecoVenda3, PrecoVenda4, PrecoPromocao) VALUES (1, {codigo}, {maximo}, {custo}, {venda}, {maximo}, 0, 0, 0, 0)"));
+            return codigo;
+        }
+
+        /// <summary>Uma nota de entrada da loja 1 com duas unidades do produto a 6,00 (total 12,00).</summary>
+        internal static string Nota(long codigo, out int numLanc)
+        {
+            numLanc = BancoEvveTia.NovoCodigo();
+            string chave = BancoEvveTia.NovaChave("5201").PadRight(44, '0');
+            var db = new DataBaseHelper();
+            db.ExecuteNonQuery($"INSERT INTO DETNEW..NFEntradaCab (CodEmpresa, NumLanc, NumNF, ChaveNfe, DataEmissao, DataLanc, TotalNF, Status) VALUES (1, {numLanc}, {numLanc}, '{chave}', '2026-01-10', '2026-01-10', 12, 'F')");
+            db.ExecuteNonQuery($"INSERT INTO DETNEW..NFEntradaItens (CodEmpresa, NumLanc, NumNF, ChaveNfe, SeqItem, CodProduto, Quantidade, QtdComer, ValorUnitario, ValorProd, ValorDesconto, TotalItem) VALUES (1, {numLanc}, {numLanc}, '{chave}', 1, {codigo}, 2, 2, 6, 12, 0, 12)");
+            return chave;
+        }
+
+        internal static float PrecoVenda(long codigo) => Convert.ToSingle(new DataBaseHelper().ExecuteScalar("SELECT PrecoVenda FROM DETNEW..ProdPreco WHERE CodEmpresa = 1 AND CodProduto = " + codigo));
+
+        internal static void Selecionar(GridEX grade, long codigo)
+        {
+            grade.ClearSelection();
+            foreach (DataGridViewRow linha in grade.Rows)
+                linha.Selected = Convert.ToInt64(((DataRowView)linha.DataBoundItem)["CodProduto"]) == codigo;
+        }
+
+        [Fact]
+        public void A_new_margin_recomputes_the_sale_price_from_the_cost_and_the_save_writes_it()
+        {
+            int precificacao = BancoEvveTia.NovoCodigo();
+            long codigo = Produto(precificacao, "PrecoCusto", 10, 12, 20);
+            var mensagens = new List<string>();
+            Ui.Run(() =>
+            {
+                Controle.ultLoja = 1;
+                Controle.LoginAtual = "TESTE";
+                var tela = new frmProdAltMargens();
+                tela.Show();
+                using (Responder(mensagens))
+                {
+                    Campo<ButtonItem>(tela, "btnCarregarProdutos").RaiseClick();
+                    GridEX grade = tela.gridConsulta;
+                    Selecionar(grade, codigo);
+                    Campo<TextBoxItem>(tela, "txtMargem").Text = "30";
+                    Campo<ButtonItem>(tela, "btnAlterarPrecos").RaiseClick();
+                    DataRowView linha = grade.SelectedItems.OfType<GridEXSelectedItem>().Select(i => (DataRowView)i.GetRow().DataRow).Single();
+                    Assert.Equal(13m, Convert.ToDecimal(linha["PrecoVenda"]));
+                    Assert.Equal(12f, PrecoVenda(codigo));
+
+                    Campo<ButtonItem>(tela, "btnGravar").RaiseClick();
+                    Assert.Contains(mensagens, m => m.Contains("Alterações Gravadas com Sucesso"));
+                    Assert.Equal(13f, PrecoVenda(codigo));
+                }
+                tela.Dispose();
+            });
+        }
+        [Fact]
+        public void An_invoice_with_a_higher_cost_raises_the_cost_and_the_sale_price_to_the_suggested_ones()
+        {
+            int precificacao = BancoEvveTia.NovoCodigo();
+            long codigo = Produto(precificacao, "PrecoCusto", 5, 6.5f, 20);
+            string chave = Nota(codigo, out _);
+            var db = new DataBaseHelper();
+            var mensagens = new List<string>();
+            Ui.Run(() =>
+            {
+                Controle.LoginAtual = "TESTE";
+                var tela = new frmProdAltPrecosGlobal();
+                tela.Show();
+                using (Responder(mensagens))
+                {
+                    var chaveNfe = Campo<Control>(tela, "txtChaveNFe");
+                    chaveNfe.Text = chave;
+                    tela.GetType().GetMethod("txtChaveNFe_KeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(tela, new object[] { chaveNfe, new KeyPressEventArgs('\r') });
+                    GridEX grade = tela.gridConsulta;
+                    DataRowView linha = (DataRowView)grade.GetRows().Single().DataRow;
+                    Assert.Equal(7.8m, Convert.ToDecimal(linha["VendaSugerido"]));
+
+                    Selecionar(grade, codigo);
+                    Campo<ButtonItem>(tela, "btnAlterarPrecos").RaiseClick();
+                    Campo<ButtonItem>(tela, "btnGravar").RaiseClick();
+                    Assert.Contains(mensagens, m => m.Contains("Alterações Gravadas com Sucesso"));
+                }
+                tela.Dispose();
+            });
+            Assert.Equal(7.8f, PrecoVenda(codigo));
+            Assert.Equal(6f, Convert.ToSingle(db.ExecuteScalar("SELECT PrecoCusto FROM DETNEW..ProdPreco WHERE CodEmpresa = 1 AND CodProduto = " + codigo)));
+        }
+
+        [Fact]
+        public void A_pricing_rule_is_saved_with_its_commission_bands_and_a_store_row_for_each_store()
+        {
+            var mensagens = new List<string>();
+            int codigo = 0;
+            Ui.Run(() =>
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR"); // as máscaras "f2" da loja
+                var tela = new frmProdPrecificacao();
+                tela.Show();
+                using (Responder(mensagens))
+                {
+                    codigo = Convert.ToInt32(Campo<Control>(tela, "txtCodPrecificacao").Text);
+                    Campo<Control>(tela, "txtDescricao").Text = "REGRA " + codigo;
+                    Campo<Control>(tela, "txtMargemLucro").Text = "25";
+                    var faixas = Campo<BindingSource>(tela, "bindingSourceFaixasConv");
+                    faixas.DataSource = new List<ProdPrecificacaoFaixaCom>();
+                    Campo<ButtonItem>(tela, "btnGravar").RaiseClick();
+                    Assert.Contains(mensagens, m => m.Contains("Cadastre pelo menos uma faixa"));
+                    Assert.Null(ProdPrecificacao.Find(codigo));
+
+                    faixas.DataSource = new List<ProdPrecificacaoFaixaCom> { new ProdPrecificacaoFaixaCom { Faixa = 100, Comissao = 2 } };
+                    Campo<ButtonItem>(tela, "btnGravar").RaiseClick();
+                    Assert.Contains(mensagens, m => m.Contains("Precificação Gravada com Sucesso"));
+                }
+                tela.Dispose();
+            });
+            ProdPrecificacao regra = ProdPrecificacao.Find(codigo);
+            Assert.Equal(25f, regra.MargemLucro);
+            Assert.Equal("PrecoCusto", regra.PrecoReferencia);
+            Assert.Equal(2f, ProdPrecificacaoFaixaCom.Buscar().Single(f => f.CodPrecificacao == codigo).Comissao);
+            Assert.Equal(EmpresaNf.Buscar().Count, ProdPrecificacaoSoldaren.Buscar().Count(p => p.CodPrecificacao == codigo));
+        }
+        [Fact]
+        public void An_entry_invoice_is_criticised_against_its_order_and_the_suggested_price_is_saved_and_marked()
+        {
+            int precificacao = BancoEvveTia.NovoCodigo();
+            long codigo = Produto(precificacao, "PrecoCusto", 5, 6.5f, 20);
+            string chave = Nota(codigo, out int numLanc);
+            var db = new DataBaseHelper();
+            // o pedido pediu 3 ao mesmo preço de 6,00, sem desconto: a nota diverge só na quantidade
+            db.ExecuteNonQuery($"INSERT INTO DETNEW..NfEntradaPedido (CodEmpresa, NumLanc, NumPedido, CodProduto, Quantidade, ChaveNfe, Desconto, Preco) VALUES (1, {numLanc}, 77, {codigo}, 3, '{chave}', 0, 6)");
+            // a zona da loja 1 (que não tem zona), só enquanto o teste corre: a tela de zonas lista todas
+            db.ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM DETNEW..ZonaPreco WHERE CodZona = 0) INSERT INTO DETNEW..ZonaPreco (CodZona, Descricao) VALUES (0, 'ZONA DAS LOJAS SEM ZONA')");
+            Atendente atendente = null;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    Controle.LoginAtual = "TESTE";
+                    var tela = new frmProdAltEntMarg();
+                    tela.Show();
+                    using (atendente = new Atendente())
+                    {
+                        var chaveNfe = Campo<Control>(tela, "txtChaveNFe");
+                        chaveNfe.Text = chave;
+                        tela.GetType().GetMethod("txtChaveNFe_KeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(tela, new object[] { chaveNfe, new KeyPressEventArgs('\r') });
+                        var grade = Campo<DevExpress.XtraGrid.Views.Grid.GridView>(tela, "dgv");
+                        Assert.Equal(1, grade.RowCount);
+                        DataRow linha = grade.GetDataRow(0);
+                        Assert.Equal(6m, Convert.ToDecimal(linha["CustoNF"]));
+                        Assert.Equal(7.8m, Convert.ToDecimal(linha["VendaSugerido"]));
+                        Assert.Equal(2, Convert.ToInt32(linha["TipoDiv"]));
+                        Assert.Equal(3m, Convert.ToDecimal(linha["QtdPedido"]));
+
+                        grade.SelectRow(0);
+                        Campo<DevExpress.XtraBars.BarEditItem>(tela, "barEditItemCbbFiltroAlteracaoPreco").EditValue = "Venda Menor Pr.Sug";
+                        Campo<DevExpress.XtraBars.BarItem>(tela, "btnAlterarPreco").PerformClick();
+                        Assert.Equal(7.8m, Convert.ToDecimal(linha["PrecoVenda"]));
+                        Campo<DevExpress.XtraBars.BarItem>(tela, "btnGravarAlteracoes").PerformClick();
+                    }
+                    tela.Dispose();
+                });
+            }
+            finally { db.ExecuteNonQuery("DELETE FROM DETNEW..ZonaPreco WHERE CodZona = 0"); }
+            Assert.Contains(atendente.Mensagens, m => m.Contains("GRAVADAS COM SUCESSO"));
+            Assert.Equal(7.8f, PrecoVenda(codigo));
+            Assert.Equal(1, Convert.ToInt32(db.ExecuteScalar($"SELECT COUNT(*) FROM DETNEW..NfeModificada WHERE CodProduto = {codigo} AND Chave = '{chave}'")));
+        }
+        [Fact]
+        public void Items_of_an_entry_invoice_chosen_on_the_repricing_screen_become_a_return_invoice_that_refers_to_it()
+        {
+            long codigo = Produto(BancoEvveTia.NovoCodigo(), "PrecoCusto", 5, 6.5f, 20);
+            string chave = Nota(codigo, out int numLanc);
+            int fornecedor = BancoEvveTia.NovoCodigo();
+            var db = new DataBaseHelper();
+            db.ExecuteNonQuery($"INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES ({fornecedor}, 'FORNECEDOR DEVOLUCAO')");
+            db.ExecuteNonQuery($"UPDATE DETNEW..NFEntradaCab SET CodPessoa = {fornecedor} WHERE CodEmpresa = 1 AND NumLanc = {numLanc}");
+            db.ExecuteNonQuery($"UPDATE DETNEW..NFEntradaItens SET CodBarra = '7891000100103', CodNCM = '30049099' WHERE CodEmpresa = 1 AND NumLanc = {numLanc}");
+            db.ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM DETNEW..ZonaPreco WHERE CodZona = 0) INSERT INTO DETNEW..ZonaPreco (CodZona, Descricao) VALUES (0, 'ZONA DAS LOJAS SEM ZONA')");
+            try
+            {
+                Ui.Run(() =>
+                {
+                    var tela = new frmProdAltEntMarg();
+                    tela.Show();
+                    using (new Atendente())
+                    {
+                        var chaveNfe = Campo<Control>(tela, "txtChaveNFe");
+                        chaveNfe.Text = chave;
+                        tela.GetType().GetMethod("txtChaveNFe_KeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(tela, new object[] { chaveNfe, new KeyPressEventArgs('\r') });
+                        Campo<DevExpress.XtraGrid.Views.Grid.GridView>(tela, "dgv").SelectRow(0);
+                        Campo<DevExpress.XtraBars.BarItem>(tela, "btnGerarDevolucao").PerformClick();
+                    }
+                    var devolucao = global::Balcao.Notas.frmNFe.Instancia;
+                    Assert.Equal(chave, devolucao.txtDevDocRef.Text);
+                    var item = devolucao.Itens.Single();
+                    Assert.Equal(codigo, item.CodProduto);
+                    Assert.Equal(2f, item.Quantidade);
+                    Assert.Equal(6f, item.ValorUnitario);
+                    devolucao.Close();
+                    tela.Dispose();
+                });
+            }
+            finally { db.ExecuteNonQuery("DELETE FROM DETNEW..ZonaPreco WHERE CodZona = 0"); }
+        }
+        [Fact]
+        public void A_pricing_rule_that_a_product_uses_is_not_deleted()
+        {
+            int precificacao = BancoEvveTia.NovoCodigo();
+            Produto(precificacao, "PrecoCusto", 5, 6.5f, 20);
+            var mensagens = new List<string>();
+            Ui.Run(() =>
+            {
+                var tela = new frmProdPrecificacao();
+                tela.Show();
+                using (Responder(mensagens))
+                {
+                    Campo<Control>(tela, "txtPesquisaDados").Text = precificacao.ToString();
+                    var grade = Campo<GridEX>(tela, "gridPrecificacao");
+                    tela.GetType().GetMethod("gridProdPrecificacao_RowDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(tela, new object[] { grade, new RowActionEventArgs(grade.GetRows().Single(r => ((ProdPrecificacao)r.DataRow).CodPrecificacao == precificacao)) });
+                    Campo<ButtonItem>(tela, "btnExcluir").RaiseClick();
+                }
+                tela.Dispose();
+            });
+            Assert.Contains(mensagens, m => m.Contains("não pode ser excluída pois existe(m) 1 "));
+            Assert.NotNull(ProdPrecificacao.Find(precificacao));
+        }
+    }
+}
