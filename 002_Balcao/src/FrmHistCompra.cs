@@ -63,29 +63,29 @@ namespace Balcao
 
         private void abrirVendaToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            System.Windows.Forms.Form frm = Geral.AbrirForm("Balcao.FrmPrincipal");
+            System.Windows.Forms.Form frm = Geral.AbrirForm("Balcao.FrmPreVenda");
             if (frm != null)
             {
                 frm.MdiParent = this.MdiParent;
                 frm.Show();
             }
 
-            ((FrmPrincipal)(Geral.TelasAbertas["Balcao.FrmPrincipal"])).DetalharCliAtu();
-            ((FrmPrincipal)(Geral.TelasAbertas["Balcao.FrmPrincipal"])).AbrirPreVenda(CodPvConsulta);
+            ((FrmPreVenda)(Geral.TelasAbertas["Balcao.FrmPreVenda"])).DetalharCliAtu();
+            ((FrmPreVenda)(Geral.TelasAbertas["Balcao.FrmPreVenda"])).AbrirPreVenda(CodPvConsulta);
 
             
         }
 
         private void btnGerarPV_Click(object sender, EventArgs e)
         {
-             System.Windows.Forms.Form frm = Geral.AbrirForm("Balcao.FrmPrincipal");
+             System.Windows.Forms.Form frm = Geral.AbrirForm("Balcao.FrmPreVenda");
             if (frm != null)
             {
                 frm.MdiParent = this.MdiParent;
                 frm.Show();
             }
 
-            ((FrmPrincipal)(Geral.TelasAbertas["Balcao.FrmPrincipal"])).DetalharCliAtu();
+            ((FrmPreVenda)(Geral.TelasAbertas["Balcao.FrmPreVenda"])).DetalharCliAtu();
             
             List<WSPBM.ProdAutorizacao> prods = new List<WSPBM.ProdAutorizacao>();
             // Only checked rows are used, not selected ones. Each one becomes an item with
@@ -143,7 +143,7 @@ namespace Balcao
                 prods.Add(produto);
             }
 
-            ((FrmPrincipal)(Geral.TelasAbertas["Balcao.FrmPrincipal"])).AdicionarItensPV(prods);
+            ((FrmPreVenda)(Geral.TelasAbertas["Balcao.FrmPreVenda"])).AdicionarItensPV(prods);
 
             this.Close();
         }

@@ -352,7 +352,7 @@ namespace Balcao
         }
         private void btnCadastroCliente_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            Form AbaCadPessoa = Geral.AbrirForm("Balcao.Balcao.FrmCadPessoa");
+            Form AbaCadPessoa = Geral.AbrirForm("Balcao.FrmCadPessoa");
             if (AbaCadPessoa != null)
             {
                 // The typed phone is passed in Tag so the registration form can fill it in. An
@@ -365,7 +365,7 @@ namespace Balcao
         }
         private void btnHistorico_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            Form AbaCadPessoa = Geral.AbrirForm("Balcao.Balcao.FrmCadPessoa");
+            Form AbaCadPessoa = Geral.AbrirForm("Balcao.FrmCadPessoa");
             if (AbaCadPessoa != null)
             {
                 AbaCadPessoa.MdiParent = this.MdiParent;
@@ -376,7 +376,7 @@ namespace Balcao
         }
         private void btnComprasConvenio_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            Form AbaCadPessoa = Geral.AbrirForm("Balcao.Balcao.FrmCadPessoa");
+            Form AbaCadPessoa = Geral.AbrirForm("Balcao.FrmCadPessoa");
             if (AbaCadPessoa != null)
             {
                 AbaCadPessoa.MdiParent = this.MdiParent;

@@ -207,13 +207,13 @@ namespace Balcao
       if (!ConfigPermissao.Validar("FRMPROXVENC", "EMITIRNOTAOUPREVENDA", ref usr)) return;
 
       LogSistema.GravaLog("EMITIRNOTAOUPREVENDA", usr, "FRMPROXVENC", " Gerou Prevenda de Itens Vencidos ", 0);
-      Form frm = Geral.AbrirForm("Balcao.FrmPrincipal");
+      Form frm = Geral.AbrirForm("Balcao.FrmPreVenda");
       if (frm != null)
       {
         frm.MdiParent = this.MdiParent;
         frm.Show();
       }
-      ((FrmPrincipal)Geral.TelasAbertas["Balcao.FrmPrincipal"]).DetalharCliAtu();
+      ((FrmPreVenda)Geral.TelasAbertas["Balcao.FrmPreVenda"]).DetalharCliAtu();
       List<WSPBM.ProdAutorizacao> ret = new List<WSPBM.ProdAutorizacao>();
       GridEXRow[] rows = gridConsulta.GetCheckedRows();
       foreach (GridEXRow row in rows)
@@ -265,7 +265,7 @@ namespace Balcao
         dado.QuantAtual = dado.QuantAtualOrg - Convert.ToInt32(produto.Quantidade);
         ProdProxVencimento.AlterarQuant(dado);
       }
-      ((FrmPrincipal)Geral.TelasAbertas["Balcao.FrmPrincipal"]).AdicionarItensPV( ret);
+      ((FrmPreVenda)Geral.TelasAbertas["Balcao.FrmPreVenda"]).AdicionarItensPV( ret);
       // Atualiza Grid 
       gridConsulta.DataSource = null;
       Solicitacoes = ProdProxVencimento.Buscar(Geral.Loja, false);

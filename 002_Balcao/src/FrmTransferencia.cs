@@ -841,15 +841,15 @@ namespace Balcao
                     EvveTia.Classes.Geral.Transferencia.AlterarStatusServ(tran);
                 }
                 Form telaPv;
-                telaPv = Geral.AbrirForm("Balcao." + "FrmPrincipal");
+                telaPv = Geral.AbrirForm("Balcao." + "FrmPreVenda");
                 
                 if (telaPv != null)
                 {
                     telaPv.MdiParent = this.MdiParent;
                     telaPv.Show();
                 }
-                ((FrmPrincipal)Geral.TelasAbertas["Balcao.FrmPrincipal"]).DetalharCliAtu();
-                ((FrmPrincipal)Geral.TelasAbertas["Balcao.FrmPrincipal"]).AdicionarItensPV(lstItens);
+                ((FrmPreVenda)Geral.TelasAbertas["Balcao.FrmPreVenda"]).DetalharCliAtu();
+                ((FrmPreVenda)Geral.TelasAbertas["Balcao.FrmPreVenda"]).AdicionarItensPV(lstItens);
             }
         }
 

@@ -37,7 +37,7 @@ namespace Balcao
                 case 4: return "Balcao.Balcao.FrmInfoVendedores";
                 case 5: return "Balcao.Balcao.FrmTransferencia";
                 case 6: return "Balcao.Balcao.FrmSolCompra";
-                case 7: return "Balcao.Balcao.FrmCadPessoa";
+                case 7: return "Balcao.FrmCadPessoa";
                 case 8: return "Balcao.frmPaginaSerasa";
                 case 9: return "Balcao.Notas.frmPedidoEntradaNF";
                 case 10: return "Balcao.frmNFDevCliente";

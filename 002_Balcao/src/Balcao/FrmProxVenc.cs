@@ -157,14 +157,14 @@ namespace Balcao.Balcao
 
             // FrmPrincipal is opened or brought up before it is read from Geral.TelasAbertas,
             // because the cast below requires that it is already registered there.
-            var itemPrevenda = Geral.AbrirForm("Balcao.FrmPrincipal");
+            var itemPrevenda = Geral.AbrirForm("Balcao.FrmPreVenda");
             if (itemPrevenda != null)
             {
                 itemPrevenda.MdiParent = MdiParent;
                 itemPrevenda.Show();
             }
 
-            ((FrmPrincipal)Geral.TelasAbertas["Balcao.FrmPrincipal"]).DetalharCliAtu();
+            ((FrmPreVenda)Geral.TelasAbertas["Balcao.FrmPreVenda"]).DetalharCliAtu();
 
             List<global::Balcao.WSPBM.ProdAutorizacao> itens = new List<WSPBM.ProdAutorizacao>();
 
@@ -246,7 +246,7 @@ namespace Balcao.Balcao
                 ProdProxVencimento.AlterarQuant(objetoManipular);
             }
 
-            ((FrmPrincipal)Geral.TelasAbertas["Balcao.FrmPrincipal"]).AdicionarItensPV(itens);
+            ((FrmPreVenda)Geral.TelasAbertas["Balcao.FrmPreVenda"]).AdicionarItensPV(itens);
             gridConsulta.DataSource = null;
             _solicitacoes = ProdProxVencimento.Buscar(Geral.Loja,false);
             gridConsulta.DataSource = _solicitacoes;

@@ -969,14 +969,14 @@ namespace Balcao.Balcao
                 Transferencia.AlterarStatusLocal(TR);
                 Transferencia.AlterarStatusServ(TR);
             }
-            Form abertas = Geral.AbrirForm("Balcao.FrmPrincipal");
+            Form abertas = Geral.AbrirForm("Balcao.FrmPreVenda");
             if (abertas != null)
             {
                 abertas.MdiParent = this.MdiParent;
                 abertas.Show();
             }
-            ((FrmPrincipal)Geral.TelasAbertas["Balcao.FrmPrincipal"]).DetalharCliAtu();
-            ((FrmPrincipal)Geral.TelasAbertas["Balcao.FrmPrincipal"]).AdicionarItensPV(prods);
+            ((FrmPreVenda)Geral.TelasAbertas["Balcao.FrmPreVenda"]).DetalharCliAtu();
+            ((FrmPreVenda)Geral.TelasAbertas["Balcao.FrmPreVenda"]).AdicionarItensPV(prods);
         }
 
         private void tolPendencias_Click(object sender, EventArgs e)

@@ -72,12 +72,12 @@ namespace Balcao.Televendas
             // The customer form reads the current customer from this shared field, so it is set
             // before the form opens.
             Geral.CliAtual = Pessoa.Buscar(codPessoa);
-            Form frm = Geral.AbrirForm("Balcao.Balcao.FrmCadPessoa");
+            Form frm = Geral.AbrirForm("Balcao.FrmCadPessoa");
             if (frm != null)
             {
                 frm.MdiParent = this.MdiParent;
                 frm.Show();
-                ((Balcao.Balcao.FrmCadPessoa)frm).DetalharCliAtu();
+                ((global::Balcao.FrmCadPessoa)frm).DetalharCliAtu();
             }
         }
 
@@ -106,7 +106,7 @@ namespace Balcao.Televendas
 
             // The main sales form has to be open before the pre-sale is built, because the steps
             // below reach it through the open-screens table.
-            Form frm = Geral.AbrirForm("Balcao.FrmPrincipal");
+            Form frm = Geral.AbrirForm("Balcao.FrmPreVenda");
             if (frm != null)
             {
                 frm.MdiParent = this.MdiParent;
@@ -114,11 +114,11 @@ namespace Balcao.Televendas
                 // gerar prevenda.
                 int codPessoa = Convert.ToInt32(dgUsoContinuo.CurrentRow.Cells[0].Value); // pega a pessoa da linha.
                 // Abre uma venda vazia.
-                ((FrmPrincipal)Geral.TelasAbertas["Balcao.FrmPrincipal"]).NovaVenda();
+                ((FrmPreVenda)Geral.TelasAbertas["Balcao.FrmPreVenda"]).NovaVenda();
 
                 //Carrega a pessoa na venda.
                 Geral.CliAtual = Pessoa.Buscar(codPessoa);
-                ((FrmPrincipal)Geral.TelasAbertas["Balcao.FrmPrincipal"]).DetalharCliAtu();
+                ((FrmPreVenda)Geral.TelasAbertas["Balcao.FrmPreVenda"]).DetalharCliAtu();
 
                 // pega os itens e adiciona na venda.
                 int codvendedor = Convert.ToInt32(dgUsoContinuo.CurrentRow.Cells[6].Value);
@@ -131,7 +131,7 @@ namespace Balcao.Televendas
                 // Otherwise each product in the items grid is added again.
                 if (codPreVenda > 0)
                 {
-                    ((FrmPrincipal)Geral.TelasAbertas["Balcao.FrmPrincipal"]).RefaturarVenda(codVenda.ToString());
+                    ((FrmPreVenda)Geral.TelasAbertas["Balcao.FrmPreVenda"]).RefaturarVenda(codVenda.ToString());
 
                 }
                 else
@@ -147,7 +147,7 @@ namespace Balcao.Televendas
                         // zero or negative adds nothing.
                         for (int nCont = 0; nCont < Qtd; nCont++)
                         {
-                            ((FrmPrincipal)Geral.TelasAbertas["Balcao.FrmPrincipal"]).AdicionarItem(codvendedor, Convert.ToString(lin.Cells[0].Value));
+                            ((FrmPreVenda)Geral.TelasAbertas["Balcao.FrmPreVenda"]).AdicionarItem(codvendedor, Convert.ToString(lin.Cells[0].Value));
                         }
                     }
                 }
