@@ -77,7 +77,7 @@ namespace Balcao.Televendas
             {
                 frm.MdiParent = this.MdiParent;
                 frm.Show();
-                ((Balcao.Balcao.FrmCadPessoa)frm).DetalharCliAtu();
+                ((global::Balcao.FrmCadPessoa)frm).DetalharCliAtu();
             }
         }
 
