@@ -1204,7 +1204,8 @@ CREATE TABLE Beneficios (
     TipoPreco int NULL,
     ConsPV int NULL,
     DescAdicional float NULL,
-    AcumPonto int NULL
+    AcumPonto int NULL,
+    ValorPonto real NULL
 )
 GO
 CREATE TABLE BeneficioDescSoldaren (

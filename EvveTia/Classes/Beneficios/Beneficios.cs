@@ -69,6 +69,8 @@ namespace EvveTia.Classes.Beneficios
         public float DescAdicional { get; set; }
         /// <summary>1: o cartão acumula pontos nas compras.</summary>
         public int AcumPonto { get; set; }
+        /// <summary>Valor de cada ponto acumulado (tela antiga de benefícios).</summary>
+        public float ValorPonto { get; set; }
 
         /// <summary>Todos os benefícios, com os descontos por grupo de precificação.</summary>
         public static List<Beneficios> Buscar()
