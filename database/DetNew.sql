@@ -1356,3 +1356,15 @@ CREATE TABLE Bancos (
     NomeBanco varchar(60) NULL
 )
 GO
+-- 005 Soldaren: the incentive a seller earns per unit sold of a product (FrmProdIncentivo).
+CREATE TABLE ProdIncentivo (
+    CodProduto bigint NOT NULL PRIMARY KEY,
+    ValorIncentivo numeric(15,2) NULL
+)
+GO
+-- 005 Soldaren: the generic bought for each molecule (FrmPreferenciaGenericos, FrmSugGenMolec).
+CREATE TABLE PreferenciaGenericos (
+    CodMolecula int NOT NULL PRIMARY KEY,
+    CodProduto bigint NOT NULL
+)
+GO
