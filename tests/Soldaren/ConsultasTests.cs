@@ -54,9 +54,10 @@ namespace Tests.Soldaren
         {
             int codigo = BancoEvveTia.NovoCodigo();
             DateTime dia = Dia(codigo);
-            Executar("INSERT INTO DETNEW..ContasAReceber (CodEmpresa, NumeroLanc, DataVencimento, ValorLiquido, Status) VALUES (1, " + codigo + ", " + Sql(dia) + ", 100, 'A')");
-            Executar("INSERT INTO DETNEW..ContasAReceber (CodEmpresa, NumeroLanc, DataVencimento, ValorLiquido, Status) VALUES (1, " + (codigo + 1) + ", " + Sql(dia) + ", 999, 'B')");
-            Executar("INSERT INTO DETNEW..ContasAPagar (CodEmpresa, NumeroLanc, DataVencimento, ValorLiquido, Status) VALUES (1, " + codigo + ", " + Sql(dia.AddDays(1)) + ", 30, 'A')");
+            // Negative numbers, so that the next number that the screens give (MAX + 1) is not moved.
+            Executar("INSERT INTO DETNEW..ContasAReceber (CodEmpresa, NumeroLanc, DataVencimento, ValorLiquido, Status) VALUES (1, " + -codigo + ", " + Sql(dia) + ", 100, 'A')");
+            Executar("INSERT INTO DETNEW..ContasAReceber (CodEmpresa, NumeroLanc, DataVencimento, ValorLiquido, Status) VALUES (1, " + -(codigo + 1) + ", " + Sql(dia) + ", 999, 'B')");
+            Executar("INSERT INTO DETNEW..ContasAPagar (CodEmpresa, NumeroLanc, DataVencimento, ValorLiquido, Status) VALUES (1, " + -codigo + ", " + Sql(dia.AddDays(1)) + ", 30, 'A')");
             List<DataRow> linhas = null;
             Ui.Run(() =>
             {
