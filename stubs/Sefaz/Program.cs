@@ -237,7 +237,8 @@ class Sefaz
         for (int i = 0; i < notas.Count; i++)
         {
             long nsu = i + 1;
-            bool quer = chave != "" ? Path.GetFileNameWithoutExtension(notas[i]) == chave : nsu > ult;
+            // By NSU, only the notes issued to the company that asks (its CNPJ as the recipient).
+            bool quer = chave != "" ? Path.GetFileNameWithoutExtension(notas[i]) == chave : nsu > ult && Destinatario(notas[i]) == Campo(msg, "CNPJ");
             if (!quer) continue;
             docs.Append($"<docZip NSU=\"{nsu:D15}\" schema=\"procNFe_v4.00.xsd\">{Zip(File.ReadAllText(notas[i]))}</docZip>");
         }
@@ -246,6 +247,9 @@ class Sefaz
             return Ret("retDistDFeInt", "1.01", tpAmb, 137, "Nenhum documento localizado", E("dhResp", Agora()) + E("ultNSU", nsuMax) + E("maxNSU", nsuMax));
         return Ret("retDistDFeInt", "1.01", tpAmb, 138, "Documento localizado", E("dhResp", Agora()) + E("ultNSU", nsuMax) + E("maxNSU", nsuMax) + "<loteDistDFeInt>" + docs + "</loteDistDFeInt>");
     }
+
+    static string Destinatario(string arquivo) =>
+        Campo(Carregar(arquivo).GetElementsByTagName("dest")[0] as XmlElement, "CNPJ");
 
     string ConsultarCadastro(XmlElement msg)
     {

@@ -42,5 +42,22 @@ namespace Tests.Balcao.Notas
             Assert.Equal("F", nota.ConfStatus);
             Assert.Equal(10f, Assert.Single(NfEntradaItens.GetItensNfe(nota.NumLanc, nota.CodEmpresa)).ConfQuantidade);
         }
+
+        [Fact]
+        public void A_barcode_that_is_not_on_the_invoice_is_refused_and_counts_nothing()
+        {
+            using var banco = new NotasBanco();
+            string chave = banco.NotaImportada(3);
+
+            using (var tela = new FrmNfConferencia(chave))
+            using (var atendente = new Atendente())
+            {
+                tela.Show();
+                Bipar(tela, "788" + EvveTia.BancoEvveTia.NovoCodigo().ToString().PadLeft(10, '0'), 2);
+                Assert.Contains("PRODUTO NÃO ENCONTRADO NA NOTA!", atendente.Mensagens);
+            }
+            NfEntradaCab nota = NfEntradaCab.GetFindNFe(chave);
+            Assert.Equal(0f, Assert.Single(NfEntradaItens.GetItensNfe(nota.NumLanc, nota.CodEmpresa)).ConfQuantidade);
+        }
     }
 }

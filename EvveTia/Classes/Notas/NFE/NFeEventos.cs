@@ -101,7 +101,7 @@ namespace EvveTia.Classes.Notas.NFE
             {
                 var xmlEvento = FuncoesNFe.GeraXMLEventoNFe(FuncoesNFe.EventoNFe(config, chave, "91", empresa.Cnpj, seqEvento.ToString(), descEvento, tipoEvento));
                 XmlDocument assinado = CertificadoDigital.Assinar(xmlEvento, "infEvento", certificado, out XmlElement assinatura, out string msgAssinatura);
-                if (!string.IsNullOrEmpty(msgAssinatura))
+                if (assinatura == null)
                 {
                     erros.AppendLine(chave + ": " + msgAssinatura);
                     continue;
