@@ -471,7 +471,7 @@ namespace NFeLib.NFE.Utils
         /// </summary>
         public static X509Certificate2 BuscaCertificado(out string msg, string serieCertificado)
         {
-            var store = new X509Store("MY", StoreLocation.CurrentUser);
+            var store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
             store.Open(OpenFlags.ReadOnly);
             X509Certificate2Collection encontrados = store.Certificates.Find(X509FindType.FindBySerialNumber, serieCertificado ?? string.Empty, false);
             store.Close();
@@ -480,13 +480,15 @@ namespace NFeLib.NFE.Utils
                 msg = "Certificado Digital configurado no Sistema não encontrado!!!";
                 return null;
             }
-            if (encontrados[0].NotAfter < DateTime.Now)
+            // The one installed with its private key, which is the one that signs.
+            X509Certificate2 certificado = encontrados.Cast<X509Certificate2>().FirstOrDefault(c => c.HasPrivateKey) ?? encontrados[0];
+            if (certificado.NotAfter < DateTime.Now)
             {
-                msg = "Data de validade Certificado '" + encontrados[0].NotAfter.ToString("dd/MM/yyyy") + "' expirada!";
+                msg = "Data de validade Certificado '" + certificado.NotAfter.ToString("dd/MM/yyyy") + "' expirada!";
                 return null;
             }
             msg = string.Empty;
-            return encontrados[0];
+            return certificado;
         }
 
         #endregion Metodos

@@ -112,7 +112,11 @@ namespace Tests.Balcao.Notas
 
             public void Dispose()
             {
-                Certmgr("-del -c My " + Certificado.Thumbprint);
+                // certmgr names a certificate by the SHA-256 of its bytes.
+                string hash;
+                using (var sha = System.Security.Cryptography.SHA256.Create())
+                    hash = BitConverter.ToString(sha.ComputeHash(Certificado.RawData)).Replace("-", "");
+                Certmgr("-del -c My " + hash);
                 foreach (string chave in _chavesInstaladas) File.Delete(chave);
                 Banco.Dispose();
                 Environment.CurrentDirectory = _pasta;
@@ -238,12 +242,12 @@ namespace Tests.Balcao.Notas
                 Campo<ButtonItem>(tela, "btnSelecionarTudo").RaiseClick();
                 Campo<ComboBoxItem>(tela, "cmbEventosNFe").SelectedIndex = 1;
                 Campo<ButtonItem>(tela, "btnRegEventoNFe").RaiseClick();
-                Assert.Contains("Lotes Eventos Registrados com Sucesso!!!", atendente.Mensagens);
+                Assert.Contains("LOTES EVENTOS REGISTRADOS COM SUCESSO!!!", atendente.Mensagens);
                 Assert.True(NFeEventos.ExistEvento(recebida.ChaveNFE, (int)TipoEvento.CienciaOperacao));
                 Assert.Equal("210210", ((DataTable)tela.gridConsultaNota.DataSource).Rows[0]["cSitConf"]);
 
                 Campo<ButtonItem>(tela, "btnRegEventoNFe").RaiseClick();
-                Assert.Contains(atendente.Mensagens, m => m.StartsWith("Já existe um Evento Registrado"));
+                Assert.Contains(atendente.Mensagens, m => m.StartsWith("JÁ EXISTE UM EVENTO REGISTRADO"));
             }
         }
 
