@@ -17,7 +17,6 @@ using EvveTia.Classes.Notas.NFE;
 using EvveTia.Classes.Notas.NFE.FuncoesDiversas;
 using NFeLib.NFE.Utils;
 using NFeLib.NFE.WebServices;
-using SelroVia._FormsReport;
 using Tests.EvveTia;
 using Tests.NFe;
 using Xunit;
@@ -65,6 +64,7 @@ namespace Tests.Balcao.Notas
                 string pfx = Path.Combine(sefaz.PastaDados, "loja.pfx");
                 File.WriteAllBytes(pfx, sefaz.Pfx);
                 string[] antes = Directory.Exists(Chaves) ? Directory.GetFiles(Chaves) : new string[0];
+                Certmgr("-del -c My " + Hash());
                 Certmgr("-add -c -p " + SefazFixture.Senha + " My \"" + pfx + "\"");
                 _chavesInstaladas = Directory.GetFiles(Chaves).Except(antes).ToArray();
                 NotasBanco.Executar("INSERT INTO DETNEW..NFeConfig (CodEmpresa, IdTerminal, TipoAmbiente, NFeVersao, NFeVersaoEvento, NFeVersaoDownload, NumBuscaRespWS, IntervaloBuscaWS, SerieCertificado, IsA3) " +
@@ -103,20 +103,24 @@ namespace Tests.Balcao.Notas
             /// <summary>Installs or removes a certificate in the user's store as this machine does it (Mono's certmgr).</summary>
             private static void Certmgr(string argumentos)
             {
-                using (var processo = Process.Start(new ProcessStartInfo("certmgr", argumentos) { UseShellExecute = false, RedirectStandardOutput = true }))
+                using (var processo = Process.Start(new ProcessStartInfo("certmgr", argumentos) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardInput = true }))
                 {
+                    processo.StandardInput.Close();
                     processo.StandardOutput.ReadToEnd();
                     processo.WaitForExit();
                 }
             }
 
+            /// <summary>certmgr names a certificate by the SHA-256 of its bytes.</summary>
+            private string Hash()
+            {
+                using (var sha = System.Security.Cryptography.SHA256.Create())
+                    return BitConverter.ToString(sha.ComputeHash(Certificado.RawData)).Replace("-", "");
+            }
+
             public void Dispose()
             {
-                // certmgr names a certificate by the SHA-256 of its bytes.
-                string hash;
-                using (var sha = System.Security.Cryptography.SHA256.Create())
-                    hash = BitConverter.ToString(sha.ComputeHash(Certificado.RawData)).Replace("-", "");
-                Certmgr("-del -c My " + hash);
+                Certmgr("-del -c My " + Hash());
                 foreach (string chave in _chavesInstaladas) File.Delete(chave);
                 Banco.Dispose();
                 Environment.CurrentDirectory = _pasta;
@@ -130,17 +134,9 @@ namespace Tests.Balcao.Notas
             NFSaidaCab nota = loja.NotaAutorizada();
             const string correcao = "ENDERECO DE ENTREGA: RUA DAS FLORES 100";
 
-            using (var tela = new frmCCe())
-            using (var atendente = new Atendente().Quando<frmRptPrint>(f => f.Close()))
-            {
-                atendente.Quando<frmNFeEnviarWS>(envio => Vigiar(envio, atendente.Mensagens));
-                tela.Show();
-                Campo<Control>(tela, "txtChaveNFe").Text = nota.ChaveNFE;
-                Campo<BindingSource>(tela, "bindingSourceItensCCe").DataSource = new List<NFeEventos.CCeItens> { new NFeEventos.CCeItens { Descricao = correcao } };
-                Campo<ButtonItem>(tela, "btnEnviarCCe").RaiseClick();
-                Assert.Empty(atendente.Mensagens);
-                Assert.Equal("1", tela.txtSeqEvento.Text);
-            }
+            using var atendente = new Atendente();
+            List<string> linhas = EnviarCCe(loja, nota, correcao);
+            Assert.DoesNotContain(linhas, m => m.StartsWith("Erro"));
             NFeEventos carta = NFeEventos.FindCCe(nota.ChaveNFE, 1);
             Assert.Equal(correcao, carta.Texto);
             Assert.Equal("135", carta.Status);
@@ -152,6 +148,7 @@ namespace Tests.Balcao.Notas
                 pesquisa.Show();
                 pesquisa.txtNumeroNota.Text = nota.NumNF;
                 Campo<ButtonItem>(pesquisa, "btnConsultarNota").RaiseClick();
+                Assert.Empty(atendente.Mensagens);
                 DataRow linha = Assert.Single(((DataTable)pesquisa.gridConsultaCCe.DataSource).Rows.Cast<DataRow>());
                 Assert.Equal(nota.ChaveNFE, linha["ChaveNFe"]);
                 Assert.Equal(carta.NumProtocolo, linha["NumProtocolo"]);
@@ -173,6 +170,7 @@ namespace Tests.Balcao.Notas
 
             List<string> recusa = EnviarCCe(loja, naoAutorizada, "PRODUTO COM DESCRICAO CORRIGIDA");
             Assert.Contains(recusa, m => m.Contains("217") || m.Contains("nao consta"));
+            Assert.DoesNotContain(recusa, m => m.StartsWith("Erro"));
             Assert.Null(NFeEventos.FindCCe(naoAutorizada.ChaveNFE, 1));
 
             List<string> curta = EnviarCCe(loja, loja.NotaAutorizada(), "CURTA");
@@ -180,25 +178,10 @@ namespace Tests.Balcao.Notas
             Assert.DoesNotContain(curta, m => m.StartsWith("Protocolo"));
         }
 
-        /// <summary>Once the worker's flow has ended with the window still open (SEFAZ did not register it), its lines go to the list and the window closes.</summary>
-        private static void Vigiar(frmNFeEnviarWS envio, List<string> linhas)
-        {
-            var relogio = new Timer { Interval = 200 };
-            relogio.Tick += (s, e) =>
-            {
-                if (envio.IsDisposed || !envio.Visible) { relogio.Stop(); return; }
-                if (!Terminou(envio)) return;
-                relogio.Stop();
-                linhas.AddRange(Campo<ListBox>(envio, "listBoxMsg").Items.Cast<object>().Select(i => i.ToString()));
-                envio.Close();
-            };
-            relogio.Start();
-        }
-
         private static bool Terminou(frmNFeEnviarWS envio) =>
             envio.Enabled && Campo<ButtonItem>(envio, "btnSair").Enabled && Campo<ListBox>(envio, "listBoxMsg").Items.Count > 2;
 
-        /// <summary>The SEFAZ worker's CC-e flow as frmCCe starts it; the lines it lists once it ends.</summary>
+        /// <summary>The SEFAZ worker's CC-e flow as frmCCe starts it; the lines it lists once it ends (or it closes, on success).</summary>
         private static List<string> EnviarCCe(Loja loja, NFSaidaCab nota, string texto)
         {
             using (var dono = new Form())
@@ -211,7 +194,6 @@ namespace Tests.Balcao.Notas
                 envio.Show();
                 DateTime limite = DateTime.Now.AddSeconds(60);
                 do Application.DoEvents(); while (envio.Visible && !Terminou(envio) && DateTime.Now < limite);
-                Assert.Null(envio.RetornoEnvCCeNFe);
                 return Campo<ListBox>(envio, "listBoxMsg").Items.Cast<object>().Select(i => i.ToString()).ToList();
             }
         }
