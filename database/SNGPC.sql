@@ -29,7 +29,8 @@ CREATE TABLE Receitas (
     SexoPac_Rec tinyint NULL,
     CIDPac_Rec varchar(20) NULL,
     Confirm_Rec tinyint NULL,
-    Telefone_Rec varchar(20) NULL
+    Telefone_Rec varchar(20) NULL,
+    Vendedor_Rec int NULL
 );
 
 CREATE TABLE Prescritores (

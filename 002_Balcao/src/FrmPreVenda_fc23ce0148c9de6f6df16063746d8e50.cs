@@ -303,7 +303,7 @@ namespace Balcao
             txtCodCliente.EditValue = string.Empty;
             _descontoAdicional = new List<Retorno5Chaves>();
             LimparProduto();
-            Geral.ReceitasPv = new List<BraviMex.Models.ReceitasModel>();
+            Geral.ReceitasPv = new List<WsSngpc.Receitas>();
             PreVendaAtu = new global::Balcao.ApiWsPbmBalcao.Autorizacao();
             Descarregar();
             EntregaAtual = new global::Balcao.ApiWsPbmBalcao.DadosEntrega();

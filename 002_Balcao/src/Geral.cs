@@ -37,7 +37,7 @@ namespace Balcao
         public static int VersaoAtual { get; set; }
         public static string PicMaskQuant { get; set; } = "0";
         public static Eventos Evento = new Eventos();
-        public static List<BraviMex.Models.ReceitasModel> ReceitasPv = new List<BraviMex.Models.ReceitasModel>();
+        public static List<WsSngpc.Receitas> ReceitasPv = new List<WsSngpc.Receitas>();
         public static List<GrupoVenda> GrupoVend = new List<GrupoVenda>();
         public static List<WsSngpc.Prescritor> Prescritores = new List<WsSngpc.Prescritor>();
         public static Form frmLista { get; set; }

@@ -15,6 +15,10 @@ using System.Text;
 using DevExpress.XtraEditors;
 using Balcao.WsSngpc;
 using DevExpress.XtraEditors.Controls;
+using ConfigPermissao = SelroVia._ClassesUtil.ConfigPermissao;
+using FrmConsultaSql = EvveTia.Forms.FrmConsultaSql;
+using Gerenciador = EvveTia.Classes.AcessoDados.Gerenciador;
+using Produto = Balcao.WsSngpc.Produto;
 
 namespace Balcao.SNGPC
 {
@@ -43,7 +47,7 @@ namespace Balcao.SNGPC
 
         public int _idVendedor = 0;//Usado nas receitas informadas na venda.
         public int _origem = 0;
-        _FrmReceitas _tela = new _FrmReceitas();
+        FrmReceitas _tela = new FrmReceitas();
         Prescritor _prescritor;
         Comprador _comprador;
         Prescritor _prescAtual = new Prescritor();
@@ -101,12 +105,10 @@ namespace Balcao.SNGPC
             // to the service.
             if (!CarregarReceita()) return;
 
-            EvveTia.Classes.Sngpc.Receita re = new EvveTia.Classes.Sngpc.Receita() { IdReceita = _recAtu.Id.ToInt32(), IdVendedor = _idVendedor};
             // GravaReceita returns the control number of the saved receita. The movements saved
             // below use it as their document number, so the receita must be written first.
             long wIdRet = Geral.WsSn.GravaReceita(Geral.Loja, _recAtu);
-            // The seller link uses _recAtu.Id as it was before this save. For a new receita that
-            // Id is still 0 at this point.
+            EvveTia.Classes.Sngpc.Receita re = new EvveTia.Classes.Sngpc.Receita() { IdReceita = wIdRet.ToInt32(), IdVendedor = _idVendedor};
             SobreReceitasSngpc.GravarVendedorReceita(re);
 
             _recAtu.Id = wIdRet;

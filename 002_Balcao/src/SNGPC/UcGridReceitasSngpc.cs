@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using EvveTia.Classes.Sngpc;
-using SelroVia.ControlLibrary;
 
 namespace Balcao.SNGPC
 {

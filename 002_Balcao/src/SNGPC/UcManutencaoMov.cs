@@ -5,6 +5,7 @@ using BraviMex.Models;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ConfigPermissao = SelroVia._ClassesUtil.ConfigPermissao;
 using SelroVia._ClassesUtil;
 using System.Transactions;
 using DevExpress.XtraEditors;

@@ -54,6 +54,12 @@ namespace Balcao.WsSngpc
             return (int)Invoke("GravaComprador", new object[] { Comp })[0];
         }
 
+        [SoapDocumentMethod("http://tempuri.org/GravaPrescrito", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
+        public int GravaPrescrito(Prescritor Pr)
+        {
+            return (int)Invoke("GravaPrescrito", new object[] { Pr })[0];
+        }
+
         [SoapDocumentMethod("http://tempuri.org/GravaReceita", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
         public long GravaReceita(int Loja, Receitas Rec)
         {

@@ -1,0 +1,8 @@
+namespace Balcao.SNGPC
+{
+    public enum TipoUserControl
+    {
+        UcCadastroReceita,
+        UcGridReceitaSngpc
+    }
+}
