@@ -140,6 +140,7 @@ namespace Tests.Soldaren
             Executar("INSERT INTO DETNEW..NfSaidaCab (CodEmpresa, NumLanc, NumNF, SerieNF, DataEmissao, Status, TotalNF) VALUES (1, " + codigo + ", " + (codigo + 1) + ", '1', " + Sql(dia) + ", 'C', 10)");
             string[] linhas = null;
             var mensagens = new List<string>();
+            System.IO.Directory.CreateDirectory("C:/SpedFiscal"); // com MONO_IOMAP o arquivo vai para C:/SpedFiscal; a tela cria "C:\\SpedFiscal" ao pé da letra
             Ui.Run(() =>
             {
                 var tela = new frmGeracaoSpedFiscal();
