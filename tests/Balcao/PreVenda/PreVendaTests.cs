@@ -118,6 +118,43 @@ namespace Tests.Balcao.PreVenda
         }
 
         [Fact]
+        public void Ctrl_H_opens_the_record_of_the_customer_typed_on_the_purchase_history_of_the_month()
+        {
+            int cliente = new Random().Next(1000000, int.MaxValue);
+            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES (@p0, 'PAULO CLIENTE')", cliente);
+            // A coupon of another store: the history is the customer's in every store.
+            Sql("INSERT INTO CAIXA..CupomFiscal (CodEmpresa_cf, NroCupom_cf, Sequencia_cf, DataHora_cf, Status_cf, CodProduto_cf, Quantidade_cf, PrecoTotal_cf, Cliente_cf, PreVenda_cf) VALUES (2, @p0, 1, @p1, 'F', 1, 1, 12.5, @p0, 77)", cliente, DateTime.Now);
+            NaTela((tela, atendente) =>
+            {
+                Campo(tela, "txtCodCliente").EditValue = cliente.ToString();
+                tela.txtCodCliente_KeyPress(null, new KeyPressEventArgs('\r'));
+                Tecla(tela, Keys.H | Keys.Control);
+                var registro = (global::Balcao.FrmCadPessoa)Geral.TelasAbertas["Balcao.FrmCadPessoa"];
+                var compra = ((System.Data.DataTable)registro.dgHistorico.DataSource).Rows.Cast<System.Data.DataRow>().Single();
+                Assert.Equal(77, Convert.ToInt32(compra["PreVenda"]));
+                registro.Close();
+            });
+        }
+
+        [Fact]
+        public void A_quote_finished_in_the_price_list_joins_the_open_pre_sale_adding_to_the_line_of_the_same_product()
+        {
+            NaVenda((tela, atendente, produto, vendedor) =>
+            {
+                var lista = global::Balcao.Balcao.frmListaPrecos.Instancia;
+                lista.MdiParent = tela.MdiParent;
+                lista.Show();
+                lista.dgcOrcamento.DataSource = new System.Collections.Generic.List<global::Balcao.WSPBM.ProdAutorizacao>
+                {
+                    new global::Balcao.WSPBM.ProdAutorizacao { Codigo = produto.ToString(), Descricao = "DIPIRONA 500MG", Quantidade = 2, ValorBase = 10, ValorLiq = 8.5, Total = 17 }
+                };
+                Tests.Soldaren.CadastrosTests.Campo<ToolStripMenuItem>(lista, "fINALIZARORCAMENTOToolStripMenuItem").PerformClick();
+                Assert.Equal(3, Assert.Single(tela.Produtos).Quantidade);
+                lista.Close();
+            });
+        }
+
+        [Fact]
         public void F5_asks_before_dropping_the_items_that_were_not_saved()
         {
             NaVenda((tela, atendente, produto, vendedor) =>
@@ -251,6 +288,23 @@ namespace Tests.Balcao.PreVenda
             int cidade = new Random().Next(1000000, int.MaxValue);
             string nome = "JOANA " + cidade;
             Sql("INSERT INTO DETNEW..Cidades (CodMunicipio, Nome, UF) VALUES (@p0, 'ANAPOLIS', 'GO')", cidade);
+            var mensagens = NoCadastro(nome, "GO", cidade);
+            Assert.Contains(mensagens, m => m.Contains("Gravado com sucesso!"));
+            Assert.Equal(nome, Geral.CliAtual.Nome);
+            Assert.Equal(cidade, Convert.ToInt32(Escalar("SELECT CodCidade FROM DETNEW..Pessoa WHERE CodPessoa = @p0", Geral.CliAtual.CodPessoa)));
+        }
+
+        [Fact]
+        public void A_customer_whose_state_has_no_city_on_file_is_not_saved()
+        {
+            string nome = "SEM CIDADE " + new Random().Next(1000000, int.MaxValue);
+            Assert.Contains(NoCadastro(nome, "AC", null), m => m.Contains("Selecione uma cidade"));
+            Assert.Equal(0, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM DETNEW..Pessoa WHERE Nome = @p0", nome)));
+        }
+
+        /// <summary>The customer record: name, state and city typed, then Gravar; the messages it showed.</summary>
+        private static System.Collections.Generic.List<string> NoCadastro(string nome, string uf, object cidade)
+        {
             var mensagens = new System.Collections.Generic.List<string>();
             Ui.Run(() =>
             {
@@ -259,14 +313,12 @@ namespace Tests.Balcao.PreVenda
                 {
                     tela.Show();
                     Tests.Soldaren.CadastrosTests.Campo<TextBox>(tela, "txtNome").Text = nome;
-                    Tests.Soldaren.CadastrosTests.Campo<ComboBox>(tela, "cmbUf").SelectedItem = "GO";
-                    Tests.Soldaren.CadastrosTests.Campo<ComboBox>(tela, "CmbCidade").SelectedValue = cidade;
+                    Tests.Soldaren.CadastrosTests.Campo<ComboBox>(tela, "cmbUf").SelectedItem = uf;
+                    if (cidade != null) Tests.Soldaren.CadastrosTests.Campo<ComboBox>(tela, "CmbCidade").SelectedValue = cidade;
                     Tests.Soldaren.CadastrosTests.Campo<DevComponents.DotNetBar.ButtonItem>(tela, "tolSalvar").RaiseClick();
                 }
             });
-            Assert.Contains(mensagens, m => m.Contains("Gravado com sucesso!"));
-            Assert.Equal(nome, Geral.CliAtual.Nome);
-            Assert.Equal(cidade, Convert.ToInt32(Escalar("SELECT CodCidade FROM DETNEW..Pessoa WHERE CodPessoa = @p0", Geral.CliAtual.CodPessoa)));
+            return mensagens;
         }
 
         [Fact]
@@ -306,7 +358,8 @@ namespace Tests.Balcao.PreVenda
                 using (var atendente = new Atendente())
                 {
                     principal.Show();
-                    FrmPreVenda tela = FrmPreVenda.Instancia;
+                    // As the ribbon's code 0 opens it: by name, among the open screens.
+                    var tela = (FrmPreVenda)Geral.AbrirForm("Balcao.FrmPreVenda");
                     tela.MdiParent = principal;
                     tela.Show();
                     try { corpo(tela, atendente); }
