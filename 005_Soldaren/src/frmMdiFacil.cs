@@ -2485,10 +2485,12 @@ namespace Soldaren
         /// <summary>
         /// Botões da faixa e do menu de customização: abre a tela cujo tipo está em
         /// AccessibleDescription, depois da permissão do departamento em
-        /// AccessibleDefaultActionDescription, como TolItemMenuClic_Click faz com os atalhos.
+        /// AccessibleDefaultActionDescription, como btnFechaCaixa_Click (AccessibleName "1": a tela
+        /// usa a loja escolhida).
         /// </summary>
         private void ItemMenuClic_Click(object sender, EventArgs e)
         {
+            VerificaNecessidadeLoja(Convert.ToInt32("0" + ((ButtonItem)sender).AccessibleName));
             var c1 = ((ButtonItem)sender).AccessibleDescription;
             var c2 = ((ButtonItem)sender).AccessibleDefaultActionDescription;
             string Retorno = "";
