@@ -524,7 +524,7 @@ namespace Soldaren
             if (ValidarUserAcessoTela(e.Item))
             {
                 // A new window is created on every click, with no single-instance guard.
-                var frm = new Balcao.Notas.frmNFeDestinadas(false, ((EmpresaNf)CbbLoja.GetDataSourceRowByKeyValue(ItemLoja.EditValue)).CodEmpresa) { MdiParent = this };
+                var frm = new Balcao.Notas.frmNFeDestinadas(0, ((EmpresaNf)CbbLoja.GetDataSourceRowByKeyValue(ItemLoja.EditValue)).CodEmpresa) { MdiParent = this };
 
                 frm.Show();
             }
