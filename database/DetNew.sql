@@ -216,6 +216,7 @@ CREATE TABLE ProdPreco (
     DataValPromocao datetime NULL,
     PercDesconto real NULL,
     PrecoDelimitador real NULL,
+    PerCom real NULL,
     PRIMARY KEY (CodEmpresa, CodProduto)
 )
 GO
