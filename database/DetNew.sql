@@ -1503,6 +1503,15 @@ CREATE TABLE SpedPlanoContasContabeis (
     Nivel int NULL
 )
 GO
+-- A seller's commission on profit per pricing profile (005 Pessoa.frmVendedor).
+CREATE TABLE ComissaoLucro (
+    CodEmpresa int NOT NULL,
+    CodVendedor int NOT NULL,
+    CodPrecificacao int NOT NULL,
+    PercentComissao decimal(15,2) NULL,
+    PRIMARY KEY (CodEmpresa, CodVendedor, CodPrecificacao)
+)
+GO
 -- 005 Soldaren: the order lines that an account from the order critique charges (Status A awaiting, B received).
 CREATE TABLE ContasVinculadas (
     CodConta int NOT NULL,
