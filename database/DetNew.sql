@@ -1204,7 +1204,8 @@ CREATE TABLE Beneficios (
     TipoPreco int NULL,
     ConsPV int NULL,
     DescAdicional float NULL,
-    AcumPonto int NULL
+    AcumPonto int NULL,
+    ValorPonto real NULL
 )
 GO
 CREATE TABLE BeneficioDescSoldaren (
@@ -1520,5 +1521,17 @@ CREATE TABLE ContasVinculadas (
     CodProduto bigint NULL,
     CodEmpresa int NULL,
     Status char(1) NULL
+)
+GO
+-- 005 Soldaren: the incentive a seller earns per unit sold of a product (FrmProdIncentivo).
+CREATE TABLE ProdIncentivo (
+    CodProduto bigint NOT NULL PRIMARY KEY,
+    ValorIncentivo numeric(15,2) NULL
+)
+GO
+-- 005 Soldaren: the generic bought for each molecule (FrmPreferenciaGenericos, FrmSugGenMolec).
+CREATE TABLE PreferenciaGenericos (
+    CodMolecula int NOT NULL PRIMARY KEY,
+    CodProduto bigint NOT NULL
 )
 GO
