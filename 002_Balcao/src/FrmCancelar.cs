@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Balcao.WSPBM;
+using Balcao.ApiWsPbmBalcao;
 
 namespace Balcao
 {
@@ -132,7 +132,7 @@ namespace Balcao
         private void btnInserir_Click(object sender, EventArgs e)
         {
             var novoItem = new ProdAutorizacao();
-            novoItem = Geral.WSPBM.BuscaProduto(txtean.Text);
+            novoItem = Geral.ApiWsPbm.BuscaProduto(txtean.Text);
             novoItem.Quantidade = Convert.ToInt32(txtQuant.Text);
             Prods.Add(novoItem);
             dgProdutos.DataSource = null;
@@ -144,7 +144,7 @@ namespace Balcao
             // Enter (carriage return) triggers the lookup, and the NSU text must parse as Int64.
             if (Convert.ToInt32(e.KeyChar)==13)
             {
-                AutorTemp = Geral.WSPBM.BuscaAutorizacao(Convert.ToInt64(txtNsu.Text));
+                AutorTemp = Geral.ApiWsPbm.BuscaAutorizacao(Convert.ToInt64(txtNsu.Text));
                 Carregar();
             }
         }

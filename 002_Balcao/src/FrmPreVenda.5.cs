@@ -97,17 +97,17 @@ namespace Balcao
         {
             // Reuses the single price-list instance. Reading Instancia creates it when _instancia
             // is null, and the existing one is only made visible again.
-            if (frmListaPrecos._instancia == null)
+            if (Balcao.frmListaPrecos._instancia == null)
             {
-                frmListaPrecos.Instancia.MdiParent = MdiParent;
-                frmListaPrecos.Instancia.Show();
-                frmListaPrecos.Instancia.BringToFront();
+                Balcao.frmListaPrecos.Instancia.MdiParent = MdiParent;
+                Balcao.frmListaPrecos.Instancia.Show();
+                Balcao.frmListaPrecos.Instancia.BringToFront();
             }
             else
             {
-                frmListaPrecos.Instancia.MdiParent = MdiParent;
-                frmListaPrecos.Instancia.Visible = true;
-                frmListaPrecos.Instancia.BringToFront();
+                Balcao.frmListaPrecos.Instancia.MdiParent = MdiParent;
+                Balcao.frmListaPrecos.Instancia.Visible = true;
+                Balcao.frmListaPrecos.Instancia.BringToFront();
             }
         }
 

@@ -770,7 +770,7 @@ namespace Balcao
                 {
                     telaNfe.MdiParent = this.MdiParent;
                     telaNfe.Show();
-                    ((Balcao.Notas.frmNFe)telaNfe).SetarItensNota(CodNatOper, lstItens);
+                    ((global::Balcao.Notas.frmNFe)telaNfe).SetarItensNota(CodNatOper, lstItens);
                 }
             }
         }
@@ -821,7 +821,7 @@ namespace Balcao
                     EvveTia.Classes.Produtos.ProdutoGeral produto = EvveTia.Classes.Produtos.ProdutoGeral.Buscar(EvveTia.Geral.NumeroLoja, tran.CodProduto);
                     if (tran.Status < 2) continue;
 
-                    ProdAutorizacao prodPV = new Balcao.WSPBM.ProdAutorizacao();
+                    ProdAutorizacao prodPV = new global::Balcao.WSPBM.ProdAutorizacao();
                     prodPV.Codigo = produto.BProduto.CodProduto.ToString();
                     prodPV.Controlado = produto.BProduto.MedControlado == "S";
                     prodPV.Descricao = produto.DescricaoProduto;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using Janus.Windows.GridEX.EditControls;
 using DevComponents.DotNetBar;
 using EvveTia.Classes.Beneficios;
 using EvveTia.Classes.Produtos;
@@ -15,10 +14,9 @@ using System.Linq;
 using System.Transactions;
 using EvveTia.Classes.Config;
 using EvveTia;
-using EvveTia.Classes.Estoque;
-using EvveTia.Classes.Forms.Report;
 using DevComponents.DotNetBar.Controls;
 using Balcao.WSPBM;
+using Extension = EvveTia.Extension;
 
 namespace Balcao
 {
@@ -235,7 +233,7 @@ namespace Balcao
                             Preco = ProdGe.BProdPreco.PrecoVenda;
                             if (BenAtual.CodBeneficio > 0)
                             {
-                                Preco = Beneficios.RetornaPrecoBen(BenAtual, ProdGe);
+                                Preco = (float)Beneficios.RetornaPrecoBen(BenAtual, ProdGe);
                                 // The benefit's TipoPreco is shifted down by one and clamped at
                                 // zero, so a TipoPreco of 0 or 1 both map to 0.
                                 itemOrc.TipoPreco = BenAtual.TipoPreco - 1;
@@ -430,16 +428,16 @@ namespace Balcao
                     dt.Rows.Add(r);
                 }
 
-                EvveTia.Classes.Forms.Report.frmViewReport frm = new EvveTia.Classes.Forms.Report.frmViewReport();
+                SelroVia._FormsReport.frmViewReport frm = new SelroVia._FormsReport.frmViewReport();
                 frm.Show();
 
                 frm.gridRelatorio.DataSource = null;
-                frm.gridRelatorio.DataSource = EvveTia.Classes.Report.ReportView.ListaReportView().Where(l => l.NomeRelatorio.ToUpper() == "ORCAMENTO").ToList();
-                frm.gridResultadoConsulta.DataSource = dt;
-                frm.gridResultadoConsulta.RetrieveStructure();
-                frm.panelCriterioConsulta.Visible = false;
-                frm.panelRelatorio.Visible = false;
-                frm.gridResultadoConsulta.Dock = DockStyle.Fill;
+                frm.gridRelatorio.DataSource = SelroVia._ClassesUtil.ReportView.ListaReportView().Where(l => l.NomeRelatorio.ToUpper() == "ORCAMENTO").ToList();
+                frm.DgcConsulta.DataSource = dt;
+                frm.DgvConsulta.PopulateColumns();
+                frm.gridParametrosView.Visible = false;
+                frm.gridRelatorio.Visible = false;
+                frm.DgcConsulta.Dock = DockStyle.Fill;
                 frm.btnConsultarRptView.Visible = false;
                 frm.Text = "Orçamento";
                 frm.Imprimir(true);

@@ -4,13 +4,10 @@ using System.Transactions;
 using DevExpress.Utils;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrintingLinks;
-using Balcao.Componentes;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using System.Drawing;
-using Balcao.Nfe;
-using Balcao.Correios;
 
 namespace Balcao
 {

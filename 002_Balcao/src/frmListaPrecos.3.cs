@@ -5,16 +5,12 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using EvveTia.Classes.Produtos;
 using EvveTia.Classes.Geral;
-using EvveTia.Classes.Contratos;
 using EvveTia.Classes.Beneficios;
 using EvveTia.Classes.Convenio;
 using EvveTia;
 using Janus.Windows.GridEX;
 using Balcao.WSPBM;
 using System.Linq;
-using EvveTia.Classes.Fidelidade;
-using EvveTia.Classes.Clientes;
-using Balcao.Desconto;
 using EvveTia.Classes.AcessoDados;
 
 namespace Balcao
@@ -342,7 +338,7 @@ namespace Balcao
         }
         private void buttonEdit2_Click(object sender, EventArgs e)
         {
-            Balcao.FrmMovProduto movprod = new Balcao.FrmMovProduto(Convert.ToInt64(txtDetalheCodigoProduto.Text));
+            global::Balcao.FrmMovProduto movprod = new global::Balcao.FrmMovProduto(Convert.ToInt64(txtDetalheCodigoProduto.Text));
             movprod.ShowDialog();
 
         }

@@ -7,13 +7,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using Lanrovia.MiniWebService;
 using EvveTia;
-using EvveTia.Classes.LocalEstoque;
 using EvveTia.Classes.Produtos;
-using Balcao.WSLiberarTracking;
 using DevComponents.Editors;
-using DevComponents.DotNetBar.Rendering;
 using Balcao.WSPBM;
 #endregion
 

@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using EvveTia;
 using EvveTia.Classes.Beneficios;
-using EvveTia.Classes.Clientes;
 using EvveTia.Classes.Produtos;
 using Janus.Windows.GridEX;
 using System;
@@ -146,7 +145,7 @@ namespace Balcao
         private bool Custom001 { get; set; }
         private DevComponents.DotNetBar.Balloon balloon = new DevComponents.DotNetBar.Balloon();
 
-        private List<Balcao.WSPBM.ProdAutorizacao> ItensOrc = new List<Balcao.WSPBM.ProdAutorizacao>();
+        private List<global::Balcao.WSPBM.ProdAutorizacao> ItensOrc = new List<global::Balcao.WSPBM.ProdAutorizacao>();
 
         private List<ProdutoGeral> lstListaPrecos = new List<ProdutoGeral>();
         private List<ProdutoGeral> SourceCopia = new List<ProdutoGeral>();

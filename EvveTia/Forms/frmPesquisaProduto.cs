@@ -72,5 +72,11 @@ namespace EvveTia.Forms
 
         /// <summary>Lista só os medicamentos controlados.</summary>
         public bool SoControlado { get; set; }
+
+        /// <summary>Os números de Origem que têm nome: 0 é o administrativo e 1 o balcão.</summary>
+        public static class FormOrigem
+        {
+            public const int Transferencia = 2;
+        }
     }
 }

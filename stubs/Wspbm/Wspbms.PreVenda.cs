@@ -39,7 +39,7 @@ namespace Wspbm
             }
         }
 
-        /// <summary>The saved pre-sale with its items, delivery and payments; null when there is none.</summary>
+        /// <summary>The saved pre-sale with its items, delivery and payments; Numero 0 when there is none.</summary>
         [WebMethod]
         public Autorizacao BuscaAutorizacao(long Numero)
         {
@@ -54,7 +54,7 @@ namespace Wspbm
                             NomePac = Texto(leitor[5]), NumCartao = Texto(leitor[6]), CodPBM = Inteiro(leitor[7]), NSU = Texto(leitor[8]), Data = leitor[9] is DateTime d ? d : DateTime.MinValue,
                             Gerente = Texto(leitor[10]), UsrAprovou = Texto(leitor[11]), Crm = Inteiro(leitor[12]), UfCrm = Texto(leitor[13]), TipoPrescritor = (byte)Inteiro(leitor[14])
                         };
-                if (autor == null) return null;
+                if (autor == null) return new Autorizacao();
                 var produtos = new List<ProdAutorizacao>();
                 using (var leitor = Comando(conexao, null, "SELECT CodProduto, Descricao, QuantSol, QuantAut, Ean, Preco, ValorSub, PLiquido, Mensagem, Lote, CodVendedor, TipoPreco, CodPrecificacao, Controlado, PrecoCad FROM DETNEW..PrevendaProd WHERE CodEmpresa = @p0 AND NumPrevenda = @p1", Loja, Numero).ExecuteReader())
                     while (leitor.Read())

@@ -118,6 +118,12 @@ namespace Balcao.ApiWsPbmBalcao
             Autor = (Autorizacao)resultado[1];
             return (bool)resultado[0];
         }
+
+        [SoapDocumentMethod("http://tempuri.org/BuscaProduto", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
+        public ProdAutorizacao BuscaProduto(string Ean)
+        {
+            return (ProdAutorizacao)Invoke("BuscaProduto", new object[] { Ean })[0];
+        }
     }
 
     [XmlType(Namespace = "http://tempuri.org/")]

@@ -183,6 +183,17 @@ namespace EvveTia.Classes.Notas
         }
 
         private static readonly Tuple<DateTime, DateTime> Sempre = Tuple.Create(new DateTime(1900, 1, 1), new DateTime(9000, 1, 1));
+
+        /// <summary>
+        /// Notas da loja com itens que a conferência mandou devolver (os motivos "Devolução",
+        /// ConfTipoOperacao 1 a 3) e cuja divergência segue aberta (StatusDiverg "A").
+        /// </summary>
+        public static List<NfEntradaCab> GetNfDevPendente()
+        {
+            return ListT<NfEntradaCab>(ProdutoSql.Comando(SqlCab + "WHERE NfEntradaCab.CodEmpresa = @CodEmpresa AND EXISTS (SELECT 1 FROM DETNEW..NfEntradaItens WHERE NfEntradaItens.CodEmpresa = NfEntradaCab.CodEmpresa " +
+                "AND NfEntradaItens.NumLanc = NfEntradaCab.NumLanc AND NfEntradaItens.ConfDivergencia = 'S' AND NfEntradaItens.ConfTipoOperacao BETWEEN 1 AND 3 AND NfEntradaItens.StatusDiverg = 'A') ORDER BY NfEntradaCab.DataEmissao, NfEntradaCab.NumNF",
+                "@CodEmpresa", EvveTia.Geral.NumeroLoja));
+        }
     }
 
     /// <summary>
