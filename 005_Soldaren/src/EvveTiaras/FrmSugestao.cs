@@ -19,12 +19,12 @@ namespace EvveTiaras
     /// </summary>
     public class FrmSugestao : DevComponents.DotNetBar.OfficeForm
     {
-        private System.Windows.Forms.Panel pnFiltros;
-        private System.Windows.Forms.ComboBox cmbLoja;
-        private System.Windows.Forms.ComboBox cmbDist;
-        private System.Windows.Forms.Button btnGerar;
-        private System.Windows.Forms.Button btnGravar;
-        private Janus.Windows.GridEX.GridEX dgSugestao;
+        protected System.Windows.Forms.Panel pnFiltros;
+        protected System.Windows.Forms.ComboBox cmbLoja;
+        protected System.Windows.Forms.ComboBox cmbDist;
+        protected System.Windows.Forms.Button btnGerar;
+        protected System.Windows.Forms.Button btnGravar;
+        protected Janus.Windows.GridEX.GridEX dgSugestao;
 
         public FrmSugestao() { InitializeComponent(); }
 
@@ -49,6 +49,22 @@ namespace EvveTiaras
             Load += FrmSugestao_Load;
         }
 
+        /// <summary>A consulta da sugestão da loja (@CodEmpresa): CodProduto, DescricaoProduto, Demanda, Estoque, Sugestao.</summary>
+        protected virtual string Consulta
+        {
+            get
+            {
+                return "SELECT ProdLoja.CodProduto, Produto.DescricaoProduto, ProdLoja.Demanda, COALESCE(Est.Estoque, 0) AS Estoque," +
+                    " CAST(CEILING(ProdLoja.Demanda - COALESCE(Est.Estoque, 0)) AS int) AS Sugestao FROM DETNEW..ProdLoja" +
+                    " INNER JOIN DETNEW..Produto ON Produto.CodProduto = ProdLoja.CodProduto" +
+                    " LEFT JOIN (SELECT CodProduto, SUM(Quantidade) AS Estoque FROM DETNEW..ProdEstoque WHERE CodEmpresa = @CodEmpresa GROUP BY CodProduto) AS Est ON Est.CodProduto = ProdLoja.CodProduto" +
+                    " WHERE ProdLoja.CodEmpresa = @CodEmpresa AND ProdLoja.Demanda > COALESCE(Est.Estoque, 0) ORDER BY Produto.DescricaoProduto";
+            }
+        }
+
+        /// <summary>As notas que o pedido gravado leva (nenhuma aqui).</summary>
+        protected virtual string NotasPedido { get { return null; } }
+
         private void FrmSugestao_Load(object sender, EventArgs e)
         {
             try
@@ -66,11 +82,7 @@ namespace EvveTiaras
         {
             try
             {
-                var comando = CommandSql.Select("SELECT ProdLoja.CodProduto, Produto.DescricaoProduto, ProdLoja.Demanda, COALESCE(Est.Estoque, 0) AS Estoque," +
-                    " CAST(CEILING(ProdLoja.Demanda - COALESCE(Est.Estoque, 0)) AS int) AS Sugestao FROM DETNEW..ProdLoja" +
-                    " INNER JOIN DETNEW..Produto ON Produto.CodProduto = ProdLoja.CodProduto" +
-                    " LEFT JOIN (SELECT CodProduto, SUM(Quantidade) AS Estoque FROM DETNEW..ProdEstoque WHERE CodEmpresa = @CodEmpresa GROUP BY CodProduto) AS Est ON Est.CodProduto = ProdLoja.CodProduto" +
-                    " WHERE ProdLoja.CodEmpresa = @CodEmpresa AND ProdLoja.Demanda > COALESCE(Est.Estoque, 0) ORDER BY Produto.DescricaoProduto");
+                var comando = CommandSql.Select(Consulta);
                 comando.Parameters.Add(DAL.ObjectParameter("@CodEmpresa", Convert.ToInt32(cmbLoja.SelectedValue)));
                 dgSugestao.DataSource = DAL.GetDataTable(comando);
             }
@@ -96,8 +108,9 @@ namespace EvveTiaras
                 DateTime agora = DateTime.Now;
                 foreach (DataRow item in itens)
                 {
-                    var comando = CommandSql.Select("INSERT INTO DETNEW..PedidoRetornos (CodEmpresa, NumPedido, Distribuidora, CodPessoa, CodProduto, QuantAtual, QuantFaturada, DataEnvio)" +
-                        " VALUES (@CodEmpresa, @NumPedido, @Distribuidora, @CodPessoa, @CodProduto, @QuantAtual, 0, @DataEnvio)");
+                    var comando = CommandSql.Select("INSERT INTO DETNEW..PedidoRetornos (CodEmpresa, NumPedido, Distribuidora, CodPessoa, CodProduto, QuantAtual, QuantFaturada, DataEnvio, NotasPed)" +
+                        " VALUES (@CodEmpresa, @NumPedido, @Distribuidora, @CodPessoa, @CodProduto, @QuantAtual, 0, @DataEnvio, @NotasPed)");
+                    comando.Parameters.Add(DAL.ObjectParameter("@NotasPed", NotasPedido));
                     comando.Parameters.Add(DAL.ObjectParameter("@CodEmpresa", loja));
                     comando.Parameters.Add(DAL.ObjectParameter("@NumPedido", numPedido));
                     comando.Parameters.Add(DAL.ObjectParameter("@Distribuidora", distribuidor.Codigo));

@@ -1,14 +1,3 @@
-using System;
-using System.Data;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
-using EvveTia.Classes.AcessoDados;
-using EvveTia.Classes.Compras;
-using EvveTia.Classes.Geral;
-using Message = EvveTia.Geral.Message;
-using TipoMensagem = EvveTia.TipoMensagem;
-
 namespace Sag.Desktop.Lojas
 {
     /// <summary>
@@ -17,61 +6,24 @@ namespace Sag.Desktop.Lojas
     /// molécula (DETNEW..PreferenciaGenericos). Gravar faz o pedido ao distribuidor em
     /// DETNEW..PedidoRetornos, anotado com o usuário que o fez.
     /// </summary>
-    public class FrmSugGenMolec : DevComponents.DotNetBar.OfficeForm
+    public class FrmSugGenMolec : EvveTiaras.FrmSugestao
     {
         /// <summary>
         /// O usuário logado na janela principal, que o pedido guarda nas suas notas.
         /// </summary>
         public int _CodUsuario;
 
-        private System.Windows.Forms.Panel pnFiltros;
-        private System.Windows.Forms.ComboBox cmbLoja;
-        private System.Windows.Forms.ComboBox cmbDist;
-        private System.Windows.Forms.Button btnGerar;
-        private System.Windows.Forms.Button btnGravar;
-        private Janus.Windows.GridEX.GridEX dgSugestao;
-
-        public FrmSugGenMolec() { InitializeComponent(); }
-
-        private void InitializeComponent()
+        public FrmSugGenMolec()
         {
-            pnFiltros = new System.Windows.Forms.Panel { Dock = DockStyle.Top, Height = 40 };
-            cmbLoja = new System.Windows.Forms.ComboBox { Name = "cmbLoja", Location = new Point(45, 9), Size = new Size(190, 21), DropDownStyle = ComboBoxStyle.DropDownList };
-            cmbDist = new System.Windows.Forms.ComboBox { Name = "cmbDist", Location = new Point(320, 9), Size = new Size(190, 21), DropDownStyle = ComboBoxStyle.DropDownList };
-            btnGerar = new System.Windows.Forms.Button { Name = "btnGerar", Text = "Gerar", Location = new Point(520, 8), Size = new Size(75, 23) };
-            btnGravar = new System.Windows.Forms.Button { Name = "btnGravar", Text = "Gravar", Location = new Point(600, 8), Size = new Size(75, 23) };
-            pnFiltros.Controls.AddRange(new Control[] {
-                new Label { Text = "Loja", Location = new Point(6, 12), AutoSize = true }, cmbLoja,
-                new Label { Text = "Distribuidor", Location = new Point(245, 12), AutoSize = true }, cmbDist, btnGerar, btnGravar });
-            dgSugestao = new Janus.Windows.GridEX.GridEX { Name = "dgSugestao", Dock = DockStyle.Fill };
-            Controls.Add(dgSugestao);
-            Controls.Add(pnFiltros);
-            ClientSize = new Size(700, 420);
             Name = "FrmSugGenMolec";
             Text = "Compra por Molécula";
-            btnGerar.Click += btnGerar_Click;
-            btnGravar.Click += btnGravar_Click;
-            Load += FrmSugGenMolec_Load;
         }
 
-        private void FrmSugGenMolec_Load(object sender, EventArgs e)
+        protected override string Consulta
         {
-            try
+            get
             {
-                cmbLoja.DisplayMember = "RazaoSocial";
-                cmbLoja.ValueMember = "CodEmpresa";
-                cmbLoja.DataSource = EmpresaNf.Buscar();
-                cmbDist.DisplayMember = "Nome";
-                cmbDist.DataSource = Distribuidores.Listar();
-            }
-            catch (Exception ex) { Message.Show("Erro Rotina FrmSugGenMolec_Load - " + ex.Message); }
-        }
-
-        private void btnGerar_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                var comando = CommandSql.Select("SELECT PreferenciaGenericos.CodProduto, ProdMoleculas.Descricao AS Molecula, Preferido.DescricaoProduto, Mol.Demanda, Mol.Estoque," +
+                return "SELECT PreferenciaGenericos.CodProduto, ProdMoleculas.Descricao AS Molecula, Preferido.DescricaoProduto, Mol.Demanda, Mol.Estoque," +
                     " CAST(CEILING(Mol.Demanda - Mol.Estoque) AS int) AS Sugestao FROM (" +
                     " SELECT Produto.CodMolecula, SUM(ProdLoja.Demanda) AS Demanda, SUM(COALESCE(Est.Estoque, 0)) AS Estoque FROM DETNEW..ProdLoja" +
                     " INNER JOIN DETNEW..Produto ON Produto.CodProduto = ProdLoja.CodProduto" +
@@ -80,48 +32,10 @@ namespace Sag.Desktop.Lojas
                     " INNER JOIN DETNEW..PreferenciaGenericos ON PreferenciaGenericos.CodMolecula = Mol.CodMolecula" +
                     " INNER JOIN DETNEW..ProdMoleculas ON ProdMoleculas.CodMolecula = Mol.CodMolecula" +
                     " INNER JOIN DETNEW..Produto AS Preferido ON Preferido.CodProduto = PreferenciaGenericos.CodProduto" +
-                    " WHERE Mol.Demanda > Mol.Estoque ORDER BY ProdMoleculas.Descricao");
-                comando.Parameters.Add(DAL.ObjectParameter("@CodEmpresa", Convert.ToInt32(cmbLoja.SelectedValue)));
-                dgSugestao.DataSource = DAL.GetDataTable(comando);
+                    " WHERE Mol.Demanda > Mol.Estoque ORDER BY ProdMoleculas.Descricao";
             }
-            catch (Exception ex) { Message.Show("Erro Rotina btnGerar_Click - " + ex.Message); }
         }
 
-        private void btnGravar_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                dgSugestao.UpdateData();
-                DataTable sugestao = dgSugestao.DataSource as DataTable;
-                var itens = sugestao == null ? new DataRow[0] : sugestao.Rows.Cast<DataRow>().Where(r => Convert.ToInt32(r["Sugestao"]) > 0).ToArray();
-                if (itens.Length == 0 || !(cmbDist.SelectedItem is Distribuidores distribuidor))
-                {
-                    Message.Show("Gere a sugestão e escolha o distribuidor!!!", TipoMensagem.Erro_Invalido);
-                    return;
-                }
-                int loja = Convert.ToInt32(cmbLoja.SelectedValue);
-                var proximo = CommandSql.Select("SELECT COALESCE(MAX(NumPedido), 0) + 1 FROM DETNEW..PedidoRetornos WHERE CodEmpresa = @CodEmpresa");
-                proximo.Parameters.Add(DAL.ObjectParameter("@CodEmpresa", loja));
-                long numPedido = Convert.ToInt64(DAL.ExecuteScalar(proximo));
-                DateTime agora = DateTime.Now;
-                foreach (DataRow item in itens)
-                {
-                    var comando = CommandSql.Select("INSERT INTO DETNEW..PedidoRetornos (CodEmpresa, NumPedido, Distribuidora, CodPessoa, CodProduto, QuantAtual, QuantFaturada, DataEnvio, NotasPed)" +
-                        " VALUES (@CodEmpresa, @NumPedido, @Distribuidora, @CodPessoa, @CodProduto, @QuantAtual, 0, @DataEnvio, @NotasPed)");
-                    comando.Parameters.Add(DAL.ObjectParameter("@NotasPed", "COMPRA POR MOLECULA - USUARIO " + _CodUsuario));
-                    comando.Parameters.Add(DAL.ObjectParameter("@CodEmpresa", loja));
-                    comando.Parameters.Add(DAL.ObjectParameter("@NumPedido", numPedido));
-                    comando.Parameters.Add(DAL.ObjectParameter("@Distribuidora", distribuidor.Codigo));
-                    comando.Parameters.Add(DAL.ObjectParameter("@CodPessoa", distribuidor.CodPessoa));
-                    comando.Parameters.Add(DAL.ObjectParameter("@CodProduto", Convert.ToInt64(item["CodProduto"])));
-                    comando.Parameters.Add(DAL.ObjectParameter("@QuantAtual", Convert.ToInt32(item["Sugestao"])));
-                    comando.Parameters.Add(DAL.ObjectParameter("@DataEnvio", agora));
-                    DAL.ExecuteNonQuery(comando);
-                }
-                Message.Show("Pedido " + numPedido + " gravado com Sucesso!!!", TipoMensagem.Sucesso);
-                dgSugestao.DataSource = null;
-            }
-            catch (Exception ex) { Message.Show("Erro Rotina btnGravar_Click - " + ex.Message); }
-        }
+        protected override string NotasPedido { get { return "COMPRA POR MOLECULA - USUARIO " + _CodUsuario; } }
     }
 }
