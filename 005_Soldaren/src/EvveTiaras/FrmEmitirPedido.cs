@@ -102,24 +102,7 @@ namespace EvveTiaras
                     Message.Show("Adicione os produtos e escolha o distribuidor!!!", TipoMensagem.Erro_Invalido);
                     return;
                 }
-                int loja = Convert.ToInt32(cmbLoja.SelectedValue);
-                var proximo = CommandSql.Select("SELECT COALESCE(MAX(NumPedido), 0) + 1 FROM DETNEW..PedidoRetornos WHERE CodEmpresa = @CodEmpresa");
-                proximo.Parameters.Add(DAL.ObjectParameter("@CodEmpresa", loja));
-                long numPedido = Convert.ToInt64(DAL.ExecuteScalar(proximo));
-                DateTime agora = DateTime.Now;
-                foreach (DataRow item in itens)
-                {
-                    var comando = CommandSql.Select("INSERT INTO DETNEW..PedidoRetornos (CodEmpresa, NumPedido, Distribuidora, CodPessoa, CodProduto, QuantAtual, QuantFaturada, DataEnvio)" +
-                        " VALUES (@CodEmpresa, @NumPedido, @Distribuidora, @CodPessoa, @CodProduto, @QuantAtual, 0, @DataEnvio)");
-                    comando.Parameters.Add(DAL.ObjectParameter("@CodEmpresa", loja));
-                    comando.Parameters.Add(DAL.ObjectParameter("@NumPedido", numPedido));
-                    comando.Parameters.Add(DAL.ObjectParameter("@Distribuidora", distribuidor.Codigo));
-                    comando.Parameters.Add(DAL.ObjectParameter("@CodPessoa", distribuidor.CodPessoa));
-                    comando.Parameters.Add(DAL.ObjectParameter("@CodProduto", Convert.ToInt64(item["CodProduto"])));
-                    comando.Parameters.Add(DAL.ObjectParameter("@QuantAtual", Convert.ToInt32(item["Quantidade"])));
-                    comando.Parameters.Add(DAL.ObjectParameter("@DataEnvio", agora));
-                    DAL.ExecuteNonQuery(comando);
-                }
+                long numPedido = FrmSugestao.GravarPedido(Convert.ToInt32(cmbLoja.SelectedValue), distribuidor, itens, "Quantidade", null);
                 Message.Show("Pedido " + numPedido + " emitido com Sucesso!!!", TipoMensagem.Sucesso);
                 itensPedido.Rows.Clear();
             }

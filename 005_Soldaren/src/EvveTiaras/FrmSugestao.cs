@@ -101,29 +101,38 @@ namespace EvveTiaras
                     Message.Show("Gere a sugestão e escolha o distribuidor!!!", TipoMensagem.Erro_Invalido);
                     return;
                 }
-                int loja = Convert.ToInt32(cmbLoja.SelectedValue);
-                var proximo = CommandSql.Select("SELECT COALESCE(MAX(NumPedido), 0) + 1 FROM DETNEW..PedidoRetornos WHERE CodEmpresa = @CodEmpresa");
-                proximo.Parameters.Add(DAL.ObjectParameter("@CodEmpresa", loja));
-                long numPedido = Convert.ToInt64(DAL.ExecuteScalar(proximo));
-                DateTime agora = DateTime.Now;
-                foreach (DataRow item in itens)
-                {
-                    var comando = CommandSql.Select("INSERT INTO DETNEW..PedidoRetornos (CodEmpresa, NumPedido, Distribuidora, CodPessoa, CodProduto, QuantAtual, QuantFaturada, DataEnvio, NotasPed)" +
-                        " VALUES (@CodEmpresa, @NumPedido, @Distribuidora, @CodPessoa, @CodProduto, @QuantAtual, 0, @DataEnvio, @NotasPed)");
-                    comando.Parameters.Add(DAL.ObjectParameter("@NotasPed", NotasPedido));
-                    comando.Parameters.Add(DAL.ObjectParameter("@CodEmpresa", loja));
-                    comando.Parameters.Add(DAL.ObjectParameter("@NumPedido", numPedido));
-                    comando.Parameters.Add(DAL.ObjectParameter("@Distribuidora", distribuidor.Codigo));
-                    comando.Parameters.Add(DAL.ObjectParameter("@CodPessoa", distribuidor.CodPessoa));
-                    comando.Parameters.Add(DAL.ObjectParameter("@CodProduto", Convert.ToInt64(item["CodProduto"])));
-                    comando.Parameters.Add(DAL.ObjectParameter("@QuantAtual", Convert.ToInt32(item["Sugestao"])));
-                    comando.Parameters.Add(DAL.ObjectParameter("@DataEnvio", agora));
-                    DAL.ExecuteNonQuery(comando);
-                }
+                long numPedido = GravarPedido(Convert.ToInt32(cmbLoja.SelectedValue), distribuidor, itens, "Sugestao", NotasPedido);
                 Message.Show("Pedido " + numPedido + " gravado com Sucesso!!!", TipoMensagem.Sucesso);
                 dgSugestao.DataSource = null;
             }
             catch (Exception ex) { Message.Show("Erro Rotina btnGravar_Click - " + ex.Message); }
+        }
+
+        /// <summary>
+        /// Grava um pedido ao distribuidor em DETNEW..PedidoRetornos com o próximo número da loja, um
+        /// item por linha (CodProduto e a quantidade da coluna dada), e devolve o número.
+        /// </summary>
+        internal static long GravarPedido(int loja, Distribuidores distribuidor, DataRow[] itens, string colunaQuantidade, string notas)
+        {
+            var proximo = CommandSql.Select("SELECT COALESCE(MAX(NumPedido), 0) + 1 FROM DETNEW..PedidoRetornos WHERE CodEmpresa = @CodEmpresa");
+            proximo.Parameters.Add(DAL.ObjectParameter("@CodEmpresa", loja));
+            long numPedido = Convert.ToInt64(DAL.ExecuteScalar(proximo));
+            DateTime agora = DateTime.Now;
+            foreach (DataRow item in itens)
+            {
+                var comando = CommandSql.Select("INSERT INTO DETNEW..PedidoRetornos (CodEmpresa, NumPedido, Distribuidora, CodPessoa, CodProduto, QuantAtual, QuantFaturada, DataEnvio, NotasPed)" +
+                    " VALUES (@CodEmpresa, @NumPedido, @Distribuidora, @CodPessoa, @CodProduto, @QuantAtual, 0, @DataEnvio, @NotasPed)");
+                comando.Parameters.Add(DAL.ObjectParameter("@CodEmpresa", loja));
+                comando.Parameters.Add(DAL.ObjectParameter("@NumPedido", numPedido));
+                comando.Parameters.Add(DAL.ObjectParameter("@Distribuidora", distribuidor.Codigo));
+                comando.Parameters.Add(DAL.ObjectParameter("@CodPessoa", distribuidor.CodPessoa));
+                comando.Parameters.Add(DAL.ObjectParameter("@CodProduto", Convert.ToInt64(item["CodProduto"])));
+                comando.Parameters.Add(DAL.ObjectParameter("@QuantAtual", Convert.ToInt32(item[colunaQuantidade])));
+                comando.Parameters.Add(DAL.ObjectParameter("@DataEnvio", agora));
+                comando.Parameters.Add(DAL.ObjectParameter("@NotasPed", notas));
+                DAL.ExecuteNonQuery(comando);
+            }
+            return numPedido;
         }
     }
 }
