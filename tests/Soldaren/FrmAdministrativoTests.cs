@@ -99,6 +99,26 @@ namespace Tests.Soldaren
             });
         }
 
+        [Fact]
+        public void The_product_screen_opened_by_type_records_its_changes_under_the_login_of_the_window()
+        {
+            Gravar("DELETE FROM DETNEW..ConfigPermissao WHERE Tela = 'ADMINISTRATIVO' AND Funcao = 'ENTRAR'; INSERT INTO DETNEW..ConfigPermissao (Tela, Funcao, Nivel) VALUES ('ADMINISTRATIVO', 'ENTRAR', 'A,G')");
+            Gravar("DELETE FROM DETNEW..Usuario WHERE Login = 'ADMPROD'; INSERT INTO DETNEW..Usuario (CodPessoa, Login, Senha, Tipo, Departamento) VALUES (" + BancoEvveTia.NovoCodigo() + ", 'ADMPROD', 'segredo', 'A', 'COMPRAS')");
+            Gravar("DELETE FROM DETNEW..ConfigPermADM WHERE Funcao = 'CADProduto'; INSERT INTO DETNEW..ConfigPermADM (Funcao, Departamento) VALUES ('CADProduto', 'COMPRAS')");
+            Ui.Run(() =>
+            {
+                FrmAdministrativo adm = Abrir();
+                var login = Campo<BarButtonItem>(adm, "btnLogin");
+                AoAbrir<global::EvveTia.FrmLogin>(f => Entrar(f, "ADMPROD", "segredo"));
+                Chamar(adm, "btnLogin_ItemClick", login, new ItemClickEventArgs(login, null));
+                var produtos = Campo<BarButtonItem>(adm, "BtnProdutos");
+                Chamar(adm, "BtnProdutos_ItemClick", produtos, new ItemClickEventArgs(produtos, null));
+                var tela = adm.MdiChildren.OfType<global::SelroVia._FormsProdutos._Cadastro.frmProduto>().Single();
+                Assert.Equal("ADMPROD", Campo<string>(tela, "_loginAtual"));
+                adm.Dispose();
+            });
+        }
+
         // Abre a janela principal; a escolha da conexão é confirmada com a primeira da lista.
         private static FrmAdministrativo Abrir()
         {

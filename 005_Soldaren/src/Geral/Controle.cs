@@ -33,7 +33,7 @@ namespace Soldaren.Geral
         public static int ContMens { get; set; }
         public static int LojaAtual { get; set; }
         public static int ultLoja { get; set; }
-        public static string LoginAtual { get; set; }
+        public static string LoginAtual { get => EvveTia.Classes.Geral.Geral.LoginAtual; set => EvveTia.Classes.Geral.Geral.LoginAtual = value; }
 
         public static string DepartAtual { get; set; }
         public static string NomeArquivo { get; set; }

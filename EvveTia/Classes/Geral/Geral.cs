@@ -87,5 +87,10 @@ namespace EvveTia.Classes.Geral
         {
             return EvveTia.Extension.IsNumeric(valor);
         }
+
+        /// <summary>
+        /// Login de quem entrou no módulo, para as telas que se abrem pelo tipo (sem recebê-lo no construtor).
+        /// </summary>
+        public static string LoginAtual { get; set; }
     }
 }

@@ -337,9 +337,9 @@ namespace SelroVia._FormsProdutos._Cadastro
         }
 
         /// <summary>
-        /// The administrative program opens the screen by its type, which hands no login.
+        /// The administrative program opens the screen by its type: the login is the one it logged in with.
         /// </summary>
-        public frmProduto() : this(string.Empty)
+        public frmProduto() : this(EvveTia.Classes.Geral.Geral.LoginAtual ?? string.Empty)
         {
         }
 
