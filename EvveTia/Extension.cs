@@ -326,5 +326,17 @@ namespace EvveTia
                     linhas.Add(linha.Substring(i, Math.Min(tamanho, linha.Length - i)));
             return string.Join(Environment.NewLine, linhas);
         }
+
+        /// <summary>Uma cópia independente do objeto (propriedades públicas, por XmlSerializer), como T.</summary>
+        public static T CloneObj<T>(this object obj)
+        {
+            var serializador = new System.Xml.Serialization.XmlSerializer(typeof(T));
+            using (var memoria = new MemoryStream())
+            {
+                serializador.Serialize(memoria, obj);
+                memoria.Position = 0;
+                return (T)serializador.Deserialize(memoria);
+            }
+        }
     }
 }

@@ -2,6 +2,8 @@ namespace Balcao.SNGPC
 {
     partial class UcManutencaoMov
     {
+        private System.ComponentModel.IContainer components = null;
+
         /// <summary> 
         /// Clean up any resources being used.
         /// </summary>
