@@ -10,7 +10,7 @@ using Geral = Balcao.Geral;
 namespace Tests.Balcao.Sngpc
 {
     [Collection("SNGPC")]
-    public class CadastroReceitaTests : TelaTeste
+    public class CadastroReceitaTests : TelaTeste, IDisposable
     {
         private const int Loja = 23;
 
@@ -24,8 +24,17 @@ namespace Tests.Balcao.Sngpc
             SngpcFixture.Sql("INSERT INTO SNGPC..Prod_Estoque (Loja_Est, CodProd_Est, Lote_Est, Quantidade_Est) VALUES (@p0, 9003, 'L1', 10)", Loja);
             SngpcFixture.Sql("DELETE FROM SNGPC..Prescritores WHERE Id_Presc = 9003; INSERT INTO SNGPC..Prescritores (Id_Presc, Nome_Presc, Registro_Presc, Uf_Presc, Conselho_Presc) VALUES (9003, 'DRA RECEITA', '54321', 'GO', 'CRM')");
             SngpcFixture.Sql("DELETE FROM DETNEW..Enumeradores WHERE Numero IN (1, 3) AND CodEnum IN ('5', 'CRM'); INSERT INTO DETNEW..Enumeradores (Numero, CodEnum, Descricao) VALUES (1, '5', 'ANTIMICROBIANO'), (3, 'CRM', 'CRM')");
+            // The service lists every controlled product and reads each one's unit as a byte.
+            SngpcFixture.Sql("UPDATE DETNEW..ProdSngpc SET Un = 1 WHERE Un IS NULL");
             Geral.ReceitasPv.Clear();
             EsquecerCombos();
+        }
+
+        void IDisposable.Dispose()
+        {
+            EsquecerCombos();
+            Geral.Loja = 1;
+            Dispose();
         }
 
         /// <summary>The combo lists are read from the service once a run; they are read again with this test's rows.</summary>
@@ -63,8 +72,6 @@ namespace Tests.Balcao.Sngpc
                 Assert.Contains(atendente.Mensagens, m => m.StartsWith("CONTROLE RECEITA"));
                 Assert.Equal(Convert.ToInt64(SngpcFixture.Sql("SELECT Id_Rec FROM SNGPC..Receitas WHERE Loja_Rec = @p0", Loja)).ToString(), tela.ReceitasPreVenda());
             }
-            EsquecerCombos();
-            Geral.Loja = 1;
             Assert.Equal(77, Convert.ToInt32(SngpcFixture.Sql("SELECT Vendedor_Rec FROM SNGPC..Receitas WHERE Loja_Rec = @p0 AND Tipo_Rec = 5 AND NomePac_Rec = 'PACIENTE TESTE'", Loja)));
             Assert.Equal(9003, Convert.ToInt32(SngpcFixture.Sql("SELECT Prescritor_Rec FROM SNGPC..Receitas WHERE Loja_Rec = @p0", Loja)));
             Assert.Equal(4, Convert.ToInt32(SngpcFixture.Sql("SELECT Quantidade_Mov FROM SNGPC..Movimentacoes WHERE Loja_Mov = @p0 AND CodProd_Mov = 9003", Loja)));
@@ -86,8 +93,6 @@ namespace Tests.Balcao.Sngpc
                 Assert.Contains(atendente.Mensagens, m => m.Contains("MAIOR QUE O ESTOQUE"));
                 Assert.Contains("NÃO É POSSIVEL GRAVAR UMA RECEITA SEM PRODUTOS.", atendente.Mensagens);
             }
-            EsquecerCombos();
-            Geral.Loja = 1;
             Assert.Equal(0, Convert.ToInt32(SngpcFixture.Sql("SELECT COUNT(*) FROM SNGPC..Receitas WHERE Loja_Rec = @p0", Loja)));
             Assert.Equal(10, Convert.ToInt32(SngpcFixture.Sql("SELECT Quantidade_Est FROM SNGPC..Prod_Estoque WHERE Loja_Est = @p0 AND CodProd_Est = 9003", Loja)));
         }
