@@ -467,6 +467,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             int h = expandedRow;
             expandedRow = GridControl.InvalidRowHandle; expandedObject = null;
             (detailGrid?.MainView as ColumnView)?.CloseEditor();
+            GridControl.FocusedView = null;
             if (detailGrid != null) detailGrid.Visible = false;
             if (grid != null && h < grid.RowCount) grid.InvalidateRow(h);
             MasterRowCollapsed?.Invoke(this, new CustomMasterRowEventArgs(h, 0));
@@ -486,6 +487,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             var c = FocusedColumn;
             if (ActiveEditor != null || !CanEdit(c)) return;
+            if (GridControl?.Parent is GridControl master) master.FocusedView = this; else if (GridControl != null) GridControl.FocusedView = null;
             int h = FocusedRowHandle;
             var item = GetEditingItem(h, c);
             BaseEdit editor;

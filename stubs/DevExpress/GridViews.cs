@@ -61,7 +61,9 @@ namespace DevExpress.XtraGrid
         public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
         public string DataMember { get; set; }
         public event EventHandler DataSourceChanged;
-        public BaseView FocusedView { get => MainView; set { } }
+        BaseView focusedView;
+        /// <summary>The view being edited: a detail view once its editor opened, else the main view.</summary>
+        public BaseView FocusedView { get => focusedView ?? MainView; set => focusedView = value; }
         public BaseView MainView
         {
             get => mainView;

@@ -258,7 +258,7 @@ namespace BraviMex.Dao
 
                     if (Quant - qtd_antiga > lt.Quantidade)
                     {
-                        Mens = $" Quantidade e maior que o estoque do Lote ({lt}), desse Ms ({numRegistroMs}). Estoque: " + lt.Quantidade.ToString();
+                        Mens = $" Quantidade e maior que o estoque do Lote ({lt.Numero}), desse Ms ({numRegistroMs}). Estoque: " + lt.Quantidade.ToString();
                         return false;
                     }
                 }

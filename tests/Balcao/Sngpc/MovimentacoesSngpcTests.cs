@@ -1,0 +1,182 @@
+using System;
+using System.Windows.Forms;
+using Balcao.SNGPC;
+using DevExpress.XtraGrid.Views.Grid;
+using Tests.Balcao.Restrito;
+using Tests.SNGPC;
+using Xunit;
+using Geral = Balcao.Geral;
+
+namespace Tests.Balcao.Sngpc
+{
+    /// <summary>The SNGPC book's history and its editors: prescriptions, movement correction, entry invoices and other exits.</summary>
+    [Collection("SNGPC")]
+    public class MovimentacoesSngpcTests : TelaTeste, IDisposable
+    {
+        private const int Loja = 34;
+        private const string Ms = "1234567890126";
+
+        public MovimentacoesSngpcTests()
+        {
+            Geral.Loja = Loja;
+            global::EvveTia.Classes.Geral.Geral.NumeroLoja = Loja;
+            SngpcFixture.Limpar(Loja);
+            SngpcFixture.Sql("DELETE FROM SNGPC..OutrasSaidas WHERE Loja_Out = @p0", Loja);
+            SngpcFixture.Produto(9034, Ms);
+            // The last file sent to ANVISA closed three days ago.
+            SngpcFixture.Sql("INSERT INTO SNGPC..Controle (Loja_Ctr, DataIni_Ctr, DataFim_Ctr, Status_Ctr) VALUES (@p0, @p1, @p2, 1)", Loja, DateTime.Now.AddDays(-10), DateTime.Now.AddDays(-3));
+        }
+
+        void IDisposable.Dispose()
+        {
+            Geral.Loja = 1;
+            global::EvveTia.Classes.Geral.Geral.NumeroLoja = 1;
+            Dispose();
+        }
+
+        private static void Movimento(int tipo, int documento, string lote, int quantidade)
+        {
+            SngpcFixture.Sql("INSERT INTO SNGPC..Movimentacoes (Loja_Mov, Id_Mov, Tipo_Mov, Data_Mov, NumDocumento_Mov, CodProd_Mov, Lote_Mov, Quantidade_Mov, Status_Mov, AConfirm_Mov, NumRegistroMs_Mov) VALUES (@p0, @p1, @p2, @p3, @p1, 9034, @p4, @p5, 0, 0, @p6)",
+                Loja, documento, tipo, DateTime.Now.AddDays(-1), lote, quantidade, Ms);
+        }
+
+        private static void Estoque(string lote, int quantidade)
+        {
+            SngpcFixture.Sql("INSERT INTO SNGPC..Prod_Estoque (Loja_Est, CodProd_Est, Lote_Est, Quantidade_Est, NumRegistroMs_Est) VALUES (@p0, 9034, @p1, @p2, @p3)", Loja, lote, quantidade, Ms);
+        }
+
+        private static int Valor(string sql) => Convert.ToInt32(SngpcFixture.Sql(sql, Loja));
+
+        /// <summary>Types a value in a grid cell through its editor, as the user does.</summary>
+        private static void Digitar(GridView grade, string campo, object valor)
+        {
+            grade.FocusedRowHandle = 0;
+            grade.FocusedColumn = grade.Columns[campo];
+            grade.ShowEditor();
+            grade.ActiveEditor.EditValue = valor;
+            grade.CloseEditor();
+        }
+
+        private static Form Hospedar(Control controle)
+        {
+            var janela = new Form();
+            controle.Dock = DockStyle.Fill;
+            janela.Controls.Add(controle);
+            janela.Show();
+            Application.DoEvents();
+            return janela;
+        }
+
+        [Fact]
+        public void The_prescription_history_lists_a_saved_prescription_of_the_period_with_its_products()
+        {
+            SngpcFixture.Sql("INSERT INTO SNGPC..Receitas (Loja_Rec, Id_Rec, Numero_Rec, Tipo_Rec, Data_Rec, NomePac_Rec, SexoPac_Rec) VALUES (@p0, 9041, 555, 2, @p1, 'PACIENTE HISTORICO', 1)", Loja, DateTime.Now.AddDays(-1));
+            Movimento(2, 9041, "H1", 2);
+            UcGridReceitasSngpc._instancia = null;
+            using (Hospedar(UcGridReceitasSngpc.Instancia))
+            {
+                var tela = UcGridReceitasSngpc.Instancia;
+                Telas.Acionar(tela, "btnPesquisar_Click", null, EventArgs.Empty);
+                var receitas = Telas.Campo<GridView>(tela, "dgvReceita");
+                Assert.Equal(1, receitas.RowCount);
+                var receita = (global::EvveTia.Classes.Sngpc.Receita)receitas.GetRow(0);
+                Assert.Equal(555, receita.NumeroReceita);
+                Assert.False(receita.ReceitaEnviada);
+                Assert.Equal("H1", Assert.Single(receita.Produtos).LoteProduto);
+            }
+            UcGridReceitasSngpc._instancia = null;
+        }
+
+        [Fact]
+        public void A_movement_correction_moves_the_lot_stock_and_is_refused_once_its_date_was_sent_to_ANVISA()
+        {
+            Movimento(2, 9042, "L1", 3);
+            Estoque("L1", 10);
+            Telas.Executar("DELETE FROM DETNEW..ConfigPermissao WHERE Tela = 'MANUTENCAOMOVIMENTO'");
+            Telas.Executar("INSERT INTO DETNEW..ConfigPermissao (Tela, Funcao, Nivel) VALUES ('MANUTENCAOMOVIMENTO', 'APLICAR', 'G,A')");
+            string gerente = Telas.NovoUsuario("G") + ":12";
+            UcManutencaoMov._instancia = null;
+            using (var atendente = new Atendente(gerente, gerente))
+            using (Hospedar(UcManutencaoMov.Instancia))
+            {
+                var tela = UcManutencaoMov.Instancia;
+                Telas.Acionar(tela, "btnPesquisar_Click", null, EventArgs.Empty);
+                var movimentos = Telas.Campo<GridView>(tela, "dgvManutencaoCab");
+                Telas.Acionar(movimentos, "ToggleDetail", 0);
+                var produtos = Telas.Campo<GridView>(tela, "dgvManutencaoProd");
+                Digitar(produtos, "Quantidade", 5);
+                Telas.Acionar(tela, "btnAplicar_Click", null, EventArgs.Empty);
+                Assert.Contains("MOVIMENTO ALTERADO COM SUCESSO", atendente.Mensagens);
+                Assert.Equal(5, Valor("SELECT Quantidade_Mov FROM SNGPC..Movimentacoes WHERE Loja_Mov = @p0 AND NumDocumento_Mov = 9042"));
+                Assert.Equal(8, Valor("SELECT Quantidade_Est FROM SNGPC..Prod_Estoque WHERE Loja_Est = @p0 AND Lote_Est = 'L1'"));
+
+                SngpcFixture.Sql("UPDATE SNGPC..Controle SET DataFim_Ctr = @p1 WHERE Loja_Ctr = @p0", Loja, DateTime.Now);
+                Digitar(produtos, "Quantidade", 4);
+                Telas.Acionar(tela, "btnAplicar_Click", null, EventArgs.Empty);
+                Assert.Contains(atendente.Mensagens, m => m.Contains("JÁ ENVIADO PARA ANVISA"));
+            }
+            UcManutencaoMov._instancia = null;
+            Assert.Equal(5, Valor("SELECT Quantidade_Mov FROM SNGPC..Movimentacoes WHERE Loja_Mov = @p0 AND NumDocumento_Mov = 9042"));
+            Assert.Equal(8, Valor("SELECT Quantidade_Est FROM SNGPC..Prod_Estoque WHERE Loja_Est = @p0 AND Lote_Est = 'L1'"));
+        }
+
+        [Fact]
+        public void An_entry_invoice_opened_from_the_error_list_saves_an_edited_lot_and_moves_its_stock_but_not_in_a_sent_period()
+        {
+            SngpcFixture.Sql("DELETE FROM DETNEW..Pessoa WHERE CodPessoa = 9045; INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, Cpf) VALUES (9045, 'DISTRIBUIDORA SNGPC', '00000000000191')");
+            SngpcFixture.Sql("INSERT INTO SNGPC..Notas (Loja_Not, Id_Not, Numero_Not, Fornecedor_Not, Data_Not, TipoOper_Not, Chave_Not) VALUES (@p0, 9043, 1234, 9045, @p1, 1, '')", Loja, DateTime.Now.AddDays(-2));
+            Movimento(1, 9043, "E1", 6);
+            Estoque("E1", 6);
+            UcMovimentacaoEntradaNFeSngpc._instancia = null;
+            using (var atendente = new Atendente())
+            using (Hospedar(UcMovimentacaoEntradaNFeSngpc.Instancia))
+            {
+                var tela = UcMovimentacaoEntradaNFeSngpc.Instancia;
+                tela.CarregarNotaPorFora(9043);
+                var itens = Telas.Campo<GridView>(tela, "dgvItens");
+                Digitar(itens, "Lote", "E2");
+                Telas.Acionar(tela, "btnSalvar_ItemClick", null, null);
+                Assert.Contains("NOTA GRAVADA. CONTROLE: 9043", atendente.Mensagens);
+                Assert.Equal(6, Valor("SELECT Quantidade_Est FROM SNGPC..Prod_Estoque WHERE Loja_Est = @p0 AND Lote_Est = 'E2'"));
+                Assert.Equal(0, Valor("SELECT Quantidade_Est FROM SNGPC..Prod_Estoque WHERE Loja_Est = @p0 AND Lote_Est = 'E1'"));
+
+                SngpcFixture.Sql("UPDATE SNGPC..Controle SET DataFim_Ctr = @p1 WHERE Loja_Ctr = @p0", Loja, DateTime.Now);
+                Digitar(itens, "Lote", "E3");
+                Telas.Acionar(tela, "btnSalvar_ItemClick", null, null);
+                Assert.Contains("PERIODO DA MOVIMENTAÇÃO JA FOI ENVIADO PARA O SNGPC", atendente.Mensagens);
+            }
+            UcMovimentacaoEntradaNFeSngpc._instancia = null;
+            Assert.Equal(1, Valor("SELECT COUNT(*) FROM SNGPC..Movimentacoes WHERE Loja_Mov = @p0 AND NumDocumento_Mov = 9043 AND Tipo_Mov = 1 AND Lote_Mov = 'E2'"));
+            Assert.Equal(1, Valor("SELECT COUNT(*) FROM SNGPC..Notas WHERE Loja_Not = @p0 AND Id_Not = 9043 AND Fornecedor_Not = 9045"));
+        }
+
+        [Fact]
+        public void An_other_exit_raised_beyond_its_lot_stock_is_refused_and_within_it_is_saved()
+        {
+            SngpcFixture.Sql("DELETE FROM DETNEW..Enumeradores WHERE Numero = 4 AND CodEnum = '1'; INSERT INTO DETNEW..Enumeradores (Numero, CodEnum, Descricao) VALUES (4, '1', 'FURTO')");
+            SngpcFixture.Sql("INSERT INTO SNGPC..OutrasSaidas (Loja_Out, Id_Out, NumeroNot_Out, Data_Out, Tipo_Out) VALUES (@p0, 9044, 77, @p1, 1)", Loja, DateTime.Now.AddDays(-1));
+            Movimento(3, 9044, "P1", 2);
+            Estoque("P1", 4);
+            UcMovimentacaoOutrasSaidas._instancia = null;
+            using (var atendente = new Atendente())
+            using (Hospedar(UcMovimentacaoOutrasSaidas.Instancia))
+            {
+                var tela = UcMovimentacaoOutrasSaidas.Instancia;
+                tela.CarregarOutrasSaidaPorFora(9044);
+                var itens = Telas.Campo<GridView>(tela, "dgvItens");
+                Digitar(itens, "Quantidade", 7);
+                Telas.Acionar(tela, "btnSalvar_ItemClick", null, null);
+                Assert.Contains(atendente.Mensagens, m => m.Contains("MAIOR QUE O ESTOQUE DO LOTE (P1)"));
+                Assert.Equal(2, Valor("SELECT Quantidade_Mov FROM SNGPC..Movimentacoes WHERE Loja_Mov = @p0 AND NumDocumento_Mov = 9044"));
+
+                Digitar(itens, "Quantidade", 5);
+                Telas.Acionar(tela, "btnSalvar_ItemClick", null, null);
+                Assert.Contains("SAÍDA GRAVADA. CONTROLE: 9044", atendente.Mensagens);
+            }
+            UcMovimentacaoOutrasSaidas._instancia = null;
+            Assert.Equal(5, Valor("SELECT Quantidade_Mov FROM SNGPC..Movimentacoes WHERE Loja_Mov = @p0 AND NumDocumento_Mov = 9044 AND Tipo_Mov = 3"));
+            Assert.Equal(1, Valor("SELECT Quantidade_Est FROM SNGPC..Prod_Estoque WHERE Loja_Est = @p0 AND Lote_Est = 'P1'"));
+            Assert.Equal(1, Valor("SELECT Tipo_Out FROM SNGPC..OutrasSaidas WHERE Loja_Out = @p0 AND Id_Out = 9044"));
+        }
+    }
+}
