@@ -87,7 +87,7 @@ namespace Balcao.SNGPC
 
         public void CarregarUcCadastroReceita()
         {
-            FrmReceitas frm = new FrmReceitas();
+            FrmCadastroReceita frm = new FrmCadastroReceita();
             frm.ShowDialog();
         }
 

@@ -54,5 +54,13 @@ namespace EvveTia.Classes._Transferencia
         {
             File.Delete(Path.Combine(Environment.CurrentDirectory, ArquivoUltimaTransf));
         }
+
+        /// <summary>
+        /// As transferências de que a loja é origem ou destino, da mais nova para a mais antiga.
+        /// </summary>
+        public static List<Transf> Buscar(int codLoja)
+        {
+            return ListT<Transf>(ProdutoSql.Comando("SELECT * FROM DETNEW..Transf WHERE CodLojaOrigem = @Loja OR CodLojaDestino = @Loja ORDER BY CodTransf DESC", "@Loja", codLoja));
+        }
     }
 }
