@@ -19,12 +19,12 @@ namespace EvveTiaras
     /// </summary>
     public class FrmSugestao : DevComponents.DotNetBar.OfficeForm
     {
-        private System.Windows.Forms.Panel pnFiltros;
-        private System.Windows.Forms.ComboBox cmbLoja;
-        private System.Windows.Forms.ComboBox cmbDist;
-        private System.Windows.Forms.Button btnGerar;
-        private System.Windows.Forms.Button btnGravar;
-        private Janus.Windows.GridEX.GridEX dgSugestao;
+        protected System.Windows.Forms.Panel pnFiltros;
+        protected System.Windows.Forms.ComboBox cmbLoja;
+        protected System.Windows.Forms.ComboBox cmbDist;
+        protected System.Windows.Forms.Button btnGerar;
+        protected System.Windows.Forms.Button btnGravar;
+        protected Janus.Windows.GridEX.GridEX dgSugestao;
 
         public FrmSugestao() { InitializeComponent(); }
 
@@ -49,6 +49,22 @@ namespace EvveTiaras
             Load += FrmSugestao_Load;
         }
 
+        /// <summary>A consulta da sugestão da loja (@CodEmpresa): CodProduto, DescricaoProduto, Demanda, Estoque, Sugestao.</summary>
+        protected virtual string Consulta
+        {
+            get
+            {
+                return "SELECT ProdLoja.CodProduto, Produto.DescricaoProduto, ProdLoja.Demanda, COALESCE(Est.Estoque, 0) AS Estoque," +
+                    " CAST(CEILING(ProdLoja.Demanda - COALESCE(Est.Estoque, 0)) AS int) AS Sugestao FROM DETNEW..ProdLoja" +
+                    " INNER JOIN DETNEW..Produto ON Produto.CodProduto = ProdLoja.CodProduto" +
+                    " LEFT JOIN (SELECT CodProduto, SUM(Quantidade) AS Estoque FROM DETNEW..ProdEstoque WHERE CodEmpresa = @CodEmpresa GROUP BY CodProduto) AS Est ON Est.CodProduto = ProdLoja.CodProduto" +
+                    " WHERE ProdLoja.CodEmpresa = @CodEmpresa AND ProdLoja.Demanda > COALESCE(Est.Estoque, 0) ORDER BY Produto.DescricaoProduto";
+            }
+        }
+
+        /// <summary>As notas que o pedido gravado leva (nenhuma aqui).</summary>
+        protected virtual string NotasPedido { get { return null; } }
+
         private void FrmSugestao_Load(object sender, EventArgs e)
         {
             try
@@ -66,11 +82,7 @@ namespace EvveTiaras
         {
             try
             {
-                var comando = CommandSql.Select("SELECT ProdLoja.CodProduto, Produto.DescricaoProduto, ProdLoja.Demanda, COALESCE(Est.Estoque, 0) AS Estoque," +
-                    " CAST(CEILING(ProdLoja.Demanda - COALESCE(Est.Estoque, 0)) AS int) AS Sugestao FROM DETNEW..ProdLoja" +
-                    " INNER JOIN DETNEW..Produto ON Produto.CodProduto = ProdLoja.CodProduto" +
-                    " LEFT JOIN (SELECT CodProduto, SUM(Quantidade) AS Estoque FROM DETNEW..ProdEstoque WHERE CodEmpresa = @CodEmpresa GROUP BY CodProduto) AS Est ON Est.CodProduto = ProdLoja.CodProduto" +
-                    " WHERE ProdLoja.CodEmpresa = @CodEmpresa AND ProdLoja.Demanda > COALESCE(Est.Estoque, 0) ORDER BY Produto.DescricaoProduto");
+                var comando = CommandSql.Select(Consulta);
                 comando.Parameters.Add(DAL.ObjectParameter("@CodEmpresa", Convert.ToInt32(cmbLoja.SelectedValue)));
                 dgSugestao.DataSource = DAL.GetDataTable(comando);
             }
@@ -89,28 +101,38 @@ namespace EvveTiaras
                     Message.Show("Gere a sugestão e escolha o distribuidor!!!", TipoMensagem.Erro_Invalido);
                     return;
                 }
-                int loja = Convert.ToInt32(cmbLoja.SelectedValue);
-                var proximo = CommandSql.Select("SELECT COALESCE(MAX(NumPedido), 0) + 1 FROM DETNEW..PedidoRetornos WHERE CodEmpresa = @CodEmpresa");
-                proximo.Parameters.Add(DAL.ObjectParameter("@CodEmpresa", loja));
-                long numPedido = Convert.ToInt64(DAL.ExecuteScalar(proximo));
-                DateTime agora = DateTime.Now;
-                foreach (DataRow item in itens)
-                {
-                    var comando = CommandSql.Select("INSERT INTO DETNEW..PedidoRetornos (CodEmpresa, NumPedido, Distribuidora, CodPessoa, CodProduto, QuantAtual, QuantFaturada, DataEnvio)" +
-                        " VALUES (@CodEmpresa, @NumPedido, @Distribuidora, @CodPessoa, @CodProduto, @QuantAtual, 0, @DataEnvio)");
-                    comando.Parameters.Add(DAL.ObjectParameter("@CodEmpresa", loja));
-                    comando.Parameters.Add(DAL.ObjectParameter("@NumPedido", numPedido));
-                    comando.Parameters.Add(DAL.ObjectParameter("@Distribuidora", distribuidor.Codigo));
-                    comando.Parameters.Add(DAL.ObjectParameter("@CodPessoa", distribuidor.CodPessoa));
-                    comando.Parameters.Add(DAL.ObjectParameter("@CodProduto", Convert.ToInt64(item["CodProduto"])));
-                    comando.Parameters.Add(DAL.ObjectParameter("@QuantAtual", Convert.ToInt32(item["Sugestao"])));
-                    comando.Parameters.Add(DAL.ObjectParameter("@DataEnvio", agora));
-                    DAL.ExecuteNonQuery(comando);
-                }
+                long numPedido = GravarPedido(Convert.ToInt32(cmbLoja.SelectedValue), distribuidor, itens, "Sugestao", NotasPedido);
                 Message.Show("Pedido " + numPedido + " gravado com Sucesso!!!", TipoMensagem.Sucesso);
                 dgSugestao.DataSource = null;
             }
             catch (Exception ex) { Message.Show("Erro Rotina btnGravar_Click - " + ex.Message); }
+        }
+
+        /// <summary>
+        /// Grava um pedido ao distribuidor em DETNEW..PedidoRetornos com o próximo número da loja, um
+        /// item por linha (CodProduto e a quantidade da coluna dada), e devolve o número.
+        /// </summary>
+        internal static long GravarPedido(int loja, Distribuidores distribuidor, DataRow[] itens, string colunaQuantidade, string notas)
+        {
+            var proximo = CommandSql.Select("SELECT COALESCE(MAX(NumPedido), 0) + 1 FROM DETNEW..PedidoRetornos WHERE CodEmpresa = @CodEmpresa");
+            proximo.Parameters.Add(DAL.ObjectParameter("@CodEmpresa", loja));
+            long numPedido = Convert.ToInt64(DAL.ExecuteScalar(proximo));
+            DateTime agora = DateTime.Now;
+            foreach (DataRow item in itens)
+            {
+                var comando = CommandSql.Select("INSERT INTO DETNEW..PedidoRetornos (CodEmpresa, NumPedido, Distribuidora, CodPessoa, CodProduto, QuantAtual, QuantFaturada, DataEnvio, NotasPed)" +
+                    " VALUES (@CodEmpresa, @NumPedido, @Distribuidora, @CodPessoa, @CodProduto, @QuantAtual, 0, @DataEnvio, @NotasPed)");
+                comando.Parameters.Add(DAL.ObjectParameter("@CodEmpresa", loja));
+                comando.Parameters.Add(DAL.ObjectParameter("@NumPedido", numPedido));
+                comando.Parameters.Add(DAL.ObjectParameter("@Distribuidora", distribuidor.Codigo));
+                comando.Parameters.Add(DAL.ObjectParameter("@CodPessoa", distribuidor.CodPessoa));
+                comando.Parameters.Add(DAL.ObjectParameter("@CodProduto", Convert.ToInt64(item["CodProduto"])));
+                comando.Parameters.Add(DAL.ObjectParameter("@QuantAtual", Convert.ToInt32(item[colunaQuantidade])));
+                comando.Parameters.Add(DAL.ObjectParameter("@DataEnvio", agora));
+                comando.Parameters.Add(DAL.ObjectParameter("@NotasPed", notas));
+                DAL.ExecuteNonQuery(comando);
+            }
+            return numPedido;
         }
     }
 }
