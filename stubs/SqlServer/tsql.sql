@@ -104,6 +104,12 @@ DO $$ BEGIN
   CREATE CAST (numeric AS citext) WITH INOUT AS IMPLICIT;
 EXCEPTION WHEN duplicate_object THEN NULL; END $$;
 
+-- a text value assigned to a number column converts, as SQL Server converts it (INSERT ... SELECT of a varchar code)
+DO $$ BEGIN
+  CREATE CAST (citext AS integer) WITH INOUT AS ASSIGNMENT;
+  CREATE CAST (citext AS bigint) WITH INOUT AS ASSIGNMENT;
+EXCEPTION WHEN duplicate_object THEN NULL; END $$;
+
 -- a text value assigned to a datetime column converts, as SQL Server converts it (e.g. from a VALUES list)
 DO $$ BEGIN
   CREATE CAST (text AS timestamp) WITH INOUT AS ASSIGNMENT;

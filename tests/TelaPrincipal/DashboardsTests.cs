@@ -503,5 +503,41 @@ namespace Tests.TelaPrincipal
                 Assert.Equal(180m, Convert.ToDecimal(Assert.Single(vendas.Rows.Cast<DataRow>())["PrecoTotal_Cf"]));
             }
         }
+
+        [Fact]
+        public void The_reallocation_offers_the_origin_surplus_at_its_cost_to_the_typed_destination_that_needs_it()
+        {
+            var c = Cadastro();
+            foreach (var loja in new[] { 87, 88 })
+            {
+                Sql("DELETE FROM SoldarenNew..EmpresaNf WHERE CodEmpresa = @p0; INSERT INTO SoldarenNew..EmpresaNf (CodEmpresa, RazaoSocial) VALUES (@p0, @p1)", loja, "LOJA " + loja);
+                Sql("INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa, Classe) VALUES (@p0, @p1, 'A')", c.produto, loja);
+            }
+            Sql("INSERT INTO DETNEW..ProdPreco (CodEmpresa, CodProduto, PrecoCusto) VALUES (87, @p0, 40)", c.produto);
+            Sql("INSERT INTO DETNEW..ProdEstoque (CodProduto, CodEmpresa, Lote, Quantidade) VALUES (@p0, 87, '', 10), (@p0, 88, '', 1)", c.produto);
+            Sql("INSERT INTO DETNEW..ProdLinhaSoldaren (CodEmpresa, CodLinha, RevisaoA, RevisaoB, RevisaoC) VALUES (@p0, @p1, 30, 60, 90)", global::EvveTia.Classes.Geral.Geral.NumeroLoja, c.linha);
+            Venda(87, c.loja, c.produto, c.precificacao, 2, 200, 100);
+            Venda(88, c.loja, c.produto, c.precificacao, 5, 500, 100);
+            using (var mdi = new Mdi())
+            using (Confirmar())
+            {
+                Clicar(AbrirPrincipal(mdi), "ANÁLISE DE ESTOQUE");
+                // The administrative program connects to soldarenNEW, where the tile creates the split function the procedure calls.
+                global::TelaPrincipal.Persistencia.Conexao.StringConexao = new SqlConnectionStringBuilder(StringConexao) { InitialCatalog = "SoldarenNew" }.ConnectionString;
+                Clicar(mdi.MdiChildren.OfType<FrmRelatorios>().Single(), "REMANEJAMENTO DE ESTOQUE");
+                var uc = Todos(mdi.MdiChildren.OfType<FrmRelatorios>().Single()).OfType<UcRemanejamentoEstoque>().Single();
+                Achar<LookUpEdit>(uc, "luEmpresa").EditValue = 87;
+                Marcar(Achar<CheckedListBoxControl>(uc, "checkedListLinha"), i => ((global::TelaPrincipal.Modelos.Linha)i).CodLinha == c.linha);
+                Marcar(Achar<CheckedListBoxControl>(uc, "checkedListEmpresa"), i => ((global::TelaPrincipal.Modelos.EmpresaLinha)i).CodEmpresa == 88);
+                Achar<TextBox>(uc, "txt_OrdemDest").Text = "88,";
+                foreach (var curva in new[] { "tECurva_O_A", "tECurva_O_B", "tECurva_O_C", "tECurva_D_A", "tECurva_D_B", "tECurva_D_C" })
+                    Achar<TextEdit>(uc, curva).Text = "30";
+                Achar<Button>(uc, "BtnGerar").PerformClick();
+                var linha = Resultado(uc, "gridRemanejamento").Cast<DataRowView>().Single(r => Convert.ToInt64(r["Cód. Produto"]) == c.produto);
+                Assert.Equal(40m, Convert.ToDecimal(linha["Preço Custo"]));
+                Assert.Equal(8, Convert.ToInt32(linha["Excesso"]));
+                Assert.Equal(4, Convert.ToInt32(linha["L88"]));
+            }
+        }
     }
 }
