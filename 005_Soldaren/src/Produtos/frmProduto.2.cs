@@ -5,7 +5,7 @@ using EvveTia;
 using DevComponents.DotNetBar;
 using EvveTia.Classes.Produtos;
 using EvveTia.Classes.Geral;
-using EvveTia.Geral;
+using static EvveTia.Geral;
 using Janus.Windows.GridEX;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -95,7 +95,7 @@ namespace Soldaren.Produtos
                 // found.
                 if (lstcodBarra.Where(l => l.CodProduto != txtCodProduto.Text.ToInt32()).ToList().Count > 0)
                 {
-                    Int32 codProd = lstcodBarra.Where(l => l.CodProduto != txtCodProduto.Text.ToInt32()).FirstOrDefault().CodProduto;
+                    long codProd = lstcodBarra.Where(l => l.CodProduto != txtCodProduto.Text.ToInt32()).FirstOrDefault().CodProduto;
                     Message.Show("Código de Barra já foi Cadastrado no Código Produto "+codProd, TipoMensagem.Erro);
                     tabControlCadProd.SelectedTabIndex = 0;
                     txtCodBarra.Focus();
@@ -116,7 +116,7 @@ namespace Soldaren.Produtos
                             {
                                 if (lstcodBarra.Where(l => l.CodProduto != pCb.CodProduto).ToList().Count > 0)
                                 {
-                                    Int32 codProd = lstcodBarra.Where(l => l.CodProduto != pCb.CodProduto).FirstOrDefault().CodProduto;
+                                    long codProd = lstcodBarra.Where(l => l.CodProduto != pCb.CodProduto).FirstOrDefault().CodProduto;
                                     Message.Show("Código de Barra " + pCb.CodBarra + " já foi Cadastrado no Código Produto " + codProd, TipoMensagem.Erro);
                                     tabControlCadProd.SelectedTabIndex = 0;
                                     gridCodBarra.Focus();

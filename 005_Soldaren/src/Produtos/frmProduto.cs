@@ -5,11 +5,11 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using EvveTia;
 using EvveTia.Classes.Produtos;
-using Briririo.Validador;
 using System.Data;
 using lib = EvveTia.Geral;
 using c = EvveTia.Classes.Geral;
 using EvveTia.Forms;
+using Soldaren.Geral;
 
 namespace Soldaren.Produtos
 {
@@ -50,7 +50,7 @@ namespace Soldaren.Produtos
                         {
                             //Perguntar se deseja gravar ou não
                             if (lib.Message.Show("Confirma Gravação ???",
-                            TipoMensagem.Confirmacao, Mensagem.SimNao) == System.Windows.Forms.DialogResult.Cancel)
+                            TipoMensagem.Confirmacao, Mensagem.SimNao) == System.Windows.Forms.DialogResult.Yes)
                             {
                                 Produto produto = new Produto();
 

@@ -4,28 +4,14 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress;
 using EvveTia;
+using Comp = EvveTia;
 using EvveTia.Classes.Produtos;
 using EvveTia.Classes.Geral;
-using EvveTia.Classes.Estoque;
-using EvveTia.Classes.Fisicos;
 using EvveTia.Classes.Compras;
-using EvveTia.Classes.Ajustes;
-using EvveTia.Classes.NotaFiscais.SEFAZ;
-using EvveTia.Classes.NotaFiscais.Moderno;
-using EvveTia.Classes.Fiscal;
-using EvveTia.Classes.NotaFiscais;
-using EvveTia.Classes.Vendas.SEFAZ;
 using DevExpress.XtraEditors;
-using Soldaren.Produtos.Produtos;
 using DevExpress.XtraEditors.Controls;
 using Janus.Windows.GridEX;
-using Soldaren.Controles;
-using Soldaren.NCM;
-using Soldaren.DistribuicaoGratuita;
 using DevComponents.DotNetBar;
-using Soldaren.WinSystem.Sx.Gestao.Financeiro;
-using Soldaren.WinSystem.Sx.Classes.Operacao;
-using Soldaren.Seguranca;
 
 namespace Soldaren.Produtos
 {
@@ -486,7 +472,7 @@ namespace Soldaren.Produtos
 
 				//Correlacao Cod Barra
 				repLookEdit = cmbPessoaCorrel.Properties;
-				repLookEdit.DataSource = Pessoa.Find();
+				repLookEdit.DataSource = EvveTia.Classes.Geral.Pessoa.Find();
 				this.cmbPessoaCorrel.ItemIndex = 0;
 				// An empty list rather than null, so the grid has a bound source before any links
 				// are added.

@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DalviZa.Db;
+using DevComponents.DotNetBar;
+using DevExpress.XtraEditors;
+using Soldaren.Geral;
+using Soldaren.Produtos;
+using Tests.EvveTia;
+using Xunit;
+using static Tests.Soldaren.CadastrosTests;
+using Ui = Tests.ValdaRo.Ui;
+
+namespace Tests.Soldaren
+{
+    public class CadastroProdutoAntigoTests
+    {
+        public CadastroProdutoAntigoTests()
+        {
+            BancoEvveTia.Ligar();
+        }
+
+        /// <summary>Um produto nas lojas 1 e 2 (venda 12,00, máximo 20,00, tributado a 18%), com o tipo, o
+        /// grupo, o fabricante, a linha, o princípio ativo e o grupo de preço que o cadastro exige.</summary>
+        internal static long ProdutoCadastrado()
+        {
+            int codigo = BancoEvveTia.NovoCodigo();
+            var db = new DataBaseHelper();
+            db.ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM DETNEW..ProdCstIcms WHERE Cst = '00') INSERT INTO DETNEW..ProdCstIcms (Cst, Descricao) VALUES ('00', 'TRIBUTADA INTEGRALMENTE')");
+            foreach (string tabela in new[] { "ProdTipo (CodTipoProduto", "ProdGrupo (CodGrupo", "ProdLinha (CodLinha", "ProdPrincipioAtivo (CodPrincipioAtivo", "ProdGrupoPreco (CodGrupoPreco" })
+                db.ExecuteNonQuery($"INSERT INTO DETNEW..{tabela}, Descricao) VALUES ({codigo}, 'CADASTRO {codigo}')");
+            db.ExecuteNonQuery($"INSERT INTO DETNEW..ProdFabricante (CodFabricante, NomeFantasia) VALUES ({codigo}, 'FABRICANTE {codigo}')");
+            db.ExecuteNonQuery($"INSERT INTO DETNEW..ProdPrecificacao (CodPrecificacao, DescricaoPrecificacao, PrecoReferencia, MargemLucro, MargemLucro2, MargemLucro3, MargemLucro4) VALUES ({codigo}, 'PRECIFICACAO {codigo}', 'PrecoCusto', 0, 0, 0, 0)");
+            db.ExecuteNonQuery("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodBarra, CodTipoProduto, CodGrupo, CodFabricante, CodLinha, CodPrincipioAtivo, CodGrupoPreco, Status, MedControlado, MedAntibiotico, MedFP, MedPBM, ListNegPos, PisCofins, EmbCompraTipo, EmbCompraQtd, EmbVendaTipo, EmbVendaQtd, DataCadastro) "
+                + $"VALUES ({codigo}, 'DIPIRONA {codigo}', '789{codigo:D10}', {codigo}, {codigo}, {codigo}, {codigo}, {codigo}, {codigo}, 'A', 'N', 'N', 'N', 'N', '+', 'N', 'UN', 1, 'UN', 1, '2026-01-10')");
+            foreach (int loja in new[] { 1, 2 })
+            {
+                db.ExecuteNonQuery($"INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa, CodPrecificacao, Classe, Demanda, Status, CodSecao) VALUES ({codigo}, {loja}, {codigo}, 'A', 1, 'A', '1')");
+                db.ExecuteNonQuery($"INSERT INTO DETNEW..ProdPreco (CodEmpresa, CodProduto, PrecoFabrica, PrecoCusto, PrecoVenda, PrecoMaximo, PrecoVenda2, PrecoVenda3, PrecoVenda4, PrecoPromocao) VALUES ({loja}, {codigo}, 8, 6, 12, 20, 0, 0, 0, 0)");
+                db.ExecuteNonQuery($"INSERT INTO DETNEW..ProdTributacao (CodProduto, CodEmpresa, Tributacao, CstIcms, AliquotaIcms, PercRedBaseIcms, AliquotaIPI) VALUES ({codigo}, {loja}, 'T', '00', 18, 0, 0)");
+            }
+            return codigo;
+        }
+
+        internal static void Invocar(object tela, string metodo, params object[] argumentos) =>
+            tela.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tela, argumentos);
+
+        [Fact]
+        public void A_product_found_by_its_code_gets_a_new_sale_price_saved_in_every_store_with_the_change_audited()
+        {
+            long codigo = ProdutoCadastrado();
+            var mensagens = new List<string>();
+            Ui.Run(() =>
+            {
+                CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+                Controle.LoginAtual = "TESTE";
+                var tela = new frmProduto();
+                tela.Show();
+                using (Responder(mensagens))
+                {
+                    var pesquisa = Campo<TextBoxItem>(tela, "txtPesquisaProduto");
+                    pesquisa.Text = codigo.ToString();
+                    Invocar(tela, "txtPesquisaProduto_KeyPress", pesquisa, new KeyPressEventArgs('\r'));
+                    Assert.Equal("DIPIRONA " + codigo, Campo<TextEdit>(tela, "txtDescricaoProduto").Text);
+
+                    Campo<SuperTabItem>(tela, "tabDadosLoja").RaiseClick();
+                    Assert.Equal("12,00", Campo<TextEdit>(tela, "txtPrecoVenda").Text);
+                    Campo<TextEdit>(tela, "txtPrecoVenda").Text = "15,00";
+                    Campo<DateEdit>(tela, "txtDataRecontagem").DateTime = DateTime.Today.AddDays(1);
+                    Campo<ButtonX>(tela, "btnCadLojaAlterar").PerformClick();
+                    Campo<ButtonItem>(tela, "btnGravarCadastro").RaiseClick();
+                }
+                tela.Dispose();
+                Thread.CurrentThread.CurrentCulture = cultura;
+            });
+            Assert.Contains(mensagens, m => m.Contains("Cadastro Gravado com Sucesso"));
+            var db = new DataBaseHelper();
+            Assert.Equal(2, Convert.ToInt32(db.ExecuteScalar($"SELECT COUNT(*) FROM DETNEW..ProdPreco WHERE CodProduto = {codigo} AND PrecoVenda = 15")));
+            Assert.Equal(1, Convert.ToInt32(db.ExecuteScalar($"SELECT COUNT(*) FROM HISTORICO..AlteracoesProd WHERE CodProduto = {codigo} AND DescCampo = 'PrecoVenda' AND ValorAntigo = '12' AND ValorNovo = '15' AND UsuarioAlt = 'TESTE'")));
+        }
+    }
+}
