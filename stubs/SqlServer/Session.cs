@@ -672,6 +672,13 @@ partial class Session : IDisposable
             catch (PostgresException e)
             {
                 if (InTran) Pg("ROLLBACK TO SAVEPOINT tsql_statement");
+                if (!tr.UnionTypes && e.SqlState == "42804" && e.MessageText.StartsWith("UNION types"))
+                {
+                    tr = new Translator(this) { UnionTypes = true };
+                    sql = tr.Statement(tokens);
+                    attempt--;
+                    continue;
+                }
                 if (unions++ < 10 && UnionConverte(e, ref sql)) { attempt--; continue; }
                 if (attempt < 2 && tr.Params.Count > 0 && e.SqlState is "42883" or "42804" or "42P18" or "22P02" or "42725") continue;
                 if (Environment.GetEnvironmentVariable("SQLSERVER_TRACE") != null) Console.Error.WriteLine($"{e.MessageText}\n  in: {sql}");
@@ -698,6 +705,28 @@ partial class Session : IDisposable
         }
         sql = sql.Substring(0, start) + "CAST(" + sql.Substring(start, end - start) + " AS " + m.Groups[1].Value + ")" + sql.Substring(end);
         return true;
+    }
+
+    /// <summary>The names and PostgreSQL types of a query's columns, without running it; null when PostgreSQL refuses it alone.</summary>
+    public List<(string name, string type)> Describe(string sql, List<string> parameters)
+    {
+        if (InTran) Pg("SAVEPOINT tsql_describe");
+        try
+        {
+            using var cmd = new NpgsqlCommand(sql, pg);
+            foreach (var name in parameters) cmd.Parameters.Add(Param(Vars[name], 0));
+            var columns = new List<(string, string)>();
+            using (var reader = cmd.ExecuteReader(System.Data.CommandBehavior.SchemaOnly))
+                for (int i = 0; i < reader.FieldCount; i++)
+                    columns.Add((reader.GetName(i), System.Text.RegularExpressions.Regex.Replace(reader.GetDataTypeName(i), @"^public\.|\([0-9, ]*\)", "")));
+            if (InTran) Pg("RELEASE SAVEPOINT tsql_describe");
+            return columns;
+        }
+        catch (PostgresException)
+        {
+            if (InTran) Pg("ROLLBACK TO SAVEPOINT tsql_describe");
+            return null;
+        }
     }
 
     /// <summary>A variable as a positional parameter: typed first, then untyped (attempt 1) or as text (attempt 2).</summary>

@@ -18,6 +18,8 @@ class Translator
 {
     readonly Session s;
     public readonly List<string> Params = new();
+    /// <summary>Set once PostgreSQL refused a UNION's column types: each level's branches are typed as SQL Server types them.</summary>
+    public bool UnionTypes;
     public Translator(Session session) { s = session; }
 
     static readonly HashSet<string> PgReserved = new(StringComparer.OrdinalIgnoreCase)
@@ -270,7 +272,47 @@ class Translator
             if (t.K == K.Num && t.S.StartsWith("0x", StringComparison.OrdinalIgnoreCase)) { r.Add(Raw("'\\x" + t.S.Substring(2) + "'::bytea")); continue; }
             r.Add(t);
         }
-        return r;
+        return UnionTypes ? TypedUnion(r) : r;
+    }
+
+    static readonly string[] Precedence = { "boolean", "uuid", "smallint", "integer", "bigint", "numeric", "real", "double precision",
+        "time without time zone", "date", "timestamp without time zone", "timestamp with time zone" };
+
+    /// <summary>A column that is text in one UNION branch and a number or date in another: SQL Server converts the text to
+    /// the type of higher precedence, PostgreSQL refuses. PostgreSQL describes each branch alone, and a branch with such a
+    /// text column is read through a derived table that casts it (its names kept); the ORDER BY after the last stays outside.</summary>
+    List<object> TypedUnion(List<object> r)
+    {
+        var branches = new List<List<object>> { new() };
+        var ops = new List<List<object>>();
+        for (int i = 0; i < r.Count; i++)
+        {
+            if (!(IsW(r[i], "UNION") || IsW(r[i], "EXCEPT") || IsW(r[i], "INTERSECT"))) { branches[^1].Add(r[i]); continue; }
+            ops.Add(new List<object> { r[i] });
+            if (i + 1 < r.Count && (IsW(r[i + 1], "ALL") || IsW(r[i + 1], "DISTINCT"))) ops[^1].Add(r[++i]);
+            branches.Add(new());
+        }
+        int tailAt = branches[^1].FindIndex(x => IsW(x, "ORDER") || x is Tok { K: K.Raw, S: "LIMIT" });
+        var tail = tailAt < 0 ? new List<object>() : branches[^1].Skip(tailAt).ToList();
+        if (tailAt >= 0) branches[^1] = branches[^1].Take(tailAt).ToList();
+        if (ops.Count == 0 || branches.Any(b => b.Count == 0 || !(IsW(b[0], "SELECT") || b.Count == 1 && b[0] is Grp) || b.Any(x => IsW(x, "INTO")))) return r;
+        var described = branches.Select(b => s.Describe(Emit(b), Params)).ToList();
+        if (described.Any(d => d == null || d.Count != described[0].Count)) return r;
+        bool IsText(string type) => type is "text" or "citext" or "character varying" or "character" or "unknown" or "name";
+        var target = Enumerable.Range(0, described[0].Count).Select(i =>
+            described.Any(d => IsText(d[i].type)) ? described.Select(d => d[i].type).Where(t => !IsText(t)).OrderBy(t => Array.IndexOf(Precedence, t)).LastOrDefault() : null).ToList();
+        var result = new List<object>();
+        for (int b = 0; b < branches.Count; b++)
+        {
+            if (b > 0) result.AddRange(ops[b - 1]);
+            var d = described[b];
+            if (!d.Where((c, i) => target[i] != null && IsText(c.type)).Any()) { result.AddRange(branches[b]); continue; }
+            result.Add(Raw("SELECT " + string.Join(", ", d.Select((c, i) => (target[i] != null && IsText(c.type) ? $"CAST(tsql_u.c{i} AS {target[i]})" : $"tsql_u.c{i}") + " AS " + Quote(c.name))) + " FROM"));
+            result.Add(new Grp { Items = branches[b] });
+            result.Add(Raw("AS tsql_u(" + string.Join(", ", d.Select((c, i) => "c" + i)) + ")"));
+        }
+        result.AddRange(tail);
+        return result;
     }
 
     /// <summary>SELECT Name = expr as SELECT expr AS Name.</summary>

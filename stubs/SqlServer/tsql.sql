@@ -108,3 +108,19 @@ EXCEPTION WHEN duplicate_object THEN NULL; END $$;
 DO $$ BEGIN
   CREATE CAST (text AS timestamp) WITH INOUT AS ASSIGNMENT;
 EXCEPTION WHEN duplicate_object THEN NULL; END $$;
+
+-- a text compared with a number converts to the number, as SQL Server converts the type of lower
+-- precedence to the higher (and fails, as it does, on a text that is no number); a citext column
+-- comes here as text, the preferred type of its kind
+DO $$ DECLARE n text; o text[]; BEGIN
+  FOREACH n IN ARRAY ARRAY['smallint', 'integer', 'bigint', 'numeric', 'real', 'double precision'] LOOP
+    FOREACH o SLICE 1 IN ARRAY ARRAY[['=', 'eq'], ['<>', 'ne'], ['<', 'lt'], ['>', 'gt'], ['<=', 'le'], ['>=', 'ge']] LOOP
+      EXECUTE format('CREATE OR REPLACE FUNCTION public.tsql_%s(text, %s) RETURNS boolean LANGUAGE sql IMMUTABLE STRICT AS %L', o[2], n, format('SELECT $1::%s %s $2', n, o[1]));
+      EXECUTE format('CREATE OR REPLACE FUNCTION public.tsql_%s(%s, text) RETURNS boolean LANGUAGE sql IMMUTABLE STRICT AS %L', o[2], n, format('SELECT $1 %s $2::%s', o[1], n));
+      BEGIN
+        EXECUTE format('CREATE OPERATOR public.%s (LEFTARG = text, RIGHTARG = %s, FUNCTION = public.tsql_%s)', o[1], n, o[2]);
+        EXECUTE format('CREATE OPERATOR public.%s (LEFTARG = %s, RIGHTARG = text, FUNCTION = public.tsql_%s)', o[1], n, o[2]);
+      EXCEPTION WHEN duplicate_function OR duplicate_object THEN NULL; END;
+    END LOOP;
+  END LOOP;
+END $$;

@@ -210,5 +210,40 @@ namespace Tests.SelroVia
                 Assert.NotNull(Previa(tela, "btnConsultarRelatorio"));
             }
         }
+
+        [Fact]
+        public void The_stock_card_opens_with_the_stock_before_the_period_then_each_entry_and_exit_with_its_document_and_running_balance()
+        {
+            int loja = BancoEvveTia.NovoCodigo(), ano = 2200 + BancoEvveTia.NovoCodigo() % 500, fornecedor = BancoEvveTia.NovoCodigo(), nota = BancoEvveTia.NovoCodigo(), receita = BancoEvveTia.NovoCodigo();
+            long produto = BancoEvveTia.NovoCodigo();
+            Sql("INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial) VALUES (" + loja + ", 'LOJA DA FICHA')");
+            Sql("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, NumRegistroMS, MedControlado, Status) VALUES (" + produto + ", 'CLONAZEPAM 2MG', '1234567890123', 'S', 'A')");
+            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES (" + fornecedor + ", 'DISTRIBUIDORA SUL')");
+            Sql("INSERT INTO SNGPC..Inventario (Loja_Inv, Numero_Inv, Data_Inv, CodProduto_Inv, Lote_Inv, Quantidade_Inv, Status_Inv) VALUES (" + loja + ", 1, '" + ano + "-01-01', " + produto + ", 'L1', 2, 1)");
+            Sql("INSERT INTO SNGPC..Notas (Loja_Not, Id_Not, Numero_Not, Fornecedor_Not, Data_Not) VALUES (" + loja + ", " + nota + ", 5501, " + fornecedor + ", '" + ano + "-02-05')");
+            Sql("INSERT INTO SNGPC..Receitas (Loja_Rec, Id_Rec, Data_Rec) VALUES (" + loja + ", " + receita + ", '" + ano + "-03-01')");
+            foreach (string m in new[] { "1, '" + ano + "-01-10', 5, 0", "1, '" + ano + "-02-05', 10, " + nota, "2, '" + ano + "-03-01', 3, " + receita })
+                Sql("INSERT INTO SNGPC..Movimentacoes (Tipo_Mov, Data_Mov, Quantidade_Mov, NumDocumento_Mov, Loja_Mov, Id_Mov, Lote_Mov, CodProd_Mov, AConfirm_Mov) VALUES (" + m + ", " + loja + ", " + BancoEvveTia.NovoCodigo() + ", 'L1', " + produto + ", 0)");
+            int lojaAntes = global::EvveTia.Classes.Geral.Geral.NumeroLoja;
+            global::EvveTia.Classes.Geral.Geral.NumeroLoja = loja;
+            try
+            {
+                using (var tela = Relatorios())
+                using (var atendente = new Atendente("btnSim"))
+                {
+                    var txtProduto = Campo<DevExpress.XtraEditors.ButtonEdit>(tela, "txtProduto");
+                    txtProduto.EditValue = produto.ToString();
+                    typeof(FrmConsultarRelatorios).GetMethod("txtProduto_ButtonClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(tela, new object[] { txtProduto, null });
+                    Campo<DevExpress.XtraEditors.DateEdit>(tela, "dataInicial").EditValue = new DateTime(ano, 2, 1);
+                    Campo<DevExpress.XtraEditors.DateEdit>(tela, "dataFinal").EditValue = new DateTime(ano, 4, 30);
+                    List<string[]> linhas = Previa(tela, "btnFichaEstoqueGerar");
+                    Assert.Empty(atendente.Mensagens);
+                    string[] campos = linhas.First(l => l.Contains("Saldo"));
+                    var ficha = linhas.Skip(linhas.IndexOf(campos) + 1).Select(l => string.Join("|", new[] { "cnpj_Forn", "Numero_Not", "Nome_Forn", "Quantidade_Mov", "Saldo" }.Select(c => l[Array.IndexOf(campos, c)])));
+                    Assert.Equal(new[] { "EST ANT.|0||7|7", "ENTRADA|5501|DISTRIBUIDORA SUL|10|17", "RECEITA|" + receita + "||-3|14" }, ficha);
+                }
+            }
+            finally { global::EvveTia.Classes.Geral.Geral.NumeroLoja = lojaAntes; }
+        }
     }
 }

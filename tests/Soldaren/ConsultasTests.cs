@@ -35,11 +35,11 @@ namespace Tests.Soldaren
 
         private static string Sql(DateTime dia) { return "'" + dia.ToString("yyyy-MM-dd") + "'"; }
 
-        /// <summary>Abre a tela na loja 1 e no período, consulta e devolve as linhas da grade.</summary>
-        private static List<DataRow> Consultar(Form tela, string grade, DateTime inicio, DateTime fim, string caixa = null)
+        /// <summary>Abre a tela na loja (a 1 se não dada) e no período, consulta e devolve as linhas da grade.</summary>
+        private static List<DataRow> Consultar(Form tela, string grade, DateTime inicio, DateTime fim, string caixa = null, int loja = 1)
         {
             tela.Show();
-            Campo<ComboBox>(tela, "cmbLoja").SelectedValue = 1;
+            Campo<ComboBox>(tela, "cmbLoja").SelectedValue = loja;
             Campo<DateTimePicker>(tela, "dtInicial").Value = inicio;
             Campo<DateTimePicker>(tela, "dtFinal").Value = fim;
             if (caixa != null) Campo<CheckBox>(tela, caixa).Checked = true;
@@ -52,17 +52,18 @@ namespace Tests.Soldaren
         [Fact]
         public void The_cash_flow_sums_open_receivables_and_payables_per_day_with_a_running_balance()
         {
-            int codigo = BancoEvveTia.NovoCodigo();
+            int codigo = BancoEvveTia.NovoCodigo(), loja = BancoEvveTia.NovoCodigo();
             DateTime dia = Dia(codigo);
-            // Negative numbers, so that the next number that the screens give (MAX + 1) is not moved.
-            Executar("INSERT INTO DETNEW..ContasAReceber (CodEmpresa, NumeroLanc, DataVencimento, ValorLiquido, Status) VALUES (1, " + -codigo + ", " + Sql(dia) + ", 100, 'A')");
-            Executar("INSERT INTO DETNEW..ContasAReceber (CodEmpresa, NumeroLanc, DataVencimento, ValorLiquido, Status) VALUES (1, " + -(codigo + 1) + ", " + Sql(dia) + ", 999, 'B')");
-            Executar("INSERT INTO DETNEW..ContasAPagar (CodEmpresa, NumeroLanc, DataVencimento, ValorLiquido, Status) VALUES (1, " + -codigo + ", " + Sql(dia.AddDays(1)) + ", 30, 'A')");
+            // A store of its own: the accounts of store 1 keep the numbers that its screens give (MAX + 1).
+            Executar("INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial) VALUES (" + loja + ", 'LOJA DO FLUXO')");
+            Executar("INSERT INTO DETNEW..ContasAReceber (CodEmpresa, NumeroLanc, DataVencimento, ValorLiquido, Status) VALUES (" + loja + ", 1, " + Sql(dia) + ", 100, 'A')");
+            Executar("INSERT INTO DETNEW..ContasAReceber (CodEmpresa, NumeroLanc, DataVencimento, ValorLiquido, Status) VALUES (" + loja + ", 2, " + Sql(dia) + ", 999, 'B')");
+            Executar("INSERT INTO DETNEW..ContasAPagar (CodEmpresa, NumeroLanc, DataVencimento, ValorLiquido, Status) VALUES (" + loja + ", 1, " + Sql(dia.AddDays(1)) + ", 30, 'A')");
             List<DataRow> linhas = null;
             Ui.Run(() =>
             {
                 var tela = new FrmFluxo();
-                linhas = Consultar(tela, "gridFluxo", dia, dia.AddDays(1));
+                linhas = Consultar(tela, "gridFluxo", dia, dia.AddDays(1), loja: loja);
                 tela.Dispose();
             });
             Assert.Equal(new[] { "100/0/100/100", "0/30/-30/70" },
