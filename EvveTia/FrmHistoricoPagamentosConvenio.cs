@@ -39,7 +39,7 @@ namespace EvveTia
             }
             else
             {
-                comando = CommandSql.Select("SELECT CodEmpresa AS Loja, Autorizacao, Parcela, Valor, Status, NroCupom_Cfp AS Cupom FROM HISTORICO..ComprasConvenio WHERE CodPessoa = @CodPessoa ORDER BY Autorizacao, Parcela");
+                comando = CommandSql.Select("SELECT CodEmpresa AS Loja, Autorizacao, Parcela, Valor, Status, NroCupom AS Cupom FROM HISTORICO..ComprasConvenio WHERE CodPessoa = @CodPessoa ORDER BY Autorizacao, Parcela");
                 comando.Parameters.AddRange(CommandSql.CreateCommandParams("@CodPessoa", _idConveniado));
             }
             dgPagamentos.DataSource = DAL.GetDataTable(comando);

@@ -342,13 +342,16 @@ CREATE TABLE LogCaixa (
     Col4_Lc varbinary(256) NULL,
     Col5_Lc varbinary(256) NULL,
     Col7_Lc varbinary(256) NULL,
-    Col8_Lc varbinary(256) NULL
+    Col8_Lc varbinary(256) NULL,
+    Col9_Lc varbinary(256) NULL
 )
 GO
 CREATE TABLE LogCaixaSoldaren (
     CodEmpresa_Lcf int NOT NULL,
     Numero_Lcf int NOT NULL,
-    DataHora_Lcf datetime NULL
+    DataHora_Lcf datetime NULL,
+    Col1_Lcf varbinary(256) NULL,
+    Col3_Lcf varbinary(256) NULL
 )
 GO
 -- 002 Restrito, fechamento de caixa: os operadores, a marca de caixa fechado, as recargas de
@@ -399,5 +402,21 @@ CREATE TABLE Cat52RegE14 (
     CanceladoAcrescimo numeric(15,2) NULL,
     OrdemDescontoAcrescimo varchar(1) NULL,
     PRIMARY KEY (NumeroFabricante, COO)
+)
+GO
+-- 002 FrmTabComissoes: the profit report's working copy of the period's sales.
+CREATE TABLE TMPcupomfiscal (
+    CodEmpresa_cf int NULL,
+    Cliente_cf numeric(18,0) NULL,
+    NroVendedor_Cf int NULL,
+    CodProduto_Cf bigint NULL,
+    Quantidade_Cf float NULL,
+    PrecoUnitario_Cf float NULL,
+    PrecoTotal_Cf float NULL,
+    DataHora_Cf datetime NULL,
+    Status_Cf char(1) NULL,
+    PrecoCad_cf float NULL,
+    PreVenda_cf numeric(18,0) NULL,
+    CodPrecificacao_cf int NULL
 )
 GO

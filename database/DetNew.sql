@@ -785,7 +785,8 @@ CREATE TABLE GrupoVenda (
 GO
 CREATE TABLE GrupoComissao (
     CodGrupoComissao int NOT NULL PRIMARY KEY,
-    Descricao varchar(100) NULL
+    Descricao varchar(100) NULL,
+    DescricaoGrupoComissao varchar(100) NULL
 )
 GO
 CREATE TABLE MetaVenda (
@@ -1533,5 +1534,21 @@ GO
 CREATE TABLE PreferenciaGenericos (
     CodMolecula int NOT NULL PRIMARY KEY,
     CodProduto bigint NOT NULL
+)
+GO
+-- 002 FrmTabComissoes: the commission of each discount band of a pricing group for the
+-- salespeople of a commission group, and the PBM programme of a pre-sale (its items take the lowest band).
+CREATE TABLE GrupoComissaoPrecificacaoFaixa (
+    CodGrupoComissao int NOT NULL,
+    CodPrecificacao int NOT NULL,
+    FaixaDesconto numeric(18,2) NOT NULL,
+    PercentualComissao numeric(18,2) NULL,
+    PRIMARY KEY (CodGrupoComissao, CodPrecificacao, FaixaDesconto)
+)
+GO
+CREATE TABLE PreVendaPBM (
+    CodEmpresa int NOT NULL,
+    NumPrevenda bigint NOT NULL,
+    CodPrograma int NULL
 )
 GO

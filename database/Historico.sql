@@ -97,7 +97,7 @@ CREATE TABLE ComprasConvenio (
     Valor numeric(15,2) NULL,
     Status varchar(1) NULL,
     AnteDuplicacao varchar(30) NULL,
-    NroCupom_Cfp int NULL,
+    NroCupom int NULL,
     Data datetime NULL,
     DataVencimento datetime NULL,
     DataBaixa datetime NULL,
@@ -174,7 +174,8 @@ CREATE TABLE ProdComprasConv (
     AnteDuplicacao varchar(30) NULL,
     Quant int NULL,
     PrecoUnitario numeric(15,2) NULL,
-    PrecoTotal numeric(15,2) NULL
+    PrecoTotal numeric(15,2) NULL,
+    Status varchar(1) NULL
 )
 GO
 -- 005 Soldaren: the scheduled tasks that FrmPesquisaTarefa lists.
@@ -224,5 +225,10 @@ CREATE TABLE TrocaPontoBen (
     Data datetime NULL,
     Feito int NULL,
     PRIMARY KEY (CodEmpresa, Id)
+)
+GO
+-- 002 FrmTabComissoes: agreements whose members' purchases earn no commission.
+CREATE TABLE ExcessoesConvenio (
+    CodConvenio int NOT NULL PRIMARY KEY
 )
 GO

@@ -11,7 +11,8 @@ CREATE TABLE Produto (
     CodBarra varchar(20) NULL,
     CodLinha int NULL,
     Status char(1) NULL,
-    EmbVendaQtd int NULL
+    EmbVendaQtd int NULL,
+    PagaComissao int NULL
 )
 GO
 CREATE TABLE ProdPreco (

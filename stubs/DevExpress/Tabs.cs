@@ -69,6 +69,8 @@ namespace DevExpress.XtraTab
             try
             {
                 var sel = wanted != null && wanted.PageVisible && TabPages.Contains(wanted) ? wanted : SelectedTabPage;
+                // A page taken away with the focus inside would move it onto this control while its tabs are half gone.
+                if (GetContainerControl() is ContainerControl owner && owner.ActiveControl != null && Contains(owner.ActiveControl)) owner.ActiveControl = this;
                 base.TabPages.Clear();
                 foreach (var p in TabPages) if (p.PageVisible) base.TabPages.Add(p);
                 if (sel != null && sel.PageVisible) base.SelectedTab = sel;

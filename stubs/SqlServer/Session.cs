@@ -581,7 +581,7 @@ partial class Session : IDisposable
         if (v == null || v is DBNull) return null;
         if (v is DateOnly date) v = date.ToDateTime(TimeOnly.MinValue);
         var c = ColumnFor(type);
-        return c.Kind switch
+        object r = c.Kind switch
         {
             TdsWriter.Kind.Int => c.Size == 8 ? Convert.ToInt64(v) : c.Size == 2 ? Convert.ToInt16(v) : (object)Convert.ToInt32(v),
             TdsWriter.Kind.Bit => v is string bs ? bs == "1" || bs.Equals("true", StringComparison.OrdinalIgnoreCase) : Convert.ToBoolean(v),
@@ -593,6 +593,8 @@ partial class Session : IDisposable
             TdsWriter.Kind.Str => v is DateTime d ? d.ToString("yyyy-MM-dd HH:mm:ss.fff") : Convert.ToString(v, CultureInfo.InvariantCulture),
             _ => v
         };
+        // a date keeps no time of day
+        return r is DateTime day && type.Trim().Equals("date", StringComparison.OrdinalIgnoreCase) ? day.Date : r;
     }
 
     /// <summary>SELECT @a = x, @b = y FROM ...: runs the query and keeps the last row's values.</summary>

@@ -104,6 +104,11 @@ DO $$ BEGIN
   CREATE CAST (numeric AS citext) WITH INOUT AS IMPLICIT;
 EXCEPTION WHEN duplicate_object THEN NULL; END $$;
 
+-- a number assigned to a varbinary column is stored as its 4 bytes, high byte first, as SQL Server stores it
+DO $$ BEGIN
+  CREATE CAST (integer AS bytea) WITH FUNCTION int4send(integer) AS ASSIGNMENT;
+EXCEPTION WHEN duplicate_object THEN NULL; END $$;
+
 -- a text value assigned to a datetime column converts, as SQL Server converts it (e.g. from a VALUES list)
 DO $$ BEGIN
   CREATE CAST (text AS timestamp) WITH INOUT AS ASSIGNMENT;

@@ -99,7 +99,7 @@ namespace Tests.Soldaren
             Executar("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES (" + codigo + ", 'CONVENIADO " + codigo + "')");
             Executar("INSERT INTO CAIXA..CupomFiscal (CodEmpresa_cf, NroCupom_cf, Sequencia_cf, DataHora_cf, Status_cf) VALUES (1, " + codigo + ", 1, " + Sql(dia) + ", 'F')");
             foreach (var (parcela, status) in new[] { (1, "A"), (2, "B") })
-                Executar("INSERT INTO HISTORICO..ComprasConvenio (CodEmpresa, CodPessoa, Autorizacao, Parcela, Valor, Status, NroCupom_Cfp) VALUES (1, " + codigo + ", " + codigo + ", " + parcela + ", 50, '" + status + "', " + codigo + ")");
+                Executar("INSERT INTO HISTORICO..ComprasConvenio (CodEmpresa, CodPessoa, Autorizacao, Parcela, Valor, Status, NroCupom) VALUES (1, " + codigo + ", " + codigo + ", " + parcela + ", 50, '" + status + "', " + codigo + ")");
             List<DataRow> todas = null, abertas = null;
             Ui.Run(() =>
             {

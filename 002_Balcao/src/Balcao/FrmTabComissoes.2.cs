@@ -1,9 +1,6 @@
 #region Usings
 
-using Soldaren.Log;
 using DalviZa.Db;
-using MaximusModel;
-using BraviMex.Balcao;
 using SelroVia;
 using SelroVia._ClassesUtil;
 using System;

@@ -10,19 +10,12 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using DalviZa.Db;
 using DalviZa.Util;
-using BraviMex.Util.NotasFiscaisHelper.BancoDados;
-using BraviMex.Util.NotasFiscaisHelper.NFe.SefazGenerico;
-using MX.Imagens;
 using SelroVia;
 using SelroVia._ClassesUtil;
-using NFeLib.NotaFiscal;
-using Balcao.Util.Caixa;
-using NFe.NET;
 using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using Balcao.Balcao.Convenio;
 
 #endregion
 
@@ -330,7 +323,7 @@ namespace Balcao.Balcao
             // The command timeout is 120 seconds, because the batch decrypts and scans the
             // cash-register logs twice and aggregates across several databases. The result set
             // comes from the final SELECT of the batch.
-            dgcConvDataRece.DataSource = oDb.GetDataTable(sql.CriarComando(120, CommandType.Text));
+            dgcConvDataRece.DataSource = oDb.GetDataTable(DbHelper.CriarComando(sql, 120, CommandType.Text));
 
         }
     }

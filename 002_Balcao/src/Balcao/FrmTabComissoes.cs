@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using DalviZa.Db;
-using SelroVia;
+using _ClassesUtil = SelroVia._ClassesUtil;
 
 namespace Balcao.Balcao
 {
@@ -432,6 +432,25 @@ END
                 // on a new line.
                 _ClassesUtil.Mbox.Show("Erro ao consultar comissão! ".ToUpper() + Environment.NewLine + ex.Message);
             }
+        }
+
+        /// <summary>Salesperson and store whose commission every tab shows.</summary>
+        public int CodVendedor { get; }
+        public int CodEmpresa { get; }
+        private DateTime DataInicial, DataFinal;
+
+        public FrmTabComissoes(int codVendedor, int codEmpresa)
+        {
+            CodVendedor = codVendedor;
+            CodEmpresa = codEmpresa;
+            InitializeComponent();
+        }
+
+        private void btnConsultar_Click(object sender, EventArgs e)
+        {
+            ssm.ShowWaitForm();
+            ConsultarInformacoes(Convert.ToDateTime(dtInicial.EditValue), Convert.ToDateTime(dtFinal.EditValue));
+            ssm.CloseWaitForm();
         }
     }
 }

@@ -61,9 +61,9 @@ namespace Soldaren.Convenio
             try
             {
                 var comando = CommandSql.Select("SELECT ComprasConvenio.CodPessoa, Pessoa.Nome, ComprasConvenio.Autorizacao, ComprasConvenio.Parcela, ComprasConvenio.Valor, ComprasConvenio.Status," +
-                    " ComprasConvenio.NroCupom_Cfp, Cupom.DataHora FROM HISTORICO..ComprasConvenio" +
+                    " ComprasConvenio.NroCupom, Cupom.DataHora FROM HISTORICO..ComprasConvenio" +
                     " INNER JOIN (SELECT CodEmpresa_cf, NroCupom_cf, MIN(DataHora_cf) AS DataHora FROM CAIXA..CupomFiscal WHERE CodEmpresa_cf = @CodEmpresa GROUP BY CodEmpresa_cf, NroCupom_cf) AS Cupom" +
-                    " ON Cupom.CodEmpresa_cf = ComprasConvenio.CodEmpresa AND Cupom.NroCupom_cf = ComprasConvenio.NroCupom_Cfp" +
+                    " ON Cupom.CodEmpresa_cf = ComprasConvenio.CodEmpresa AND Cupom.NroCupom_cf = ComprasConvenio.NroCupom" +
                     " LEFT JOIN DETNEW..Pessoa ON Pessoa.CodPessoa = ComprasConvenio.CodPessoa" +
                     " WHERE ComprasConvenio.CodEmpresa = @CodEmpresa AND Cupom.DataHora >= @DataInicial AND Cupom.DataHora < @DataFinal" +
                     " AND (@Abertas = 0 OR COALESCE(ComprasConvenio.Status, '') <> 'B') ORDER BY Pessoa.Nome, ComprasConvenio.Autorizacao, ComprasConvenio.Parcela");

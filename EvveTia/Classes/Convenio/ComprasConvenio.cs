@@ -63,7 +63,7 @@ namespace EvveTia.Classes.Convenio
                 "@CodPessoa", (int)codPessoa));
         }
 
-        private const string Colunas = "SELECT cc.Autorizacao, cc.Parcela, cc.Data, cc.Valor, cc.Status, cc.CodEmpresa, cc.NroCupom_Cfp, cc.CodPessoa, p.Nome FROM HISTORICO..ComprasConvenio cc LEFT JOIN DETNEW..Pessoa p ON p.CodPessoa = cc.CodPessoa ";
+        private const string Colunas = "SELECT cc.Autorizacao, cc.Parcela, cc.Data, cc.Valor, cc.Status, cc.CodEmpresa, cc.NroCupom, cc.CodPessoa, p.Nome FROM HISTORICO..ComprasConvenio cc LEFT JOIN DETNEW..Pessoa p ON p.CodPessoa = cc.CodPessoa ";
         private const string DaEmpresa = "WHERE cc.CodPessoa IN (SELECT cv.CodPessoa FROM DETNEW..Conveniados cv INNER JOIN DETNEW..Convenio c ON c.CodConvenio = cv.CodConvenio WHERE c.CodPessoa = @CodPessoa) ";
         private const string NoPeriodo = "AND cc.Data >= @DataIni AND cc.Data < @DataFim AND cc.Status LIKE @Status ";
         private const string Ordem = "ORDER BY cc.Autorizacao, cc.Parcela";

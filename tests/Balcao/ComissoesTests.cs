@@ -1,0 +1,114 @@
+using System;
+using System.Data;
+using System.Linq;
+using Balcao.Balcao;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using Tests.Balcao.Restrito;
+using Tests.EvveTia;
+using Xunit;
+
+namespace Tests.Balcao
+{
+    /// <summary>
+    /// The salesperson commission screen: each report kind, chosen by W_TIPOCOMISSAOHABIL, runs its
+    /// query over a sale of today at a store of its own: 2 units of a product listed at 10.00 sold
+    /// for 18.00 (10% off), in a pricing group whose 10% band pays 5%.
+    /// </summary>
+    public class ComissoesTests : TelaTeste
+    {
+        private readonly int loja = BancoEvveTia.NovoCodigo(), vendedor = BancoEvveTia.NovoCodigo(), precificacao = BancoEvveTia.NovoCodigo();
+        private readonly int produto = BancoEvveTia.NovoCodigo(), cupom = BancoEvveTia.NovoCodigo(), cliente = BancoEvveTia.NovoCodigo();
+
+        public ComissoesTests()
+        {
+            Telas.Executar("INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial, NomeFant, Cnpj) VALUES (@E, 'FARMACIA COMISSAO LTDA', 'FARMACIA COMISSAO', '11222333000181')", "@E", loja);
+            Telas.Executar("INSERT INTO DETNEW..Vendedor (CodVendedor, CodEmpresa, NomeVendedor, CodGrupoComissao, Status) VALUES (@V, @E, 'VENDEDOR COMISSAO', @G, 1)", "@V", vendedor, "@E", loja, "@G", precificacao);
+            Telas.Executar("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, Status, PagaComissao) VALUES (@P, 'DIPIRONA 500MG', 'A', 1)", "@P", produto);
+            Telas.Executar("INSERT INTO SoldarenNEW..Produto (CodProduto, DescricaoProduto, Status, PagaComissao) VALUES (@P, 'DIPIRONA 500MG', 'A', 1)", "@P", produto);
+            Telas.Executar("INSERT INTO DETNEW..ProdPrecificacao (CodPrecificacao, DescricaoPrecificacao, Agrupador, TipoComissao) VALUES (@G, 'GENERICOS', 'G', 0)", "@G", precificacao);
+            Telas.Executar("INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa, CodPrecificacao) VALUES (@P, @E, @G)", "@P", produto, "@E", loja, "@G", precificacao);
+            Telas.Executar("INSERT INTO DETNEW..ProdPreco (CodEmpresa, CodProduto, PrecoVenda, PrecoCusto, PrecoMaximo) VALUES (@E, @P, 10, 6, 12)", "@E", loja, "@P", produto);
+            Telas.Executar("INSERT INTO DETNEW..ProdPrecificacaoSoldaren (CodEmpresa, CodPrecificacao, Desconto, descadic) VALUES (@E, @G, 10, 0)", "@E", loja, "@G", precificacao);
+            Telas.Executar("INSERT INTO DETNEW..ProdPrecificacaoFaixaCom (CodPrecificacao, Faixa, Comissao) VALUES (@G, 10, 5), (@G, 20, 2)", "@G", precificacao);
+            Telas.Executar("INSERT INTO CAIXA..CupomFiscal (CodEmpresa_cf, NroCupom_cf, Sequencia_cf, DataHora_cf, Cliente_cf, Status_cf, CodProduto_cf, Quantidade_cf, PrecoTotal_cf, NroVendedor_cf, PrecoUnitario_cf, PrecoCad_cf, CodPrecificacao_cf) " +
+                "VALUES (@E, @C, 1, @D, @Cli, 'F', @P, 2, 18, @V, 9, 10, @G)", "@E", loja, "@C", cupom, "@D", DateTime.Now, "@Cli", cliente, "@P", produto, "@V", vendedor, "@G", precificacao);
+        }
+
+        /// <summary>Opens the screen on the report kind, runs the tab's query for today and gives its grid's rows.</summary>
+        private DataRow[] Consultar(int tipoComissao, string botao, string grade)
+        {
+            Telas.Executar("DELETE FROM SoldarenNEW..ConfigGeral WHERE Chave_Cfg = 'W_TIPOCOMISSAOHABIL'; INSERT INTO SoldarenNEW..ConfigGeral (Chave_Cfg, Valor_Cfg) VALUES ('W_TIPOCOMISSAOHABIL', @T)", "@T", tipoComissao.ToString());
+            using (var atendente = new Atendente())
+            using (var tela = new FrmTabComissoes(vendedor, loja))
+            {
+                tela.Show();
+                Telas.Campo<SimpleButton>(tela, botao).PerformClick();
+                Assert.False(atendente.Mensagens.Any(), string.Join(Environment.NewLine, atendente.Mensagens));
+                return ((DataTable)Telas.Campo<GridControl>(tela, grade).DataSource).Rows.Cast<DataRow>().ToArray();
+            }
+        }
+
+        /// <summary>The sale made on that day from a pre-sale (its list price kept) as an agreement purchase (paid with form 4, the authorisation on the coupon) settled today.</summary>
+        private void ConvenioBaixado(DateTime dataCompra)
+        {
+            int autorizacao = BancoEvveTia.NovoCodigo();
+            Telas.Executar("UPDATE CAIXA..CupomFiscal SET DataHora_cf = @D, PreVenda_cf = @C WHERE CodEmpresa_cf = @E", "@D", dataCompra, "@C", cupom, "@E", loja);
+            Telas.Executar("INSERT INTO DETNEW..PreVendaProdPrecoAtual (NumPreVenda, CodProduto, CodEmpresa, PrecoVenda) VALUES (@C, @P, @E, 10)", "@C", cupom, "@P", produto, "@E", loja);
+            Telas.Executar("INSERT INTO CAIXA..CupomFormaPagto (CodEmpresa_cfp, NroCupom_cfp, CodFPagto_cfp, Valor_cfp, Nsu_cfp) VALUES (@E, @C, 4, 18, @A)", "@E", loja, "@C", cupom, "@A", autorizacao.ToString());
+            Telas.Executar("INSERT INTO Historico..ComprasConvenio (CodEmpresa, CodPessoa, Autorizacao, Parcela, Valor, Status, Data, DataBaixa) VALUES (@E, @Cli, @A, 1, 18, 'B', @D, @B)",
+                "@E", loja, "@Cli", cliente, "@A", autorizacao, "@D", dataCompra, "@B", DateTime.Now);
+            Telas.Executar("INSERT INTO Historico..ProdComprasConv (CodEmpresa, CodPessoa, Autorizacao, CodProduto, Quant, PrecoTotal) VALUES (@E, @Cli, @A, @P, 2, 18)",
+                "@E", loja, "@Cli", cliente, "@A", autorizacao, "@P", produto);
+        }
+
+        [Fact]
+        public void Billing_pays_the_band_of_the_sale_discount_on_the_sold_total()
+        {
+            Telas.Executar("DELETE FROM DETNEW..ConfigGeral WHERE Chave_Cfg = 'W_ComissaoConvBaixado'; INSERT INTO DETNEW..ConfigGeral (Chave_Cfg, Valor_Cfg) VALUES ('W_ComissaoConvBaixado', '0')");
+            DataRow linha = Assert.Single(Consultar(1, "btnConsultar", "dgcComissaoFaturamento"));
+            Assert.Equal(vendedor, Convert.ToInt32(linha["NroVendedor_Cf"]));
+            Assert.Equal(18m, Convert.ToDecimal(linha["Total"]));
+            Assert.Equal(0.9m, Convert.ToDecimal(linha["Comissao"]));
+        }
+
+        [Fact]
+        public void Profit_pays_the_salesperson_percentage_on_sale_less_cost()
+        {
+            Telas.Executar("INSERT INTO DETNEW..ComissaoLucro (CodEmpresa, CodVendedor, CodPrecificacao, PercentComissao) VALUES (@E, @V, @G, 10)", "@E", loja, "@V", vendedor, "@G", precificacao);
+            DataRow linha = Assert.Single(Consultar(3, "btnConsultarComissaoLucro", "dgcComissaoLucro"));
+            Assert.Equal(18m, Convert.ToDecimal(linha["TotalVenda"]));
+            Assert.Equal(6m, Convert.ToDecimal(linha["Lucro"]));
+            Assert.Equal(0.6m, Convert.ToDecimal(linha["Comissao"]));
+        }
+
+        [Fact]
+        public void Discount_band_pays_the_percentage_of_the_salesperson_commission_group()
+        {
+            Telas.Executar("INSERT INTO DETNEW..GrupoComissao (CodGrupoComissao, DescricaoGrupoComissao) VALUES (@G, 'BALCAO')", "@G", precificacao);
+            Telas.Executar("INSERT INTO DETNEW..GrupoComissaoPrecificacaoFaixa (CodGrupoComissao, CodPrecificacao, FaixaDesconto, PercentualComissao) VALUES (@G, @G, 10, 4), (@G, @G, 20, 1)", "@G", precificacao);
+            DataRow linha = Assert.Single(Consultar(2, "btnConsultarComissaoVendedorFaixa", "dgcComissaoVendedorFaixa"));
+            Assert.Equal(10m, Convert.ToDecimal(linha["FaixaDesc"]));
+            Assert.Equal(18m, Convert.ToDecimal(linha["TotalVenda"]));
+            Assert.Equal(0.72m, Convert.ToDecimal(linha["Comissao"]));
+        }
+
+        [Fact]
+        public void Agreement_purchase_settled_within_sixty_days_pays_its_band()
+        {
+            ConvenioBaixado(DateTime.Now.AddDays(-30));
+            DataRow linha = Assert.Single(Consultar(4, "btnConsultartabComConvRecebidoSessentaDias", "dgcConvRecSessentaDias"));
+            Assert.Equal(18m, Convert.ToDecimal(linha["Total"]));
+            Assert.Equal(0.9m, Convert.ToDecimal(linha["Comissao"]));
+        }
+
+        [Fact]
+        public void Agreement_purchase_counts_on_its_settlement_date()
+        {
+            ConvenioBaixado(DateTime.Now.AddDays(-90));
+            DataRow linha = Assert.Single(Consultar(5, "btnConsultaConvDataRece", "dgcConvDataRece"));
+            Assert.Equal(18m, Convert.ToDecimal(linha["Total"]));
+            Assert.Equal(0.9m, Convert.ToDecimal(linha["Comissao"]));
+        }
+    }
+}
