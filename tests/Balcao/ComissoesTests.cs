@@ -35,18 +35,31 @@ namespace Tests.Balcao
                 "VALUES (@E, @C, 1, @D, @Cli, 'F', @P, 2, 18, @V, 9, 10, @G)", "@E", loja, "@C", cupom, "@D", DateTime.Now, "@Cli", cliente, "@P", produto, "@V", vendedor, "@G", precificacao);
         }
 
-        /// <summary>Opens the screen on the report kind, runs the tab's query for today and gives its grid's rows.</summary>
-        private DataRow[] Consultar(int tipoComissao, string botao, string grade)
+        /// <summary>Opens the screen on the report kind, runs the tab's query (for today unless told) and gives its grid's rows.</summary>
+        private DataRow[] Consultar(int tipoComissao, string botao, string grade, Action<FrmTabComissoes> antes = null)
+        {
+            using (var atendente = Abrir(tipoComissao, out FrmTabComissoes tela))
+            using (tela)
+            {
+                antes?.Invoke(tela);
+                Telas.Campo<SimpleButton>(tela, botao).PerformClick();
+                Mensagens = atendente.Mensagens;
+                if (antes == null) Assert.False(atendente.Mensagens.Any(), string.Join(Environment.NewLine, atendente.Mensagens));
+                var tabela = (DataTable)Telas.Campo<GridControl>(tela, grade).DataSource;
+                return tabela == null ? new DataRow[0] : tabela.Rows.Cast<DataRow>().ToArray();
+            }
+        }
+
+        /// <summary>The messages that the last query showed.</summary>
+        private System.Collections.Generic.List<string> Mensagens;
+
+        private Atendente Abrir(int tipoComissao, out FrmTabComissoes tela)
         {
             Telas.Executar("DELETE FROM SoldarenNEW..ConfigGeral WHERE Chave_Cfg = 'W_TIPOCOMISSAOHABIL'; INSERT INTO SoldarenNEW..ConfigGeral (Chave_Cfg, Valor_Cfg) VALUES ('W_TIPOCOMISSAOHABIL', @T)", "@T", tipoComissao.ToString());
-            using (var atendente = new Atendente())
-            using (var tela = new FrmTabComissoes(vendedor, loja))
-            {
-                tela.Show();
-                Telas.Campo<SimpleButton>(tela, botao).PerformClick();
-                Assert.False(atendente.Mensagens.Any(), string.Join(Environment.NewLine, atendente.Mensagens));
-                return ((DataTable)Telas.Campo<GridControl>(tela, grade).DataSource).Rows.Cast<DataRow>().ToArray();
-            }
+            var atendente = new Atendente();
+            tela = new FrmTabComissoes(vendedor, loja);
+            tela.Show();
+            return atendente;
         }
 
         /// <summary>The sale made on that day from a pre-sale (its list price kept) as an agreement purchase (paid with form 4, the authorisation on the coupon) settled today.</summary>
@@ -109,6 +122,43 @@ namespace Tests.Balcao
             DataRow linha = Assert.Single(Consultar(5, "btnConsultaConvDataRece", "dgcConvDataRece"));
             Assert.Equal(18m, Convert.ToDecimal(linha["Total"]));
             Assert.Equal(0.9m, Convert.ToDecimal(linha["Comissao"]));
+        }
+
+        [Fact]
+        public void Agreement_purchase_settled_after_sixty_days_earns_nothing_in_the_sixty_day_report()
+        {
+            ConvenioBaixado(DateTime.Now.AddDays(-90));
+            Assert.Empty(Consultar(4, "btnConsultartabComConvRecebidoSessentaDias", "dgcConvRecSessentaDias"));
+        }
+
+        [Fact]
+        public void Sale_to_a_member_of_an_excepted_agreement_earns_no_commission()
+        {
+            int convenio = BancoEvveTia.NovoCodigo();
+            Telas.Executar("INSERT INTO DETNEW..Conveniados (CodPessoa, CodConvenio) VALUES (@Cli, @C)", "@Cli", cliente, "@C", convenio);
+            Telas.Executar("INSERT INTO Historico..ExcessoesConvenio (CodConvenio) VALUES (@C)", "@C", convenio);
+            Telas.Executar("DELETE FROM DETNEW..ConfigGeral WHERE Chave_Cfg = 'W_ComissaoConvBaixado'; INSERT INTO DETNEW..ConfigGeral (Chave_Cfg, Valor_Cfg) VALUES ('W_ComissaoConvBaixado', '0')");
+            Assert.Empty(Consultar(1, "btnConsultar", "dgcComissaoFaturamento"));
+        }
+
+        [Fact]
+        public void A_final_date_before_the_initial_one_is_refused_without_a_query()
+        {
+            DataRow[] linhas = Consultar(3, "btnConsultarComissaoLucro", "dgcComissaoLucro",
+                tela => Telas.Campo<DateEdit>(tela, "dtFinalComissaoLucro").EditValue = DateTime.Today.AddDays(-1));
+            Assert.Empty(linhas);
+            Assert.Contains(Mensagens, m => m.StartsWith("DATA INVÁLIDA"));
+        }
+
+        [Fact]
+        public void An_unknown_commission_kind_shows_no_report()
+        {
+            using (var atendente = Abrir(9, out FrmTabComissoes tela))
+            using (tela)
+            {
+                Assert.Contains(atendente.Mensagens, m => m.StartsWith("PARAMETRO DO TIPO DE COMISSÃO INVÁLIDO"));
+                Assert.Equal(0, Telas.Campo<DevExpress.XtraTab.XtraTabControl>(tela, "xtraTabControl1").TabCount);
+            }
         }
     }
 }
