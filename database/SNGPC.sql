@@ -149,3 +149,8 @@ CREATE TABLE DCB (
 
 -- The site's first user: admin / admin (SHA1, as Default.aspx hashes it), store 1.
 INSERT INTO Usuarios (Login_Usr, Senha_Usr, Loja_Usr) VALUES ('admin', 'D0-33-E2-2A-E3-48-AE-B5-66-0F-C2-14-0A-EC-35-85-0C-4D-A9-97', 1);
+
+CREATE TABLE Prod_CadAnvisa (
+    MsProd_anv varchar(13) NOT NULL,
+    ClasseTer_anv tinyint NULL
+);

@@ -679,7 +679,7 @@ partial class Session : IDisposable
                     attempt--;
                     continue;
                 }
-                if (unions++ < 10 && UnionConverte(e, ref sql)) { attempt--; continue; }
+                if (unions++ < 10 && (UnionConverte(e, ref sql) || CoalesceConverte(e, ref sql))) { attempt--; continue; }
                 if (attempt < 2 && tr.Params.Count > 0 && e.SqlState is "42883" or "42804" or "42P18" or "22P02" or "42725") continue;
                 if (Environment.GetEnvironmentVariable("SQLSERVER_TRACE") != null) Console.Error.WriteLine($"{e.MessageText}\n  in: {sql}");
                 throw;
@@ -880,5 +880,54 @@ partial class Session : IDisposable
     {
         try { pg?.Dispose(); } catch { }
         try { client?.Close(); } catch { }
+    }
+
+    /// <summary>COALESCE over text and a number or date: SQL Server converts the text to the other type
+    /// (type precedence), PostgreSQL refuses. The text argument that PostgreSQL points at, or the text
+    /// arguments before the one it points at, are cast to the other type, and the statement runs again.</summary>
+    static bool CoalesceConverte(PostgresException e, ref string sql)
+    {
+        const string texto = "(citext|text|character varying)";
+        var depois = System.Text.RegularExpressions.Regex.Match(e.MessageText, "^COALESCE types (.+) and " + texto + " cannot be matched$");
+        var antes = System.Text.RegularExpressions.Regex.Match(e.MessageText, "^COALESCE types " + texto + " and (.+) cannot be matched$");
+        if (e.SqlState != "42804" || e.Position < 1 || e.Position > sql.Length || !depois.Success && !antes.Success) return false;
+        int inicio = e.Position - 1, nivel = 0;
+        if (depois.Success)
+        {
+            int fim = inicio;
+            for (; fim < sql.Length; fim++)
+            {
+                char c = sql[fim];
+                if (c == '\'') { fim = sql.IndexOf('\'', fim + 1); if (fim < 0) return false; }
+                else if (c == '(') nivel++;
+                else if (c == ')' && nivel-- == 0 || c == ',' && nivel == 0) break;
+            }
+            sql = sql.Substring(0, inicio) + "CAST(" + sql.Substring(inicio, fim - inicio) + " AS " + depois.Groups[1].Value + ")" + sql.Substring(fim);
+            return true;
+        }
+        // The call's opening parenthesis, walking back over the arguments before the one pointed at.
+        int abre = -1;
+        for (int i = inicio - 1; i >= 0 && abre < 0; i--)
+        {
+            char c = sql[i];
+            if (c == '\'') { i = sql.LastIndexOf('\'', i - 1); if (i < 0) return false; }
+            else if (c == ')') nivel++;
+            else if (c == '(' && nivel-- == 0) abre = i;
+        }
+        if (abre < 0) return false;
+        var argumentos = new List<string>();
+        int de = abre + 1;
+        nivel = 0;
+        for (int i = de; i < inicio; i++)
+        {
+            char c = sql[i];
+            if (c == '\'') { i = sql.IndexOf('\'', i + 1); if (i < 0) return false; }
+            else if (c == '(') nivel++;
+            else if (c == ')') nivel--;
+            else if (c == ',' && nivel == 0) { argumentos.Add(sql.Substring(de, i - de).Trim()); de = i + 1; }
+        }
+        if (argumentos.Count == 0) return false;
+        sql = sql.Substring(0, abre + 1) + string.Join(", ", argumentos.Select(a => "CAST(" + a + " AS " + antes.Groups[2].Value + ")")) + ", " + sql.Substring(inicio);
+        return true;
     }
 }

@@ -450,6 +450,24 @@ namespace Balcao.SNGPC
 
         #endregion
 
+        public void CarregarNotaEntrada()
+        {
+            if (!ph.Controls.Contains(UcMovimentacaoEntradaNFeSngpc.Instancia))
+            {
+                ph.Controls.Add(UcMovimentacaoEntradaNFeSngpc.Instancia);
+                UcMovimentacaoEntradaNFeSngpc.Instancia.Dock = System.Windows.Forms.DockStyle.Fill;
+            }
+            UcMovimentacaoEntradaNFeSngpc.Instancia.BringToFront();
+        }
 
+        public void CarregarOutrasSaida()
+        {
+            if (!ph.Controls.Contains(UcMovimentacaoOutrasSaidas.Instancia))
+            {
+                ph.Controls.Add(UcMovimentacaoOutrasSaidas.Instancia);
+                UcMovimentacaoOutrasSaidas.Instancia.Dock = System.Windows.Forms.DockStyle.Fill;
+            }
+            UcMovimentacaoOutrasSaidas.Instancia.BringToFront();
+        }
     }
 }

@@ -23,6 +23,23 @@ namespace Tests.Balcao.Sngpc
     [Collection("SNGPC")]
     public class HostSngpcTests : TelaTeste
     {
+        [Fact]
+        public void The_hub_ribbon_shows_the_controlled_products_in_its_panel_and_closing_the_hub_drops_its_panels()
+        {
+            SngpcFixture.Produto(9031, "1234567890131");
+            var hub = FrmHostUserControler.Instancia;
+            hub.Show();
+            Telas.Campo<BarButtonItem>(hub, "btnInformacaoProdutos").PerformClick();
+
+            var painel = Assert.IsType<UcGridProdutoSngpc>(Telas.Campo<Panel>(hub, "ph").Controls.Cast<Control>().Single());
+            ProdutoModel produto = ((List<ProdutoModel>)painel.dgcProdutos.DataSource).Single(p => p.Codigo == "9031");
+            Assert.Equal("1234567890131", produto.Ms);
+
+            hub.Close();
+            Assert.Null(FrmHostUserControler._instancia);
+            Assert.Null(UcGridProdutoSngpc._instancia);
+        }
+
         private static void Escanear(FrmAdicionarProdutosTransf tela, long produto, int vezes)
         {
             for (int i = 0; i < vezes; i++)
@@ -74,6 +91,67 @@ namespace Tests.Balcao.Sngpc
                     Geral.Loja = 1;
                 }
                 Assert.Equal(new[] { "A TRANSFERÊNCIA NÃO ESTÁ AGUARDANDO CONFERÊNCIA DESTA LOJA." }, atendente.Mensagens);
+            }
+        }
+
+        /// <summary>A store with an inventory, whose last file ended <paramref name="dias"/> days ago, with one entry note since.</summary>
+        private static UcEnviarArquivoSngpc Periodo(int loja, int dias, Form janela)
+        {
+            SngpcFixture.Limpar(loja);
+            SngpcFixture.Produto(9041, "1234567890125");
+            SngpcFixture.Sql("INSERT INTO SNGPC..Responsavel (Loja_Resp, CPF_Resp, Senha_Resp, Email_Resp, CNPJEmp_Resp) VALUES (@p0, '12345678901', 'sngpc123', 'farmaceutico@farmacia.com.br', '12345678000195')", loja);
+            SngpcFixture.Sql("INSERT INTO SNGPC..Controle (Loja_Ctr, DataIni_Ctr, DataFim_Ctr, Status_Ctr, Hash_Ctr, Mensagem_Ctr) VALUES (@p0, @p1, @p2, 2, 'anterior', '')", loja, DateTime.Today.AddDays(-dias - 7), DateTime.Today.AddDays(-dias));
+            SngpcFixture.Sql("INSERT INTO SNGPC..Inventario (Loja_Inv, Numero_Inv, Data_Inv, CodProduto_Inv, Lote_Inv, Quantidade_Inv, Status_Inv, NumRegistroMs_Inv) VALUES (@p0, 1, @p1, 9041, 'A1', 5, 1, '1234567890125')", loja, DateTime.Today.AddDays(-30));
+            SngpcFixture.Sql("INSERT INTO SNGPC..Prod_Estoque (Loja_Est, CodProd_Est, Lote_Est, Quantidade_Est, NumRegistroMs_Est) VALUES (@p0, 9041, 'A1', 17, '1234567890125')", loja);
+            SngpcFixture.Sql("DELETE FROM DETNEW..Pessoa WHERE CodPessoa = 9010; INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, Cpf) VALUES (9010, 'DISTRIBUIDORA', '11222333000181')");
+            SngpcFixture.Sql("INSERT INTO SNGPC..Notas (Loja_Not, Id_Not, Numero_Not, Fornecedor_Not, Data_Not, TipoOper_Not, Chave_Not) VALUES (@p0, 90041, 88, 9010, @p1, 1, '')", loja, DateTime.Today.AddDays(-3));
+            SngpcFixture.Sql("INSERT INTO SNGPC..Movimentacoes (Loja_Mov, Id_Mov, Tipo_Mov, Data_Mov, NumDocumento_Mov, CodProd_Mov, Lote_Mov, Quantidade_Mov, Status_Mov, AConfirm_Mov, NumRegistroMs_Mov) VALUES (@p0, 90041, 1, @p1, 90041, 9041, 'A1', 12, 0, 0, '1234567890125')", loja, DateTime.Today.AddDays(-3));
+            Geral.Loja = loja;
+            Geral.WsSn.Url = SngpcFixture.Site + "Ws/WsSNGPC.asmx";
+            UcEnviarArquivoSngpc._instancia = null;
+            janela.Controls.Add(UcEnviarArquivoSngpc.Instancia);
+            janela.Show();
+            return UcEnviarArquivoSngpc.Instancia;
+        }
+
+        [Fact]
+        public void The_file_of_the_week_after_the_last_one_goes_to_ANVISA_and_its_checked_return_is_accepted()
+        {
+            using (var atendente = new Atendente())
+            using (var janela = new Form())
+            {
+                UcEnviarArquivoSngpc tela = Periodo(41, 8, janela);
+                Assert.Equal(DateTime.Today.AddDays(-8), Telas.Campo<DateEdit>(tela, "txtDataInicial").DateTime.Date);
+                Telas.Acionar(tela, "btnEnviar_ItemClick", null, null);
+                Assert.Equal(new[] { "ARQUIVO ENVIADO COM SUCESSO" }, atendente.Mensagens);
+
+                tela.Fechar();
+                tela = UcEnviarArquivoSngpc.Instancia;
+                janela.Controls.Add(tela);
+                Telas.Acionar(tela, "btnBuscarRetorno_ItemClick", null, null);
+                var arquivos = (List<ArquivoSnModel>)Telas.Campo<DevExpress.XtraGrid.GridControl>(tela, "dgcRetornoValidacaoAnvisa").DataSource;
+                ArquivoSnModel enviado = arquivos.Single(a => a.Hash != "anterior");
+                Assert.Equal("SIM", enviado.Aceito);
+
+                var grade = Telas.Campo<GridView>(tela, "dgvRetornoValidacaoAnvisa");
+                grade.FocusedRowHandle = arquivos.IndexOf(enviado);
+                Telas.Acionar(tela, "btnConfirmarRetornoArquivo_ButtonClick", null, null);
+                Assert.Equal(2, Convert.ToInt32(SngpcFixture.Sql("SELECT Status_Ctr FROM SNGPC..Controle WHERE Loja_Ctr = 41 AND Hash_Ctr = @p0", enviado.Hash)));
+                Geral.Loja = 1;
+            }
+        }
+
+        [Fact]
+        public void A_period_longer_than_seven_days_is_not_sent()
+        {
+            using (var atendente = new Atendente())
+            using (var janela = new Form())
+            {
+                UcEnviarArquivoSngpc tela = Periodo(42, 12, janela);
+                Telas.Acionar(tela, "btnEnviar_ItemClick", null, null);
+                Geral.Loja = 1;
+                Assert.Equal(new[] { "O PERIODO NÃO DEVE SER MAIOR QUE 7 DIAS" }, atendente.Mensagens);
+                Assert.Equal(1, Convert.ToInt32(SngpcFixture.Sql("SELECT COUNT(*) FROM SNGPC..Controle WHERE Loja_Ctr = 42")));
             }
         }
     }
