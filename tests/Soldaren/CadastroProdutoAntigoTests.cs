@@ -1,14 +1,18 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DalviZa.Db;
 using DevComponents.DotNetBar;
 using DevExpress.XtraEditors;
+using EvveTia.Classes.Notas;
+using EvveTia.Classes.Produtos;
 using Soldaren.Geral;
 using Soldaren.Produtos;
+using Tests.Balcao.Notas;
 using Tests.EvveTia;
 using Xunit;
 using static Tests.Soldaren.CadastrosTests;
@@ -81,6 +85,51 @@ namespace Tests.Soldaren
             var db = new DataBaseHelper();
             Assert.Equal(2, Convert.ToInt32(db.ExecuteScalar($"SELECT COUNT(*) FROM DETNEW..ProdPreco WHERE CodProduto = {codigo} AND PrecoVenda = 15")));
             Assert.Equal(1, Convert.ToInt32(db.ExecuteScalar($"SELECT COUNT(*) FROM HISTORICO..AlteracoesProd WHERE CodProduto = {codigo} AND DescCampo = 'PrecoVenda' AND ValorAntigo = '12' AND ValorNovo = '15' AND UsuarioAlt = 'TESTE'")));
+        }
+            [Fact]
+        public void The_entry_note_correlation_opens_the_register_from_Soldaren_exe_and_links_the_item_to_the_product_saved_there()
+        {
+            ProdutoCadastrado();
+            new DataBaseHelper().ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM DETNEW..ProdCstIcms WHERE Cst = '60') INSERT INTO DETNEW..ProdCstIcms (Cst, Descricao) VALUES ('60', 'COBRADO ANTERIORMENTE POR ST')");
+            using var banco = new NotasBanco();
+            string ean = "791" + banco.CodProduto.ToString().PadLeft(10, '0');
+            NfEntradaCab nota = NfEntradaCab.GetFindNFe(banco.NotaImportada(12, ean));
+            var mensagens = new List<string>();
+            string pasta = Environment.CurrentDirectory;
+            Ui.Run(() =>
+            {
+                CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+                Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+                var correlacao = new global::Balcao.Notas.frmNFCorrelacProd { CodPessoa = banco.CodFornecedor, ItensSemCorrelacao = NfEntradaItens.GetItensNfe(nota.NumLanc, nota.CodEmpresa) };
+                correlacao.Show();
+                var relogio = new System.Windows.Forms.Timer { Interval = 100 };
+                relogio.Tick += (s, e) =>
+                {
+                    Form cadastro = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().FullName == "Soldaren.Produtos.frmProduto");
+                    if (cadastro == null || Campo<TextEdit>(cadastro, "txtDescricaoProduto").Text != "DIPIRONA 500MG CX") return;
+                    relogio.Stop();
+                    Campo<TextEdit>(cadastro, "txtEmbVendaQtd").Text = "1";
+                    Campo<SuperTabControl>(cadastro, "tabControlCadProd").SelectedTabIndex = 1;
+                    Campo<TextEdit>(cadastro, "txtPrecoMaximo").Text = "6,00";
+                    Campo<TextEdit>(cadastro, "txtPrecoVenda").Text = "5,50";
+                    Campo<ButtonX>(cadastro, "btnCadLojaIncluir").PerformClick();
+                    Campo<ButtonItem>(cadastro, "btnGravarCadastro").RaiseClick();
+                };
+                relogio.Start();
+                using (Responder(mensagens))
+                    Invocar(correlacao, "btnCadastroProduto_Click", null, EventArgs.Empty);
+                relogio.Dispose();
+                correlacao.Dispose();
+                Environment.CurrentDirectory = pasta;
+                Thread.CurrentThread.CurrentCulture = cultura;
+            });
+            Assert.True(mensagens.Any(m => m.Contains("Cadastro Gravado com Sucesso")), string.Join(" | ", mensagens));
+            long codigo = NfEntradaItens.GetItensNfe(nota.NumLanc, nota.CodEmpresa).Single().CodProduto;
+            Assert.Equal("DIPIRONA 500MG CX", Produto.Buscar(codigo).DescricaoProduto);
+            ProdCorrelCodBarra ligacao = Assert.Single(ProdCorrelCodBarra.BuscaRelacoesCodProduto(codigo));
+            Assert.Equal(ean, ligacao.CodBarra);
+            Assert.Equal(banco.CodFornecedor, ligacao.CodPessoa);
         }
     }
 }

@@ -330,7 +330,7 @@ namespace Balcao.Notas
                 AppDomain tempDomain = AppDomain.CreateDomain("Temp");
                 System.Reflection.AssemblyName assName = System.Reflection.AssemblyName.GetAssemblyName(executableLocation);
                 var asm = tempDomain.Load(assName);
-                DevExpress.XtraEditors.XtraForm frm = (DevExpress.XtraEditors.XtraForm)asm.CreateInstance("Soldaren.Produtos.frmProduto");
+                Form frm = (Form)asm.CreateInstance("Soldaren.Produtos.frmProduto");
                 frm.MinimizeBox = false;
                 frm.MaximizeBox = false;
                 frm.StartPosition = FormStartPosition.CenterScreen;
@@ -436,10 +436,8 @@ namespace Balcao.Notas
             // CST 20 is looked up as CST 00, and any other CST is matched as is. When no entry
             // matches, FindIndex returns -1, which leaves the lookup with no selection.
             cmbCstIcms.ItemIndex = ((List<ProdCstIcms>)cmbCstIcms.Properties.DataSource).FindIndex(l => l.Cst == (nfItem.CST == "20" ? "00" : nfItem.CST));
-            var cmbStatusLoja = (DevExpress.XtraEditors.LookUpEdit)frm.Controls.Find("cmbStatusLoja", true).FirstOrDefault();
-            cmbStatusLoja.ItemIndex = 0;
-            var cmbStatusProd = (DevExpress.XtraEditors.LookUpEdit)frm.Controls.Find("cmbStatusProd", true).FirstOrDefault();
-            cmbStatusProd.ItemIndex = 0;
+            frm.Controls.Find("txtStatusLoja", true).FirstOrDefault().Text = "A";
+            frm.Controls.Find("txtStatusProd", true).FirstOrDefault().Text = "A";
             frm.Controls.Find("txtCodSecao", true).FirstOrDefault().Text = "0";
             var txtDataRecontagem = (DevExpress.XtraEditors.DateEdit)frm.Controls.Find("txtDataRecontagem", true).FirstOrDefault();
             // The recount date is prefilled as tomorrow.
