@@ -86,22 +86,31 @@ namespace Tests.Soldaren
             Assert.Equal(2, Convert.ToInt32(db.ExecuteScalar($"SELECT COUNT(*) FROM DETNEW..ProdPreco WHERE CodProduto = {codigo} AND PrecoVenda = 15")));
             Assert.Equal(1, Convert.ToInt32(db.ExecuteScalar($"SELECT COUNT(*) FROM HISTORICO..AlteracoesProd WHERE CodProduto = {codigo} AND DescCampo = 'PrecoVenda' AND ValorAntigo = '12' AND ValorNovo = '15' AND UsuarioAlt = 'TESTE'")));
         }
-            [Fact]
-        public void The_entry_note_correlation_opens_the_register_from_Soldaren_exe_and_links_the_item_to_the_product_saved_there()
+            /// <summary>002's and 020's correlation of entry-note items (SelroVia's when selroVia).</summary>
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void The_entry_note_correlation_opens_the_register_from_Soldaren_exe_and_links_the_item_to_the_product_saved_there(bool selroVia)
         {
             ProdutoCadastrado();
             new DataBaseHelper().ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM DETNEW..ProdCstIcms WHERE Cst = '60') INSERT INTO DETNEW..ProdCstIcms (Cst, Descricao) VALUES ('60', 'COBRADO ANTERIORMENTE POR ST')");
-            using var banco = new NotasBanco();
-            string ean = "791" + banco.CodProduto.ToString().PadLeft(10, '0');
-            NfEntradaCab nota = NfEntradaCab.GetFindNFe(banco.NotaImportada(12, ean));
             var mensagens = new List<string>();
-            string pasta = Environment.CurrentDirectory;
+            string pasta = Environment.CurrentDirectory, ean = null;
+            NotasBanco banco = null;
+            NfEntradaCab nota = null;
+            // on the UI thread, which the other screens' tests share, as the store that the note's bank sets is global
             Ui.Run(() =>
             {
+                banco = new NotasBanco();
+                ean = "791" + banco.CodProduto.ToString().PadLeft(10, '0');
+                nota = NfEntradaCab.GetFindNFe(banco.NotaImportada(12, ean));
                 CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
                 Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
-                var correlacao = new global::Balcao.Notas.frmNFCorrelacProd { CodPessoa = banco.CodFornecedor, ItensSemCorrelacao = NfEntradaItens.GetItensNfe(nota.NumLanc, nota.CodEmpresa) };
+                List<NfEntradaItens> itens = NfEntradaItens.GetItensNfe(nota.NumLanc, nota.CodEmpresa);
+                Form correlacao = selroVia
+                    ? new global::SelroVia._FormsProdutos._Produtos.frmNFCorrelacProd(true) { CodPessoa = banco.CodFornecedor, ItensSemCorrelacao = itens }
+                    : new global::Balcao.Notas.frmNFCorrelacProd { CodPessoa = banco.CodFornecedor, ItensSemCorrelacao = itens };
                 correlacao.Show();
                 var relogio = new System.Windows.Forms.Timer { Interval = 100 };
                 relogio.Tick += (s, e) =>
@@ -122,6 +131,7 @@ namespace Tests.Soldaren
                 relogio.Dispose();
                 correlacao.Dispose();
                 Environment.CurrentDirectory = pasta;
+                banco.Dispose();
                 Thread.CurrentThread.CurrentCulture = cultura;
             });
             Assert.True(mensagens.Any(m => m.Contains("Cadastro Gravado com Sucesso")), string.Join(" | ", mensagens));

@@ -309,7 +309,7 @@ namespace SelroVia._FormsProdutos._Produtos
 
                 // CreateInstance returns null when the type name is not found, so a renamed form
                 // makes the button silently do nothing.
-                var form = (XtraForm)reflectionTest.CreateInstance("Soldaren.Produtos.frmProdutoAntigo");
+                var form = (Form)reflectionTest.CreateInstance("Soldaren.Produtos.frmProduto");
                 if (form != null)
                 {
                     form.MinimizeBox = false;
@@ -439,8 +439,8 @@ namespace SelroVia._FormsProdutos._Produtos
             // item selected.
             cmbCstIcms.ItemIndex = ((List<ProdCstIcms>)cmbCstIcms.Properties.DataSource).FindIndex(l => l.Cst == (nfItem.CST == "20" ? "00" : nfItem.CST));
 
-            ((LookUpEdit)frm.Controls.Find("cmbStatusLoja", true).FirstOrDefault()).ItemIndex = 0;
-            ((LookUpEdit)frm.Controls.Find("cmbStatusProd", true).FirstOrDefault()).ItemIndex = 0;
+            frm.Controls.Find("txtStatusLoja", true).FirstOrDefault().Text = "A";
+            frm.Controls.Find("txtStatusProd", true).FirstOrDefault().Text = "A";
 
             frm.Controls.Find("txtCodSecao", true).FirstOrDefault().Text = "0";
             ((DevExpress.XtraEditors.DateEdit)frm.Controls.Find("txtDataRecontagem", true).FirstOrDefault()).DateTime = DateTime.Now.AddDays(1);
