@@ -275,7 +275,7 @@ class Translator
         return UnionTypes ? TypedUnion(r) : r;
     }
 
-    static readonly string[] Precedence = { "boolean", "uuid", "smallint", "integer", "bigint", "numeric", "real", "double precision",
+    static readonly string[] Precedence = { "uuid", "boolean", "smallint", "integer", "bigint", "numeric", "real", "double precision",
         "time without time zone", "date", "timestamp without time zone", "timestamp with time zone" };
 
     /// <summary>A column that is text in one UNION branch and a number or date in another: SQL Server converts the text to
