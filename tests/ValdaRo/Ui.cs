@@ -24,16 +24,18 @@ namespace Tests.ValdaRo
         public static void Run(Action body)
         {
             Exception error = null;
-            using (ManualResetEventSlim done = new ManualResetEventSlim())
+            // Not disposed: a body that outlives its wait still sets them.
+            var started = new ManualResetEventSlim();
+            var done = new ManualResetEventSlim();
+            Queue.Add(() =>
             {
-                Queue.Add(() =>
-                {
-                    try { body(); }
-                    catch (Exception e) { error = e; }
-                    finally { done.Set(); }
-                });
-                if (!done.Wait(TimeSpan.FromSeconds(60))) throw new TimeoutException("UI test body did not finish");
-            }
+                started.Set();
+                try { body(); }
+                catch (Exception e) { error = e; }
+                finally { done.Set(); }
+            });
+            // The minute counts from the body's start: bodies of other tests may run before it.
+            if (!started.Wait(TimeSpan.FromMinutes(15)) || !done.Wait(TimeSpan.FromSeconds(60))) throw new TimeoutException("UI test body did not finish");
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
     }
