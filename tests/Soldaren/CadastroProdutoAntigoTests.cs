@@ -77,6 +77,13 @@ namespace Tests.Soldaren
                     Campo<DateEdit>(tela, "txtDataRecontagem").DateTime = DateTime.Today.AddDays(1);
                     Campo<ButtonX>(tela, "btnCadLojaAlterar").PerformClick();
                     Campo<ButtonItem>(tela, "btnGravarCadastro").RaiseClick();
+
+                    // the change shows in the product's history of alterations
+                    Invocar(tela, "txtPesquisaProduto_KeyPress", pesquisa, new KeyPressEventArgs('\r'));
+                    Campo<SuperTabItem>(tela, "superTabItem2").RaiseClick();
+                    Campo<ButtonX>(tela, "btnConsultarAlt").PerformClick();
+                    var historico = (System.Data.DataTable)Campo<Janus.Windows.GridEX.GridEX>(tela, "dgHistAlteracoes").DataSource;
+                    Assert.Contains(historico.Rows.Cast<System.Data.DataRow>(), r => (string)r["DescCampo"] == "PrecoVenda" && (string)r["ValorNovo"] == "15");
                 }
                 tela.Dispose();
                 Thread.CurrentThread.CurrentCulture = cultura;
@@ -86,7 +93,40 @@ namespace Tests.Soldaren
             Assert.Equal(2, Convert.ToInt32(db.ExecuteScalar($"SELECT COUNT(*) FROM DETNEW..ProdPreco WHERE CodProduto = {codigo} AND PrecoVenda = 15")));
             Assert.Equal(1, Convert.ToInt32(db.ExecuteScalar($"SELECT COUNT(*) FROM HISTORICO..AlteracoesProd WHERE CodProduto = {codigo} AND DescCampo = 'PrecoVenda' AND ValorAntigo = '12' AND ValorNovo = '15' AND UsuarioAlt = 'TESTE'")));
         }
-            /// <summary>002's and 020's correlation of entry-note items (SelroVia's when selroVia).</summary>
+            [Fact]
+        public void The_register_refuses_a_barcode_of_another_product_and_a_maximum_price_below_the_cost()
+        {
+            long codigo = ProdutoCadastrado(), outro = ProdutoCadastrado();
+            var mensagens = new List<string>();
+            Ui.Run(() =>
+            {
+                CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+                var tela = new frmProduto();
+                tela.Show();
+                using (Responder(mensagens))
+                {
+                    var pesquisa = Campo<TextBoxItem>(tela, "txtPesquisaProduto");
+                    pesquisa.Text = codigo.ToString();
+                    Invocar(tela, "txtPesquisaProduto_KeyPress", pesquisa, new KeyPressEventArgs('\r'));
+                    Campo<ButtonEdit>(tela, "txtCodBarra").Text = $"789{outro:D10}";
+                    Campo<ButtonItem>(tela, "btnGravarCadastro").RaiseClick();
+                    Assert.Contains(mensagens, m => m.Contains("Código de Barra já foi Cadastrado no Código Produto " + outro));
+
+                    Campo<SuperTabItem>(tela, "tabDadosLoja").RaiseClick();
+                    Campo<TextEdit>(tela, "txtPrecoMaximo").Text = "5,00";
+                    Campo<DateEdit>(tela, "txtDataRecontagem").DateTime = DateTime.Today.AddDays(1);
+                    Campo<ButtonX>(tela, "btnCadLojaAlterar").PerformClick();
+                    Assert.Contains(mensagens, m => m.Contains("Preço Máximo não pode ser menor que Preço Fábrica/Custo"));
+                }
+                tela.Dispose();
+                Thread.CurrentThread.CurrentCulture = cultura;
+            });
+            Assert.DoesNotContain(mensagens, m => m.Contains("Cadastro Gravado com Sucesso"));
+            Assert.Equal($"789{codigo:D10}", new DataBaseHelper().ExecuteScalar($"SELECT CodBarra FROM DETNEW..Produto WHERE CodProduto = {codigo}"));
+        }
+
+        /// <summary>002's and 020's correlation of entry-note items (SelroVia's when selroVia).</summary>
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
