@@ -299,7 +299,7 @@ namespace Soldaren
 
         private void button1_Click(object sender, EventArgs e)
         {
-            SelroVia._FormsProdutos._Cadastro.frmProduto frm = new SelroVia._FormsProdutos._Cadastro.frmProduto();
+            Soldaren.Produtos.frmProduto frm = new Soldaren.Produtos.frmProduto();
             frm.Show();
         }
 

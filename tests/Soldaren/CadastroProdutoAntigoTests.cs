@@ -62,7 +62,7 @@ namespace Tests.Soldaren
                 CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
                 Controle.LoginAtual = "TESTE";
-                var tela = new frmProduto();
+                var tela = (frmProduto)Controle.AbrirForm("Soldaren.Produtos.frmProduto"); // as frmMdiFacil's and FrmPrincipal's menus open it
                 tela.Show();
                 using (Responder(mensagens))
                 {
@@ -85,7 +85,7 @@ namespace Tests.Soldaren
                     var historico = (System.Data.DataTable)Campo<Janus.Windows.GridEX.GridEX>(tela, "dgHistAlteracoes").DataSource;
                     Assert.Contains(historico.Rows.Cast<System.Data.DataRow>(), r => (string)r["DescCampo"] == "PrecoVenda" && (string)r["ValorNovo"] == "15");
                 }
-                tela.Dispose();
+                tela.Close();
                 Thread.CurrentThread.CurrentCulture = cultura;
             });
             Assert.Contains(mensagens, m => m.Contains("Cadastro Gravado com Sucesso"));

@@ -109,9 +109,9 @@ namespace Soldaren.Geral
 
         /// <summary>
         /// Reads the Control's private event list by reflection, looking up the static key field
-        /// named "Event" + Evento. It returns true when any handler is attached. The event name
-        /// must match a private field such as EventKeyPress, otherwise GetField returns null and
-        /// GetValue throws.
+        /// named "Event" + Evento (Evento + "Event" on Mono). It returns true when any handler is
+        /// attached. The event name must match a private field such as EventKeyPress (KeyPressEvent
+        /// on Mono), otherwise GetField returns null and GetValue throws.
         /// </summary>
         private static bool EventoExiste(Control c, string Evento)
         {
@@ -126,10 +126,10 @@ namespace Soldaren.Geral
             GetValue(c, null) as System.ComponentModel.EventHandlerList;
 
             //busca o campo do evento passado
-            object o = typeof(Control).
+            object o = (typeof(Control).
                 GetField("Event" + Evento,
                 System.Reflection.BindingFlags.NonPublic |
-                System.Reflection.BindingFlags.Static).
+                System.Reflection.BindingFlags.Static) ?? typeof(Control).GetField(Evento + "Event", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)).
                 GetValue(c);
 
             //retorna o delegate para esse evento
