@@ -88,6 +88,55 @@ namespace Tests.Balcao
         }
 
         [Fact]
+        public void Dispatching_takes_the_quantity_from_the_origin_under_a_shipment_number_and_receiving_adds_it_to_the_destination()
+        {
+            long produto = Produto("DESPACHADO", 10, 8);
+            int outra = BancoEvveTia.NovoCodigo();
+            Sql("INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial) SELECT 1, 'FARMACIA CENTRO' WHERE NOT EXISTS (SELECT 1 FROM DETNEW..EmpresaNf WHERE CodEmpresa = 1)");
+            Sql("INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial) VALUES (@p0, 'FILIAL')", outra);
+            var ida = new global::EvveTia.Classes.Geral.Transferencia { CodOrigem = 1, CodDestino = outra, CodProduto = produto, DescricaoProduto = "DESPACHADO", Quantidade = 3, Status = 1 };
+            var volta = new global::EvveTia.Classes.Geral.Transferencia { CodOrigem = outra, CodDestino = 1, CodProduto = produto, DescricaoProduto = "DESPACHADO", Quantidade = 2, Status = 2 };
+            global::EvveTia.Classes.Geral.Transferencia.Inserir(ida);
+            global::EvveTia.Classes.Geral.Transferencia.Inserir(volta);
+            using (var tela = new global::Balcao.FrmTransferencia())
+            using (var atendente = new Tests.SelroVia.ChamadasComunsTests.Atendente("btnSim"))
+            {
+                tela.Show();
+                Passo(tela, 1, outra, 1, "tolDespachar");
+                Assert.Equal(-3, Estoque(produto));
+                Passo(tela, outra, 1, 2, "tolReceber");
+                Assert.Equal(-1, Estoque(produto));
+            }
+            var despachada = global::EvveTia.Classes.Geral.Transferencia.Buscar(1, outra, ida.Id, produto);
+            Assert.Equal(2, despachada.Status);
+            Assert.True(despachada.Remessa > 0);
+            Assert.Equal(3, global::EvveTia.Classes.Geral.Transferencia.Buscar(outra, 1, volta.Id, produto).Status);
+        }
+
+        /// <summary>Lists the transfers between the stores in the status, checks them and confirms the step of the action menu.</summary>
+        private static void Passo(global::Balcao.FrmTransferencia tela, int origem, int destino, int status, string acao)
+        {
+            Campo<ComboBox>(tela, "cmbOrigem").SelectedValue = origem;
+            Campo<ComboBox>(tela, "cmbDestino").SelectedValue = destino;
+            Campo<ComboBox>(tela, "cmbStatus").SelectedIndex = status + 1;
+            Campo<Janus.Windows.GridEX.GridEX>(tela, "dgTransferencias").CheckAllRecords();
+            Campo<ToolStripDropDownButton>(tela, "tolAcao").PerformClick();
+            Campo<ToolStripMenuItem>(tela, acao).PerformClick();
+            Campo<Button>(tela, "cmdOk").PerformClick();
+        }
+
+        private static int Estoque(long produto)
+        {
+            using (var conexao = new SqlConnection("Data Source=127.0.0.1,1433;Initial Catalog=DetNew;User ID=sa;Password=sa"))
+            using (var comando = new SqlCommand("SELECT COALESCE(SUM(Quantidade), 0) FROM DETNEW..ProdEstoque WHERE CodProduto = @p0 AND CodEmpresa = 1", conexao))
+            {
+                comando.Parameters.AddWithValue("@p0", produto);
+                conexao.Open();
+                return Convert.ToInt32(comando.ExecuteScalar());
+            }
+        }
+
+        [Fact]
         public void An_authorisation_typed_by_NSU_with_its_items_by_barcode_is_cancelled_on_the_PBM_server()
         {
             long produto = Produto("CANCELADO", 10, 8);
