@@ -86,6 +86,16 @@ namespace Tests.Balcao
         }
 
         [Fact]
+        public void A_sale_without_its_list_price_and_pricing_group_gets_them_from_the_product_before_the_band_is_found()
+        {
+            Telas.Executar("UPDATE CAIXA..CupomFiscal SET PrecoCad_cf = 0, CodPrecificacao_cf = NULL WHERE CodEmpresa_cf = @E", "@E", loja);
+            Telas.Executar("DELETE FROM DETNEW..ConfigGeral WHERE Chave_Cfg = 'W_ComissaoConvBaixado'; INSERT INTO DETNEW..ConfigGeral (Chave_Cfg, Valor_Cfg) VALUES ('W_ComissaoConvBaixado', '0')");
+            Assert.Equal(0.9m, Convert.ToDecimal(Assert.Single(Consultar(1, "btnConsultar", "dgcComissaoFaturamento"))["Comissao"]));
+            Assert.Equal(10.0, Convert.ToDouble(Telas.Valor("SELECT PrecoCad_cf FROM CAIXA..CupomFiscal WHERE CodEmpresa_cf = @E", "@E", loja)));
+            Assert.Equal(precificacao, Convert.ToInt32(Telas.Valor("SELECT CodPrecificacao_cf FROM CAIXA..CupomFiscal WHERE CodEmpresa_cf = @E", "@E", loja)));
+        }
+
+        [Fact]
         public void Profit_pays_the_salesperson_percentage_on_sale_less_cost()
         {
             Telas.Executar("INSERT INTO DETNEW..ComissaoLucro (CodEmpresa, CodVendedor, CodPrecificacao, PercentComissao) VALUES (@E, @V, @G, 10)", "@E", loja, "@V", vendedor, "@G", precificacao);
