@@ -222,6 +222,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     CustomRowFilter(this, e);
                     if (e.Handled && !e.Visible) continue;
                 }
+                if (autoFilter.Any(f => !ListSourceHelper.ValuesEqual(GetListValue(i, f.Key), f.Value))) continue;
                 if (findText.Length > 0 && !findColumns.Any(c => GetDisplayText(row, i, c).IndexOf(findText, StringComparison.CurrentCultureIgnoreCase) >= 0)) continue;
                 order.Add(i);
             }
@@ -308,6 +309,7 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>Writes a cell's value to the data source and raises CellValueChanged.</summary>
         public void SetRowCellValue(int rowHandle, GridColumn column, object value)
         {
+            if (column != null && rowHandle == GridControl.AutoFilterRowHandle) { autoFilter[column] = value; Rebuild(true); return; }
             if (column == null || !IsValidRowHandle(rowHandle)) return;
             int listIndex = order[rowHandle];
             var row = source[listIndex];
@@ -397,7 +399,9 @@ namespace DevExpress.XtraGrid.Views.Base
             SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs(action, rowHandle));
         }
         // ---- filter, sort, find ----
-        public string ActiveFilterString { get => activeFilter; set { activeFilter = value ?? ""; Rebuild(true); ColumnFilterChanged?.Invoke(this, EventArgs.Empty); } }
+        /// <summary>The values typed in the auto-filter row: a row shows when its cells equal them.</summary>
+        readonly Dictionary<GridColumn, object> autoFilter = new Dictionary<GridColumn, object>();
+        public string ActiveFilterString { get => activeFilter; set { activeFilter = value ?? ""; if (activeFilter.Length == 0) autoFilter.Clear(); Rebuild(true); ColumnFilterChanged?.Invoke(this, EventArgs.Empty); } }
         public DevExpress.Data.Filtering.CriteriaOperator ActiveFilterCriteria { get => DevExpress.Data.Filtering.CriteriaOperator.Parse(activeFilter); set => ActiveFilterString = DevExpress.Data.Filtering.CriteriaOperator.ToString(value); }
         public ViewFilter ActiveFilter => new ViewFilter(this);
         public void ClearColumnsFilter() { foreach (var c in Columns) c.FilterInfo = new ColumnFilterInfo(); ActiveFilterString = ""; }

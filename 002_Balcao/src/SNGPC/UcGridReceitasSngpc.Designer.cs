@@ -169,7 +169,8 @@ namespace Balcao.SNGPC
             this.colNomePasciente,
             this.colNomeVendedor,
             this.colTipoSexo,
-            this.colIdVendedor});
+            this.colIdVendedor,
+            new DevExpress.XtraGrid.Columns.GridColumn() { FieldName = "ReceitaEnviada", Name = "colReceitaEnviada" }});
             gridFormatRule2.Column = this.colIdPrevenda;
             gridFormatRule2.ColumnApplyTo = this.colIdPrevenda;
             gridFormatRule2.Name = "FormatoReceitaSemPrevenda";

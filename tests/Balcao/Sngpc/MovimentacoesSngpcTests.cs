@@ -68,7 +68,7 @@ namespace Tests.Balcao.Sngpc
         }
 
         [Fact]
-        public void The_prescription_history_lists_a_saved_prescription_of_the_period_with_its_products()
+        public void The_prescription_history_lists_a_saved_prescription_of_the_period_with_its_products_and_hides_it_among_the_sent_ones()
         {
             SngpcFixture.Sql("INSERT INTO SNGPC..Receitas (Loja_Rec, Id_Rec, Numero_Rec, Tipo_Rec, Data_Rec, NomePac_Rec, SexoPac_Rec) VALUES (@p0, 9041, 555, 2, @p1, 'PACIENTE HISTORICO', 1)", Loja, DateTime.Now.AddDays(-1));
             Movimento(2, 9041, "H1", 2);
@@ -83,6 +83,10 @@ namespace Tests.Balcao.Sngpc
                 Assert.Equal(555, receita.NumeroReceita);
                 Assert.False(receita.ReceitaEnviada);
                 Assert.Equal("H1", Assert.Single(receita.Produtos).LoteProduto);
+                Telas.Campo<DevExpress.XtraEditors.CheckEdit>(tela, "cheEnviadas").Checked = true;
+                Assert.Equal(0, receitas.RowCount);
+                Telas.Campo<DevExpress.XtraEditors.CheckEdit>(tela, "cheNaoEnviadas").Checked = true;
+                Assert.Equal(1, receitas.RowCount);
             }
             UcGridReceitasSngpc._instancia = null;
         }
