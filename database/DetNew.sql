@@ -1535,3 +1535,168 @@ CREATE TABLE PreferenciaGenericos (
     CodProduto bigint NOT NULL
 )
 GO
+-- 005 FrmAdministrativo's RMD button (EvveTia RMD): the store's figures from its sales (the receipts of
+-- CAIXA..CupomFiscal that are not cancelled) and purchases. RMD_Diario holds the daily counts, each
+-- procedure replacing its own rows; RMD_Indices holds this month's indicators (RENTABILIDADE_DIARIA:
+-- today's), emptied by LimparIndices and filled by the procedures run after it.
+CREATE TABLE RMD_Diario (
+    Indice varchar(40) NOT NULL,
+    Data date NOT NULL,
+    CodEmpresa int NOT NULL,
+    CodVendedor int NOT NULL,
+    Valor decimal(15,2) NULL,
+    PRIMARY KEY (Indice, Data, CodEmpresa, CodVendedor)
+)
+GO
+CREATE TABLE RMD_Indices (
+    Indice varchar(40) NOT NULL,
+    CodEmpresa int NOT NULL,
+    CodVendedor int NOT NULL,
+    Chave int NOT NULL,
+    Valor decimal(15,2) NULL,
+    PRIMARY KEY (Indice, CodEmpresa, CodVendedor, Chave)
+)
+GO
+-- Receipts (distinct coupons) per store and day.
+CREATE PROCEDURE ATENDIMENTOS AS
+BEGIN
+    DELETE FROM DETNEW..RMD_Diario WHERE Indice = 'ATENDIMENTOS'
+    INSERT INTO DETNEW..RMD_Diario (Indice, Data, CodEmpresa, CodVendedor, Valor)
+    SELECT 'ATENDIMENTOS', CAST(DataHora_cf AS date), CodEmpresa_cf, 0, COUNT(DISTINCT NroCupom_cf)
+    FROM CAIXA..CupomFiscal WHERE Status_cf IN ('F', 'N')
+    GROUP BY CAST(DataHora_cf AS date), CodEmpresa_cf
+END
+GO
+-- Receipts per store, seller and day.
+CREATE PROCEDURE ATENDIMENTOS_VENDEDOR AS
+BEGIN
+    DELETE FROM DETNEW..RMD_Diario WHERE Indice = 'ATENDIMENTOS_VENDEDOR'
+    INSERT INTO DETNEW..RMD_Diario (Indice, Data, CodEmpresa, CodVendedor, Valor)
+    SELECT 'ATENDIMENTOS_VENDEDOR', CAST(DataHora_cf AS date), CodEmpresa_cf, ISNULL(NroVendedor_cf, 0), COUNT(DISTINCT NroCupom_cf)
+    FROM CAIXA..CupomFiscal WHERE Status_cf IN ('F', 'N')
+    GROUP BY CAST(DataHora_cf AS date), CodEmpresa_cf, ISNULL(NroVendedor_cf, 0)
+END
+GO
+-- Entry invoices' total per store and day of entry.
+CREATE PROCEDURE COMPRA_DIARIA AS
+BEGIN
+    DELETE FROM DETNEW..RMD_Diario WHERE Indice = 'COMPRA_DIARIA'
+    INSERT INTO DETNEW..RMD_Diario (Indice, Data, CodEmpresa, CodVendedor, Valor)
+    SELECT 'COMPRA_DIARIA', CAST(DataLanc AS date), CodEmpresa, 0, SUM(TotalNF)
+    FROM DETNEW..NFEntradaCab WHERE DataLanc IS NOT NULL
+    GROUP BY CAST(DataLanc AS date), CodEmpresa
+END
+GO
+CREATE PROCEDURE LimparIndices AS
+BEGIN
+    DELETE FROM DETNEW..RMD_Indices
+END
+GO
+-- Sales per store and product type (Chave = Produto.CodTipoProduto, 0 without one).
+CREATE PROCEDURE PERFIL AS
+BEGIN
+    DECLARE @Inicio date = DATEADD(day, 1 - DATEPART(day, GETDATE()), CAST(GETDATE() AS date))
+    INSERT INTO DETNEW..RMD_Indices (Indice, CodEmpresa, CodVendedor, Chave, Valor)
+    SELECT 'PERFIL', c.CodEmpresa_cf, 0, ISNULL(p.CodTipoProduto, 0), SUM(c.PrecoTotal_cf)
+    FROM CAIXA..CupomFiscal c LEFT JOIN DETNEW..Produto p ON p.CodProduto = c.CodProduto_cf
+    WHERE c.Status_cf IN ('F', 'N') AND c.DataHora_cf >= @Inicio
+    GROUP BY c.CodEmpresa_cf, ISNULL(p.CodTipoProduto, 0)
+END
+GO
+-- The share (%) of a seller's sales whose product type is generic or similar.
+CREATE PROCEDURE PERFIL_VENDEDOR_SIMILAR_GENERICO AS
+BEGIN
+    DECLARE @Inicio date = DATEADD(day, 1 - DATEPART(day, GETDATE()), CAST(GETDATE() AS date))
+    INSERT INTO DETNEW..RMD_Indices (Indice, CodEmpresa, CodVendedor, Chave, Valor)
+    SELECT 'PERFIL_VENDEDOR_SIMILAR_GENERICO', c.CodEmpresa_cf, ISNULL(c.NroVendedor_cf, 0), 0,
+        100 * SUM(CASE WHEN t.Descricao LIKE '%GEN_RICO%' OR t.Descricao LIKE '%SIMILAR%' THEN c.PrecoTotal_cf ELSE 0 END) / NULLIF(SUM(c.PrecoTotal_cf), 0)
+    FROM CAIXA..CupomFiscal c LEFT JOIN DETNEW..Produto p ON p.CodProduto = c.CodProduto_cf
+        LEFT JOIN DETNEW..ProdTipo t ON t.CodTipoProduto = p.CodTipoProduto
+    WHERE c.Status_cf IN ('F', 'N') AND c.DataHora_cf >= @Inicio
+    GROUP BY c.CodEmpresa_cf, ISNULL(c.NroVendedor_cf, 0)
+END
+GO
+-- A seller's points: one for each unit sold of a product that pays commission.
+CREATE PROCEDURE PONTOS_VENDEDOR AS
+BEGIN
+    DECLARE @Inicio date = DATEADD(day, 1 - DATEPART(day, GETDATE()), CAST(GETDATE() AS date))
+    INSERT INTO DETNEW..RMD_Indices (Indice, CodEmpresa, CodVendedor, Chave, Valor)
+    SELECT 'PONTOS_VENDEDOR', c.CodEmpresa_cf, ISNULL(c.NroVendedor_cf, 0), 0, SUM(CASE WHEN p.PagaComissao = 1 THEN c.Quantidade_cf ELSE 0 END)
+    FROM CAIXA..CupomFiscal c LEFT JOIN DETNEW..Produto p ON p.CodProduto = c.CodProduto_cf
+    WHERE c.Status_cf IN ('F', 'N') AND c.DataHora_cf >= @Inicio
+    GROUP BY c.CodEmpresa_cf, ISNULL(c.NroVendedor_cf, 0)
+END
+GO
+-- Gross profit (sales less quantity times the store's cost price) per store, this month and today.
+CREATE PROCEDURE RENTABILIDADE_ACUMULADA AS
+BEGIN
+    DECLARE @Inicio date = DATEADD(day, 1 - DATEPART(day, GETDATE()), CAST(GETDATE() AS date))
+    INSERT INTO DETNEW..RMD_Indices (Indice, CodEmpresa, CodVendedor, Chave, Valor)
+    SELECT 'RENTABILIDADE_ACUMULADA', c.CodEmpresa_cf, 0, 0, SUM(c.PrecoTotal_cf - c.Quantidade_cf * ISNULL(pp.PrecoCusto, 0))
+    FROM CAIXA..CupomFiscal c LEFT JOIN DETNEW..ProdPreco pp ON pp.CodEmpresa = c.CodEmpresa_cf AND pp.CodProduto = c.CodProduto_cf
+    WHERE c.Status_cf IN ('F', 'N') AND c.DataHora_cf >= @Inicio
+    GROUP BY c.CodEmpresa_cf
+END
+GO
+CREATE PROCEDURE RENTABILIDADE_DIARIA AS
+BEGIN
+    INSERT INTO DETNEW..RMD_Indices (Indice, CodEmpresa, CodVendedor, Chave, Valor)
+    SELECT 'RENTABILIDADE_DIARIA', c.CodEmpresa_cf, 0, 0, SUM(c.PrecoTotal_cf - c.Quantidade_cf * ISNULL(pp.PrecoCusto, 0))
+    FROM CAIXA..CupomFiscal c LEFT JOIN DETNEW..ProdPreco pp ON pp.CodEmpresa = c.CodEmpresa_cf AND pp.CodProduto = c.CodProduto_cf
+    WHERE c.Status_cf IN ('F', 'N') AND c.DataHora_cf >= CAST(GETDATE() AS date)
+    GROUP BY c.CodEmpresa_cf
+END
+GO
+-- A seller's sales divided by the seller's receipts.
+CREATE PROCEDURE TICKETMEDIO_VENDEDOR AS
+BEGIN
+    DECLARE @Inicio date = DATEADD(day, 1 - DATEPART(day, GETDATE()), CAST(GETDATE() AS date))
+    INSERT INTO DETNEW..RMD_Indices (Indice, CodEmpresa, CodVendedor, Chave, Valor)
+    SELECT 'TICKETMEDIO_VENDEDOR', CodEmpresa_cf, ISNULL(NroVendedor_cf, 0), 0, SUM(PrecoTotal_cf) / COUNT(DISTINCT NroCupom_cf)
+    FROM CAIXA..CupomFiscal WHERE Status_cf IN ('F', 'N') AND DataHora_cf >= @Inicio
+    GROUP BY CodEmpresa_cf, ISNULL(NroVendedor_cf, 0)
+END
+GO
+-- Sales per store and payment method (Chave = CAIXA..FormaPagto code).
+CREATE PROCEDURE Venda_FormaPagto AS
+BEGIN
+    DECLARE @Inicio date = DATEADD(day, 1 - DATEPART(day, GETDATE()), CAST(GETDATE() AS date))
+    INSERT INTO DETNEW..RMD_Indices (Indice, CodEmpresa, CodVendedor, Chave, Valor)
+    SELECT 'Venda_FormaPagto', CodEmpresa_cfp, 0, CodFPagto_cfp, SUM(Valor_cfp)
+    FROM CAIXA..CupomFormaPagto WHERE DataHora_cfp >= @Inicio
+    GROUP BY CodEmpresa_cfp, CodFPagto_cfp
+END
+GO
+-- The PBM server's stand-in (stubs/Wspbm): the authorisations the PBM operators granted (status A,
+-- confirmed C, cancelled X), their items, and the last transaction number of the exchanges.
+CREATE TABLE PbmAutorizacao (
+    CodPBM int NOT NULL,
+    NSU varchar(30) NOT NULL,
+    NumCartao varchar(30) NULL,
+    NomePac varchar(100) NULL,
+    Status char(1) NOT NULL,
+    NumTransInter bigint NULL,
+    NumCupom int NULL,
+    PDV int NULL,
+    PRIMARY KEY (CodPBM, NSU)
+)
+GO
+CREATE TABLE PbmAutorizacaoProd (
+    CodPBM int NOT NULL,
+    NSU varchar(30) NOT NULL,
+    Item int NOT NULL,
+    Ean varchar(20) NULL,
+    Descricao varchar(100) NULL,
+    QuantAut int NULL,
+    PMaximo decimal(15,2) NULL,
+    ValorLiq decimal(15,2) NULL,
+    Desconto decimal(15,2) NULL,
+    PRIMARY KEY (CodPBM, NSU, Item)
+)
+GO
+CREATE TABLE PbmTransacao (
+    Ultima bigint NOT NULL
+)
+GO
+INSERT INTO PbmTransacao (Ultima) VALUES (0)
+GO

@@ -119,6 +119,35 @@ namespace Tests.Soldaren
             });
         }
 
+        [Fact]
+        public void The_RMD_button_runs_the_procedures_that_fill_the_daily_counts_and_the_month_indicators()
+        {
+            int loja = BancoEvveTia.NovoCodigo();
+            Gravar("INSERT INTO CAIXA..CupomFiscal (CodEmpresa_cf, NroCupom_cf, Sequencia_cf, DataHora_cf, Status_cf, CodProduto_cf, Quantidade_cf, PrecoTotal_cf, NroVendedor_cf) VALUES " +
+                "(" + loja + ", 1, 1, GETDATE(), 'F', 1, 1, 30, 7), (" + loja + ", 1, 2, GETDATE(), 'F', 2, 1, 50, 7), (" + loja + ", 2, 1, GETDATE(), 'F', 1, 1, 40, 7), (" + loja + ", 3, 1, GETDATE(), 'C', 1, 1, 90, 7)");
+            string mensagem = null;
+            Ui.Run(() =>
+            {
+                FrmAdministrativo adm = Abrir();
+                AoAbrir<global::SelroVia._FormsUtil.FrmMbox>(f => { mensagem = f.Msn; f.Close(); });
+                Chamar(adm, "BtmRmd_ItemClick", null, new ItemClickEventArgs(Campo<BarButtonItem>(adm, "BtmRmd"), null));
+                adm.Dispose();
+            });
+            Assert.Equal("COMANDOS EXECUTADOS.", mensagem);
+            Assert.Equal(2m, Ler("SELECT Valor FROM DETNEW..RMD_Diario WHERE Indice = 'ATENDIMENTOS' AND CodEmpresa = " + loja));
+            Assert.Equal(60m, Ler("SELECT Valor FROM DETNEW..RMD_Indices WHERE Indice = 'TICKETMEDIO_VENDEDOR' AND CodEmpresa = " + loja + " AND CodVendedor = 7"));
+        }
+
+        private decimal Ler(string sql)
+        {
+            using (var conexao = new System.Data.SqlClient.SqlConnection(_conexao))
+            using (var comando = new System.Data.SqlClient.SqlCommand(sql, conexao))
+            {
+                conexao.Open();
+                return Convert.ToDecimal(comando.ExecuteScalar());
+            }
+        }
+
         // Abre a janela principal; a escolha da conexão é confirmada com a primeira da lista.
         private static FrmAdministrativo Abrir()
         {

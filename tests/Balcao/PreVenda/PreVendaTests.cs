@@ -368,6 +368,36 @@ namespace Tests.Balcao.PreVenda
             });
         }
 
+        [Fact]
+        public void The_Vidalink_authorisation_typed_in_its_dialog_brings_the_operator_items_as_the_store_products()
+        {
+            NaVenda((tela, atendente, produto, vendedor) =>
+            {
+                string nsu = "VL" + produto;
+                Sql("INSERT INTO DETNEW..PbmAutorizacao (CodPBM, NSU, NumCartao, NomePac, Status) VALUES (5, @p0, '63701234', 'MARIA', 'A')", nsu);
+                Sql("INSERT INTO DETNEW..PbmAutorizacaoProd (CodPBM, NSU, Item, Ean, Descricao, QuantAut, PMaximo, ValorLiq, Desconto) VALUES (5, @p0, 1, @p1, 'DIPIRONA VL', 2, 10, 7, 30)", nsu, "789" + produto);
+                using (var dialogo = new Timer { Interval = 50 })
+                {
+                    dialogo.Tick += (s, e) =>
+                    {
+                        var frm = Application.OpenForms.OfType<global::Balcao.PBMS.FrmOrizon>().FirstOrDefault(f => f.Visible);
+                        if (frm == null) return;
+                        dialogo.Stop();
+                        var autorizacao = FindAll<TextBox>(frm).Single(t => t.Name == "txtAutorizacao");
+                        autorizacao.Text = nsu;
+                        frm.GetType().GetMethod("txtAutorizacao_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { autorizacao, new KeyPressEventArgs('\r') });
+                    };
+                    dialogo.Start();
+                    tela.AbrirFormularioPbmSelecionado(5);
+                }
+
+                Assert.Equal("MARIA", tela.PreVendaAtu.NomePac);
+                Assert.Equal(produto.ToString(), Assert.Single(tela.PreVendaAtu.Produtos).Codigo);
+                Assert.Equal(tela.PreVendaAtu.NumTransInter, Convert.ToInt64(Escalar("SELECT NumTransInter FROM DETNEW..PbmAutorizacao WHERE CodPBM = 5 AND NSU = @p0", nsu)));
+                Assert.True(tela.PreVendaAtu.NumTransInter > 0);
+            });
+        }
+
         /// <summary>A new product typed by code, with its seller set, on the open pre-sale.</summary>
         private static void NaVenda(Action<FrmPreVenda, Atendente, long, int> corpo)
         {

@@ -1,0 +1,91 @@
+// Stand-in for the system maker's PBM server (Wspbms.asmx): its exchange with the PBM operators
+// (Orizon, Vidalink, ...). The operators' side is the store database's DETNEW..PbmAutorizacao, with
+// its items in PbmAutorizacaoProd: the authorisations an operator granted (status A), which the
+// counter consults by NSU, confirms (C) and cancels (X). Transaction numbers come from PbmTransacao.
+using System;
+using System.Collections.Generic;
+using System.Web.Services;
+
+namespace Wspbm
+{
+    public partial class Service1
+    {
+        /// <summary>The next transaction number of the store's exchanges with the operators.</summary>
+        [WebMethod]
+        public long GetProxTrans()
+        {
+            using (var conexao = Abrir())
+            using (var transacao = conexao.BeginTransaction())
+            {
+                Executar(conexao, transacao, "UPDATE DETNEW..PbmTransacao SET Ultima = Ultima + 1");
+                long numero = Convert.ToInt64(Escalar(conexao, transacao, "SELECT Ultima FROM DETNEW..PbmTransacao"));
+                transacao.Commit();
+                return numero;
+            }
+        }
+
+        /// <summary>
+        /// The operator's authorisation of Autor.NSU: its card, patient and items, with the transaction
+        /// recorded on it. False, with the reason in Mensagem, when there is none or it is cancelled.
+        /// </summary>
+        [WebMethod]
+        public bool ConsultaAutorizacao(int Convenio, ref Autorizacao Autor)
+        {
+            using (var conexao = Abrir())
+            {
+                string status = Texto(Escalar(conexao, null, "SELECT Status FROM DETNEW..PbmAutorizacao WHERE CodPBM = @p0 AND NSU = @p1", Convenio, Autor.NSU ?? ""));
+                if (!Valida(Autor, status, "A")) return false;
+                Executar(conexao, null, "UPDATE DETNEW..PbmAutorizacao SET NumTransInter = @p2 WHERE CodPBM = @p0 AND NSU = @p1", Convenio, Autor.NSU, Autor.NumTransInter);
+                using (var leitor = Comando(conexao, null, "SELECT NumCartao, NomePac FROM DETNEW..PbmAutorizacao WHERE CodPBM = @p0 AND NSU = @p1", Convenio, Autor.NSU).ExecuteReader())
+                    if (leitor.Read())
+                    {
+                        Autor.NumCartao = Texto(leitor[0]);
+                        Autor.NomePac = Texto(leitor[1]);
+                    }
+                var produtos = new List<ProdAutorizacao>();
+                using (var leitor = Comando(conexao, null, "SELECT Ean, Descricao, QuantAut, PMaximo, ValorLiq, Desconto FROM DETNEW..PbmAutorizacaoProd WHERE CodPBM = @p0 AND NSU = @p1 ORDER BY Item", Convenio, Autor.NSU).ExecuteReader())
+                    while (leitor.Read())
+                        produtos.Add(new ProdAutorizacao
+                        {
+                            Ean = Texto(leitor[0]), Descricao = Texto(leitor[1]), QuantAut = Decimal(leitor[2]), Quantidade = Inteiro(leitor[2]),
+                            PMaximo = Decimal(leitor[3]), ValorLiq = Decimal(leitor[4]), Desconto = Decimal(leitor[5])
+                        });
+                Autor.Produtos = produtos.ToArray();
+                return true;
+            }
+        }
+
+        /// <summary>Confirms the sale of an authorisation (status C), with its coupon and PDV.</summary>
+        [WebMethod]
+        public bool ConfirmaAutorizacao(int Convenio, ref Autorizacao Autor)
+        {
+            return Muda(Convenio, Autor, "C", "A");
+        }
+
+        /// <summary>Cancels an authorisation (status X), whether or not its sale was confirmed.</summary>
+        [WebMethod]
+        public bool CancelaAutorizacao(int Convenio, ref Autorizacao Autor)
+        {
+            return Muda(Convenio, Autor, "X", "A", "C");
+        }
+
+        private static bool Muda(int convenio, Autorizacao autor, string novo, params string[] aceitos)
+        {
+            using (var conexao = Abrir())
+            {
+                string status = Texto(Escalar(conexao, null, "SELECT Status FROM DETNEW..PbmAutorizacao WHERE CodPBM = @p0 AND NSU = @p1", convenio, autor.NSU ?? ""));
+                if (!Valida(autor, status, aceitos)) return false;
+                Executar(conexao, null, "UPDATE DETNEW..PbmAutorizacao SET Status = @p2, NumCupom = @p3, PDV = @p4 WHERE CodPBM = @p0 AND NSU = @p1", convenio, autor.NSU, novo, autor.NumCupom, autor.PDV);
+                return true;
+            }
+        }
+
+        /// <summary>Whether the authorisation's status allows the step; if not, the reason goes in Mensagem.</summary>
+        private static bool Valida(Autorizacao autor, string status, params string[] aceitos)
+        {
+            autor.Autorizada = Array.IndexOf(aceitos, status) >= 0;
+            autor.Mensagem = autor.Autorizada ? null : status == null ? "AUTORIZAÇÃO NÃO ENCONTRADA." : status == "X" ? "AUTORIZAÇÃO CANCELADA." : "AUTORIZAÇÃO JÁ CONFIRMADA.";
+            return autor.Autorizada;
+        }
+    }
+}
