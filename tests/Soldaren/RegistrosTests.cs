@@ -60,11 +60,11 @@ namespace Tests.Soldaren
             var mensagens = new List<string>();
             var telas = new (Form tela, string campoCodigo, string grade, Func<string> gravado)[]
             {
-                (new frmProdTipo(), "txtCodTipo", "gridTipo", () => ProdTipo.Buscar().Single(l => l.CodTipoProduto == codigo).Descricao),
-                (new frmProdPrincAtivo(), "txtCodPrincAtivo", "gridPrincAtivo", () => ProdPrincipioAtivo.Buscar().Single(l => l.CodPrincipioAtivo == codigo).Descricao),
-                (new FrmProdGrupoPreco(), "txtCodGrupoPreco", "gridGrupoPreco", () => ProdGrupoPreco.Buscar().Single(l => l.CodGrupoPreco == codigo).Descricao),
-                (new frmProdLinha(), "txtCodLinha", "gridLinha", () => ProdLinha.Buscar(codigo).Descricao + "/" + ProdLinha.Buscar(codigo).Comprador),
-                (new FrmCadMoleculas(), "txtCodMolecula", "gridMolecula", () => ProdMoleculas.BuscarMoleculas().Single(l => l.CodMolecula == codigo).Descricao),
+                (new frmProdTipo(), "txtCodigo", "grid", () => ProdTipo.Buscar().Single(l => l.CodTipoProduto == codigo).Descricao),
+                (new frmProdPrincAtivo(), "txtCodigo", "grid", () => ProdPrincipioAtivo.Buscar().Single(l => l.CodPrincipioAtivo == codigo).Descricao),
+                (new FrmProdGrupoPreco(), "txtCodigo", "grid", () => ProdGrupoPreco.Buscar().Single(l => l.CodGrupoPreco == codigo).Descricao),
+                (new frmProdLinha(), "txtCodigo", "grid", () => ProdLinha.Buscar(codigo).Descricao + "/" + ProdLinha.Buscar(codigo).Comprador),
+                (new FrmCadMoleculas(), "txtCodigo", "grid", () => ProdMoleculas.BuscarMoleculas().Single(l => l.CodMolecula == codigo).Descricao),
             };
             Ui.Run(() =>
             {
