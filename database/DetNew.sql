@@ -1563,7 +1563,7 @@ BEGIN
     DELETE FROM DETNEW..RMD_Diario WHERE Indice = 'ATENDIMENTOS'
     INSERT INTO DETNEW..RMD_Diario (Indice, Data, CodEmpresa, CodVendedor, Valor)
     SELECT 'ATENDIMENTOS', CAST(DataHora_cf AS date), CodEmpresa_cf, 0, COUNT(DISTINCT NroCupom_cf)
-    FROM CAIXA..CupomFiscal WHERE Status_cf IN ('F', 'N')
+    FROM CAIXA..CupomFiscal WHERE Status_cf IN ('F', 'N') AND DataHora_cf IS NOT NULL
     GROUP BY CAST(DataHora_cf AS date), CodEmpresa_cf
 END
 GO
@@ -1573,7 +1573,7 @@ BEGIN
     DELETE FROM DETNEW..RMD_Diario WHERE Indice = 'ATENDIMENTOS_VENDEDOR'
     INSERT INTO DETNEW..RMD_Diario (Indice, Data, CodEmpresa, CodVendedor, Valor)
     SELECT 'ATENDIMENTOS_VENDEDOR', CAST(DataHora_cf AS date), CodEmpresa_cf, ISNULL(NroVendedor_cf, 0), COUNT(DISTINCT NroCupom_cf)
-    FROM CAIXA..CupomFiscal WHERE Status_cf IN ('F', 'N')
+    FROM CAIXA..CupomFiscal WHERE Status_cf IN ('F', 'N') AND DataHora_cf IS NOT NULL
     GROUP BY CAST(DataHora_cf AS date), CodEmpresa_cf, ISNULL(NroVendedor_cf, 0)
 END
 GO
@@ -1663,7 +1663,7 @@ BEGIN
     DECLARE @Inicio date = DATEADD(day, 1 - DATEPART(day, GETDATE()), CAST(GETDATE() AS date))
     INSERT INTO DETNEW..RMD_Indices (Indice, CodEmpresa, CodVendedor, Chave, Valor)
     SELECT 'Venda_FormaPagto', CodEmpresa_cfp, 0, CodFPagto_cfp, SUM(Valor_cfp)
-    FROM CAIXA..CupomFormaPagto WHERE DataHora_cfp >= @Inicio
+    FROM CAIXA..CupomFormaPagto WHERE DataHora_cfp >= @Inicio AND CodEmpresa_cfp IS NOT NULL AND CodFPagto_cfp IS NOT NULL
     GROUP BY CodEmpresa_cfp, CodFPagto_cfp
 END
 GO
