@@ -40,6 +40,50 @@ namespace Tests.Balcao.Sngpc
             Assert.Null(UcGridProdutoSngpc._instancia);
         }
 
+        [Fact]
+        public void The_hub_registers_a_product_as_controlled_only_with_a_13_digit_registration_and_keeps_it_while_it_has_stock()
+        {
+            Geral.WsSn.Url = SngpcFixture.Site + "Ws/WsSNGPC.asmx";
+            ((System.Collections.IList)typeof(global::Balcao.EnumeCombos).GetField("EnumCombos", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).Clear();
+            SngpcFixture.Sql("DELETE FROM DETNEW..Enumeradores WHERE Numero = 1 AND CodEnum = '2'; INSERT INTO DETNEW..Enumeradores (Numero, CodEnum, Descricao) VALUES (1, '2', 'CONTROLE ESPECIAL')");
+            SngpcFixture.Sql("DELETE FROM DETNEW..Produto WHERE CodProduto = 9042; DELETE FROM DETNEW..ProdSngpc WHERE CodProduto = 9042; DELETE FROM SNGPC..Prod_Estoque WHERE CodProd_Est = 9042");
+            SngpcFixture.Sql("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, MedControlado) VALUES (9042, 'CLONAZEPAM 2MG', 'N'); INSERT INTO SNGPC..Prod_Estoque (Loja_Est, CodProd_Est, Lote_Est, Quantidade_Est) VALUES (1, 9042, 'C1', 5)");
+            using (var atendente = new Atendente())
+            {
+                var hub = FrmHostUserControler.Instancia;
+                hub.Show();
+                try
+                {
+                    Telas.Campo<BarButtonItem>(hub, "btnCadastroProdutos").PerformClick();
+                    UcCadastroProdutoSngpc cadastro = UcCadastroProdutoSngpc.Instancia;
+                    Assert.Contains(cadastro, Telas.Campo<Panel>(hub, "ph").Controls.Cast<Control>());
+                    foreach (string ms in new[] { "123456789012", "1234567890125", null })
+                    {
+                        Telas.Campo<TextEdit>(cadastro, "txtIdProduto").EditValue = "9042";
+                        cadastro.txtIdProduto_KeyPress(null, new KeyPressEventArgs('\r'));
+                        Assert.Equal("CLONAZEPAM 2MG", Telas.Campo<TextEdit>(cadastro, "txtDescricaoProduto").EditValue);
+                        if (ms == null)
+                        {
+                            Telas.Acionar(cadastro, "btnExcluirProduto_ItemClick", null, null);
+                            break;
+                        }
+                        Telas.Campo<TextEdit>(cadastro, "txtRms").EditValue = ms;
+                        Telas.Campo<LookUpEdit>(cadastro, "loeTipoReceita").EditValue = "2";
+                        foreach (string lista in new[] { "cbbTipoControle", "cbbUnidade", "cbbLista" })
+                            Telas.Campo<ComboBoxEdit>(cadastro, lista).SelectedIndex = 0;
+                        Telas.Acionar(cadastro, "btnSalvarProduto_ItemClick", null, null);
+                        Assert.Equal(ms.Length == 13 ? 1 : 0, Convert.ToInt32(SngpcFixture.Sql("SELECT COUNT(*) FROM DETNEW..ProdSngpc WHERE CodProduto = 9042 AND TipoRec = 2")));
+                    }
+                }
+                finally
+                {
+                    hub.Close();
+                }
+                Assert.Equal(new[] { "NUMERO DO REGISTRO NO MINISTÉRIO DA SAÚDE INVÁLIDO. DEVE CONTER 13 DIGITOS.", "GRAVADO COM SUCESSO", "DESEJÁ RETIRAR O ITEM CLONAZEPAM 2MG DO CONTROLE SNGPC?", "ESTE PRODUTO CONTEM ESTOQUE NÃO PODE SER EXCLUIDO DO SNGPC 5" }, atendente.Mensagens);
+                Assert.Equal("S", SngpcFixture.Sql("SELECT MedControlado FROM DETNEW..Produto WHERE CodProduto = 9042"));
+            }
+        }
+
         private static void Escanear(FrmAdicionarProdutosTransf tela, long produto, int vezes)
         {
             for (int i = 0; i < vezes; i++)
