@@ -226,3 +226,7 @@ CREATE TABLE TrocaPontoBen (
     PRIMARY KEY (CodEmpresa, Id)
 )
 GO
+CREATE TABLE ExcessoesConvenio (
+    CodConvenio int NOT NULL PRIMARY KEY
+)
+GO

@@ -21,7 +21,9 @@ namespace DevExpress.XtraEditors.Repository
         public bool AutoHeight { get; set; } = true;
         public bool AllowFocused { get; set; } = true;
         public string AccessibleName { get; set; }
-        public string AccessibleDescription { get; set; }
+        string accessibleDescription;
+        /// <summary>Kept in step with the owning editor's own AccessibleDescription, as in the library.</summary>
+        public string AccessibleDescription { get => accessibleDescription; set { accessibleDescription = value; if (OwnerEdit != null) OwnerEdit.AccessibleDescription = value; } }
         public BorderStyles BorderStyle { get; set; }
         public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
         public string NullText { get; set; } = "";

@@ -1152,7 +1152,7 @@ namespace Soldaren.Geral
             Usuario usu;
             // The permission check runs after the user confirms and before anything is built. A
             // refusal leaves the preview intact.
-            if (!ConfigPermissao.Validar("IMPORTAR_GRADE_DE_PRECOS", "GRAVAR_ALTERACOES", out usu))
+            if (!SelroVia._ClassesUtil.ConfigPermissao.Validar("IMPORTAR_GRADE_DE_PRECOS", "GRAVAR_ALTERACOES", out usu))
                 return;
 
             splashScreenManager1.ShowWaitForm();
@@ -2184,7 +2184,7 @@ namespace Soldaren.Geral
             this.spinEdit1 = new DevExpress.XtraEditors.SpinEdit();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.txtDiretorio = new DevExpress.XtraEditors.ButtonEdit();
-            this.splashScreenManager1 = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(WaitForm1), true, true);
+            this.splashScreenManager1 = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(SelroVia._FormsUtil.WaitForm1), true, true);
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.colunasImportacaoBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView1)).BeginInit();

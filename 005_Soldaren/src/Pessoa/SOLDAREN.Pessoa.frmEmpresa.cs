@@ -1,6 +1,7 @@
 using EvveTia.Classes.Config;
 using EvveTia.Classes.Geral;
 using EvveTia.Classes.iMendes;
+using EvveTia.Classes.Fiscal;
 using EvveTia.Classes.Produtos;
 using Janus.Windows.GridEX;
 using DalviZa.Db;
@@ -15,7 +16,6 @@ namespace Soldaren.Pessoa
 {
     public partial class frmEmpresa : DevExpress.XtraEditors.XtraForm
     {
-        private List<EmpresaNf> lstEmpresa;
 
         private DevComponents.DotNetBar.Bar bar3;
         private DevComponents.DotNetBar.ButtonItem btnNovo;

@@ -14,6 +14,7 @@ using DevExpress.XtraGrid;
 using EvveTia.Classes.iMendes;
 using EvveTia.Classes.Fiscal;
 using EvveTia.Classes.Config;
+using Config = EvveTia.Classes.Config;
 using EvveTia.Classes.AcessoDados;
 using Janus.Windows.GridEX;
 using DalviZa.Db;
@@ -443,5 +444,210 @@ namespace Soldaren.Pessoa {
                 SelroVia._ClassesUtil.Mbox.Show("Rotina txtDiretorio_Properties_ButtonClick - Descrição Erro " + ex.Message, SelroVia._ClassesUtil.MboxImg.E);
             }
         }
+            /// <summary>
+        /// True, with the field focused, when a required field is empty or the CNPJ is invalid:
+        /// callers then stop before saving.
+        /// </summary>
+        private bool ValidarGravacaoAlteracao() {
+            var obrigatorios = new (Control campo, string nome)[] {
+                (txtRazaoSocial, "Razão Social"), (txtNomeFant, "Nome Fantasia"), (txtCnpj, "CNPJ"), (txtInscEst, "Inscrição Estadual"),
+                (txtEndereco, "Endereço"), (txtNumCasa, "Nº Casa"), (txtBairro, "Bairro"), (cmbCidade, "Cidade"),
+                (txtTelefone, "Telefone"), (txtCep, "CEP"), (cmbEmail, "Email") };
+            foreach (var (campo, nome) in obrigatorios) {
+                string erro = campo.Text == string.Empty ? "Preencha o campo " + nome + "!!!"
+                    : campo == txtCnpj && !EvveTia.Extension.ValidadeCnpj(txtCnpj.Text) ? "Número CNPJ inválido!!!" : null;
+                if (erro != null) {
+                    SelroVia._ClassesUtil.Mbox.Show(erro, SelroVia._ClassesUtil.MboxImg.E);
+                    campo.Focus();
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Fills the parameter panels that buttonItem2_Click saves from the stored settings, and
+        /// keeps the dictionary in the tab's Tag for that save.
+        /// </summary>
+        private void CarregarParametros() {
+            Dictionary<string, string> lstParametros = Gerenciador.BuscaConfigGeral();
+            superTabItem2.Tag = lstParametros;
+            foreach (var painel in new[] { superTabControlPanel3, superTabControlPanel4, superTabControlPanel6, superTabControlPanel7, superTabControlPanel8, superTabControlPanel9, superTabControlPanel10 })
+                PopularControles(painel, lstParametros);
+        }
+
+        /// <summary>The iMendes data of the company are shown only while iMendes is the tax-consulting company.</summary>
+        private void cmbEmpresaConsultoriaTributaria_SelectedIndexChanged(object sender, EventArgs e) {
+            panelDadosImendes.Visible = cmbEmpresaConsultoriaTributaria.SelectedIndex == (int)EnumConsultoriaTributaria.IMendes;
+        }
+
+        /// <summary>The special-regime code is typed only for a company under a special regime; otherwise it is "N".</summary>
+        private void chkRegimeEspecialImendes_CheckedChanged(object sender, EventArgs e) {
+            txtSiglaRegimeEspecial.Enabled = chkRegimeEspecialImendes.Checked;
+            if (!chkRegimeEspecialImendes.Checked)
+                txtSiglaRegimeEspecial.Text = "N";
+        }
+
+        /// <summary>The iMendes bracket applies to the Simples Nacional regime only.</summary>
+        private void cmbRegimeTribImendes_SelectedIndexChanged(object sender, EventArgs e) {
+            txtFaixaImendes.Enabled = cmbRegimeTribImendes.Text == EnumSiglaRegimeTributario.SN.ToString();
+        }
+
+        private void txtCnae_EditValueChanged(object sender, EventArgs e) {
+            // The CNAE is only read when the company is saved.
+        }
+
+        /// <summary>The total pre-sale discount is limited by the maximum percentage, which applies only while it is on.</summary>
+        private void checkBoxX65_CheckedChanged(object sender, EventArgs e) {
+            sePercentualMaximo.Enabled = checkBoxX65.Checked;
+        }
+
+        #region Serviços
+        private void tpageServicos_Click(object sender, EventArgs e) {
+            CarregarServicos();
+        }
+
+        private void tpageServicos_VisibleChanged(object sender, EventArgs e) {
+            if (tpageServicos.Visible)
+                CarregarServicos();
+        }
+
+        /// <summary>Shows the stored logins and keys of the ABCFarma, Quero and FarmaciasApp services.</summary>
+        private void CarregarServicos() {
+            try {
+                string Valor(string chave) => Convert.ToString(DataBaseExtensoes.GetValorChaveConfiguracao(chave));
+                txtUsuarioAbcFarma.Text = Valor("W_LOGINABCFARMA");
+                txtSenhaAbcFarma.Text = Valor("W_SENHAABCFARMA");
+                cmbModoApiQuero.Text = Valor("W_MODO_API_QUERO");
+                txtPlaceIdApiQuero.Text = Valor("W_PLACEID_API_QUERO");
+                txtTokenApiQuero.Text = Valor("W_TOKEN_API_QUERO");
+                cmbIntegracao.Text = Valor("W_MODO_FARMACIAS_APP");
+                txtClientId.Text = Valor("W_CLIENTE_ID_FARMACIAS_APP");
+                txtClienteSecret.Text = Valor("W_CLIENTE_SECRET_FARMACIAS_APP");
+                maskCNPJ.Text = Valor("W_CNPJ_FARMACIAS_APP");
+            }
+            catch (Exception ex) {
+                SelroVia._ClassesUtil.Mbox.Show("Erro " + ex.Message);
+            }
+        }
+
+        /// <summary>Saves each setting locally and reloads the general configuration so the running program sees it.</summary>
+        private void GravarServico(params (string chave, string valor)[] configuracoes) {
+            try {
+                foreach (var (chave, valor) in configuracoes)
+                    DataBaseExtensoes.GravarConfigGeral(chave, valor);
+                DataBaseExtensoes.CarregarConfigGeral();
+                SelroVia._ClassesUtil.Mbox.Show("Configurações Gravadas.", SelroVia._ClassesUtil.MboxImg.I);
+            }
+            catch (Exception ex) {
+                SelroVia._ClassesUtil.Mbox.Show("NÃO FOI POSSÍVEL GRAVAR AS CONFIGURAÇÕES.\n " + ex.Message + " ", SelroVia._ClassesUtil.MboxImg.E);
+            }
+        }
+
+        private void btnAbcFarma_Click(object sender, EventArgs e) {
+            GravarServico(("W_LOGINABCFARMA", txtUsuarioAbcFarma.Text), ("W_SENHAABCFARMA", txtSenhaAbcFarma.Text));
+        }
+
+        private void btnSalvarDadosApiQuero_Click(object sender, EventArgs e) {
+            GravarServico(("W_MODO_API_QUERO", cmbModoApiQuero.Text), ("W_PLACEID_API_QUERO", txtPlaceIdApiQuero.Text), ("W_TOKEN_API_QUERO", txtTokenApiQuero.Text));
+        }
+
+        private void cmbModoApiQuero_SelectedIndexChanged(object sender, EventArgs e) {
+            // The chosen mode is saved with the other Quero data.
+        }
+
+        /// <summary>The marketplace integration (001 ProdutosFarmaciasApp) reads these four settings.</summary>
+        private void btnSalvarConfigFarmaciasApp_Click(object sender, EventArgs e) {
+            GravarServico(("W_CLIENTE_ID_FARMACIAS_APP", txtClientId.Text), ("W_CLIENTE_SECRET_FARMACIAS_APP", txtClienteSecret.Text),
+                ("W_MODO_FARMACIAS_APP", cmbIntegracao.Text), ("W_CNPJ_FARMACIAS_APP", new string(maskCNPJ.Text.Where(char.IsDigit).ToArray())));
+        }
+
+        /// <summary>Button 0 clears the folder and button 1 picks one.</summary>
+        private void EscolherDiretorio(ButtonEdit diretorio, ButtonPressedEventArgs e) {
+            if (e.Button.Index == 0) {
+                diretorio.EditValue = string.Empty;
+                return;
+            }
+            using (var escolha = new FolderBrowserDialog()) {
+                if (escolha.ShowDialog() == DialogResult.OK)
+                    diretorio.EditValue = escolha.SelectedPath;
+            }
+        }
+
+        private void txtDiretorioArquivosReceitasIMS_ButtonClick(object sender, ButtonPressedEventArgs e) {
+            EscolherDiretorio(txtDiretorioArquivosReceitasIMS, e);
+        }
+
+        private void txtDiretorioArquivosDemandasIMS_ButtonClick(object sender, ButtonPressedEventArgs e) {
+            EscolherDiretorio(txtDiretorioArquivosDemandasIMS, e);
+        }
+
+        private void txtDiretorioArquivosReceitasCLOSEUP_ButtonClick(object sender, ButtonPressedEventArgs e) {
+            EscolherDiretorio(txtDiretorioArquivosReceitasCLOSEUP, e);
+        }
+
+        private void txtDiretorioArquivosDemandasCLOSEUP_ButtonClick(object sender, ButtonPressedEventArgs e) {
+            EscolherDiretorio(txtDiretorioArquivosDemandasCLOSEUP, e);
+        }
+
+        private void BtnInfoDiretorioReceitasIMS_Click(object sender, EventArgs e) {
+            SelroVia._ClassesUtil.Mbox.Show("Pasta onde são gravados os arquivos de receitas enviados à IMS.", SelroVia._ClassesUtil.MboxImg.I);
+        }
+
+        private void BtnInformacaoDiretorio_Click(object sender, EventArgs e) {
+            SelroVia._ClassesUtil.Mbox.Show("Pasta onde são gravados os arquivos de movimentações (demandas) enviados à IMS.", SelroVia._ClassesUtil.MboxImg.I);
+        }
+
+        private void BtnInfoDiretorioReceitasCloseup_Click(object sender, EventArgs e) {
+            SelroVia._ClassesUtil.Mbox.Show("Pasta onde são gravados os arquivos de receitas enviados à Close-Up.", SelroVia._ClassesUtil.MboxImg.I);
+        }
+
+        private void BtnInfoDiretorioDemandasCloseup_Click(object sender, EventArgs e) {
+            SelroVia._ClassesUtil.Mbox.Show("Pasta onde são gravados os arquivos de movimentações (demandas) enviados à Close-Up.", SelroVia._ClassesUtil.MboxImg.I);
+        }
+        #endregion
+
+        #region Exceções de convênio
+        /// <summary>The agreements whose members' purchases the commission reports leave out (HISTORICO..ExcessoesConvenio).</summary>
+        private DataTable _excessoesConvenio;
+
+        private void tabExcessoesConv_Click(object sender, EventArgs e) {
+            MostrarExcessoesConvenio(DAL.GetDataTable(CommandSql.Select("SELECT Convenio.CodConvenio, Pessoa.Nome FROM HISTORICO..ExcessoesConvenio INNER JOIN DETNEW..Convenio ON Convenio.CodConvenio = ExcessoesConvenio.CodConvenio LEFT JOIN DETNEW..Pessoa ON Pessoa.CodPessoa = Convenio.CodPessoa ORDER BY Convenio.CodConvenio")));
+        }
+
+        /// <summary>The agreements ticked in the search replace the list shown; APLICAR saves it.</summary>
+        private void btnPesquisarConv_Click(object sender, EventArgs e) {
+            using (var consulta = new EvveTia.FrmCons { DataSource = DAL.GetDataTable(CommandSql.Select("SELECT Convenio.CodConvenio, Pessoa.Nome FROM DETNEW..Convenio LEFT JOIN DETNEW..Pessoa ON Pessoa.CodPessoa = Convenio.CodPessoa ORDER BY Pessoa.Nome")) }) {
+                if (consulta.ShowDialog() != DialogResult.OK || consulta.RowsSelecionadas == null)
+                    return;
+                DataTable escolhidos = ((DataTable)consulta.DataSource).Clone();
+                foreach (var linha in consulta.RowsSelecionadas)
+                    escolhidos.ImportRow(((DataRowView)linha.DataRow).Row);
+                MostrarExcessoesConvenio(escolhidos);
+            }
+        }
+
+        private void MostrarExcessoesConvenio(DataTable convenios) {
+            _excessoesConvenio = convenios;
+            txtExcessoes.Text = string.Join(Environment.NewLine, convenios.Rows.Cast<DataRow>().Select(l => l["CodConvenio"] + " - " + l["Nome"]));
+        }
+
+        private void btnAplicar_Click(object sender, EventArgs e) {
+            if (_excessoesConvenio == null)
+                return;
+            try {
+                DAL.ExecuteNonQuery(CommandSql.Select("DELETE FROM HISTORICO..ExcessoesConvenio"));
+                foreach (DataRow convenio in _excessoesConvenio.Rows) {
+                    var inserir = CommandSql.Select("INSERT INTO HISTORICO..ExcessoesConvenio (CodConvenio) VALUES (@CodConvenio)");
+                    inserir.Parameters.Add(DAL.ObjectParameter("@CodConvenio", convenio["CodConvenio"]));
+                    DAL.ExecuteNonQuery(inserir);
+                }
+                SelroVia._ClassesUtil.Mbox.Show("Exceções Aplicadas.", SelroVia._ClassesUtil.MboxImg.I);
+            }
+            catch (Exception ex) {
+                SelroVia._ClassesUtil.Mbox.Show("Erro " + ex.Message, SelroVia._ClassesUtil.MboxImg.E);
+            }
+        }
+        #endregion
     }
 }

@@ -24,7 +24,10 @@ namespace DalviZa.Db
         Deletar = DELETAR,
         // 005 Soldaren's benefit and seller screens.
         Incluir = INSERIR,
-        Excluir = DELETAR
+        Excluir = DELETAR,
+        // 005 Soldaren's newer company screen and price-spreadsheet import.
+        eGravar = INSERIR,
+        Salvar = INSERIR
 
     }
 
@@ -65,7 +68,11 @@ namespace DalviZa.Db
         Lojas = GERAL,
         TodasLojas = GERAL,
         // 020 SelroVia's convênio payment: the receivable entry goes to every store.
-        Replicar = GERAL
+        Replicar = GERAL,
+        // 005 Soldaren's newer company screen and price-spreadsheet import: to every store.
+        Todos = GERAL,
+        Enviar = GERAL,
+        Padrao = GERAL
     }
 
 

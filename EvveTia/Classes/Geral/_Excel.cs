@@ -49,5 +49,31 @@ namespace EvveTia.Classes.Geral
             return MiniExcel.Query(arquivo, useHeaderRow: true).Cast<IDictionary<string, object>>()
                 .Select(l => new String2D { Chave = l.TryGetValue(colunaChave, out object chave) ? chave : null, Valor1 = l.TryGetValue(colunaValor, out object valor) ? valor : null }).ToList();
         }
+
+        /// <summary>
+        /// A primeira planilha com o cabeçalho na linha pedida (1 = primeira): uma coluna por título,
+        /// as linhas abaixo dele, as células vazias como DBNull.
+        /// </summary>
+        public static DataTable ImportarTabelaExcel(string arquivo, int linhaCabecalho)
+        {
+            List<IDictionary<string, object>> linhas = MiniExcel.Query(arquivo, useHeaderRow: true, startCell: "A" + linhaCabecalho).Cast<IDictionary<string, object>>().ToList();
+            return Tabela(linhas, linhas.Count > 0 ? linhas[0].Keys.ToList() : new List<string>());
+        }
+
+        /// <summary>Somente as colunas pedidas (pelo título na primeira linha) de cada linha da primeira planilha.</summary>
+        public static DataTable ImportarColunasTabela(string arquivo, List<string> colunas)
+        {
+            return Tabela(MiniExcel.Query(arquivo, useHeaderRow: true).Cast<IDictionary<string, object>>().ToList(), colunas);
+        }
+
+        private static DataTable Tabela(List<IDictionary<string, object>> linhas, List<string> colunas)
+        {
+            var tabela = new DataTable();
+            foreach (string coluna in colunas)
+                tabela.Columns.Add(coluna, typeof(object));
+            foreach (IDictionary<string, object> linha in linhas)
+                tabela.Rows.Add(colunas.Select(c => linha.TryGetValue(c, out object valor) && valor != null ? valor : System.DBNull.Value).ToArray());
+            return tabela;
+        }
     }
 }

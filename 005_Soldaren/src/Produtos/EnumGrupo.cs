@@ -1,0 +1,9 @@
+namespace Soldaren.Produtos
+{
+    /// <summary>
+    /// Grupo de uma alteração detectada (GrupoAlteracao.Grupo). Nenhum membro é usado.
+    /// </summary>
+    public enum EnumGrupo
+    {
+    }
+}
