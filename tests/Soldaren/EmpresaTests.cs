@@ -38,7 +38,7 @@ namespace Tests.Soldaren
             var db = new DataBaseHelper();
             db.ExecuteNonQuery($"INSERT INTO DETNEW..Cidades (CodMunicipio, Nome, UF) VALUES ({codigo}, 'CIDADE {codigo}', 'GO')");
             db.ExecuteNonQuery($"INSERT INTO DETNEW..Email (Id, Endereco) VALUES ({codigo}, 'loja{codigo}@exemplo.com')");
-            db.ExecuteNonQuery($"INSERT INTO DETNEW..ZonaPreco (CodZona, Descricao) VALUES ({codigo}, 'ZONA {codigo}')");
+            db.ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM DETNEW..ZonaPreco WHERE CodZona = 0) INSERT INTO DETNEW..ZonaPreco (CodZona, Descricao) VALUES (0, 'ZONA DAS LOJAS SEM ZONA')");
             DataTable configuracao = db.GetDataTable("SELECT Chave_Cfg, Valor_Cfg FROM SoldarenNEW..ConfigGeral");
             var mensagens = new List<string>();
             int codEmpresa = 0;
@@ -64,7 +64,7 @@ namespace Tests.Soldaren
                             var email = Campo<LookUpEdit>(tela, "cmbEmail");
                             email.ItemIndex = ((List<Email>)email.Properties.DataSource).FindIndex(c => c.Id == codigo);
                             var zona = Campo<LookUpEdit>(tela, "cbbZonaPreco");
-                            zona.ItemIndex = ((List<ZonaPreco>)zona.Properties.DataSource).FindIndex(c => c.CodZona == codigo);
+                            zona.ItemIndex = ((List<ZonaPreco>)zona.Properties.DataSource).FindIndex(c => c.CodZona == 0);
                             Campo<ComboBoxEx>(tela, "cmbRegimeTribImendes").SelectedItem = "LP";
                             Chamar(tela, "btnGravarNovaEmpresa_Click");
 
@@ -90,7 +90,7 @@ namespace Tests.Soldaren
                 Assert.Contains("EMPRESA CADASTRADA COM SUCESSO!!!", mensagens);
                 Assert.Contains("CONFIGURAÇÕES GRAVADAS.", mensagens);
                 EmpresaNf empresa = EmpresaNf.GetFindEmpresa(codEmpresa);
-                Assert.Equal((codigo, codigo, codigo, "LP"), (empresa.CodCidade, empresa.IdEmail, empresa.CodZona, empresa.TipoRegEmp));
+                Assert.Equal((codigo, codigo, 0, "LP"), (empresa.CodCidade, empresa.IdEmail, empresa.CodZona, empresa.TipoRegEmp));
                 Assert.Equal("1", Convert.ToString(db.ExecuteScalar("SELECT Valor_Cfg FROM SoldarenNEW..ConfigGeral WHERE Chave_Cfg = 'W_DESCONTO_TOTAL'")));
             }
             finally

@@ -29,7 +29,7 @@ namespace Tests.Soldaren
         [Fact]
         public void A_sale_price_spreadsheet_is_simulated_then_confirmed_and_the_price_changes_with_its_audit_row()
         {
-            long codigo = PrecosTests.Produto(91, "V", 5, 10, 20);
+            long codigo = PrecosTests.Produto(BancoEvveTia.NovoCodigo(), "PrecoCusto", 5, 10, 20);
             string barra = "790" + codigo;
             new DataBaseHelper().ExecuteNonQuery("UPDATE DETNEW..Produto SET CodBarra = '" + barra + "', Status = 'A' WHERE CodProduto = " + codigo);
             string arquivo = Path.Combine(Path.GetTempPath(), "Precos" + codigo + ".xlsx");
