@@ -62,11 +62,14 @@ namespace Wspbm
             return Muda(Convenio, Autor, "C", "A");
         }
 
-        /// <summary>Cancels an authorisation (status X), whether or not its sale was confirmed.</summary>
+        /// <summary>
+        /// Cancels an operator's authorisation (status X), whether or not its sale was confirmed;
+        /// an NSU that no operator's authorisation has is the counter's own pre-sale.
+        /// </summary>
         [WebMethod]
         public bool CancelaAutorizacao(int Convenio, ref Autorizacao Autor)
         {
-            return Muda(Convenio, Autor, "X", "A", "C");
+            return Muda(Convenio, Autor, "X", "A", "C") || CancelaPreVenda(Autor);
         }
 
         private static bool Muda(int convenio, Autorizacao autor, string novo, params string[] aceitos)

@@ -29,12 +29,12 @@ namespace Wspbm
         }
 
         /// <summary>
-        /// Cancels the authorisation: the pre-sale of Numero, or without it the one of the NSU,
+        /// Cancels the authorisation kept as a pre-sale (CancelaAutorizacao, when no operator's
+        /// authorisation has the NSU): the pre-sale of Numero, or without it the one of the NSU,
         /// gets Status "C". Refused, with the reason in Mensagem, when there is none or it was
         /// already cancelled.
         /// </summary>
-        [WebMethod]
-        public bool CancelaAutorizacao(int Convenio, ref Autorizacao Autor)
+        private static bool CancelaPreVenda(Autorizacao Autor)
         {
             using (var conexao = Abrir())
             {
