@@ -581,7 +581,7 @@ partial class Session : IDisposable
         if (v == null || v is DBNull) return null;
         if (v is DateOnly date) v = date.ToDateTime(TimeOnly.MinValue);
         var c = ColumnFor(type);
-        return c.Kind switch
+        object r = c.Kind switch
         {
             TdsWriter.Kind.Int => c.Size == 8 ? Convert.ToInt64(v) : c.Size == 2 ? Convert.ToInt16(v) : (object)Convert.ToInt32(v),
             TdsWriter.Kind.Bit => v is string bs ? bs == "1" || bs.Equals("true", StringComparison.OrdinalIgnoreCase) : Convert.ToBoolean(v),
@@ -593,6 +593,8 @@ partial class Session : IDisposable
             TdsWriter.Kind.Str => v is DateTime d ? d.ToString("yyyy-MM-dd HH:mm:ss.fff") : Convert.ToString(v, CultureInfo.InvariantCulture),
             _ => v
         };
+        // a date keeps no time of day
+        return r is DateTime day && type.Trim().Equals("date", StringComparison.OrdinalIgnoreCase) ? day.Date : r;
     }
 
     /// <summary>SELECT @a = x, @b = y FROM ...: runs the query and keeps the last row's values.</summary>
@@ -672,7 +674,14 @@ partial class Session : IDisposable
             catch (PostgresException e)
             {
                 if (InTran) Pg("ROLLBACK TO SAVEPOINT tsql_statement");
-                if (unions++ < 10 && UnionConverte(e, ref sql)) { attempt--; continue; }
+                if (!tr.UnionTypes && e.SqlState == "42804" && e.MessageText.StartsWith("UNION types"))
+                {
+                    tr = new Translator(this) { UnionTypes = true };
+                    sql = tr.Statement(tokens);
+                    attempt--;
+                    continue;
+                }
+                if (unions++ < 10 && (UnionConverte(e, ref sql) || CoalesceConverte(e, ref sql))) { attempt--; continue; }
                 if (attempt < 2 && tr.Params.Count > 0 && e.SqlState is "42883" or "42804" or "42P18" or "22P02" or "42725") continue;
                 if (Environment.GetEnvironmentVariable("SQLSERVER_TRACE") != null) Console.Error.WriteLine($"{e.MessageText}\n  in: {sql}");
                 throw;
@@ -698,6 +707,28 @@ partial class Session : IDisposable
         }
         sql = sql.Substring(0, start) + "CAST(" + sql.Substring(start, end - start) + " AS " + m.Groups[1].Value + ")" + sql.Substring(end);
         return true;
+    }
+
+    /// <summary>The names and PostgreSQL types of a query's columns, without running it; null when PostgreSQL refuses it alone.</summary>
+    public List<(string name, string type)> Describe(string sql, List<string> parameters)
+    {
+        if (InTran) Pg("SAVEPOINT tsql_describe");
+        try
+        {
+            using var cmd = new NpgsqlCommand(sql, pg);
+            foreach (var name in parameters) cmd.Parameters.Add(Param(Vars[name], 0));
+            var columns = new List<(string, string)>();
+            using (var reader = cmd.ExecuteReader(System.Data.CommandBehavior.SchemaOnly))
+                for (int i = 0; i < reader.FieldCount; i++)
+                    columns.Add((reader.GetName(i), System.Text.RegularExpressions.Regex.Replace(reader.GetDataTypeName(i), @"^public\.|\([0-9, ]*\)", "")));
+            if (InTran) Pg("RELEASE SAVEPOINT tsql_describe");
+            return columns;
+        }
+        catch (PostgresException)
+        {
+            if (InTran) Pg("ROLLBACK TO SAVEPOINT tsql_describe");
+            return null;
+        }
     }
 
     /// <summary>A variable as a positional parameter: typed first, then untyped (attempt 1) or as text (attempt 2).</summary>
@@ -851,5 +882,54 @@ partial class Session : IDisposable
     {
         try { pg?.Dispose(); } catch { }
         try { client?.Close(); } catch { }
+    }
+
+    /// <summary>COALESCE over text and a number or date: SQL Server converts the text to the other type
+    /// (type precedence), PostgreSQL refuses. The text argument that PostgreSQL points at, or the text
+    /// arguments before the one it points at, are cast to the other type, and the statement runs again.</summary>
+    static bool CoalesceConverte(PostgresException e, ref string sql)
+    {
+        const string texto = "(citext|text|character varying)";
+        var depois = System.Text.RegularExpressions.Regex.Match(e.MessageText, "^COALESCE types (.+) and " + texto + " cannot be matched$");
+        var antes = System.Text.RegularExpressions.Regex.Match(e.MessageText, "^COALESCE types " + texto + " and (.+) cannot be matched$");
+        if (e.SqlState != "42804" || e.Position < 1 || e.Position > sql.Length || !depois.Success && !antes.Success) return false;
+        int inicio = e.Position - 1, nivel = 0;
+        if (depois.Success)
+        {
+            int fim = inicio;
+            for (; fim < sql.Length; fim++)
+            {
+                char c = sql[fim];
+                if (c == '\'') { fim = sql.IndexOf('\'', fim + 1); if (fim < 0) return false; }
+                else if (c == '(') nivel++;
+                else if (c == ')' && nivel-- == 0 || c == ',' && nivel == 0) break;
+            }
+            sql = sql.Substring(0, inicio) + "CAST(" + sql.Substring(inicio, fim - inicio) + " AS " + depois.Groups[1].Value + ")" + sql.Substring(fim);
+            return true;
+        }
+        // The call's opening parenthesis, walking back over the arguments before the one pointed at.
+        int abre = -1;
+        for (int i = inicio - 1; i >= 0 && abre < 0; i--)
+        {
+            char c = sql[i];
+            if (c == '\'') { i = sql.LastIndexOf('\'', i - 1); if (i < 0) return false; }
+            else if (c == ')') nivel++;
+            else if (c == '(' && nivel-- == 0) abre = i;
+        }
+        if (abre < 0) return false;
+        var argumentos = new List<string>();
+        int de = abre + 1;
+        nivel = 0;
+        for (int i = de; i < inicio; i++)
+        {
+            char c = sql[i];
+            if (c == '\'') { i = sql.IndexOf('\'', i + 1); if (i < 0) return false; }
+            else if (c == '(') nivel++;
+            else if (c == ')') nivel--;
+            else if (c == ',' && nivel == 0) { argumentos.Add(sql.Substring(de, i - de).Trim()); de = i + 1; }
+        }
+        if (argumentos.Count == 0) return false;
+        sql = sql.Substring(0, abre + 1) + string.Join(", ", argumentos.Select(a => "CAST(" + a + " AS " + antes.Groups[2].Value + ")")) + ", " + sql.Substring(inicio);
+        return true;
     }
 }
