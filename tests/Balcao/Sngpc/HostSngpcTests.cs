@@ -44,7 +44,9 @@ namespace Tests.Balcao.Sngpc
         public void The_hub_registers_a_product_as_controlled_only_with_a_13_digit_registration_and_keeps_it_while_it_has_stock()
         {
             Geral.WsSn.Url = SngpcFixture.Site + "Ws/WsSNGPC.asmx";
-            ((System.Collections.IList)typeof(global::Balcao.EnumeCombos).GetField("EnumCombos", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).Clear();
+            // The combo lists are read once a run: read again with this test's row, and forgotten after it.
+            var combos = (System.Collections.IList)typeof(global::Balcao.EnumeCombos).GetField("EnumCombos", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            combos.Clear();
             SngpcFixture.Sql("DELETE FROM DETNEW..Enumeradores WHERE Numero = 1 AND CodEnum = '2'; INSERT INTO DETNEW..Enumeradores (Numero, CodEnum, Descricao) VALUES (1, '2', 'CONTROLE ESPECIAL')");
             SngpcFixture.Sql("DELETE FROM DETNEW..Produto WHERE CodProduto = 9042; DELETE FROM DETNEW..ProdSngpc WHERE CodProduto = 9042; DELETE FROM SNGPC..Prod_Estoque WHERE CodProd_Est = 9042");
             SngpcFixture.Sql("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, MedControlado) VALUES (9042, 'CLONAZEPAM 2MG', 'N'); INSERT INTO SNGPC..Prod_Estoque (Loja_Est, CodProd_Est, Lote_Est, Quantidade_Est) VALUES (1, 9042, 'C1', 5)");
@@ -78,6 +80,7 @@ namespace Tests.Balcao.Sngpc
                 finally
                 {
                     hub.Close();
+                    combos.Clear();
                 }
                 Assert.Equal(new[] { "NUMERO DO REGISTRO NO MINISTÉRIO DA SAÚDE INVÁLIDO. DEVE CONTER 13 DIGITOS.", "GRAVADO COM SUCESSO", "DESEJÁ RETIRAR O ITEM CLONAZEPAM 2MG DO CONTROLE SNGPC?", "ESTE PRODUTO CONTEM ESTOQUE NÃO PODE SER EXCLUIDO DO SNGPC 5" }, atendente.Mensagens);
                 Assert.Equal("S", SngpcFixture.Sql("SELECT MedControlado FROM DETNEW..Produto WHERE CodProduto = 9042"));
