@@ -1,14 +1,18 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DalviZa.Db;
 using DevComponents.DotNetBar;
 using DevExpress.XtraEditors;
+using EvveTia.Classes.Notas;
+using EvveTia.Classes.Produtos;
 using Soldaren.Geral;
 using Soldaren.Produtos;
+using Tests.Balcao.Notas;
 using Tests.EvveTia;
 using Xunit;
 using static Tests.Soldaren.CadastrosTests;
@@ -58,7 +62,7 @@ namespace Tests.Soldaren
                 CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
                 Controle.LoginAtual = "TESTE";
-                var tela = new frmProduto();
+                var tela = (frmProduto)Controle.AbrirForm("Soldaren.Produtos.frmProduto"); // as frmMdiFacil's and FrmPrincipal's menus open it
                 tela.Show();
                 using (Responder(mensagens))
                 {
@@ -73,14 +77,109 @@ namespace Tests.Soldaren
                     Campo<DateEdit>(tela, "txtDataRecontagem").DateTime = DateTime.Today.AddDays(1);
                     Campo<ButtonX>(tela, "btnCadLojaAlterar").PerformClick();
                     Campo<ButtonItem>(tela, "btnGravarCadastro").RaiseClick();
+
+                    // the change shows in the product's history of alterations
+                    Invocar(tela, "txtPesquisaProduto_KeyPress", pesquisa, new KeyPressEventArgs('\r'));
+                    Campo<SuperTabItem>(tela, "superTabItem2").RaiseClick();
+                    Campo<ButtonX>(tela, "btnConsultarAlt").PerformClick();
+                    var historico = (System.Data.DataTable)Campo<Janus.Windows.GridEX.GridEX>(tela, "dgHistAlteracoes").DataSource;
+                    Assert.Contains(historico.Rows.Cast<System.Data.DataRow>(), r => (string)r["DescCampo"] == "PrecoVenda" && (string)r["ValorNovo"] == "15");
                 }
-                tela.Dispose();
+                tela.Close();
                 Thread.CurrentThread.CurrentCulture = cultura;
             });
             Assert.Contains(mensagens, m => m.Contains("Cadastro Gravado com Sucesso"));
             var db = new DataBaseHelper();
             Assert.Equal(2, Convert.ToInt32(db.ExecuteScalar($"SELECT COUNT(*) FROM DETNEW..ProdPreco WHERE CodProduto = {codigo} AND PrecoVenda = 15")));
             Assert.Equal(1, Convert.ToInt32(db.ExecuteScalar($"SELECT COUNT(*) FROM HISTORICO..AlteracoesProd WHERE CodProduto = {codigo} AND DescCampo = 'PrecoVenda' AND ValorAntigo = '12' AND ValorNovo = '15' AND UsuarioAlt = 'TESTE'")));
+        }
+            [Fact]
+        public void The_register_refuses_a_barcode_of_another_product_and_a_maximum_price_below_the_cost()
+        {
+            long codigo = ProdutoCadastrado(), outro = ProdutoCadastrado();
+            var mensagens = new List<string>();
+            Ui.Run(() =>
+            {
+                CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+                var tela = new frmProduto();
+                tela.Show();
+                using (Responder(mensagens))
+                {
+                    var pesquisa = Campo<TextBoxItem>(tela, "txtPesquisaProduto");
+                    pesquisa.Text = codigo.ToString();
+                    Invocar(tela, "txtPesquisaProduto_KeyPress", pesquisa, new KeyPressEventArgs('\r'));
+                    Campo<ButtonEdit>(tela, "txtCodBarra").Text = $"789{outro:D10}";
+                    Campo<ButtonItem>(tela, "btnGravarCadastro").RaiseClick();
+                    Assert.Contains(mensagens, m => m.Contains("Código de Barra já foi Cadastrado no Código Produto " + outro));
+
+                    Campo<SuperTabItem>(tela, "tabDadosLoja").RaiseClick();
+                    Campo<TextEdit>(tela, "txtPrecoMaximo").Text = "5,00";
+                    Campo<DateEdit>(tela, "txtDataRecontagem").DateTime = DateTime.Today.AddDays(1);
+                    Campo<ButtonX>(tela, "btnCadLojaAlterar").PerformClick();
+                    Assert.Contains(mensagens, m => m.Contains("Preço Máximo não pode ser menor que Preço Fábrica/Custo"));
+                }
+                tela.Dispose();
+                Thread.CurrentThread.CurrentCulture = cultura;
+            });
+            Assert.DoesNotContain(mensagens, m => m.Contains("Cadastro Gravado com Sucesso"));
+            Assert.Equal($"789{codigo:D10}", new DataBaseHelper().ExecuteScalar($"SELECT CodBarra FROM DETNEW..Produto WHERE CodProduto = {codigo}"));
+        }
+
+        /// <summary>002's and 020's correlation of entry-note items (SelroVia's when selroVia).</summary>
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void The_entry_note_correlation_opens_the_register_from_Soldaren_exe_and_links_the_item_to_the_product_saved_there(bool selroVia)
+        {
+            ProdutoCadastrado();
+            new DataBaseHelper().ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM DETNEW..ProdCstIcms WHERE Cst = '60') INSERT INTO DETNEW..ProdCstIcms (Cst, Descricao) VALUES ('60', 'COBRADO ANTERIORMENTE POR ST')");
+            var mensagens = new List<string>();
+            string pasta = Environment.CurrentDirectory, ean = null;
+            NotasBanco banco = null;
+            NfEntradaCab nota = null;
+            // on the UI thread, which the other screens' tests share, as the store that the note's bank sets is global
+            Ui.Run(() =>
+            {
+                banco = new NotasBanco();
+                ean = "791" + banco.CodProduto.ToString().PadLeft(10, '0');
+                nota = NfEntradaCab.GetFindNFe(banco.NotaImportada(12, ean));
+                CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+                Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+                List<NfEntradaItens> itens = NfEntradaItens.GetItensNfe(nota.NumLanc, nota.CodEmpresa);
+                Form correlacao = selroVia
+                    ? new global::SelroVia._FormsProdutos._Produtos.frmNFCorrelacProd(true) { CodPessoa = banco.CodFornecedor, ItensSemCorrelacao = itens }
+                    : new global::Balcao.Notas.frmNFCorrelacProd { CodPessoa = banco.CodFornecedor, ItensSemCorrelacao = itens };
+                correlacao.Show();
+                var relogio = new System.Windows.Forms.Timer { Interval = 100 };
+                relogio.Tick += (s, e) =>
+                {
+                    Form cadastro = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().FullName == "Soldaren.Produtos.frmProduto");
+                    if (cadastro == null || Campo<TextEdit>(cadastro, "txtDescricaoProduto").Text != "DIPIRONA 500MG CX") return;
+                    relogio.Stop();
+                    Campo<TextEdit>(cadastro, "txtEmbVendaQtd").Text = "1";
+                    Campo<SuperTabControl>(cadastro, "tabControlCadProd").SelectedTabIndex = 1;
+                    Campo<TextEdit>(cadastro, "txtPrecoMaximo").Text = "6,00";
+                    Campo<TextEdit>(cadastro, "txtPrecoVenda").Text = "5,50";
+                    Campo<ButtonX>(cadastro, "btnCadLojaIncluir").PerformClick();
+                    Campo<ButtonItem>(cadastro, "btnGravarCadastro").RaiseClick();
+                };
+                relogio.Start();
+                using (Responder(mensagens))
+                    Invocar(correlacao, "btnCadastroProduto_Click", null, EventArgs.Empty);
+                relogio.Dispose();
+                correlacao.Dispose();
+                Environment.CurrentDirectory = pasta;
+                banco.Dispose();
+                Thread.CurrentThread.CurrentCulture = cultura;
+            });
+            Assert.True(mensagens.Any(m => m.Contains("Cadastro Gravado com Sucesso")), string.Join(" | ", mensagens));
+            long codigo = NfEntradaItens.GetItensNfe(nota.NumLanc, nota.CodEmpresa).Single().CodProduto;
+            Assert.Equal("DIPIRONA 500MG CX", Produto.Buscar(codigo).DescricaoProduto);
+            ProdCorrelCodBarra ligacao = Assert.Single(ProdCorrelCodBarra.BuscaRelacoesCodProduto(codigo));
+            Assert.Equal(ean, ligacao.CodBarra);
+            Assert.Equal(banco.CodFornecedor, ligacao.CodPessoa);
         }
     }
 }
