@@ -10,11 +10,16 @@ using Xunit;
 
 namespace Tests.Balcao
 {
+    /// <summary>Alone, after the others: its dialogs and the cash tables that its reports rewrite are the whole program's.</summary>
+    [CollectionDefinition("Comissoes", DisableParallelization = true)]
+    public class ComissoesColecao { }
+
     /// <summary>
     /// The salesperson commission screen: each report kind, chosen by W_TIPOCOMISSAOHABIL, runs its
     /// query over a sale of today at a store of its own: 2 units of a product listed at 10.00 sold
     /// for 18.00 (10% off), in a pricing group whose 10% band pays 5%.
     /// </summary>
+    [Collection("Comissoes")]
     public class ComissoesTests : TelaTeste
     {
         private readonly int loja = BancoEvveTia.NovoCodigo(), vendedor = BancoEvveTia.NovoCodigo(), precificacao = BancoEvveTia.NovoCodigo();
