@@ -1,8 +1,10 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using ExcelDataReader;
 using Janus.Windows.GridEX;
 using MiniExcelLibs;
 
@@ -51,28 +53,37 @@ namespace EvveTia.Classes.Geral
         }
 
         /// <summary>
-        /// A primeira planilha com o cabeçalho na linha pedida (1 = primeira): uma coluna por título,
-        /// as linhas abaixo dele, as células vazias como DBNull.
+        /// A primeira planilha (.xls ou .xlsx) com o cabeçalho na linha pedida (1 = primeira): uma
+        /// coluna por título, as linhas abaixo dele, as células vazias como DBNull.
         /// </summary>
         public static DataTable ImportarTabelaExcel(string arquivo, int linhaCabecalho)
         {
-            List<IDictionary<string, object>> linhas = MiniExcel.Query(arquivo, useHeaderRow: true, startCell: "A" + linhaCabecalho).Cast<IDictionary<string, object>>().ToList();
-            return Tabela(linhas, linhas.Count > 0 ? linhas[0].Keys.ToList() : new List<string>());
+            return LerPlanilha(arquivo, linhaCabecalho, null);
         }
 
         /// <summary>Somente as colunas pedidas (pelo título na primeira linha) de cada linha da primeira planilha.</summary>
         public static DataTable ImportarColunasTabela(string arquivo, List<string> colunas)
         {
-            return Tabela(MiniExcel.Query(arquivo, useHeaderRow: true).Cast<IDictionary<string, object>>().ToList(), colunas);
+            return LerPlanilha(arquivo, 1, colunas);
         }
 
-        private static DataTable Tabela(List<IDictionary<string, object>> linhas, List<string> colunas)
+        private static DataTable LerPlanilha(string arquivo, int linhaCabecalho, List<string> colunas)
         {
             var tabela = new DataTable();
-            foreach (string coluna in colunas)
-                tabela.Columns.Add(coluna, typeof(object));
-            foreach (IDictionary<string, object> linha in linhas)
-                tabela.Rows.Add(colunas.Select(c => linha.TryGetValue(c, out object valor) && valor != null ? valor : System.DBNull.Value).ToArray());
+            using (FileStream conteudo = File.Open(arquivo, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (IExcelDataReader leitor = ExcelReaderFactory.CreateReader(conteudo))
+            {
+                for (int linha = 1; linha < linhaCabecalho; linha++)
+                    leitor.Read();
+                if (!leitor.Read())
+                    return tabela;
+                List<string> titulos = Enumerable.Range(0, leitor.FieldCount).Select(i => Convert.ToString(leitor.GetValue(i))).ToList();
+                foreach (string coluna in colunas ?? titulos.Where(t => t != string.Empty).Distinct().ToList())
+                    tabela.Columns.Add(coluna, typeof(object));
+                List<int> posicoes = tabela.Columns.Cast<DataColumn>().Select(c => titulos.IndexOf(c.ColumnName)).ToList();
+                while (leitor.Read())
+                    tabela.Rows.Add(posicoes.Select(i => i < 0 || i >= leitor.FieldCount ? DBNull.Value : leitor.GetValue(i) ?? DBNull.Value).ToArray());
+            }
             return tabela;
         }
     }
