@@ -449,7 +449,8 @@ CREATE TABLE NfSaidaCab (
     MotivoCancelamento varchar(255) NULL,
     SignatureAut varchar(max) NULL,
     DevDocRef varchar(44) NULL,
-    HoraLanc varchar(30) NULL
+    HoraLanc varchar(30) NULL,
+    xMsn varchar(max) NULL
 )
 GO
 CREATE TABLE NFSaidaItens (
@@ -1550,5 +1551,20 @@ CREATE TABLE PreVendaPBM (
     CodEmpresa int NOT NULL,
     NumPrevenda bigint NOT NULL,
     CodPrograma int NULL
+)
+GO
+-- 020 SelroVia frmNFeEnviarWS: the ranges of note numbers that SEFAZ voided (inutilização).
+CREATE TABLE NFeInutilizadas (
+    CodLoja int NOT NULL,
+    ModeloNf varchar(2) NOT NULL,
+    Serie int NOT NULL,
+    NumInicial int NOT NULL,
+    NumFinal int NOT NULL,
+    Ano varchar(4) NULL,
+    NumProtocolo varchar(20) NULL,
+    DaraHoraInutilizacao datetime NULL,
+    Usuario varchar(50) NULL,
+    Justificativa varchar(255) NULL,
+    PRIMARY KEY (CodLoja, ModeloNf, Serie, NumInicial)
 )
 GO

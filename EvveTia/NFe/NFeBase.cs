@@ -2,7 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using EvveTia.Classes.AcessoDados;
+using EvveTia.Classes.Geral;
+using EvveTia.Classes.Notas;
+using EvveTia.Classes.Notas.NFE;
+using EvveTia.Classes.Notas.NFE.FuncoesDiversas;
 using EvveTia.Classes.Produtos;
+using NFeLib.NFE.BaseNF.Informacoes.Identificacao;
+using NFeLib.NFE.BaseNF.Informacoes.PagCobranca;
 using NFeLib.NFE.BaseNF.Servicos.DistribuicaoDFe;
 
 namespace EvveTia.NFe
@@ -11,8 +17,9 @@ namespace EvveTia.NFe
     /// The NF-e issued to a store (destinadas) that the national distribution service handed
     /// over: kept in DETNEW..NFeDestinadas, one row per key, with the last NSU read kept on the
     /// company (EmpresaNf.NFeDestUltNSU) for the next import.
+    /// An instance holds the data of one outgoing NF-e to build (NFeXml.GerarNFe).
     /// </summary>
-    public static class NFeBase
+    public class NFeBase
     {
         /// <summary>
         /// The notes of the store dated in the period, with the note's number (from the key) and
@@ -47,5 +54,17 @@ namespace EvveTia.NFe
             DAL.ExecuteNonQuery(ProdutoSql.Comando("UPDATE DETNEW..EmpresaNf SET NFeDestUltNSU = @ultNSU WHERE CodEmpresa = @CodEmpresa",
                 "@ultNSU", ultNSU, "@CodEmpresa", codEmpresa));
         }
+
+        public string ModNF { get; set; }
+        public EmpresaNf Emitente { get; set; }
+        public Pessoa Destinatario { get; set; }
+        public NFeConfig ConfigNFe { get; set; }
+        public NFSaidaCab NFeCab { get; set; }
+        public List<NFSaidaItens> NFeItens { get; set; }
+        public NFeTransporte NFeTransporte { get; set; }
+        public string NfeFinalidade { get; set; }
+        public Pessoa Transportadora { get; set; }
+        public List<NFref> NfRef { get; set; }
+        public pag Pagamento { get; set; }
     }
 }

@@ -58,5 +58,6 @@ namespace EvveTia.Classes.Config
         public static double RoundDouble(this double valor, int casas) { return EvveTia.Extension.RoundDouble(valor, casas); }
         public static T ConvertTo<T>(this string texto) { return EvveTia.Extension.ConvertTo<T>(texto); }
         public static bool IN<T>(this T valor, System.Collections.Generic.IEnumerable<T> valores) { return valores.Contains(valor); }
+        public static string QuebrarString<T>(this T texto, int tamanho) { return EvveTia.Extension.QuebrarString(Convert.ToString(texto), tamanho); }
     }
 }

@@ -64,6 +64,9 @@ namespace EvveTia.Classes.Notas
             DAL.ExecuteNonQuery(ProdutoSql.Comando("UPDATE DETNEW..NfSaidaCab SET " + campo + " = @Valor WHERE CodEmpresa = @CodEmpresa AND NumLanc = @NumLanc AND NumNF = @NumNF",
                 "@Valor", valor ?? string.Empty, "@CodEmpresa", codEmpresa, "@NumLanc", numLanc, "@NumNF", numNF));
         }
+
+        /// <summary>SEFAZ's message to the taxpayer (xMsg) in the authorisation protocol.</summary>
+        public string xMsn { get; set; }
     }
 
     /// <summary>

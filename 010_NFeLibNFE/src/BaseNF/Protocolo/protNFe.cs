@@ -25,6 +25,7 @@ namespace NFeLib.NFE.BaseNF.Protocolo
         public string digVal { get; set; }
         public int cStat { get; set; }
         public string xMotivo { get; set; }
+        public string xMsg { get; set; }
         public AssinaturaDig.Signature Signature { get; set; }
     }
 }

@@ -8,6 +8,12 @@ namespace EvveTia.Classes.Notas.NFE
         ConsultaNFe,
         ManifestacaoDestinatario,
         DownloadXmlNFe,
-        CCeNFe
+        CCeNFe,
+        Inutilizar,
+        // The other names that 020 SelroVia's frmNFeEnviarWS uses.
+        Emitir = GerarNFe,
+        Cancelar = CancelarNFe,
+        Consultar = ConsultaNFe,
+        DownloadXml = DownloadXmlNFe
     }
 }

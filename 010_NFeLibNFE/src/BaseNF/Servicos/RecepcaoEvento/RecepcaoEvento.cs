@@ -76,6 +76,8 @@ namespace NFeLib.NFE.BaseNF.Servicos.RecepcaoEvento
         [XmlAttribute]
         public string versao { get; set; }
         public infEventoRet infEvento { get; set; }
+        [XmlElement(Namespace = "http://www.w3.org/2000/09/xmldsig#")]
+        public Signature Signature { get; set; }
     }
 
     public class infEventoRet

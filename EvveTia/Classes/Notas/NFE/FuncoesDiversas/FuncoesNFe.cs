@@ -1,5 +1,6 @@
 using System;
 using System.Xml;
+using NFeLib.NFE.BaseNF.Servicos.Inutilizacao;
 using NFeLib.NFE.BaseNF.Servicos.RecepcaoEvento;
 using NFeLib.NFE.Utils;
 
@@ -61,6 +62,32 @@ namespace EvveTia.Classes.Notas.NFE.FuncoesDiversas
         {
             if (xmlEventoAssinado.FirstChild is XmlDeclaration) xmlEventoAssinado.RemoveChild(xmlEventoAssinado.FirstChild);
             return FunctionNFe.GerarLoteEventoNFe(xmlEventoAssinado, numLote, "1.00");
+        }
+
+        public static XmlDocument GeraLoteEventoNFe(XmlDocument xmlEventoAssinado, int numLote)
+        {
+            return GeraLoteEnventoNFe(xmlEventoAssinado, numLote);
+        }
+
+        /// <summary>
+        /// The voiding of a range of numbers (inutNFe in the event version of the config), to be
+        /// signed by the Id: "ID" + UF + year (two digits) + CNPJ + model + series + first and last numbers.
+        /// </summary>
+        public static inutNFe NFeEventoInutilizacao(NFeConfig config, NFeInutilizadas inutilizadas, int codUf, string cnpj)
+        {
+            var inutilizar = new inutNFe { versao = config.NFeVersaoEvento };
+            var info = inutilizar.infInut;
+            info.tpAmb = config.TipoAmbiente;
+            info.cUF = codUf.ToString();
+            info.ano = inutilizadas.Ano.Substring(inutilizadas.Ano.Length - 2);
+            info.CNPJ = cnpj.ValuesNumeric();
+            info.mod = inutilizadas.ModeloNf;
+            info.serie = inutilizadas.Serie.ToString();
+            info.nNFIni = inutilizadas.NumInicial.ToString();
+            info.nNFFin = inutilizadas.NumFinal.ToString();
+            info.xJust = inutilizadas.Justificativa;
+            info.Id = "ID" + info.cUF.PadLeft(2, '0') + info.ano + info.CNPJ + info.mod + info.serie.PadLeft(3, '0') + info.nNFIni.PadLeft(9, '0') + info.nNFFin.PadLeft(9, '0');
+            return inutilizar;
         }
     }
 }

@@ -173,5 +173,12 @@ namespace EvveTia.Classes.Notas.NFE.FuncoesDiversas
         {
             return Math.Round((decimal)valor, 2);
         }
+
+        /// <summary>The NF-e of the note that nfeBase holds, emitted now.</summary>
+        public static NFeLib.NFE.BaseNF.NFe GerarNFe(EvveTia.NFe.NFeBase nfeBase)
+        {
+            return GerarNFe(nfeBase.ConfigNFe, nfeBase.Emitente, nfeBase.Destinatario, nfeBase.NFeCab, nfeBase.NFeItens, nfeBase.NfeFinalidade,
+                nfeBase.NfRef, nfeBase.NFeTransporte, nfeBase.Transportadora, null, nfeBase.ModNF, nfeBase.Pagamento);
+        }
     }
 }
