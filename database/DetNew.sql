@@ -449,7 +449,8 @@ CREATE TABLE NfSaidaCab (
     MotivoCancelamento varchar(255) NULL,
     SignatureAut varchar(max) NULL,
     DevDocRef varchar(44) NULL,
-    HoraLanc varchar(30) NULL
+    HoraLanc varchar(30) NULL,
+    xMsn varchar(max) NULL
 )
 GO
 CREATE TABLE NFSaidaItens (
@@ -1716,4 +1717,19 @@ CREATE TABLE PbmTransacao (
 )
 GO
 INSERT INTO PbmTransacao (Ultima) VALUES (0)
+GO
+-- 020 SelroVia frmNFeEnviarWS: the ranges of note numbers that SEFAZ voided (inutilização).
+CREATE TABLE NFeInutilizadas (
+    CodLoja int NOT NULL,
+    ModeloNf varchar(2) NOT NULL,
+    Serie int NOT NULL,
+    NumInicial int NOT NULL,
+    NumFinal int NOT NULL,
+    Ano varchar(4) NULL,
+    NumProtocolo varchar(20) NULL,
+    DaraHoraInutilizacao datetime NULL,
+    Usuario varchar(50) NULL,
+    Justificativa varchar(255) NULL,
+    PRIMARY KEY (CodLoja, ModeloNf, Serie, NumInicial)
+)
 GO
