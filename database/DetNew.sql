@@ -1669,7 +1669,7 @@ BEGIN
 END
 GO
 -- The PBM server's stand-in (stubs/Wspbm): the authorisations the PBM operators granted (status A,
--- confirmed C, cancelled X), their items, and the last transaction number of the exchanges.
+-- confirmed C), their items, and the last transaction number of the exchanges.
 CREATE TABLE PbmAutorizacao (
     CodPBM int NOT NULL,
     NSU varchar(30) NOT NULL,

@@ -1,7 +1,7 @@
 // Stand-in for the system maker's PBM server (Wspbms.asmx): its exchange with the PBM operators
 // (Orizon, Vidalink, ...). The operators' side is the store database's DETNEW..PbmAutorizacao, with
 // its items in PbmAutorizacaoProd: the authorisations an operator granted (status A), which the
-// counter consults by NSU, confirms (C) and cancels (X). Transaction numbers come from PbmTransacao.
+// counter consults by NSU and confirms (C). Transaction numbers come from PbmTransacao.
 using System;
 using System.Collections.Generic;
 using System.Web.Services;
@@ -59,32 +59,20 @@ namespace Wspbm
         [WebMethod]
         public bool ConfirmaAutorizacao(int Convenio, ref Autorizacao Autor)
         {
-            return Muda(Convenio, Autor, "C", "A");
-        }
-
-        /// <summary>Cancels an authorisation (status X), whether or not its sale was confirmed.</summary>
-        [WebMethod]
-        public bool CancelaAutorizacao(int Convenio, ref Autorizacao Autor)
-        {
-            return Muda(Convenio, Autor, "X", "A", "C");
-        }
-
-        private static bool Muda(int convenio, Autorizacao autor, string novo, params string[] aceitos)
-        {
             using (var conexao = Abrir())
             {
-                string status = Texto(Escalar(conexao, null, "SELECT Status FROM DETNEW..PbmAutorizacao WHERE CodPBM = @p0 AND NSU = @p1", convenio, autor.NSU ?? ""));
-                if (!Valida(autor, status, aceitos)) return false;
-                Executar(conexao, null, "UPDATE DETNEW..PbmAutorizacao SET Status = @p2, NumCupom = @p3, PDV = @p4 WHERE CodPBM = @p0 AND NSU = @p1", convenio, autor.NSU, novo, autor.NumCupom, autor.PDV);
+                string status = Texto(Escalar(conexao, null, "SELECT Status FROM DETNEW..PbmAutorizacao WHERE CodPBM = @p0 AND NSU = @p1", Convenio, Autor.NSU ?? ""));
+                if (!Valida(Autor, status, "A")) return false;
+                Executar(conexao, null, "UPDATE DETNEW..PbmAutorizacao SET Status = 'C', NumCupom = @p2, PDV = @p3 WHERE CodPBM = @p0 AND NSU = @p1", Convenio, Autor.NSU, Autor.NumCupom, Autor.PDV);
                 return true;
             }
         }
 
         /// <summary>Whether the authorisation's status allows the step; if not, the reason goes in Mensagem.</summary>
-        private static bool Valida(Autorizacao autor, string status, params string[] aceitos)
+        private static bool Valida(Autorizacao autor, string status, string aceito)
         {
-            autor.Autorizada = Array.IndexOf(aceitos, status) >= 0;
-            autor.Mensagem = autor.Autorizada ? null : status == null ? "AUTORIZAÇÃO NÃO ENCONTRADA." : status == "X" ? "AUTORIZAÇÃO CANCELADA." : "AUTORIZAÇÃO JÁ CONFIRMADA.";
+            autor.Autorizada = status == aceito;
+            autor.Mensagem = autor.Autorizada ? null : status == null ? "AUTORIZAÇÃO NÃO ENCONTRADA." : "AUTORIZAÇÃO JÁ CONFIRMADA.";
             return autor.Autorizada;
         }
     }
