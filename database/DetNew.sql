@@ -1733,19 +1733,3 @@ CREATE TABLE NFeInutilizadas (
     PRIMARY KEY (CodLoja, ModeloNf, Serie, NumInicial)
 )
 GO
--- 002 FrmTabComissoes: the commission of each discount band of a pricing group for the
--- salespeople of a commission group, and the PBM programme of a pre-sale (its items take the lowest band).
-CREATE TABLE GrupoComissaoPrecificacaoFaixa (
-    CodGrupoComissao int NOT NULL,
-    CodPrecificacao int NOT NULL,
-    FaixaDesconto numeric(18,2) NOT NULL,
-    PercentualComissao numeric(18,2) NULL,
-    PRIMARY KEY (CodGrupoComissao, CodPrecificacao, FaixaDesconto)
-)
-GO
-CREATE TABLE PreVendaPBM (
-    CodEmpresa int NOT NULL,
-    NumPrevenda bigint NOT NULL,
-    CodPrograma int NULL
-)
-GO
