@@ -58,6 +58,8 @@ namespace Tests.SelroVia
                 tela.txtDescricao.Text = "zona norte";
                 tela.btnGravar.PerformClick();
                 Assert.Equal("ZONA NORTE", ZonaPreco.BuscaZonaById(codigo).Descricao);
+                tela.dgvZonas.CurrentCell = tela.dgvZonas.Rows.Cast<DataGridViewRow>().Single(r => ((ZonaPreco)r.DataBoundItem).CodZona == codigo).Cells[0];
+                Assert.Equal(codigo, (int)tela.txtCodZona.Value);
                 tela.txtDescricao.Text = "zona sul";
                 tela.btnGravar.PerformClick();
                 Assert.Equal("ZONA SUL", ZonaPreco.BuscaZonaById(codigo).Descricao);
