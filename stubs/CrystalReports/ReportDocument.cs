@@ -3,6 +3,7 @@
 // in order (none: every table). The export is a plain PDF listing each table's columns and rows.
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -17,10 +18,21 @@ namespace CrystalDecisions.CrystalReports.Engine
         private List<string> tabelas = new List<string>();
         private DataSet dados;
 
+        // The layout's areas, in order: the title prints in the report header, the rows in the details.
+        public ReportDefinition ReportDefinition { get; } = new ReportDefinition("ReportHeader", "PageHeader", "Details", "ReportFooter", "PageFooter");
+
+        // The component that holds the report, when a container hands it one.
+        public ISite Site { get; set; }
+
         public void Load(string filename)
         {
-            string[] linhas = File.ReadAllLines(filename).Select(l => l.Trim()).Where(l => l.Length > 0).ToArray();
-            titulo = linhas.Length > 0 ? linhas[0] : Path.GetFileNameWithoutExtension(filename);
+            Load(File.ReadAllLines(filename), Path.GetFileNameWithoutExtension(filename));
+        }
+
+        protected void Load(IEnumerable<string> texto, string nome)
+        {
+            string[] linhas = texto.Select(l => l.Trim()).Where(l => l.Length > 0).ToArray();
+            titulo = linhas.Length > 0 ? linhas[0] : nome;
             tabelas = linhas.Skip(1).ToList();
         }
 

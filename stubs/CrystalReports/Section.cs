@@ -1,0 +1,13 @@
+// Stand-in for the commercial Crystal Reports engine: one area of a report's layout.
+namespace CrystalDecisions.CrystalReports.Engine
+{
+    public class Section
+    {
+        public Section(string name)
+        {
+            Name = name;
+        }
+
+        public string Name { get; }
+    }
+}
