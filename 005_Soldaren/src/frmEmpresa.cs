@@ -85,9 +85,7 @@ namespace Soldaren
                 // 120.
                 if (!txtPesquisaDados.Text.IsNumeric())
                 {
-                    // Throws if any company has a null NomeFant; the catch then shows the error
-                    // and the grid keeps its previous rows.
-                    lstEmpresaAux = lstEmpresa.Where(l => l.NomeFant.ToUpper().StartsWith(strCriterio)).OrderBy(l=> l.NomeFant).ToList();
+                    lstEmpresaAux = lstEmpresa.Where(l => (l.NomeFant ?? string.Empty).ToUpper().StartsWith(strCriterio)).OrderBy(l=> l.NomeFant).ToList();
                 }
                 else
                     lstEmpresaAux = lstEmpresa.Where(l => l.CodEmpresa.ToString().StartsWith(strCriterio)).OrderBy(l => l.CodEmpresa).ToList();

@@ -107,5 +107,33 @@ namespace Tests.Soldaren
                 DataBaseExtensoes.CarregarConfigGeral();
             }
         }
+
+        [Fact]
+        public void The_company_screen_finds_a_company_by_its_trade_name_while_another_company_has_none()
+        {
+            int codigo = BancoEvveTia.NovoCodigo();
+            var db = new DataBaseHelper();
+            db.ExecuteNonQuery($"INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial, NomeFant) VALUES ({codigo}, 'SEM FANTASIA LTDA', NULL), ({codigo + 1}, 'FANTASIA {codigo} LTDA', 'FANTASIA {codigo}')");
+            var mensagens = new List<string>();
+            try
+            {
+                Ui.Run(() =>
+                {
+                    var tela = new global::Soldaren.frmEmpresa();
+                    using (Responder(mensagens))
+                    {
+                        tela.Show();
+                        Campo<Control>(tela, "txtPesquisaDados").Text = "fantasia " + codigo;
+                        Assert.Equal(new[] { codigo + 1 }, Campo<GridEX>(tela, "gridEmpresa").GetRows().Select(l => ((EmpresaNf)l.DataRow).CodEmpresa));
+                    }
+                    tela.Dispose();
+                });
+                Assert.Empty(mensagens);
+            }
+            finally
+            {
+                db.ExecuteNonQuery($"DELETE FROM DETNEW..EmpresaNf WHERE CodEmpresa IN ({codigo}, {codigo + 1})");
+            }
+        }
     }
 }

@@ -241,7 +241,7 @@ namespace Soldaren.Pessoa {
                 // Text that is not numeric does a case-insensitive prefix match on the fantasy
                 // name. Numeric text matches the code as a string, so "1" matches 1, 10 and 12.
                 if (!txtPesquisaDados.Text.IsNumeric()) {
-                    _lstCadastroAux = lstEmpresa.Where(l => l.NomeFant.ToUpper().StartsWith(strCriterio)).OrderBy(l => l.NomeFant).ToList();
+                    _lstCadastroAux = lstEmpresa.Where(l => (l.NomeFant ?? string.Empty).ToUpper().StartsWith(strCriterio)).OrderBy(l => l.NomeFant).ToList();
                 } else {
                     _lstCadastroAux = lstEmpresa.Where(l => l.CodEmpresa.ToString().StartsWith(strCriterio)).OrderBy(l => l.CodEmpresa).ToList();
                 }

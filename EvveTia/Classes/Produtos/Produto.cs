@@ -158,5 +158,14 @@ namespace EvveTia.Classes.Produtos
             if (nomes.Count == 0) return new System.Data.DataTable();
             return DAL.GetDataTable(ProdutoSql.Comando("SELECT Produto.CodProduto, Produto.DescricaoProduto, COALESCE(ProdPreco.PrecoVenda, 0) AS PrecoVenda, COALESCE((SELECT SUM(Quantidade) FROM DETNEW..ProdEstoque WHERE ProdEstoque.CodProduto = Produto.CodProduto AND ProdEstoque.CodEmpresa = @CodEmpresa), 0) AS Estoque FROM DETNEW..Produto LEFT JOIN DETNEW..ProdPreco ON ProdPreco.CodProduto = Produto.CodProduto AND ProdPreco.CodEmpresa = @CodEmpresa WHERE Produto.Status = 'A' AND Produto.CodGrupo IN (" + string.Join(",", nomes) + ") ORDER BY Produto.DescricaoProduto", nomesValores.ToArray()));
         }
+
+        /// <summary>
+        /// A mesma busca direta; com somenteAtivos, um produto desativado não é devolvido.
+        /// </summary>
+        public static Produto RetornaBuscaProduto(string pesquisa, bool somenteAtivos)
+        {
+            Produto produto = RetornaBuscaProduto(pesquisa);
+            return somenteAtivos && produto != null && produto.Status != "A" ? null : produto;
+        }
     }
 }
