@@ -124,6 +124,21 @@ namespace Tests.Balcao.Sngpc
             Assert.Equal(8, Valor("SELECT Quantidade_Est FROM SNGPC..Prod_Estoque WHERE Loja_Est = @p0 AND Lote_Est = 'L1'"));
         }
 
+        /// <summary>Opens a movement editor as the error list does and loads its document; each step types a value in the first line and saves.</summary>
+        private static void Editar<T>(Action<T> carregar, Action<Action<string, object>, Atendente> passos) where T : UcMovimentacaoSngpc<T>, new()
+        {
+            UcMovimentacaoSngpc<T>._instancia = null;
+            using (var atendente = new Atendente())
+            using (Hospedar(UcMovimentacaoSngpc<T>.Instancia))
+            {
+                T tela = UcMovimentacaoSngpc<T>.Instancia;
+                carregar(tela);
+                var itens = Telas.Campo<GridView>(tela, "dgvItens");
+                passos((campo, valor) => { Digitar(itens, campo, valor); Telas.Acionar(tela, "btnSalvar_ItemClick", null, null); }, atendente);
+            }
+            UcMovimentacaoSngpc<T>._instancia = null;
+        }
+
         [Fact]
         public void An_entry_invoice_opened_from_the_error_list_saves_an_edited_lot_and_moves_its_stock_but_not_in_a_sent_period()
         {
@@ -131,25 +146,17 @@ namespace Tests.Balcao.Sngpc
             SngpcFixture.Sql("INSERT INTO SNGPC..Notas (Loja_Not, Id_Not, Numero_Not, Fornecedor_Not, Data_Not, TipoOper_Not, Chave_Not) VALUES (@p0, 9043, 1234, 9045, @p1, 1, '')", Loja, DateTime.Now.AddDays(-2));
             Movimento(1, 9043, "E1", 6);
             Estoque("E1", 6);
-            UcMovimentacaoEntradaNFeSngpc._instancia = null;
-            using (var atendente = new Atendente())
-            using (Hospedar(UcMovimentacaoEntradaNFeSngpc.Instancia))
+            Editar<UcMovimentacaoEntradaNFeSngpc>(tela => tela.CarregarNotaPorFora(9043), (salvar, atendente) =>
             {
-                var tela = UcMovimentacaoEntradaNFeSngpc.Instancia;
-                tela.CarregarNotaPorFora(9043);
-                var itens = Telas.Campo<GridView>(tela, "dgvItens");
-                Digitar(itens, "Lote", "E2");
-                Telas.Acionar(tela, "btnSalvar_ItemClick", null, null);
+                salvar("Lote", "E2");
                 Assert.Contains("NOTA GRAVADA. CONTROLE: 9043", atendente.Mensagens);
                 Assert.Equal(6, Valor("SELECT Quantidade_Est FROM SNGPC..Prod_Estoque WHERE Loja_Est = @p0 AND Lote_Est = 'E2'"));
                 Assert.Equal(0, Valor("SELECT Quantidade_Est FROM SNGPC..Prod_Estoque WHERE Loja_Est = @p0 AND Lote_Est = 'E1'"));
 
                 SngpcFixture.Sql("UPDATE SNGPC..Controle SET DataFim_Ctr = @p1 WHERE Loja_Ctr = @p0", Loja, DateTime.Now);
-                Digitar(itens, "Lote", "E3");
-                Telas.Acionar(tela, "btnSalvar_ItemClick", null, null);
+                salvar("Lote", "E3");
                 Assert.Contains("PERIODO DA MOVIMENTAÇÃO JA FOI ENVIADO PARA O SNGPC", atendente.Mensagens);
-            }
-            UcMovimentacaoEntradaNFeSngpc._instancia = null;
+            });
             Assert.Equal(1, Valor("SELECT COUNT(*) FROM SNGPC..Movimentacoes WHERE Loja_Mov = @p0 AND NumDocumento_Mov = 9043 AND Tipo_Mov = 1 AND Lote_Mov = 'E2'"));
             Assert.Equal(1, Valor("SELECT COUNT(*) FROM SNGPC..Notas WHERE Loja_Not = @p0 AND Id_Not = 9043 AND Fornecedor_Not = 9045"));
         }
@@ -161,23 +168,15 @@ namespace Tests.Balcao.Sngpc
             SngpcFixture.Sql("INSERT INTO SNGPC..OutrasSaidas (Loja_Out, Id_Out, NumeroNot_Out, Data_Out, Tipo_Out) VALUES (@p0, 9044, 77, @p1, 1)", Loja, DateTime.Now.AddDays(-1));
             Movimento(3, 9044, "P1", 2);
             Estoque("P1", 4);
-            UcMovimentacaoOutrasSaidas._instancia = null;
-            using (var atendente = new Atendente())
-            using (Hospedar(UcMovimentacaoOutrasSaidas.Instancia))
+            Editar<UcMovimentacaoOutrasSaidas>(tela => tela.CarregarOutrasSaidaPorFora(9044), (salvar, atendente) =>
             {
-                var tela = UcMovimentacaoOutrasSaidas.Instancia;
-                tela.CarregarOutrasSaidaPorFora(9044);
-                var itens = Telas.Campo<GridView>(tela, "dgvItens");
-                Digitar(itens, "Quantidade", 7);
-                Telas.Acionar(tela, "btnSalvar_ItemClick", null, null);
+                salvar("Quantidade", 7);
                 Assert.Contains(atendente.Mensagens, m => m.Contains("MAIOR QUE O ESTOQUE DO LOTE (P1)"));
                 Assert.Equal(2, Valor("SELECT Quantidade_Mov FROM SNGPC..Movimentacoes WHERE Loja_Mov = @p0 AND NumDocumento_Mov = 9044"));
 
-                Digitar(itens, "Quantidade", 5);
-                Telas.Acionar(tela, "btnSalvar_ItemClick", null, null);
+                salvar("Quantidade", 5);
                 Assert.Contains("SAÍDA GRAVADA. CONTROLE: 9044", atendente.Mensagens);
-            }
-            UcMovimentacaoOutrasSaidas._instancia = null;
+            });
             Assert.Equal(5, Valor("SELECT Quantidade_Mov FROM SNGPC..Movimentacoes WHERE Loja_Mov = @p0 AND NumDocumento_Mov = 9044 AND Tipo_Mov = 3"));
             Assert.Equal(1, Valor("SELECT Quantidade_Est FROM SNGPC..Prod_Estoque WHERE Loja_Est = @p0 AND Lote_Est = 'P1'"));
             Assert.Equal(1, Valor("SELECT Tipo_Out FROM SNGPC..OutrasSaidas WHERE Loja_Out = @p0 AND Id_Out = 9044"));
