@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using EvveTia;
-using EvveTia.Classes.AcessoDados;
 using Email = EvveTia.Classes.Geral.Email;
 using Gerenciador = EvveTia.Classes.AcessoDados.Gerenciador;
 using Message = EvveTia.Geral.Message;
@@ -15,16 +14,8 @@ namespace Soldaren
     /// Cadastro das contas de e-mail de envio (DETNEW..Email) que as empresas apontam por
     /// EmpresaNf.IdEmail: nome, endereço, senha, servidor SMTP, porta e SSL.
     /// </summary>
-    public class frmCadEmail : DevComponents.DotNetBar.OfficeForm
+    public class frmCadEmail : FrmCadastro<Email>
     {
-        List<Email> lstEmail;
-
-        private DevComponents.DotNetBar.Bar bar3;
-        private DevComponents.DotNetBar.ButtonItem btnNovo;
-        private DevComponents.DotNetBar.ButtonItem btnGravar;
-        private DevComponents.DotNetBar.ButtonItem btnAlterar;
-        private DevComponents.DotNetBar.ButtonItem btnExcluir;
-        private DevComponents.DotNetBar.PanelEx panelCadastro;
         private DevExpress.XtraEditors.TextEdit txtCodEmail;
         private DevExpress.XtraEditors.TextEdit txtNome;
         private DevExpress.XtraEditors.TextEdit txtEndereco;
@@ -32,20 +23,16 @@ namespace Soldaren
         private DevExpress.XtraEditors.TextEdit txtSmtp;
         private DevExpress.XtraEditors.TextEdit txtPorta;
         private System.Windows.Forms.CheckBox chkSSL;
-        private Janus.Windows.GridEX.GridEX gridEmail;
+        private readonly Janus.Windows.GridEX.GridEX gridEmail;
 
-        public frmCadEmail() { InitializeComponent(); }
+        public frmCadEmail() : base("E-mail", "Cadastro de E-mail", 92, 640)
+        {
+            gridEmail = grid;
+            InitializeComponent();
+        }
 
         private void InitializeComponent()
         {
-            bar3 = new DevComponents.DotNetBar.Bar { Dock = DockStyle.Top, Text = "Navigation", Stretch = true };
-            btnNovo = new DevComponents.DotNetBar.ButtonItem { Name = "btnNovo", Text = "Novo" };
-            btnGravar = new DevComponents.DotNetBar.ButtonItem { Name = "btnGravar", Text = "Gravar" };
-            btnAlterar = new DevComponents.DotNetBar.ButtonItem { Name = "btnAlterar", Text = "Alterar", Enabled = false };
-            btnExcluir = new DevComponents.DotNetBar.ButtonItem { Name = "btnExcluir", Text = "Excluir", Enabled = false };
-            bar3.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] { btnNovo, btnGravar, btnAlterar, btnExcluir });
-
-            panelCadastro = new DevComponents.DotNetBar.PanelEx { Dock = DockStyle.Top, Height = 92, Text = "" };
             txtCodEmail = new DevExpress.XtraEditors.TextEdit { Name = "txtCodEmail", Location = new Point(70, 10), Size = new Size(60, 20) };
             txtNome = new DevExpress.XtraEditors.TextEdit { Name = "txtNome", Location = new Point(200, 10), Size = new Size(200, 20) };
             txtEndereco = new DevExpress.XtraEditors.TextEdit { Name = "txtEndereco", Location = new Point(70, 36), Size = new Size(330, 20) };
@@ -61,42 +48,18 @@ namespace Soldaren
                 new Label { Text = "Senha", Location = new Point(420, 39), AutoSize = true }, txtSenha,
                 new Label { Text = "SMTP", Location = new Point(6, 65), AutoSize = true }, txtSmtp,
                 new Label { Text = "Porta", Location = new Point(280, 65), AutoSize = true }, txtPorta, chkSSL });
-
-            gridEmail = new Janus.Windows.GridEX.GridEX { Name = "gridEmail", Dock = DockStyle.Fill };
-
-            Controls.Add(gridEmail);
-            Controls.Add(panelCadastro);
-            Controls.Add(bar3);
-            ClientSize = new Size(640, 420);
-            Name = "frmCadEmail";
-            Text = "Cadastro de E-mail";
-
-            btnNovo.Click += btnNovo_Click;
-            btnGravar.Click += btnGravar_Click;
-            btnAlterar.Click += btnAlterar_Click;
-            btnExcluir.Click += btnExcluir_Click;
-            gridEmail.RowDoubleClick += gridEmail_RowDoubleClick;
-            Load += frmCadEmail_Load;
+            campoCodigo = txtCodEmail;
         }
 
-        private void frmCadEmail_Load(object sender, EventArgs e)
-        {
-            try
-            {
-                CarregarCadastro();
-                btnNovo_Click(this, EventArgs.Empty);
-            }
-            catch (Exception ex) { Message.Show("Erro Rotina frmCadEmail_Load - " + ex.Message); }
-        }
+        protected override List<Email> Buscar() { return Email.Buscar(); }
 
-        private void CarregarCadastro()
+        protected override void Carregar()
         {
-            lstEmail = Email.Buscar();
-            gridEmail.DataSource = lstEmail;
+            base.Carregar();
             gridEmail.RootTable.Columns["Senha"].Visible = false;
         }
 
-        private bool ValidarCampos()
+        protected override bool CamposInvalidos()
         {
             if (!Extension.IsNumeric(txtCodEmail.Text))
             {
@@ -119,73 +82,31 @@ namespace Soldaren
             return false;
         }
 
-        private void Gravar(bool novo)
+        protected override Email Registro()
         {
-            try
+            return new Email
             {
-                if (ValidarCampos()) return;
-                Email email = new Email
-                {
-                    Id = txtCodEmail.Text.ToInt32(),
-                    Nome = txtNome.Text,
-                    Endereco = txtEndereco.Text,
-                    Senha = txtSenha.Text,
-                    Smtp = txtSmtp.Text,
-                    Porta = txtPorta.Text.ToInt32(),
-                    SSL = chkSSL.Checked
-                };
-                if (novo) Gerenciador.Insert(email); else Gerenciador.Update(email);
-                Message.Show(novo ? "E-mail Cadastrado com Sucesso!!!" : "E-mail Alterado com Sucesso!!!", TipoMensagem.Sucesso);
-                CarregarCadastro();
-                btnNovo_Click(this, EventArgs.Empty);
-            }
-            catch (Exception ex) { Message.Show("Erro Rotina Gravar - " + ex.Message); }
+                Id = txtCodEmail.Text.ToInt32(),
+                Nome = txtNome.Text,
+                Endereco = txtEndereco.Text,
+                Senha = txtSenha.Text,
+                Smtp = txtSmtp.Text,
+                Porta = txtPorta.Text.ToInt32(),
+                SSL = chkSSL.Checked
+            };
         }
 
-        private void btnGravar_Click(object sender, EventArgs e) { Gravar(true); }
-
-        private void btnAlterar_Click(object sender, EventArgs e) { Gravar(false); }
-
-        private void btnNovo_Click(object sender, EventArgs e)
+        protected override void Preencher(Email email)
         {
-            txtCodEmail.Text = ((lstEmail ?? new List<Email>()).Select(l => l.Id).DefaultIfEmpty(0).Max() + 1).ToString();
-            txtCodEmail.Enabled = true;
-            txtNome.Text = txtEndereco.Text = txtSenha.Text = txtSmtp.Text = string.Empty;
-            txtPorta.Text = "587";
-            chkSSL.Checked = false;
-            btnGravar.Enabled = true;
-            btnAlterar.Enabled = false;
-            btnExcluir.Enabled = false;
+            txtCodEmail.Text = (email?.Id ?? (Lista ?? new List<Email>()).Select(l => l.Id).DefaultIfEmpty(0).Max() + 1).ToString();
+            txtNome.Text = email?.Nome;
+            txtEndereco.Text = email?.Endereco;
+            txtSenha.Text = email?.Senha;
+            txtSmtp.Text = email?.Smtp;
+            txtPorta.Text = (email?.Porta ?? 587).ToString();
+            chkSSL.Checked = email?.SSL ?? false;
         }
 
-        private void gridEmail_RowDoubleClick(object sender, Janus.Windows.GridEX.RowActionEventArgs e)
-        {
-            if (e.Row.Cells.Count == 0) return;
-            Email email = (Email)e.Row.DataRow;
-            txtCodEmail.Text = email.Id.ToString();
-            txtNome.Text = email.Nome;
-            txtEndereco.Text = email.Endereco;
-            txtSenha.Text = email.Senha;
-            txtSmtp.Text = email.Smtp;
-            txtPorta.Text = email.Porta.ToString();
-            chkSSL.Checked = email.SSL;
-            txtCodEmail.Enabled = false;
-            btnGravar.Enabled = false;
-            btnAlterar.Enabled = true;
-            btnExcluir.Enabled = true;
-        }
-
-        private void btnExcluir_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                if (Message.Show("Confirma Excluir E-mail " + txtEndereco.Text + " ???", TipoMensagem.Pergunta, Mensagem.Sim_Nao) != Mensagem.Sim) return;
-                Gerenciador.Delete(new Email { Id = txtCodEmail.Text.ToInt32() });
-                Message.Show("E-mail excluído com Sucesso!!!", TipoMensagem.Sucesso);
-                CarregarCadastro();
-                btnNovo_Click(this, EventArgs.Empty);
-            }
-            catch (Exception ex) { Message.Show("Erro Rotina btnExcluir_Click - " + ex.Message); }
-        }
+        protected override string Identificacao() { return txtEndereco.Text; }
     }
 }

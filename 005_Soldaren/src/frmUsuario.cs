@@ -15,36 +15,19 @@ namespace Soldaren
     /// Cadastro dos usuários do sistema (DETNEW..Usuario), com que o login e as permissões
     /// conferem: pessoa, login, senha, nível (Tipo), departamento e zona de preço.
     /// </summary>
-    public class frmUsuario : DevComponents.DotNetBar.OfficeForm
+    public class frmUsuario : FrmCadastro<Usuario>
     {
-        List<Usuario> lstUsuario;
-
-        private DevComponents.DotNetBar.Bar bar3;
-        private DevComponents.DotNetBar.ButtonItem btnNovo;
-        private DevComponents.DotNetBar.ButtonItem btnGravar;
-        private DevComponents.DotNetBar.ButtonItem btnAlterar;
-        private DevComponents.DotNetBar.ButtonItem btnExcluir;
-        private DevComponents.DotNetBar.PanelEx panelCadastro;
         private DevExpress.XtraEditors.TextEdit txtCodPessoa;
         private DevExpress.XtraEditors.TextEdit txtLogin;
         private DevExpress.XtraEditors.TextEdit txtSenha;
         private System.Windows.Forms.ComboBox cmbTipo;
         private DevExpress.XtraEditors.TextEdit txtDepartamento;
         private DevExpress.XtraEditors.TextEdit txtCodZonaPreco;
-        private Janus.Windows.GridEX.GridEX gridUsuario;
 
-        public frmUsuario() { InitializeComponent(); }
+        public frmUsuario() : base("Usuário", "Cadastro de Usuários", 66, 640) { InitializeComponent(); }
 
         private void InitializeComponent()
         {
-            bar3 = new DevComponents.DotNetBar.Bar { Dock = DockStyle.Top, Text = "Navigation", Stretch = true };
-            btnNovo = new DevComponents.DotNetBar.ButtonItem { Name = "btnNovo", Text = "Novo" };
-            btnGravar = new DevComponents.DotNetBar.ButtonItem { Name = "btnGravar", Text = "Gravar" };
-            btnAlterar = new DevComponents.DotNetBar.ButtonItem { Name = "btnAlterar", Text = "Alterar", Enabled = false };
-            btnExcluir = new DevComponents.DotNetBar.ButtonItem { Name = "btnExcluir", Text = "Excluir", Enabled = false };
-            bar3.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] { btnNovo, btnGravar, btnAlterar, btnExcluir });
-
-            panelCadastro = new DevComponents.DotNetBar.PanelEx { Dock = DockStyle.Top, Height = 66, Text = "" };
             txtCodPessoa = new DevExpress.XtraEditors.TextEdit { Name = "txtCodPessoa", Location = new Point(70, 10), Size = new Size(60, 20) };
             txtLogin = new DevExpress.XtraEditors.TextEdit { Name = "txtLogin", Location = new Point(200, 10), Size = new Size(160, 20) };
             txtSenha = new DevExpress.XtraEditors.TextEdit { Name = "txtSenha", Location = new Point(420, 10), Size = new Size(120, 20) };
@@ -61,42 +44,21 @@ namespace Soldaren
                 new Label { Text = "Nível", Location = new Point(6, 39), AutoSize = true }, cmbTipo,
                 new Label { Text = "Departamento", Location = new Point(150, 39), AutoSize = true }, txtDepartamento,
                 new Label { Text = "Zona Preço", Location = new Point(375, 39), AutoSize = true }, txtCodZonaPreco });
-
-            gridUsuario = new Janus.Windows.GridEX.GridEX { Name = "gridUsuario", Dock = DockStyle.Fill };
-
-            Controls.Add(gridUsuario);
-            Controls.Add(panelCadastro);
-            Controls.Add(bar3);
-            ClientSize = new Size(640, 420);
-            Name = "frmUsuario";
-            Text = "Cadastro de Usuários";
-
-            btnNovo.Click += btnNovo_Click;
-            btnGravar.Click += btnGravar_Click;
-            btnAlterar.Click += btnAlterar_Click;
-            btnExcluir.Click += btnExcluir_Click;
-            gridUsuario.RowDoubleClick += gridUsuario_RowDoubleClick;
-            Load += frmUsuario_Load;
+            campoCodigo = txtCodPessoa;
         }
 
-        private void frmUsuario_Load(object sender, EventArgs e)
+        protected override List<Usuario> Buscar()
         {
-            try
-            {
-                CarregarCadastro();
-                btnNovo_Click(this, EventArgs.Empty);
-            }
-            catch (Exception ex) { Message.Show("Erro Rotina frmUsuario_Load - " + ex.Message); }
+            return Gerenciador.ListT<Usuario>(CommandSql.Select("SELECT CodPessoa, Login, Senha, Tipo, Departamento, CodZonaPreco FROM DETNEW..Usuario ORDER BY Login"));
         }
 
-        private void CarregarCadastro()
+        protected override void Carregar()
         {
-            lstUsuario = Gerenciador.ListT<Usuario>(CommandSql.Select("SELECT CodPessoa, Login, Senha, Tipo, Departamento, CodZonaPreco FROM DETNEW..Usuario ORDER BY Login"));
-            gridUsuario.DataSource = lstUsuario;
-            gridUsuario.RootTable.Columns["Senha"].Visible = false;
+            base.Carregar();
+            grid.RootTable.Columns["Senha"].Visible = false;
         }
 
-        private bool ValidarCampos()
+        protected override bool CamposInvalidos()
         {
             if (!Extension.IsNumeric(txtCodPessoa.Text))
             {
@@ -113,69 +75,29 @@ namespace Soldaren
             return false;
         }
 
-        private void Gravar(bool novo)
+        protected override Usuario Registro()
         {
-            try
+            return new Usuario
             {
-                if (ValidarCampos()) return;
-                Usuario usuario = new Usuario
-                {
-                    CodPessoa = txtCodPessoa.Text.ToInt32(),
-                    Login = txtLogin.Text,
-                    Senha = txtSenha.Text,
-                    Tipo = cmbTipo.Text,
-                    Departamento = txtDepartamento.Text,
-                    CodZonaPreco = txtCodZonaPreco.Text.ToInt32()
-                };
-                if (novo) Gerenciador.Insert(usuario); else Gerenciador.Update(usuario);
-                Message.Show(novo ? "Usuário Cadastrado com Sucesso!!!" : "Usuário Alterado com Sucesso!!!", TipoMensagem.Sucesso);
-                CarregarCadastro();
-                btnNovo_Click(this, EventArgs.Empty);
-            }
-            catch (Exception ex) { Message.Show("Erro Rotina Gravar - " + ex.Message); }
+                CodPessoa = txtCodPessoa.Text.ToInt32(),
+                Login = txtLogin.Text,
+                Senha = txtSenha.Text,
+                Tipo = cmbTipo.Text,
+                Departamento = txtDepartamento.Text,
+                CodZonaPreco = txtCodZonaPreco.Text.ToInt32()
+            };
         }
 
-        private void btnGravar_Click(object sender, EventArgs e) { Gravar(true); }
-
-        private void btnAlterar_Click(object sender, EventArgs e) { Gravar(false); }
-
-        private void btnNovo_Click(object sender, EventArgs e)
+        protected override void Preencher(Usuario usuario)
         {
-            txtCodPessoa.Text = txtLogin.Text = txtSenha.Text = cmbTipo.Text = txtDepartamento.Text = string.Empty;
-            txtCodZonaPreco.Text = "0";
-            txtCodPessoa.Enabled = true;
-            btnGravar.Enabled = true;
-            btnAlterar.Enabled = false;
-            btnExcluir.Enabled = false;
+            txtCodPessoa.Text = usuario?.CodPessoa.ToString();
+            txtLogin.Text = usuario?.Login;
+            txtSenha.Text = usuario?.Senha;
+            cmbTipo.Text = usuario?.Tipo ?? string.Empty;
+            txtDepartamento.Text = usuario?.Departamento;
+            txtCodZonaPreco.Text = (usuario?.CodZonaPreco ?? 0).ToString();
         }
 
-        private void gridUsuario_RowDoubleClick(object sender, Janus.Windows.GridEX.RowActionEventArgs e)
-        {
-            if (e.Row.Cells.Count == 0) return;
-            Usuario usuario = (Usuario)e.Row.DataRow;
-            txtCodPessoa.Text = usuario.CodPessoa.ToString();
-            txtLogin.Text = usuario.Login;
-            txtSenha.Text = usuario.Senha;
-            cmbTipo.Text = usuario.Tipo;
-            txtDepartamento.Text = usuario.Departamento;
-            txtCodZonaPreco.Text = usuario.CodZonaPreco.ToString();
-            txtCodPessoa.Enabled = false;
-            btnGravar.Enabled = false;
-            btnAlterar.Enabled = true;
-            btnExcluir.Enabled = true;
-        }
-
-        private void btnExcluir_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                if (Message.Show("Confirma Excluir Usuário " + txtLogin.Text + " ???", TipoMensagem.Pergunta, Mensagem.Sim_Nao) != Mensagem.Sim) return;
-                Gerenciador.Delete(new Usuario { CodPessoa = txtCodPessoa.Text.ToInt32() });
-                Message.Show("Usuário excluído com Sucesso!!!", TipoMensagem.Sucesso);
-                CarregarCadastro();
-                btnNovo_Click(this, EventArgs.Empty);
-            }
-            catch (Exception ex) { Message.Show("Erro Rotina btnExcluir_Click - " + ex.Message); }
-        }
+        protected override string Identificacao() { return txtLogin.Text; }
     }
 }
