@@ -1,13 +1,7 @@
 using System;
-using System.Data;
 using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
 using EvveTia.Classes.AcessoDados;
-using EvveTia.Classes.Compras;
-using EvveTia.Classes.Geral;
 using Message = EvveTia.Geral.Message;
-using TipoMensagem = EvveTia.TipoMensagem;
 
 namespace EvveTiaras
 {
@@ -17,36 +11,17 @@ namespace EvveTiaras
     /// usuário pode mudar na grade. Gravar faz um pedido ao distribuidor escolhido em
     /// DETNEW..PedidoRetornos, o que a tela de pedidos gravados lista.
     /// </summary>
-    public class FrmSugestao : DevComponents.DotNetBar.OfficeForm
+    public class FrmSugestao : FrmPedidoDistribuidor
     {
-        protected System.Windows.Forms.Panel pnFiltros;
-        protected System.Windows.Forms.ComboBox cmbLoja;
-        protected System.Windows.Forms.ComboBox cmbDist;
         protected System.Windows.Forms.Button btnGerar;
-        protected System.Windows.Forms.Button btnGravar;
-        protected Janus.Windows.GridEX.GridEX dgSugestao;
+        protected readonly Janus.Windows.GridEX.GridEX dgSugestao;
 
-        public FrmSugestao() { InitializeComponent(); }
-
-        private void InitializeComponent()
+        public FrmSugestao() : base("Sugestão de Pedido", 40, "Gravar", 600, "Sugestao", "Gere a sugestão", "gravado")
         {
-            pnFiltros = new System.Windows.Forms.Panel { Dock = DockStyle.Top, Height = 40 };
-            cmbLoja = new System.Windows.Forms.ComboBox { Name = "cmbLoja", Location = new Point(45, 9), Size = new Size(190, 21), DropDownStyle = ComboBoxStyle.DropDownList };
-            cmbDist = new System.Windows.Forms.ComboBox { Name = "cmbDist", Location = new Point(320, 9), Size = new Size(190, 21), DropDownStyle = ComboBoxStyle.DropDownList };
+            dgSugestao = grid;
             btnGerar = new System.Windows.Forms.Button { Name = "btnGerar", Text = "Gerar", Location = new Point(520, 8), Size = new Size(75, 23) };
-            btnGravar = new System.Windows.Forms.Button { Name = "btnGravar", Text = "Gravar", Location = new Point(600, 8), Size = new Size(75, 23) };
-            pnFiltros.Controls.AddRange(new Control[] {
-                new Label { Text = "Loja", Location = new Point(6, 12), AutoSize = true }, cmbLoja,
-                new Label { Text = "Distribuidor", Location = new Point(245, 12), AutoSize = true }, cmbDist, btnGerar, btnGravar });
-            dgSugestao = new Janus.Windows.GridEX.GridEX { Name = "dgSugestao", Dock = DockStyle.Fill };
-            Controls.Add(dgSugestao);
-            Controls.Add(pnFiltros);
-            ClientSize = new Size(700, 420);
-            Name = "FrmSugestao";
-            Text = "Sugestão de Pedido";
+            pnFiltros.Controls.AddRange(new System.Windows.Forms.Control[] { btnGerar, btnGravar });
             btnGerar.Click += btnGerar_Click;
-            btnGravar.Click += btnGravar_Click;
-            Load += FrmSugestao_Load;
         }
 
         /// <summary>A consulta da sugestão da loja (@CodEmpresa): CodProduto, DescricaoProduto, Demanda, Estoque, Sugestao.</summary>
@@ -62,22 +37,6 @@ namespace EvveTiaras
             }
         }
 
-        /// <summary>As notas que o pedido gravado leva (nenhuma aqui).</summary>
-        protected virtual string NotasPedido { get { return null; } }
-
-        private void FrmSugestao_Load(object sender, EventArgs e)
-        {
-            try
-            {
-                cmbLoja.DisplayMember = "RazaoSocial";
-                cmbLoja.ValueMember = "CodEmpresa";
-                cmbLoja.DataSource = EmpresaNf.Buscar();
-                cmbDist.DisplayMember = "Nome";
-                cmbDist.DataSource = Distribuidores.Listar();
-            }
-            catch (Exception ex) { Message.Show("Erro Rotina FrmSugestao_Load - " + ex.Message); }
-        }
-
         private void btnGerar_Click(object sender, EventArgs e)
         {
             try
@@ -87,52 +46,6 @@ namespace EvveTiaras
                 dgSugestao.DataSource = DAL.GetDataTable(comando);
             }
             catch (Exception ex) { Message.Show("Erro Rotina btnGerar_Click - " + ex.Message); }
-        }
-
-        private void btnGravar_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                dgSugestao.UpdateData();
-                DataTable sugestao = dgSugestao.DataSource as DataTable;
-                var itens = sugestao == null ? new DataRow[0] : sugestao.Rows.Cast<DataRow>().Where(r => Convert.ToInt32(r["Sugestao"]) > 0).ToArray();
-                if (itens.Length == 0 || !(cmbDist.SelectedItem is Distribuidores distribuidor))
-                {
-                    Message.Show("Gere a sugestão e escolha o distribuidor!!!", TipoMensagem.Erro_Invalido);
-                    return;
-                }
-                long numPedido = GravarPedido(Convert.ToInt32(cmbLoja.SelectedValue), distribuidor, itens, "Sugestao", NotasPedido);
-                Message.Show("Pedido " + numPedido + " gravado com Sucesso!!!", TipoMensagem.Sucesso);
-                dgSugestao.DataSource = null;
-            }
-            catch (Exception ex) { Message.Show("Erro Rotina btnGravar_Click - " + ex.Message); }
-        }
-
-        /// <summary>
-        /// Grava um pedido ao distribuidor em DETNEW..PedidoRetornos com o próximo número da loja, um
-        /// item por linha (CodProduto e a quantidade da coluna dada), e devolve o número.
-        /// </summary>
-        internal static long GravarPedido(int loja, Distribuidores distribuidor, DataRow[] itens, string colunaQuantidade, string notas)
-        {
-            var proximo = CommandSql.Select("SELECT COALESCE(MAX(NumPedido), 0) + 1 FROM DETNEW..PedidoRetornos WHERE CodEmpresa = @CodEmpresa");
-            proximo.Parameters.Add(DAL.ObjectParameter("@CodEmpresa", loja));
-            long numPedido = Convert.ToInt64(DAL.ExecuteScalar(proximo));
-            DateTime agora = DateTime.Now;
-            foreach (DataRow item in itens)
-            {
-                var comando = CommandSql.Select("INSERT INTO DETNEW..PedidoRetornos (CodEmpresa, NumPedido, Distribuidora, CodPessoa, CodProduto, QuantAtual, QuantFaturada, DataEnvio, NotasPed)" +
-                    " VALUES (@CodEmpresa, @NumPedido, @Distribuidora, @CodPessoa, @CodProduto, @QuantAtual, 0, @DataEnvio, @NotasPed)");
-                comando.Parameters.Add(DAL.ObjectParameter("@CodEmpresa", loja));
-                comando.Parameters.Add(DAL.ObjectParameter("@NumPedido", numPedido));
-                comando.Parameters.Add(DAL.ObjectParameter("@Distribuidora", distribuidor.Codigo));
-                comando.Parameters.Add(DAL.ObjectParameter("@CodPessoa", distribuidor.CodPessoa));
-                comando.Parameters.Add(DAL.ObjectParameter("@CodProduto", Convert.ToInt64(item["CodProduto"])));
-                comando.Parameters.Add(DAL.ObjectParameter("@QuantAtual", Convert.ToInt32(item[colunaQuantidade])));
-                comando.Parameters.Add(DAL.ObjectParameter("@DataEnvio", agora));
-                comando.Parameters.Add(DAL.ObjectParameter("@NotasPed", notas));
-                DAL.ExecuteNonQuery(comando);
-            }
-            return numPedido;
         }
     }
 }
