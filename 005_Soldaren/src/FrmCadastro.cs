@@ -70,6 +70,15 @@ namespace Soldaren
         /// <summary>O que a confirmação da exclusão nomeia (a descrição, o endereço, o login).</summary>
         protected abstract string Identificacao();
 
+        /// <summary>Se a condição vale, avisa que o campo é inválido, leva o foco a ele e devolve true.</summary>
+        protected static bool Invalido(bool condicao, string mensagem, Control campo)
+        {
+            if (!condicao) return false;
+            Message.Show(mensagem, TipoMensagem.Erro_Invalido);
+            campo.Focus();
+            return true;
+        }
+
         /// <summary>Ao abrir: carrega os registros e prepara um novo.</summary>
         protected virtual void Iniciar()
         {

@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using EvveTia;
 using EvveTia.Classes.AcessoDados;
-using Gerenciador = EvveTia.Classes.AcessoDados.Gerenciador;
 using EvveTia.Classes.Geral;
-using Message = EvveTia.Geral.Message;
 
 namespace Soldaren
 {
@@ -39,14 +36,7 @@ namespace Soldaren
 
         protected override bool CamposInvalidos()
         {
-            if (base.CamposInvalidos()) return true;
-            if (cmbCidade.SelectedValue == null)
-            {
-                Message.Show("Cidade inválida!!!", TipoMensagem.Erro_Invalido);
-                cmbCidade.Focus();
-                return true;
-            }
-            return false;
+            return base.CamposInvalidos() || Invalido(cmbCidade.SelectedValue == null, "Cidade inválida!!!", cmbCidade);
         }
 
         protected override List<Bairros> Buscar() { return Gerenciador.ListT<Bairros>(CommandSql.SelectObjectToFieldsSql(new Bairros())); }

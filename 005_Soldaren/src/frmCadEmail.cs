@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using EvveTia;
 using Email = EvveTia.Classes.Geral.Email;
 using Gerenciador = EvveTia.Classes.AcessoDados.Gerenciador;
-using Message = EvveTia.Geral.Message;
 
 namespace Soldaren
 {
@@ -61,25 +60,9 @@ namespace Soldaren
 
         protected override bool CamposInvalidos()
         {
-            if (!Extension.IsNumeric(txtCodEmail.Text))
-            {
-                Message.Show("Código inválido!!!", TipoMensagem.Erro_Invalido);
-                txtCodEmail.Focus();
-                return true;
-            }
-            if (!Extension.ValidaEmail(txtEndereco.Text))
-            {
-                Message.Show("E-mail inválido!!!", TipoMensagem.Erro_Invalido);
-                txtEndereco.Focus();
-                return true;
-            }
-            if (txtSmtp.Text == string.Empty || !Extension.IsNumeric(txtPorta.Text))
-            {
-                Message.Show("Servidor SMTP ou porta inválidos!!!", TipoMensagem.Erro_Invalido);
-                txtSmtp.Focus();
-                return true;
-            }
-            return false;
+            return Invalido(!Extension.IsNumeric(txtCodEmail.Text), "Código inválido!!!", txtCodEmail)
+                || Invalido(!Extension.ValidaEmail(txtEndereco.Text), "E-mail inválido!!!", txtEndereco)
+                || Invalido(txtSmtp.Text == string.Empty || !Extension.IsNumeric(txtPorta.Text), "Servidor SMTP ou porta inválidos!!!", txtSmtp);
         }
 
         protected override Email Registro()

@@ -7,7 +7,6 @@ using EvveTia;
 using EvveTia.Classes.AcessoDados;
 using Usuario = EvveTia.Classes.Geral.Usuario;
 using Gerenciador = EvveTia.Classes.AcessoDados.Gerenciador;
-using Message = EvveTia.Geral.Message;
 
 namespace Soldaren
 {
@@ -60,19 +59,8 @@ namespace Soldaren
 
         protected override bool CamposInvalidos()
         {
-            if (!Extension.IsNumeric(txtCodPessoa.Text))
-            {
-                Message.Show("Código Pessoa inválido!!!", TipoMensagem.Erro_Invalido);
-                txtCodPessoa.Focus();
-                return true;
-            }
-            if (txtLogin.Text == string.Empty || txtSenha.Text == string.Empty)
-            {
-                Message.Show("Login ou senha inválidos!!!", TipoMensagem.Erro_Invalido);
-                txtLogin.Focus();
-                return true;
-            }
-            return false;
+            return Invalido(!Extension.IsNumeric(txtCodPessoa.Text), "Código Pessoa inválido!!!", txtCodPessoa)
+                || Invalido(txtLogin.Text == string.Empty || txtSenha.Text == string.Empty, "Login ou senha inválidos!!!", txtLogin);
         }
 
         protected override Usuario Registro()

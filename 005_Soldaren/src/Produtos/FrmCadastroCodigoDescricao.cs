@@ -89,19 +89,8 @@ namespace Soldaren.Produtos
 
         protected override bool CamposInvalidos()
         {
-            if (!Extension.IsNumeric(txtCodigo.Text))
-            {
-                Message.Show("Código " + _nome + " inválido!!!", TipoMensagem.Erro_Invalido);
-                txtCodigo.Focus();
-                return true;
-            }
-            if (txtDescricao.Text == string.Empty)
-            {
-                Message.Show(_rotuloDescricao == "Descrição" ? "Descrição inválida!!!" : _rotuloDescricao + " inválido!!!", TipoMensagem.Erro_Invalido);
-                txtDescricao.Focus();
-                return true;
-            }
-            return false;
+            return Invalido(!Extension.IsNumeric(txtCodigo.Text), "Código " + _nome + " inválido!!!", txtCodigo)
+                || Invalido(txtDescricao.Text == string.Empty, _rotuloDescricao == "Descrição" ? "Descrição inválida!!!" : _rotuloDescricao + " inválido!!!", txtDescricao);
         }
 
         private void FiltrarDados(object sender, EventArgs e)
