@@ -22,9 +22,18 @@ namespace EvveTia
         {
             List<GridEXColumn> colunas = grade.RootTable.Columns.Cast<GridEXColumn>().Where(c => c.Visible).OrderBy(c => c.Position).ToList();
             List<string[]> linhas = grade.GetRows().Select(l => colunas.Select(c => l.Cells[c].Text).ToArray()).ToList();
+            Imprimir(titulo, titulo, colunas.Select(c => c.Caption).ToList(), linhas);
+        }
+
+        /// <summary>
+        /// Mostra a visualização da impressão de uma tabela: o título (quando há), os cabeçalhos
+        /// em negrito e as linhas, em quantas páginas forem precisas. Serve também a printDGV.
+        /// </summary>
+        internal static void Imprimir(string nomeDocumento, string titulo, List<string> cabecalhos, List<string[]> linhas)
+        {
             int proximaLinha = 0;
 
-            using (PrintDocument documento = new PrintDocument { DocumentName = titulo })
+            using (PrintDocument documento = new PrintDocument { DocumentName = nomeDocumento })
             using (Font fonte = new Font("Arial", 8))
             using (Font negrito = new Font("Arial", 8, FontStyle.Bold))
             using (Font fonteTitulo = new Font("Arial", 12, FontStyle.Bold))
@@ -33,17 +42,20 @@ namespace EvveTia
                 documento.PrintPage += (s, e) =>
                 {
                     Rectangle area = e.MarginBounds;
-                    float largura = colunas.Count == 0 ? area.Width : (float)area.Width / colunas.Count;
+                    float largura = cabecalhos.Count == 0 ? area.Width : (float)area.Width / cabecalhos.Count;
                     float y = area.Top;
-                    e.Graphics.DrawString(titulo, fonteTitulo, Brushes.Black, area.Left, y);
-                    y += fonteTitulo.GetHeight(e.Graphics) * 1.5f;
-                    for (int i = 0; i < colunas.Count; i++)
-                        e.Graphics.DrawString(colunas[i].Caption, negrito, Brushes.Black, new RectangleF(area.Left + i * largura, y, largura, negrito.GetHeight(e.Graphics)));
+                    if (titulo != null)
+                    {
+                        e.Graphics.DrawString(titulo, fonteTitulo, Brushes.Black, area.Left, y);
+                        y += fonteTitulo.GetHeight(e.Graphics) * 1.5f;
+                    }
+                    for (int i = 0; i < cabecalhos.Count; i++)
+                        e.Graphics.DrawString(cabecalhos[i], negrito, Brushes.Black, new RectangleF(area.Left + i * largura, y, largura, negrito.GetHeight(e.Graphics)));
                     y += negrito.GetHeight(e.Graphics) * 1.5f;
                     float altura = fonte.GetHeight(e.Graphics);
                     while (proximaLinha < linhas.Count && y + altura <= area.Bottom)
                     {
-                        for (int i = 0; i < colunas.Count; i++)
+                        for (int i = 0; i < cabecalhos.Count; i++)
                             e.Graphics.DrawString(linhas[proximaLinha][i], fonte, Brushes.Black, new RectangleF(area.Left + i * largura, y, largura, altura));
                         y += altura;
                         proximaLinha++;

@@ -49,46 +49,27 @@ namespace NFCe.Classes.NFE.Processos
 
         public string NFCeAutorizacao(XmlDocument configServWeb, XmlDocument xmlAssinado, string senhaCertificado, int codEmpresa, int idTerminal)
         {
-            try
-            {
-                var config = FuncoesNFe.DeserializeXml<ConfigServWeb>(configServWeb.OuterXml);
-                var processo = new NFCeAutProcSincrono
-                {
-                    ConfigServico = config,
-                    CertDigital = Certificado(codEmpresa, idTerminal, senhaCertificado, out string msg),
-                    XmlDocAssinado = xmlAssinado,
-                    Timeout = config.TimeoutWS * 1000,
-                    GetErros = string.Empty
-                };
-                if (processo.CertDigital == null)
-                    processo.GetErros = msg;
-                else
-                    processo.EnviarSefaz();
-                return FuncoesNFe.SerializeXml(processo).OuterXml;
-            }
-            catch (Exception ex)
-            {
-                return "ERRO Exceção: " + ex.Message;
-            }
+            var processo = new NFCeAutProcSincrono { XmlDocAssinado = xmlAssinado };
+            return Enviar(processo, processo.EnviarSefaz, configServWeb, senhaCertificado, codEmpresa, idTerminal);
         }
 
         public string NFCeConsultaProtocolo(XmlDocument configServWeb, string chaveNFCe, string senhaCertificado, int codEmpresa, int idTerminal)
         {
+            var processo = new NFCeConsultaProtocolo { ChaveNFCe = chaveNFCe };
+            return Enviar(processo, processo.EnviarSefaz, configServWeb, senhaCertificado, codEmpresa, idTerminal);
+        }
+
+        /// <summary>Gives the process its configuration, timeout and certificate, sends it when the certificate opened, and answers with it as XML.</summary>
+        private static string Enviar<T>(BaseEnvioSefaz<T> processo, Action enviarSefaz, XmlDocument configServWeb, string senhaCertificado, int codEmpresa, int idTerminal)
+        {
             try
             {
-                var config = FuncoesNFe.DeserializeXml<ConfigServWeb>(configServWeb.OuterXml);
-                var processo = new NFCeConsultaProtocolo
-                {
-                    ConfigServico = config,
-                    CertDigital = Certificado(codEmpresa, idTerminal, senhaCertificado, out string msg),
-                    ChaveNFCe = chaveNFCe,
-                    Timeout = config.TimeoutWS * 1000,
-                    GetErros = string.Empty
-                };
-                if (processo.CertDigital == null)
-                    processo.GetErros = msg;
-                else
-                    processo.EnviarSefaz();
+                processo.ConfigServico = FuncoesNFe.DeserializeXml<ConfigServWeb>(configServWeb.OuterXml);
+                processo.CertDigital = Certificado(codEmpresa, idTerminal, senhaCertificado, out string msg);
+                processo.Timeout = processo.ConfigServico.TimeoutWS * 1000;
+                processo.GetErros = processo.CertDigital == null ? msg : string.Empty;
+                if (processo.CertDigital != null)
+                    enviarSefaz();
                 return FuncoesNFe.SerializeXml(processo).OuterXml;
             }
             catch (Exception ex)
