@@ -1,7 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using EvveTia.Classes.Produtos;
 using Janus.Windows.GridEX;
@@ -13,11 +9,9 @@ namespace EvveTia.Forms
     /// código de barras quando só tem dígitos. Enter ou duplo clique escolhe; Retorno traz o
     /// produto escolhido (null se nada foi escolhido) e gridProduto fica na linha escolhida.
     /// </summary>
-    public class frmPesquisaProduto : Form
+    public class frmPesquisaProduto : FrmPesquisaLista<Produto>
     {
-        private readonly TextBox txtCriterio = new TextBox { Dock = DockStyle.Top };
         public readonly GridEX gridProduto = new GridEX { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false };
-        private List<Produto> listaProdutos = new List<Produto>();
 
         public int Origem { get; set; }
         public bool ExibeDesativados { get; set; }
@@ -26,40 +20,15 @@ namespace EvveTia.Forms
 
         public frmPesquisaProduto()
         {
-            Text = "Pesquisa de Produtos";
-            StartPosition = FormStartPosition.CenterScreen;
-            Size = new Size(800, 500);
-            KeyPreview = true;
-            Controls.Add(gridProduto);
-            Controls.Add(txtCriterio);
-            txtCriterio.TextChanged += (s, e) => Filtrar();
-            txtCriterio.KeyDown += (s, e) =>
-            {
-                if (e.KeyCode == Keys.Enter) { e.SuppressKeyPress = true; Escolher(); }
-                else if (e.KeyCode == Keys.Down) gridProduto.Focus();
-            };
-            gridProduto.DoubleClick += (s, e) => Escolher();
-            gridProduto.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { e.Handled = true; Escolher(); } };
+            Montar("Pesquisa de Produtos", gridProduto, Escolher, p => new[] { p.CodProduto.ToString(), p.CodBarra }, p => p.DescricaoProduto);
             KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) Close(); };
             Load += (s, e) =>
             {
-                listaProdutos = Produto.GetListProdutoSimp(Origem, SoControlado, !ExibeDesativados);
+                lista = Produto.GetListProdutoSimp(Origem, SoControlado, !ExibeDesativados);
                 txtCriterio.Text = _descricaoProduto ?? string.Empty;
                 Filtrar();
                 txtCriterio.Focus();
             };
-        }
-
-        private void Filtrar()
-        {
-            string criterio = txtCriterio.Text.Trim().ToUpper();
-            IEnumerable<Produto> filtrados = listaProdutos;
-            if (criterio.Length > 0)
-                filtrados = criterio.All(char.IsDigit)
-                    ? listaProdutos.Where(p => p.CodProduto.ToString().StartsWith(criterio) || (p.CodBarra ?? string.Empty).StartsWith(criterio))
-                    : listaProdutos.Where(p => (p.DescricaoProduto ?? string.Empty).ToUpper().StartsWith(criterio));
-            gridProduto.DataSource = filtrados.Select(p => p).ToList();
-            gridProduto.RetrieveStructure();
         }
 
         private void Escolher()
