@@ -1,34 +1,10 @@
-using DevExpress.XtraWaitForm;
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace Balcao.Balcao
 {
     /// <summary>
-    /// The counter's wait form (SplashScreenManager): a progress panel whose caption and description
-    /// a screen sets while it loads, such as the stock of the other stores.
+    /// The counter's wait form (SplashScreenManager) while a screen loads, such as the stock of the other
+    /// stores: SelroVia's progress panel with the caption and description that the screen sets.
     /// </summary>
-    public class WaitForm1 : WaitForm
+    public class WaitForm1 : SelroVia._FormsUtil.WaitForm1
     {
-        private readonly ProgressPanel progressPanel1;
-
-        public WaitForm1()
-        {
-            progressPanel1 = new ProgressPanel { Dock = DockStyle.Fill, Caption = "Aguarde", Description = "Carregando..." };
-            ClientSize = new Size(246, 73);
-            Controls.Add(progressPanel1);
-        }
-
-        public override void SetCaption(string caption)
-        {
-            base.SetCaption(caption);
-            progressPanel1.Caption = caption;
-        }
-
-        public override void SetDescription(string description)
-        {
-            base.SetDescription(description);
-            progressPanel1.Description = description;
-        }
     }
 }
