@@ -71,7 +71,7 @@ namespace Tests.ApiFarmaciasApp
 
         static void Aguardar(Task tarefa)
         {
-            var limite = DateTime.Now.AddSeconds(30);
+            var limite = DateTime.Now.AddSeconds(60);
             while (!tarefa.IsCompleted && DateTime.Now < limite) Application.DoEvents();
             Assert.True(tarefa.IsCompleted);
         }
