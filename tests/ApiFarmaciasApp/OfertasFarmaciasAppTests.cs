@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Net;
@@ -8,6 +9,7 @@ using System.Windows.Forms;
 using ApiFarmaciasApp.Forms;
 using DalviZa;
 using DalviZa.Db;
+using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json.Linq;
 using Tests.DalviZa;
@@ -64,7 +66,9 @@ namespace Tests.ApiFarmaciasApp
         static int[] Linhas(GridView grade, long codigo) =>
             Enumerable.Range(0, grade.RowCount).Where(h => Convert.ToInt64(grade.GetDataRow(h)["CodProduto"]) == codigo).ToArray();
 
-        static GridView Grade(ProdutosFarmaciasApp tela) => (GridView)typeof(ProdutosFarmaciasApp).GetField("dgvProdutos", Privado).GetValue(tela);
+        static T Campo<T>(ProdutosFarmaciasApp tela, string nome) => (T)typeof(ProdutosFarmaciasApp).GetField(nome, Privado).GetValue(tela);
+
+        static GridView Grade(ProdutosFarmaciasApp tela) => Campo<GridView>(tela, "dgvProdutos");
 
         static void Clicar(ProdutosFarmaciasApp tela, string botao) =>
             typeof(ProdutosFarmaciasApp).GetMethod(botao + "_Click", Privado).Invoke(tela, new object[] { null, EventArgs.Empty });
@@ -88,7 +92,10 @@ namespace Tests.ApiFarmaciasApp
         /// <summary>
         /// Opens the screen for store 71 with the products without offers listed, in the users'
         /// culture (the screen writes its dates in it, which the stores' server reads as d/m/y);
-        /// the screen's message boxes are modal, and each is closed as soon as it shows.
+        /// the screen's message boxes are modal, and each is closed as soon as it shows. The body runs
+        /// on the runner's thread, not in Ui.Run: the screen's awaited sends come back through the
+        /// synchronization context that the module initializer made on this thread (AssemblyInfo.cs),
+        /// which a wait on the UI helper's thread would never pump.
         /// </summary>
         static void NaTela(Action<ProdutosFarmaciasApp> acao)
         {
@@ -128,6 +135,40 @@ namespace Tests.ApiFarmaciasApp
                 Assert.Equal(12.5, (double)oferta["price"]);
                 Assert.Equal(4, (int)oferta["available"]);
                 Assert.Equal("12345678000195", (string)oferta["cnpj"]);
+
+                Clicar(tela, "btnFiltarOfertasLancadas");
+                Assert.Equal(12.5m, Convert.ToDecimal(Grade(tela).GetDataRow(Linhas(Grade(tela), 710001).Single())["PrecoApp"]));
+                Assert.Empty(Linhas(Grade(tela), 710002));
+                Assert.False(Campo<SimpleButton>(tela, "btnEnviarOfertas").Enabled);
+            });
+        }
+
+        /// <summary>A markup on the cost is rounded to cents; a discount off the maximum price is not.</summary>
+        [Fact]
+        public void A_percentage_on_a_reference_price_is_applied_to_the_selected_rows_only()
+        {
+            Preparar((710004, "7890000710004"), (710005, "7890000710005"));
+            NaTela(tela =>
+            {
+                var grade = Grade(tela);
+                DataRow Linha(long codigo) => grade.GetDataRow(Linhas(grade, codigo).Single());
+                void Aplicar(string coluna, string referencia, decimal porcentagem)
+                {
+                    grade.FocusedColumn = grade.Columns[coluna];
+                    Campo<LookUpEdit>(tela, "luePrecoReferencia").EditValue = referencia;
+                    Campo<SpinEdit>(tela, "spinValor").EditValue = porcentagem;
+                    Clicar(tela, "btnAplicar");
+                }
+                grade.ClearSelection();
+                grade.SelectRow(Linhas(grade, 710004).Single());
+
+                Aplicar("PrecoVenda", "PrecoCusto", 12.345m);
+                Assert.Equal(8.99m, Convert.ToDecimal(Linha(710004)["PrecoVenda"]));
+                Assert.Equal(12.5m, Convert.ToDecimal(Linha(710005)["PrecoVenda"]));
+
+                Aplicar("PrecoPromocao", "PrecoMaximo", 12.345m);
+                Assert.Equal(13.14825, Convert.ToDouble(Linha(710004)["PrecoPromocao"]), 5);
+                Assert.Equal(0m, Convert.ToDecimal(Linha(710005)["PrecoPromocao"]));
             });
         }
 
