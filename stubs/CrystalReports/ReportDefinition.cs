@@ -1,4 +1,5 @@
-// Stand-in for the commercial Crystal Reports engine: a report's layout, its sections in order.
+// Stand-in for the commercial Crystal Reports engine: a report's layout, its sections in order
+// (report header, page header, details, report footer, page footer).
 using System.Collections.Generic;
 using System.Linq;
 
@@ -6,11 +7,6 @@ namespace CrystalDecisions.CrystalReports.Engine
 {
     public class ReportDefinition
     {
-        public ReportDefinition(params string[] secoes)
-        {
-            Sections = secoes.Select(nome => new Section(nome)).ToList().AsReadOnly();
-        }
-
-        public IList<Section> Sections { get; }
+        public IList<Section> Sections { get; } = Enumerable.Range(0, 5).Select(_ => new Section()).ToList().AsReadOnly();
     }
 }

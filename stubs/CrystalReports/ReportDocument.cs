@@ -19,7 +19,7 @@ namespace CrystalDecisions.CrystalReports.Engine
         private DataSet dados;
 
         // The layout's areas, in order: the title prints in the report header, the rows in the details.
-        public ReportDefinition ReportDefinition { get; } = new ReportDefinition("ReportHeader", "PageHeader", "Details", "ReportFooter", "PageFooter");
+        public ReportDefinition ReportDefinition { get; } = new ReportDefinition();
 
         // The component that holds the report, when a container hands it one.
         public ISite Site { get; set; }

@@ -3,11 +3,5 @@ namespace CrystalDecisions.CrystalReports.Engine
 {
     public class Section
     {
-        public Section(string name)
-        {
-            Name = name;
-        }
-
-        public string Name { get; }
     }
 }
