@@ -24,7 +24,8 @@ cp tests/bin/Debug/Tests.dll.config tests/bin/Debug/xunit.console.exe.config
 RUNNER=tests/bin/Debug/xunit.console.exe
 set +e
 rm -f TestResults.xml TestRun.log
-timeout 2400 mono "$RUNNER" tests/bin/Debug/Tests.dll -noshadow -appdomains denied -xml TestResults.xml > >(tee TestRun.log) 2>&1 &
+# The programs run under the pt-BR locale that their users have (Mono reads LANG).
+LANG=pt_BR.UTF-8 timeout 2400 mono "$RUNNER" tests/bin/Debug/Tests.dll -noshadow -appdomains denied -xml TestResults.xml > >(tee TestRun.log) 2>&1 &
 RUNNER_PID=$!
 # A thread that a test left running can keep Mono from exiting once the results are written.
 # A test still running after longRunningTestSeconds (tests/xunit.runner.json) hangs: the run stops.

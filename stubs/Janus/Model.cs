@@ -28,6 +28,8 @@ namespace Janus.Windows.GridEX
         public InheritableBoolean AllowAddNew { get => allowAddNew; set { allowAddNew = value; grid.ApplyEditing(); } }
         public InheritableBoolean AllowDelete { get => allowDelete; set { allowDelete = value; grid.ApplyEditing(); } }
         public GridEXFilterCondition FilterCondition { get; private set; }
+        /// <summary>Set once a designer layout made the columns.</summary>
+        internal bool FromLayout { get; set; }
 
         /// <summary>Shows only the rows that meet the condition.</summary>
         public void ApplyFilter(GridEXFilterCondition condition)
@@ -75,6 +77,7 @@ namespace Janus.Windows.GridEX
                 // A column that code made by its index before the data came ("Column2") is the
                 // source's field at that position, as the lost layout had it.
                 var col = Columns.FindByMember(p.Name) ?? Columns.FindByKey(p.Name);
+                if (col == null && FromLayout) continue;
                 var porIndice = col == null ? Columns.FindByKey("Column" + posicao)?.Unbound() : null;
                 posicao++;
                 if (porIndice != null) porIndice.DataMember = p.Name;
