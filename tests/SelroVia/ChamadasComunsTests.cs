@@ -178,6 +178,34 @@ namespace Tests.SelroVia
         }
 
         [Fact]
+        public void A_report_without_parameters_is_run_by_the_viewer_and_tested_by_its_filter_screen()
+        {
+            string login = NovoUsuario("G", BancoEvveTia.NovaChave("D"));
+            string sqlBase = "SELECT Login FROM DETNEW..Usuario";
+            string sql = FrmReportFacil.MontarSql(sqlBase, "Login = '" + login + "'");
+            int numero = BancoEvveTia.NovoCodigo();
+            Gerenciador.Insert(new ReportView { NumRelatorio = numero, NomeRelatorio = "SEM PARAMETROS", StringSql = sql, SqlBase = sqlBase, XmlParametros = Parametros.GerarParametroXml(sql), EnviaLoja = 1 });
+
+            using (var atendente = new Atendente("btnSim"))
+            using (var tela = new frmViewReport(true))
+            {
+                tela.Show();
+                Application.DoEvents();
+                var lista = tela.gridRelatorio.GetRows().Select(r => (ReportView)r.DataRow).ToList();
+                tela.gridRelatorio.MoveToRowIndex(lista.FindIndex(r => r.NumRelatorio == numero));
+                tela.btnConsultarRptView.RaiseClick();
+                Assert.Equal(login, (string)((DataTable)tela.DgcConsulta.DataSource).Rows.Cast<DataRow>().Single()[0]);
+                TelasTests.Campo<DevComponents.DotNetBar.ButtonItem>(tela, "BtnAltFiltro").RaiseClick();
+                using (FrmReportFacil filtro = Application.OpenForms.OfType<FrmReportFacil>().Single())
+                {
+                    filtro.btnTestar.PerformClick();
+                    Assert.Equal(login, (string)((DataTable)filtro.dgvTeste.DataSource).Rows.Cast<DataRow>().Single()[0]);
+                }
+                Assert.Empty(atendente.Mensagens);
+            }
+        }
+
+        [Fact]
         public void A_counter_customer_search_by_name_with_a_leading_percent_finds_any_part_of_the_name()
         {
             string parte = BancoEvveTia.NovaChave("X").ToUpper();
