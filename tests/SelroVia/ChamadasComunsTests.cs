@@ -50,7 +50,7 @@ namespace Tests.SelroVia
                             Mensagens.Add(tela.Controls.OfType<Label>().Select(l => l.Text).FirstOrDefault() ?? tela.Text);
                             ((IButtonControl)tela.AcceptButton).PerformClick();
                         }
-                        else if (tela is global::EvveTia.Forms.frmPesquisaProduto)
+                        else if (tela is global::EvveTia.Forms.frmPesquisaProduto || tela is frmRptDesigner)
                             tela.Close();
                         else if (tela is FrmLogin login)
                         {

@@ -26,7 +26,7 @@ namespace Tests.SelroVia
         }
 
         [Fact]
-        public void The_report_designer_saves_a_new_report_under_the_next_number_with_its_parameters()
+        public void The_report_designer_saves_a_new_report_under_the_next_number_with_its_parameters_and_a_new_layout()
         {
             string nome = BancoEvveTia.NovaChave("REL");
             int proximo = ReportView.ListaReportView().Select(r => r.NumRelatorio).DefaultIfEmpty(0).Max() + 1;
@@ -38,11 +38,13 @@ namespace Tests.SelroVia
                 Campo<DevComponents.DotNetBar.TextBoxItem>(tela, "txtNomeRelatorio").Text = nome;
                 Campo<FastColoredTextBoxNS.FastColoredTextBox>(tela, "txtStringSql").Text = "SELECT Login FROM DETNEW..Usuario WHERE Tipo = @Tipo";
                 Campo<DevComponents.DotNetBar.ButtonItem>(tela, "btnGerarParametrosXml").RaiseClick();
+                Campo<DevComponents.DotNetBar.ButtonItem>(tela, "btnGerarNewRpt").RaiseClick();
                 Campo<DevComponents.DotNetBar.ButtonItem>(tela, "btnGravarRptView").RaiseClick();
             }
             ReportView salvo = ReportView.ListaReportView().Single(r => r.NomeRelatorio == nome);
             Assert.Equal(proximo, salvo.NumRelatorio);
             Assert.Contains("Tipo", salvo.XmlParametros);
+            Assert.Contains(System.Xml.Linq.XDocument.Parse(salvo.XmlReport).Descendants(), e => (string)e.Attribute("ControlType") == "DetailBand");
         }
 
         [Fact]
