@@ -223,6 +223,54 @@ namespace Tests.SelroVia
             }
         }
 
+        [Fact]
+        public void The_accountant_search_lists_the_accountants_and_gives_the_picked_ones_mail()
+        {
+            string email = BancoEvveTia.NovaChave("c") + "@contab.com.br";
+            SqlCommandComParametros("INSERT INTO DETNEW..ContabilContador (CodEmpresa, NomeContador, Email) VALUES (" + BancoEvveTia.NovoCodigo() + ", 'CONTADOR', @Email)", "@Email", email);
+            using (var pesquisa = new FrmPesquisaContador())
+            {
+                pesquisa.Show();
+                var linhas = TelasTests.Campo<GridView>(pesquisa, "Dgv");
+                linhas.FocusedRowHandle = Enumerable.Range(0, linhas.RowCount).Single(h => ((ContabilContador)linhas.GetRow(h)).Email == email);
+                typeof(FrmPesquisaContador).GetMethod("Dgv_DoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(pesquisa, new object[] { linhas, EventArgs.Empty });
+                Assert.Equal(email, pesquisa._email);
+            }
+        }
+
+        [Fact]
+        public void The_grid_menu_formula_changes_the_selected_rows_of_a_table_without_a_changed_flag()
+        {
+            var tabela = new DataTable();
+            tabela.Columns.Add("Preco", typeof(decimal));
+            tabela.Rows.Add(10m);
+            tabela.Rows.Add(20m);
+            var view = new GridView();
+            var grade = new GridControl { MainView = view, DataSource = tabela };
+            view.Columns.AddVisible("Preco");
+            view.FocusedRowHandle = 1;
+            var menu = new ContextMenuStrip();
+            for (int i = 0; i < 7; i++) menu.Items.Add("item " + i);
+            global::Soldaren.Geral.Controle.MenuDinamico = menu;
+            global::Soldaren.Geral.Controle.DragObject = view;
+            using (var relogio = new Timer { Interval = 50 })
+            {
+                relogio.Tick += (s, e) =>
+                {
+                    FrmFormulaGridDev formula = Application.OpenForms.OfType<FrmFormulaGridDev>().FirstOrDefault(f => f.Visible);
+                    if (formula == null) return;
+                    relogio.Stop();
+                    TelasTests.Campo<ComboBox>(formula, "cmbColunas").Text = "Preco";
+                    TelasTests.Campo<TextBox>(formula, "txtFormula").Text = "[Preco] * 2";
+                    TelasTests.Campo<Button>(formula, "btnAdd").PerformClick();
+                    TelasTests.Campo<Button>(formula, "cmdOk").PerformClick();
+                };
+                relogio.Start();
+                menu.Items[3].PerformClick();
+            }
+            Assert.Equal(new[] { 10m, 40m }, tabela.Rows.Cast<DataRow>().Select(r => (decimal)r["Preco"]));
+        }
+
         internal static void SqlCommandComParametros(string sql, string nome, string valor)
         {
             var comando = CommandSql.Select(sql);

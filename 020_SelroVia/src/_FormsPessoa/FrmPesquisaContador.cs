@@ -37,7 +37,7 @@ namespace SelroVia._FormsPessoa
             // Reset on every load so a dialog closed by Esc or without choosing a row returns an
             // empty e-mail.
             _email = "";
-            contabilContadorBindingSource.DataSource = ContabilContador.ListaContador().OrderBy(o => o.NomeEmpresa);
+            contabilContadorBindingSource.DataSource = ContabilContador.ListaContador().OrderBy(o => o.NomeEmpresa).ToList();
             Dgv.BestFitColumns();
         }
 

@@ -30,7 +30,7 @@ namespace SelroVia._FormsPessoa
         }
         private void CarregarGrid()
         {
-            pessoaBindingSource.DataSource = Pessoa.Buscar().OrderBy(o => o.Nome);
+            pessoaBindingSource.DataSource = Pessoa.Buscar().OrderBy(o => o.Nome).ToList();
             Dgv.BestFitColumns();
         }
 

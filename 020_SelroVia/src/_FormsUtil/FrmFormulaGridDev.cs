@@ -380,12 +380,12 @@ namespace SelroVia._FormsUtil
                                     // same row.
                                     Linha3.BeginEdit();
                                     Linha3[Convert.ToString(Linha2["Key"])] = RetornaValorFormula(Linha3, Convert.ToString(Linha2["formula"].ToString().Replace(",", ".")), Convert.ToString(Linha2["ColunasUsadas"]));
-                                    Linha3["Alterado"] = true;
+                                    MarcarAlterado(Linha3, true);
                                     Linha3.EndEdit();
                                 }
                                 catch
                                 {
-                                    Linha3["Alterado"] = false;
+                                    MarcarAlterado(Linha3, false);
                                     Linha3.EndEdit();
                                 }
                             }
@@ -468,12 +468,12 @@ namespace SelroVia._FormsUtil
                                     Linha3[Convert.ToString(Linha2["Key"])] = RetornaValorFormula(Linha3, Convert.ToString(
                                             Linha2["formula"].ToString().Replace(",", ".")),
                                         Convert.ToString(Linha2["ColunasUsadas"]));
-                                    Linha3["Alterado"] = true;
+                                    MarcarAlterado(Linha3, true);
                                     Linha3.EndEdit();
                                 }
                                 catch
                                 {
-                                    Linha3["Alterado"] = false;
+                                    MarcarAlterado(Linha3, false);
                                     Linha3.EndEdit();
                                 }
                             }
@@ -481,6 +481,14 @@ namespace SelroVia._FormsUtil
                     }
                 }
             }
+        }
+        /// <summary>
+        /// Flags the row as changed or not; a grid whose table has no Alterado column keeps no flag.
+        /// </summary>
+        static void MarcarAlterado(DataRowView linha, bool alterado)
+        {
+            if (linha.Row.Table.Columns.Contains("Alterado"))
+                linha["Alterado"] = alterado;
         }
         /// <summary>
         /// Maps a price property name to the property that holds its previous value and returns
@@ -662,11 +670,11 @@ namespace SelroVia._FormsUtil
                                 Linha3[Convert.ToString(Linha2["Key"])] = RetornaValorFormula(Linha3,
                                     Convert.ToString(Linha2["formula"]), Convert.ToString(Linha2["ColunasUsadas"]));
 
-                                Linha3["Alterado"] = true;
+                                MarcarAlterado(Linha3, true);
                             }
                             catch
                             {
-                                Linha3["Alterado"] = false;
+                                MarcarAlterado(Linha3, false);
                             }
                             Linha3.EndEdit();
                             // Lets the UI repaint while long runs are in progress. Events raised
