@@ -112,6 +112,30 @@ namespace Tests.SelroVia
             Assert.Equal("B", ContasAPagar.Buscar().Single(c => c.NumDocumento == documento).Status);
         }
 
+        [Fact]
+        public void A_new_bill_saved_after_another_is_added_beside_it()
+        {
+            int antes = ContasAPagar.Buscar().Count;
+            string[] documentos = { BancoEvveTia.NovaChave("DOC"), BancoEvveTia.NovaChave("DOC") };
+            using (var tela = new FrmCadContasAPagar())
+            {
+                tela.Show();
+                Application.DoEvents();
+                foreach (string documento in documentos)
+                {
+                    Campo<DevExpress.XtraBars.BarLargeButtonItem>(tela, "btnNovo").PerformClick();
+                    Campo<DevExpress.XtraEditors.TextEdit>(tela, "txtNumeroDocumento").EditValue = documento;
+                    Campo<DevExpress.XtraEditors.DateEdit>(tela, "txtDataVencimento").EditValue = DateTime.Today.AddDays(10);
+                    Campo<DevExpress.XtraEditors.DateEdit>(tela, "txtDataEmissao").EditValue = DateTime.Today;
+                    Campo<DevExpress.XtraEditors.SpinEdit>(tela, "txtValor").EditValue = 80m;
+                    Campo<DevExpress.XtraBars.BarLargeButtonItem>(tela, "btnSalvar").PerformClick();
+                }
+            }
+            List<ContasAPagar> contas = ContasAPagar.Buscar();
+            Assert.Equal(antes + 2, contas.Count);
+            Assert.All(documentos, d => Assert.Single(contas, c => c.NumDocumento == d));
+        }
+
         /// <summary>A blocked member of an agreement with two instalments of purchase A (40 each) and one of purchase B (25.50) open.</summary>
         private static int ConveniadoComCompras(out long compraA, out long compraB)
         {

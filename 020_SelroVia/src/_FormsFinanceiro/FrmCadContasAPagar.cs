@@ -228,7 +228,7 @@ namespace SelroVia._FormsFinanceiro
             HabilitarCampos();
             // HabilitarCampos runs first so the editors are already enabled when AddNew appends a
             // blank bill and makes it current, which points every bound field at that new row.
-            contasAPagarBindingSource.AddNew();
+            contasAPagarBindingSource.Position = contasAPagarBindingSource.IndexOf(contasAPagarBindingSource.AddNew());
         }
         /// <summary>
         /// Evento click do botão editar
