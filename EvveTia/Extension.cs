@@ -22,11 +22,11 @@ namespace EvveTia
             return valor == null || valor == DBNull.Value || (valor is string && string.IsNullOrWhiteSpace((string)valor));
         }
 
-        /// <summary>O texto de um campo numérico formatado ("2,00") vale o número inteiro mais próximo.</summary>
+        /// <summary>O texto de um campo numérico formatado ("2,00") vale o número inteiro mais próximo; texto que não é número vale zero.</summary>
         public static int ToInt32(this object valor)
         {
-            if (valor is string texto && !int.TryParse(texto, NumberStyles.Integer, Cultura, out _) && decimal.TryParse(texto, NumberStyles.Number, Cultura, out decimal numero))
-                return Convert.ToInt32(numero);
+            if (valor is string texto && !int.TryParse(texto, NumberStyles.Integer, Cultura, out _))
+                return decimal.TryParse(texto, NumberStyles.Number, Cultura, out decimal numero) ? Convert.ToInt32(numero) : 0;
             return Vazio(valor) ? 0 : Convert.ToInt32(valor, Cultura);
         }
 
