@@ -59,7 +59,7 @@ namespace SelroVia._FormsNotas
 
                 // Only when hosted in the main MDI window does the form switch to mode 2: the key
                 // scan panel, the Conferida filter and per-group counts and totals in the footer.
-                if (MdiParent.Name == "frmMdiPrincipal")
+                if (MdiParent.Name == "FrmAdministrativo")
                 {
                     pnFatura.Visible = true;
                     TipoConsulta = 2;
