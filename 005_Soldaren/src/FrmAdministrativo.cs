@@ -574,10 +574,17 @@ namespace Soldaren
 
             frmMdiPrincipal.ShowDialog();
         }
+        /// <summary>
+        /// The screen counts one list: an open list of the chosen store is picked first, as the
+        /// stock-count screen picks its count.
+        /// </summary>
         private void BtnListaSeparacao_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (ValidarUserAcessoTela(e.Item))
-                Extension.AbrirFormulario(typeof(SelroVia._FormsBalcao.FrmListaSep), ModoAberturaFormulario.MDI, this);
+            if (!ValidarUserAcessoTela(e.Item)) return;
+            var consulta = new EvveTia.Forms.FrmConsulta<EvveTia.Classes.Produtos.ListaSeparacao> { DataSource = EvveTia.Classes.Produtos.ListaSeparacao.ListasAbertas(EvveTia.Classes.Geral.Geral.NumeroLoja), SourceMember = "NumLanc" };
+            consulta.ShowDialog();
+            if (consulta.Retorno != null)
+                new SelroVia._FormsBalcao.FrmListaSep(consulta.Retorno[0].CodEmpresa, consulta.Retorno[0].NumLanc) { MdiParent = this }.Show();
         }
         //FINANCEIRO;
         private void BtnContaPagar_ItemClick(object sender, ItemClickEventArgs e)

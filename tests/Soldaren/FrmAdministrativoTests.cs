@@ -149,7 +149,7 @@ namespace Tests.Soldaren
         }
 
         // Abre a janela principal; a escolha da conexão é confirmada com a primeira da lista.
-        private static FrmAdministrativo Abrir()
+        internal static FrmAdministrativo Abrir()
         {
             AoAbrir<FrmMultConex>(f => Campo<Button>(f, "btnConfirma").PerformClick());
             var adm = new FrmAdministrativo();
@@ -165,7 +165,7 @@ namespace Tests.Soldaren
         }
 
         // Age sobre o diálogo T quando ele aparece (os diálogos modais rodam o seu próprio laço de mensagens).
-        private static void AoAbrir<T>(Action<T> acao) where T : Form
+        internal static void AoAbrir<T>(Action<T> acao) where T : Form
         {
             var relogio = new Timer { Interval = 100 };
             relogio.Tick += (s, e) =>
@@ -183,7 +183,7 @@ namespace Tests.Soldaren
             new DataBaseHelper().ExecuteNonQuery(sql);
         }
 
-        private static T Campo<T>(object dono, string nome)
+        internal static T Campo<T>(object dono, string nome)
         {
             for (Type tipo = dono.GetType(); tipo != null; tipo = tipo.BaseType)
             {
@@ -193,7 +193,7 @@ namespace Tests.Soldaren
             throw new MissingFieldException(dono.GetType().Name, nome);
         }
 
-        private static object Chamar(object dono, string metodo, params object[] argumentos)
+        internal static object Chamar(object dono, string metodo, params object[] argumentos)
         {
             return dono.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dono, argumentos);
         }

@@ -35,6 +35,15 @@ namespace EvveTia.Classes.Produtos
                 "@CodEmpresa", codEmpresa, "@NumLanc", numLanc));
         }
 
+        /// <summary>
+        /// As listas abertas da loja, uma linha por lista com o total a separar e o já conferido.
+        /// </summary>
+        public static List<ListaSeparacao> ListasAbertas(int codEmpresa)
+        {
+            return ListT<ListaSeparacao>(ProdutoSql.Comando("SELECT CodEmpresa, NumLanc, SUM(Quantidade) AS Quantidade, SUM(QuantidadeConf) AS QuantidadeConf FROM DETNEW..ListaSeparacao WHERE CodEmpresa = @CodEmpresa AND Status = 'A' GROUP BY CodEmpresa, NumLanc ORDER BY NumLanc",
+                "@CodEmpresa", codEmpresa));
+        }
+
         public static void UpdateQuantidadeConf(ListaSeparacao item)
         {
             DAL.ExecuteNonQuery(ProdutoSql.Comando("UPDATE DETNEW..ListaSeparacao SET QuantidadeConf = @QuantidadeConf WHERE IdItem = @IdItem",
