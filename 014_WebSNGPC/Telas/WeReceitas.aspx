@@ -6,7 +6,7 @@
 <asp:ImageButton ID="TolExcluir" runat="server" ImageUrl="~/Imagens/blank.png" AlternateText="TolExcluir" OnClick="TolExcluir_Click" />
 <asp:ImageButton ID="TolPesquisar" runat="server" ImageUrl="~/Imagens/blank.png" AlternateText="TolPesquisar" OnClick="TolPesquisar_Click" />
 <asp:ImageButton ID="tolSair" runat="server" ImageUrl="~/Imagens/blank.png" AlternateText="tolSair" OnClick="tolSair_Click" />
-<asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate>
+<asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate>
 <asp:Label ID="lblMensagem" runat="server" /><br />
 <asp:Label ID="Label1" runat="server" Text="Label1" /><br />
 <asp:Label ID="Label3" runat="server" Text="Label3" /><br />
@@ -60,7 +60,7 @@
   <asp:TextBox ID="txtCodCid" runat="server" />
   <asp:ImageButton ID="ImageButton4" runat="server" ImageUrl="~/Imagens/blank.png" AlternateText="ImageButton4" OnClick="ImageButton4_Click" />
   <asp:TextBox ID="txtDescCid" runat="server" />
-  <asp:UpdatePanel ID="UpdatePanel2" runat="server" />
+  <asp:UpdatePanel ID="UpdatePanel2" runat="server" UpdateMode="Conditional" />
   <asp:Label ID="Label8" runat="server" Text="Label8" />
 </asp:View>
 </asp:MultiView>

@@ -7,7 +7,7 @@
 <asp:ImageButton ID="TolPesquisar" runat="server" ImageUrl="~/Imagens/blank.png" AlternateText="TolPesquisar" OnClick="TolPesquisar_Click" />
 <asp:ImageButton ID="tolSair" runat="server" ImageUrl="~/Imagens/blank.png" AlternateText="tolSair" OnClick="tolSair_Click" />
 <asp:Label ID="lblMensagem" runat="server" /><br />
-<asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate>
+<asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate>
 <asp:Label ID="Label1" runat="server" Text="Label1" /><br />
 <asp:Label ID="Label3" runat="server" Text="Label3" /><br />
 <asp:Label ID="Label2" runat="server" Text="Label2" /><br />

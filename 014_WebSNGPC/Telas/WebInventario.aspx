@@ -8,7 +8,7 @@
 <asp:ImageButton ID="tolGerArq" runat="server" ImageUrl="~/Imagens/blank.png" AlternateText="tolGerArq" OnClick="tolGerArq_Click" />
 <asp:ImageButton ID="TolImportar" runat="server" ImageUrl="~/Imagens/blank.png" AlternateText="TolImportar" OnClick="TolImportar_Click" />
 <asp:ImageButton ID="tolSair" runat="server" ImageUrl="~/Imagens/blank.png" AlternateText="tolSair" OnClick="tolSair_Click" />
-<asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate>
+<asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate>
 <asp:Label ID="lblMensagem" runat="server" /><br />
 <asp:Button ID="btnImport" runat="server" Text="btnImport" OnClick="btnImport_Click" />
 <asp:Label ID="Label9" runat="server" Text="Label9" /><br />

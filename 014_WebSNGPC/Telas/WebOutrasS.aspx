@@ -6,7 +6,7 @@
 <asp:ImageButton ID="TolExcluir" runat="server" ImageUrl="~/Imagens/blank.png" AlternateText="TolExcluir" OnClick="TolExcluir_Click" />
 <asp:ImageButton ID="TolPesquisar" runat="server" ImageUrl="~/Imagens/blank.png" AlternateText="TolPesquisar" OnClick="TolPesquisar_Click" />
 <asp:ImageButton ID="tolSair" runat="server" ImageUrl="~/Imagens/blank.png" AlternateText="tolSair" OnClick="tolSair_Click" />
-<asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate>
+<asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate>
 <asp:Label ID="lblMensagem" runat="server" /><br />
 <asp:Label ID="Label1" runat="server" Text="Label1" /><br />
 <asp:Label ID="Label3" runat="server" Text="Label3" /><br />
@@ -17,7 +17,7 @@
 <asp:TextBox ID="txtNumNota" runat="server" /><br />
 <asp:DropDownList ID="cmbTipoSai" runat="server" /><br />
 </ContentTemplate></asp:UpdatePanel>
-<asp:UpdatePanel ID="UpdatePanel2" runat="server"><ContentTemplate>
+<asp:UpdatePanel ID="UpdatePanel2" runat="server" UpdateMode="Conditional"><ContentTemplate>
 <asp:Label ID="Label8" runat="server" Text="Label8" /><br />
 <asp:TextBox ID="txtCodPro" runat="server" OnTextChanged="txtCodPro_TextChanged" AutoPostBack="true" /><br />
 <asp:TextBox ID="txtDescricao" runat="server" /><br />

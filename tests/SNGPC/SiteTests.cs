@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -25,7 +26,8 @@ namespace Tests.SNGPC
             public string Texto { get { return Encoding.UTF8.GetString(Corpo); } }
         }
 
-        private Resposta Pedir(string pagina, Dictionary<string, string> campos = null)
+        /// <summary>Asks for the page; with fields, posts them (with a file, as a browser posts an upload: field, file name, text).</summary>
+        private Resposta Pedir(string pagina, Dictionary<string, string> campos = null, string[] arquivo = null)
         {
             HttpWebRequest pedido = (HttpWebRequest)WebRequest.Create(SngpcFixture.Site + pagina);
             pedido.CookieContainer = cookies;
@@ -36,6 +38,16 @@ namespace Tests.SNGPC
                 pedido.Method = "POST";
                 pedido.ContentType = "application/x-www-form-urlencoded";
                 byte[] corpo = Encoding.UTF8.GetBytes(Formulario(campos));
+                if (arquivo != null)
+                {
+                    const string limite = "----SngpcTeste";
+                    pedido.ContentType = "multipart/form-data; boundary=" + limite;
+                    StringBuilder texto = new StringBuilder();
+                    foreach (KeyValuePair<string, string> campo in campos)
+                        texto.Append("--" + limite + "\r\nContent-Disposition: form-data; name=\"" + campo.Key + "\"\r\n\r\n" + campo.Value + "\r\n");
+                    texto.Append("--" + limite + "\r\nContent-Disposition: form-data; name=\"" + arquivo[0] + "\"; filename=\"" + arquivo[1] + "\"\r\nContent-Type: text/xml\r\n\r\n" + arquivo[2] + "\r\n--" + limite + "--\r\n");
+                    corpo = Encoding.UTF8.GetBytes(texto.ToString());
+                }
                 using (Stream s = pedido.GetRequestStream()) s.Write(corpo, 0, corpo.Length);
             }
             HttpWebResponse resposta;
@@ -57,14 +69,81 @@ namespace Tests.SNGPC
             return string.Join("&", pares);
         }
 
-        /// <summary>The page's hidden ASP.NET fields, to post it back.</summary>
+        /// <summary>The page's form as a browser posts it back: hidden and text fields, each list's chosen option.</summary>
+        private static Dictionary<string, string> Campos(string html)
+        {
+            Dictionary<string, string> campos = new Dictionary<string, string>();
+            foreach (Match m in Regex.Matches(html, "<input ([^>]*)>"))
+            {
+                Dictionary<string, string> a = Atributos(m.Groups[1].Value);
+                string tipo = a.ContainsKey("type") ? a["type"] : "text";
+                if (a.ContainsKey("name") && (tipo == "hidden" || tipo == "text"))
+                    campos[a["name"]] = a.ContainsKey("value") ? a["value"] : "";
+            }
+            foreach (Match m in Regex.Matches(html, "<select ([^>]*)>(.*?)</select>", RegexOptions.Singleline))
+            {
+                List<Match> opcoes = Regex.Matches(m.Groups[2].Value, "<option ([^>]*)>").Cast<Match>().ToList();
+                Match escolhida = opcoes.FirstOrDefault(o => o.Value.Contains("selected=")) ?? opcoes.FirstOrDefault();
+                if (escolhida != null)
+                    campos[Atributos(m.Groups[1].Value)["name"]] = Atributos(escolhida.Groups[1].Value)["value"];
+            }
+            return campos;
+        }
+
+        private static Dictionary<string, string> Atributos(string texto)
+        {
+            Dictionary<string, string> atributos = new Dictionary<string, string>();
+            foreach (Match a in Regex.Matches(texto, "([\\w-]+)=\"([^\"]*)\""))
+                atributos[a.Groups[1].Value] = WebUtility.HtmlDecode(a.Groups[2].Value);
+            return atributos;
+        }
+
         private Dictionary<string, string> Ocultos(string pagina)
         {
-            string html = Pedir(pagina).Texto;
-            Dictionary<string, string> campos = new Dictionary<string, string>();
-            foreach (Match m in Regex.Matches(html, "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
-                campos[m.Groups[1].Value] = WebUtility.HtmlDecode(m.Groups[2].Value);
-            return campos;
+            return Campos(Pedir(pagina).Texto);
+        }
+
+        /// <summary>Controls inside the master page's content.</summary>
+        private const string M = "ctl00$MainContent$";
+
+        /// <summary>Posts the page back from its last answer with these name/value pairs over its form; it must answer 200.</summary>
+        private Resposta Postar(string pagina, Resposta anterior, params string[] pares)
+        {
+            Dictionary<string, string> campos = Campos(anterior.Texto);
+            for (int i = 0; i < pares.Length; i += 2)
+                campos[pares[i]] = pares[i + 1];
+            Resposta resposta = Pedir(pagina, campos);
+            Assert.True(resposta.StatusCode == HttpStatusCode.OK, resposta.Texto);
+            return resposta;
+        }
+
+        /// <summary>A click on the page's image button.</summary>
+        private Resposta Clicar(string pagina, Resposta anterior, string botao, params string[] pares)
+        {
+            return Postar(pagina, anterior, new[] { M + botao + ".x", "1", M + botao + ".y", "1" }.Concat(pares).ToArray());
+        }
+
+        /// <summary>The post-back a control raises itself (a text box's change, a grid's Select$n, a timer's tick).</summary>
+        private Resposta Acionar(string pagina, Resposta anterior, string controle, string argumento, params string[] pares)
+        {
+            return Postar(pagina, anterior, new[] { "__EVENTTARGET", M + controle, "__EVENTARGUMENT", argumento }.Concat(pares).ToArray());
+        }
+
+        private static string Valor(Resposta pagina, string campo)
+        {
+            Campos(pagina.Texto).TryGetValue(M + campo, out string valor);
+            return valor;
+        }
+
+        /// <summary>Logs in as a user of the store (admin's password), for the store's own rows.</summary>
+        private void Entrar(int loja)
+        {
+            SngpcFixture.Sql("DELETE FROM SNGPC..Usuarios WHERE Login_Usr = @p0; INSERT INTO SNGPC..Usuarios (Login_Usr, Senha_Usr, Loja_Usr) SELECT @p0, Senha_Usr, @p1 FROM SNGPC..Usuarios WHERE Login_Usr = 'admin'", "loja" + loja, loja);
+            Dictionary<string, string> login = Ocultos("Default.aspx");
+            login["Login1$UserName"] = "loja" + loja;
+            login["Login1$Password"] = "admin";
+            login["Login1$LoginButton"] = "Log In";
+            Assert.Equal(HttpStatusCode.Found, Pedir("Default.aspx", login).StatusCode);
         }
 
         [Fact]
@@ -96,6 +175,17 @@ namespace Tests.SNGPC
             Assert.StartsWith("%PDF", conteudo);
             Assert.Contains("PRODUTO 9006", conteudo);
             Assert.Contains("1234567890126", conteudo);
+        }
+
+        [Fact]
+        public void CadaBotaoDePesquisaAbreAConsulta()
+        {
+            Entrar(60);
+            foreach (string[] tela in new[] { new[] { "Telas/WebCadPro.aspx", "TolPesquisar" }, new[] { "Telas/WebCadPresc.aspx", "TolPesquisar" }, new[] { "Telas/WebCadResp.aspx", "TolPesquisar" },
+                new[] { "Telas/WebCadLogin.aspx", "TolPesquisar" }, new[] { "Telas/WebEntrada.aspx", "TolPesquisar" }, new[] { "Telas/WebNotasSaida.aspx", "TolPesquisar" },
+                new[] { "Telas/WebOutrasS.aspx", "TolPesquisar" }, new[] { "Telas/WeReceitas.aspx", "TolPesquisar" }, new[] { "Telas/WebManMov.aspx", "ImageButton2" },
+                new[] { "Telas/WebInventario.aspx", "TolPesquisar" }, new[] { "TelasRel/WebRelConfer.aspx", "ImageButton2" }, new[] { "TelasRel/WebRelFichaest.aspx", "ImageButton2" } })
+                Assert.Contains("AbrirModal();", Clicar(tela[0], Pedir(tela[0]), tela[1]).Texto);
         }
 
         /// <summary>The desktop counter program's client of WsSNGPC.asmx, for the call under test.</summary>
