@@ -19,7 +19,7 @@
 <asp:TextBox ID="txtNumRec" runat="server" /><br />
 <asp:Label ID="Label2" runat="server" Text="Label2" /><br />
 <asp:TextBox ID="txtDataRec" runat="server" /><br />
-<asp:TextBox ID="txtCrm" runat="server" /><br />
+<asp:TextBox ID="txtCrm" runat="server" OnTextChanged="txtCodForn_TextChanged" AutoPostBack="true" /><br />
 <asp:ImageButton ID="ImageButton2" runat="server" ImageUrl="~/Imagens/blank.png" AlternateText="ImageButton2" OnClick="ImageButton2_Click" />
 <asp:TextBox ID="txtNomeMed" runat="server" /><br />
 <asp:DropDownList ID="cmbTipoRec" runat="server" /><br />
@@ -32,7 +32,7 @@
 <asp:MultiView ID="MultiView1" runat="server" ActiveViewIndex="0">
 <asp:View ID="View1" runat="server">
   <asp:Label ID="Label13" runat="server" Text="Label13" />
-  <asp:TextBox ID="txtCodCom" runat="server" />
+  <asp:TextBox ID="txtCodCom" runat="server" OnTextChanged="txtComp_TextChanged" AutoPostBack="true" />
   <asp:ImageButton ID="ImageButton3" runat="server" ImageUrl="~/Imagens/blank.png" AlternateText="ImageButton3" OnClick="ImageButton3_Click" />
   <asp:TextBox ID="txtNomeForn0" runat="server" />
   <asp:Label ID="Label14" runat="server" Text="Label14" />
@@ -79,7 +79,7 @@
 <asp:Button ID="btnApliQtdPR" runat="server" Text="btnApliQtdPR" OnClick="btnApliQtdPR_Click" />
 <asp:Button ID="BtnIncluir" runat="server" Text="BtnIncluir" OnClick="BtnIncluir_Click" />
 <asp:Button ID="btnExcluir" runat="server" Text="btnExcluir" OnClick="btnExcluir_Click" />
-<asp:GridView ID="dgProdutos" runat="server" AutoGenerateSelectButton="true" OnSelectedIndexChanged="dgProdutos_SelectedIndexChanged" />
+<asp:GridView ID="dgProdutos" runat="server" AutoGenerateColumns="false" AutoGenerateSelectButton="true" OnSelectedIndexChanged="dgProdutos_SelectedIndexChanged"><Columns><asp:BoundField DataField="CodProduto" HeaderText="Código" /><asp:BoundField DataField="Descricao" HeaderText="Descrição" /><asp:BoundField DataField="Lote" HeaderText="Lote" /><asp:BoundField DataField="Quantidade" HeaderText="Quantidade" /><asp:BoundField DataField="Obs" HeaderText="Qtd. prescrita" /></Columns></asp:GridView>
 <asp:Label ID="lblMensagem0" runat="server" /><br />
 <asp:Timer ID="Timer1" runat="server" Interval="1000" Enabled="false" OnTick="Timer1_Tick" />
 </ContentTemplate></asp:UpdatePanel>

@@ -7,6 +7,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Web.Services;
 using System.Web.Services.Protocols;
+using SNGPC.COMP;
 using Xunit;
 
 namespace Tests.SNGPC
@@ -186,6 +187,93 @@ namespace Tests.SNGPC
                 new[] { "Telas/WebOutrasS.aspx", "TolPesquisar" }, new[] { "Telas/WeReceitas.aspx", "TolPesquisar" }, new[] { "Telas/WebManMov.aspx", "ImageButton2" },
                 new[] { "Telas/WebInventario.aspx", "TolPesquisar" }, new[] { "TelasRel/WebRelConfer.aspx", "ImageButton2" }, new[] { "TelasRel/WebRelFichaest.aspx", "ImageButton2" } })
                 Assert.Contains("AbrirModal();", Clicar(tela[0], Pedir(tela[0]), tela[1]).Texto);
+        }
+
+        [Fact]
+        public void ReceitaLancadaNoSiteGuardaPrescritorECompradorDigitadosERecusaAlemDoEstoque()
+        {
+            SngpcFixture.Limpar(63);
+            SngpcFixture.Produto(9063, "1234567890163");
+            SngpcFixture.Sql("INSERT INTO SNGPC..Prod_Estoque (Loja_Est, CodProd_Est, Lote_Est, Quantidade_Est) VALUES (63, 9063, 'R1', 5)");
+            SngpcFixture.Sql("DELETE FROM DETNEW..Enumeradores WHERE (Numero = 1 AND CodEnum = '5') OR (Numero = 6 AND CodEnum = '2') OR (Numero = 8 AND CodEnum = 'SSP'); INSERT INTO DETNEW..Enumeradores (Numero, CodEnum, Descricao) VALUES (1, '5', 'ANTIMICROBIANO'), (6, '2', 'RG'), (8, 'SSP', 'SSP')");
+            SngpcFixture.Sql("DELETE FROM DETNEW..Cidades WHERE CodMunicipio = 5208707; INSERT INTO DETNEW..Cidades (CodMunicipio, Nome, UF) VALUES (5208707, 'GOIANIA', 'GO')");
+            SngpcFixture.Sql("DELETE FROM SNGPC..Comprador WHERE Id_Comp = 9063; INSERT INTO SNGPC..Comprador (Id_Comp, Nome_Comp, TipoDoc_Comp, NumeroDoc_Comp, OrgaoDoc_Comp, UfDoc_Comp) VALUES (9063, 'COMPRADOR SITE', 2, '6306', 'SSP', 'GO')");
+            int prescritor = new global::Balcao.WsSngpc.WsSNGPC { Url = SngpcFixture.Site + "Ws/WsSNGPC.asmx" }.GravaPrescrito(new global::Balcao.WsSngpc.Prescritor { Nome = "DR SITE", Registro = "63063", Uf = "GO", Conselho = "CRM" });
+            Entrar(63);
+            const string pagina = "Telas/WeReceitas.aspx";
+
+            Resposta tela = Acionar(pagina, Pedir(pagina), "txtCrm", "", M + "txtCrm", "63063");
+            Assert.Equal("DR SITE", Valor(tela, "txtNomeMed"));
+            tela = Acionar(pagina, tela, "txtCodCom", "", M + "txtCodCom", "9063");
+            Assert.StartsWith("COMPRADOR SITE", Valor(tela, "txtNomeCom"));
+            tela = Acionar(pagina, tela, "txtCodPro", "", M + "txtCodPro", "9063");
+            tela = Postar(pagina, tela, M + "cmbLote", "R1", M + "txtQuant", "6", M + "BtnIncluir", "BtnIncluir");
+            Assert.Contains("maior que o estoque do Lote. Estoque: 5", tela.Texto);
+            tela = Postar(pagina, tela, M + "txtQuant", "2", M + "BtnIncluir", "BtnIncluir");
+            tela = Acionar(pagina, tela, "dgProdutos", "Select$0");
+            Assert.Equal(new[] { "9063", "PRODUTO 9063", "2" }, new[] { Valor(tela, "txtCodPro"), Valor(tela, "txtDescricao"), Valor(tela, "txtQuant") });
+            tela = Clicar(pagina, tela, "TolGravar", M + "cmbTipoRec", "5", M + "txtNumRec", "1", M + "txtDataRec", DateTime.Today.ToString("dd/MM/yyyy"));
+
+            Assert.Contains("Controle : ", tela.Texto);
+            Assert.Equal(prescritor, Convert.ToInt32(SngpcFixture.Sql("SELECT Prescritor_Rec FROM SNGPC..Receitas WHERE Loja_Rec = 63")));
+            Assert.Equal(9063, Convert.ToInt32(SngpcFixture.Sql("SELECT Comprador_Rec FROM SNGPC..Receitas WHERE Loja_Rec = 63")));
+            Assert.Equal(3, Convert.ToInt32(SngpcFixture.Sql("SELECT Quantidade_Est FROM SNGPC..Prod_Estoque WHERE Loja_Est = 63 AND Lote_Est = 'R1'")));
+        }
+
+        [Fact]
+        public void LinhasDasNotasEDasOutrasSaidasVoltamDaGradeParaEdicao()
+        {
+            SngpcFixture.Limpar(64);
+            SngpcFixture.Produto(9064, "1234567890164");
+            SngpcFixture.Sql("INSERT INTO SNGPC..Prod_Estoque (Loja_Est, CodProd_Est, Lote_Est, Quantidade_Est) VALUES (64, 9064, 'S1', 2)");
+            Entrar(64);
+            foreach (string pagina in new[] { "Telas/WebEntrada.aspx", "Telas/WebNotasSaida.aspx" })
+            {
+                Resposta nota = Acionar(pagina, Pedir(pagina), "txtCodPro", "", M + "txtCodPro", "9064");
+                nota = Postar(pagina, nota, M + "txtQuant", "3", M + "txtLote", "E1", M + "BtnIncluir", "BtnIncluir");
+                nota = Acionar(pagina, nota, "dgProdutos", "Select$0");
+                Assert.Equal(new[] { "9064", "PRODUTO 9064", "E1", "3" }, new[] { Valor(nota, "txtCodPro"), Valor(nota, "txtDescricao"), Valor(nota, "txtLote"), Valor(nota, "txtQuant") });
+                Postar(pagina, nota, M + "BtnIncluir", "BtnIncluir");
+            }
+
+            const string outras = "Telas/WebOutrasS.aspx";
+            Resposta tela = Acionar(outras, Pedir(outras), "txtCodPro", "", M + "txtCodPro", "9064");
+            tela = Postar(outras, tela, M + "cmbLote", "S1", M + "txtQuant", "5", M + "BtnIncluir", "BtnIncluir");
+            Assert.Contains("maior que o estoque do Lote. Estoque: 2", tela.Texto);
+            tela = Postar(outras, tela, M + "txtQuant", "2", M + "BtnIncluir", "BtnIncluir");
+            tela = Acionar(outras, tela, "dgProdutos", "Select$0");
+            Assert.Equal(new[] { "9064", "S1", "2" }, new[] { Valor(tela, "txtCodPro"), Valor(tela, "cmbLote"), Valor(tela, "txtQuant") });
+        }
+
+        [Fact]
+        public void VendaAConfirmarEscolhidaNaGradeEConfirmadaNumLoteComEstoque()
+        {
+            SngpcFixture.Limpar(65);
+            SngpcFixture.Produto(9065, "1234567890165");
+            SngpcFixture.Sql("INSERT INTO SNGPC..Prod_Estoque (Loja_Est, CodProd_Est, Lote_Est, Quantidade_Est) VALUES (65, 9065, 'A1', 2), (65, 9065, 'A2', 10)");
+            SngpcFixture.Sql("INSERT INTO SNGPC..Movimentacoes (Loja_Mov, Id_Mov, Tipo_Mov, Data_Mov, NumDocumento_Mov, CodProd_Mov, Lote_Mov, Quantidade_Mov, Status_Mov, AConfirm_Mov) VALUES (65, 90065, 2, @p0, 965, 9065, 'P1', 3, 0, 1)", DateTime.Today);
+            Entrar(65);
+            const string pagina = "Telas/WebAConfirmar.aspx";
+
+            Resposta tela = Acionar(pagina, Pedir(pagina), "dgProdutos", "Select$0");
+            Assert.Equal(new[] { "9065", "P1", "3" }, new[] { Valor(tela, "txtCodPro"), Valor(tela, "txtLoteAnt"), Valor(tela, "txtQuant") });
+            tela = Postar(pagina, tela, M + "cmbLote", "A1", M + "BtnIncluir", "BtnIncluir");
+            Assert.Contains("maior que o estoque do Lote. Estoque: 2", tela.Texto);
+            Postar(pagina, tela, M + "cmbLote", "A2", M + "BtnIncluir", "BtnIncluir");
+
+            Assert.Equal("A2", SngpcFixture.Sql("SELECT Lote_Mov FROM SNGPC..Movimentacoes WHERE Loja_Mov = 65 AND NumDocumento_Mov = 965 AND AConfirm_Mov = 0"));
+            Assert.Equal(7, Convert.ToInt32(SngpcFixture.Sql("SELECT Quantidade_Est FROM SNGPC..Prod_Estoque WHERE Loja_Est = 65 AND Lote_Est = 'A2'")));
+        }
+
+        [Fact]
+        public void ArquivosEnviadosMostramPeriodoStatusEHash()
+        {
+            SngpcFixture.Limpar(66);
+            SngpcFixture.Sql("INSERT INTO SNGPC..Controle (Loja_Ctr, DataIni_Ctr, DataFim_Ctr, Status_Ctr, Hash_Ctr, Mensagem_Ctr) VALUES (66, @p0, @p1, 2, 'a66b66c66', '')", DateTime.Today.AddDays(-20), DateTime.Today.AddDays(-10));
+            Entrar(66);
+
+            string tela = Pedir("Telas/WebArquivosSNGPC.aspx").Texto;
+            Assert.Matches("<td>" + DateTime.Today.AddDays(-20).ToString("dd/MM/yyyy") + "</td><td>" + DateTime.Today.AddDays(-10).ToString("dd/MM/yyyy") + "</td><td>2</td><td>a66b66c66</td>", Regex.Replace(tela, "\\s+<", "<"));
         }
 
         /// <summary>The desktop counter program's client of WsSNGPC.asmx, for the call under test.</summary>
