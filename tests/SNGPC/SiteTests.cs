@@ -190,6 +190,57 @@ namespace Tests.SNGPC
         }
 
         [Fact]
+        public void InventarioEscolhidoNaConsultaMostraSuasLinhasEUmaLinhaEditadaGuardaORegistroMs()
+        {
+            SngpcFixture.Limpar(61);
+            SngpcFixture.Produto(9061, "1234567890161");
+            SngpcFixture.Sql("INSERT INTO SNGPC..Inventario (Loja_Inv, Numero_Inv, Data_Inv, CodProduto_Inv, Lote_Inv, Quantidade_Inv, Status_Inv) VALUES (61, 961, @p0, 9061, 'I1', 6, 0)", DateTime.Today);
+            Entrar(61);
+            const string pagina = "Telas/WebInventario.aspx";
+
+            Resposta tela = Clicar(pagina, Pedir(pagina), "TolPesquisar");
+            Resposta consulta = Pedir("Consultas.aspx");
+            consulta = Postar("Consultas.aspx", consulta, "__EVENTTARGET", "TextBox1", "TextBox1", "Aberto");
+            consulta = Postar("Consultas.aspx", consulta, "__EVENTTARGET", "GridView1", "__EVENTARGUMENT", "Select$0");
+            Assert.Contains("FecharModal();", consulta.Texto);
+            tela = Acionar(pagina, tela, "Timer1", "");
+            Assert.Equal("961", Valor(tela, "txtNumero"));
+            Assert.Contains("PRODUTO 9061", tela.Texto);
+
+            tela = Acionar(pagina, tela, "dgProdutos", "Select$0");
+            Assert.Equal(new[] { "9061", "I1", "6" }, new[] { Valor(tela, "txtCodPro"), Valor(tela, "txtLote"), Valor(tela, "txtQuant") });
+            Postar(pagina, tela, M + "txtQuant", "7", M + "BtnIncluir", "BtnIncluir");
+            Assert.Equal("1234567890161", SngpcFixture.Sql("SELECT NumRegistroMs_Inv FROM SNGPC..Inventario WHERE Loja_Inv = 61 AND Numero_Inv = 961 AND Quantidade_Inv = 7"));
+        }
+
+        [Fact]
+        public void InventarioDaAnvisaImportadoViraInventarioAbertoDosProdutosDaLoja()
+        {
+            SngpcFixture.Limpar(62);
+            SngpcFixture.Produto(9062, "1234567890162");
+            mensagemSNGPCInventario anvisa = new mensagemSNGPCInventario { cabecalho = new mensagemSNGPCInventarioCabecalho { cnpjEmissor = "12345678000195", cpfTransmissor = "12345678901", data = DateTime.Today }, corpo = new mensagemSNGPCInventarioCorpo() };
+            anvisa.corpo.medicamentos.Add(new mensagemSNGPCInventarioCorpoEntradaMedicamentos { medicamentoEntrada = new mensagemSNGPCInventarioCorpoEntradaMedicamentosMedicamentoEntrada { classeTerapeutica = 1, registroMSMedicamento = "1234567890162", numeroLoteMedicamento = "IMP1", quantidadeMedicamento = 9, unidadeMedidaMedicamento = 1 } });
+            Entrar(62);
+            const string pagina = "Telas/WebInventario.aspx";
+            try
+            {
+                Resposta tela = Clicar(pagina, Pedir(pagina), "TolImportar");
+                Assert.Contains("WebArquivo.aspx", tela.Texto);
+                Dictionary<string, string> envio = Ocultos("Telas/WebArquivo.aspx");
+                envio[M + "btnImport"] = "btnImport";
+                Assert.Equal(HttpStatusCode.OK, Pedir("Telas/WebArquivo.aspx", envio, new[] { M + "FileUpload1", "InventarioL62.xml", anvisa.Serialize() }).StatusCode);
+                tela = Acionar(pagina, tela, "Timer1", "");
+
+                Assert.Contains("PRODUTO 9062", tela.Texto);
+                Assert.Equal(9062, Convert.ToInt64(SngpcFixture.Sql("SELECT CodProduto_Inv FROM SNGPC..Inventario WHERE Loja_Inv = 62 AND Lote_Inv = 'IMP1' AND Quantidade_Inv = 9 AND Status_Inv = 0 AND NumRegistroMs_Inv = '1234567890162'")));
+            }
+            finally
+            {
+                File.Delete(Path.Combine(StandIn.Raiz, "014_WebSNGPC", "ArqTEMP", "InventarioL62.xml"));
+            }
+        }
+
+        [Fact]
         public void ReceitaLancadaNoSiteGuardaPrescritorECompradorDigitadosERecusaAlemDoEstoque()
         {
             SngpcFixture.Limpar(63);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using BraviMex.Models;
 using SNGPC.COMP;
@@ -103,7 +104,7 @@ namespace Tests.SNGPC
         }
 
         /// <summary>A store whose last accepted file ended ten days ago, with one entry note since.</summary>
-        private static void PeriodoComEntrada(int loja, int nota, long produto, string ms)
+        private static void PeriodoComEntrada(int loja, int nota, long produto, string ms, bool movimento = true)
         {
             SngpcFixture.Limpar(loja);
             SngpcFixture.Produto(produto, ms);
@@ -111,7 +112,8 @@ namespace Tests.SNGPC
             SngpcFixture.Sql("INSERT INTO SNGPC..Controle (Loja_Ctr, DataIni_Ctr, DataFim_Ctr, Status_Ctr, Hash_Ctr, Mensagem_Ctr) VALUES (@p0, @p1, @p2, 2, 'anterior', '')", loja, DateTime.Today.AddDays(-20), DateTime.Today.AddDays(-10));
             SngpcFixture.Sql("DELETE FROM DETNEW..Pessoa WHERE CodPessoa = 9010; INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, Cpf) VALUES (9010, 'DISTRIBUIDORA', '11222333000181')");
             SngpcFixture.Sql("INSERT INTO SNGPC..Notas (Loja_Not, Id_Not, Numero_Not, Fornecedor_Not, Data_Not, TipoOper_Not, Chave_Not) VALUES (@p0, @p1, 88, 9010, @p2, 1, '')", loja, nota, DateTime.Today.AddDays(-3));
-            SngpcFixture.Sql("INSERT INTO SNGPC..Movimentacoes (Loja_Mov, Id_Mov, Tipo_Mov, Data_Mov, NumDocumento_Mov, CodProd_Mov, Lote_Mov, Quantidade_Mov, Status_Mov, AConfirm_Mov, NumRegistroMs_Mov) VALUES (@p0, @p1, 1, @p2, @p1, @p3, 'A1', 12, 0, 0, @p4)", loja, nota, DateTime.Today.AddDays(-3), produto, ms);
+            if (movimento)
+                SngpcFixture.Sql("INSERT INTO SNGPC..Movimentacoes (Loja_Mov, Id_Mov, Tipo_Mov, Data_Mov, NumDocumento_Mov, CodProd_Mov, Lote_Mov, Quantidade_Mov, Status_Mov, AConfirm_Mov, NumRegistroMs_Mov) VALUES (@p0, @p1, 1, @p2, @p1, @p3, 'A1', 12, 0, 0, @p4)", loja, nota, DateTime.Today.AddDays(-3), produto, ms);
         }
 
         [Fact]
@@ -127,6 +129,22 @@ namespace Tests.SNGPC
 
             Assert.True(controle.VerificaArquivo(24, enviado));
             Assert.Equal("S", controle.Listar(24).Last().Aceito);
+        }
+
+        [Fact]
+        public void EntradaGravadaPeloBalcaoSemRegistroMsVaiNoArquivoComODoProduto()
+        {
+            PeriodoComEntrada(68, 90068, 9068, "1234567890168", false);
+            global::Balcao.WsSngpc.WsSNGPC balcao = new global::Balcao.WsSngpc.WsSNGPC { Url = SngpcFixture.Site + "Ws/WsSNGPC.asmx" };
+            string mensagem = "";
+            Assert.True(balcao.GravaMovimentacao(68, new global::Balcao.WsSngpc.Movimentacoes { Tipo = 1, Data = DateTime.Today.AddDays(-3), NumDocumento = "90068", CodProduto = "9068", Lote = "B1", Quantidade = 12, UsoProlongado = "N" }, ref mensagem), mensagem);
+
+            Assert.True(balcao.EnviaArquivoSngpcNovo(68, DateTime.Today, out mensagem), mensagem);
+            string hash = (string)SngpcFixture.Sql("SELECT Hash_Ctr FROM SNGPC..Controle WHERE Loja_Ctr = 68 AND Status_Ctr = 1");
+            Assert.Contains("<registroMSMedicamento>1234567890168</registroMSMedicamento>", File.ReadAllText(Path.Combine(StandIn.Raiz, "stubs", "Anvisa", "App_Data", "arquivos", hash + ".xml")));
+            if (string.IsNullOrEmpty(global::DalviZa.Db.DataBaseHelper.UrlBanco))
+                global::DalviZa.Db.DataBaseHelper.UrlBanco = "Data Source=127.0.0.1,1433;Initial Catalog=SNGPC;User ID=sa;Password=sa";
+            Assert.NotNull(BraviMex.Dao.ProdEstoqueSngpcDao.ObterLote(68, 9068, "B1", "1234567890168"));
         }
 
         [Fact]

@@ -44,6 +44,7 @@ namespace SNGPC.COMP.Gerenciadores
             {
                 _Persistencia.ExeculteNoQuery("set Dateformat dmy; INSERT INTO Inventario(Loja_Inv,Numero_Inv,Data_Inv,CodProduto_Inv,Lote_Inv,Quantidade_Inv,Status_Inv) Values(" + Loja.ToString() + "," + Pr.Numero.ToString() + ",'" + Pr.Data.ToString("dd/MM/yyyy") + "','" + Pr.CodProduto.ToString() + "','" + _Geral.EscaparSql(Pr.Lote) + "','" + Pr.Quantidade.ToString() + "','" + Pr.Status.ToString() + "')");
             }
+            GravarRegistroMs(Loja, Pr);
         }
 
         /// <summary>
@@ -61,6 +62,15 @@ namespace SNGPC.COMP.Gerenciadores
             {
                 _Persistencia.ExeculteNoQuery("set Dateformat dmy; INSERT INTO Inventario(Loja_Inv,Numero_Inv,Data_Inv,CodProduto_Inv,Lote_Inv,Quantidade_Inv,Status_Inv) Values(" + Loja.ToString() + "," + Pr.Numero.ToString() + ",'" + Pr.Data.ToString("dd/MM/yyyy") + "','" + Pr.CodProduto.ToString() + "','" + _Geral.EscaparSql(Pr.Lote) + "','" + Pr.Quantidade.ToString() + "','" + Pr.Status.ToString() + "')");
             }
+            GravarRegistroMs(Loja, Pr);
+        }
+
+        /// <summary>
+        /// The line keeps its registration at ANVISA, or the product's when it brings none, as 016 does.
+        /// </summary>
+        private void GravarRegistroMs(int Loja, Inventario Pr)
+        {
+            _Persistencia.ExeculteNoQuery("UPDATE SNGPC..Inventario SET NumRegistroMs_Inv = COALESCE(NULLIF(?, ''), (SELECT NumRegistroMS FROM DETNEW..Produto WHERE CodProduto = CodProduto_Inv)) WHERE Loja_Inv = ? AND Numero_Inv = ? AND CodProduto_Inv = ? AND Lote_Inv = ?", Pr.NumRegistroMs, Loja, Pr.Numero, Pr.CodProduto, Pr.Lote);
         }
 
         /// <summary>
@@ -143,7 +153,7 @@ namespace SNGPC.COMP.Gerenciadores
             _Persistencia.ExeculteNoQuery("INSERT INTO SNGPC..Back_Estoque Select getdate(), Prod_Estoque.* From SNGPC..Prod_Estoque where Loja_Est =" + Loja.ToString());
             _Persistencia.ExeculteNoQuery("Delete From SNGPC..Prod_Estoque Where Loja_Est = " + Loja.ToString());
             // Every line is copied, including the placeholder product '0' row created by Novo.
-            _Persistencia.ExeculteNoQuery("INSERT INto SNGPC..Prod_estoque select Loja_Inv,CodProduto_Inv,Lote_Inv,Quantidade_Inv As Quant from SNGPC..Inventario Where Loja_Inv =" + Loja.ToString() + " AND Numero_Inv = " + Numero.ToString());
+            _Persistencia.ExeculteNoQuery("INSERT INto SNGPC..Prod_estoque select Loja_Inv,CodProduto_Inv,Lote_Inv,Quantidade_Inv As Quant,NumRegistroMs_Inv from SNGPC..Inventario Where Loja_Inv =" + Loja.ToString() + " AND Numero_Inv = " + Numero.ToString());
             _Persistencia.ExeculteNoQuery("Update SNGPC..Inventario Set Status_Inv =1 Where Loja_Inv =" + Loja.ToString() + " AND Numero_Inv = " + Numero.ToString());
         }
 
@@ -171,7 +181,9 @@ namespace SNGPC.COMP.Gerenciadores
             int Num = Convert.ToInt32(_Persistencia.ExeculteScalar("SELECT  COALESCE(Max(Numero_inv),0)+1 from SNGPC..Inventario "));
             foreach(mensagemSNGPCInventarioCorpoEntradaMedicamentos itn in Invet.corpo.medicamentos)
             {
-                _Persistencia.ExeculteNoQuery("set Dateformat dmy; INSERT INTO SNGPC..Inventario(Loja_Inv,Numero_Inv,Data_Inv,CodProduto_Inv,Lote_Inv,Quantidade_Inv,Status_Inv) Values(" + Loja.ToString() + "," + Num.ToString() + ",'" + Invet.cabecalho.data.ToString("dd/MM/yyyy") + "','" + _Geral.EscaparSql(Convert.ToString(itn.medicamentoEntrada.registroMSMedicamento)) + "','" + _Geral.EscaparSql(Convert.ToString(itn.medicamentoEntrada.numeroLoteMedicamento)) + "','" + itn.medicamentoEntrada.quantidadeMedicamento.ToString() + "','0')");
+                // The file names each line by its registration at ANVISA: the line is the product
+                // registered under it.
+                _Persistencia.ExeculteNoQuery("INSERT INTO SNGPC..Inventario(Loja_Inv,Numero_Inv,Data_Inv,CodProduto_Inv,Lote_Inv,Quantidade_Inv,Status_Inv,NumRegistroMs_Inv) SELECT TOP 1 ?, ?, ?, CodProduto, ?, ?, 0, NumRegistroMS FROM DETNEW..Produto WHERE NumRegistroMS = ? ORDER BY CodProduto", Loja, Num, Invet.cabecalho.data, Convert.ToString(itn.medicamentoEntrada.numeroLoteMedicamento), (int)itn.medicamentoEntrada.quantidadeMedicamento, Convert.ToString(itn.medicamentoEntrada.registroMSMedicamento));
             }
             return Num;
         }
