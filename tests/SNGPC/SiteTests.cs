@@ -327,6 +327,25 @@ namespace Tests.SNGPC
             Assert.Matches("<td>" + DateTime.Today.AddDays(-20).ToString("dd/MM/yyyy") + "</td><td>" + DateTime.Today.AddDays(-10).ToString("dd/MM/yyyy") + "</td><td>2</td><td>a66b66c66</td>", Regex.Replace(tela, "\\s+<", "<"));
         }
 
+        [Fact]
+        public void MovimentoEscolhidoNaManutencaoAbreNaJanelaDeEdicao()
+        {
+            SngpcFixture.Limpar(67);
+            SngpcFixture.Produto(9067, "1234567890167");
+            SngpcFixture.Sql("INSERT INTO SNGPC..Prod_Estoque (Loja_Est, CodProd_Est, Lote_Est, Quantidade_Est) VALUES (67, 9067, 'M1', 4)");
+            SngpcFixture.Sql("INSERT INTO SNGPC..Movimentacoes (Loja_Mov, Id_Mov, Tipo_Mov, Data_Mov, NumDocumento_Mov, CodProd_Mov, Lote_Mov, Quantidade_Mov, Status_Mov, AConfirm_Mov) VALUES (67, 90067, 1, @p0, 967, 9067, 'M1', 4, 0, 0)", DateTime.Today);
+            Entrar(67);
+            const string pagina = "Telas/WebManMov.aspx";
+
+            Resposta tela = Postar(pagina, Pedir(pagina), M + "txtCodPro", "9067", M + "txtNumReg", "M1", M + "txtDataI", DateTime.Today.ToString("dd/MM/yyyy"), M + "txtDataF", DateTime.Today.ToString("dd/MM/yyyy"), M + "Button1", "Button1");
+            tela = Acionar(pagina, tela, "dgProdutos", "Select$0");
+            Assert.Contains("AbrirModal2();", tela.Texto);
+            Assert.Contains("function AbrirModal2() { window.open('/Telas/WebMovimentacao.aspx'", tela.Texto);
+
+            Dictionary<string, string> edicao = Ocultos("Telas/WebMovimentacao.aspx");
+            Assert.Equal(new[] { "9067", "4", "M1" }, new[] { edicao["txtCodPro"], edicao["txtQuant"], edicao["cmbLote"] });
+        }
+
         /// <summary>The desktop counter program's client of WsSNGPC.asmx, for the call under test.</summary>
         [WebServiceBinding(Name = "WsSNGPCSoap", Namespace = "http://tempuri.org/")]
         public class WsSngpcCliente : SoapHttpClientProtocol
