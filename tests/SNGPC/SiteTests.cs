@@ -346,6 +346,24 @@ namespace Tests.SNGPC
             Assert.Equal(new[] { "9067", "4", "M1" }, new[] { edicao["txtCodPro"], edicao["txtQuant"], edicao["cmbLote"] });
         }
 
+        [Fact]
+        public void PrimeiraConexaoDoReplicadorEGravadaEApareceNaGrade()
+        {
+            Entrar(60);
+            const string pagina = "Telas/Replic/GerReplicador.aspx";
+            try
+            {
+                Clicar(pagina, Pedir(pagina), "TolGravar", M + "txtLoja", "7", M + "txtConexao", "Data Source=127.0.0.1,1433;Initial Catalog=DetNew");
+                Assert.Matches("<td>7</td><td>CONEXAO</td>", Regex.Replace(Pedir(pagina).Texto, "\\s+<", "<"));
+            }
+            finally
+            {
+                // The site writes c:\SOLDAREN\Replic\Conexoes.xml as a file of that name in its folder, which this
+                // process, reading \ as /, cannot name.
+                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("rm", "-f \"c:\\SOLDAREN\\Replic\\Conexoes.xml\"") { WorkingDirectory = StandIn.Raiz, UseShellExecute = false }).WaitForExit();
+            }
+        }
+
         /// <summary>The desktop counter program's client of WsSNGPC.asmx, for the call under test.</summary>
         [WebServiceBinding(Name = "WsSNGPCSoap", Namespace = "http://tempuri.org/")]
         public class WsSngpcCliente : SoapHttpClientProtocol

@@ -26,7 +26,7 @@ namespace WebSNGPC.Telas.Replic
 
         protected void TolGravar_Click(object sender, ImageClickEventArgs e)
         {
-            if (Convert.ToInt32("0" + Session["IdConexao"]) >= 0)
+            if (Convert.ToInt32(Session["IdConexao"] ?? -1) >= 0)
             {
                 XMLConexoesConexao conn = ((XMLConexoes)Session["Arquivo"]).Conexao[Convert.ToInt32("0" + Session["IdConexao"])];
                 conn.Loja = Convert.ToByte(txtLoja.Text);
