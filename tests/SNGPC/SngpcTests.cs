@@ -72,11 +72,12 @@ namespace Tests.SNGPC
         {
             SngpcFixture.Limpar(23);
             SngpcFixture.Sql("INSERT INTO SNGPC..Prod_Estoque (Loja_Est, CodProd_Est, Lote_Est, Quantidade_Est) VALUES (23, 9001, 'VELHO', 3)");
-            SngpcFixture.Sql("INSERT INTO SNGPC..Inventario (Loja_Inv, Numero_Inv, Data_Inv, CodProduto_Inv, Lote_Inv, Quantidade_Inv, Status_Inv) VALUES (23, 900, @p0, 9001, 'N1', 8, 0)", DateTime.Today);
+            SngpcFixture.Sql("INSERT INTO SNGPC..Inventario (Loja_Inv, Numero_Inv, Data_Inv, CodProduto_Inv, Lote_Inv, Quantidade_Inv, Status_Inv, NumRegistroMs_Inv) VALUES (23, 900, @p0, 9001, 'N1', 8, 0, '1234567890123')", DateTime.Today);
 
             new Site().Inv.Aplicar(23, 900);
 
             Assert.Equal(8, Quantidade(23, 9001, "N1"));
+            Assert.Equal("1234567890123", SngpcFixture.Sql("SELECT NumRegistroMs_Est FROM SNGPC..Prod_Estoque WHERE Loja_Est = 23 AND Lote_Est = 'N1'"));
             Assert.Equal(0, Quantidade(23, 9001, "VELHO"));
             Assert.Equal(3, Convert.ToInt32(SngpcFixture.Sql("SELECT Quantidade_Est FROM SNGPC..Back_Estoque WHERE Loja_Est = 23 AND Lote_Est = 'VELHO'")));
             Assert.Equal(1, Convert.ToInt32(SngpcFixture.Sql("SELECT Status_Inv FROM SNGPC..Inventario WHERE Loja_Inv = 23 AND Numero_Inv = 900")));
