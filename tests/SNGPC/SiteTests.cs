@@ -297,7 +297,7 @@ namespace Tests.SNGPC
         }
 
         [Fact]
-        public void VendaAConfirmarEscolhidaNaGradeEConfirmadaNumLoteComEstoque()
+        public void VendaAConfirmarEscolhidaNaGradeEConfirmadaNumLoteOuDivididaEntreLotes()
         {
             SngpcFixture.Limpar(65);
             SngpcFixture.Produto(9065, "1234567890165");
@@ -314,6 +314,13 @@ namespace Tests.SNGPC
 
             Assert.Equal("A2", SngpcFixture.Sql("SELECT Lote_Mov FROM SNGPC..Movimentacoes WHERE Loja_Mov = 65 AND NumDocumento_Mov = 965 AND AConfirm_Mov = 0"));
             Assert.Equal(7, Convert.ToInt32(SngpcFixture.Sql("SELECT Quantidade_Est FROM SNGPC..Prod_Estoque WHERE Loja_Est = 65 AND Lote_Est = 'A2'")));
+
+            SngpcFixture.Sql("INSERT INTO SNGPC..Movimentacoes (Loja_Mov, Id_Mov, Tipo_Mov, Data_Mov, NumDocumento_Mov, CodProd_Mov, Lote_Mov, Quantidade_Mov, Status_Mov, AConfirm_Mov) VALUES (65, 90066, 2, @p0, 966, 9065, 'P2', 3, 0, 1)", DateTime.Today);
+            tela = Postar(pagina, Acionar(pagina, Pedir(pagina), "dgProdutos", "Select$0"), M + "btnDividir", "btnDividir");
+            string[] divisao = Campos(tela.Texto).Keys.Where(k => k.StartsWith(M + "dgDiv") && k.EndsWith("TextBox1")).ToArray();
+            Postar(pagina, tela, divisao[0], "1", divisao[1], "2", M + "BtnIncluir", "BtnIncluir");
+            Assert.Equal(2, Convert.ToInt32(SngpcFixture.Sql("SELECT COUNT(*) FROM SNGPC..Movimentacoes WHERE Loja_Mov = 65 AND NumDocumento_Mov = 966 AND AConfirm_Mov = 0")));
+            Assert.Equal(6, Convert.ToInt32(SngpcFixture.Sql("SELECT SUM(Quantidade_Est) FROM SNGPC..Prod_Estoque WHERE Loja_Est = 65")));
         }
 
         [Fact]
