@@ -8,7 +8,7 @@
 <asp:ImageButton ID="tolGerArq" runat="server" ImageUrl="~/Imagens/blank.png" AlternateText="tolGerArq" OnClick="tolGerArq_Click" />
 <asp:ImageButton ID="TolImportar" runat="server" ImageUrl="~/Imagens/blank.png" AlternateText="TolImportar" OnClick="TolImportar_Click" />
 <asp:ImageButton ID="tolSair" runat="server" ImageUrl="~/Imagens/blank.png" AlternateText="tolSair" OnClick="tolSair_Click" />
-<asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate>
+<asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate>
 <asp:Label ID="lblMensagem" runat="server" /><br />
 <asp:Button ID="btnImport" runat="server" Text="btnImport" OnClick="btnImport_Click" />
 <asp:Label ID="Label9" runat="server" Text="Label9" /><br />
@@ -23,7 +23,7 @@
 <asp:TextBox ID="txtQuant" runat="server" OnTextChanged="txtQuant_TextChanged" AutoPostBack="true" /><br />
 <asp:Button ID="BtnIncluir" runat="server" Text="BtnIncluir" OnClick="BtnIncluir_Click" />
 <asp:Button ID="btnExcluir" runat="server" Text="btnExcluir" OnClick="btnExcluir_Click" />
-<asp:GridView ID="dgProdutos" runat="server" AutoGenerateSelectButton="true" OnSelectedIndexChanged="dgProdutos_SelectedIndexChanged" />
+<asp:GridView ID="dgProdutos" runat="server" AutoGenerateColumns="false" AutoGenerateSelectButton="true" OnSelectedIndexChanged="dgProdutos_SelectedIndexChanged"><Columns><asp:BoundField DataField="CodProduto" HeaderText="Código" /><asp:BoundField DataField="Descricao" HeaderText="Descrição" /><asp:BoundField DataField="Lote" HeaderText="Lote" /><asp:BoundField DataField="Quantidade" HeaderText="Quantidade" /></Columns></asp:GridView>
 <asp:Timer ID="Timer1" runat="server" Interval="1000" Enabled="false" OnTick="Timer1_Tick" />
 </ContentTemplate></asp:UpdatePanel>
 </asp:Content>

@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Web.Services;
 using System.Web.Services.Protocols;
+using SNGPC.COMP;
 using Xunit;
 
 namespace Tests.SNGPC
@@ -25,7 +27,8 @@ namespace Tests.SNGPC
             public string Texto { get { return Encoding.UTF8.GetString(Corpo); } }
         }
 
-        private Resposta Pedir(string pagina, Dictionary<string, string> campos = null)
+        /// <summary>Asks for the page; with fields, posts them (with a file, as a browser posts an upload: field, file name, text).</summary>
+        private Resposta Pedir(string pagina, Dictionary<string, string> campos = null, string[] arquivo = null)
         {
             HttpWebRequest pedido = (HttpWebRequest)WebRequest.Create(SngpcFixture.Site + pagina);
             pedido.CookieContainer = cookies;
@@ -36,6 +39,16 @@ namespace Tests.SNGPC
                 pedido.Method = "POST";
                 pedido.ContentType = "application/x-www-form-urlencoded";
                 byte[] corpo = Encoding.UTF8.GetBytes(Formulario(campos));
+                if (arquivo != null)
+                {
+                    const string limite = "----SngpcTeste";
+                    pedido.ContentType = "multipart/form-data; boundary=" + limite;
+                    StringBuilder texto = new StringBuilder();
+                    foreach (KeyValuePair<string, string> campo in campos)
+                        texto.Append("--" + limite + "\r\nContent-Disposition: form-data; name=\"" + campo.Key + "\"\r\n\r\n" + campo.Value + "\r\n");
+                    texto.Append("--" + limite + "\r\nContent-Disposition: form-data; name=\"" + arquivo[0] + "\"; filename=\"" + arquivo[1] + "\"\r\nContent-Type: text/xml\r\n\r\n" + arquivo[2] + "\r\n--" + limite + "--\r\n");
+                    corpo = Encoding.UTF8.GetBytes(texto.ToString());
+                }
                 using (Stream s = pedido.GetRequestStream()) s.Write(corpo, 0, corpo.Length);
             }
             HttpWebResponse resposta;
@@ -57,14 +70,81 @@ namespace Tests.SNGPC
             return string.Join("&", pares);
         }
 
-        /// <summary>The page's hidden ASP.NET fields, to post it back.</summary>
+        /// <summary>The page's form as a browser posts it back: hidden and text fields, each list's chosen option.</summary>
+        private static Dictionary<string, string> Campos(string html)
+        {
+            Dictionary<string, string> campos = new Dictionary<string, string>();
+            foreach (Match m in Regex.Matches(html, "<input ([^>]*)>"))
+            {
+                Dictionary<string, string> a = Atributos(m.Groups[1].Value);
+                string tipo = a.ContainsKey("type") ? a["type"] : "text";
+                if (a.ContainsKey("name") && (tipo == "hidden" || tipo == "text"))
+                    campos[a["name"]] = a.ContainsKey("value") ? a["value"] : "";
+            }
+            foreach (Match m in Regex.Matches(html, "<select ([^>]*)>(.*?)</select>", RegexOptions.Singleline))
+            {
+                List<Match> opcoes = Regex.Matches(m.Groups[2].Value, "<option ([^>]*)>").Cast<Match>().ToList();
+                Match escolhida = opcoes.FirstOrDefault(o => o.Value.Contains("selected=")) ?? opcoes.FirstOrDefault();
+                if (escolhida != null)
+                    campos[Atributos(m.Groups[1].Value)["name"]] = Atributos(escolhida.Groups[1].Value)["value"];
+            }
+            return campos;
+        }
+
+        private static Dictionary<string, string> Atributos(string texto)
+        {
+            Dictionary<string, string> atributos = new Dictionary<string, string>();
+            foreach (Match a in Regex.Matches(texto, "([\\w-]+)=\"([^\"]*)\""))
+                atributos[a.Groups[1].Value] = WebUtility.HtmlDecode(a.Groups[2].Value);
+            return atributos;
+        }
+
         private Dictionary<string, string> Ocultos(string pagina)
         {
-            string html = Pedir(pagina).Texto;
-            Dictionary<string, string> campos = new Dictionary<string, string>();
-            foreach (Match m in Regex.Matches(html, "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
-                campos[m.Groups[1].Value] = WebUtility.HtmlDecode(m.Groups[2].Value);
-            return campos;
+            return Campos(Pedir(pagina).Texto);
+        }
+
+        /// <summary>Controls inside the master page's content.</summary>
+        private const string M = "ctl00$MainContent$";
+
+        /// <summary>Posts the page back from its last answer with these name/value pairs over its form; it must answer 200.</summary>
+        private Resposta Postar(string pagina, Resposta anterior, params string[] pares)
+        {
+            Dictionary<string, string> campos = Campos(anterior.Texto);
+            for (int i = 0; i < pares.Length; i += 2)
+                campos[pares[i]] = pares[i + 1];
+            Resposta resposta = Pedir(pagina, campos);
+            Assert.True(resposta.StatusCode == HttpStatusCode.OK, resposta.Texto);
+            return resposta;
+        }
+
+        /// <summary>A click on the page's image button.</summary>
+        private Resposta Clicar(string pagina, Resposta anterior, string botao, params string[] pares)
+        {
+            return Postar(pagina, anterior, new[] { M + botao + ".x", "1", M + botao + ".y", "1" }.Concat(pares).ToArray());
+        }
+
+        /// <summary>The post-back a control raises itself (a text box's change, a grid's Select$n, a timer's tick).</summary>
+        private Resposta Acionar(string pagina, Resposta anterior, string controle, string argumento, params string[] pares)
+        {
+            return Postar(pagina, anterior, new[] { "__EVENTTARGET", M + controle, "__EVENTARGUMENT", argumento }.Concat(pares).ToArray());
+        }
+
+        private static string Valor(Resposta pagina, string campo)
+        {
+            Campos(pagina.Texto).TryGetValue(M + campo, out string valor);
+            return valor;
+        }
+
+        /// <summary>Logs in as a user of the store (admin's password), for the store's own rows.</summary>
+        private void Entrar(int loja)
+        {
+            SngpcFixture.Sql("DELETE FROM SNGPC..Usuarios WHERE Login_Usr = @p0; INSERT INTO SNGPC..Usuarios (Login_Usr, Senha_Usr, Loja_Usr) SELECT @p0, Senha_Usr, @p1 FROM SNGPC..Usuarios WHERE Login_Usr = 'admin'", "loja" + loja, loja);
+            Dictionary<string, string> login = Ocultos("Default.aspx");
+            login["Login1$UserName"] = "loja" + loja;
+            login["Login1$Password"] = "admin";
+            login["Login1$LoginButton"] = "Log In";
+            Assert.Equal(HttpStatusCode.Found, Pedir("Default.aspx", login).StatusCode);
         }
 
         [Fact]
@@ -96,6 +176,199 @@ namespace Tests.SNGPC
             Assert.StartsWith("%PDF", conteudo);
             Assert.Contains("PRODUTO 9006", conteudo);
             Assert.Contains("1234567890126", conteudo);
+        }
+
+        [Fact]
+        public void CadaBotaoDePesquisaAbreAConsulta()
+        {
+            Entrar(60);
+            foreach (string[] tela in new[] { new[] { "Telas/WebCadPro.aspx", "TolPesquisar" }, new[] { "Telas/WebCadPresc.aspx", "TolPesquisar" }, new[] { "Telas/WebCadResp.aspx", "TolPesquisar" },
+                new[] { "Telas/WebCadLogin.aspx", "TolPesquisar" }, new[] { "Telas/WebEntrada.aspx", "TolPesquisar" }, new[] { "Telas/WebNotasSaida.aspx", "TolPesquisar" },
+                new[] { "Telas/WebOutrasS.aspx", "TolPesquisar" }, new[] { "Telas/WeReceitas.aspx", "TolPesquisar" }, new[] { "Telas/WebManMov.aspx", "ImageButton2" },
+                new[] { "Telas/WebInventario.aspx", "TolPesquisar" }, new[] { "TelasRel/WebRelConfer.aspx", "ImageButton2" }, new[] { "TelasRel/WebRelFichaest.aspx", "ImageButton2" } })
+                Assert.Contains("AbrirModal();", Clicar(tela[0], Pedir(tela[0]), tela[1]).Texto);
+        }
+
+        [Fact]
+        public void InventarioEscolhidoNaConsultaMostraSuasLinhasEUmaLinhaEditadaGuardaORegistroMs()
+        {
+            SngpcFixture.Limpar(61);
+            SngpcFixture.Produto(9061, "1234567890161");
+            SngpcFixture.Sql("INSERT INTO SNGPC..Inventario (Loja_Inv, Numero_Inv, Data_Inv, CodProduto_Inv, Lote_Inv, Quantidade_Inv, Status_Inv) VALUES (61, 961, @p0, 9061, 'I1', 6, 0)", DateTime.Today);
+            Entrar(61);
+            const string pagina = "Telas/WebInventario.aspx";
+
+            Resposta tela = Clicar(pagina, Pedir(pagina), "TolPesquisar");
+            Resposta consulta = Pedir("Consultas.aspx");
+            consulta = Postar("Consultas.aspx", consulta, "__EVENTTARGET", "TextBox1", "TextBox1", "Aberto");
+            consulta = Postar("Consultas.aspx", consulta, "__EVENTTARGET", "GridView1", "__EVENTARGUMENT", "Select$0");
+            Assert.Contains("FecharModal();", consulta.Texto);
+            tela = Acionar(pagina, tela, "Timer1", "");
+            Assert.Equal("961", Valor(tela, "txtNumero"));
+            Assert.Contains("PRODUTO 9061", tela.Texto);
+
+            tela = Acionar(pagina, tela, "dgProdutos", "Select$0");
+            Assert.Equal(new[] { "9061", "I1", "6" }, new[] { Valor(tela, "txtCodPro"), Valor(tela, "txtLote"), Valor(tela, "txtQuant") });
+            Postar(pagina, tela, M + "txtQuant", "7", M + "BtnIncluir", "BtnIncluir");
+            Assert.Equal("1234567890161", SngpcFixture.Sql("SELECT NumRegistroMs_Inv FROM SNGPC..Inventario WHERE Loja_Inv = 61 AND Numero_Inv = 961 AND Quantidade_Inv = 7"));
+        }
+
+        [Fact]
+        public void InventarioDaAnvisaImportadoViraInventarioAbertoDosProdutosDaLoja()
+        {
+            SngpcFixture.Limpar(62);
+            SngpcFixture.Produto(9062, "1234567890162");
+            mensagemSNGPCInventario anvisa = new mensagemSNGPCInventario { cabecalho = new mensagemSNGPCInventarioCabecalho { cnpjEmissor = "12345678000195", cpfTransmissor = "12345678901", data = DateTime.Today }, corpo = new mensagemSNGPCInventarioCorpo() };
+            anvisa.corpo.medicamentos.Add(new mensagemSNGPCInventarioCorpoEntradaMedicamentos { medicamentoEntrada = new mensagemSNGPCInventarioCorpoEntradaMedicamentosMedicamentoEntrada { classeTerapeutica = 1, registroMSMedicamento = "1234567890162", numeroLoteMedicamento = "IMP1", quantidadeMedicamento = 9, unidadeMedidaMedicamento = 1 } });
+            Entrar(62);
+            const string pagina = "Telas/WebInventario.aspx";
+            try
+            {
+                Resposta tela = Clicar(pagina, Pedir(pagina), "TolImportar");
+                Assert.Contains("WebArquivo.aspx", tela.Texto);
+                Dictionary<string, string> envio = Ocultos("Telas/WebArquivo.aspx");
+                envio[M + "btnImport"] = "btnImport";
+                Assert.Equal(HttpStatusCode.OK, Pedir("Telas/WebArquivo.aspx", envio, new[] { M + "FileUpload1", "InventarioL62.xml", anvisa.Serialize() }).StatusCode);
+                tela = Acionar(pagina, tela, "Timer1", "");
+
+                Assert.Contains("PRODUTO 9062", tela.Texto);
+                Assert.Equal(9062, Convert.ToInt64(SngpcFixture.Sql("SELECT CodProduto_Inv FROM SNGPC..Inventario WHERE Loja_Inv = 62 AND Lote_Inv = 'IMP1' AND Quantidade_Inv = 9 AND Status_Inv = 0 AND NumRegistroMs_Inv = '1234567890162'")));
+            }
+            finally
+            {
+                File.Delete(Path.Combine(StandIn.Raiz, "014_WebSNGPC", "ArqTEMP", "InventarioL62.xml"));
+            }
+        }
+
+        [Fact]
+        public void ReceitaLancadaNoSiteGuardaPrescritorECompradorDigitadosERecusaAlemDoEstoque()
+        {
+            SngpcFixture.Limpar(63);
+            SngpcFixture.Produto(9063, "1234567890163");
+            SngpcFixture.Sql("INSERT INTO SNGPC..Prod_Estoque (Loja_Est, CodProd_Est, Lote_Est, Quantidade_Est) VALUES (63, 9063, 'R1', 5)");
+            SngpcFixture.Sql("DELETE FROM DETNEW..Enumeradores WHERE (Numero = 1 AND CodEnum = '5') OR (Numero = 6 AND CodEnum = '2') OR (Numero = 8 AND CodEnum = 'SSP'); INSERT INTO DETNEW..Enumeradores (Numero, CodEnum, Descricao) VALUES (1, '5', 'ANTIMICROBIANO'), (6, '2', 'RG'), (8, 'SSP', 'SSP')");
+            SngpcFixture.Sql("DELETE FROM DETNEW..Cidades WHERE CodMunicipio = 5208707; INSERT INTO DETNEW..Cidades (CodMunicipio, Nome, UF) VALUES (5208707, 'GOIANIA', 'GO')");
+            SngpcFixture.Sql("DELETE FROM SNGPC..Comprador WHERE Id_Comp = 9063; INSERT INTO SNGPC..Comprador (Id_Comp, Nome_Comp, TipoDoc_Comp, NumeroDoc_Comp, OrgaoDoc_Comp, UfDoc_Comp) VALUES (9063, 'COMPRADOR SITE', 2, '6306', 'SSP', 'GO')");
+            int prescritor = new global::Balcao.WsSngpc.WsSNGPC { Url = SngpcFixture.Site + "Ws/WsSNGPC.asmx" }.GravaPrescrito(new global::Balcao.WsSngpc.Prescritor { Nome = "DR SITE", Registro = "63063", Uf = "GO", Conselho = "CRM" });
+            Entrar(63);
+            const string pagina = "Telas/WeReceitas.aspx";
+
+            Resposta tela = Acionar(pagina, Pedir(pagina), "txtCrm", "", M + "txtCrm", "63063");
+            Assert.Equal("DR SITE", Valor(tela, "txtNomeMed"));
+            tela = Acionar(pagina, tela, "txtCodCom", "", M + "txtCodCom", "9063");
+            Assert.StartsWith("COMPRADOR SITE", Valor(tela, "txtNomeCom"));
+            tela = Acionar(pagina, tela, "txtCodPro", "", M + "txtCodPro", "9063");
+            tela = Postar(pagina, tela, M + "cmbLote", "R1", M + "txtQuant", "6", M + "BtnIncluir", "BtnIncluir");
+            Assert.Contains("maior que o estoque do Lote. Estoque: 5", tela.Texto);
+            tela = Postar(pagina, tela, M + "txtQuant", "2", M + "BtnIncluir", "BtnIncluir");
+            tela = Acionar(pagina, tela, "dgProdutos", "Select$0");
+            Assert.Equal(new[] { "9063", "PRODUTO 9063", "2" }, new[] { Valor(tela, "txtCodPro"), Valor(tela, "txtDescricao"), Valor(tela, "txtQuant") });
+            tela = Clicar(pagina, tela, "TolGravar", M + "cmbTipoRec", "5", M + "txtNumRec", "1", M + "txtDataRec", DateTime.Today.ToString("dd/MM/yyyy"));
+
+            Assert.Contains("Controle : ", tela.Texto);
+            Assert.Equal(prescritor, Convert.ToInt32(SngpcFixture.Sql("SELECT Prescritor_Rec FROM SNGPC..Receitas WHERE Loja_Rec = 63")));
+            Assert.Equal(9063, Convert.ToInt32(SngpcFixture.Sql("SELECT Comprador_Rec FROM SNGPC..Receitas WHERE Loja_Rec = 63")));
+            Assert.Equal(3, Convert.ToInt32(SngpcFixture.Sql("SELECT Quantidade_Est FROM SNGPC..Prod_Estoque WHERE Loja_Est = 63 AND Lote_Est = 'R1'")));
+        }
+
+        [Fact]
+        public void LinhasDasNotasEDasOutrasSaidasVoltamDaGradeParaEdicao()
+        {
+            SngpcFixture.Limpar(64);
+            SngpcFixture.Produto(9064, "1234567890164");
+            SngpcFixture.Sql("INSERT INTO SNGPC..Prod_Estoque (Loja_Est, CodProd_Est, Lote_Est, Quantidade_Est) VALUES (64, 9064, 'S1', 2)");
+            Entrar(64);
+            foreach (string pagina in new[] { "Telas/WebEntrada.aspx", "Telas/WebNotasSaida.aspx" })
+            {
+                Resposta nota = Acionar(pagina, Pedir(pagina), "txtCodPro", "", M + "txtCodPro", "9064");
+                nota = Postar(pagina, nota, M + "txtQuant", "3", M + "txtLote", "E1", M + "BtnIncluir", "BtnIncluir");
+                nota = Acionar(pagina, nota, "dgProdutos", "Select$0");
+                Assert.Equal(new[] { "9064", "PRODUTO 9064", "E1", "3" }, new[] { Valor(nota, "txtCodPro"), Valor(nota, "txtDescricao"), Valor(nota, "txtLote"), Valor(nota, "txtQuant") });
+                Postar(pagina, nota, M + "BtnIncluir", "BtnIncluir");
+            }
+
+            const string outras = "Telas/WebOutrasS.aspx";
+            Resposta tela = Acionar(outras, Pedir(outras), "txtCodPro", "", M + "txtCodPro", "9064");
+            tela = Postar(outras, tela, M + "cmbLote", "S1", M + "txtQuant", "5", M + "BtnIncluir", "BtnIncluir");
+            Assert.Contains("maior que o estoque do Lote. Estoque: 2", tela.Texto);
+            tela = Postar(outras, tela, M + "txtQuant", "2", M + "BtnIncluir", "BtnIncluir");
+            tela = Acionar(outras, tela, "dgProdutos", "Select$0");
+            Assert.Equal(new[] { "9064", "S1", "2" }, new[] { Valor(tela, "txtCodPro"), Valor(tela, "cmbLote"), Valor(tela, "txtQuant") });
+        }
+
+        [Fact]
+        public void VendaAConfirmarEscolhidaNaGradeEConfirmadaNumLoteOuDivididaEntreLotes()
+        {
+            SngpcFixture.Limpar(65);
+            SngpcFixture.Produto(9065, "1234567890165");
+            SngpcFixture.Sql("INSERT INTO SNGPC..Prod_Estoque (Loja_Est, CodProd_Est, Lote_Est, Quantidade_Est) VALUES (65, 9065, 'A1', 2), (65, 9065, 'A2', 10)");
+            SngpcFixture.Sql("INSERT INTO SNGPC..Movimentacoes (Loja_Mov, Id_Mov, Tipo_Mov, Data_Mov, NumDocumento_Mov, CodProd_Mov, Lote_Mov, Quantidade_Mov, Status_Mov, AConfirm_Mov) VALUES (65, 90065, 2, @p0, 965, 9065, 'P1', 3, 0, 1)", DateTime.Today);
+            Entrar(65);
+            const string pagina = "Telas/WebAConfirmar.aspx";
+
+            Resposta tela = Acionar(pagina, Pedir(pagina), "dgProdutos", "Select$0");
+            Assert.Equal(new[] { "9065", "P1", "3" }, new[] { Valor(tela, "txtCodPro"), Valor(tela, "txtLoteAnt"), Valor(tela, "txtQuant") });
+            tela = Postar(pagina, tela, M + "cmbLote", "A1", M + "BtnIncluir", "BtnIncluir");
+            Assert.Contains("maior que o estoque do Lote. Estoque: 2", tela.Texto);
+            Postar(pagina, tela, M + "cmbLote", "A2", M + "BtnIncluir", "BtnIncluir");
+
+            Assert.Equal("A2", SngpcFixture.Sql("SELECT Lote_Mov FROM SNGPC..Movimentacoes WHERE Loja_Mov = 65 AND NumDocumento_Mov = 965 AND AConfirm_Mov = 0"));
+            Assert.Equal(7, Convert.ToInt32(SngpcFixture.Sql("SELECT Quantidade_Est FROM SNGPC..Prod_Estoque WHERE Loja_Est = 65 AND Lote_Est = 'A2'")));
+
+            SngpcFixture.Sql("INSERT INTO SNGPC..Movimentacoes (Loja_Mov, Id_Mov, Tipo_Mov, Data_Mov, NumDocumento_Mov, CodProd_Mov, Lote_Mov, Quantidade_Mov, Status_Mov, AConfirm_Mov) VALUES (65, 90066, 2, @p0, 966, 9065, 'P2', 3, 0, 1)", DateTime.Today);
+            tela = Postar(pagina, Acionar(pagina, Pedir(pagina), "dgProdutos", "Select$0"), M + "btnDividir", "btnDividir");
+            string[] divisao = Campos(tela.Texto).Keys.Where(k => k.StartsWith(M + "dgDiv") && k.EndsWith("TextBox1")).ToArray();
+            Postar(pagina, tela, divisao[0], "1", divisao[1], "2", M + "BtnIncluir", "BtnIncluir");
+            Assert.Equal(2, Convert.ToInt32(SngpcFixture.Sql("SELECT COUNT(*) FROM SNGPC..Movimentacoes WHERE Loja_Mov = 65 AND NumDocumento_Mov = 966 AND AConfirm_Mov = 0")));
+            Assert.Equal(6, Convert.ToInt32(SngpcFixture.Sql("SELECT SUM(Quantidade_Est) FROM SNGPC..Prod_Estoque WHERE Loja_Est = 65")));
+        }
+
+        [Fact]
+        public void ArquivosEnviadosMostramPeriodoStatusEHash()
+        {
+            SngpcFixture.Limpar(66);
+            SngpcFixture.Sql("INSERT INTO SNGPC..Controle (Loja_Ctr, DataIni_Ctr, DataFim_Ctr, Status_Ctr, Hash_Ctr, Mensagem_Ctr) VALUES (66, @p0, @p1, 2, 'a66b66c66', '')", DateTime.Today.AddDays(-20), DateTime.Today.AddDays(-10));
+            Entrar(66);
+
+            string tela = Pedir("Telas/WebArquivosSNGPC.aspx").Texto;
+            Assert.Matches("<td>" + DateTime.Today.AddDays(-20).ToString("dd/MM/yyyy") + "</td><td>" + DateTime.Today.AddDays(-10).ToString("dd/MM/yyyy") + "</td><td>2</td><td>a66b66c66</td>", Regex.Replace(tela, "\\s+<", "<"));
+        }
+
+        [Fact]
+        public void MovimentoEscolhidoNaManutencaoAbreNaJanelaDeEdicao()
+        {
+            SngpcFixture.Limpar(67);
+            SngpcFixture.Produto(9067, "1234567890167");
+            SngpcFixture.Sql("INSERT INTO SNGPC..Prod_Estoque (Loja_Est, CodProd_Est, Lote_Est, Quantidade_Est) VALUES (67, 9067, 'M1', 4)");
+            SngpcFixture.Sql("INSERT INTO SNGPC..Movimentacoes (Loja_Mov, Id_Mov, Tipo_Mov, Data_Mov, NumDocumento_Mov, CodProd_Mov, Lote_Mov, Quantidade_Mov, Status_Mov, AConfirm_Mov) VALUES (67, 90067, 1, @p0, 967, 9067, 'M1', 4, 0, 0)", DateTime.Today);
+            Entrar(67);
+            const string pagina = "Telas/WebManMov.aspx";
+
+            Resposta tela = Postar(pagina, Pedir(pagina), M + "txtCodPro", "9067", M + "txtNumReg", "M1", M + "txtDataI", DateTime.Today.ToString("dd/MM/yyyy"), M + "txtDataF", DateTime.Today.ToString("dd/MM/yyyy"), M + "Button1", "Button1");
+            tela = Acionar(pagina, tela, "dgProdutos", "Select$0");
+            Assert.Contains("AbrirModal2();", tela.Texto);
+            Assert.Contains("function AbrirModal2() { window.open('/Telas/WebMovimentacao.aspx'", tela.Texto);
+
+            Dictionary<string, string> edicao = Ocultos("Telas/WebMovimentacao.aspx");
+            Assert.Equal(new[] { "9067", "4", "M1" }, new[] { edicao["txtCodPro"], edicao["txtQuant"], edicao["cmbLote"] });
+        }
+
+        [Fact]
+        public void PrimeiraConexaoDoReplicadorEGravadaEApareceNaGrade()
+        {
+            Entrar(60);
+            const string pagina = "Telas/Replic/GerReplicador.aspx";
+            try
+            {
+                Clicar(pagina, Pedir(pagina), "TolGravar", M + "txtLoja", "7", M + "txtConexao", "Data Source=127.0.0.1,1433;Initial Catalog=DetNew");
+                Assert.Matches("<td>7</td><td>CONEXAO</td>", Regex.Replace(Pedir(pagina).Texto, "\\s+<", "<"));
+            }
+            finally
+            {
+                // The site writes c:\SOLDAREN\Replic\Conexoes.xml as a file of that name in its folder, which this
+                // process, reading \ as /, cannot name.
+                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("rm", "-f \"c:\\SOLDAREN\\Replic\\Conexoes.xml\"") { WorkingDirectory = StandIn.Raiz, UseShellExecute = false }).WaitForExit();
+            }
         }
 
         /// <summary>The desktop counter program's client of WsSNGPC.asmx, for the call under test.</summary>
