@@ -4,38 +4,6 @@ namespace NFeLib.NFE.BaseNF.Informacoes.Detalhes.Tributacao
     /// ICMS groups by CST/CSOSN. Codes are text as the layout writes them; optional amounts are
     /// nullable and left out when null.
     /// </summary>
-    public class ICMS00
-    {
-        public string orig { get; set; }
-        public string CST { get; set; }
-        public string modBC { get; set; }
-        public decimal vBC { get; set; }
-        public decimal pICMS { get; set; }
-        public decimal vICMS { get; set; }
-        public decimal? pFCP { get; set; }
-        public bool ShouldSerializepFCP() { return pFCP != null; }
-        public decimal? vFCP { get; set; }
-        public bool ShouldSerializevFCP() { return vFCP != null; }
-    }
-
-    public class ICMS10
-    {
-        public string orig { get; set; }
-        public string CST { get; set; }
-        public string modBC { get; set; }
-        public decimal vBC { get; set; }
-        public decimal pICMS { get; set; }
-        public decimal vICMS { get; set; }
-        public string modBCST { get; set; }
-        public decimal? pMVAST { get; set; }
-        public bool ShouldSerializepMVAST() { return pMVAST != null; }
-        public decimal? pRedBCST { get; set; }
-        public bool ShouldSerializepRedBCST() { return pRedBCST != null; }
-        public decimal vBCST { get; set; }
-        public decimal pICMSST { get; set; }
-        public decimal vICMSST { get; set; }
-    }
-
     public class ICMS30
     {
         public string orig { get; set; }

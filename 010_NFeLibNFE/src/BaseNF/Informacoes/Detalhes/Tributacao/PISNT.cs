@@ -1,6 +1,6 @@
 using System.Xml.Serialization;
 
-namespace NFCe.Classes.NFE.BaseNF.Informacoes.Detalhes.Tributacao
+namespace NFeLib.NFE.BaseNF.Informacoes.Detalhes.Tributacao
 {
     /// <summary>
     /// Untaxed PIS group; only CST is written.

@@ -1,7 +1,7 @@
 using System.Xml.Serialization;
 using System;
 
-namespace NFCe.Classes.NFE.BaseNF.Informacoes.Detalhes.Tributacao
+namespace NFeLib.NFE.BaseNF.Informacoes.Detalhes.Tributacao
 {
     /// <summary>
     /// vICMS has no XmlElement attribute, so it uses the default decimal mapping, unlike vBC and
@@ -18,7 +18,10 @@ namespace NFCe.Classes.NFE.BaseNF.Informacoes.Detalhes.Tributacao
         public decimal pICMS { get; set; }
 
         public decimal vICMS { get; set; }
-
+        public decimal? pFCP { get; set; }
+        public bool ShouldSerializepFCP() { return pFCP != null; }
+        public decimal? vFCP { get; set; }
+        public bool ShouldSerializevFCP() { return vFCP != null; }
 
     }
 }

@@ -1,7 +1,7 @@
 using System.Xml.Serialization;
 using System;
 
-namespace NFCe.Classes.NFE.BaseNF.Informacoes.Detalhes.Tributacao
+namespace NFeLib.NFE.BaseNF.Informacoes.Detalhes.Tributacao
 {
     /// <summary>
     /// ICMS with substitution. pMVAST and pRedBCST are omitted when null or zero. All other
