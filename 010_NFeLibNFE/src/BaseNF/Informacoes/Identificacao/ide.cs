@@ -47,24 +47,6 @@ namespace NFeLib.NFE.BaseNF.Informacoes.Identificacao
         public List<NFref> NFref { get; set; }
     }
 
-    /// <summary>Referenced document: another NF-e by key, or a printed note.</summary>
-    public class NFref
-    {
-        public string refNFe { get; set; }
-        public refNF refNF { get; set; }
-        public refECF refECF { get; set; }
-    }
-
-    /// <summary>
-    /// Cupom fiscal (ECF) referenciado pela nota.
-    /// </summary>
-    public class refECF
-    {
-        public string mod { get; set; }
-        public string nECF { get; set; }
-        public string nCOO { get; set; }
-    }
-
     public class refNF
     {
         public string cUF { get; set; }

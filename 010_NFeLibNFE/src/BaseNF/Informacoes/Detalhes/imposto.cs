@@ -1,28 +1,7 @@
-using System.Xml.Serialization;
 using NFeLib.NFE.BaseNF.Informacoes.Detalhes.Tributacao;
 
 namespace NFeLib.NFE.BaseNF.Informacoes.Detalhes
 {
-    /// <summary>One item of the note: product, taxes and the item number.</summary>
-    public class soldaren
-    {
-        [XmlAttribute]
-        public string nItem { get; set; }
-        public prod prod { get; set; }
-        public imposto imposto { get; set; }
-        public string infAdProd { get; set; }
-        public bool ShouldSerializeinfAdProd()
-        {
-            return !string.IsNullOrWhiteSpace(infAdProd);
-        }
-
-        public soldaren()
-        {
-            prod = new prod();
-            imposto = new imposto();
-        }
-    }
-
     /// <summary>
     /// Taxes of an item. ICMS starts empty so a caller sets the one group that applies; PIS,
     /// COFINS and IPI are written only when set.
@@ -43,14 +22,6 @@ namespace NFeLib.NFE.BaseNF.Informacoes.Detalhes
         {
             ICMS = new ICMS();
         }
-    }
-
-    /// <summary>Medicine data of the item (ANVISA code, maximum consumer price).</summary>
-    public class med
-    {
-        public string cProdANVISA { get; set; }
-        public string xMotivoIsencao { get; set; }
-        public decimal vPMC { get; set; }
     }
 
     /// <summary>Batch of the item: number, quantity, manufacture and expiry dates.</summary>
@@ -90,12 +61,5 @@ namespace NFeLib.NFE.BaseNF.Informacoes.Detalhes
         public string nSerie { get; set; }
         public string nCano { get; set; }
         public string descr { get; set; }
-    }
-
-    public class comb
-    {
-        public string cProdANP { get; set; }
-        public string descANP { get; set; }
-        public string UFCons { get; set; }
     }
 }

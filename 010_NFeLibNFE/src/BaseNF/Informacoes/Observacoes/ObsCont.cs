@@ -1,11 +1,11 @@
 using System.Xml.Serialization;
 
-namespace NFCe.Classes.NFE.BaseNF.Informacoes.Observacoes
+namespace NFeLib.NFE.BaseNF.Informacoes.Observacoes
 {
     /// <summary>
-    /// Free-form note for the tax authority as a field-name and text pair.
+    /// Free-form taxpayer note as a field-name and text pair.
     /// </summary>
-    public class obsFisco
+    public class obsCont
     {
         public string xCampo { get; set; }
         public string xTexto { get; set; }

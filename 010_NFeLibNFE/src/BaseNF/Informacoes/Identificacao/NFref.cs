@@ -1,4 +1,4 @@
-namespace NFCe.Classes.NFE.BaseNF.Informacoes.Identificacao
+namespace NFeLib.NFE.BaseNF.Informacoes.Identificacao
 {
     /// <summary>
     /// Documentação de NF referenciada

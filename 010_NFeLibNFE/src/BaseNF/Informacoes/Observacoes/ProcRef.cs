@@ -1,6 +1,6 @@
 using System.Xml.Serialization;
 
-namespace NFCe.Classes.NFE.BaseNF.Informacoes.Observacoes
+namespace NFeLib.NFE.BaseNF.Informacoes.Observacoes
 {
     /// <summary>
     /// The nProc property is auto-implemented, so it does not read or write _nProc.

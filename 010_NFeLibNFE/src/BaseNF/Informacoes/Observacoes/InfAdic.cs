@@ -1,6 +1,6 @@
 using System.Xml.Serialization;
 
-namespace NFCe.Classes.NFE.BaseNF.Informacoes.Observacoes
+namespace NFeLib.NFE.BaseNF.Informacoes.Observacoes
 {
     /// <summary>
     /// Both notes are optional. Empty or whitespace-only text is treated as absent.

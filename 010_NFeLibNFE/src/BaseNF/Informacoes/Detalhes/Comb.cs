@@ -1,6 +1,6 @@
-using NFCe.Classes.NFE.BaseNF.Informacoes.Detalhes.Tributacao;
+using NFeLib.NFE.BaseNF.Informacoes.Detalhes.Tributacao;
 
-namespace NFCe.Classes.NFE.BaseNF.Informacoes.Detalhes
+namespace NFeLib.NFE.BaseNF.Informacoes.Detalhes
 {
     /// <summary>
     /// Fuel details. Cide is created up front, so it is written unless set to null.

@@ -1,9 +1,9 @@
-using NFCe.Classes.NFE.BaseNF.Informacoes.Detalhes.Tributacao;
-using NFCe.Classes.NFE.BaseNF.Informacoes.TranspVolumes;
+using NFeLib.NFE.BaseNF.Informacoes.Detalhes.Tributacao;
+using NFeLib.NFE.BaseNF.Informacoes.TranspVolumes;
 using System;
 using System.Xml.Serialization;
 
-namespace NFCe.Classes.NFE.BaseNF.Informacoes.Detalhes
+namespace NFeLib.NFE.BaseNF.Informacoes.Detalhes
 {
     /// <summary>
     /// Medicine batch details. Both dates are written as date only. Every field is always written,

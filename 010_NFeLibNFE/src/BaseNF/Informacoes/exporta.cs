@@ -1,6 +1,6 @@
 using System.Xml.Serialization;
 
-namespace NFCe.Classes.NFE.BaseNF.Informacoes
+namespace NFeLib.NFE.BaseNF.Informacoes
 {
     /// <summary>
     /// Both fields are written in this order and left out when null.

@@ -1,8 +1,8 @@
-using NFCe.Classes.NFE.BaseNF.Informacoes.Detalhes.Tributacao;
-using NFCe.Classes.NFE.BaseNF.Informacoes.PagCobranca;
+using NFeLib.NFE.BaseNF.Informacoes.Detalhes.Tributacao;
+using NFeLib.NFE.BaseNF.Informacoes.PagCobranca;
 using System.Xml.Serialization;
 
-namespace NFCe.Classes.NFE.BaseNF.Informacoes.Detalhes
+namespace NFeLib.NFE.BaseNF.Informacoes.Detalhes
 {
     /// <summary>
     /// One invoice line. prod and imposto are created up front so callers can fill them in
