@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-using System.Xml.Serialization;
 using NFeLib.NFE.BaseNF.Informacoes.Destinatario;
 using NFeLib.NFE.BaseNF.Informacoes.Detalhes;
 using NFeLib.NFE.BaseNF.Informacoes.Emitente;
@@ -8,35 +6,65 @@ using NFeLib.NFE.BaseNF.Informacoes.Observacoes;
 using NFeLib.NFE.BaseNF.Informacoes.PagCobranca;
 using NFeLib.NFE.BaseNF.Informacoes.Totais;
 using NFeLib.NFE.BaseNF.Informacoes.TranspVolumes;
+using System.Collections.Generic;
+using System.Xml;
+using System.Xml.Serialization;
 
 namespace NFeLib.NFE.BaseNF.Informacoes
 {
     /// <summary>
-    /// The signed part of the note; Id is "NFe" followed by the 44-digit access key. Groups left
-    /// null are not written.
+    /// Child elements are written in declaration order, so reordering properties changes the XML
+    /// sequence.
     /// </summary>
     public class infNFe
     {
         [XmlAttribute]
         public string Id { get; set; }
+
         [XmlAttribute]
         public string versao { get; set; }
+
         public ide ide { get; set; }
+
         public emit emit { get; set; }
+
         public dest dest { get; set; }
-        [XmlElement("soldaren")]
+
+        /// <summary>
+        /// soldaren items appear inline, one element per item, with no wrapper.
+        /// </summary>
+        [XmlElement("")]
         public List<soldaren> soldaren { get; set; }
+
         public total total { get; set; }
+
         public transp transp { get; set; }
+
         public cobr cobr { get; set; }
+
         public pag pag { get; set; }
+
+        /// <summary>
+        /// Only null is excluded.
+        /// </summary>
+        public bool ShouldSerializepag()
+        {
+            return pag != null;
+        }
+
         public infAdic infAdic { get; set; }
 
+        /// <summary>
+        /// Pre-creates ide, emit and soldaren; dest stays null until a caller sets it.
+        /// </summary>
         public infNFe()
         {
-            ide = new ide();
-            emit = new emit();
-            soldaren = new List<soldaren>();
+            var _ide = new ide();
+            this.ide = _ide;
+            var _emit = new emit();
+            this.emit = _emit;
+            var _soldaren = new List<soldaren>();
+            this.soldaren = _soldaren;
         }
     }
 }

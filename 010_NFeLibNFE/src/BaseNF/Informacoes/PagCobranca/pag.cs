@@ -12,14 +12,6 @@ namespace NFeLib.NFE.BaseNF.Informacoes.PagCobranca
         public bool ShouldSerializevTroco() { return vTroco != null; }
     }
 
-    public class soldarenPag
-    {
-        public string indPag { get; set; }
-        public string tPag { get; set; }
-        public decimal vPag { get; set; }
-        public card card { get; set; }
-    }
-
     /// <summary>Card data of a card payment (tPag 03/04).</summary>
     public class card
     {
@@ -31,26 +23,11 @@ namespace NFeLib.NFE.BaseNF.Informacoes.PagCobranca
         public bool ShouldSerializecAut() { return !string.IsNullOrEmpty(cAut); }
     }
 
-    /// <summary>Billing: invoice and its instalments.</summary>
-    public class cobr
-    {
-        public fat fat { get; set; }
-        [XmlElement("dup")]
-        public List<dup> dup { get; set; }
-    }
-
     public class fat
     {
         public string nFat { get; set; }
         public decimal vOrig { get; set; }
         public decimal vDesc { get; set; }
         public decimal vLiq { get; set; }
-    }
-
-    public class dup
-    {
-        public string nDup { get; set; }
-        public string dVenc { get; set; }
-        public decimal vDup { get; set; }
     }
 }

@@ -1,6 +1,6 @@
 using System.Xml.Serialization;
 
-namespace NFCe.Classes.NFE.BaseNF.Informacoes.TranspVolumes
+namespace NFeLib.NFE.BaseNF.Informacoes.TranspVolumes
 {
     public class lacres
     {

@@ -1,7 +1,7 @@
 using System.Xml.Serialization;
 using System;
 
-namespace NFCe.Classes.NFE.BaseNF.Informacoes.PagCobranca
+namespace NFeLib.NFE.BaseNF.Informacoes.PagCobranca
 {
     /// <summary>
     /// One installment. dVenc is written as a date only, with no time part.

@@ -1,10 +1,10 @@
 using System.Xml.Serialization;
 
-namespace NFCe.Classes.NFE.BaseNF.Informacoes.Totais
+namespace NFeLib.NFE.BaseNF.Informacoes.Totais
 {
     /// <summary>
-    /// Totals block. Every non-nullable decimal is always written, even when zero; only vICMSDeson
-    /// and vTotTrib are optional.
+    /// Totals block in layout 4.00 order. Every non-nullable decimal is always written, even when
+    /// zero; only vICMSDeson, the interstate-destination amounts and vTotTrib are optional.
     /// </summary>
     public class ICMSTot
     {
@@ -27,11 +27,20 @@ namespace NFCe.Classes.NFE.BaseNF.Informacoes.Totais
         /// </summary>
         public bool ShouldSerializevICMSDeson() { return vICMSDeson != null; }
 
+        public decimal vFCPUFDest { get; set; }
+        public bool ShouldSerializevFCPUFDest() { return vFCPUFDest > 0; }
+        public decimal vICMSUFDest { get; set; }
+        public bool ShouldSerializevICMSUFDest() { return vICMSUFDest > 0; }
+        public decimal vFCP { get; set; }
+
         [XmlElement(DataType = "decimal", Type = typeof(decimal), IsNullable = false)]
         public decimal vBCST { get; set; }
 
         [XmlElement(DataType = "decimal", Type = typeof(decimal), IsNullable = false)]
         public decimal vST { get; set; }
+
+        public decimal vFCPST { get; set; }
+        public decimal vFCPSTRet { get; set; }
 
         [XmlElement(DataType = "decimal", Type = typeof(decimal), IsNullable = false)]
         public decimal vProd { get; set; }
@@ -50,6 +59,8 @@ namespace NFCe.Classes.NFE.BaseNF.Informacoes.Totais
 
         [XmlElement(DataType = "decimal", Type = typeof(decimal), IsNullable = false)]
         public decimal vIPI { get; set; }
+
+        public decimal vIPIDevol { get; set; }
 
         [XmlElement(DataType = "decimal", Type = typeof(decimal), IsNullable = false)]
         public decimal vPIS { get; set; }

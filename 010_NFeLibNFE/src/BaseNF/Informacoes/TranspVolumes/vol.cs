@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Xml.Serialization;
 
-namespace NFCe.Classes.NFE.BaseNF.Informacoes.TranspVolumes
+namespace NFeLib.NFE.BaseNF.Informacoes.TranspVolumes
 {
     public class vol
     {

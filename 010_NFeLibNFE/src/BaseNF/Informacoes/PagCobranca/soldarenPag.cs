@@ -1,11 +1,11 @@
 using System.Xml.Serialization;
 
-namespace NFCe.Classes.NFE.BaseNF.Informacoes.PagCobranca
+namespace NFeLib.NFE.BaseNF.Informacoes.PagCobranca
 {
     /// <summary>
     /// One payment entry. vPag is always written; card is written only when set.
     /// </summary>
-    public class pag
+    public class soldarenPag
     {
         public string tPag { get; set; }
         public decimal vPag { get; set; }

@@ -1,7 +1,7 @@
 using System.Xml.Serialization;
 using System.Collections.Generic;
 
-namespace NFCe.Classes.NFE.BaseNF.Informacoes.PagCobranca
+namespace NFeLib.NFE.BaseNF.Informacoes.PagCobranca
 {
     /// <summary>
     /// Each dup becomes a repeated sibling element with no wrapping list element.
