@@ -69,17 +69,6 @@ namespace NFeLib.NFE.BaseNF.Servicos.RecepcaoEvento
         public List<retEvento> retEvento { get; set; }
     }
 
-    /// <summary>Result of one event; cStat 135 means registered with protocol nProt.</summary>
-    [XmlRoot("retEvento", Namespace = "http://www.portalfiscal.inf.br/nfe")]
-    public class retEvento
-    {
-        [XmlAttribute]
-        public string versao { get; set; }
-        public infEventoRet infEvento { get; set; }
-        [XmlElement(Namespace = "http://www.w3.org/2000/09/xmldsig#")]
-        public Signature Signature { get; set; }
-    }
-
     public class infEventoRet
     {
         [XmlAttribute]
@@ -95,15 +84,5 @@ namespace NFeLib.NFE.BaseNF.Servicos.RecepcaoEvento
         public string nSeqEvento { get; set; }
         public string dhRegEvento { get; set; }
         public string nProt { get; set; }
-    }
-
-    /// <summary>Registered event: the signed event followed by its retEvento.</summary>
-    [XmlRoot("procEventoNFe", Namespace = "http://www.portalfiscal.inf.br/nfe")]
-    public class procEventoNFe
-    {
-        [XmlAttribute]
-        public string versao { get; set; }
-        public evento evento { get; set; }
-        public retEvento retEvento { get; set; }
     }
 }

@@ -2,13 +2,9 @@ using System.Xml.Serialization;
 
 namespace NFeLib.NFE.BaseNF.Servicos.RecepcaoEvento
 {
-    /// <summary>A registered event: the signed evento and SEFAZ's retEvento (procEventoNFe).</summary>
+    /// <summary>A registered event (procEventoNFe) under the name that 020's correction letter uses.</summary>
     [XmlRoot("procEventoNFe", Namespace = "http://www.portalfiscal.inf.br/nfe")]
-    public class procEvento
+    public class procEvento : procEventoNFe
     {
-        [XmlAttribute]
-        public string versao { get; set; }
-        public evento evento { get; set; }
-        public retEvento retEvento { get; set; }
     }
 }

@@ -1,4 +1,4 @@
-namespace NFCe.Classes.NFE.BaseNF.Servicos.DistribuicaoDFe
+namespace NFeLib.NFE.BaseNF.Servicos.DistribuicaoDFe
 {
     /// <summary>
     /// Each of the three is left out when null or empty; output order is ultNSU, consNSU, NSU.

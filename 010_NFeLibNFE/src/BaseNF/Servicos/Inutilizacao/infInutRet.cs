@@ -1,7 +1,7 @@
 using System;
 using System.Xml.Serialization;
 
-namespace NFCe.Classes.NFE.BaseNF.Servicos.Inutilizacao
+namespace NFeLib.NFE.BaseNF.Servicos.Inutilizacao
 {
     public class infInutRet
     {

@@ -1,6 +1,6 @@
 using System.Xml.Serialization;
 
-namespace NFCe.Classes.NFE.BaseNF.Servicos.DownloadNFe
+namespace NFeLib.NFE.BaseNF.Servicos.DownloadNFe
 {
 
     /// <summary>

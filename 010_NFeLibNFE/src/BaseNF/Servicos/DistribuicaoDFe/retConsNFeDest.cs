@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Xml.Serialization;
 
-namespace NFCe.Classes.NFE.BaseNF.Servicos.DistribuicaoDFe
+namespace NFeLib.NFE.BaseNF.Servicos.DistribuicaoDFe
 {
     [XmlRoot("retConsNFeDest", Namespace = "http://www.portalfiscal.inf.br/nfe", DataType = "string")]
     public class retConsNFeDest

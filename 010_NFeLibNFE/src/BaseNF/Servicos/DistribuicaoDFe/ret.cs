@@ -1,6 +1,6 @@
 using System.Xml.Serialization;
 
-namespace NFCe.Classes.NFE.BaseNF.Servicos.DistribuicaoDFe
+namespace NFeLib.NFE.BaseNF.Servicos.DistribuicaoDFe
 {
     /// <summary>
     /// Each member is null unless its element appears; null ones are left out.
@@ -10,7 +10,5 @@ namespace NFCe.Classes.NFE.BaseNF.Servicos.DistribuicaoDFe
         public resNFe resNFe { get; set; }
 
         public resCanc resCanc { get; set; }
-
-        public resCCe resCCe { get; set; }
     }
 }

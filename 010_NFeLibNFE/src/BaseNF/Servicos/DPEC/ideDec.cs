@@ -1,6 +1,6 @@
 using System.Xml.Serialization;
 
-namespace NFCe.Classes.NFE.BaseNF.Servicos.DPEC
+namespace NFeLib.NFE.BaseNF.Servicos.DPEC
 {
     /// <summary>
     /// Elements are written in declaration order; null strings are left out.

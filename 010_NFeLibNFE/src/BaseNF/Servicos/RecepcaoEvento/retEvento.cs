@@ -1,6 +1,7 @@
 using System.Xml.Serialization;
+using NFeLib.NFE.BaseNF.AssinaturaDig;
 
-namespace NFCe.Classes.NFE.BaseNF.Servicos.RecepcaoEvento
+namespace NFeLib.NFE.BaseNF.Servicos.RecepcaoEvento
 {
     [XmlRoot("retEvento", Namespace = "http://www.portalfiscal.inf.br/nfe", DataType = "string")]
     public class retEvento
@@ -9,6 +10,9 @@ namespace NFCe.Classes.NFE.BaseNF.Servicos.RecepcaoEvento
         public string versao { get; set; }
 
         public infEventoRet infEvento { get; set; }
+
+        [XmlElement(Namespace = "http://www.w3.org/2000/09/xmldsig#")]
+        public Signature Signature { get; set; }
 
         /// <summary>
         /// Pre-creates infEvento so it is never null after deserializing a reply that lacks the

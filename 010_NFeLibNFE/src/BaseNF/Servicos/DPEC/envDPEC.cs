@@ -1,6 +1,6 @@
 using System.Xml.Serialization;
 
-namespace NFCe.Classes.NFE.BaseNF.Servicos.DPEC
+namespace NFeLib.NFE.BaseNF.Servicos.DPEC
 {
     [XmlRoot("envDPEC", Namespace = "http://www.portalfiscal.inf.br/nfe", DataType = "string")]
     public class envDPEC

@@ -1,9 +1,8 @@
-using NFCe.Classes.NFE.BaseNF.Protocolo;
-using NFCe.Classes.NFE.BaseNF.Servicos.RecepcaoEvento;
+using NFeLib.NFE.BaseNF.Protocolo;
 using System;
 using System.Xml.Serialization;
 
-namespace NFCe.Classes.NFE.BaseNF.Servicos.Autorizacao
+namespace NFeLib.NFE.BaseNF.Servicos.Autorizacao
 {
     [XmlRoot("retEnviNFe", Namespace = "http://www.portalfiscal.inf.br/nfe", DataType = "string")]
     public class retEnviNFe
@@ -36,7 +35,7 @@ namespace NFCe.Classes.NFE.BaseNF.Servicos.Autorizacao
         /// </summary>
         public retEnviNFe()
         {
-            var _infRec = new RecepcaoEvento.infRec();
+            var _infRec = new infRec();
             this.infRec = _infRec;
         }
     }

@@ -1,9 +1,10 @@
-using NFCe.Classes.NFE.BaseNF.Protocolo;
-using NFCe.Classes.NFE.BaseNF.Servicos.ConsSitNFe;
+using NFeLib.NFE.BaseNF.Protocolo;
+using NFeLib.NFE.BaseNF.Servicos.ConsSitNFe;
+using NFeLib.NFE.BaseNF.Servicos.RecepcaoEvento;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 
-namespace NFCe.Classes.NFE.BaseNF.Servicos.ConsSitNFe
+namespace NFeLib.NFE.BaseNF.Servicos.ConsSitNFe
 {
     [XmlRoot("retConsSitNFe", Namespace = "http://www.portalfiscal.inf.br/nfe", DataType = "string")]
     public class retConsSitNFe

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Xml.Serialization;
 
-namespace NFCe.Classes.NFE.BaseNF.Servicos.Autorizacao
+namespace NFeLib.NFE.BaseNF.Servicos.Autorizacao
 {
     [XmlRoot("enviNFe", Namespace = "http://www.portalfiscal.inf.br/nfe", DataType = "string")]
     public class enviNFe

@@ -1,7 +1,8 @@
 using System.Collections.Generic;
 using System.Xml.Serialization;
+using NFeLib.NFE.BaseNF.Servicos.DistribuicaoDFe;
 
-namespace NFCe.Classes.NFE.BaseNF.Servicos.DPEC
+namespace NFeLib.NFE.BaseNF.Servicos.DPEC
 {
     public class infDPEC
     {

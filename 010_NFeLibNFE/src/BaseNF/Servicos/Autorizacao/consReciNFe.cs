@@ -1,8 +1,8 @@
-using NFCe.Classes.NFE.BaseNF.Servicos.Autorizacao;
+using NFeLib.NFE.BaseNF.Servicos.Autorizacao;
 using System.Xml;
 using System.Xml.Serialization;
 
-namespace NFCe.Classes.NFE.BaseNF.Servicos.Autorizacao
+namespace NFeLib.NFE.BaseNF.Servicos.Autorizacao
 {
     [XmlRoot("consReciNFe", Namespace = "http://www.portalfiscal.inf.br/nfe", DataType = "string")]
     public class consReciNFe

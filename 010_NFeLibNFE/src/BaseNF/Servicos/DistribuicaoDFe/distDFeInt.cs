@@ -1,8 +1,8 @@
-using NFCe.Classes.NFE.BaseNF.Servicos.DistribuicaoDFe;
+using NFeLib.NFE.BaseNF.Servicos.DistribuicaoDFe;
 using System.Xml;
 using System.Xml.Serialization;
 
-namespace NFCe.Classes.NFE.BaseNF.Servicos.DistribuicaoDFe
+namespace NFeLib.NFE.BaseNF.Servicos.DistribuicaoDFe
 {
     [XmlRoot("distDFeInt", Namespace = "http://www.portalfiscal.inf.br/nfe", DataType = "string")]
     public class distDFeInt
@@ -27,6 +27,10 @@ namespace NFCe.Classes.NFE.BaseNF.Servicos.DistribuicaoDFe
         }
 
         public distNSU distNSU { get; set; }
+
+        public consNSU consNSU { get; set; }
+
+        public consChNFe consChNFe { get; set; }
 
 
     }

@@ -1,7 +1,7 @@
-using NFCe.Classes.NFE.BaseNF.Servicos.ConsultaCadastro;
+using NFeLib.NFE.BaseNF.Servicos.ConsultaCadastro;
 using System.Xml.Serialization;
 
-namespace NFCe.Classes.NFE.BaseNF.Servicos.ConsultaCadastro
+namespace NFeLib.NFE.BaseNF.Servicos.ConsultaCadastro
 {
     /// <summary>
     /// The infCons property name, not this type name, sets the element name.

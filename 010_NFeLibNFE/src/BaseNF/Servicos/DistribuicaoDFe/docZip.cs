@@ -1,6 +1,6 @@
 using System.Xml.Serialization;
 
-namespace NFCe.Classes.NFE.BaseNF.Servicos.DistribuicaoDFe
+namespace NFeLib.NFE.BaseNF.Servicos.DistribuicaoDFe
 {
     [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
     public class docZip

@@ -1,7 +1,7 @@
-using NFCe.Classes.NFE.BaseNF.AssinaturaDig;
+using NFeLib.NFE.BaseNF.AssinaturaDig;
 using System.Xml.Serialization;
 
-namespace NFCe.Classes.NFE.BaseNF.Servicos.Inutilizacao
+namespace NFeLib.NFE.BaseNF.Servicos.Inutilizacao
 {
     [XmlRoot("inutNFe", Namespace = "http://www.portalfiscal.inf.br/nfe", DataType = "string")]
     public class inutNFe

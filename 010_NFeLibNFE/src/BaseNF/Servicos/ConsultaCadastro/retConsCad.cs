@@ -1,8 +1,8 @@
-using NFCe.Classes.NFE.BaseNF.Servicos.ConsultaCadastro;
+using NFeLib.NFE.BaseNF.Servicos.ConsultaCadastro;
 using System.Xml;
 using System.Xml.Serialization;
 
-namespace NFCe.Classes.NFE.BaseNF.Servicos.ConsultaCadastro
+namespace NFeLib.NFE.BaseNF.Servicos.ConsultaCadastro
 {
     [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
     [XmlRoot("retConsCad", Namespace = "http://www.portalfiscal.inf.br/nfe", IsNullable = false)]

@@ -1,6 +1,6 @@
 using System.Xml.Serialization;
 
-namespace NFCe.Classes.NFE.BaseNF.Servicos.DownloadNFe
+namespace NFeLib.NFE.BaseNF.Servicos.DownloadNFe
 {
     [XmlRoot("downloadNFe", Namespace = "http://www.portalfiscal.inf.br/nfe", DataType = "string")]
     public class downloadNFe

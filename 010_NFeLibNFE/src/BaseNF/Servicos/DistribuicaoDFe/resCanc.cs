@@ -1,6 +1,6 @@
 using System.Xml.Serialization;
 
-namespace NFCe.Classes.NFE.BaseNF.Servicos.DistribuicaoDFe
+namespace NFeLib.NFE.BaseNF.Servicos.DistribuicaoDFe
 {
     /// <summary>
     /// Shares every field of resConsDest; only the element name differs.
