@@ -101,6 +101,7 @@ namespace Tests.NFe
             Assert.Equal("", primeiro.GetErros);
             Assert.Equal(135, primeiro.RetornoSefaz.retEvento[0].infEvento.cStat);
             Assert.Equal("procEventoNFe", primeiro.XmlEventoProcessado.DocumentElement.LocalName);
+            Assert.Equal("http://www.portalfiscal.inf.br/nfe", primeiro.XmlEventoProcessado.DocumentElement.NamespaceURI);
             Assert.Equal(101, Consultar(chave).cStat);
 
             Assert.Equal(573, Cancelar(chave, nProt).RetornoSefaz.retEvento[0].infEvento.cStat);
