@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using System.Xml.Serialization;
+
+namespace NFeLib.NFE.BaseNF.Servicos.DistribuicaoDFe
+{
+    public class loteDistDFeInt
+    {
+
+        /// <summary>
+        /// docZip items sit inline; the list starts empty rather than null.
+        /// </summary>
+        [XmlElement("docZip")]
+        public List<docZip> docZip { get; set; }
+
+        public loteDistDFeInt()
+        {
+            var _docZip = new List<docZip>();
+            this.docZip = _docZip;
+        }
+    }
+}
