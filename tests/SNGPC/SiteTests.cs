@@ -361,7 +361,11 @@ namespace Tests.SNGPC
             try
             {
                 Clicar(pagina, Pedir(pagina), "TolGravar", M + "txtLoja", "7", M + "txtConexao", "Data Source=127.0.0.1,1433;Initial Catalog=DetNew");
-                Assert.Matches("<td>7</td><td>CONEXAO</td>", Regex.Replace(Pedir(pagina).Texto, "\\s+<", "<"));
+                Resposta tela = Pedir(pagina);
+                Assert.Matches("<td>7</td><td>[^<]+</td><td>CONEXAO</td>", Regex.Replace(tela.Texto, "\\s+<", "<"));
+                // picked again, the connection comes back readable for editing
+                tela = Acionar(pagina, tela, "GridView1", "Select$0");
+                Assert.Equal("Data Source=127.0.0.1,1433;Initial Catalog=DetNew", Valor(tela, "txtConexao"));
             }
             finally
             {

@@ -21,6 +21,9 @@ namespace Tests.SNGPC
         {
             Environment.CurrentDirectory = StandIn.Raiz;
             anvisa = Servir(Path.Combine("stubs", "Anvisa"), 8091);
+            // The site reads the controlled products once a run: the prescription tests' antibiotic is there before it.
+            Produto(9003, "1234567890125");
+            Sql("UPDATE DETNEW..ProdSngpc SET TipoRec = 5 WHERE CodProduto = 9003");
             site = Servir("014_WebSNGPC", 8090);
         }
 

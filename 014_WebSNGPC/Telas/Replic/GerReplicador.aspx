@@ -7,5 +7,7 @@
 <asp:Label ID="Label2" runat="server" Text="Label2" /><br />
 <asp:TextBox ID="txtConexao" runat="server" /><br />
 <asp:Label ID="Label3" runat="server" Text="Label3" /><br />
-<asp:GridView ID="GridView1" runat="server" AutoGenerateSelectButton="true" OnSelectedIndexChanged="GridView1_SelectedIndexChanged" />
+<asp:GridView ID="GridView1" runat="server" AutoGenerateSelectButton="true" AutoGenerateColumns="false" OnSelectedIndexChanged="GridView1_SelectedIndexChanged">
+<Columns><asp:BoundField DataField="Loja" HeaderText="Loja" /><asp:BoundField DataField="StringConection" HeaderText="Conexão" /><asp:BoundField DataField="Nome" HeaderText="Nome" /></Columns>
+</asp:GridView>
 </asp:Content>
