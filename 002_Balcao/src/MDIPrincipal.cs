@@ -127,6 +127,12 @@ namespace Balcao
                     EvveTia.Classes.Geral.Geral.NumeroLoja = Geral.Loja;
                 }
 
+                // DalviZa's DbHelper copies the connection and the replication list when first used,
+                // so both are set here, with the general configuration, before anything writes.
+                DalviZa.Db.DataBaseHelper.UrlBanco = DAL.StringConnection;
+                DalviZa.Db.DataBaseHelper._conexoesReplicacoes = DalviZa.Db.ConexaoReplicacao.GetListConexaoReplic();
+                DalviZa.Db.DataBaseExtensoes.CarregarConfigGeral();
+
                 if (!EvveTia.Classes.Geral.Geral.ValidarCliente())
                 {
                     ribbon.Enabled = false;

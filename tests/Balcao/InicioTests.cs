@@ -2,7 +2,10 @@ using System.Data.SqlClient;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
+using DalviZa.Db;
+using DalviZa.Util;
 using EvveTia.Classes.AcessoDados;
+using Tests.ValdaRo;
 using Xunit;
 using Geral = Balcao.Geral;
 
@@ -37,6 +40,43 @@ namespace Tests.Balcao
             finally
             {
                 DAL.StringConnection = conexaoAnterior;
+            }
+        }
+
+        [Fact]
+        public void The_start_loads_the_replication_list_and_the_general_settings_before_the_licence_check()
+        {
+            string conexaoAnterior = DAL.StringConnection, urlAnterior = DataBaseHelper.UrlBanco, descontoAnterior = ConfiguracaoGeral.W_DESCONTO_TOTAL;
+            DAL.StringConnection = string.Empty;
+            DataBaseHelper._conexoesReplicacoes = null;
+            Sql("DELETE FROM DETNEW..ConfigGeral WHERE Chave_Cfg = 'W_DESCONTO_TOTAL'; INSERT INTO DETNEW..ConfigGeral (Chave_Cfg, Valor_Cfg) VALUES ('W_DESCONTO_TOTAL', '1')");
+            try
+            {
+                Ui.Run(() =>
+                {
+                    using (var janela = new global::Balcao.MDIPrincipal())
+                    {
+                        janela.Show();
+                        Application.DoEvents();
+                        Assert.NotNull(DataBaseHelper._conexoesReplicacoes);
+                        // A write that replicates to every store, as blocking a product for purchase does.
+                        new DbHelper().ExecuteNonQuery(DbHelper.CriarComando("UPDATE DETNEW..ProdLoja SET Status = 'C' WHERE CodProduto = -1"), eTipoReplicacao.TodasLojas, null, true);
+
+                        // As the ribbon's code 0 opens it: the whole-sale discount is on, so the net total is editable.
+                        var tela = (global::Balcao.FrmPreVenda)Geral.AbrirForm("Balcao.FrmPreVenda");
+                        tela.MdiParent = janela;
+                        tela.Show();
+                        Assert.True(((Control)typeof(global::Balcao.FrmPreVenda).GetField("txtValorLiquido", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tela)).Enabled);
+                        janela.Close();
+                    }
+                });
+            }
+            finally
+            {
+                Sql("DELETE FROM DETNEW..ConfigGeral WHERE Chave_Cfg = 'W_DESCONTO_TOTAL'");
+                ConfiguracaoGeral.W_DESCONTO_TOTAL = descontoAnterior;
+                DAL.StringConnection = conexaoAnterior;
+                DataBaseHelper.UrlBanco = urlAnterior;
             }
         }
 
