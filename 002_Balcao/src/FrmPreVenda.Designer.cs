@@ -438,6 +438,8 @@ namespace Balcao
             this.panelControl3.Controls.Add(this.labelControl30);
             this.cbbDetalheCodBarra.Location = new System.Drawing.Point(8, 262);
             this.cbbDetalheCodBarra.Size = new System.Drawing.Size(145, 22);
+            this.cbbDetalheCodBarra.Properties.DisplayMember = "CodBarra";
+            this.cbbDetalheCodBarra.Properties.ValueMember = "CodBarra";
             this.panelControl3.Controls.Add(this.cbbDetalheCodBarra);
             this.lblComissao.Location = new System.Drawing.Point(160, 246);
             this.lblComissao.Size = new System.Drawing.Size(145, 16);

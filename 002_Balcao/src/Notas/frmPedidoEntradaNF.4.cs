@@ -572,7 +572,7 @@ namespace Balcao.Notas
                 foreach (NfEntradaItens item in (List<NfEntradaItens>)gridItensNota.DataSource ?? new List<NfEntradaItens>())
                 {
                     var produto = ProdutoGeral.Buscar(Geral.Loja, item.CodProduto);
-                    if (produto == null) continue;
+                    if (produto.BProduto == null) continue;
                     string descricao = produto.BProduto.DescricaoProduto ?? string.Empty;
                     for (int x = 0; x < (gondola ? 1 : item.Quantidade); x++)
                         etiqueta.Rows.Add(item.CodProduto, descricao.Left(maxCaracDesc), produto.BProdPreco.PrecoMaximo,

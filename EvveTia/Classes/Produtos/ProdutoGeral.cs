@@ -41,10 +41,13 @@ namespace EvveTia.Classes.Produtos
 
         public static List<ProdutoGeral> lstGeral { get; private set; } = new List<ProdutoGeral>();
 
+        /// <summary>
+        /// O produto da loja; sem ele, um vazio (BProduto null).
+        /// </summary>
         public static ProdutoGeral Buscar(int codEmpresa, long codProduto)
         {
             if (lstGeral.Count == 0) lstGeral = Listar(codEmpresa);
-            return Montar(codEmpresa, "WHERE Produto.CodProduto = @CodProduto", "@CodProduto", codProduto).FirstOrDefault();
+            return Montar(codEmpresa, "WHERE Produto.CodProduto = @CodProduto", "@CodProduto", codProduto).FirstOrDefault() ?? new ProdutoGeral();
         }
 
         /// <summary>
@@ -69,7 +72,7 @@ namespace EvveTia.Classes.Produtos
         public static ProdutoGeral BuscarProdutoComDadosProxAoVencimento(int codEmpresa, long codProduto)
         {
             ProdutoGeral produto = Buscar(codEmpresa, codProduto);
-            if (produto == null) return null;
+            if (produto.BProduto == null) return null;
             produto.BProdLoja.CodPrecificacao = -1;
             produto.EstAnt = ProdProxVencimento.Buscar(codEmpresa, false).Where(p => p.CodProduto == codProduto).Sum(p => p.QuantAtual);
             return produto;

@@ -50,6 +50,22 @@ namespace Tests.Balcao.PreVenda
         }
 
         [Fact]
+        public void Products_typed_by_barcode_join_the_sale_after_the_price_list_loaded_every_barcode()
+        {
+            long primeiro = NovoProduto(), segundo = NovoProduto();
+            int vendedor = NovoVendedor(primeiro, 0);
+            // As F12's price list does when it opens.
+            global::EvveTia.Classes.Produtos.ProdCodBarra.Carregar();
+            NaTela((tela, atendente) =>
+            {
+                tela.AdicionarItem(vendedor, "789" + primeiro);
+                tela.AdicionarItem(vendedor, "789" + segundo);
+                Assert.Empty(atendente.Mensagens);
+                Assert.Equal(new[] { primeiro.ToString(), segundo.ToString() }, tela.Produtos.Select(p => p.Codigo));
+            });
+        }
+
+        [Fact]
         public void A_discount_past_the_store_maximum_is_refused_and_the_price_stays()
         {
             NaVenda((tela, atendente, produto, vendedor) =>
