@@ -34,6 +34,14 @@ namespace EvveTia.Classes.Geral
             return ListT<CartaoPessoa>(ProdutoSql.Comando("SELECT * FROM DETNEW..CartaoPessoa WHERE NumCartao = @NumCartao", "@NumCartao", (long)numCartao)).FirstOrDefault() ?? new CartaoPessoa();
         }
 
+        /// <summary>
+        /// O cartão do número inteiro; null se não existe.
+        /// </summary>
+        public static CartaoPessoa Buscar(long numCartao)
+        {
+            return ListT<CartaoPessoa>(ProdutoSql.Comando("SELECT * FROM DETNEW..CartaoPessoa WHERE NumCartao = @NumCartao", "@NumCartao", numCartao)).FirstOrDefault();
+        }
+
         public static void Inserir(CartaoPessoa cartao)
         {
             Insert(cartao);

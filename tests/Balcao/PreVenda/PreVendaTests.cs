@@ -134,6 +134,25 @@ namespace Tests.Balcao.PreVenda
         }
 
         [Fact]
+        public void A_card_number_of_thirteen_digits_brings_its_customer_and_an_unknown_card_is_refused()
+        {
+            int cliente = new Random().Next(1000000, int.MaxValue);
+            long cartao = 6370000000000L + cliente;
+            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES (@p0, 'ANA CARTAO')", cliente);
+            Sql("INSERT INTO DETNEW..CartaoPessoa (NumCartao, CodPessoa, CodEmpresa, Status) VALUES (@p0, @p1, 1, 'A')", cartao, cliente);
+            NaTela((tela, atendente) =>
+            {
+                foreach (long numero in new[] { cartao + 1, cartao })
+                {
+                    Campo(tela, "txtCartao").EditValue = numero.ToString();
+                    typeof(FrmPreVenda).GetMethod("txtCartao_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tela, new object[] { null, new KeyPressEventArgs('\r') });
+                }
+                Assert.Equal(new[] { "CARTÃO NÃO VINCULADO A NENHUM CLIENTE!" }, atendente.Mensagens);
+                Assert.Equal(cliente, Geral.CliAtual.CodPessoa);
+            });
+        }
+
+        [Fact]
         public void Ctrl_H_opens_the_record_of_the_customer_typed_on_the_purchase_history_of_the_month()
         {
             int cliente = new Random().Next(1000000, int.MaxValue);
