@@ -626,7 +626,15 @@ namespace Janus.Windows.GridEX
 
     public class GridEXLayoutCollection : List<GridEXLayout>
     {
+        readonly GridEX grid;
+        internal GridEXLayoutCollection(GridEX grid) { this.grid = grid; }
         public GridEXLayout this[string key] => this.FirstOrDefault(l => l.Key == key);
+
+        /// <summary>The designer's layouts; the one it marked current becomes the grid's CurrentLayout.</summary>
+        public new void AddRange(IEnumerable<GridEXLayout> layouts)
+        {
+            foreach (var l in layouts) { Add(l); if (l.IsCurrentLayout) grid.CurrentLayout = l; }
+        }
     }
 
     public delegate void RowActionEventHandler(object sender, RowActionEventArgs e);

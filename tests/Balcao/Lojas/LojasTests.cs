@@ -89,10 +89,25 @@ namespace Tests.Balcao.Lojas
                 SolicitaCompra salva = SolicitaCompra.Buscar(Loja, cod, 0);
                 Assert.Equal(4, salva.Quantidade);
                 Assert.Equal("LOSARTANA 50MG", salva.DescricaoProduto);
-                var grade = (Janus.Windows.GridEX.GridEX)Campo(tela, "gridConsulta");
-                Assert.Contains(((IEnumerable<SolicitaCompra>)grade.DataSource), s => s.CodProduto == cod);
+                Pendente(tela, cod);
                 tela.Close();
             }
+            // The older screen that 005's frmMdiFacil opens lists it the same way.
+            using (var tela = new global::Balcao.FrmSolCompra())
+            {
+                tela.Show();
+                Pendente(tela, cod);
+                tela.Close();
+            }
+        }
+
+        /// <summary>The request's row shows the quantity and the status in the columns the screen reads by position.</summary>
+        private static void Pendente(Form tela, long cod)
+        {
+            var grade = (Janus.Windows.GridEX.GridEX)Campo(tela, "gridConsulta");
+            var linha = grade.GetRows().Single(r => Convert.ToInt64(r.Cells["CodProduto"].Value) == cod);
+            Assert.Equal(4, Convert.ToInt32(linha.Cells[2].Value));
+            Assert.Equal("PENDENTE", linha.Cells[3].Text);
         }
 
         [Fact]

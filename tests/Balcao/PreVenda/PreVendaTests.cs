@@ -172,6 +172,28 @@ namespace Tests.Balcao.PreVenda
         }
 
         [Fact]
+        public void A_product_checked_in_the_detailed_purchase_history_goes_to_the_pre_sale()
+        {
+            long produto = NovoProduto();
+            int cliente = NovoVendedor(produto, 0);
+            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES (@p0, 'RITA CLIENTE')", cliente);
+            Sql("INSERT INTO CAIXA..CupomFiscal (CodEmpresa_cf, NroCupom_cf, Sequencia_cf, DataHora_cf, Status_cf, CodProduto_cf, Quantidade_cf, PrecoTotal_cf, Cliente_cf, PreVenda_cf) VALUES (1, @p0, 1, @p1, 'F', @p2, 1, 8.5, @p0, 78)", cliente, DateTime.Now, produto);
+            NaTela((tela, atendente) =>
+            {
+                Campo(tela, "txtCodCliente").EditValue = cliente.ToString();
+                tela.txtCodCliente_KeyPress(null, new KeyPressEventArgs('\r'));
+                Tecla(tela, Keys.H | Keys.Control);
+                var registro = (global::Balcao.FrmCadPessoa)Geral.TelasAbertas["Balcao.FrmCadPessoa"];
+                Tests.Soldaren.CadastrosTests.Campo<RadioButton>(registro, "rbAnalitico").Checked = true;
+                typeof(global::Balcao.FrmCadPessoa).GetMethod("btnConsultar_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(registro, new object[] { null, EventArgs.Empty });
+                registro.dgHistorico.GetRow(0).IsChecked = true;
+                typeof(global::Balcao.FrmCadPessoa).GetMethod("btnGerarPV_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(registro, new object[] { null, EventArgs.Empty });
+                Assert.Equal(produto.ToString(), Assert.Single(tela.Produtos).Codigo);
+                registro.Close();
+            });
+        }
+
+        [Fact]
         public void A_quote_finished_in_the_price_list_joins_the_open_pre_sale_adding_to_the_line_of_the_same_product()
         {
             NaVenda((tela, atendente, produto, vendedor) =>
