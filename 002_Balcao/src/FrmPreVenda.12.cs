@@ -422,7 +422,7 @@ namespace  Balcao
                                         // The final net value is recomputed from ValorBase and the
                                         // benefit percentage, replacing the value from the line
                                         // above.
-                                        PrdAtual.ValorSubs = PrdAtual.ValorBase * (aplicarDescPerc / 100M);
+                                        PrdAtual.ValorSubs = Math.Round(PrdAtual.ValorBase * (aplicarDescPerc / 100M), 2);
                                         PrdAtual.ValorLiq = PrdAtual.ValorBase - PrdAtual.ValorSubs;
                                         PrdAtual.Desconto = aplicarDescPerc;
                                         // Setting LinhaAtual to -1 makes AlteraProdutoBeneficio

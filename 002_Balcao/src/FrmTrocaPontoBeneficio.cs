@@ -2,19 +2,21 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using EvveTia.Classes.Beneficios;
+using SelroVia._ClassesUtil;
 
 namespace Balcao
 {
     /// <summary>
-    /// Troca de pontos do cartão na pré-venda (Alt+B): mostra os pontos do cartão e devolve em
-    /// BenTrocaPontosPrevenda a troca escolhida (desconto em valor ou percentual), ou null.
+    /// Troca de pontos do cartão na pré-venda (Alt+B): mostra os pontos do cartão e as trocas do seu
+    /// benefício (DETNEW..BeneficioProduto); devolve em BenTrocaPontosPrevenda a troca escolhida, com
+    /// o tipo, o valor e os pontos dela, ou null. Pontos a mais que o saldo do cartão são recusados.
     /// </summary>
     public class FrmTrocaPontoBeneficio : XtraForm
     {
         private readonly int _codPessoa, _idCadCartao;
-        private readonly ComboBoxEdit cbbTipoTroca = new ComboBoxEdit { Width = 160 };
-        private readonly SpinEdit txtValor = new SpinEdit { Width = 100 };
+        private readonly LookUpEdit cbbTroca = new LookUpEdit { Width = 260 };
         private readonly LabelControl lblPontos = new LabelControl { Width = 160 };
+        private float _pontos;
 
         public BeneficioTrocaPontos BenTrocaPontosPrevenda { get; private set; }
 
@@ -25,26 +27,37 @@ namespace Balcao
             Text = "Troca de Pontos";
             Size = new System.Drawing.Size(560, 120);
             StartPosition = FormStartPosition.CenterParent;
-            cbbTipoTroca.Properties.Items.AddRange(new object[] { "Desconto Valor", "Desconto Percentual" });
-            cbbTipoTroca.SelectedIndex = 0;
+            cbbTroca.Properties.DisplayMember = "DescricaoItem";
             var btnConfirmar = new SimpleButton { Text = "Confirmar" };
             btnConfirmar.Click += (s, e) => Confirmar();
             var linha = new FlowLayoutPanel { Dock = DockStyle.Fill };
-            linha.Controls.AddRange(new Control[] { lblPontos, cbbTipoTroca, txtValor, btnConfirmar });
+            linha.Controls.AddRange(new Control[] { lblPontos, cbbTroca, btnConfirmar });
             Controls.Add(linha);
-            Load += (s, e) => lblPontos.Text = "Pontos: " + (CartoesBeneficio.Buscar((float)_idCadCartao)?.PontosAcum ?? 0);
+            Load += (s, e) =>
+            {
+                CartoesBeneficio cartao = CartoesBeneficio.Buscar((float)_idCadCartao) ?? new CartoesBeneficio();
+                _pontos = cartao.PontosAcum;
+                lblPontos.Text = "Pontos: " + _pontos;
+                cbbTroca.Properties.DataSource = BeneficioProduto.Buscar(cartao.CodBeneficio);
+            };
         }
 
         private void Confirmar()
         {
-            if (txtValor.Value <= 0) return;
+            if (!(cbbTroca.EditValue is BeneficioProduto troca)) return;
+            if (troca.QtdPontos > _pontos)
+            {
+                Mbox.Show("Saldo de pontos insuficientes!".ToUpper());
+                return;
+            }
             BenTrocaPontosPrevenda = new BeneficioTrocaPontos
             {
                 CodEmpresa = Geral.Loja,
                 CodPessoa = _codPessoa,
                 IdCadCartao = _idCadCartao,
-                TipoTroca = cbbTipoTroca.Text,
-                Valor = txtValor.Value
+                TipoTroca = troca.TrocaValor == 0 ? "Item" : troca.TipoValor == 0 ? "Desconto Valor" : "Desconto Percentual",
+                Valor = (decimal)troca.Valor,
+                Pontos = troca.QtdPontos
             };
             DialogResult = DialogResult.OK;
         }

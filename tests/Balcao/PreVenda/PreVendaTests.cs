@@ -153,6 +153,42 @@ namespace Tests.Balcao.PreVenda
         }
 
         [Fact]
+        public void Alt_B_trades_a_reward_that_the_card_points_pay_for_and_the_sale_keeps_its_points_and_rounded_prices()
+        {
+            int beneficio = new Random().Next(1000000, int.MaxValue), cartao = beneficio % 10000000;
+            Sql("INSERT INTO DETNEW..Beneficios (CodBeneficio, Descricao, TipoPreco) VALUES (@p0, 'FIDELIDADE', 1)", beneficio);
+            Sql("INSERT INTO DETNEW..BeneficioProduto (CodBeneficio, Id, DescricaoItem, QtdPontos, Valor, TipoValor, TrocaValor) VALUES (@p0, 1, 'VALE 20', 200, 20, 0, 1), (@p0, 2, 'VALE 2', 100, 2, 0, 1)", beneficio);
+            Sql("INSERT INTO DETNEW..CartoesBeneficio (NumCartao, CodBeneficio, PontosAcum) VALUES (@p0, @p1, 150)", cartao, beneficio);
+            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES (@p0, 'JOSE PONTOS'); INSERT INTO DETNEW..CartaoPessoa (NumCartao, CodPessoa, CodEmpresa, Status) VALUES (@p1, @p0, 1, 'A')", beneficio, cartao);
+            NaVenda((tela, atendente, produto, vendedor) =>
+            {
+                Campo(tela, "txtCartao").EditValue = cartao.ToString();
+                typeof(FrmPreVenda).GetMethod("txtCartao_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tela, new object[] { null, new KeyPressEventArgs('\r') });
+                atendente.Quando<DevExpress.XtraEditors.XtraForm>(cartoes =>
+                {
+                    FindAll<DevExpress.XtraEditors.ComboBoxEdit>(cartoes).Single().SelectedIndex = 0;
+                    FindAll<DevExpress.XtraEditors.SimpleButton>(cartoes).Single().PerformClick();
+                }).Quando<global::Balcao.FrmTrocaPontoBeneficio>(troca =>
+                {
+                    // VALE 20 costs more than the 150 points; VALE 2 is taken.
+                    foreach (int i in new[] { 1, 0 })
+                    {
+                        FindAll<DevExpress.XtraEditors.LookUpEdit>(troca).Single().ItemIndex = i;
+                        FindAll<DevExpress.XtraEditors.SimpleButton>(troca).Single().PerformClick();
+                    }
+                });
+                Tecla(tela, Keys.B | Keys.Alt);
+                Assert.Contains("SALDO DE PONTOS INSUFICIENTES!", atendente.Mensagens);
+                // 2 of the 8.50 total is 23.53% off the 10.00 maximum price.
+                Assert.Equal(7.65m, Assert.Single(tela.Produtos).ValorLiq);
+
+                long numero = Gravar(tela, atendente);
+                Assert.Equal(100, Convert.ToInt32(Escalar("SELECT Pontos FROM DETNEW..BeneficioTrocaPontos WHERE CodEmpresa = 1 AND NumPrevenda = @p0", numero)));
+                Assert.Equal(7.65m, Assert.Single(Geral.ApiWsPbm.BuscaAutorizacao(numero).Produtos).ValorLiq);
+            });
+        }
+
+        [Fact]
         public void Ctrl_H_opens_the_record_of_the_customer_typed_on_the_purchase_history_of_the_month()
         {
             int cliente = new Random().Next(1000000, int.MaxValue);
