@@ -110,7 +110,7 @@ namespace Tests.Balcao
                 Assert.IsType<global::Balcao.Restrito.FrmUsuarios>(primeira);
                 Assert.Same(primeira, Geral.AbrirForm("Balcao.Restrito.FrmUsuarios"));
                 Assert.Same(primeira, Geral.TelasAbertas["Balcao.Restrito.FrmUsuarios"]);
-                Assert.Null(Geral.AbrirForm("Balcao.Balcao.frmListaAbcFarma"));
+                Assert.Null(Geral.AbrirForm("Balcao.frmNFDevCliente"));
             }
             finally
             {
@@ -118,6 +118,27 @@ namespace Tests.Balcao
                 primeira.Close();
             }
             Assert.False(Geral.TelasAbertas.ContainsKey("Balcao.Restrito.FrmUsuarios"));
+        }
+
+        [Fact]
+        public void The_ABC_Farma_list_of_the_ribbon_shows_the_imported_table_and_finds_a_product_by_its_barcode()
+        {
+            string barra = "78" + new System.Random().Next(10000000, 99999999);
+            Sql("INSERT INTO DETNEW..AbcFarma (MED_ABC, MED_BARRA, MED_DES, MED_PLA18, MED_PCO18) VALUES ('1', @p0, 'AMOXICILINA 500MG', 10.5, 14.2)", barra);
+            Ui.Run(() =>
+            {
+                // As the ribbon's code 2 opens it.
+                var lista = (global::Balcao.Balcao.frmListaAbcFarma)Geral.AbrirForm("Balcao.Balcao.frmListaAbcFarma");
+                lista.Show();
+                var grade = (DevExpress.XtraGrid.Views.Grid.GridView)lista.dgcAbcFarma.MainView;
+                grade.ApplyFindFilter(barra);
+                Assert.Equal(1, grade.RowCount);
+                var linha = (global::EvveTia.Classes.Cadastros.AbcFarma)grade.GetRow(0);
+                Assert.Equal("AMOXICILINA 500MG", linha.MED_DES);
+                Assert.Equal(14.2m, linha.MED_PCO18);
+                lista.Close();
+            });
+            Sql("DELETE FROM DETNEW..AbcFarma WHERE MED_BARRA = @p0", barra);
         }
 
         private static void Sql(string sql, params object[] valores)

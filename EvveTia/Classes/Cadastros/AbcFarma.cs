@@ -26,6 +26,12 @@ namespace EvveTia.Classes.Cadastros
         public decimal MED_PLA18 { get; set; }
         public decimal MED_PCO18 { get; set; }
 
+        /// <summary>A tabela importada, por descrição.</summary>
+        public static List<AbcFarma> Listar()
+        {
+            return ListT<AbcFarma>(ProdutoSql.Comando("SELECT * FROM DETNEW..AbcFarma ORDER BY MED_DES"));
+        }
+
         /// <summary>Troca a tabela gravada pelos registros dos arquivos .dbf da pasta.</summary>
         public static void GetImportarTabelaAbcFarma(string diretorio)
         {
