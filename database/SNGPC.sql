@@ -30,7 +30,7 @@ CREATE TABLE Receitas (
     CIDPac_Rec varchar(20) NULL,
     Confirm_Rec tinyint NULL,
     Telefone_Rec varchar(20) NULL,
-    Vendedor_Rec int NULL
+    CodVendedor_Rec int NULL
 );
 
 CREATE TABLE Prescritores (

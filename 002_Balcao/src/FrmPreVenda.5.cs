@@ -280,12 +280,14 @@ namespace Balcao
         private void btnReceitas_ItemClick(object sender, ItemClickEventArgs e)
         {
             var sngpcs = Produtos.FindAll(o => o.Controlado).Count;
-            if (sngpcs <= 0)
+            // A controlled product being added is not in the sale yet: its prescription comes first.
+            var adicionando = PrdAtual != null && PrdAtual.Controlado && Produtos.All(p => p.Codigo != PrdAtual.Codigo);
+            if (sngpcs <= 0 && !adicionando)
                 return;
 
             var frmReceitas = new FrmReceitas();
 
-            frmReceitas.CarregarGrid(Produtos.Where(b => b.Controlado && b.Lote != "2").ToList());
+            frmReceitas.CarregarGrid(Produtos.Where(b => b.Controlado && b.Lote != "2").Concat(adicionando ? new[] { PrdAtual } : new ProdAutorizacao[0]).ToList());
             frmReceitas.IniciarRotinas();
             frmReceitas.ShowDialog(this);
 

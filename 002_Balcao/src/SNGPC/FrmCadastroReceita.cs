@@ -242,6 +242,18 @@ namespace Balcao.SNGPC
 
         }
 
+        /// <summary>
+        /// A new receita with a pre-sale item's product, looked up by its code, and its quantity; the
+        /// user picks the lot and adds it.
+        /// </summary>
+        public void CarregarProdutoPreVenda(string codigo, int quantidade)
+        {
+            Limpar();
+            txtCodProduto.Text = codigo;
+            txtCodProduto_KeyPress(txtCodProduto, new KeyPressEventArgs(Convert.ToChar(13)));
+            txtQuantidade.Text = quantidade.ToString();
+        }
+
         private void ExcluiReceitaMem()
         {
             // Removes by Id from the shared pre-sale list, so a duplicate Id would also be

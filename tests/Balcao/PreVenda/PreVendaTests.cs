@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using EvveTia.Classes.AcessoDados;
 using Tests.Balcao.Notas;
+using Telas = Tests.Balcao.Restrito.Telas;
 using Tests.ValdaRo;
 using Xunit;
 using Geral = Balcao.Geral;
@@ -74,6 +75,60 @@ namespace Tests.Balcao.PreVenda
                 Desconto(tela, "50");
                 Assert.Contains(atendente.Mensagens, m => m.StartsWith("DESCONTO EXCEDIDO."));
                 Assert.Equal(8.5m, Assert.Single(tela.Produtos).ValorLiq);
+            });
+        }
+
+        /// <summary>The prescription is entered when the product is typed, or with W_RECFIMVENDA when F2 asks for it.</summary>
+        [Theory, InlineData(false), InlineData(true)]
+        public void A_controlled_product_is_sold_with_the_prescription_entered_for_it(bool receitaNoFim)
+        {
+            // One product for both cases: the WebSNGPC site keeps the controlled products it first read.
+            // The prescription entry takes a code of more than nine digits for a barcode.
+            const long produto = 902424;
+            int vendedor = NovoVendedor(new Random().Next(100000, int.MaxValue), 0);
+            string paciente = "PACIENTE " + vendedor;
+            Sql("DELETE FROM DETNEW..Produto WHERE CodProduto = @p0; DELETE FROM DETNEW..ProdPreco WHERE CodProduto = @p0; DELETE FROM DETNEW..ProdLoja WHERE CodProduto = @p0; DELETE FROM DETNEW..ProdSngpc WHERE CodProduto = @p0; DELETE FROM SNGPC..Prod_Estoque WHERE CodProd_Est = @p0", produto);
+            Sql("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodBarra, Status, MedControlado, NumRegistroMS) VALUES (@p0, 'AMOXICILINA 500MG', '7890902424', 'A', 'S', '1234567890125')", produto);
+            Sql("INSERT INTO DETNEW..ProdPreco (CodProduto, CodEmpresa, PrecoVenda, PrecoMaximo, PrecoCusto) VALUES (@p0, 1, 8.5, 10, 4); INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa, Classe, Demanda, DescMax, MaxDesconto) VALUES (@p0, 1, 'A', 2, 20, 20)", produto);
+            Sql("INSERT INTO DETNEW..ProdSngpc (CodProduto, Un, ClasseTer, Lista, TipoRec) VALUES (@p0, 1, 1, 'C1', 5); INSERT INTO SNGPC..Prod_Estoque (Loja_Est, CodProd_Est, Lote_Est, Quantidade_Est) VALUES (1, @p0, 'L1', 10)", produto);
+            Sql("DELETE FROM SNGPC..Prescritores WHERE Id_Presc = 9024; INSERT INTO SNGPC..Prescritores (Id_Presc, Nome_Presc, Registro_Presc, Uf_Presc, Conselho_Presc) VALUES (9024, 'DR BALCAO', '24024', 'GO', 'CRM')");
+            Sql("DELETE FROM DETNEW..Enumeradores WHERE Numero IN (1, 3) AND CodEnum IN ('5', 'CRM'); INSERT INTO DETNEW..Enumeradores (Numero, CodEnum, Descricao) VALUES (1, '5', 'ANTIMICROBIANO'), (3, 'CRM', 'CRM')");
+            Geral.ReceitasPv.Clear();
+            NaTela((tela, atendente) =>
+            {
+                atendente.Quando<global::Balcao.FrmReceitas>(receitas =>
+                {
+                    FindAll<DevExpress.XtraEditors.SimpleButton>(receitas).Single(b => b.Text == "Receita do item").PerformClick();
+                    FindAll<DevExpress.XtraEditors.SimpleButton>(receitas).Single(b => b.Text == "OK").PerformClick();
+                }).Quando<global::Balcao.SNGPC.FrmCadastroReceita>(cadastro =>
+                {
+                    // The item's product is on the entry: the lot, the prescriber and the patient are typed.
+                    Assert.Equal("1", Telas.Campo<DevExpress.XtraEditors.TextEdit>(cadastro, "txtQuantidade").Text);
+                    Telas.Campo<DevExpress.XtraEditors.TextEdit>(cadastro, "txtCodProduto").EditValue = produto.ToString();
+                    Telas.Campo<DevExpress.XtraEditors.LookUpEdit>(cadastro, "loeLote").EditValue = Telas.Campo<System.Collections.Generic.List<global::Balcao.WsSngpc.Lote>>(cadastro, "_lotes")[0];
+                    Telas.Campo<DevExpress.XtraEditors.TextEdit>(cadastro, "txtQuantidade").Text = "2";
+                    Telas.Acionar(cadastro, "btnAddItem_Click", null, EventArgs.Empty);
+                    Telas.Campo<DevExpress.XtraEditors.LookUpEdit>(cadastro, "loeNomePrescritor").EditValue = 9024;
+                    Telas.Campo<DevExpress.XtraEditors.LookUpEdit>(cadastro, "loeTipoReceita").EditValue = "5";
+                    Telas.Campo<DevExpress.XtraEditors.TextEdit>(cadastro, "txtNomePaciente").Text = paciente;
+                    Telas.Campo<DevExpress.XtraEditors.DateEdit>(cadastro, "dtpDataEmissaoReceita").DateTime = DateTime.Now.AddHours(-1);
+                    Telas.Acionar(cadastro, "btnSalvarReceita_ItemClick", null, null);
+                    cadastro.Close();
+                });
+                global::Balcao.Strutura.RecFimVenda = receitaNoFim;
+                try
+                {
+                    tela.AdicionarItem(vendedor, produto.ToString());
+                    if (receitaNoFim) Tecla(tela, Keys.F2);
+                }
+                finally { global::Balcao.Strutura.RecFimVenda = false; }
+                Assert.Contains(atendente.Mensagens, m => m.StartsWith(receitaNoFim ? "EXISTEM PRODUTOS CONTROLADOS SEM LANÇAMENTO DE RECEITA" : "PRODUTO CONTROLADO, CADASTRE A RECEITA!"));
+                Assert.Equal(2, Assert.Single(tela.Produtos).Quantidade);
+
+                long numero = Gravar(tela, atendente);
+                string receita = Convert.ToString(Escalar("SELECT Id_Rec FROM SNGPC..Receitas WHERE Loja_Rec = 1 AND NomePac_Rec = @p0", paciente));
+                Assert.Equal(receita, Convert.ToString(Escalar("SELECT Receita FROM DETNEW..PREVENDA WHERE CodEmpresa = 1 AND NumPrevenda = @p0", numero)));
+                Assert.Equal(vendedor, Convert.ToInt32(Escalar("SELECT CodVendedor_Rec FROM SNGPC..Receitas WHERE Id_Rec = @p0", Convert.ToInt64(receita))));
             });
         }
 

@@ -72,7 +72,7 @@ namespace Tests.Balcao.Sngpc
                 Assert.Contains(atendente.Mensagens, m => m.StartsWith("CONTROLE RECEITA"));
                 Assert.Equal(Convert.ToInt64(SngpcFixture.Sql("SELECT Id_Rec FROM SNGPC..Receitas WHERE Loja_Rec = @p0", Loja)).ToString(), tela.ReceitasPreVenda());
             }
-            Assert.Equal(77, Convert.ToInt32(SngpcFixture.Sql("SELECT Vendedor_Rec FROM SNGPC..Receitas WHERE Loja_Rec = @p0 AND Tipo_Rec = 5 AND NomePac_Rec = 'PACIENTE TESTE'", Loja)));
+            Assert.Equal(77, Convert.ToInt32(SngpcFixture.Sql("SELECT CodVendedor_Rec FROM SNGPC..Receitas WHERE Loja_Rec = @p0 AND Tipo_Rec = 5 AND NomePac_Rec = 'PACIENTE TESTE'", Loja)));
             Assert.Equal(9003, Convert.ToInt32(SngpcFixture.Sql("SELECT Prescritor_Rec FROM SNGPC..Receitas WHERE Loja_Rec = @p0", Loja)));
             Assert.Equal(4, Convert.ToInt32(SngpcFixture.Sql("SELECT Quantidade_Mov FROM SNGPC..Movimentacoes WHERE Loja_Mov = @p0 AND CodProd_Mov = 9003", Loja)));
             Assert.Equal(6, Convert.ToInt32(SngpcFixture.Sql("SELECT Quantidade_Est FROM SNGPC..Prod_Estoque WHERE Loja_Est = @p0 AND CodProd_Est = 9003 AND Lote_Est = 'L1'", Loja)));
