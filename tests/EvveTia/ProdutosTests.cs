@@ -55,7 +55,7 @@ namespace Tests.EvveTia
             ProdutoGeral geral = ProdutoGeral.Buscar(Loja, cod);
             Assert.Equal(8f, geral.BProdPreco.PrecoVenda);
             Assert.Equal("DIPIRONA 500MG", geral.DescricaoProduto);
-            Assert.Null(ProdutoGeral.Buscar(Loja, cod + 1));
+            Assert.Null(ProdutoGeral.Buscar(Loja, cod + 1).BProduto);
         }
 
         [Fact]
