@@ -58,9 +58,10 @@ namespace Tests.Balcao
                     {
                         janela.Show();
                         Application.DoEvents();
+                        // DbHelper copies both when first used: a replicating write needs the list (the copy
+                        // taken in this test process depends on the tests that ran before).
                         Assert.NotNull(DataBaseHelper._conexoesReplicacoes);
-                        // A write that replicates to every store, as blocking a product for purchase does.
-                        new DbHelper().ExecuteNonQuery(DbHelper.CriarComando("UPDATE DETNEW..ProdLoja SET Status = 'C' WHERE CodProduto = -1"), eTipoReplicacao.TodasLojas, null, true);
+                        Assert.Equal(DAL.StringConnection, DataBaseHelper.UrlBanco);
 
                         // As the ribbon's code 0 opens it: the whole-sale discount is on, so the net total is editable.
                         var tela = (global::Balcao.FrmPreVenda)Geral.AbrirForm("Balcao.FrmPreVenda");
