@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using EvveTia.Classes.AcessoDados;
 using Tests.Balcao.Notas;
+using Telas = Tests.Balcao.Restrito.Telas;
 using Tests.ValdaRo;
 using Xunit;
 using Geral = Balcao.Geral;
@@ -50,6 +51,22 @@ namespace Tests.Balcao.PreVenda
         }
 
         [Fact]
+        public void Products_typed_by_barcode_join_the_sale_after_the_price_list_loaded_every_barcode()
+        {
+            long primeiro = NovoProduto(), segundo = NovoProduto();
+            int vendedor = NovoVendedor(primeiro, 0);
+            // As F12's price list does when it opens.
+            global::EvveTia.Classes.Produtos.ProdCodBarra.Carregar();
+            NaTela((tela, atendente) =>
+            {
+                tela.AdicionarItem(vendedor, "789" + primeiro);
+                tela.AdicionarItem(vendedor, "789" + segundo);
+                Assert.Empty(atendente.Mensagens);
+                Assert.Equal(new[] { primeiro.ToString(), segundo.ToString() }, tela.Produtos.Select(p => p.Codigo));
+            });
+        }
+
+        [Fact]
         public void A_discount_past_the_store_maximum_is_refused_and_the_price_stays()
         {
             NaVenda((tela, atendente, produto, vendedor) =>
@@ -58,6 +75,60 @@ namespace Tests.Balcao.PreVenda
                 Desconto(tela, "50");
                 Assert.Contains(atendente.Mensagens, m => m.StartsWith("DESCONTO EXCEDIDO."));
                 Assert.Equal(8.5m, Assert.Single(tela.Produtos).ValorLiq);
+            });
+        }
+
+        /// <summary>The prescription is entered when the product is typed, or with W_RECFIMVENDA when F2 asks for it.</summary>
+        [Theory, InlineData(false), InlineData(true)]
+        public void A_controlled_product_is_sold_with_the_prescription_entered_for_it(bool receitaNoFim)
+        {
+            // One product for both cases: the WebSNGPC site keeps the controlled products it first read.
+            // The prescription entry takes a code of more than nine digits for a barcode.
+            const long produto = 902424;
+            int vendedor = NovoVendedor(new Random().Next(100000, int.MaxValue), 0);
+            string paciente = "PACIENTE " + vendedor;
+            Sql("DELETE FROM DETNEW..Produto WHERE CodProduto = @p0; DELETE FROM DETNEW..ProdPreco WHERE CodProduto = @p0; DELETE FROM DETNEW..ProdLoja WHERE CodProduto = @p0; DELETE FROM DETNEW..ProdSngpc WHERE CodProduto = @p0; DELETE FROM SNGPC..Prod_Estoque WHERE CodProd_Est = @p0", produto);
+            Sql("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodBarra, Status, MedControlado, NumRegistroMS) VALUES (@p0, 'AMOXICILINA 500MG', '7890902424', 'A', 'S', '1234567890125')", produto);
+            Sql("INSERT INTO DETNEW..ProdPreco (CodProduto, CodEmpresa, PrecoVenda, PrecoMaximo, PrecoCusto) VALUES (@p0, 1, 8.5, 10, 4); INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa, Classe, Demanda, DescMax, MaxDesconto) VALUES (@p0, 1, 'A', 2, 20, 20)", produto);
+            Sql("INSERT INTO DETNEW..ProdSngpc (CodProduto, Un, ClasseTer, Lista, TipoRec) VALUES (@p0, 1, 1, 'C1', 5); INSERT INTO SNGPC..Prod_Estoque (Loja_Est, CodProd_Est, Lote_Est, Quantidade_Est) VALUES (1, @p0, 'L1', 10)", produto);
+            Sql("DELETE FROM SNGPC..Prescritores WHERE Id_Presc = 9024; INSERT INTO SNGPC..Prescritores (Id_Presc, Nome_Presc, Registro_Presc, Uf_Presc, Conselho_Presc) VALUES (9024, 'DR BALCAO', '24024', 'GO', 'CRM')");
+            Sql("DELETE FROM DETNEW..Enumeradores WHERE Numero IN (1, 3) AND CodEnum IN ('5', 'CRM'); INSERT INTO DETNEW..Enumeradores (Numero, CodEnum, Descricao) VALUES (1, '5', 'ANTIMICROBIANO'), (3, 'CRM', 'CRM')");
+            Geral.ReceitasPv.Clear();
+            NaTela((tela, atendente) =>
+            {
+                atendente.Quando<global::Balcao.FrmReceitas>(receitas =>
+                {
+                    FindAll<DevExpress.XtraEditors.SimpleButton>(receitas).Single(b => b.Text == "Receita do item").PerformClick();
+                    FindAll<DevExpress.XtraEditors.SimpleButton>(receitas).Single(b => b.Text == "OK").PerformClick();
+                }).Quando<global::Balcao.SNGPC.FrmCadastroReceita>(cadastro =>
+                {
+                    // The item's product is on the entry: the lot, the prescriber and the patient are typed.
+                    Assert.Equal("1", Telas.Campo<DevExpress.XtraEditors.TextEdit>(cadastro, "txtQuantidade").Text);
+                    Telas.Campo<DevExpress.XtraEditors.TextEdit>(cadastro, "txtCodProduto").EditValue = produto.ToString();
+                    Telas.Campo<DevExpress.XtraEditors.LookUpEdit>(cadastro, "loeLote").EditValue = Telas.Campo<System.Collections.Generic.List<global::Balcao.WsSngpc.Lote>>(cadastro, "_lotes")[0];
+                    Telas.Campo<DevExpress.XtraEditors.TextEdit>(cadastro, "txtQuantidade").Text = "2";
+                    Telas.Acionar(cadastro, "btnAddItem_Click", null, EventArgs.Empty);
+                    Telas.Campo<DevExpress.XtraEditors.LookUpEdit>(cadastro, "loeNomePrescritor").EditValue = 9024;
+                    Telas.Campo<DevExpress.XtraEditors.LookUpEdit>(cadastro, "loeTipoReceita").EditValue = "5";
+                    Telas.Campo<DevExpress.XtraEditors.TextEdit>(cadastro, "txtNomePaciente").Text = paciente;
+                    Telas.Campo<DevExpress.XtraEditors.DateEdit>(cadastro, "dtpDataEmissaoReceita").DateTime = DateTime.Now.AddHours(-1);
+                    Telas.Acionar(cadastro, "btnSalvarReceita_ItemClick", null, null);
+                    cadastro.Close();
+                });
+                global::Balcao.Strutura.RecFimVenda = receitaNoFim;
+                try
+                {
+                    tela.AdicionarItem(vendedor, produto.ToString());
+                    if (receitaNoFim) Tecla(tela, Keys.F2);
+                }
+                finally { global::Balcao.Strutura.RecFimVenda = false; }
+                Assert.Contains(atendente.Mensagens, m => m.StartsWith(receitaNoFim ? "EXISTEM PRODUTOS CONTROLADOS SEM LANÇAMENTO DE RECEITA" : "PRODUTO CONTROLADO, CADASTRE A RECEITA!"));
+                Assert.Equal(2, Assert.Single(tela.Produtos).Quantidade);
+
+                long numero = Gravar(tela, atendente);
+                string receita = Convert.ToString(Escalar("SELECT Id_Rec FROM SNGPC..Receitas WHERE Loja_Rec = 1 AND NomePac_Rec = @p0", paciente));
+                Assert.Equal(receita, Convert.ToString(Escalar("SELECT Receita FROM DETNEW..PREVENDA WHERE CodEmpresa = 1 AND NumPrevenda = @p0", numero)));
+                Assert.Equal(vendedor, Convert.ToInt32(Escalar("SELECT CodVendedor_Rec FROM SNGPC..Receitas WHERE Id_Rec = @p0", Convert.ToInt64(receita))));
             });
         }
 
@@ -118,6 +189,61 @@ namespace Tests.Balcao.PreVenda
         }
 
         [Fact]
+        public void A_card_number_of_thirteen_digits_brings_its_customer_and_an_unknown_card_is_refused()
+        {
+            int cliente = new Random().Next(1000000, int.MaxValue);
+            long cartao = 6370000000000L + cliente;
+            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES (@p0, 'ANA CARTAO')", cliente);
+            Sql("INSERT INTO DETNEW..CartaoPessoa (NumCartao, CodPessoa, CodEmpresa, Status) VALUES (@p0, @p1, 1, 'A')", cartao, cliente);
+            NaTela((tela, atendente) =>
+            {
+                foreach (long numero in new[] { cartao + 1, cartao })
+                {
+                    Campo(tela, "txtCartao").EditValue = numero.ToString();
+                    typeof(FrmPreVenda).GetMethod("txtCartao_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tela, new object[] { null, new KeyPressEventArgs('\r') });
+                }
+                Assert.Equal(new[] { "CARTÃO NÃO VINCULADO A NENHUM CLIENTE!" }, atendente.Mensagens);
+                Assert.Equal(cliente, Geral.CliAtual.CodPessoa);
+            });
+        }
+
+        [Fact]
+        public void Alt_B_trades_a_reward_that_the_card_points_pay_for_and_the_sale_keeps_its_points_and_rounded_prices()
+        {
+            int beneficio = new Random().Next(1000000, int.MaxValue), cartao = beneficio % 10000000;
+            Sql("INSERT INTO DETNEW..Beneficios (CodBeneficio, Descricao, TipoPreco) VALUES (@p0, 'FIDELIDADE', 1)", beneficio);
+            Sql("INSERT INTO DETNEW..BeneficioProduto (CodBeneficio, Id, DescricaoItem, QtdPontos, Valor, TipoValor, TrocaValor) VALUES (@p0, 1, 'VALE 20', 200, 20, 0, 1), (@p0, 2, 'VALE 2', 100, 2, 0, 1)", beneficio);
+            Sql("INSERT INTO DETNEW..CartoesBeneficio (NumCartao, CodBeneficio, PontosAcum) VALUES (@p0, @p1, 150)", cartao, beneficio);
+            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES (@p0, 'JOSE PONTOS'); INSERT INTO DETNEW..CartaoPessoa (NumCartao, CodPessoa, CodEmpresa, Status) VALUES (@p1, @p0, 1, 'A')", beneficio, cartao);
+            NaVenda((tela, atendente, produto, vendedor) =>
+            {
+                Campo(tela, "txtCartao").EditValue = cartao.ToString();
+                typeof(FrmPreVenda).GetMethod("txtCartao_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tela, new object[] { null, new KeyPressEventArgs('\r') });
+                atendente.Quando<DevExpress.XtraEditors.XtraForm>(cartoes =>
+                {
+                    FindAll<DevExpress.XtraEditors.ComboBoxEdit>(cartoes).Single().SelectedIndex = 0;
+                    FindAll<DevExpress.XtraEditors.SimpleButton>(cartoes).Single().PerformClick();
+                }).Quando<global::Balcao.FrmTrocaPontoBeneficio>(troca =>
+                {
+                    // VALE 20 costs more than the 150 points; VALE 2 is taken.
+                    foreach (int i in new[] { 1, 0 })
+                    {
+                        FindAll<DevExpress.XtraEditors.LookUpEdit>(troca).Single().ItemIndex = i;
+                        FindAll<DevExpress.XtraEditors.SimpleButton>(troca).Single().PerformClick();
+                    }
+                });
+                Tecla(tela, Keys.B | Keys.Alt);
+                Assert.Contains("SALDO DE PONTOS INSUFICIENTES!", atendente.Mensagens);
+                // 2 of the 8.50 total is 23.53% off the 10.00 maximum price.
+                Assert.Equal(7.65m, Assert.Single(tela.Produtos).ValorLiq);
+
+                long numero = Gravar(tela, atendente);
+                Assert.Equal(100, Convert.ToInt32(Escalar("SELECT Pontos FROM DETNEW..BeneficioTrocaPontos WHERE CodEmpresa = 1 AND NumPrevenda = @p0", numero)));
+                Assert.Equal(7.65m, Assert.Single(Geral.ApiWsPbm.BuscaAutorizacao(numero).Produtos).ValorLiq);
+            });
+        }
+
+        [Fact]
         public void Ctrl_H_opens_the_record_of_the_customer_typed_on_the_purchase_history_of_the_month()
         {
             int cliente = new Random().Next(1000000, int.MaxValue);
@@ -132,6 +258,28 @@ namespace Tests.Balcao.PreVenda
                 var registro = (global::Balcao.FrmCadPessoa)Geral.TelasAbertas["Balcao.FrmCadPessoa"];
                 var compra = ((System.Data.DataTable)registro.dgHistorico.DataSource).Rows.Cast<System.Data.DataRow>().Single();
                 Assert.Equal(77, Convert.ToInt32(compra["PreVenda"]));
+                registro.Close();
+            });
+        }
+
+        [Fact]
+        public void A_product_checked_in_the_detailed_purchase_history_goes_to_the_pre_sale()
+        {
+            long produto = NovoProduto();
+            int cliente = NovoVendedor(produto, 0);
+            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES (@p0, 'RITA CLIENTE')", cliente);
+            Sql("INSERT INTO CAIXA..CupomFiscal (CodEmpresa_cf, NroCupom_cf, Sequencia_cf, DataHora_cf, Status_cf, CodProduto_cf, Quantidade_cf, PrecoTotal_cf, Cliente_cf, PreVenda_cf) VALUES (1, @p0, 1, @p1, 'F', @p2, 1, 8.5, @p0, 78)", cliente, DateTime.Now, produto);
+            NaTela((tela, atendente) =>
+            {
+                Campo(tela, "txtCodCliente").EditValue = cliente.ToString();
+                tela.txtCodCliente_KeyPress(null, new KeyPressEventArgs('\r'));
+                Tecla(tela, Keys.H | Keys.Control);
+                var registro = (global::Balcao.FrmCadPessoa)Geral.TelasAbertas["Balcao.FrmCadPessoa"];
+                Tests.Soldaren.CadastrosTests.Campo<RadioButton>(registro, "rbAnalitico").Checked = true;
+                typeof(global::Balcao.FrmCadPessoa).GetMethod("btnConsultar_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(registro, new object[] { null, EventArgs.Empty });
+                registro.dgHistorico.GetRow(0).IsChecked = true;
+                typeof(global::Balcao.FrmCadPessoa).GetMethod("btnGerarPV_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(registro, new object[] { null, EventArgs.Empty });
+                Assert.Equal(produto.ToString(), Assert.Single(tela.Produtos).Codigo);
                 registro.Close();
             });
         }
