@@ -459,7 +459,7 @@ namespace Dist_Comp
                     Dist = new MedCentro();
                     break;
                 case 999:
-                    Dist = new DistribuiSOLDAREN();
+                    Dist = new DistribuiSOLDAREN { CodDist = Coddist };
                     break;
             }
             return Dist;

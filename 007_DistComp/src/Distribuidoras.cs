@@ -446,7 +446,7 @@ namespace Dist_Comp
             try
             {
 
-                CodDist = CodDistAux;
+                if (CodDistAux > 0) CodDist = CodDistAux;
                 CodDistAux = 0;
                 CarregarConfigDist(1, NumLoja);
                 if (TelaTrans != null) TelaTrans.AtualizarMensagem("Carregando Configuracoes ...");

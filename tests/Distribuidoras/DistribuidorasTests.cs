@@ -208,6 +208,21 @@ namespace Tests.Distribuidoras
             AssertAtendido(600);
         }
     }
+
+    [Collection("Distribuidoras")]
+    public class DistribuiSoldarenTests : DistribuidorasBase, IClassFixture<WebServiceFixture>
+    {
+        [Fact]
+        public void Web_service_distributor_999_sent_as_the_order_screen_sends_it_reads_its_own_settings_and_the_reply()
+        {
+            Pedido(999, 601, "778", "");
+            Sql("DELETE FROM Pe_Distribuidores WHERE Distribuidor_ped = 999; INSERT INTO Pe_Distribuidores VALUES (999, 1, '127.0.0.1:5002', 'cliente', 'senha')");
+            // FrmPedidos' transmit: the distributor picked, CodDistAux 0.
+            var dialogos = Enviar(() => _Distribuidoras.RetornaDist(999).GerarArquivo(1, "601", 0, 1, 0, false));
+
+            Assert.Contains(dialogos, d => d.Contains("Quant. Itens Faturados : 2"));
+        }
+    }
 }
 
 namespace Tests.Distribuidoras
