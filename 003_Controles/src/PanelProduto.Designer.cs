@@ -124,7 +124,9 @@ namespace Controles
             // 
             // Panel5
             // 
-            Panel5.Dock = DockStyle.Right;
+            Panel5.Controls.Add(txtCodBarra);
+            Panel5.Controls.Add(Panel13);
+            Panel5.Dock = DockStyle.Top;
             Panel5.Location = new System.Drawing.Point(257, 0);
             Panel5.Name = "Panel5";
             Panel5.Size = new System.Drawing.Size(21, 32);
@@ -158,7 +160,9 @@ namespace Controles
             // 
             // Panel12
             // 
-            Panel12.Dock = DockStyle.Right;
+            Panel12.Controls.Add(txtCodigo);
+            Panel12.Controls.Add(Panel14);
+            Panel12.Dock = DockStyle.Top;
             Panel12.Location = new System.Drawing.Point(260, 0);
             Panel12.Name = "Panel12";
             Panel12.Size = new System.Drawing.Size(21, 32);
@@ -184,7 +188,9 @@ namespace Controles
             // 
             // Panel16
             // 
-            Panel16.Dock = DockStyle.Right;
+            Panel16.Controls.Add(txtClasse);
+            Panel16.Controls.Add(Panel24);
+            Panel16.Dock = DockStyle.Top;
             Panel16.Location = new System.Drawing.Point(260, 0);
             Panel16.Name = "Panel16";
             Panel16.Size = new System.Drawing.Size(21, 32);
@@ -210,7 +216,9 @@ namespace Controles
             // 
             // Panel4
             // 
-            Panel4.Dock = DockStyle.Right;
+            Panel4.Controls.Add(txtCondicao);
+            Panel4.Controls.Add(Panel18);
+            Panel4.Dock = DockStyle.Top;
             Panel4.Location = new System.Drawing.Point(260, 0);
             Panel4.Name = "Panel4";
             Panel4.Size = new System.Drawing.Size(21, 32);
@@ -236,7 +244,9 @@ namespace Controles
             // 
             // Panel15
             // 
-            Panel15.Dock = DockStyle.Right;
+            Panel15.Controls.Add(txtDemanda);
+            Panel15.Controls.Add(Panel25);
+            Panel15.Dock = DockStyle.Top;
             Panel15.Location = new System.Drawing.Point(260, 0);
             Panel15.Name = "Panel15";
             Panel15.Size = new System.Drawing.Size(21, 32);
@@ -262,7 +272,9 @@ namespace Controles
             // 
             // Panel19
             // 
-            Panel19.Dock = DockStyle.Right;
+            Panel19.Controls.Add(txtDescricao);
+            Panel19.Controls.Add(Panel17);
+            Panel19.Dock = DockStyle.Top;
             Panel19.Location = new System.Drawing.Point(220, 0);
             Panel19.Name = "Panel19";
             Panel19.Size = new System.Drawing.Size(21, 32);
@@ -288,7 +300,9 @@ namespace Controles
             // 
             // Panel22
             // 
-            Panel22.Dock = DockStyle.Right;
+            Panel22.Controls.Add(txtEstoque);
+            Panel22.Controls.Add(Panel31);
+            Panel22.Dock = DockStyle.Top;
             Panel22.Location = new System.Drawing.Point(240, 0);
             Panel22.Name = "Panel22";
             Panel22.Size = new System.Drawing.Size(21, 32);
@@ -322,7 +336,9 @@ namespace Controles
             // 
             // Panel32
             // 
-            Panel32.Dock = DockStyle.Right;
+            Panel32.Controls.Add(txtPlista);
+            Panel32.Controls.Add(Panel26);
+            Panel32.Dock = DockStyle.Top;
             Panel32.Location = new System.Drawing.Point(257, 0);
             Panel32.Name = "Panel32";
             Panel32.Size = new System.Drawing.Size(21, 32);
@@ -356,7 +372,9 @@ namespace Controles
             // 
             // Panel20
             // 
-            Panel20.Dock = DockStyle.Right;
+            Panel20.Controls.Add(txtPmaximo);
+            Panel20.Controls.Add(Panel27);
+            Panel20.Dock = DockStyle.Top;
             Panel20.Location = new System.Drawing.Point(260, 0);
             Panel20.Name = "Panel20";
             Panel20.Size = new System.Drawing.Size(21, 32);
@@ -408,7 +426,9 @@ namespace Controles
             // 
             // Panel21
             // 
-            Panel21.Dock = DockStyle.Right;
+            Panel21.Controls.Add(txtPvenda);
+            Panel21.Controls.Add(Panel30);
+            Panel21.Dock = DockStyle.Top;
             Panel21.Location = new System.Drawing.Point(260, 0);
             Panel21.Name = "Panel21";
             Panel21.Size = new System.Drawing.Size(21, 32);
@@ -655,6 +675,16 @@ namespace Controles
             // 
             // Panel11
             // 
+            Panel11.Controls.Add(Panel21);
+            Panel11.Controls.Add(Panel20);
+            Panel11.Controls.Add(Panel32);
+            Panel11.Controls.Add(Panel22);
+            Panel11.Controls.Add(Panel15);
+            Panel11.Controls.Add(Panel4);
+            Panel11.Controls.Add(Panel16);
+            Panel11.Controls.Add(Panel19);
+            Panel11.Controls.Add(Panel5);
+            Panel11.Controls.Add(Panel12);
             Panel11.Controls.Add(Panel36);
             Panel11.Dock = DockStyle.Fill;
             Panel11.Location = new System.Drawing.Point(0, 32);

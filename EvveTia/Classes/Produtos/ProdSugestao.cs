@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace EvveTia.Classes.Produtos
 {
@@ -21,5 +22,19 @@ namespace EvveTia.Classes.Produtos
         public int QuantPend { get; set; }
         public int TipoPed { get; set; }
         public int Marcacao { get; set; }
+        /// <summary>Classe, última entrada e última saída do produto na loja (DETNEW..ProdLoja.Classe, DataUltEntrada, DataUltSaida).</summary>
+        public string Classe { get; set; }
+        public DateTime? DataUltimaEntr { get; set; }
+        public DateTime? DataUltimaSai { get; set; }
+        public ProdEstoque BEstoque { get; set; } = new ProdEstoque();
+        /// <summary>Saídas e entradas de cada mês, que o painel do produto lista.</summary>
+        public List<MovimentoMes> Movimetacao { get; set; }
+
+        public class MovimentoMes
+        {
+            public DateTime Data { get; set; }
+            public int Saidas { get; set; }
+            public int Entradas { get; set; }
+        }
     }
 }
