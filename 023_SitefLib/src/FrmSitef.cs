@@ -367,6 +367,7 @@ namespace SitefLib
             _tabMensagemCliente.Visible = true;
             _tabMenuOpcoes.Visible = false;
             _tabItemMenuOpcao.Visible = false;
+            tabControlSitef.SelectedTab = _tabMensagemCliente;
             
             txtCampoSerLido.MaxLength = _tamanhoMaximo;
 
@@ -439,6 +440,7 @@ namespace SitefLib
                         _tabMensagemCliente.Visible = false;
                         _tabMenuOpcoes.Visible = true;
                         _tabItemMenuOpcao.Visible = false;
+                        tabControlSitef.SelectedTab = _tabMenuOpcoes;
                         btnRetornarMenuAnterior.Visible = true;
 
                         // The menu buffer is "code:text;code:text;" followed by NULs, and
@@ -497,6 +499,7 @@ namespace SitefLib
                         _tabMensagemCliente.Visible = false;
                         _tabMenuOpcoes.Visible = false;
                         _tabItemMenuOpcao.Visible = true;
+                        tabControlSitef.SelectedTab = _tabItemMenuOpcao;
                         btnRetornarMenuAnterior.Visible = true;
 
                         txtCampoSerLido.MaxLength = _tamanhoMaximo;

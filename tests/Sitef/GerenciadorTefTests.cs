@@ -18,6 +18,8 @@ namespace Tests.Sitef
         private readonly GerenciadorTef _tef = new GerenciadorTef();
         private readonly ConfiguraSitef _config = new ConfiguraSitef { IpSiTef = "127.0.0.1", IdLoja = "00000000", IdTerminal = "SE000001" };
         private readonly List<string> _mensagens = new List<string>();
+        /// <summary>The menus and fields answered while their page was not on screen.</summary>
+        private readonly List<string> _ocultos = new List<string>();
 
         public GerenciadorTefTests()
         {
@@ -67,19 +69,21 @@ namespace Tests.Sitef
             }
         }
 
-        private static void Responder(Form frm, int comando, string resposta)
+        private void Responder(Form frm, int comando, string resposta)
         {
             if (resposta == "ESC")
                 Invocar(frm, "OnKeyDown", new KeyEventArgs(Keys.Escape));
             else if (comando == 21)
             {
                 var lista = (ListBox)frm.Controls.Find("listBoxMenuOpcoes", true)[0];
+                if (!lista.Visible) _ocultos.Add(resposta);
                 lista.SelectedIndex = lista.Items.Cast<string>().ToList().FindIndex(i => i.StartsWith(resposta.PadLeft(4, '0')));
                 Invocar(lista, "OnKeyPress", new KeyPressEventArgs('\r'));
             }
             else
             {
                 var campo = frm.Controls.Find("txtCampoSerLido", true)[0];
+                if (!campo.Visible) _ocultos.Add(resposta);
                 campo.Text = resposta;
                 Invocar(campo, "OnKeyPress", new KeyPressEventArgs('\r'));
             }
@@ -102,6 +106,8 @@ namespace Tests.Sitef
             Assert.Equal("", _tef.ConfiguraSitef(_config, ""));
 
             var ret = Operar("1001", "15000", "1", "3", "4111111111111111");
+
+            Assert.Empty(_ocultos);
 
             Assert.Equal("3", ret.QuantParcelaTef);
             Assert.Equal("411111", ret.NumBinCartaoTef);
