@@ -276,7 +276,12 @@ namespace Janus.Windows.GridEX
         public AggregateFunction AggregateFunction { get; set; }
         public string TotalFormatString { get; set; } = "";
         public bool Bound => !string.IsNullOrEmpty(DataMember);
-        public bool ActAsSelector { get; set; }
+        /// <summary>The column of the rows' check boxes (the grid's selector), as a layout names it.</summary>
+        public bool ActAsSelector
+        {
+            get => GridColumn.Name == GridEX.SelectorName;
+            set { if (!value) return; ColumnType = ColumnType.CheckBox; DataMember = ""; GridColumn.Name = GridEX.SelectorName; }
+        }
         public SortOrder SortIndicator { get; set; }
         public int MaxLength { get; set; }
         public object DefaultValue { get; set; }
@@ -626,7 +631,12 @@ namespace Janus.Windows.GridEX
 
     public class GridEXLayoutCollection : List<GridEXLayout>
     {
+        readonly GridEX grid;
+        internal GridEXLayoutCollection(GridEX grid) { this.grid = grid; }
         public GridEXLayout this[string key] => this.FirstOrDefault(l => l.Key == key);
+        /// <summary>A layout added as the current one (the designer's) becomes the grid's CurrentLayout.</summary>
+        public new void Add(GridEXLayout layout) { base.Add(layout); if (layout.IsCurrentLayout) grid.CurrentLayout = layout; }
+        public new void AddRange(IEnumerable<GridEXLayout> layouts) { foreach (var l in layouts) Add(l); }
     }
 
     public delegate void RowActionEventHandler(object sender, RowActionEventArgs e);

@@ -308,6 +308,73 @@ namespace Tests.Balcao.Lojas
         }
     
         [Fact]
+        public void Reopening_continuous_use_ticks_the_products_saved_for_the_customer_with_their_monthly_boxes()
+        {
+            int cliente = BancoEvveTia.NovoCodigo();
+            long salvo = NovoProduto("LOSARTANA"), outro = NovoProduto("ALGODAO");
+            global::EvveTia.Classes.Geral.PesUsoContinuo.Gravar(new global::EvveTia.Classes.Geral.PesUsoContinuo { CodPessoa = cliente, CodProduto = salvo, QtdUltCompra = 1, DataUltCompra = DateTime.Today, CodEmpresa = Loja, QtdCxMes = 3 });
+            using (var tela = new global::Balcao.Balcao.FrmUsoContinuo { CodPessoa = cliente })
+            {
+                tela.SetProdutos(new List<global::Balcao.ApiWsPbmBalcao.ProdAutorizacao>
+                {
+                    new global::Balcao.ApiWsPbmBalcao.ProdAutorizacao { Codigo = outro.ToString(), Descricao = "ALGODAO", Quantidade = 1 },
+                    new global::Balcao.ApiWsPbmBalcao.ProdAutorizacao { Codigo = salvo.ToString(), Descricao = "LOSARTANA", Quantidade = 2 }
+                });
+                tela.Show();
+                var marcada = ((Janus.Windows.GridEX.GridEX)Campo(tela, "dgUsoContinuo")).GetCheckedRows().Select(r => (global::EvveTia.Classes.Geral.PesUsoContinuo)r.DataRow).Single();
+                Assert.Equal(salvo, marcada.CodProduto);
+                Assert.Equal(3, marcada.QtdCxMes);
+            }
+        }
+
+        private static global::Balcao.Balcao.frmListaPrecos ListaPrecos(long cod)
+        {
+            // The ribbon's item 1, with the product found and shown among the similar ones too.
+            var lista = (global::Balcao.Balcao.frmListaPrecos)global::Balcao.Geral.AbrirForm("Balcao.Balcao.frmListaPrecos");
+            lista.Show();
+            var produtos = new List<ProdutoGeral> { ProdutoGeral.Buscar(Loja, cod) };
+            ((DevExpress.XtraGrid.GridControl)Campo(lista, "dgcListaProduto")).DataSource = produtos;
+            ((DevExpress.XtraGrid.GridControl)Campo(lista, "dgcSemelhante")).DataSource = produtos;
+            return lista;
+        }
+
+        [Fact]
+        public void A_transfer_asked_from_the_price_list_comes_from_the_store_of_the_stock_row_picked()
+        {
+            long cod = NovoProduto("AMOXICILINA 500MG", 4);
+            ProdEstoque.AlterarQuant(cod, 2, 9);
+            var lista = ListaPrecos(cod);
+            try
+            {
+                lista.TolEstLoja2_Click(null, EventArgs.Empty);
+                var estoques = (Janus.Windows.GridEX.GridEX)Campo(lista, "gdEst2");
+                estoques.Row = estoques.GetRows().Single(r => ((ProdEstoque)r.DataRow).CodEmpresa == 2).RowIndex;
+                lista.solicitarTransferenciaToolStripMenuItem_Click(null, EventArgs.Empty);
+                ((Control)Campo(lista, "txtQuantSol")).Text = "3";
+                lista.txtQuantSol_KeyPress(null, new KeyPressEventArgs('\r'));
+
+                DataRow pedido = DAL.GetDataTable(CommandSql.Select("SELECT CodOrigem, CodDestino, Quantidade FROM DETNEW..Transferencia WHERE CodProduto = " + cod)).Rows.Cast<DataRow>().Single();
+                Assert.Equal(new[] { 2, Loja, 3 }, pedido.ItemArray.Select(Convert.ToInt32));
+            }
+            finally { lista.Close(); }
+        }
+
+        [Fact]
+        public void Ctrl_E_in_the_price_list_lists_each_store_stock_reading_an_unset_physical_count_as_zero()
+        {
+            long cod = NovoProduto("CEFALEXINA 500MG", 4);
+            Sql("INSERT INTO DETNEW..ProdEstoque (CodProduto, CodEmpresa, Lote, Quantidade) VALUES (@Cod, 2, '0', 6)", "@Cod", cod);
+            var lista = ListaPrecos(cod);
+            try
+            {
+                lista.estoqueLojasToolStripMenuItem_Click(null, EventArgs.Empty);
+                var estoques = (IEnumerable<ProdEstoque>)((Janus.Windows.GridEX.GridEX)Campo(lista, "gdEstLoja")).DataSource;
+                Assert.Equal(new[] { (Loja, 4, 0), (2, 6, 0) }, estoques.Select(e => (e.CodEmpresa, e.Quantidade, e.QuantLocFisica)));
+            }
+            finally { lista.Close(); }
+        }
+
+        [Fact]
         public void Receiving_a_new_model_transfer_refuses_an_unexplained_divergence_and_closes_the_check_when_counts_match()
         {
             long a = NovoProduto("LORATADINA");
