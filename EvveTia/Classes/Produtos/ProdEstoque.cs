@@ -29,7 +29,7 @@ namespace EvveTia.Classes.Produtos
 
         internal const string LoteSemControle = "0";
 
-        private const string SqlSoma = "SELECT ProdEstoque.CodEmpresa, ProdEstoque.CodProduto, SUM(ProdEstoque.Quantidade) AS Quantidade, SUM(ProdEstoque.QuantLocFisica) AS QuantLocFisica, SUM(COALESCE(ProdEstoque.QuantEstVenc, 0)) AS QuantEstVenc FROM DETNEW..ProdEstoque ";
+        private const string SqlSoma = "SELECT ProdEstoque.CodEmpresa, ProdEstoque.CodProduto, SUM(ProdEstoque.Quantidade) AS Quantidade, SUM(COALESCE(ProdEstoque.QuantLocFisica, 0)) AS QuantLocFisica, SUM(COALESCE(ProdEstoque.QuantEstVenc, 0)) AS QuantEstVenc FROM DETNEW..ProdEstoque ";
         private const string SqlAgrupa = " GROUP BY ProdEstoque.CodEmpresa, ProdEstoque.CodProduto ORDER BY ProdEstoque.CodEmpresa";
 
         private static List<ProdEstoque> Listar(bool servidor, string sql, params object[] nomesValores)
