@@ -49,6 +49,9 @@ CREATE OR REPLACE FUNCTION public.dateadd(text, numeric, timestamp) RETURNS time
     WHEN 'hour' THEN $3 + trunc($2) * interval '1 hour' WHEN 'minute' THEN $3 + trunc($2) * interval '1 minute'
     WHEN 'second' THEN $3 + trunc($2) * interval '1 second' WHEN 'millisecond' THEN $3 + trunc($2) * interval '1 millisecond'
     ELSE $3 + trunc($2) * interval '1 day' END $$;
+-- a number as the date counts days from 1900-01-01 (DATEADD(minute, n, 0)), as SQL Server takes it
+CREATE OR REPLACE FUNCTION public.dateadd(text, numeric, numeric) RETURNS timestamp LANGUAGE sql IMMUTABLE AS
+  'SELECT public.dateadd($1, $2, timestamp ''1900-01-01'' + $3 * interval ''1 day'')';
 CREATE OR REPLACE FUNCTION public.datediff(text, timestamp, timestamp) RETURNS integer LANGUAGE sql IMMUTABLE AS $$
   SELECT CASE public.tsql_part($1)
     WHEN 'year' THEN (extract(year FROM $3) - extract(year FROM $2))::integer

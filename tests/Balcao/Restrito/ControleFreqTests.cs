@@ -46,5 +46,41 @@ namespace Tests.Balcao.Restrito
             Assert.Equal(480, corrigido.Horas);
             Assert.Equal(1, corrigido.Conf);
         }
+
+        [Fact]
+        public void The_timesheet_print_shows_each_checked_day_with_its_overtime_as_hours_and_minutes()
+        {
+            int funcionario = EvveTia.BancoEvveTia.NovoCodigo();
+            DateTime dia = new DateTime(2002, 1, 1).AddDays(funcionario % 4000);
+            Telas.Executar("IF NOT EXISTS (SELECT 1 FROM DETNEW..EmpresaNf WHERE CodEmpresa = 1) INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial, NomeFant) VALUES (1, 'FARMACIA LOJA 1', 'LOJA 1')");
+            Telas.Executar("INSERT INTO DETNEW..Funcionario (CodFuncionario, CodEmpresa, Nome, CPF, HoraEnt, HoraSai, Intervalo, Local, Status) VALUES (@F, 1, @Nome, @F, '08:00', '17:00', 1, 1, 0)", "@F", funcionario, "@Nome", "ZE " + funcionario);
+            Telas.Executar("INSERT INTO Historico..ControlePonto (CodFuncionario, Data, Entrada, SaidaAlm, RetAlm, Saida, Loja, MtvFalta, Conf) VALUES (@F, @Dia, '08:00', '12:00', '13:00', '18:15', 1, 0, 1)", "@F", funcionario, "@Dia", dia);
+            // The sheet's header names the store's city.
+            Telas.Executar("IF NOT EXISTS (SELECT 1 FROM DETNEW..Cidades WHERE CodMunicipio = 3550308) INSERT INTO DETNEW..Cidades (CodMunicipio, Nome, UF) VALUES (3550308, 'SAO PAULO', 'SP')");
+            Telas.Executar("UPDATE DETNEW..EmpresaNf SET CodCidade = 3550308 WHERE CodEmpresa = 1 AND CodCidade IS NULL");
+
+            System.Data.DataTable folha = null;
+            using (new Atendente())
+            using (var fechar = new System.Windows.Forms.Timer { Interval = 50 })
+            using (var tela = new FrmControleFreq { Tipo = "A" })
+            {
+                fechar.Tick += (s, e) =>
+                {
+                    var previa = System.Windows.Forms.Application.OpenForms.OfType<global::SelroVia._FormsReport.frmViewReport>().FirstOrDefault();
+                    if (previa == null) return;
+                    folha = (System.Data.DataTable)previa.DgcConsulta.DataSource;
+                    previa.Close();
+                };
+                fechar.Start();
+                tela.Show();
+                tela.dtDataIni.DateTime = dia;
+                tela.DtDataFim.DateTime = dia;
+                var funcionarios = Telas.Campo<LookUpEdit>(tela, "cmbFuncionario");
+                funcionarios.ItemIndex = ((System.Collections.Generic.List<global::EvveTia.Classes.Geral.Funcionario>)funcionarios.Properties.DataSource).FindIndex(f => f.CodFuncionario == funcionario);
+                Telas.Campo<DevComponents.DotNetBar.ButtonX>(tela, "buttonX2").PerformClick();
+            }
+            var linha = folha.Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal("01:15", Convert.ToString(linha["horasExtrasMin"]).Trim());
+        }
     }
 }
