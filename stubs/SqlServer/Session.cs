@@ -394,7 +394,9 @@ partial class Session : IDisposable
                 "22012" => 8134, "22001" => 8152, "22P02" or "22007" or "22008" => 245, "42601" => 102, "40P01" => 1205,
                 _ => 50000
             };
-            string quoted = System.Text.RegularExpressions.Regex.Match(p.MessageText, "\"([^\"]*)\"").Groups[1].Value;
+            // PostgreSQL quotes the name, or (a column named with its table) gives it as table.column
+            var name = System.Text.RegularExpressions.Regex.Match(p.MessageText, "\"([^\"]*)\"|column \\w+\\.(\\w+)");
+            string quoted = name.Groups[1].Success ? name.Groups[1].Value : name.Groups[2].Value;
             string message = n switch
             {
                 208 => $"Invalid object name '{quoted}'.",

@@ -110,7 +110,7 @@ namespace Balcao.Restrito
                                 + "         UNION ALL "
                                 + "  select Loja_Est,CodProd_Est,SUM(Quantidade_Est),0 from SNGPC..Prod_Estoque where loja_est =" + Geral.Loja + " group by Loja_Est,CodProd_Est "
                                 + "      ) as Est "
-                                + " inner join Produto on Produto.codproduto = Est.CodProduto "
+                                + " inner join DETNEW..Produto on Produto.codproduto = Est.CodProduto "
                                 + "   where Produto.MedControlado='N' and Quantidade <0                        "
                                 + "   order by Produto.DescricaoProduto ";
                 } 

@@ -17,12 +17,16 @@ namespace Tests.Balcao.Restrito
             ProdEstoque.AlterarQuant(negativo, 1, -3);
             string gerente = Telas.NovoUsuario("G");
 
+            string conexao = global::EvveTia.Classes.AcessoDados.DAL.StringConnection;
             using (new Atendente(gerente + ":12"))
             using (var tela = new FrmOrganizaEstoque())
             {
                 tela.Show();
                 Telas.Campo<RadioButton>(tela, "rbop1").Checked = true;
-                Telas.Campo<ToolStripButton>(tela, "tolGerar").PerformClick();
+                // The counter's own catalog, as its start sets it.
+                global::EvveTia.Classes.AcessoDados.DAL.StringConnection = "Data Source=127.0.0.1,1433;User ID=sa;Password=sa;Initial Catalog=soldarenNEW";
+                try { Telas.Campo<ToolStripButton>(tela, "tolGerar").PerformClick(); }
+                finally { global::EvveTia.Classes.AcessoDados.DAL.StringConnection = conexao; }
                 var grade = Telas.Campo<GridEX>(tela, "dgBalanco");
                 var linha = grade.GetRows().Single(r => ((global::EvveTia.Classes.Geral.Transferencia)r.DataRow).CodProduto == negativo);
                 Assert.Equal(-3, ((global::EvveTia.Classes.Geral.Transferencia)linha.DataRow).Quantidade);
