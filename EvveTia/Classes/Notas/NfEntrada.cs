@@ -348,12 +348,12 @@ namespace EvveTia.Classes.Notas
         }
 
         /// <summary>
-        /// Grava a quantidade e a validade do lote informado do item.
+        /// Grava a quantidade, a validade e a conferência (Ok) do lote informado do item.
         /// </summary>
         public static void UpdateLoteProdNF(NfEntradaProdLotes lote, string numLote)
         {
-            DAL.ExecuteNonQuery(ProdutoSql.Comando("UPDATE DETNEW..NfEntradaProdLotes SET QuantLote = @QuantLote, DataValidade = @DataValidade WHERE CodEmpresa = @CodEmpresa AND NumLanc = @NumLanc AND SeqItem = @SeqItem AND NumLote = @NumLote",
-                "@QuantLote", lote.QuantLote, "@DataValidade", lote.DataValidade, "@CodEmpresa", lote.CodEmpresa, "@NumLanc", lote.NumLanc, "@SeqItem", lote.SeqItem, "@NumLote", numLote ?? string.Empty));
+            DAL.ExecuteNonQuery(ProdutoSql.Comando("UPDATE DETNEW..NfEntradaProdLotes SET QuantLote = @QuantLote, DataValidade = @DataValidade, Ok = @Ok WHERE CodEmpresa = @CodEmpresa AND NumLanc = @NumLanc AND SeqItem = @SeqItem AND NumLote = @NumLote",
+                "@QuantLote", lote.QuantLote, "@DataValidade", lote.DataValidade, "@Ok", lote.Ok, "@CodEmpresa", lote.CodEmpresa, "@NumLanc", lote.NumLanc, "@SeqItem", lote.SeqItem, "@NumLote", numLote ?? string.Empty));
         }
 
         public static void DeleteLotesProdNF(NfEntradaCab cab)

@@ -44,6 +44,35 @@ namespace Tests.Balcao.Notas
         }
 
         [Fact]
+        public void A_controlled_item_is_received_once_its_lot_is_typed_at_the_check()
+        {
+            using var banco = new NotasBanco();
+            NotasBanco.Executar("UPDATE DETNEW..Produto SET MedControlado = 'S' WHERE CodProduto = @Cod", "@Cod", banco.CodProduto);
+            string chave = banco.NotaImportada(2);
+
+            using (var tela = new FrmNfConferencia(chave))
+            using (var atendente = new Atendente()
+                .Quando<frmNFIncluirLotesProd>(lote =>
+                {
+                    Campo<Control>(lote, "txtNumLote").Text = "L77";
+                    Campo<Control>(lote, "txtQuantLote").Text = "2";
+                    lote.txtDataValidade.DateTime = System.DateTime.Today.AddYears(2);
+                    typeof(frmNFIncluirLotesProd).GetMethod("btnGravar_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lote, new object[] { null, System.EventArgs.Empty });
+                    lote.Close();
+                })
+                .Quando<global::EvveTia.frmNFLotesProduto>(lotes => lotes.Close()))
+            {
+                tela.Show();
+                Bipar(tela, banco.CodBarra, 2);
+                Campo<ButtonItem>(tela, "btnGravarNota").RaiseClick();
+                Assert.Contains("LOTE GRAVADO COM SUCESSO !!!", atendente.Mensagens);
+                Campo<ButtonItem>(tela, "btnGravarNota").RaiseClick();
+                Assert.Contains(atendente.Mensagens, m => m.ToUpperInvariant().StartsWith("CONFERÊNCIA GRAVADA COM SUCESSO"));
+            }
+            Assert.Equal("F", NfEntradaCab.GetFindNFe(chave).ConfStatus);
+        }
+
+        [Fact]
         public void A_barcode_that_is_not_on_the_invoice_is_refused_and_counts_nothing()
         {
             using var banco = new NotasBanco();
