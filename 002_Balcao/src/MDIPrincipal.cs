@@ -43,7 +43,7 @@ namespace Balcao
                 case 10: return "Balcao.frmNFDevCliente";
                 case 11: return "Balcao.Balcao.FrmAjustesEstoque";
                 case 12: return "Balcao.Restrito.FrmBalanco";
-                case 13: return "Balcao.Restrito.FrmFechamentoOperador";
+                case 13: return "Balcao.Restrito.FrmFechamentoOperadorNovo";
                 case 14: return "Balcao.Restrito.FrmInvSNGPC";
                 case 15:
                     var siteSN = new System.Diagnostics.ProcessStartInfo(Geral.WsSn.Url.ToUpper().Replace("/WS/WSSNGPC.ASMX", "/DEFAULT.ASPX"));

@@ -27,7 +27,10 @@ namespace Tests.Balcao.Restrito
             Telas.Executar("INSERT INTO DETNEW..ConfigPermissao (Tela, Funcao, Nivel) VALUES ('FECHAMENTOCAIXA', 'CONFIRMAR', 'G,A')");
             string gerente = Telas.NovoUsuario("G");
 
-            using (var tela = new FrmFechamentoOperadorNovo())
+            // The Restrito ribbon's item 13, as MDIPrincipal.AbrirTela opens it.
+            var principal = (global::Balcao.MDIPrincipal)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(global::Balcao.MDIPrincipal));
+            string nome = (string)typeof(global::Balcao.MDIPrincipal).GetMethod("RetornaTela", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(principal, new object[] { 13 });
+            using (var tela = (FrmFechamentoOperadorNovo)global::Balcao.Geral.AbrirForm(nome))
             using (var atendente = new Atendente(gerente + ":12"))
             {
                 tela.Show();
