@@ -510,7 +510,8 @@ CREATE TABLE NfSaidaProdLotes (
     CodBarra varchar(20) NULL,
     CodProdFornec varchar(60) NULL,
     DataFabr datetime NULL,
-    DataValidade datetime NULL
+    DataValidade datetime NULL,
+    Ok bit NULL
 )
 GO
 CREATE TABLE PREVENDA (

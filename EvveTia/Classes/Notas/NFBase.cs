@@ -171,7 +171,7 @@ namespace EvveTia.Classes.Notas
         public string DescricaoProduto { get; set; }
         [Coluna(NAO_MAPEADA = true)]
         public float PrecoMaximo { get; set; }
-        /// <summary>Lote conferido (gravado em DETNEW..NfEntradaProdLotes.Ok).</summary>
+        /// <summary>Lote conferido (coluna Ok das tabelas de lotes).</summary>
         public bool Ok { get; set; }
         [Coluna(NAO_MAPEADA = true)]
         public string MedControlado { get; set; }
