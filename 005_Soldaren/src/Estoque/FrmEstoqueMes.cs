@@ -124,7 +124,7 @@ namespace Soldaren.Estoque
                         " WHERE (Quantidade * Valor) > " + DifValor.ToString("F").Replace(",", ".") + " ORDER BY Quantidade  ")));
                 if (!String.IsNullOrEmpty(CodProduto))
                 {
-                    sSql = "update Historico..tmpEstoqueMes set Valor = cast(((Valor * Quantidade)  " + (DifValor > 0 ? "+" : "") + " " + DifValor.ToString("F").Replace(",", ".") + ")/Quantidade) as Numeric(18,2) ) " +
+                    sSql = "update Historico..tmpEstoqueMes set Valor = cast(((Valor * Quantidade)  " + (DifValor > 0 ? "+" : "") + " " + DifValor.ToString("F").Replace(",", ".") + ")/Quantidade as Numeric(18,2) ) " +
                             " where  CodEmpresa =" + iEmpresa + " AND CodProduto =" + CodProduto;
                     DAL.ExecuteNonQuerySR(CommandSql.Select(sSql));
                 }

@@ -82,7 +82,7 @@ namespace WebSNGPC.TelasRel
                         "\t\t" +
                         " \t)as st" +
                         " \twhere quant >1" +
-                        "  )" +
+                        "  " +
                         "  ) as Movs" +
                         "  on RECEITAS.Loja_Rec = Movs.Loja_rec" +
                         " and Receitas.Numero_Rec = Movs.Numero_Rec" +
