@@ -1,31 +1,30 @@
 -- EvveTia core: the sale lines that a customer's purchase history reads; 011 NFCe.Classes also
 -- writes the legacy cupom rows of each NFC-e sale here.
 CREATE TABLE CupomFiscal (
-    CodEmpresa_cf int NOT NULL,
-    NroCupom_cf int NOT NULL,
-    Sequencia_cf int NOT NULL,
-    PreVenda_cf int NULL,
-    DataHora_cf datetime NULL,
-    Cliente_cf int NULL,
-    Status_cf char(1) NULL,
-    CodProduto_cf bigint NULL,
-    Quantidade_cf float NULL,
-    PrecoTotal_cf float NULL,
     NroEcf_cf varchar(20) NULL,
+    NroCupom_cf int NOT NULL,
     NroCcf_cf int NULL,
+    Sequencia_cf int NOT NULL,
     NroOperador_cf int NULL,
     NroVendedor_cf int NULL,
+    CodProduto_cf bigint NULL,
+    Quantidade_cf float NULL,
     PrecoUnitario_cf float NULL,
     Desconto_cf float NULL,
+    PrecoTotal_cf float NULL,
+    DataHora_cf datetime NULL,
     Tributacao_cf varchar(10) NULL,
     Aliquota_cf float NULL,
+    Cliente_cf int NULL,
+    Status_cf char(1) NOT NULL,
+    CodEmpresa_cf int NOT NULL,
     TipoPreco_cf int NULL,
+    PreVenda_cf int NULL,
     Gerente_cf varchar(20) NULL,
     PrecoCad_cf float NULL,
     CodPrecificacao_cf int NULL,
-    PRIMARY KEY (CodEmpresa_cf, NroCupom_cf, Sequencia_cf)
-)
-GO
+    PRIMARY KEY (CodEmpresa_cf, NroCupom_cf, Sequencia_cf, Status_cf)
+)GO
 CREATE TABLE CupomFormaPagto (
     NroEcf_cfp varchar(20),
     NroCupom_cfp int,
@@ -235,7 +234,9 @@ CREATE TABLE Entregas (
     Endereco_ent varchar(120),
     Telefone_ent varchar(20),
     DataDesp_ent datetime,
-    DataRec_ent datetime
+    DataRec_ent datetime,
+    Troco numeric(15,2),
+    Agrupador_ent int
 )
 GO
 CREATE TABLE SefazUFs (
@@ -323,6 +324,13 @@ CREATE TABLE PDV_RetornoPreVendas (
     Status char(1) NOT NULL
 )
 GO
+-- The pre-sales that a slave till (W_PDVESCRAVO) takes from the counter: F to issue, N not.
+CREATE TABLE PDVESC (
+    CodEmpresa int NOT NULL,
+    NumPrevenda bigint NOT NULL,
+    Status char(1) NULL
+)
+GO
 -- Farmácia Popular authorisations taken at the till for a pre-sale, until the coupon is printed.
 CREATE TABLE PDV_FarmaPopAutorizacao (
     NumPrevenda bigint NOT NULL,
@@ -335,6 +343,8 @@ GO
 CREATE TABLE LogCaixa (
     CodEmpresa_Lc int NOT NULL,
     Numero_Lc int NOT NULL,
+    NroTerminal_Lc varchar(20) NULL,
+    NroOperador_Lc int NULL,
     DataHora_Lc datetime NULL,
     Col1_Lc varbinary(256) NULL,
     Col2_Lc varbinary(256) NULL,
@@ -349,9 +359,20 @@ GO
 CREATE TABLE LogCaixaSoldaren (
     CodEmpresa_Lcf int NOT NULL,
     Numero_Lcf int NOT NULL,
+    NroTerminal_Lcf varchar(20) NULL,
     DataHora_Lcf datetime NULL,
     Col1_Lcf varbinary(256) NULL,
+    Col2_Lcf varbinary(256) NULL,
     Col3_Lcf varbinary(256) NULL
+)
+GO
+-- The same payment lines of the deliveries' own till (020 FrmEntregas' transfer between operators).
+CREATE TABLE LogCaixaDet (
+    CodEmpresa_Lcf int NOT NULL,
+    Numero_Lcf int NOT NULL,
+    NroTerminal_Lcf varchar(20) NULL,
+    Col1_Lcf varbinary(256) NULL,
+    Col2_Lcf varbinary(256) NULL
 )
 GO
 -- 002 Restrito, fechamento de caixa: os operadores, a marca de caixa fechado, as recargas de

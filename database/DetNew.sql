@@ -54,7 +54,8 @@ CREATE TABLE EmpresaNf (
     CodFaixaImendes int NULL,
     SiglaRegimeEspecial varchar(10) NULL,
     TipoRegEmp varchar(10) NULL,
-    NFeDestUltNSU varchar(15) NULL
+    NFeDestUltNSU varchar(15) NULL,
+    CustoOperacional decimal(15,2) NULL
 )
 GO
 INSERT INTO EmpresaNf (CodEmpresa, RazaoSocial, Cnpj) VALUES (1, 'LOJA 1', '12345678000195')
@@ -183,6 +184,36 @@ CREATE TABLE Enumeradores (
     Descricao varchar(100) NULL,
     PRIMARY KEY (Numero, CodEnum)
 )
+GO
+-- The SNGPC lists that the prescription and controlled-product screens read (WsSNGPC BuscaEnumGeral):
+-- 1 prescription type, 3 prescriber's council, 6 buyer's document, 8 its issuer, 9 sex, 10 age unit;
+-- the codes are those of ANVISA's SNGPC file (009 xmlMS.SNGPC).
+INSERT INTO Enumeradores (Numero, CodEnum, Descricao) VALUES
+    (1, '1', 'RECEITA DE CONTROLE ESPECIAL EM 2 VIAS'),
+    (1, '2', 'NOTIFICACAO DE RECEITA B'),
+    (1, '3', 'NOTIFICACAO DE RECEITA ESPECIAL'),
+    (1, '4', 'NOTIFICACAO DE RECEITA A'),
+    (1, '5', 'RECEITA ANTIMICROBIANO EM 2 VIAS'),
+    (3, 'CRM', 'CRM'),
+    (3, 'CRMV', 'CRMV'),
+    (3, 'CRO', 'CRO'),
+    (3, 'COREN', 'COREN'),
+    (3, 'CRF', 'CRF'),
+    (6, '1', 'CARTEIRA DE REGISTRO PROFISSIONAL'),
+    (6, '2', 'CARTEIRA DE IDENTIDADE'),
+    (8, 'CRA', 'CRA'), (8, 'CRE', 'CRE'), (8, 'CREA', 'CREA'), (8, 'CRF', 'CRF'), (8, 'DGPC', 'DGPC'), (8, 'DPF', 'DPF'),
+    (8, 'IDAMP', 'IDAMP'), (8, 'IFP', 'IFP'), (8, 'IN', 'IN'), (8, 'JUNTA', 'JUNTA'), (8, 'MAER', 'MAER'), (8, 'MEX', 'MEX'),
+    (8, 'MM', 'MM'), (8, 'OAB', 'OAB'), (8, 'SEJSP', 'SEJSP'), (8, 'SES', 'SES'), (8, 'SESP', 'SESP'), (8, 'SJS', 'SJS'),
+    (8, 'SJTC', 'SJTC'), (8, 'SSIPT', 'SSIPT'), (8, 'SSP', 'SSP'), (8, 'VACIV', 'VACIV'), (8, 'VAMEN', 'VAMEN'), (8, 'PM', 'PM'),
+    (8, 'ITB', 'ITB'), (8, 'CRM', 'CRM'), (8, 'CBM', 'CBM'), (8, 'DIC', 'DIC'), (8, 'CFP', 'CFP'), (8, 'CRO', 'CRO'),
+    (8, 'COREN', 'COREN'), (8, 'CFN', 'CFN'), (8, 'MRE', 'MRE'), (8, 'CRCI', 'CRCI'), (8, 'CRB', 'CRB'), (8, 'CRN', 'CRN'),
+    (8, 'CFE', 'CFE'), (8, 'CRC', 'CRC'), (8, 'CRP', 'CRP'), (8, 'CRQ', 'CRQ'), (8, 'ANVISA', 'ANVISA'), (8, 'GOVEST', 'GOVEST'),
+    (8, 'PREF', 'PREF'), (8, 'CRBM', 'CRBM'), (8, 'IPF', 'IPF'), (8, 'CREFITO', 'CREFITO'), (8, 'CRMV', 'CRMV'), (8, 'MTE', 'MTE'),
+    (8, 'CRFA', 'CRFA'), (8, 'CORECON', 'CORECON'), (8, 'SDS', 'SDS'), (8, 'SRF', 'SRF'),
+    (9, '1', 'MASCULINO'),
+    (9, '2', 'FEMININO'),
+    (10, '1', 'ANOS'),
+    (10, '2', 'MESES')
 GO
 CREATE TABLE Funcionario (
     CodFuncionario int NOT NULL PRIMARY KEY,
@@ -1055,6 +1086,33 @@ CREATE TABLE Pe_Retornos (
     DataEnvio_Pret datetime NULL
 )
 GO
+-- A distributor's catalogue (its code, the barcode and name of each product; 005 FrmPedidos) and the
+-- store's suggested orders with their items (002 FrmCritica).
+CREATE TABLE ItensDist (
+    CodDist int NOT NULL,
+    CodProduto varchar(20) NOT NULL,
+    CodBarra varchar(20) NULL,
+    DescricaoProduto varchar(100) NULL,
+    Laboratorio varchar(60) NULL,
+    PRIMARY KEY (CodDist, CodProduto)
+)
+GO
+CREATE TABLE PedidoCabecalho (
+    CodEmpresa int NOT NULL,
+    NumPedido int NOT NULL,
+    DataSugestao datetime NULL,
+    PRIMARY KEY (CodEmpresa, NumPedido)
+)
+GO
+CREATE TABLE PedidoItens (
+    CodEmpresa int NOT NULL,
+    NumPedido int NOT NULL,
+    CodProduto bigint NOT NULL,
+    QuantPend int NULL,
+    PLista float NULL,
+    PRIMARY KEY (CodEmpresa, NumPedido, CodProduto)
+)
+GO
 -- 001 FarmaciasApp offers screen: the offers sent to the marketplace, one row per product.
 CREATE TABLE OfertasFarmaciasApp (
     CodProduto bigint NOT NULL PRIMARY KEY,
@@ -1174,6 +1232,15 @@ CREATE TABLE TEMPGERAL (
     Valor2 varchar(100) NULL,
     Valor3 varchar(100) NULL,
     Valor4 varchar(100) NULL
+)
+GO
+-- Work rows of 002 Restrito: FrmOrganizaEstoque's last count per product (Chave, Chavedata, Chave3)
+-- and FrmBalanco's collector file (code or barcode in Chave2, quantity in Chave3).
+CREATE TABLE Temp (
+    Chave bigint NULL,
+    Chavedata datetime NULL,
+    Chave2 varchar(50) NULL,
+    Chave3 int NULL
 )
 GO
 -- 002 Balcao pre-sale: temporary unblock of an agreement member's limit for one pre-sale.
@@ -1442,7 +1509,8 @@ CREATE TABLE AbcFarma (
     MED_DES varchar(100) NULL,
     MED_REGIMS varchar(20) NULL,
     MED_PLA18 decimal(15,2) NULL,
-    MED_PCO18 decimal(15,2) NULL
+    MED_PCO18 decimal(15,2) NULL,
+    MED_APR varchar(100) NULL
 )
 GO
 CREATE TABLE RecImsCab (

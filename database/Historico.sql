@@ -232,3 +232,43 @@ CREATE TABLE ExcessoesConvenio (
     CodConvenio int NOT NULL PRIMARY KEY
 )
 GO
+-- 005 FrmEstoqueMes: each store's stock per product at the close of a period.
+CREATE TABLE ProdEstoqueMes (
+    CodEmpresa int NOT NULL,
+    CodProduto bigint NOT NULL,
+    Periodo datetime NOT NULL,
+    Quantidade int NULL,
+    PRIMARY KEY (CodEmpresa, CodProduto, Periodo)
+)
+GO
+-- 002 Compartilha/FrmLoginRemoto: a store's requests for a manager's approval (P pending, A approved,
+-- N refused) and who answered.
+CREATE TABLE SolicitaLiberacao (
+    Id int NOT NULL,
+    CodEmpresa int NOT NULL,
+    Tela varchar(100) NULL,
+    Funcao varchar(100) NULL,
+    Obs varchar(max) NULL,
+    Status char(1) NULL,
+    UsrResponsavel varchar(30) NULL,
+    TipoUsr varchar(10) NULL,
+    PRIMARY KEY (Id, CodEmpresa)
+)
+GO
+-- Televendas' follow-ups of a person (002 FrmCadPessoa moves them when the person is renumbered).
+CREATE TABLE FOLLOWUP (
+    CODFOLLOW int NOT NULL PRIMARY KEY,
+    CODPESSOA int NULL
+)
+GO
+-- 002 FrmJustificarDesc: the reason given for a discount, by the pre-sale's Guid until it is numbered.
+CREATE TABLE PrevendaJustDesc (
+    CodEmpresa int NOT NULL,
+    NumPrevenda int NULL,
+    CodProduto bigint NULL,
+    CodJust int NULL,
+    Preco decimal(15,2) NULL,
+    Obs varchar(max) NULL,
+    Guid varchar(40) NULL
+)
+GO

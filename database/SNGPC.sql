@@ -30,7 +30,8 @@ CREATE TABLE Receitas (
     CIDPac_Rec varchar(20) NULL,
     Confirm_Rec tinyint NULL,
     Telefone_Rec varchar(20) NULL,
-    Vendedor_Rec int NULL
+    Vendedor_Rec int NULL,
+    CodVendedor_Rec int NULL
 );
 
 CREATE TABLE Prescritores (
@@ -101,8 +102,8 @@ CREATE TABLE Inventario (
 
 CREATE TABLE InventarioControle (
     Loja_IC int NOT NULL,
-    Numero_IC int NOT NULL,
-    Idd_Ctr int NULL
+    NumeroInventario_IC int NOT NULL,
+    IdEnvio_IC int NULL
 );
 
 CREATE TABLE Prod_Estoque (
@@ -153,4 +154,13 @@ INSERT INTO Usuarios (Login_Usr, Senha_Usr, Loja_Usr) VALUES ('admin', 'D0-33-E2
 CREATE TABLE Prod_CadAnvisa (
     MsProd_anv varchar(13) NOT NULL,
     ClasseTer_anv tinyint NULL
+);
+
+-- ANVISA's stock of the store's controlled products (016 InventarioDao): registry number, batch and
+-- quantity; Loja_EstA takes the matching product's code.
+CREATE TABLE Prod_Estoque_ANVISA (
+    Loja_EstA bigint NULL,
+    MsProd_EstA varchar(13) NULL,
+    Lote_EstA varchar(30) NULL,
+    Quantidade_EstA int NULL
 );

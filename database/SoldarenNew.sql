@@ -1,77 +1,67 @@
--- SoldarenNew: the administrative program's database.
+-- SoldarenNew: the administrative program's database. The programs connect to it (Initial
+-- Catalog=soldarenNEW) and name the store's tables with or without it; each of those is a view over
+-- DETNEW's table, the same rows. ConfigGeral is its own (DalviZa's GravarConfigGeral).
 CREATE TABLE ConfigGeral (
     Chave_Cfg varchar(100) NOT NULL PRIMARY KEY,
     Valor_Cfg varchar(max) NULL
 )
 GO
 -- 001 FarmaciasApp offers screen: the store's products, prices, stock, line and pricing group.
-CREATE TABLE Produto (
-    CodProduto bigint NOT NULL PRIMARY KEY,
-    DescricaoProduto varchar(100) NULL,
-    CodBarra varchar(20) NULL,
-    CodLinha int NULL,
-    Status char(1) NULL,
-    EmbVendaQtd int NULL,
-    PagaComissao int NULL
-)
+CREATE VIEW Produto AS SELECT * FROM DETNEW..Produto
 GO
-CREATE TABLE ProdPreco (
-    CodEmpresa int NOT NULL,
-    CodProduto bigint NOT NULL,
-    PrecoCusto real NULL,
-    PrecoFabrica real NULL,
-    PrecoVenda real NULL,
-    PrecoVenda2 real NULL,
-    PrecoVenda3 real NULL,
-    PrecoVenda4 real NULL,
-    PrecoMaximo decimal(15,2) NULL,
-    PrecoPromocao real NULL,
-    DataValPromocao datetime NULL,
-    PRIMARY KEY (CodEmpresa, CodProduto)
-)
+CREATE VIEW ProdPreco AS SELECT * FROM DETNEW..ProdPreco
 GO
-CREATE TABLE ProdEstoque (
-    CodProduto bigint NOT NULL,
-    CodEmpresa int NOT NULL,
-    Quantidade int NULL,
-    PRIMARY KEY (CodProduto, CodEmpresa)
-)
+CREATE VIEW ProdEstoque AS SELECT * FROM DETNEW..ProdEstoque
 GO
-CREATE TABLE ProdLoja (
-    CodProduto bigint NOT NULL,
-    CodEmpresa int NOT NULL,
-    CodPrecificacao int NULL,
-    PRIMARY KEY (CodProduto, CodEmpresa)
-)
+CREATE VIEW ProdLoja AS SELECT * FROM DETNEW..ProdLoja
 GO
-CREATE TABLE ProdLinha (
-    CodLinha int NOT NULL PRIMARY KEY,
-    Descricao varchar(100) NULL
-)
+CREATE VIEW ProdLinha AS SELECT * FROM DETNEW..ProdLinha
 GO
-CREATE TABLE ProdPrecificacao (
-    CodPrecificacao int NOT NULL PRIMARY KEY,
-    DescricaoPrecificacao varchar(100) NULL
-)
+CREATE VIEW ProdPrecificacao AS SELECT * FROM DETNEW..ProdPrecificacao
 GO
 -- 004 dashboards: the stores, the sellers and the pre-sales sold through a PBM programme.
-CREATE TABLE EmpresaNf (
-    CodEmpresa int NOT NULL PRIMARY KEY,
-    RazaoSocial varchar(100) NULL
-)
+CREATE VIEW EmpresaNf AS SELECT * FROM DETNEW..EmpresaNf
 GO
-CREATE TABLE Vendedor (
-    CodVendedor int NOT NULL,
-    CodEmpresa int NOT NULL,
-    NomeVendedor varchar(60) NULL,
-    Status int NULL,
-    PRIMARY KEY (CodVendedor, CodEmpresa)
-)
+CREATE VIEW Vendedor AS SELECT * FROM DETNEW..Vendedor
 GO
-CREATE TABLE PreVendaPBM (
-    CodEmpresa int NOT NULL,
-    NumPrevenda int NOT NULL,
-    CodPrograma int NULL,
-    PRIMARY KEY (CodEmpresa, NumPrevenda)
-)
+CREATE VIEW PreVendaPBM AS SELECT * FROM DETNEW..PreVendaPBM
+GO
+-- The store's tables that 002, 005, 007, 018, 011 and SelroVia name without a database.
+CREATE VIEW Usuario AS SELECT * FROM DETNEW..Usuario
+GO
+CREATE VIEW Cidades AS SELECT * FROM DETNEW..Cidades
+GO
+CREATE VIEW Pessoa AS SELECT * FROM DETNEW..Pessoa
+GO
+CREATE VIEW Transferencia AS SELECT * FROM DETNEW..Transferencia
+GO
+CREATE VIEW PedidoRetornos AS SELECT * FROM DETNEW..PedidoRetornos
+GO
+CREATE VIEW PedidoCabecalho AS SELECT * FROM DETNEW..PedidoCabecalho
+GO
+CREATE VIEW PedidoItens AS SELECT * FROM DETNEW..PedidoItens
+GO
+CREATE VIEW ItensDist AS SELECT * FROM DETNEW..ItensDist
+GO
+CREATE VIEW Temp AS SELECT * FROM DETNEW..Temp
+GO
+CREATE VIEW ProdCodBarra AS SELECT * FROM DETNEW..ProdCodBarra
+GO
+CREATE VIEW ProdFabricante AS SELECT * FROM DETNEW..ProdFabricante
+GO
+CREATE VIEW ProdPrincipioAtivo AS SELECT * FROM DETNEW..ProdPrincipioAtivo
+GO
+CREATE VIEW ProdTributacao AS SELECT * FROM DETNEW..ProdTributacao
+GO
+CREATE VIEW ReportView AS SELECT * FROM DETNEW..ReportView
+GO
+CREATE VIEW Pe_Distribuidores AS SELECT * FROM DETNEW..Pe_Distribuidores
+GO
+CREATE VIEW Pe_ItensPedido AS SELECT * FROM DETNEW..Pe_ItensPedido
+GO
+CREATE VIEW Pe_RetItensPedido AS SELECT * FROM DETNEW..Pe_RetItensPedido
+GO
+CREATE VIEW Pe_Retornos AS SELECT * FROM DETNEW..Pe_Retornos
+GO
+CREATE VIEW Pe_RetTemp AS SELECT * FROM DETNEW..Pe_RetTemp
 GO

@@ -51,7 +51,7 @@ namespace Tests.ApiFarmaciasApp
             {
                 Executar("INSERT INTO SoldarenNew..Produto (CodProduto, DescricaoProduto, CodBarra, CodLinha, Status) VALUES (@p0, @p1, @p2, 71, 'A')", codigo, "PRODUTO " + codigo, barras);
                 Executar("INSERT INTO SoldarenNew..ProdPreco (CodEmpresa, CodProduto, PrecoCusto, PrecoFabrica, PrecoVenda, PrecoMaximo) VALUES (@p0, @p1, 8, 10, 12.5, 15)", Loja, codigo);
-                Executar("INSERT INTO SoldarenNew..ProdEstoque (CodProduto, CodEmpresa, Quantidade) VALUES (@p0, @p1, 4)", codigo, Loja);
+                Executar("INSERT INTO SoldarenNew..ProdEstoque (CodProduto, CodEmpresa, Lote, Quantidade) VALUES (@p0, @p1, '', 4)", codigo, Loja);
                 Executar("INSERT INTO SoldarenNew..ProdLoja (CodProduto, CodEmpresa, CodPrecificacao) VALUES (@p0, @p1, 71)", codigo, Loja);
             }
         }

@@ -30,7 +30,6 @@ namespace Tests.Balcao
             Telas.Executar("INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial, NomeFant, Cnpj) VALUES (@E, 'FARMACIA COMISSAO LTDA', 'FARMACIA COMISSAO', '11222333000181')", "@E", loja);
             Telas.Executar("INSERT INTO DETNEW..Vendedor (CodVendedor, CodEmpresa, NomeVendedor, CodGrupoComissao, Status) VALUES (@V, @E, 'VENDEDOR COMISSAO', @G, 1)", "@V", vendedor, "@E", loja, "@G", precificacao);
             Telas.Executar("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, Status, PagaComissao) VALUES (@P, 'DIPIRONA 500MG', 'A', 1)", "@P", produto);
-            Telas.Executar("INSERT INTO SoldarenNEW..Produto (CodProduto, DescricaoProduto, Status, PagaComissao) VALUES (@P, 'DIPIRONA 500MG', 'A', 1)", "@P", produto);
             Telas.Executar("INSERT INTO DETNEW..ProdPrecificacao (CodPrecificacao, DescricaoPrecificacao, Agrupador, TipoComissao) VALUES (@G, 'GENERICOS', 'G', 0)", "@G", precificacao);
             Telas.Executar("INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa, CodPrecificacao) VALUES (@P, @E, @G)", "@P", produto, "@E", loja, "@G", precificacao);
             Telas.Executar("INSERT INTO DETNEW..ProdPreco (CodEmpresa, CodProduto, PrecoVenda, PrecoCusto, PrecoMaximo) VALUES (@E, @P, 10, 6, 12)", "@E", loja, "@P", produto);

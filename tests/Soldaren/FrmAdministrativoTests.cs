@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Configuration;
 using System.IO;
 using System.Linq;
@@ -136,6 +136,128 @@ namespace Tests.Soldaren
             Assert.Equal("COMANDOS EXECUTADOS.", mensagem);
             Assert.Equal(2m, Ler("SELECT Valor FROM DETNEW..RMD_Diario WHERE Indice = 'ATENDIMENTOS' AND CodEmpresa = " + loja));
             Assert.Equal(60m, Ler("SELECT Valor FROM DETNEW..RMD_Indices WHERE Indice = 'TICKETMEDIO_VENDEDOR' AND CodEmpresa = " + loja + " AND CodVendedor = 7"));
+        }
+
+        [Fact]
+        public void Under_the_soldarenNEW_catalog_the_login_reads_the_users_department()
+        {
+            NoSoldarenNew(adm =>
+            {
+                Assert.True(Campo<bool>(adm, "logado"));
+                Assert.Equal("COMPRAS", Controle.DepartAtual);
+            });
+        }
+
+        [Fact]
+        public void Under_the_soldarenNEW_catalog_receivables_open_from_the_ribbon_with_the_clients_of_a_city()
+        {
+            int codigo = BancoEvveTia.NovoCodigo();
+            Gravar("INSERT INTO DETNEW..Cidades (CodMunicipio, Nome, UF) VALUES (" + codigo + ", 'CIDADE', 'GO'); INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, Cpf, CodCidade) VALUES (" + codigo + ", 'CLIENTE', '12345678901', " + codigo + ")");
+            NoSoldarenNew(adm =>
+            {
+                Clicar(adm, "BtnContaReceber");
+                var tela = adm.MdiChildren.OfType<global::Soldaren.Financeiro.frmContasAReceber>().Single();
+                var clientes = (System.Data.DataTable)Campo<global::Controles.TextFieldSql>(tela, "txtCodCliente").DataSource;
+                Assert.Contains(clientes.Rows.Cast<System.Data.DataRow>(), r => Convert.ToInt32(r["CodPessoa"]) == codigo);
+            });
+        }
+
+        [Fact]
+        public void Under_the_soldarenNEW_catalog_saved_orders_show_the_chosen_distributors_catalogue()
+        {
+            int codigo = BancoEvveTia.NovoCodigo();
+            Gravar("INSERT INTO DETNEW..Distribuidores (Codigo, Nome, CodPessoa) VALUES (" + codigo + ", 'DIST " + codigo + "', " + codigo + ")" +
+                "; INSERT INTO DETNEW..ItensDist (CodDist, CodProduto, CodBarra, DescricaoProduto, Laboratorio) VALUES (" + codigo + ", 'D77', '7891', 'DIPIRONA', 'LAB')");
+            NoSoldarenNew(adm =>
+            {
+                Clicar(adm, "BtnPedidoGravado");
+                var tela = adm.MdiChildren.OfType<global::EvveTiaras.FrmPedidos>().Single();
+                var distribuidoras = Campo<ComboBox>(tela, "cmbDist");
+                distribuidoras.SelectedItem = distribuidoras.Items.Cast<global::EvveTia.Classes.Compras.Distribuidores>().Single(d => d.Codigo == codigo);
+                Campo<ToolStripButton>(tela, "toolStripButton1").PerformClick(); // o painel Transmitir
+                Campo<CheckBox>(tela, "chkExibItensDist").Checked = true;
+                var itens = (System.Data.DataTable)Campo<Janus.Windows.GridEX.GridEX>(tela, "dgItensDist").DataSource;
+                Assert.Equal("D77", itens.Rows.Cast<System.Data.DataRow>().Single()["Codigo"]);
+            });
+        }
+
+        [Fact]
+        public void The_remote_login_lists_the_stores_pending_request_and_a_refusal_closes_it()
+        {
+            int id = BancoEvveTia.NovoCodigo();
+            Gravar("INSERT INTO Historico..SolicitaLiberacao (Id, CodEmpresa, Tela, Funcao, Obs, Status) VALUES (" + id + ", 1, 'PREVENDA', 'DESCONTO', 'ACIMA DO LIMITE', 'P')");
+            NoSoldarenNew(adm =>
+            {
+                Clicar(adm, "btnLoguinRemoto");
+                var tela = adm.MdiChildren.OfType<global::Balcao.Compartilha.FrmLoginRemoto>().Single();
+                var grade = Campo<DataGridView>(tela, "dataGridView1");
+                var linha = grade.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells[0].Value) == id);
+                grade.CurrentCell = linha.Cells[0];
+                Chamar(tela, "dataGridView1_CellDoubleClick", grade, new DataGridViewCellEventArgs(0, linha.Index));
+                Campo<Button>(tela, "btnNegar").PerformClick();
+            });
+            Assert.Equal("N", new DataBaseHelper().ExecuteScalar("SELECT Status FROM Historico..SolicitaLiberacao WHERE Id = " + id));
+        }
+
+        [Fact]
+        public void The_month_stock_scales_the_store_stock_of_the_period_to_the_typed_value()
+        {
+            int loja = BancoEvveTia.NovoCodigo();
+            var periodo = new DateTime(2024, 3, 1);
+            Gravar("INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial, NomeFant) VALUES (" + loja + ", 'LOJA', 'LOJA " + loja + "')" +
+                "; INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto) VALUES (" + loja + ", 'A'), (" + (loja + 1) + ", 'B')" +
+                "; INSERT INTO DETNEW..ProdPreco (CodEmpresa, CodProduto, PrecoFabrica) VALUES (" + loja + ", " + loja + ", 10), (" + loja + ", " + (loja + 1) + ", 5)" +
+                "; SET DATEFORMAT DMY; INSERT INTO Historico..ProdEstoqueMes (CodEmpresa, CodProduto, Periodo, Quantidade) VALUES (" + loja + ", " + loja + ", '01/03/2024', 10), (" + loja + ", " + (loja + 1) + ", '01/03/2024', 4)");
+            decimal total = 0;
+            Ui.Run(() =>
+            {
+                FrmAdministrativo adm = Abrir();
+                Clicar(adm, "BtnEstoqueMes");
+                var tela = adm.MdiChildren.OfType<global::Soldaren.Estoque.FrmEstoqueMes>().Single();
+                var empresa = Campo<DevExpress.XtraEditors.LookUpEdit>(tela, "cmbEmpresa");
+                empresa.ItemIndex = ((System.Collections.Generic.List<global::EvveTia.Classes.Geral.EmpresaNf>)empresa.Properties.DataSource).FindIndex(e => e.CodEmpresa == loja);
+                Campo<DevExpress.XtraEditors.DateEdit>(tela, "txtMes").DateTime = periodo;
+                Campo<DevExpress.XtraEditors.TextEdit>(tela, "txtValor").Text = "100";
+                Campo<DevComponents.DotNetBar.ButtonItem>(tela, "btnGerar").RaiseClick();
+                total = ((System.Data.DataTable)Campo<Janus.Windows.GridEX.GridEX>(tela, "gridConsulta").DataSource).Rows.Cast<System.Data.DataRow>().Sum(r => (decimal)r["Total"]);
+                adm.Dispose();
+            });
+            Assert.InRange(total, 99.95m, 100.05m);
+        }
+
+        // Abre a janela principal sem a lista de conexões (a do servidor PBM, no catálogo
+        // soldarenNEW) e entra com um usuário do departamento COMPRAS.
+        private void NoSoldarenNew(Action<FrmAdministrativo> acao)
+        {
+            string login = "SN" + BancoEvveTia.NovoCodigo();
+            Gravar("DELETE FROM DETNEW..ConfigPermissao WHERE Tela = 'ADMINISTRATIVO' AND Funcao = 'ENTRAR'; INSERT INTO DETNEW..ConfigPermissao (Tela, Funcao, Nivel) VALUES ('ADMINISTRATIVO', 'ENTRAR', 'A,G')");
+            Gravar("INSERT INTO DETNEW..Usuario (CodPessoa, Login, Senha, Tipo, Departamento) VALUES (" + BancoEvveTia.NovoCodigo() + ", '" + login + "', 'segredo', 'A', 'COMPRAS')");
+            Gravar("DELETE FROM DETNEW..ConfigPermADM WHERE Funcao IN ('ContasAReceber', 'PedidosGravados', 'EstoqueMes')");
+            File.Delete("XmlMultiConexoes.xml");
+            Directory.CreateDirectory("C:/Soldaren"); // o tema salvo ao fechar
+            Ui.Run(() =>
+            {
+                var adm = new FrmAdministrativo();
+                try
+                {
+                    adm.Show();
+                    Assert.EndsWith("Initial Catalog=soldarenNEW", DAL.StringConnection);
+                    AoAbrir<global::EvveTia.FrmLogin>(f => Entrar(f, login, "segredo"));
+                    Clicar(adm, "btnLogin");
+                    acao(adm);
+                }
+                finally
+                {
+                    adm.Dispose();
+                    DAL.StringConnection = DataBaseHelper.UrlBanco = _conexao;
+                }
+            });
+        }
+
+        private static void Clicar(FrmAdministrativo adm, string botao)
+        {
+            var item = Campo<BarButtonItem>(adm, botao);
+            Chamar(adm, botao + "_ItemClick", item, new ItemClickEventArgs(item, null));
         }
 
         private decimal Ler(string sql)

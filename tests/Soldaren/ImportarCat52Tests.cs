@@ -1,4 +1,5 @@
 using System.Globalization;
+using System.Linq;
 using System.IO;
 using System.Threading;
 using DalviZa.Db;
@@ -58,6 +59,29 @@ namespace Tests.Soldaren
             Assert.Equal(4567, System.Convert.ToInt32(linhas.Rows[0]["COO"]));
             Assert.Equal(1234.56m, System.Convert.ToDecimal(linhas.Rows[0]["ValorBruto"]));
             Assert.Equal(1200m, System.Convert.ToDecimal(linhas.Rows[0]["ValorLiquido"]));
+        }
+
+        [Fact]
+        public void Organizing_marks_a_coupon_cancelled_in_the_file_as_changed_and_adds_its_cancelled_copy()
+        {
+            int coo = BancoEvveTia.NovoCodigo();
+            string fabricante = "FAB" + coo;
+            var db = new DataBaseHelper();
+            db.ExecuteNonQuery("INSERT INTO CAIXA..Cat52RegE14 (NumeroFabricante, COO, Cancelado) VALUES ('" + fabricante + "', " + coo + ", 'S')");
+            db.ExecuteNonQuery("INSERT INTO CAIXA..CupomFiscal (CodEmpresa_cf, NroEcf_cf, NroCupom_cf, Sequencia_cf, DataHora_cf, Status_cf, CodProduto_cf, Quantidade_cf, PrecoTotal_cf) VALUES (1, '" + fabricante + "', " + coo + ", 1, GETDATE(), 'F', 7, 2, 30)");
+            Ui.Run(() =>
+            {
+                var tela = new frmImportarCat52();
+                tela.Show();
+                Campo<ButtonItem>(tela, "btnOrganizar").RaiseClick();
+                Campo<System.Windows.Forms.DateTimePicker>(tela, "DtIni").Value = System.DateTime.Today;
+                Campo<System.Windows.Forms.DateTimePicker>(tela, "DrFim").Value = System.DateTime.Today;
+                Campo<ButtonX>(tela, "buttonX1").PerformClick();
+                tela.Dispose();
+            });
+            var cupons = db.GetDataTable("SELECT Status_cf, CodProduto_cf, PrecoTotal_cf FROM CAIXA..CupomFiscal WHERE NroEcf_cf = '" + fabricante + "' ORDER BY Status_cf");
+            Assert.Equal(new[] { "C", "N" }, cupons.Rows.Cast<System.Data.DataRow>().Select(r => r["Status_cf"].ToString()));
+            Assert.All(cupons.Rows.Cast<System.Data.DataRow>(), r => Assert.Equal(30d, System.Convert.ToDouble(r["PrecoTotal_cf"])));
         }
     }
 }

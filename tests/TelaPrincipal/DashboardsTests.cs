@@ -201,7 +201,6 @@ namespace Tests.TelaPrincipal
             try
             {
                 var c = Cadastro();
-                Sql("INSERT INTO SoldarenNew..EmpresaNf (CodEmpresa, RazaoSocial) VALUES (@p0, @p1)", c.loja, "LOJA " + c.loja);
                 Venda(c.loja, 1, c.produto, c.precificacao, 2, 180, 100);
                 Venda(c.loja, 2, c.produto, c.precificacao, 1, 100, 100);
                 Devolucao(c.loja, 1, c.produto, 1, 40);
@@ -267,8 +266,6 @@ namespace Tests.TelaPrincipal
             try
             {
                 var c = Cadastro();
-                Sql("INSERT INTO SoldarenNew..EmpresaNf (CodEmpresa, RazaoSocial) VALUES (@p0, @p1)", c.loja, "LOJA " + c.loja);
-                Sql("INSERT INTO SoldarenNew..Vendedor (CodVendedor, CodEmpresa, NomeVendedor, Status) VALUES (@p0, @p1, 'ANA', 0)", c.loja, c.loja);
                 Sql("INSERT INTO DETNEW..Vendedor (CodVendedor, CodEmpresa, NomeVendedor, Status) VALUES (@p0, @p1, 'ANA', 0)", c.loja, c.loja);
                 Venda(c.loja, 1, c.produto, c.precificacao, 2, 180, 100, c.loja);
                 Venda(c.loja, 2, c.produto, c.precificacao, 1, 100, 100, c.loja);
@@ -302,8 +299,6 @@ namespace Tests.TelaPrincipal
             Tests.EvveTia.BancoEvveTia.Ligar();
             var c = Cadastro();
             long parado = c.produto + 1;
-            Sql("INSERT INTO SoldarenNew..EmpresaNf (CodEmpresa, RazaoSocial) VALUES (@p0, @p1)", c.loja, "LOJA " + c.loja);
-            Sql("INSERT INTO SoldarenNew..ProdLinha (CodLinha, Descricao) VALUES (@p0, @p1)", c.linha, "LINHA " + c.linha);
             Sql("UPDATE DETNEW..Produto SET Status = 'A', DataCadastro = @p1 WHERE CodProduto = @p0", c.produto, DateTime.Today.AddYears(-1));
             Sql("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodLinha, Status, DataCadastro) VALUES (@p0, 'PARADO', @p1, 'A', @p2)", parado, c.linha, DateTime.Today.AddYears(-1));
             foreach (var produto in new[] { c.produto, parado })
@@ -397,7 +392,6 @@ namespace Tests.TelaPrincipal
         {
             Tests.EvveTia.BancoEvveTia.Ligar();
             var c = Cadastro();
-            Sql("INSERT INTO SoldarenNew..EmpresaNf (CodEmpresa, RazaoSocial) VALUES (@p0, @p1)", c.loja, "LOJA " + c.loja);
             var pago = DateTime.Today.AddDays(-1).AddHours(10);
             foreach (var (cupom, total) in new[] { (1, 180d), (2, 100d) })
             {
@@ -427,8 +421,6 @@ namespace Tests.TelaPrincipal
         {
             Tests.EvveTia.BancoEvveTia.Ligar();
             var c = Cadastro();
-            Sql("INSERT INTO SoldarenNew..EmpresaNf (CodEmpresa, RazaoSocial) VALUES (@p0, @p1)", c.loja, "LOJA " + c.loja);
-            Sql("INSERT INTO SoldarenNew..ProdPrecificacao (CodPrecificacao, DescricaoPrecificacao) VALUES (@p0, @p1)", c.precificacao, "PREC " + c.precificacao);
             Sql("INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa, CodPrecificacao) VALUES (@p0, @p1, @p2)", c.produto, c.loja, c.precificacao);
             Sql("INSERT INTO DETNEW..Vendedor (CodVendedor, CodEmpresa, NomeVendedor) VALUES (@p0, @p0, 'CAIO')", c.loja);
             Venda(c.loja, 1, c.produto, c.precificacao, 2, 180, 100, c.loja);
@@ -457,7 +449,6 @@ namespace Tests.TelaPrincipal
         {
             Tests.EvveTia.BancoEvveTia.Ligar();
             var c = Cadastro();
-            Sql("INSERT INTO SoldarenNew..EmpresaNf (CodEmpresa, RazaoSocial) VALUES (@p0, @p1)", c.loja, "LOJA " + c.loja);
             Sql("INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa, CodPrecificacao) VALUES (@p0, @p1, @p2)", c.produto, c.loja, c.precificacao);
             Venda(c.loja, 1, c.produto, c.precificacao, 2, 180, 100);
             Venda(c.loja, 2, c.produto, c.precificacao, 1, 100, 100);

@@ -260,6 +260,42 @@ namespace Tests.Balcao.Lojas
         }
     
         [Fact]
+        public void Under_the_soldarenNEW_catalog_the_invoice_check_finds_its_order_and_shows_the_suggested_orders_and_their_items()
+        {
+            int lanc = BancoEvveTia.NovoCodigo(), pedido = BancoEvveTia.NovoCodigo(), fornecedor = BancoEvveTia.NovoCodigo();
+            long produto = NovoProduto("E");
+            string chave = "3524" + lanc.ToString().PadLeft(40, '0');
+            Sql("INSERT INTO DETNEW..NFEntradaCab (CodEmpresa, NumLanc, NumNF, ChaveNfe, CodPessoa, DataEmissao, Status, ValorProd) VALUES (@Loja, @Lanc, 78, @Chave, @Forn, @Em, 'A', 30)", "@Loja", Loja, "@Lanc", lanc, "@Chave", chave, "@Forn", fornecedor, "@Em", DateTime.Today);
+            Sql("INSERT INTO DETNEW..NFEntradaItens (CodEmpresa, NumLanc, NumNF, SeqItem, CodProduto, Quantidade, ValorUnitario, ValorProd, ValorDesconto) VALUES (@Loja, @Lanc, 78, 0, @Cod, 3, 10, 30, 3)", "@Loja", Loja, "@Lanc", lanc, "@Cod", produto);
+            Sql("INSERT INTO DETNEW..PedidoRetornos (CodEmpresa, NumPedido, CodPessoa, CodProduto, QuantAtual, QuantFaturada, Preco, Desconto, DataEnvio) VALUES (@Loja, @Ped, @Forn, @Cod, 4, 4, 10, 10, @Envio)", "@Loja", Loja, "@Ped", pedido, "@Forn", fornecedor, "@Cod", produto, "@Envio", DateTime.Today.AddDays(-1));
+            Sql("INSERT INTO DETNEW..PedidoCabecalho (CodEmpresa, NumPedido, DataSugestao) VALUES (@Loja, @Ped, @Data); INSERT INTO DETNEW..PedidoItens (CodEmpresa, NumPedido, CodProduto, QuantPend, PLista) VALUES (@Loja, @Ped, @Cod, 6, 12.5)", "@Loja", Loja, "@Ped", pedido, "@Data", DateTime.Today, "@Cod", produto);
+            string conexao = DAL.StringConnection;
+            DAL.StringConnection = new System.Data.SqlClient.SqlConnectionStringBuilder(conexao) { InitialCatalog = "soldarenNEW" }.ConnectionString;
+            try
+            {
+                using (var tela = new global::Balcao.Balcao.FrmCritica(chave))
+                {
+                    tela.Show();
+                    var itens = (List<global::EvveTia.Classes.Notas.NfEntradaItens>)((DataGridView)Campo(tela, "dgCritica")).DataSource;
+                    Assert.Equal(2, itens.Single().SeqItem);
+                    Chamar(tela, "CarregarPedidos", Loja.ToString());
+                    var pedidos = (DataTable)((DevExpress.XtraEditors.LookUpEdit)Campo(tela, "loePedido")).Properties.DataSource;
+                    Assert.Contains(pedidos.Rows.Cast<DataRow>(), r => Convert.ToInt32(r["NumPedido"]) == pedido);
+                    Chamar(tela, "BtnVisualizaPedido_Click", null, EventArgs.Empty);
+                    var consulta = Application.OpenForms.OfType<global::EvveTia.FrmConsultaSql>().Single();
+                    var linha = ((DataTable)consulta._DataSource).Rows.Cast<DataRow>().Single();
+                    Assert.Equal(4, Convert.ToInt32(linha["Qtd"]));
+                    consulta.Close();
+                    tela.Close();
+                }
+            }
+            finally
+            {
+                DAL.StringConnection = conexao;
+            }
+        }
+
+        [Fact]
         public void A_customer_is_saved_with_a_new_code_and_is_deleted_only_while_no_sale_stands_in_their_name()
         {
             object cadastro = Activator.CreateInstance(typeof(global::Balcao.Geral).Assembly.GetType("Balcao.Balcao._FmrCadPessoa"), true);

@@ -37,6 +37,13 @@ namespace Tests.Balcao.Sngpc
             Dispose();
         }
 
+        [Fact]
+        public void The_service_gives_the_shipped_lists_of_prescription_types_councils_documents_issuers_sexes_and_age_units()
+        {
+            foreach (var (numero, codigo) in new[] { (1, "4"), (3, "CRMV"), (6, "2"), (8, "SSP"), (9, "2"), (10, "1") })
+                Assert.Contains(global::Balcao.EnumeCombos.Carregar(numero), e => e.CodEnum == codigo);
+        }
+
         /// <summary>The combo lists are read from the service once a run; they are read again with this test's rows.</summary>
         private static void EsquecerCombos()
         {
