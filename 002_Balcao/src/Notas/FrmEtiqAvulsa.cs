@@ -105,7 +105,7 @@ namespace Balcao.Notas
                     EvveTia.Classes.Produtos.ProdutoGeral produto = EvveTia.Classes.Produtos.ProdutoGeral.Buscar(EvveTia.Classes.Geral.Geral.NumeroLoja, item.CodProduto);
                     // Products that can no longer be found for this store are skipped without a
                     // message.
-                    if (produto == null)
+                    if (produto.BProduto == null)
                         continue;
                     precoBaseVenda = (Single)produto.BProdPreco.PrecoVenda;
                     precoBaseOferta = (Single)produto.BProdPreco.PrecoPromocao;

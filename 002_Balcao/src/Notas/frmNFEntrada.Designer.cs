@@ -44,7 +44,7 @@ namespace Balcao.Notas
                     var banco =
                         EvveTia.Classes.Produtos.ProdutoGeral.Buscar(EvveTia.Classes.Geral.Geral.NumeroLoja,
                                                                         item.CodProduto);
-                    if (banco == null) continue;
+                    if (banco.BProduto == null) continue;
                     preco = banco.BProdPreco.PrecoVenda;
                     promocao = banco.BProdPreco.PrecoPromocao;
                     for (int x = 0; x < item.Quantidade; x++)

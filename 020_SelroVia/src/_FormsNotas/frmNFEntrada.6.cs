@@ -270,7 +270,7 @@ namespace SelroVia._FormsNotas
                 {
                     var objProduto =
                         ProdutoGeral.Buscar(EvveTia.Classes.Geral.Geral.NumeroLoja, itens.CodProduto);
-                    if (objProduto == null)
+                    if (objProduto.BProduto == null)
                         continue;
 
                     precoVenda = objProduto.BProdPreco.PrecoVenda;
