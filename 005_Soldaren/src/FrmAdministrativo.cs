@@ -620,9 +620,11 @@ namespace Soldaren
         // ADMINISTRATIVO
         private void ItemLoja_EditValueChanged(object sender, EventArgs e)
         {
-            // Only this store number follows the selection. Controle.LojaAtual and
-            // Balcao.Geral.Loja stay as they were until VerificaNecessidadeLoja sets them.
+            // The store number and the last store the screens read (Controle.ultLoja) follow the
+            // selection, as in the older main windows. Controle.LojaAtual and Balcao.Geral.Loja stay
+            // as they were until VerificaNecessidadeLoja sets them.
             EvveTia.Classes.Geral.Geral.NumeroLoja = ((EmpresaNf)CbbLoja.GetDataSourceRowByKeyValue(ItemLoja.EditValue)).CodEmpresa;
+            Controle.ultLoja = EvveTia.Classes.Geral.Geral.NumeroLoja;
         }
         [System.Diagnostics.DebuggerStepThrough]
         private void timerDataHora_Tick(object sender, EventArgs e)

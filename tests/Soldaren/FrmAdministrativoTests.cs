@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -7,6 +9,9 @@ using System.Windows.Forms;
 using DalviZa.Db;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
+using ButtonItem = DevComponents.DotNetBar.ButtonItem;
+using ButtonX = DevComponents.DotNetBar.ButtonX;
+using Janus.Windows.GridEX;
 using EvveTia.Classes.AcessoDados;
 using Soldaren;
 using Soldaren.Geral;
@@ -136,6 +141,43 @@ namespace Tests.Soldaren
             Assert.Equal("COMANDOS EXECUTADOS.", mensagem);
             Assert.Equal(2m, Ler("SELECT Valor FROM DETNEW..RMD_Diario WHERE Indice = 'ATENDIMENTOS' AND CodEmpresa = " + loja));
             Assert.Equal(60m, Ler("SELECT Valor FROM DETNEW..RMD_Indices WHERE Indice = 'TICKETMEDIO_VENDEDOR' AND CodEmpresa = " + loja + " AND CodVendedor = 7"));
+        }
+
+        [Fact]
+        public void The_price_change_lists_the_products_of_the_store_picked_in_the_window()
+        {
+            int loja = BancoEvveTia.NovoCodigo();
+            Gravar($"INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial) VALUES ({loja}, 'LOJA {loja}')");
+            Gravar($"INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto) VALUES ({loja}, 'PRECO {loja}')");
+            Gravar($"INSERT INTO DETNEW..ProdPreco (CodEmpresa, CodProduto, PrecoCusto, PrecoVenda) VALUES ({loja}, {loja}, 8, 12)");
+            Ui.Run(() =>
+            {
+                FrmAdministrativo adm = Abrir();
+                try
+                {
+                    Chamar(adm, "CarregarCbbInfoLoja"); // as the start does behind the licence
+                    Campo<BarEditItem>(adm, "ItemLoja").EditValue = loja;
+                    var tela = Tela<global::Soldaren.Produtos.frmProdAltPrecos>(adm, "BtnAlteracaoPrecos");
+                    Campo<ButtonItem>(tela, "btnConsultar").RaiseClick();
+                    var produtos = (DataTable)Campo<GridEX>(tela, "gridConsulta").DataSource;
+                    Assert.Equal(loja, Convert.ToInt32(Assert.Single(produtos.Rows.Cast<DataRow>())["CodProduto"]));
+                }
+                finally
+                {
+                    global::EvveTia.Classes.Geral.Geral.NumeroLoja = 1;
+                    adm.Dispose();
+                }
+            });
+        }
+
+        /// <summary>Clicks the ribbon button (whose function no permission row restricts) and returns the screen it opened.</summary>
+        private static T Tela<T>(FrmAdministrativo adm, string botao) where T : Form
+        {
+            var item = Campo<BarButtonItem>(adm, botao);
+            Gravar("DELETE FROM DETNEW..ConfigPermADM WHERE Funcao = '" + item.AccessibleDescription + "'");
+            Chamar(adm, botao + "_ItemClick", item, new ItemClickEventArgs(item, null));
+            Application.DoEvents();
+            return adm.MdiChildren.OfType<T>().Single();
         }
 
         private decimal Ler(string sql)
