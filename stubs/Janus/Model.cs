@@ -626,7 +626,16 @@ namespace Janus.Windows.GridEX
 
     public class GridEXLayoutCollection : List<GridEXLayout>
     {
+        readonly GridEX grid;
+        internal GridEXLayoutCollection(GridEX grid) { this.grid = grid; }
         public GridEXLayout this[string key] => this.FirstOrDefault(l => l.Key == key);
+        /// <summary>The layout that the designer marks current becomes the grid's layout.</summary>
+        public new void AddRange(IEnumerable<GridEXLayout> layouts)
+        {
+            base.AddRange(layouts);
+            var atual = this.LastOrDefault(l => l.IsCurrentLayout);
+            if (atual != null) grid.CurrentLayout = atual;
+        }
     }
 
     public delegate void RowActionEventHandler(object sender, RowActionEventArgs e);

@@ -112,6 +112,27 @@ namespace Tests.Soldaren
         }
 
         [Fact]
+        public void A_price_typed_in_a_quotation_is_saved_as_the_product_price()
+        {
+            int codigo = BancoEvveTia.NovoCodigo();
+            Distribuidor(codigo);
+            Executar("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto) VALUES (" + codigo + ", 'COTACAO " + codigo + "')");
+            Executar("INSERT INTO HISTORICO..LancamentosCot (CodEmpresa, NumCotacao, CodDist, CodProduto, PrecoUnitario, PrecoReal) VALUES (1, 'C" + codigo + "', " + codigo + ", " + codigo + ", 10, 9)");
+            Ui.Run(() =>
+            {
+                var tela = new FrmLancCot { NumPedido = "C" + codigo, NumLoja = 1 }; // nothing in the programs opens it
+                tela.Show();
+                var dist = Campo<ComboBox>(tela, "cmbDist");
+                dist.SelectedIndex = dist.Items.Cast<Dist_Comp.Dist>().ToList().FindIndex(d => d.Codigo == codigo);
+                var grade = Campo<Janus.Windows.GridEX.GridEX>(tela, "dgLanc");
+                grade.MoveFirst();
+                grade.CurrentRow.Cells["Preco"].Value = 8.5;
+                tela.Dispose();
+            });
+            Assert.Equal(8.5, Convert.ToDouble(new DataBaseHelper().ExecuteScalar("SELECT PrecoUnitario FROM HISTORICO..LancamentosCot WHERE CodDist = " + codigo)));
+        }
+
+        [Fact]
         public void The_molecule_purchase_buys_the_preferred_generic_for_the_whole_molecule()
         {
             int codigo = BancoEvveTia.NovoCodigo();

@@ -170,6 +170,53 @@ namespace Tests.Soldaren
             });
         }
 
+        [Fact]
+        public void Reverting_a_checked_price_change_writes_the_old_price_back_and_audits_it()
+        {
+            int produto = BancoEvveTia.NovoCodigo();
+            Gravar($"INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto) VALUES ({produto}, 'REVERTER {produto}')");
+            Gravar($"INSERT INTO DETNEW..ProdPreco (CodEmpresa, CodProduto, PrecoVenda) VALUES (1, {produto}, 15)");
+            Gravar($"INSERT INTO HISTORICO..AlteracoesProd (CodEmpresa, CodProduto, DataAlt, HoraAlt, DescCampo, ValorAntigo, ValorNovo, UsuarioAlt, Status) VALUES (1, {produto}, GETDATE(), '10:00:00', 'PrecoVenda', '12', '15', 'TESTE', 'F')");
+            var mensagens = new List<string>();
+            Ui.Run(() =>
+            {
+                FrmAdministrativo adm = Abrir();
+                var tela = Tela<global::Soldaren.Produtos.FrmAltMovProd>(adm, "BtnAltMov");
+                using (CadastrosTests.Responder(mensagens))
+                {
+                    Campo<ButtonX>(tela, "btnConsultarAlt").PerformClick();
+                    Campo<GridEX>(tela, "dgHistAlteracoes").GetRows().Single(r => Convert.ToInt32(r.Cells["CodProduto"].Value) == produto).IsChecked = true;
+                    Campo<ButtonX>(tela, "btnReverter").PerformClick();
+                }
+                adm.Dispose();
+            });
+            Assert.Contains(mensagens, m => m.StartsWith("Alterações Revertidas!"));
+            Assert.Equal(12m, Ler($"SELECT PrecoVenda FROM DETNEW..ProdPreco WHERE CodProduto = {produto}"));
+            Assert.Equal(1m, Ler($"SELECT COUNT(*) FROM HISTORICO..AlteracoesProd WHERE CodProduto = {produto} AND DescCampo = 'PrecoVenda' AND ValorAntigo = '15' AND ValorNovo = '12'"));
+        }
+
+        [Fact]
+        public void A_quantity_edited_in_a_saved_order_is_saved_as_its_quantity()
+        {
+            int codigo = BancoEvveTia.NovoCodigo();
+            Gravar($"INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES ({codigo}, 'DIST {codigo}')");
+            Gravar($"INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto) VALUES ({codigo}, 'PEDIDO {codigo}')");
+            Gravar($"INSERT INTO DETNEW..PedidoRetornos (CodEmpresa, NumPedido, CodPessoa, CodProduto, CodProdDist, QuantAtual, QuantFaturada, Preco, Desconto, DataEnvio) VALUES (1, {codigo}, {codigo}, {codigo}, 'D1', 3, 3, 5, 0, '{DateTime.Today:yyyy-MM-dd}')");
+            Ui.Run(() =>
+            {
+                FrmAdministrativo adm = Abrir();
+                var tela = Tela<global::EvveTiaras.FrmPedidos>(adm, "BtnPedidoGravado");
+                var pedidos = Campo<GridEX>(tela, "dgPedidos");
+                pedidos.Row = pedidos.GetRows().Single(r => Convert.ToInt32(r.Cells["NumPedido"].Value) == codigo).Position;
+                Chamar(tela, "dgPedidos_RowDoubleClick", pedidos, new RowActionEventArgs(pedidos.CurrentRow));
+                var itens = Campo<GridEX>(tela, "dgSugestao");
+                itens.MoveFirst();
+                itens.CurrentRow.Cells["Sugestao"].Value = 7;
+                adm.Dispose();
+            });
+            Assert.Equal(7m, Ler($"SELECT QuantFaturada FROM DETNEW..PedidoRetornos WHERE NumPedido = {codigo} AND QuantAtual = 7 AND CodProdDist = 'D1'"));
+        }
+
         /// <summary>Clicks the ribbon button (whose function no permission row restricts) and returns the screen it opened.</summary>
         private static T Tela<T>(FrmAdministrativo adm, string botao) where T : Form
         {
