@@ -48,20 +48,25 @@ namespace Tests.Soldaren
         public void An_invoice_that_brings_less_than_its_order_at_the_ordered_price_is_criticised_for_quantity_only()
         {
             string chave = NotaDoPedido(6, out _);
+            Atendente atendente = null;
             Ui.Run(() =>
             {
                 var tela = new frmCriticaPedidos();
                 tela.Show();
-                using (new Atendente())
+                using (atendente = new Atendente())
                 {
                     DataRow linha = Criticar(tela, chave);
                     Assert.Equal(0m, Convert.ToDecimal(linha["DescDif"]));
                     Assert.True(Convert.ToInt32(linha["QuantDif"]) > 0);
                     Assert.StartsWith("Quantidade da Nfe é Menor do que do Pedido e não há divergência no Desconto", linha["Resultado"].ToString());
                     Assert.Equal("N", linha["Status"].ToString());
+                    // GRAVAR over the critique's own rows, none of them altered
+                    Campo<DevExpress.XtraGrid.Views.Grid.GridView>(tela, "dgv").SelectRow(0);
+                    Campo<DevExpress.XtraBars.BarItem>(tela, "btnGravarAlteracoes").PerformClick();
                 }
                 tela.Dispose();
             });
+            Assert.Contains("ITENS SELECIONADOS NÃO CONTEM ALTERAÇÕES!!!", atendente.Mensagens);
         }
         [Fact]
         public void An_invoice_billed_above_its_order_becomes_a_receivable_linked_to_the_order()

@@ -501,6 +501,8 @@ namespace Soldaren.Produtos
 
                 //preencher a grid com as informações de acordo com o que chave
                 DataTable dataTable = ListaInformacoes(txtChaveNFe.Text);
+                // Alterado starts as DBNull on every row, as GRAVAR expects of rows never edited.
+                dataTable.Columns.Add("Alterado", typeof(bool));
 
                 dgc.DataSource = dataTable;
 

@@ -203,6 +203,8 @@ namespace Soldaren.Produtos
 
                 //trazer essa seleção
                 var lstDetalhado = ListaInformacoes(dataInicial.ToString("yyyy-MM-dd"), dataFinal.ToString("yyyy-MM-dd"));
+                // Alterado starts as DBNull on every row, as GRAVAR expects of rows never edited.
+                lstDetalhado.Columns.Add("Alterado", typeof(bool));
                 dgc.DataSource = lstDetalhado;
                 
                 ConfigurarGrid();
