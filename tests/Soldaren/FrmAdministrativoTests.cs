@@ -217,6 +217,35 @@ namespace Tests.Soldaren
             Assert.Equal(7m, Ler($"SELECT QuantFaturada FROM DETNEW..PedidoRetornos WHERE NumPedido = {codigo} AND QuantAtual = 7 AND CodProdDist = 'D1'"));
         }
 
+        [Fact]
+        public void The_excess_of_one_store_against_the_need_of_another_shows_under_their_names_and_is_asked_as_a_transfer()
+        {
+            int origem = BancoEvveTia.NovoCodigo(), destino = BancoEvveTia.NovoCodigo();
+            Gravar($"INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial) VALUES ({origem}, 'ORIGEM {origem}'), ({destino}, 'DESTINO {destino}')");
+            Gravar($"INSERT INTO DETNEW..ProdLinha (CodLinha, Descricao) VALUES ({origem}, 'LINHA {origem}')");
+            Gravar($"INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodLinha) VALUES ({origem}, 'EXCESSO {origem}', {origem})");
+            Gravar($"INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa, Demanda) VALUES ({origem}, {origem}, 2), ({origem}, {destino}, 5)");
+            Gravar($"INSERT INTO DETNEW..ProdEstoque (CodProduto, CodEmpresa, Lote, Quantidade) VALUES ({origem}, {origem}, '0', 10), ({origem}, {destino}, '0', 1)");
+            Ui.Run(() =>
+            {
+                FrmAdministrativo adm = Abrir();
+                var tela = Tela<global::Soldaren.Produtos.frmVizTrans>(adm, "BtnVerificarEstoque");
+                Campo<RadioButton>(tela, "rbOpt1").Checked = true; // from the sales of a period back to the stored demands
+                Campo<RadioButton>(tela, "rbOpt0").Checked = true;
+                Campo<ComboBox>(tela, "cmbOrigem").SelectedValue = origem;
+                Campo<ComboBox>(tela, "cmbDestino").SelectedValue = destino;
+                Assert.Equal("ORIGEM " + origem, Campo<ComboBox>(tela, "cmbOrigem").Text);
+                var linhas = Campo<ComboBox>(tela, "cmbProdLinha");
+                linhas.SelectedValue = origem;
+                Chamar(tela, "cmbProdLinha_SelectedIndexChanged", linhas, EventArgs.Empty); // the line picked runs the query
+                var grade = Campo<DataGridView>(tela, "dgTransferencias");
+                Assert.Equal(4, Convert.ToInt32(grade.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow).Cells["Necessidade"].Value));
+                Campo<ToolStripButton>(tela, "tolGravar").PerformClick();
+                adm.Dispose();
+            });
+            Assert.Equal(4m, Ler($"SELECT Quantidade FROM DETNEW..Transferencia WHERE CodOrigem = {origem} AND CodDestino = {destino} AND CodProduto = {origem}"));
+        }
+
         /// <summary>Clicks the ribbon button (whose function no permission row restricts) and returns the screen it opened.</summary>
         private static T Tela<T>(FrmAdministrativo adm, string botao) where T : Form
         {

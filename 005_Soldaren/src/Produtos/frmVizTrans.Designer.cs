@@ -157,6 +157,7 @@ namespace Soldaren.Produtos
             // 
             // dgTransferencias
             // 
+            this.dgTransferencias.AllowUserToAddRows = false;
             this.dgTransferencias.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dgTransferencias.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgTransferencias.Location = new System.Drawing.Point(0, 156);
