@@ -53,9 +53,10 @@ namespace Tests.Soldaren
             tela.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tela, argumentos);
 
         [Fact]
-        public void A_product_found_by_its_code_gets_a_new_sale_price_saved_in_every_store_with_the_change_audited()
+        public void A_product_found_by_its_code_gets_a_new_sale_price_saved_in_every_store_with_the_change_audited_and_its_stock_kept()
         {
             long codigo = ProdutoCadastrado();
+            new DataBaseHelper().ExecuteNonQuery($"INSERT INTO DETNEW..ProdEstoque (CodProduto, CodEmpresa, Lote, Quantidade) VALUES ({codigo}, 2, 'L1', 5)");
             var mensagens = new List<string>();
             Ui.Run(() =>
             {
@@ -92,6 +93,7 @@ namespace Tests.Soldaren
             var db = new DataBaseHelper();
             Assert.Equal(2, Convert.ToInt32(db.ExecuteScalar($"SELECT COUNT(*) FROM DETNEW..ProdPreco WHERE CodProduto = {codigo} AND PrecoVenda = 15")));
             Assert.Equal(1, Convert.ToInt32(db.ExecuteScalar($"SELECT COUNT(*) FROM HISTORICO..AlteracoesProd WHERE CodProduto = {codigo} AND DescCampo = 'PrecoVenda' AND ValorAntigo = '12' AND ValorNovo = '15' AND UsuarioAlt = 'TESTE'")));
+            Assert.Equal("5", Convert.ToString(db.ExecuteScalar($"SELECT SUM(Quantidade) FROM DETNEW..ProdEstoque WHERE CodProduto = {codigo} AND CodEmpresa = 2")));
         }
             [Fact]
         public void The_register_refuses_a_barcode_of_another_product_and_a_maximum_price_below_the_cost()

@@ -62,7 +62,7 @@ namespace EvveTia.Classes.Produtos
                 ProdutoSql.Salvar(loja.BProdLoja);
                 ProdutoSql.Salvar(loja.BProdPreco);
                 ProdutoSql.Salvar(loja.BProdTributacao);
-                if (alterarEstoque || !ProdEstoque.ValidarLote(produto.CodProduto, loja.BProdLoja.CodEmpresa, ProdEstoque.LoteSemControle))
+                if (alterarEstoque || ProdEstoque.BuscarLotes(produto.CodProduto, loja.BProdLoja.CodEmpresa, false).Count == 0)
                     ProdEstoque.UpdateQuant(produto.CodProduto, loja.BProdLoja.CodEmpresa, loja.BProdEstoque.Quantidade, ProdEstoque.LoteSemControle);
                 if (loja.BProdRevisoes != null)
                 {
