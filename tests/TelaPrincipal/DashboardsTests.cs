@@ -519,7 +519,7 @@ namespace Tests.TelaPrincipal
             Venda(87, c.loja, c.produto, c.precificacao, 2, 200, 100);
             Venda(88, c.loja, c.produto, c.precificacao, 5, 500, 100);
             using (var mdi = new Mdi())
-            using (Confirmar())
+            using (var confirmar = Confirmar())
             {
                 Clicar(AbrirPrincipal(mdi), "ANÁLISE DE ESTOQUE");
                 // The administrative program connects to soldarenNEW, where the tile creates the split function the procedure calls.
@@ -528,6 +528,7 @@ namespace Tests.TelaPrincipal
                 var uc = Todos(mdi.MdiChildren.OfType<FrmRelatorios>().Single()).OfType<UcRemanejamentoEstoque>().Single();
                 Achar<LookUpEdit>(uc, "luEmpresa").EditValue = 87;
                 Marcar(Achar<CheckedListBoxControl>(uc, "checkedListLinha"), i => ((global::TelaPrincipal.Modelos.Linha)i).CodLinha == c.linha);
+                Marcar(Achar<CheckedListBoxControl>(uc, "checkedListEmpresa"), i => ((global::TelaPrincipal.Modelos.EmpresaLinha)i).CodEmpresa == 87); // the origin too
                 Marcar(Achar<CheckedListBoxControl>(uc, "checkedListEmpresa"), i => ((global::TelaPrincipal.Modelos.EmpresaLinha)i).CodEmpresa == 88);
                 Achar<TextBox>(uc, "txt_OrdemDest").Text = "88,";
                 foreach (var curva in new[] { "tECurva_O_A", "tECurva_O_B", "tECurva_O_C", "tECurva_D_A", "tECurva_D_B", "tECurva_D_C" })
@@ -537,6 +538,25 @@ namespace Tests.TelaPrincipal
                 Assert.Equal(40m, Convert.ToDecimal(linha["Preço Custo"]));
                 Assert.Equal(8, Convert.ToInt32(linha["Excesso"]));
                 Assert.Equal(4, Convert.ToInt32(linha["L88"]));
+                Assert.False(linha.Row.Table.Columns.Contains("L87"));
+
+                // the row sent: the request goes from the origin to the destination column's store
+                var vista = (DevExpress.XtraGrid.Views.Grid.GridView)Achar<DevExpress.XtraGrid.GridControl>(uc, "gridRemanejamento").MainView;
+                vista.SelectRow(Resultado(uc, "gridRemanejamento").IndexOf(linha));
+                confirmar.Stop();
+                var enviar = new System.Windows.Forms.Timer { Interval = 50 };
+                enviar.Tick += (s, e) =>
+                {
+                    var transf = Application.OpenForms.OfType<global::TelaPrincipal.Forms.FrmTransf>().FirstOrDefault(f => f.Visible);
+                    if (transf == null) return;
+                    enviar.Dispose();
+                    confirmar.Start();
+                    transf.btnEnviar.PerformClick();
+                };
+                enviar.Start();
+                Achar<SimpleButton>(uc, "btnTransferir").PerformClick();
+                var pedido = global::TelaPrincipal.Persistencia.Conexao.ExecutarConsulta(CommandType.Text, "SELECT CodLojaOrigem, CodLojaDestino, Qtde FROM DETNEW..TransfSolicitacao WHERE CodProduto = " + c.produto);
+                Assert.Equal("87/88/4", string.Join("/", Assert.Single(pedido.Rows.Cast<DataRow>()).ItemArray));
             }
         }
     }

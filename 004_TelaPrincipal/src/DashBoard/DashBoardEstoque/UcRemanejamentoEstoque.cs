@@ -324,7 +324,10 @@ namespace TelaPrincipal.DashBoard.DashBoardEstoque
             var arrayEmpresas = _CodEmpresaDestino.Split(',');
             foreach (var empresa in arrayEmpresas)
             {
-                _outrasLojas.Add(Convert.ToInt32(empresa));
+                // The destinations are the other stores: a checked origin gets no column, so no
+                // request goes from a store to itself.
+                if (Convert.ToInt32(empresa) != _codEmpresa)
+                    _outrasLojas.Add(Convert.ToInt32(empresa));
             }
 
             for (int i = 0; i < _outrasLojas.Count; i++)
