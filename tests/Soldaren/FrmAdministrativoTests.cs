@@ -246,6 +246,39 @@ namespace Tests.Soldaren
             Assert.Equal(4m, Ler($"SELECT Quantidade FROM DETNEW..Transferencia WHERE CodOrigem = {origem} AND CodDestino = {destino} AND CodProduto = {origem}"));
         }
 
+        [Fact]
+        public void A_distributor_is_registered_listed_loaded_by_a_double_click_and_altered()
+        {
+            string nome = "DISTRIBUIDORA " + BancoEvveTia.NovoCodigo();
+            Ui.Run(() =>
+            {
+                FrmAdministrativo adm = Abrir();
+                var tela = Tela<global::EvveTiaras.FrmDistribuidoras>(adm, "BtnDistribuidoras");
+                void Preencher(string campo, string valor) => Campo<TextBox>(tela, campo).Text = valor;
+                Preencher("txtNome", nome);
+                Preencher("txtCnpj", "11222333000181");
+                Preencher("txtEmail", "pedidos@dist.com.br");
+                Preencher("TxtFatMin", "1500,5");
+                Preencher("txtCondicao", "28D");
+                Preencher("txtPrazo", "28");
+                Preencher("txtRepasse", "2,5");
+                Campo<CheckBox>(tela, "ChkDistCot").Checked = true;
+                Campo<ButtonItem>(tela, "btnGravar").RaiseClick();
+                Assert.Equal("", Campo<TextBox>(tela, "txtNome").Text);
+
+                var lista = Campo<GridEX>(tela, "dgDistribuidoras");
+                Chamar(tela, "dgDistribuidoras_RowDoubleClick", lista, new RowActionEventArgs(lista.GetRows().Single(r => (string)r.Cells["Nome"].Value == nome)));
+                Assert.Equal("1500,5", Campo<TextBox>(tela, "TxtFatMin").Text);
+                Assert.True(Campo<CheckBox>(tela, "ChkDistCot").Checked);
+                Preencher("txtPrazo", "35");
+                Campo<ButtonItem>(tela, "btnGravar").RaiseClick();
+                adm.Dispose();
+            });
+            var dist = global::Dist_Comp._Distribuidoras.CarregarDists(true).Single(d => d.Nome == nome);
+            Assert.Equal(new object[] { "11222333000181", "pedidos@dist.com.br", 1500.5, "28D", 35, 2.5, true },
+                new object[] { dist.Cnpj, dist.Email, dist.FatMinima, dist.Condicao, dist.Prazo, dist.Repasse, dist.DistCot });
+        }
+
         /// <summary>Clicks the ribbon button (whose function no permission row restricts) and returns the screen it opened.</summary>
         private static T Tela<T>(FrmAdministrativo adm, string botao) where T : Form
         {
