@@ -807,12 +807,18 @@ namespace Soldaren
 
         #region [Atalho dos botões da principal]
 
+        /// <summary>The shortcut list that btnAtalho shows in cgAtalhos.</summary>
+        readonly DevExpress.XtraBars.Navigation.AccordionControl accordionAtalhos = new DevExpress.XtraBars.Navigation.AccordionControl { Dock = DockStyle.Fill };
+
         /// <summary>
         /// Builds one accordion entry per ribbon button that has both a Name and a non-empty
-        /// AccessibleName. The text carries a two-digit counter, for example "[ 00 ] BENEFÍCIOS".
+        /// AccessibleName, under a group named for its ribbon page. The text carries a two-digit
+        /// counter, for example "[ 00 ] BENEFÍCIOS".
         /// </summary>
         private void CriarAtalhosBtns()
         {
+            cgAtalhos.Controls.Add(accordionAtalhos);
+            accordionAtalhos.BringToFront();
             int i = 0;
             foreach (var item in ribbon.Items)
             {
@@ -841,15 +847,29 @@ namespace Soldaren
 
                 DevExpress.XtraBars.Navigation.AccordionControlElement sb = accordionControlElement;
                 sb.Click += SbOnClick;
+                var pagina = accordionAtalhos.Elements.Find(g => g.Text == cgAtalhosPage);
+                if (pagina == null)
+                    accordionAtalhos.Elements.Add(pagina = new DevExpress.XtraBars.Navigation.AccordionControlElement { Style = DevExpress.XtraBars.Navigation.ElementStyle.Group, Text = cgAtalhosPage });
+                pagina.Elements.Add(sb);
             }
         }
 
+        /// <summary>
+        /// A shortcut clicks its ribbon button, which opens the screen behind the button's own
+        /// permission check; nothing opens while the ribbon is disabled (the licence refused) or no
+        /// one is logged in.
+        /// </summary>
         private void SbOnClick(object sender, EventArgs e)
         {
+            if (!ribbon.Enabled || !logado) return;
+            ((BarButtonItem)((DevExpress.XtraBars.Navigation.AccordionControlElement)sender).Tag).PerformClick();
         }
 
         private void btnAtalho_ItemClick(object sender, ItemClickEventArgs e)
         {
+            atalhoVisivel = !atalhoVisivel;
+            cgAtalhos.Visible = atalhoVisivel;
+            cgAtalhos.BringToFront();
         }
 
         #endregion

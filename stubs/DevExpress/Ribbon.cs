@@ -176,7 +176,44 @@ namespace DevExpress.XtraBars.Navigation
         public string Name { get; set; }
         public string Text { get; set; }
         public ElementStyle Style { get; set; }
+        public AccordionControlElementCollection Elements { get; } = new AccordionControlElementCollection();
         public event EventHandler Click;
+        internal void RaiseClick() => Click?.Invoke(this, EventArgs.Empty);
+    }
+    public class AccordionControlElementCollection : List<AccordionControlElement>
+    {
+        internal Action Changed;
+        public new void Add(AccordionControlElement element) { base.Add(element); element.Elements.Changed = Changed; Changed?.Invoke(); }
+    }
+    /// <summary>The elements listed top down, once shown: a group's caption over its elements, an item a
+    /// button that raises its Click.</summary>
+    public class AccordionControl : FlowLayoutPanel
+    {
+        bool changed;
+        public AccordionControl() { FlowDirection = FlowDirection.TopDown; WrapContents = false; AutoScroll = true; Elements.Changed = Change; }
+        public AccordionControlElementCollection Elements { get; } = new AccordionControlElementCollection();
+        void Change() { changed = true; if (Visible) Rebuild(); }
+        protected override void OnVisibleChanged(EventArgs e) { if (changed && Visible) Rebuild(); base.OnVisibleChanged(e); }
+        void Rebuild()
+        {
+            changed = false;
+            while (Controls.Count > 0) Controls[0].Dispose();
+            Add(Elements);
+        }
+        void Add(IEnumerable<AccordionControlElement> elements)
+        {
+            foreach (var e in elements)
+            {
+                if (e.Style == ElementStyle.Group) Controls.Add(new Label { Text = e.Text, AutoSize = true, Font = new Font(Font, FontStyle.Bold) });
+                else
+                {
+                    var button = new Button { Text = e.Text, Image = e.Image, ImageAlign = ContentAlignment.MiddleLeft, TextImageRelation = TextImageRelation.ImageBeforeText, AutoSize = true, FlatStyle = FlatStyle.Flat };
+                    button.Click += (s, a) => e.RaiseClick();
+                    Controls.Add(button);
+                }
+                Add(e.Elements);
+            }
+        }
     }
 }
 namespace DevExpress.XtraBars.Docking2010

@@ -279,6 +279,36 @@ namespace Tests.Soldaren
                 new object[] { dist.Cnpj, dist.Email, dist.FatMinima, dist.Condicao, dist.Prazo, dist.Repasse, dist.DistCot });
         }
 
+        [Fact]
+        public void The_shortcut_list_shows_the_ribbon_buttons_by_page_and_opens_the_screen_clicked_once_logged_in()
+        {
+            Gravar("DELETE FROM DETNEW..ConfigPermADM WHERE Funcao = 'CADContador'");
+            Gravar("DELETE FROM DETNEW..ConfigPermissao WHERE Tela = 'ADMINISTRATIVO' AND Funcao = 'ENTRAR'; INSERT INTO DETNEW..ConfigPermissao (Tela, Funcao, Nivel) VALUES ('ADMINISTRATIVO', 'ENTRAR', 'A,G')");
+            Gravar("DELETE FROM DETNEW..Usuario WHERE Login = 'ADMATALHO'; INSERT INTO DETNEW..Usuario (CodPessoa, Login, Senha, Tipo, Departamento) VALUES (" + BancoEvveTia.NovoCodigo() + ", 'ADMATALHO', 'segredo', 'A', 'COMPRAS')");
+            Ui.Run(() =>
+            {
+                FrmAdministrativo adm = Abrir();
+                Campo<RibbonControl>(adm, "ribbon").Enabled = true; // behind the licence
+                var atalho = Campo<BarButtonItem>(adm, "btnAtalho");
+                atalho.PerformClick();
+                Assert.True(Campo<DevExpress.XtraEditors.GroupControl>(adm, "cgAtalhos").Visible);
+                var lista = Campo<DevExpress.XtraBars.Navigation.AccordionControl>(adm, "accordionAtalhos");
+                Assert.Contains(lista.Controls.OfType<Label>(), l => l.Text == "CADASTROS");
+                Button contador = lista.Controls.OfType<Button>().Single(b => b.Text.EndsWith(Campo<BarButtonItem>(adm, "BtnContador").Caption));
+
+                contador.PerformClick(); // no one logged in: nothing opens
+                Assert.Empty(adm.MdiChildren);
+                var login = Campo<BarButtonItem>(adm, "btnLogin");
+                AoAbrir<global::EvveTia.FrmLogin>(f => Entrar(f, "ADMATALHO", "segredo"));
+                Chamar(adm, "btnLogin_ItemClick", login, new ItemClickEventArgs(login, null));
+                contador.PerformClick();
+                Assert.IsType<frmContabilContador>(adm.MdiChildren.Single());
+                atalho.PerformClick();
+                Assert.False(Campo<DevExpress.XtraEditors.GroupControl>(adm, "cgAtalhos").Visible);
+                adm.Dispose();
+            });
+        }
+
         /// <summary>Clicks the ribbon button (whose function no permission row restricts) and returns the screen it opened.</summary>
         private static T Tela<T>(FrmAdministrativo adm, string botao) where T : Form
         {
