@@ -43,6 +43,17 @@ namespace Tests.Soldaren
                     Campo<TextBox>(tela, "txtParcela").Text = "1";
                     Campo<TextBox>(tela, "txtNumeroDoc").Text = documento;
                     Campo<ToolStripButton>(tela, "tolGravar").PerformClick();
+                    // a second new entry, after the first is picked in the list and Novo pressed
+                    Campo<GridEX>(tela, "gridContasAReceber").MoveLast();
+                    Campo<ToolStripButton>(tela, "tolNovo").PerformClick();
+                    Campo<global::Controles.TextFieldSql>(tela, "txtCodCliente").SelectedValue = codigo;
+                    Campo<TextBox>(tela, "txtValTot").Text = "20";
+                    Campo<TextBox>(tela, "txtDesconto").Text = "0";
+                    Campo<TextBox>(tela, "txtValor").Text = "20";
+                    Campo<TextBox>(tela, "txtParcela").Text = "1";
+                    Campo<TextBox>(tela, "txtNumeroDoc").Text = documento + "B";
+                    Campo<ToolStripButton>(tela, "tolGravar").PerformClick();
+                    Assert.Equal(new[] { documento, documento + "B" }, Campo<GridEX>(tela, "gridContasAReceber").GetRows().Select(r => ((ContasAReceber)r.DataRow).ChaveNFE).Where(c => c.StartsWith(documento)));
 
                     Campo<GridEX>(tela, "gridContasAReceber").GetRows().Single(r => ((ContasAReceber)r.DataRow).ChaveNFE == documento).IsChecked = true;
                     Campo<ToolStripButton>(tela, "tolReceber").PerformClick();

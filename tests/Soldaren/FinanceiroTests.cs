@@ -85,6 +85,7 @@ namespace Tests.Soldaren
             int banco = BancoEvveTia.NovoCodigo();
             new DataBaseHelper().ExecuteNonQuery("INSERT INTO DETNEW..Bancos (NumBanco, NomeBanco) VALUES (" + banco + ", 'BANCO TESTE')");
             new DataBaseHelper().ExecuteNonQuery("INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial) VALUES (" + banco + ", 'LOJA " + banco + "')");
+            new DataBaseHelper().ExecuteNonQuery("INSERT INTO DETNEW..DadosBancarios (CodConta, CodEmpresa, Descricao, NumBanco) SELECT COALESCE(MAX(CodConta), 0) + 1, " + banco + ", 'OUTRA', " + banco + " FROM DETNEW..DadosBancarios");
             var mensagens = new List<string>();
             Ui.Run(() =>
             {
@@ -122,6 +123,14 @@ namespace Tests.Soldaren
                 Assert.Equal("BANCO TESTE", conta.NomeBanco);
                 Assert.Equal("98765", conta.NumConta);
                 Assert.Equal("777", conta.ConvenioPag);
+
+                // deleted while current, the list reloads without it
+                var contas = Campo<BindingSource>(tela, "bindingSource1");
+                contas.Position = ((List<ContaBancaria>)contas.DataSource).FindIndex(c => c.Descricao == "CONTA " + banco);
+                tela.GetType().GetMethod("btnExcluir_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tela, new object[] { tela, System.EventArgs.Empty });
+                Application.DoEvents();
+                Assert.DoesNotContain(DadosBancarios.Buscar(banco), c => c.Descricao == "CONTA " + banco);
+                Assert.DoesNotContain((List<ContaBancaria>)contas.DataSource, c => c.Descricao == "CONTA " + banco);
                 fechaMbox.Dispose();
                 tela.Dispose();
             });

@@ -37,6 +37,9 @@ namespace Soldaren.Financeiro
 
         private void CarregarContasCadastradas()
         {
+            // The reloaded list starts at its first row; the old position (the deleted last row,
+            // after Excluir) may lie past its end.
+            bindingSource1.Position = 0;
             bindingSource1.DataSource = ContaBancaria.GetContaBancarias();
             gridControlContas.RefreshDataSource();
             dgv.BestFitColumns(true);

@@ -159,6 +159,9 @@ namespace Soldaren.Financeiro
             }
             else
             {
+                // A new entry (no code) gets an object of its own: cont may still be the row last
+                // picked in the grid, which LstContas holds.
+                if (Convert.ToInt32("0" + txtCodigo.Text) == 0) cont = new ContasAReceber();
                 CarregarConta();
                 // Tipo is not set by CarregarConta, so this check sees whatever cont held before
                 // the fields were loaded, such as the row picked in the grid.
