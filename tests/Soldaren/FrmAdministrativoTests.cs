@@ -309,6 +309,31 @@ namespace Tests.Soldaren
             });
         }
 
+        [Fact]
+        public void A_cost_centre_saved_without_choosing_its_TEF_type_keeps_the_screen_opening()
+        {
+            int codigo = BancoEvveTia.NovoCodigo();
+            var mensagens = new List<string>();
+            Ui.Run(() =>
+            {
+                FrmAdministrativo adm = Abrir();
+                using (CadastrosTests.Responder(mensagens))
+                {
+                    var tela = Tela<global::Soldaren.Financeiro.frmCadCentroCusto>(adm, "BtnCentroCusto");
+                    Campo<Control>(tela, "txtCodGrupo").Text = codigo.ToString();
+                    Campo<Control>(tela, "txtDescricao").Text = "CARTAO SEM TEF";
+                    Campo<ComboBox>(tela, "cmbTipo").SelectedIndex = 1;
+                    Campo<CheckBox>(tela, "chkFormaPagto").Checked = true;
+                    Campo<ButtonItem>(tela, "btnGravar").RaiseClick();
+                    tela.Close();
+                    Tela<global::Soldaren.Financeiro.frmCadCentroCusto>(adm, "BtnCentroCusto");
+                }
+                adm.Dispose();
+            });
+            Assert.DoesNotContain(mensagens, m => m.Contains("Erro"));
+            Assert.Equal(0, global::NFCe.Classes.Cupom.FormaPagto.Lista().Single(f => f.Codigo == codigo).TipoTef);
+        }
+
         /// <summary>Clicks the ribbon button (whose function no permission row restricts) and returns the screen it opened.</summary>
         private static T Tela<T>(FrmAdministrativo adm, string botao) where T : Form
         {

@@ -81,6 +81,9 @@ namespace Soldaren.Financeiro {
         private void frmProdGrupo_Load(object sender, EventArgs e) {
             ActiveControl = txtDescricao;
             CarregarCadastro();
+            // The TEF type starts at its first entry, as LimparCampos leaves it: with none chosen
+            // the payment method would be saved with TipoTef -1, which FormaPagto.Lista cannot read.
+            cmbTipoTef.SelectedIndex = 0;
             gridGrupo.ApplicationVisualStyles();
             // Suggests the next code as the highest stored one plus one, e.g. 41 after 40.
             txtCodGrupo.Text = (EvveTia.Classes.Financeiro.CentroCusto.MaxCodigo() + 1).ToString();
