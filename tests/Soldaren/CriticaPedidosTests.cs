@@ -63,6 +63,7 @@ namespace Tests.Soldaren
                     // GRAVAR over the critique's own rows, none of them altered
                     Campo<DevExpress.XtraGrid.Views.Grid.GridView>(tela, "dgv").SelectRow(0);
                     Campo<DevExpress.XtraBars.BarItem>(tela, "btnGravarAlteracoes").PerformClick();
+                    global::EvveTia.Classes.Geral.Geral.NumeroLoja = 1; // GRAVAR leaves it at the screen's store, none
                 }
                 tela.Dispose();
             });

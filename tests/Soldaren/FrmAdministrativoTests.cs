@@ -165,6 +165,7 @@ namespace Tests.Soldaren
                 finally
                 {
                     global::EvveTia.Classes.Geral.Geral.NumeroLoja = 1;
+                    Controle.ultLoja = 0;
                     adm.Dispose();
                 }
             });
