@@ -1,5 +1,7 @@
 ﻿using System;
+using System.Collections.Generic;
 using System.Configuration;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -7,6 +9,9 @@ using System.Windows.Forms;
 using DalviZa.Db;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
+using ButtonItem = DevComponents.DotNetBar.ButtonItem;
+using ButtonX = DevComponents.DotNetBar.ButtonX;
+using Janus.Windows.GridEX;
 using EvveTia.Classes.AcessoDados;
 using Soldaren;
 using Soldaren.Geral;
@@ -136,6 +141,208 @@ namespace Tests.Soldaren
             Assert.Equal("COMANDOS EXECUTADOS.", mensagem);
             Assert.Equal(2m, Ler("SELECT Valor FROM DETNEW..RMD_Diario WHERE Indice = 'ATENDIMENTOS' AND CodEmpresa = " + loja));
             Assert.Equal(60m, Ler("SELECT Valor FROM DETNEW..RMD_Indices WHERE Indice = 'TICKETMEDIO_VENDEDOR' AND CodEmpresa = " + loja + " AND CodVendedor = 7"));
+        }
+
+        [Fact]
+        public void The_price_change_lists_the_products_of_the_store_picked_in_the_window()
+        {
+            int loja = BancoEvveTia.NovoCodigo();
+            Gravar($"INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial) VALUES ({loja}, 'LOJA {loja}')");
+            Gravar($"INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto) VALUES ({loja}, 'PRECO {loja}')");
+            Gravar($"INSERT INTO DETNEW..ProdPreco (CodEmpresa, CodProduto, PrecoCusto, PrecoVenda) VALUES ({loja}, {loja}, 8, 12)");
+            Ui.Run(() =>
+            {
+                FrmAdministrativo adm = Abrir();
+                try
+                {
+                    Chamar(adm, "CarregarCbbInfoLoja"); // as the start does behind the licence
+                    Campo<BarEditItem>(adm, "ItemLoja").EditValue = loja;
+                    var tela = Tela<global::Soldaren.Produtos.frmProdAltPrecos>(adm, "BtnAlteracaoPrecos");
+                    Campo<ButtonItem>(tela, "btnConsultar").RaiseClick();
+                    var produtos = (DataTable)Campo<GridEX>(tela, "gridConsulta").DataSource;
+                    Assert.Equal(loja, Convert.ToInt32(Assert.Single(produtos.Rows.Cast<DataRow>())["CodProduto"]));
+                }
+                finally
+                {
+                    global::EvveTia.Classes.Geral.Geral.NumeroLoja = 1;
+                    Controle.ultLoja = 0;
+                    adm.Dispose();
+                }
+            });
+        }
+
+        [Fact]
+        public void Reverting_a_checked_price_change_writes_the_old_price_back_and_audits_it()
+        {
+            int produto = BancoEvveTia.NovoCodigo();
+            Gravar($"INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto) VALUES ({produto}, 'REVERTER {produto}')");
+            Gravar($"INSERT INTO DETNEW..ProdPreco (CodEmpresa, CodProduto, PrecoVenda) VALUES (1, {produto}, 15)");
+            Gravar($"INSERT INTO HISTORICO..AlteracoesProd (CodEmpresa, CodProduto, DataAlt, HoraAlt, DescCampo, ValorAntigo, ValorNovo, UsuarioAlt, Status) VALUES (1, {produto}, GETDATE(), '10:00:00', 'PrecoVenda', '12', '15', 'TESTE', 'F')");
+            var mensagens = new List<string>();
+            Ui.Run(() =>
+            {
+                FrmAdministrativo adm = Abrir();
+                var tela = Tela<global::Soldaren.Produtos.FrmAltMovProd>(adm, "BtnAltMov");
+                using (CadastrosTests.Responder(mensagens))
+                {
+                    Campo<ButtonX>(tela, "btnConsultarAlt").PerformClick();
+                    Campo<GridEX>(tela, "dgHistAlteracoes").GetRows().Single(r => Convert.ToInt32(r.Cells["CodProduto"].Value) == produto).IsChecked = true;
+                    Campo<ButtonX>(tela, "btnReverter").PerformClick();
+                }
+                adm.Dispose();
+            });
+            Assert.Contains(mensagens, m => m.StartsWith("Alterações Revertidas!"));
+            Assert.Equal(12m, Ler($"SELECT PrecoVenda FROM DETNEW..ProdPreco WHERE CodProduto = {produto}"));
+            Assert.Equal(1m, Ler($"SELECT COUNT(*) FROM HISTORICO..AlteracoesProd WHERE CodProduto = {produto} AND DescCampo = 'PrecoVenda' AND ValorAntigo = '15' AND ValorNovo = '12'"));
+        }
+
+        [Fact]
+        public void A_quantity_edited_in_a_saved_order_is_saved_as_its_quantity()
+        {
+            int codigo = BancoEvveTia.NovoCodigo();
+            Gravar($"INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES ({codigo}, 'DIST {codigo}')");
+            Gravar($"INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto) VALUES ({codigo}, 'PEDIDO {codigo}')");
+            Gravar($"INSERT INTO DETNEW..PedidoRetornos (CodEmpresa, NumPedido, CodPessoa, CodProduto, CodProdDist, QuantAtual, QuantFaturada, Preco, Desconto, DataEnvio) VALUES (1, {codigo}, {codigo}, {codigo}, 'D1', 3, 3, 5, 0, '{DateTime.Today:yyyy-MM-dd}')");
+            Ui.Run(() =>
+            {
+                FrmAdministrativo adm = Abrir();
+                var tela = Tela<global::EvveTiaras.FrmPedidos>(adm, "BtnPedidoGravado");
+                var pedidos = Campo<GridEX>(tela, "dgPedidos");
+                pedidos.Row = pedidos.GetRows().Single(r => Convert.ToInt32(r.Cells["NumPedido"].Value) == codigo).Position;
+                Chamar(tela, "dgPedidos_RowDoubleClick", pedidos, new RowActionEventArgs(pedidos.CurrentRow));
+                var itens = Campo<GridEX>(tela, "dgSugestao");
+                itens.MoveFirst();
+                itens.CurrentRow.Cells["Sugestao"].Value = 7;
+                adm.Dispose();
+            });
+            Assert.Equal(7m, Ler($"SELECT QuantFaturada FROM DETNEW..PedidoRetornos WHERE NumPedido = {codigo} AND QuantAtual = 7 AND CodProdDist = 'D1'"));
+        }
+
+        [Fact]
+        public void The_excess_of_one_store_against_the_need_of_another_shows_under_their_names_and_is_asked_as_a_transfer()
+        {
+            int origem = BancoEvveTia.NovoCodigo(), destino = BancoEvveTia.NovoCodigo();
+            Gravar($"INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial) VALUES ({origem}, 'ORIGEM {origem}'), ({destino}, 'DESTINO {destino}')");
+            Gravar($"INSERT INTO DETNEW..ProdLinha (CodLinha, Descricao) VALUES ({origem}, 'LINHA {origem}')");
+            Gravar($"INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodLinha) VALUES ({origem}, 'EXCESSO {origem}', {origem})");
+            Gravar($"INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa, Demanda) VALUES ({origem}, {origem}, 2), ({origem}, {destino}, 5)");
+            Gravar($"INSERT INTO DETNEW..ProdEstoque (CodProduto, CodEmpresa, Lote, Quantidade) VALUES ({origem}, {origem}, '0', 10), ({origem}, {destino}, '0', 1)");
+            Ui.Run(() =>
+            {
+                FrmAdministrativo adm = Abrir();
+                var tela = Tela<global::Soldaren.Produtos.frmVizTrans>(adm, "BtnVerificarEstoque");
+                Campo<RadioButton>(tela, "rbOpt1").Checked = true; // from the sales of a period back to the stored demands
+                Campo<RadioButton>(tela, "rbOpt0").Checked = true;
+                Campo<ComboBox>(tela, "cmbOrigem").SelectedValue = origem;
+                Campo<ComboBox>(tela, "cmbDestino").SelectedValue = destino;
+                Assert.Equal("ORIGEM " + origem, Campo<ComboBox>(tela, "cmbOrigem").Text);
+                var linhas = Campo<ComboBox>(tela, "cmbProdLinha");
+                linhas.SelectedValue = origem;
+                Chamar(tela, "cmbProdLinha_SelectedIndexChanged", linhas, EventArgs.Empty); // the line picked runs the query
+                var grade = Campo<DataGridView>(tela, "dgTransferencias");
+                Assert.Equal(4, Convert.ToInt32(grade.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow).Cells["Necessidade"].Value));
+                Campo<ToolStripButton>(tela, "tolGravar").PerformClick();
+                adm.Dispose();
+            });
+            Assert.Equal(4m, Ler($"SELECT Quantidade FROM DETNEW..Transferencia WHERE CodOrigem = {origem} AND CodDestino = {destino} AND CodProduto = {origem}"));
+        }
+
+        [Fact]
+        public void A_distributor_is_registered_listed_loaded_by_a_double_click_and_altered()
+        {
+            string nome = "DISTRIBUIDORA " + BancoEvveTia.NovoCodigo();
+            Ui.Run(() =>
+            {
+                FrmAdministrativo adm = Abrir();
+                var tela = Tela<global::EvveTiaras.FrmDistribuidoras>(adm, "BtnDistribuidoras");
+                void Preencher(string campo, string valor) => Campo<TextBox>(tela, campo).Text = valor;
+                Preencher("txtNome", nome);
+                Preencher("txtCnpj", "11222333000181");
+                Preencher("txtEmail", "pedidos@dist.com.br");
+                Preencher("TxtFatMin", "1500,5");
+                Preencher("txtCondicao", "28D");
+                Preencher("txtPrazo", "28");
+                Preencher("txtRepasse", "2,5");
+                Campo<CheckBox>(tela, "ChkDistCot").Checked = true;
+                Campo<ButtonItem>(tela, "btnGravar").RaiseClick();
+                Assert.Equal("", Campo<TextBox>(tela, "txtNome").Text);
+
+                var lista = Campo<GridEX>(tela, "dgDistribuidoras");
+                Chamar(tela, "dgDistribuidoras_RowDoubleClick", lista, new RowActionEventArgs(lista.GetRows().Single(r => (string)r.Cells["Nome"].Value == nome)));
+                Assert.Equal("1500,5", Campo<TextBox>(tela, "TxtFatMin").Text);
+                Assert.True(Campo<CheckBox>(tela, "ChkDistCot").Checked);
+                Preencher("txtPrazo", "35");
+                Campo<ButtonItem>(tela, "btnGravar").RaiseClick();
+                adm.Dispose();
+            });
+            var dist = global::Dist_Comp._Distribuidoras.CarregarDists(true).Single(d => d.Nome == nome);
+            Assert.Equal(new object[] { "11222333000181", "pedidos@dist.com.br", 1500.5, "28D", 35, 2.5, true },
+                new object[] { dist.Cnpj, dist.Email, dist.FatMinima, dist.Condicao, dist.Prazo, dist.Repasse, dist.DistCot });
+        }
+
+        [Fact]
+        public void The_shortcut_list_shows_the_ribbon_buttons_by_page_and_opens_the_screen_clicked_once_logged_in()
+        {
+            Gravar("DELETE FROM DETNEW..ConfigPermADM WHERE Funcao = 'CADContador'");
+            Gravar("DELETE FROM DETNEW..ConfigPermissao WHERE Tela = 'ADMINISTRATIVO' AND Funcao = 'ENTRAR'; INSERT INTO DETNEW..ConfigPermissao (Tela, Funcao, Nivel) VALUES ('ADMINISTRATIVO', 'ENTRAR', 'A,G')");
+            Gravar("DELETE FROM DETNEW..Usuario WHERE Login = 'ADMATALHO'; INSERT INTO DETNEW..Usuario (CodPessoa, Login, Senha, Tipo, Departamento) VALUES (" + BancoEvveTia.NovoCodigo() + ", 'ADMATALHO', 'segredo', 'A', 'COMPRAS')");
+            Ui.Run(() =>
+            {
+                FrmAdministrativo adm = Abrir();
+                Campo<RibbonControl>(adm, "ribbon").Enabled = true; // behind the licence
+                var atalho = Campo<BarButtonItem>(adm, "btnAtalho");
+                atalho.PerformClick();
+                Assert.True(Campo<DevExpress.XtraEditors.GroupControl>(adm, "cgAtalhos").Visible);
+                var lista = Campo<DevExpress.XtraBars.Navigation.AccordionControl>(adm, "accordionAtalhos");
+                Assert.Contains(lista.Controls.OfType<Label>(), l => l.Text == "CADASTROS");
+                Button contador = lista.Controls.OfType<Button>().Single(b => b.Text.EndsWith(Campo<BarButtonItem>(adm, "BtnContador").Caption));
+
+                contador.PerformClick(); // no one logged in: nothing opens
+                Assert.Empty(adm.MdiChildren);
+                var login = Campo<BarButtonItem>(adm, "btnLogin");
+                AoAbrir<global::EvveTia.FrmLogin>(f => Entrar(f, "ADMATALHO", "segredo"));
+                Chamar(adm, "btnLogin_ItemClick", login, new ItemClickEventArgs(login, null));
+                contador.PerformClick();
+                Assert.IsType<frmContabilContador>(adm.MdiChildren.Single());
+                atalho.PerformClick();
+                Assert.False(Campo<DevExpress.XtraEditors.GroupControl>(adm, "cgAtalhos").Visible);
+                adm.Dispose();
+            });
+        }
+
+        [Fact]
+        public void A_cost_centre_saved_without_choosing_its_TEF_type_keeps_the_screen_opening()
+        {
+            int codigo = BancoEvveTia.NovoCodigo();
+            var mensagens = new List<string>();
+            Ui.Run(() =>
+            {
+                FrmAdministrativo adm = Abrir();
+                using (CadastrosTests.Responder(mensagens))
+                {
+                    var tela = Tela<global::Soldaren.Financeiro.frmCadCentroCusto>(adm, "BtnCentroCusto");
+                    Campo<Control>(tela, "txtCodGrupo").Text = codigo.ToString();
+                    Campo<Control>(tela, "txtDescricao").Text = "CARTAO SEM TEF";
+                    Campo<ComboBox>(tela, "cmbTipo").SelectedIndex = 1;
+                    Campo<CheckBox>(tela, "chkFormaPagto").Checked = true;
+                    Campo<ButtonItem>(tela, "btnGravar").RaiseClick();
+                    tela.Close();
+                    Tela<global::Soldaren.Financeiro.frmCadCentroCusto>(adm, "BtnCentroCusto");
+                }
+                adm.Dispose();
+            });
+            Assert.DoesNotContain(mensagens, m => m.Contains("Erro"));
+            Assert.Equal(0, global::NFCe.Classes.Cupom.FormaPagto.Lista().Single(f => f.Codigo == codigo).TipoTef);
+        }
+
+        /// <summary>Clicks the ribbon button (whose function no permission row restricts) and returns the screen it opened.</summary>
+        private static T Tela<T>(FrmAdministrativo adm, string botao) where T : Form
+        {
+            var item = Campo<BarButtonItem>(adm, botao);
+            Gravar("DELETE FROM DETNEW..ConfigPermADM WHERE Funcao = '" + item.AccessibleDescription + "'");
+            Chamar(adm, botao + "_ItemClick", item, new ItemClickEventArgs(item, null));
+            Application.DoEvents();
+            return adm.MdiChildren.OfType<T>().Single();
         }
 
         [Fact]
