@@ -178,6 +178,75 @@ namespace Tests.SNGPC
             Assert.Contains("1234567890126", conteudo);
         }
 
+        /// <summary>Posts the report page's Button1 over its form with these fields; gives the PDF's text that the window it opens shows.</summary>
+        private string Relatorio(string pagina, params string[] pares)
+        {
+            Resposta tela = Postar(pagina, Pedir(pagina), pares.Concat(new[] { M + "Button1", "Button1" }).ToArray());
+            Assert.Contains("AbrirJanela3('WebRelatorio.aspx'", tela.Texto);
+            Resposta pdf = Pedir("TelasRel/WebRelatorio.aspx");
+            Assert.Equal("application/pdf", pdf.ContentType);
+            return Encoding.GetEncoding("ISO-8859-1").GetString(pdf.Corpo);
+        }
+
+        /// <summary>A store's controlled product of that list, with its ABC Farma name and presentation.</summary>
+        private static void ProdutoDaLista(int codigo, string lista)
+        {
+            string ms = "12345678" + codigo;
+            SngpcFixture.Produto(codigo, ms);
+            SngpcFixture.Sql("UPDATE DETNEW..ProdSngpc SET Lista = @p1 WHERE CodProduto = @p0; DELETE FROM DETNEW..AbcFarma WHERE MED_REGIMS = @p2; INSERT INTO DETNEW..AbcFarma (MED_REGIMS, MED_DES, MED_APR) VALUES (@p2, @p3, '10MG CX " + codigo + "')", codigo, lista, ms, "DROGA" + codigo);
+        }
+
+        [Fact]
+        public void MovimentoMensalListaAsVendasComReceitaDaListaComAApresentacaoDaAbcFarma()
+        {
+            SngpcFixture.Limpar(68);
+            ProdutoDaLista(9068, "A3");
+            SngpcFixture.Sql("DELETE FROM SNGPC..Prescritores WHERE Id_Presc = 968; INSERT INTO SNGPC..Prescritores (Id_Presc, Nome_Presc, Registro_Presc) VALUES (968, 'DR MENSAL', '968')");
+            SngpcFixture.Sql("INSERT INTO SNGPC..Receitas (Loja_Rec, Id_Rec, Numero_Rec, Tipo_Rec, Data_Rec, Prescritor_Rec, NomePac_Rec) VALUES (68, 968, 55968, 3, @p0, 968, 'PACIENTE MENSAL')", DateTime.Today);
+            SngpcFixture.Sql("INSERT INTO SNGPC..Movimentacoes (Loja_Mov, Id_Mov, Tipo_Mov, Data_Mov, NumDocumento_Mov, CodProd_Mov, Lote_Mov, Quantidade_Mov, Status_Mov, AConfirm_Mov) VALUES (68, 90068, 2, @p0, 968, 9068, 'L1', 2, 0, 0)", DateTime.Today);
+            Entrar(68);
+
+            string dia = DateTime.Today.ToString("dd/MM/yyyy");
+            string pdf = Relatorio("TelasRel/WebRelMovMensal.aspx", M + "txtDataI", dia, M + "txtDataF", dia, M + "RadioButtonList1", "0");
+            foreach (string texto in new[] { "DROGA9068", "10MG CX 9068", "55968", "DR MENSAL" })
+                Assert.Contains(texto, pdf);
+        }
+
+        [Fact]
+        public void BalancoTrimestralPartedoInventarioESomaAsEntradasDoPeriodo()
+        {
+            SngpcFixture.Limpar(69);
+            ProdutoDaLista(9069, "A1");
+            SngpcFixture.Sql("INSERT INTO SNGPC..Prod_Estoque (Loja_Est, CodProd_Est, Lote_Est, Quantidade_Est) VALUES (69, 9069, 'T1', 13)");
+            SngpcFixture.Sql("INSERT INTO SNGPC..Inventario (Loja_Inv, Numero_Inv, Data_Inv, CodProduto_Inv, Lote_Inv, Quantidade_Inv, Status_Inv) VALUES (69, 969, @p0, 9069, 'T1', 10, 1)", DateTime.Today.AddDays(-30));
+            SngpcFixture.Sql("INSERT INTO SNGPC..Notas (Loja_Not, Id_Not, Numero_Not, Data_Not) VALUES (69, 969, 77969, @p0)", DateTime.Today);
+            SngpcFixture.Sql("INSERT INTO SNGPC..Movimentacoes (Loja_Mov, Id_Mov, Tipo_Mov, Data_Mov, NumDocumento_Mov, CodProd_Mov, Lote_Mov, Quantidade_Mov, Status_Mov, AConfirm_Mov) VALUES (69, 90069, 1, @p0, 969, 9069, 'T1', 3, 0, 0)", DateTime.Today);
+            Entrar(69);
+
+            string pdf = Relatorio("TelasRel/WebRelTriAnual.aspx", M + "txtDataI", DateTime.Today.AddDays(-10).ToString("dd/MM/yyyy"), M + "txtDataF", DateTime.Today.ToString("dd/MM/yyyy"), M + "chkListaA", "on");
+            foreach (string texto in new[] { "DROGA9069", "10MG CX 9069", "77969", "13 CX" })
+                Assert.Contains(texto, pdf);
+        }
+
+        [Fact]
+        public void ReceitasDuplicadasDesdeOUltimoEnvioSaoListadas()
+        {
+            SngpcFixture.Limpar(70);
+            SngpcFixture.Produto(9070, "1234567890170");
+            SngpcFixture.Sql("INSERT INTO SNGPC..Controle (Loja_Ctr, DataIni_Ctr, DataFim_Ctr, Status_Ctr) VALUES (70, @p0, @p1, 2)", DateTime.Today.AddDays(-20), DateTime.Today.AddDays(-10));
+            foreach (int id in new[] { 970, 971, 972 })
+            {
+                SngpcFixture.Sql("INSERT INTO SNGPC..Receitas (Loja_Rec, Id_Rec, Numero_Rec, Tipo_Rec, Data_Rec, Prescritor_Rec, NomePac_Rec) VALUES (70, @p0, @p1, 5, @p2, 970, @p3)", id, id == 972 ? 88972 : 88970, DateTime.Today, "PACIENTE " + id);
+                SngpcFixture.Sql("INSERT INTO SNGPC..Movimentacoes (Loja_Mov, Id_Mov, Tipo_Mov, Data_Mov, NumDocumento_Mov, CodProd_Mov, Lote_Mov, Quantidade_Mov, Status_Mov, AConfirm_Mov) VALUES (70, @p0, 2, @p1, @p2, 9070, 'D1', 1, 0, 0)", 90000 + id, DateTime.Today, id);
+            }
+            Entrar(70);
+
+            string pdf = Relatorio("TelasRel/WebRelRecDupl.aspx");
+            Assert.Contains("PACIENTE 970", pdf);
+            Assert.Contains("PACIENTE 971", pdf);
+            Assert.DoesNotContain("PACIENTE 972", pdf);
+        }
+
         [Fact]
         public void CadaBotaoDePesquisaAbreAConsulta()
         {

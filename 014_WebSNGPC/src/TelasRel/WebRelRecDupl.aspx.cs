@@ -69,7 +69,7 @@ namespace WebSNGPC.TelasRel
                         "\t\t" +
                         " \t\tselect loja_rec,numero_rec,tipo_rec,Prescritor_rec,CodProd_Mov,SUBSTRING(Nome_Comp,0,5),  COUNT(*) as quant from Receitas" +
                         " \t\tinner join" +
-                        "(select distinct Loja_Mov,Tipo_Mov, NumDocumento_Mov,CodProd_Mov " +
+                        "(select distinct Loja_Mov,Tipo_Mov, NumDocumento_Mov,CodProd_Mov,Data_Mov " +
                         " from Movimentacoes ) as mv " +
                         " \t\t\ton Loja_Mov = Loja_Rec" +
                         " \t\t\tand NumDocumento_Mov = ID_Rec" +
