@@ -1242,7 +1242,7 @@ CREATE TABLE Temp (
     Chave bigint NULL,
     Chavedata datetime NULL,
     Chave2 varchar(50) NULL,
-    Chave3 int NULL
+    Chave3 varchar(50) NULL
 )
 GO
 -- 002 Balcao pre-sale: temporary unblock of an agreement member's limit for one pre-sale.

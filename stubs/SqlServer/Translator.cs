@@ -362,7 +362,7 @@ class Translator
         return Raw("$" + (idx + 1));
     }
 
-    List<object> Args(Grp g) => SplitCommas(g.Items).Select(a => Level(a)).ToList().Aggregate(new List<object>(), (acc, a) => { if (acc.Count > 0) acc.Add(new Tok(K.Op, ",")); acc.AddRange(a); return acc; });
+    List<object> Args(Grp g) => SplitCommas(g.Items).Select(a => Level(a)).SelectMany((a, i) => i == 0 ? a : a.Prepend(new Tok(K.Op, ","))).ToList();
 
     static Grp G(params object[] items) => new() { Items = items.SelectMany(x => x is List<object> l ? l : new List<object> { x }).ToList() };
 

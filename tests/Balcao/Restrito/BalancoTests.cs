@@ -46,5 +46,32 @@ namespace Tests.Balcao.Restrito
             }
             Assert.Equal(2, ProdEstoque.Buscar(produto, 1, false).Quantidade);
         }
+
+        [Fact]
+        public void A_collector_file_sets_the_counted_quantities_and_lists_the_codes_it_does_not_know()
+        {
+            long produto = EvveTia.BancoEvveTia.NovoCodigo();
+            Telas.Executar("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodBarra, Status, MedControlado) VALUES (@Cod, @Desc, @Barra, 'A', 'N')", "@Cod", produto, "@Desc", "COL" + produto + " GAZE", "@Barra", "789" + produto);
+            ProdEstoque.AlterarQuant(produto, 1, 5);
+            string arquivo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "coletor" + produto + ".txt");
+            System.IO.File.WriteAllLines(arquivo, new[] { "789" + produto + ";3", "789" + produto + ";4", "0000" + produto + ";1" });
+
+            using (var atendente = new Atendente { Arquivo = arquivo })
+            using (var tela = new FrmBalanco())
+            {
+                tela.Show();
+                Telas.Campo<DevComponents.DotNetBar.ButtonItem>(tela, "btnNovoLanc").RaiseClick();
+                Telas.Campo<DevExpress.XtraEditors.LookUpEdit>(tela, "cmbCampoAlterar").ItemIndex = 6;
+                Telas.Campo<TextBox>(tela, "txtValorCampoAlterar").Text = "COL" + produto;
+                Telas.Campo<TextBox>(tela, "txtNome").Text = "COLETOR " + produto;
+                Telas.Campo<Button>(tela, "cmdGerar").PerformClick();
+                Telas.Campo<DevComponents.DotNetBar.ButtonItem>(tela, "btnArqBema").RaiseClick();
+
+                Assert.Contains(atendente.Mensagens, m => m.Contains("NÃO FORAM ENCONTRADOS") && m.Contains("0000" + produto + ";1"));
+                Assert.Contains("ARQUIVO IMPORTADO COM SUCESSO!", atendente.Mensagens);
+                Assert.Equal(7, Assert.Single(Balanco.Buscar(1, Balanco.Buscar(1).FindLast(b => b.Nome == "COLETOR " + produto).NumBalanco, false)).QuantAtual);
+            }
+            System.IO.File.Delete(arquivo);
+        }
     }
 }

@@ -18,6 +18,8 @@ namespace Tests.Balcao.Restrito
         private readonly Timer _timer = new Timer { Interval = 50 };
         private readonly HashSet<Form> _atendidas = new HashSet<Form>();
         public readonly List<string> Mensagens = new List<string>();
+        /// <summary>The file that an open-file dialog is answered with.</summary>
+        public string Arquivo;
 
         public Atendente(params string[] logins)
         {
@@ -31,6 +33,13 @@ namespace Tests.Balcao.Restrito
                     {
                         Mensagens.Add(mbox.Msn);
                         ((Button)mbox.Controls.Find("btnSim", true)[0]).PerformClick();
+                    }
+                    else if (Arquivo != null && tela.GetType().DeclaringType == typeof(CommonDialog))
+                    {
+                        // Mono's open-file dialog: the file typed into its name box, then Abrir.
+                        object dialogo = tela.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tela);
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialogo)).Text = Arquivo;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialogo)).PerformClick();
                     }
                     else if (tela is global::EvveTia.FrmLogin login)
                     {
