@@ -78,6 +78,34 @@ namespace Tests.Balcao.PreVenda
             });
         }
 
+        [Fact]
+        public void With_W_JUSTFICARDESC_the_pre_sale_opens_and_a_discount_asks_for_its_justification_with_the_break_even_of_the_store_operating_cost()
+        {
+            Sql("UPDATE DETNEW..EmpresaNf SET CustoOperacional = 20 WHERE CodEmpresa = 1");
+            global::Balcao.Strutura.JustificaDesc = true;
+            try
+            {
+                NaVenda((tela, atendente, produto, vendedor) =>
+                {
+                    string equilibrio = null;
+                    atendente.Quando<global::Balcao.FrmJustificarDesc>(f =>
+                    {
+                        equilibrio = Telas.Campo<Label>(f, "lblPontoEquil").Text;
+                        Telas.Campo<DevComponents.DotNetBar.ButtonX>(f, "buttonX3").PerformClick();
+                    });
+                    Linha(tela, 0);
+                    Desconto(tela, "20");
+                    // cost 4.00 over (100 - 20)%
+                    Assert.Equal("Preço de Equilibrio R$ " + 5m.ToString("0.00"), equilibrio);
+                });
+            }
+            finally
+            {
+                global::Balcao.Strutura.JustificaDesc = false;
+                Sql("UPDATE DETNEW..EmpresaNf SET CustoOperacional = NULL WHERE CodEmpresa = 1");
+            }
+        }
+
         /// <summary>The prescription is entered when the product is typed, or with W_RECFIMVENDA when F2 asks for it.</summary>
         [Theory, InlineData(false), InlineData(true)]
         public void A_controlled_product_is_sold_with_the_prescription_entered_for_it(bool receitaNoFim)
@@ -448,6 +476,42 @@ namespace Tests.Balcao.PreVenda
             string nome = "SEM CIDADE " + new Random().Next(1000000, int.MaxValue);
             Assert.Contains(NoCadastro(nome, "AC", null), m => m.Contains("Selecione uma cidade"));
             Assert.Equal(0, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM DETNEW..Pessoa WHERE Nome = @p0", nome)));
+        }
+
+        [Fact]
+        public void A_first_benefit_card_renumbers_the_customer_and_moves_its_sales_deliveries_follow_ups_and_phone_sales()
+        {
+            int antigo = new Random().Next(1000000, int.MaxValue), beneficio = antigo % 100000 + 900000, cartao = antigo % 16000000;
+            Sql("INSERT INTO DETNEW..Cidades (CodMunicipio, Nome, UF) VALUES (@p0, 'ANAPOLIS', 'GO')", antigo);
+            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, Tipo, UF, CodCidade, Status) VALUES (@p0, 'CLIENTE CARTAO', 0, 'GO', @p0, 0)", antigo);
+            Sql("INSERT INTO DETNEW..Beneficios (CodBeneficio, Descricao) VALUES (@p0, 'CARTAO CLUBE')", beneficio);
+            Sql("INSERT INTO NSSistema..VENDA (NUMPV, CODPESSOA) VALUES (@p0, @p0); INSERT INTO NSSistema..ENTREGA (NUMPV, CODPESSOA) VALUES (@p0, @p0); INSERT INTO NSSistema..VENDATELEVENDAS (CODVENDATV, CODPESSOA) VALUES (@p0, @p0); INSERT INTO HISTORICO..FOLLOWUP (CODFOLLOW, CODPESSOA) VALUES (@p0, @p0)", antigo);
+            var mensagens = new System.Collections.Generic.List<string>();
+            Ui.Run(() =>
+            {
+                using (var principal = new Form { IsMdiContainer = true })
+                using (Tests.Soldaren.CadastrosTests.Responder(mensagens))
+                {
+                    principal.Show();
+                    Geral.CliAtual = global::EvveTia.Classes.Geral.Pessoa.Buscar(antigo);
+                    // As the ribbon's code 7 opens it, with the current customer.
+                    var tela = (global::Balcao.FrmCadPessoa)Geral.AbrirForm("Balcao.FrmCadPessoa");
+                    tela.MdiParent = principal;
+                    tela.Show();
+                    tela.DetalharCliAtu();
+                    Telas.Campo<ComboBox>(tela, "cmbBendeficio").SelectedValue = beneficio;
+                    // the screen reads the number as a float: exact below 2^24
+                    Telas.Campo<Control>(tela, "txtNumCartBen").Text = cartao.ToString();
+                    Telas.Acionar(tela, "btnAdicionar_Click", null, EventArgs.Empty);
+                    principal.Close();
+                }
+            });
+            Assert.Empty(mensagens);
+            int novo = Convert.ToInt32(Escalar("SELECT CodPessoa FROM DETNEW..CartaoPessoa WHERE NumCartao = @p0", cartao));
+            Assert.NotEqual(antigo, novo);
+            Assert.Equal("CLIENTE CARTAO", Escalar("SELECT Nome FROM DETNEW..Pessoa WHERE CodPessoa = @p0", novo));
+            foreach (string tabela in new[] { "NSSistema..VENDA WHERE NUMPV", "NSSistema..ENTREGA WHERE NUMPV", "NSSistema..VENDATELEVENDAS WHERE CODVENDATV", "HISTORICO..FOLLOWUP WHERE CODFOLLOW" })
+                Assert.Equal(novo, Convert.ToInt32(Escalar("SELECT CODPESSOA FROM " + tabela + " = @p0", antigo)));
         }
 
         /// <summary>The customer record: name, state and city typed, then Gravar; the messages it showed.</summary>
