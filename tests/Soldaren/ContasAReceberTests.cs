@@ -53,7 +53,7 @@ namespace Tests.Soldaren
                     Campo<TextBox>(tela, "txtParcela").Text = "1";
                     Campo<TextBox>(tela, "txtNumeroDoc").Text = documento + "B";
                     Campo<ToolStripButton>(tela, "tolGravar").PerformClick();
-                    Assert.Equal(new[] { documento, documento + "B" }, Campo<GridEX>(tela, "gridContasAReceber").GetRows().Select(r => ((ContasAReceber)r.DataRow).ChaveNFE).Where(c => c.StartsWith(documento)));
+                    Assert.Equal(new[] { documento, documento + "B" }, Campo<GridEX>(tela, "gridContasAReceber").GetRows().Select(r => ((ContasAReceber)r.DataRow).ChaveNFE).Where(c => c?.StartsWith(documento) == true));
 
                     Campo<GridEX>(tela, "gridContasAReceber").GetRows().Single(r => ((ContasAReceber)r.DataRow).ChaveNFE == documento).IsChecked = true;
                     Campo<ToolStripButton>(tela, "tolReceber").PerformClick();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Linq;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 
@@ -35,7 +36,8 @@ namespace Tests.ValdaRo
                 finally { done.Set(); }
             });
             // The minute counts from the body's start: bodies of other tests may run before it.
-            if (!started.Wait(TimeSpan.FromMinutes(15)) || !done.Wait(TimeSpan.FromSeconds(60))) throw new TimeoutException("UI test body did not finish");
+            if (!started.Wait(TimeSpan.FromMinutes(15)) || !done.Wait(TimeSpan.FromSeconds(60)))
+                throw new TimeoutException("UI test body did not finish; open: " + string.Join(", ", System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Select(f => f.GetType().Name + " '" + f.Text + "'")));
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
     }
