@@ -20,6 +20,8 @@ namespace Tests.Balcao
         {
             Sql("DELETE FROM DETNEW..Enumeradores WHERE CodEnum IN ('TB6', 'TB8')");
             Sql("INSERT INTO DETNEW..Enumeradores (Numero, CodEnum, Descricao) VALUES (6, 'TB6', 'RECEITA TESTE'), (8, 'TB8', 'CONSELHO TESTE')");
+            // the lists read earlier in the run are forgotten, as at a new start
+            ((System.Collections.IList)typeof(global::Balcao.EnumeCombos).GetField("EnumCombos", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).Clear();
 
             var receitas = global::Balcao.EnumeCombos.Carregar(6);
 

@@ -69,7 +69,7 @@ namespace Tests.SelroVia
             ano = 2200 + BancoEvveTia.NovoCodigo() % 500;
             long produto = BancoEvveTia.NovoCodigo();
             Sql("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, NumRegistroMS, MedControlado, Status) VALUES (" + produto + ", 'CLONAZEPAM 2MG', '1234567890123', 'S', 'A')");
-            Sql("INSERT INTO DETNEW..ProdSngpc (CodProduto, Lista, ClasseTer) VALUES (" + produto + ", 'B2', 2)");
+            Sql("INSERT INTO DETNEW..ProdSngpc (CodProduto, Un, Lista, ClasseTer) VALUES (" + produto + ", 1, 'B2', 2)");
             foreach (string m in new[] { "1, '" + ano + "-01-10', 'L1', 5", "1, '" + ano + "-02-05', 'L1', 10", "2, '" + ano + "-03-01', 'L1', 3", "3, '" + ano + "-03-10', '', 1" })
                 Sql("INSERT INTO SNGPC..Movimentacoes (Tipo_Mov, Data_Mov, Lote_Mov, Quantidade_Mov, Loja_Mov, Id_Mov, NumDocumento_Mov, CodProd_Mov, AConfirm_Mov) VALUES (" + m + ", 1, " + BancoEvveTia.NovoCodigo() + ", 1, " + produto + ", 0)");
             return produto;
