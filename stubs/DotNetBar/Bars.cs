@@ -1,7 +1,9 @@
 // Stand-in for DevComponents DotNetBar (commercial Windows Forms library that no registry serves):
 // bars, ribbons and tab strips. A bar lays its items out as plain Windows Forms controls from left to
-// right; the ribbon and the super tab control show the panel of the tab that is selected.
+// right, and the form's own controls on it where the designer put them; the ribbon and the super tab
+// control show the panel of the tab that is selected.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
@@ -70,6 +72,26 @@ namespace DevComponents.DotNetBar
         }
 
         protected override void OnCreateControl() { RebuildItems(); base.OnCreateControl(); }
+
+        // The form's own controls on a bar keep the place the designer gave them; only the items' controls flow.
+        readonly Dictionary<Control, Point> placed = new Dictionary<Control, Point>();
+        bool flowing;
+        void Place(Control c)
+        {
+            if (placed.ContainsKey(c)) return;
+            placed[c] = c.Location;
+            c.LocationChanged += (s, e) => { if (!flowing && placed.ContainsKey(c)) placed[c] = c.Location; };
+        }
+        protected override void OnControlAdded(ControlEventArgs e) { Place(e.Control); base.OnControlAdded(e); }
+        protected override void OnControlRemoved(ControlEventArgs e) { base.OnControlRemoved(e); placed.Remove(e.Control); }
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            foreach (Control c in Controls) Place(c);
+            flowing = true;
+            try { base.OnLayout(e); }
+            finally { flowing = false; }
+            foreach (Control c in Controls) if (!Items.Cast<BaseItem>().Any(i => i.View == c)) c.Location = placed[c];
+        }
     }
 
     public class Bar : ItemHost

@@ -55,6 +55,8 @@ namespace Tests.TorreZa
                     tela.Show();
                     try
                     {
+                        // the bar keeps the designer's places: start date, end date, then the company
+                        Assert.True(tela.txtDataInicial.Right < tela.txtDataFinal.Left && tela.txtDataFinal.Right < empresas.Left);
                         empresas.EditValue = ((List<EmpresaNf>)empresas.Properties.DataSource).Single(e => e.CodEmpresa == loja);
                         tela.txtDataInicial.DateTime = new DateTime(mes.Year, mes.Month, 1);
                         tela.txtDataFinal.DateTime = new DateTime(mes.Year, mes.Month, 28);
