@@ -381,14 +381,23 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (!OptionsSelection.MultiSelect) return IsValidRowHandle(focusedRowHandle) ? new[] { focusedRowHandle } : new int[0];
             var l = new List<int>();
-            for (int h = 0; h < order.Count; h++) if (selected.Contains(source[order[h]])) l.Add(h);
+            for (int h = 0; h < order.Count; h++) if (Selected(source[order[h]])) l.Add(h);
             return l.ToArray();
         }
-        public bool IsRowSelected(int rowHandle) => OptionsSelection.MultiSelect ? IsValidRowHandle(rowHandle) && selected.Contains(source[order[rowHandle]]) : rowHandle == focusedRowHandle;
-        public void SelectRow(int rowHandle) { if (IsValidRowHandle(rowHandle) && selected.Add(source[order[rowHandle]])) OnSelectionChanged(SelectionChangedAction.Add, rowHandle); }
-        public void UnselectRow(int rowHandle) { if (IsValidRowHandle(rowHandle) && selected.Remove(source[order[rowHandle]])) OnSelectionChanged(SelectionChangedAction.Remove, rowHandle); }
-        public void SelectAll() { for (int h = 0; h < order.Count; h++) selected.Add(source[order[h]]); OnSelectionChanged(SelectionChangedAction.Refresh, GridControl.InvalidRowHandle); }
-        public void ClearSelection() { if (selected.Count == 0) return; selected.Clear(); OnSelectionChanged(SelectionChangedAction.Refresh, GridControl.InvalidRowHandle); }
+        /// <summary>The field that holds each row's selection, as the check boxes show it; null when the selection is the view's own.</summary>
+        string SelectorField => OptionsSelection.MultiSelect && !string.IsNullOrEmpty(OptionsSelection.CheckBoxSelectorField) ? OptionsSelection.CheckBoxSelectorField : null;
+        bool Selected(object row) => SelectorField is string f && ListSourceHelper.GetValue(row, f) is object v ? Equals(v, true) : selected.Contains(row);
+        public bool IsRowSelected(int rowHandle) => OptionsSelection.MultiSelect ? IsValidRowHandle(rowHandle) && Selected(source[order[rowHandle]]) : rowHandle == focusedRowHandle;
+        public void SelectRow(int rowHandle) { if (IsValidRowHandle(rowHandle) && !Selected(source[order[rowHandle]])) { selected.Add(source[order[rowHandle]]); OnSelectionChanged(SelectionChangedAction.Add, rowHandle); } }
+        public void UnselectRow(int rowHandle) { if (IsValidRowHandle(rowHandle) && Selected(source[order[rowHandle]])) { selected.Remove(source[order[rowHandle]]); OnSelectionChanged(SelectionChangedAction.Remove, rowHandle); } }
+        public void SelectAll() { for (int h = 0; h < order.Count; h++) { selected.Add(source[order[h]]); if (SelectorField is string f) ListSourceHelper.SetValue(source[order[h]], f, true); } OnSelectionChanged(SelectionChangedAction.Refresh, GridControl.InvalidRowHandle); }
+        public void ClearSelection()
+        {
+            var rows = SelectorField != null ? GetSelectedRows() : new int[0];
+            if (selected.Count == 0 && rows.Length == 0) return;
+            foreach (int h in rows) ListSourceHelper.SetValue(source[order[h]], SelectorField, false);
+            selected.Clear(); OnSelectionChanged(SelectionChangedAction.Refresh, GridControl.InvalidRowHandle);
+        }
         public void InvertRowSelection(int rowHandle) { if (IsRowSelected(rowHandle)) UnselectRow(rowHandle); else SelectRow(rowHandle); }
         protected virtual void OnSelectionChanged(SelectionChangedAction action, int rowHandle)
         {

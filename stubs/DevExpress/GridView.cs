@@ -171,6 +171,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             };
             grid.CellMouseDown += (s, e) => clickOnFocusedCell = e.RowIndex >= 0 && e.RowIndex == FocusedRowHandle && ColumnAt(e.ColumnIndex) == FocusedColumn;
             grid.CellMouseClick += OnCellMouseClick;
+            // a click on a row's header ticks its check box (Mono raises no cell click there)
+            grid.MouseClick += (s, e) => { var h = grid.HitTest(e.X, e.Y); if (CheckSelector && h.Type == DataGridViewHitTestType.RowHeader) InvertRowSelection(h.RowIndex); };
             grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0 && CanEdit(ColumnAt(e.ColumnIndex)) && ColumnAt(e.ColumnIndex)?.ColumnEdit is RepositoryItemCheckEdit == false) ShowEditor(); };
             grid.DoubleClick += (s, e) => RaiseDoubleClick(e);
             grid.Click += (s, e) => RaiseClick(e);
@@ -411,7 +413,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (e.RowIndex < 0) return;
             var c = ColumnAt(e.ColumnIndex);
             var me = new MouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
-            if (e.ColumnIndex < 0 && CheckSelector) { InvertRowSelection(e.RowIndex); return; }
             if (e.ColumnIndex < 0 && HasDetails) { ToggleDetail(e.RowIndex); return; }
             if (c != null && grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn && CanEdit(c))
             {
@@ -478,7 +479,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             RaiseKeyDown(e);
             if (e.Handled) return;
             if (e.KeyCode == Keys.F2 && CanEdit(FocusedColumn)) { ShowEditor(); e.Handled = true; }
-            else if (e.KeyCode == Keys.Space && CheckSelector) { InvertRowSelection(FocusedRowHandle); e.Handled = true; }
+            else if (e.KeyCode == Keys.Space && CheckSelector) { InvertRowSelection(FocusedRowHandle); e.Handled = true; e.SuppressKeyPress = true; }
             else if (e.KeyCode == Keys.F && e.Control && OptionsFind.AllowFindPanel) { ShowFindPanel(); e.Handled = true; }
             else if (e.KeyCode == Keys.Delete && e.Control && OptionsBehavior.AllowDeleteRows == DefaultBoolean.True) { DeleteRow(FocusedRowHandle); e.Handled = true; }
         }

@@ -80,14 +80,19 @@ namespace Tests.ApiFarmaciasApp
             Assert.True(tarefa.IsCompleted);
         }
 
-        /// <summary>Selects the product's row in the list on screen and sends the selection.</summary>
+        /// <summary>Ticks the product's row in the list on screen with a click on its check box, and sends the selection.</summary>
         static void Enviar(ProdutosFarmaciasApp tela, long codigo)
         {
             var grade = Grade(tela);
             grade.ClearSelection();
-            grade.SelectRow(Linhas(grade, codigo).Single());
-            Aguardar((Task)typeof(ProdutosFarmaciasApp).GetMethod("EnviarOfertas", Privado).Invoke(tela, null));
+            grade.FocusedRowHandle = Linhas(grade, codigo).Single();
+            var tabela = Campo<DevExpress.XtraGrid.GridControl>(tela, "dgcProdutos").Controls.OfType<DataGridView>().Single();
+            var caixa = tabela.GetCellDisplayRectangle(-1, grade.FocusedRowHandle, false);
+            typeof(Control).GetMethod("OnMouseClick", Privado).Invoke(tabela, new object[] { new MouseEventArgs(MouseButtons.Left, 1, caixa.X + 8, caixa.Y + caixa.Height / 2, 0) });
+            EnviarOfertas(tela);
         }
+
+        static void EnviarOfertas(ProdutosFarmaciasApp tela) => Aguardar((Task)typeof(ProdutosFarmaciasApp).GetMethod("EnviarOfertas", Privado).Invoke(tela, null));
 
         /// <summary>
         /// Opens the screen for store 71 with the products without offers listed, in the users'
@@ -180,8 +185,14 @@ namespace Tests.ApiFarmaciasApp
             {
                 Enviar(tela, 710003);
                 Clicar(tela, "btnDiferencaEnvio");
-                Grade(tela).GetDataRow(Linhas(Grade(tela), 710003).Single())["PrecoVenda"] = 11.0;
-                Enviar(tela, 710003);
+                // a price typed in the list ticks its row, which the next send takes
+                var grade = Grade(tela);
+                grade.FocusedRowHandle = Linhas(grade, 710003).Single();
+                grade.FocusedColumn = grade.Columns["PrecoVenda"];
+                grade.ShowEditor();
+                grade.ActiveEditor.EditValue = 11m;
+                grade.CloseEditor();
+                EnviarOfertas(tela);
                 var comando = DbHelper.CriarComando("SELECT PrecoApp FROM DetNew..OfertasFarmaciasApp WHERE CodProduto = @p0 AND DataAtualizacao IS NOT NULL");
                 comando.AddParametros("@p0", 710003L);
                 Assert.Equal(11m, Convert.ToDecimal(Banco.Db().ExecuteScalar(comando)));
