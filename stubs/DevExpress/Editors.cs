@@ -551,11 +551,18 @@ namespace DevExpress.XtraEditors
         protected object KeyOf(object row) => string.IsNullOrEmpty(Properties.ValueMember) ? row : Properties.GetRowValue(row, Properties.ValueMember);
         protected override string EditText(object value) => Properties.GetDisplayText(value);
         public override string DisplayText => Properties.GetDisplayText(EditValue);
-        /// <summary>Typed text picks the first row whose display text starts with it.</summary>
+        /// <summary>Typed text picks the first row whose display text starts with it; text set while the
+        /// editor has no focus picks the row that shows it.</summary>
         protected override void TextToValue()
         {
-            if (!box.Focused) return;
             string text = box.Text;
+            if (!box.Focused)
+            {
+                foreach (var r in Properties.GetRows())
+                    if (string.Equals(Convert.ToString(string.IsNullOrEmpty(Properties.DisplayMember) ? r : Properties.GetRowValue(r, Properties.DisplayMember)), text, StringComparison.CurrentCultureIgnoreCase))
+                    { EditValue = KeyOf(r); return; }
+                return;
+            }
             if (string.IsNullOrEmpty(text)) { if (Properties.AllowNullInput != DefaultBoolean.False) EditValue = null; return; }
             if (text == Properties.GetDisplayText(EditValue)) return;
             foreach (var r in Properties.GetRows())

@@ -33,8 +33,7 @@ namespace Tests.Soldaren
                     {
                         var empresas = CadastrosTests.Campo<LookUpEdit>(tela, "txtEmpresa");
                         empresas.ItemIndex = ((List<EmpresaNf>)empresas.Properties.DataSource).FindIndex(e => e.CodEmpresa == empresa);
-                        var uf = CadastrosTests.Campo<LookUpEdit>(tela, "txtSiglaEstado");
-                        uf.ItemIndex = ((List<DadosGerais>)uf.Properties.DataSource).FindIndex(d => d.Descricao == "GO");
+                        // the state is GO, which the screen's Load sets, and its cities are listed
                         var cidade = CadastrosTests.Campo<LookUpEdit>(tela, "txtCidade");
                         cidade.ItemIndex = ((List<Cidades>)cidade.Properties.DataSource).FindIndex(c => c.CodMunicipio == empresa);
                         foreach (var campo in new Dictionary<string, string> { { "txtNomeContador", "CONTADOR TESTE" }, { "txtCNPJ", "11.222.333/0001-81" },
