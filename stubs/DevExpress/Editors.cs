@@ -380,7 +380,7 @@ namespace DevExpress.XtraEditors
             if (qe.Cancel || !Properties.RaiseQueryPopUp(this)) return;
             var content = CreatePopupControl();
             if (content == null) return;
-            dropDown = new ToolStripDropDown { AutoSize = false, Padding = Padding.Empty };
+            dropDown = new PopupDropDown { AutoSize = false, Padding = Padding.Empty };
             var host = new ToolStripControlHost(content) { AutoSize = false, Size = content.Size, Margin = Padding.Empty, Padding = Padding.Empty };
             GC.SuppressFinalize(host);
             dropDown.Items.Add(host);
@@ -406,6 +406,14 @@ namespace DevExpress.XtraEditors
             if (e.AcceptValue) EditValue = e.Value;
         }
         public override void ClosePopup() => dropDown?.Close();
+    }
+
+    /// <summary>A drop-down that gives the keyboard back when it closes, as a menu does once an item is clicked:
+    /// Mono keeps the last drop-down shown without an owner item as its keyboard capture, and the next mouse
+    /// press in any window asks it for its handle, which fails once it is disposed.</summary>
+    class PopupDropDown : ToolStripDropDown
+    {
+        protected override void OnClosed(ToolStripDropDownClosedEventArgs e) { base.OnClosed(e); OnItemClicked(new ToolStripItemClickedEventArgs(null)); }
     }
 
     /// <summary>A date editor; the drop-down is a month calendar.</summary>
