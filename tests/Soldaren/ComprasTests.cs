@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using DalviZa.Db;
@@ -34,7 +35,7 @@ namespace Tests.Soldaren
         {
             Executar("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodMolecula) VALUES (" + codigo + ", '" + descricao + "', " + molecula + ")");
             Executar("INSERT INTO DETNEW..ProdEstoque (CodProduto, CodEmpresa, Lote, Quantidade) VALUES (" + codigo + ", 1, 'L1', " + estoque + ")");
-            Executar("INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa, Demanda) VALUES (" + codigo + ", 1, " + demanda + ")");
+            Executar("INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa, Demanda) VALUES (" + codigo + ", 1, " + demanda.ToString(CultureInfo.InvariantCulture) + ")");
         }
 
         private static void Distribuidor(int codigo)
