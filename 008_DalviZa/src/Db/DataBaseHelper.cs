@@ -125,7 +125,6 @@ namespace DalviZa.Db
                     }
                 }
                 FecharConexao(conn);
-                GC.Collect();
             }
         }
         /// <summary>
@@ -173,7 +172,6 @@ namespace DalviZa.Db
                     }
                 }
                 FecharConexao(conn);
-                GC.Collect();
             }
         }
 
@@ -204,7 +202,6 @@ namespace DalviZa.Db
             finally
             {
                 FecharConexao(conn);
-                GC.Collect();
             }
         }
         private void FecharConexao(SqlConnection conn)
@@ -246,7 +243,6 @@ namespace DalviZa.Db
             finally
             {
                 FecharConexao(conn);
-                GC.Collect();
             }
         }
 
@@ -275,7 +271,6 @@ namespace DalviZa.Db
                     result.Add(obj);
                 }
             }
-            GC.Collect();
             return (result.Count > 0) ? result[0] : default(T);
         }
 
@@ -309,7 +304,6 @@ namespace DalviZa.Db
             finally
             {
                 FecharConexao(conn);
-                GC.Collect();
             }
         }
         public DataTable GetDataTable(string query, bool gerarLog = false, CommandType commandType = CommandType.Text)
@@ -338,7 +332,6 @@ namespace DalviZa.Db
             finally
             {
                 FecharConexao(conn);
-                GC.Collect();
             }
         }
         #endregion

@@ -133,7 +133,6 @@ namespace DalviZa.Db
                 }
                 // The connection is closed only after the replication record has been written.
                 FecharConexao(conn);
-                GC.Collect();
             }
         }
         /// <summary>
@@ -198,7 +197,6 @@ namespace DalviZa.Db
             finally
             {
                 FecharConexao(conn);
-                GC.Collect();
             }
         }
         private void FecharConexao(SqlConnection conn)
@@ -237,7 +235,6 @@ namespace DalviZa.Db
             finally
             {
                 FecharConexao(conn);
-                GC.Collect();
             }
         }
 
@@ -268,7 +265,6 @@ namespace DalviZa.Db
                     result.Add(obj);
                 }
             }
-            GC.Collect();
             return (result.Count > 0) ? result[0] : default(T);
         }
         /// <summary>
@@ -296,7 +292,6 @@ namespace DalviZa.Db
                     }
                 }
             }
-            GC.Collect();
             return result;
         }
 
@@ -327,7 +322,6 @@ namespace DalviZa.Db
             finally
             {
                 FecharConexao(conn);
-                GC.Collect();
             }
         }
         public DataTable GetDataTable(IDbCommand comando, bool gerarLog = false)
@@ -351,7 +345,6 @@ namespace DalviZa.Db
             finally
             {
                 FecharConexao(conn);
-                GC.Collect();
             }
         }
         #endregion
