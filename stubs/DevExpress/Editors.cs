@@ -380,7 +380,7 @@ namespace DevExpress.XtraEditors
             if (qe.Cancel || !Properties.RaiseQueryPopUp(this)) return;
             var content = CreatePopupControl();
             if (content == null) return;
-            dropDown = new ToolStripDropDown { AutoSize = false, Padding = Padding.Empty };
+            dropDown = new PopupDropDown { AutoSize = false, Padding = Padding.Empty };
             var host = new ToolStripControlHost(content) { AutoSize = false, Size = content.Size, Margin = Padding.Empty, Padding = Padding.Empty };
             GC.SuppressFinalize(host);
             dropDown.Items.Add(host);
@@ -406,6 +406,14 @@ namespace DevExpress.XtraEditors
             if (e.AcceptValue) EditValue = e.Value;
         }
         public override void ClosePopup() => dropDown?.Close();
+    }
+
+    /// <summary>A drop-down that gives the keyboard back when it closes, as a menu does once an item is clicked:
+    /// Mono keeps the last drop-down shown without an owner item as its keyboard capture, and the next mouse
+    /// press in any window asks it for its handle, which fails once it is disposed.</summary>
+    class PopupDropDown : ToolStripDropDown
+    {
+        protected override void OnClosed(ToolStripDropDownClosedEventArgs e) { base.OnClosed(e); OnItemClicked(new ToolStripItemClickedEventArgs(null)); }
     }
 
     /// <summary>A date editor; the drop-down is a month calendar.</summary>
@@ -551,11 +559,18 @@ namespace DevExpress.XtraEditors
         protected object KeyOf(object row) => string.IsNullOrEmpty(Properties.ValueMember) ? row : Properties.GetRowValue(row, Properties.ValueMember);
         protected override string EditText(object value) => Properties.GetDisplayText(value);
         public override string DisplayText => Properties.GetDisplayText(EditValue);
-        /// <summary>Typed text picks the first row whose display text starts with it.</summary>
+        /// <summary>Typed text picks the first row whose display text starts with it; text set while the
+        /// editor has no focus picks the row that shows it.</summary>
         protected override void TextToValue()
         {
-            if (!box.Focused) return;
             string text = box.Text;
+            if (!box.Focused)
+            {
+                foreach (var r in Properties.GetRows())
+                    if (string.Equals(Convert.ToString(string.IsNullOrEmpty(Properties.DisplayMember) ? r : Properties.GetRowValue(r, Properties.DisplayMember)), text, StringComparison.CurrentCultureIgnoreCase))
+                    { EditValue = KeyOf(r); return; }
+                return;
+            }
             if (string.IsNullOrEmpty(text)) { if (Properties.AllowNullInput != DefaultBoolean.False) EditValue = null; return; }
             if (text == Properties.GetDisplayText(EditValue)) return;
             foreach (var r in Properties.GetRows())
