@@ -409,9 +409,9 @@ namespace NFCe.Classes.NFE
 
             _sql.Append(NFCeFormaPagto.SqlCommandInsert(nfceCab, lstFormaPagto, out nfceFp)?.ToString() + ";");
 
-            // The cupom rows use numPreVenda and the header's DataEmissao. So the cupom is tied to
+            // The cupom rows use numPreVenda and the header's HoraEmissao. So the cupom is tied to
             // the pre-sale, while the NFCe rows are tied to NumLanc.
-            _sql.Append(CupomFiscal.SqlCommandInsert(lstItensNFCe, nfceCab.DataEmissao, numPreVenda)?.ToString() + ";");
+            _sql.Append(CupomFiscal.SqlCommandInsert(lstItensNFCe, nfceCab.HoraEmissao.ToDateTime(), numPreVenda)?.ToString() + ";");
             _sql.Append(CupomFormaPagto.SqlCommandInsert(nfceCab, lstFormaPagto));
 
 

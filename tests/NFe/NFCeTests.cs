@@ -95,11 +95,11 @@ namespace Tests.NFe
         }
 
         /// <summary>A sale of one item paid in cash, recorded for the store through NFCeCab.GravarVenda.</summary>
-        private static NFCeBase GravarVenda(int loja)
+        internal static NFCeBase GravarVenda(int loja, int operador = 1, int vendedor = 0)
         {
             global::EvveTia.Classes.Geral.Geral.NumeroLoja = loja;
             Parametros.PessoaAtual = null;
-            Parametros.CodOperadorAtual = 1;
+            Parametros.CodOperadorAtual = operador;
             NFCeConfig.Config(1);
             Executar("IF NOT EXISTS (SELECT 1 FROM DetNew..Cidades WHERE CodMunicipio = 3550308) INSERT INTO DetNew..Cidades (CodMunicipio, Nome, UF) VALUES (3550308, 'SAO PAULO', 'SP')");
             Executar("IF NOT EXISTS (SELECT 1 FROM DetNew..EmpresaNf WHERE CodEmpresa = @Loja) INSERT INTO DetNew..EmpresaNf (CodEmpresa, RazaoSocial, Cnpj, InscEst, Endereco, NumCasa, Bairro, CEP, CodCidade, Telefone, RegimeTrib) " +
@@ -112,7 +112,7 @@ namespace Tests.NFe
                 {
                     SeqItem = 1, CodProduto = 1, CodBarra = "7891234567895", DescricaoProduto = "DIPIRONA 500MG", CodNCM = "30049099", CFOP = "5102",
                     Quantidade = 1, ValorUnitario = 10, ValorProd = 10, TotalItem = 10, Origem = "0", CST = "102", ModBCIcms = "3", ModBCST = "4",
-                    IpiCST = "", PisCST = "07", CofinsCST = "07", UniComer = "UN", CEST = "", SerieNF = "1"
+                    IpiCST = "", PisCST = "07", CofinsCST = "07", UniComer = "UN", CEST = "", SerieNF = "1", CodVendedor = vendedor
                 }
             };
             var formas = new List<FormaPagto> { new FormaPagto { Codigo = 1, NroEcf = "01", Valor = 10, TipoTef = 0, CodBand = 99, Nsu = "" } };

@@ -27,20 +27,10 @@ namespace Tests.Balcao.Restrito
             Telas.Executar("INSERT INTO DETNEW..ConfigPermissao (Tela, Funcao, Nivel) VALUES ('FECHAMENTOCAIXA', 'CONFIRMAR', 'G,A')");
             string gerente = Telas.NovoUsuario("G");
 
-            // The Restrito ribbon's item 13, as MDIPrincipal.AbrirTela opens it.
-            var principal = (global::Balcao.MDIPrincipal)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(global::Balcao.MDIPrincipal));
-            string nome = (string)typeof(global::Balcao.MDIPrincipal).GetMethod("RetornaTela", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(principal, new object[] { 13 });
-            using (var tela = (FrmFechamentoOperadorNovo)global::Balcao.Geral.AbrirForm(nome))
             using (var atendente = new Atendente(gerente + ":12"))
+            using (var tela = AbrirFechamento(operador))
             {
-                tela.Show();
-                var dataTela = Telas.Campo<BarEditItem>(tela, "barItemDataFechamento");
-                dataTela.EditValue = DateTime.Today;
-                var operadores = (DataTable)Telas.Campo<RepositoryItemLookUpEdit>(tela, "cbbOperador").DataSource;
-                Telas.Campo<BarEditItem>(tela, "barItemOperador").EditValue = operadores.DefaultView.Cast<DataRowView>().Single(r => Convert.ToInt32(r["Operador"]) == operador);
-
-                var linhas = (System.Collections.Generic.List<global::EvveTia.Classes.Caixa.CamposFechamentoCaixa>)Telas.Campo<DevExpress.XtraGrid.GridControl>(tela, "dgcPrincipal").DataSource;
-                var dinheiro = linhas.Single(l => l.Codigo == 1);
+                var dinheiro = Dinheiro(tela);
                 Assert.Equal(30m, dinheiro.Total);
                 Assert.Equal(1, dinheiro.Cupons);
                 Assert.Equal(30m, dinheiro.Valor);
@@ -59,5 +49,38 @@ namespace Tests.Balcao.Restrito
             Assert.Equal(1, Convert.ToInt32(Telas.Valor("SELECT COUNT(*) FROM CAIXA..FechamentoCaixaTemp WHERE SituacaoCaixa = 'W_CAIXAFECHA' AND Operador = @Op AND CodEmpresa = 1", "@Op", operador)));
             Assert.Equal(30m, Convert.ToDecimal(Telas.Valor("SELECT ValorLanc FROM Historico..FechaCaixa WHERE Operador = @Op AND CentroCust = 1 AND Gerente = @G", "@Op", operador, "@G", gerente)));
         }
+
+        [Fact]
+        public void The_NFCe_sales_of_the_operator_s_session_reach_its_closing()
+        {
+            int operador = EvveTia.BancoEvveTia.NovoCodigo(), vendedor = EvveTia.BancoEvveTia.NovoCodigo();
+            Telas.Executar("INSERT INTO CAIXA..AbertFechamento (CodEmpresa, Operador, DataAbertura, DataFechamento) VALUES (1, @Op, @Ab, @Fe)", "@Op", operador, "@Ab", DateTime.Now.AddSeconds(-2), "@Fe", DateTime.Now.AddMinutes(10));
+            Tests.NFe.NFCeTests.GravarVenda(1, operador, vendedor);
+            Tests.NFe.NFCeTests.GravarVenda(1, operador, vendedor);
+
+            using (new Atendente())
+            using (var tela = AbrirFechamento(operador))
+            {
+                Assert.Equal(2, Dinheiro(tela).Cupons);
+                Assert.Equal(20m, Dinheiro(tela).Total);
+            }
+        }
+
+        /// <summary>The Restrito ribbon's item 13, as MDIPrincipal.AbrirTela opens it, on the operator's session of today.</summary>
+        private static FrmFechamentoOperadorNovo AbrirFechamento(int operador)
+        {
+            var principal = (global::Balcao.MDIPrincipal)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(global::Balcao.MDIPrincipal));
+            string nome = (string)typeof(global::Balcao.MDIPrincipal).GetMethod("RetornaTela", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(principal, new object[] { 13 });
+            var tela = (FrmFechamentoOperadorNovo)global::Balcao.Geral.AbrirForm(nome);
+            tela.Show();
+            Telas.Campo<BarEditItem>(tela, "barItemDataFechamento").EditValue = DateTime.Today;
+            var operadores = (DataTable)Telas.Campo<RepositoryItemLookUpEdit>(tela, "cbbOperador").DataSource;
+            Telas.Campo<BarEditItem>(tela, "barItemOperador").EditValue = operadores.DefaultView.Cast<DataRowView>().Single(r => Convert.ToInt32(r["Operador"]) == operador);
+            return tela;
+        }
+
+        /// <summary>The closing's cash row (payment form 1): the system's sales and total, the operator's value.</summary>
+        private static global::EvveTia.Classes.Caixa.CamposFechamentoCaixa Dinheiro(FrmFechamentoOperadorNovo tela) =>
+            ((System.Collections.Generic.List<global::EvveTia.Classes.Caixa.CamposFechamentoCaixa>)Telas.Campo<DevExpress.XtraGrid.GridControl>(tela, "dgcPrincipal").DataSource).Single(l => l.Codigo == 1);
     }
 }

@@ -37,7 +37,7 @@ namespace NFCe.Classes.Cupom
         [Coluna(NOME = "Sequencia_cf")]
         public int Sequencia { get; set; }
         /// <summary>
-        /// NroOperador_cf=CodVendedor
+        /// NroOperador_cf=CodOperador
         /// </summary>
         [Coluna(NOME = "NroOperador_cf")]
         public int NroOperador { get; set; }
@@ -72,7 +72,7 @@ namespace NFCe.Classes.Cupom
         [Coluna(NOME = "PrecoTotal_cf")]
         public float PrecoTotal { get; set; }
         /// <summary>
-        /// DataHora_cf=DataEmissao
+        /// DataHora_cf=HoraEmissao
         /// </summary>
         [Coluna(NOME = "DataHora_cf")]
         public DateTime DataHora { get; set; }
@@ -145,7 +145,7 @@ namespace NFCe.Classes.Cupom
                     NroCupom = l.NumLanc.ToInt32(),
                     NroCcf = 0,
                     Sequencia = l.SeqItem,
-                    NroOperador = l.CodVendedor,
+                    NroOperador = Parametros.CodOperadorAtual,
                     NroVendedor = l.CodVendedor,
                     CodProduto = l.CodProduto,
                     Quantidade = l.Quantidade.ToInt32(),

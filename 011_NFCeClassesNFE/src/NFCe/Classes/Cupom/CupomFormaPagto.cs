@@ -42,7 +42,7 @@ namespace NFCe.Classes.Cupom
         [Coluna(NOME = "Valor_cfp")]
         public decimal Valor { get; set; }
         /// <summary>
-        /// DataHora_cfp=DataEmissao
+        /// DataHora_cfp=HoraEmissao
         /// </summary>
         [Coluna(NOME = "DataHora_cfp")]
         public DateTime DataHora { get; set; }
@@ -69,7 +69,7 @@ namespace NFCe.Classes.Cupom
 
         /// <summary>
         /// Returns the INSERT text for one payment row per entry in lstFormaPagto, all sharing the
-        /// header's NumLanc, DataEmissao and CodEmpresa; nothing is executed.
+        /// header's NumLanc, HoraEmissao and CodEmpresa; nothing is executed.
         /// </summary>
         public static StringBuilder SqlCommandInsert(NFE.NFCeCab nfceCab, List<FormaPagto> lstFormaPagto)
         {
@@ -82,7 +82,7 @@ namespace NFCe.Classes.Cupom
                     CodFPagto = l.Codigo,
                     TipoVenda = 0,
                     Valor = l.Valor,
-                    DataHora = nfceCab.DataEmissao,
+                    DataHora = nfceCab.HoraEmissao.ToDateTime(),
                     NroTransacao = l.NroTransacao,
                     Nsu = l.Nsu,
                     Gnf = l.Gnf,
