@@ -128,15 +128,35 @@ namespace Tests.Balcao.Notas
         }
 
         [Fact]
-        public void Correction_letter_is_sent_stored_and_found_in_its_search()
+        public void Correction_letter_is_written_on_its_screen_sent_stored_and_found_in_its_search()
         {
             using var loja = new Loja(_sefaz);
             NFSaidaCab nota = loja.NotaAutorizada();
-            const string correcao = "ENDERECO DE ENTREGA: RUA DAS FLORES 100";
+            const string correcao = "ENDERECO DE ENTREGA: RUA DAS FLORES 100|COMPLEMENTO: FUNDOS";
 
             using var atendente = new Atendente();
-            List<string> linhas = EnviarCCe(loja, nota, correcao);
-            Assert.DoesNotContain(linhas, m => m.StartsWith("Erro"));
+            using var previa = new Timer { Interval = 50 };
+            previa.Tick += (o, e) => Application.OpenForms.OfType<global::SelroVia._FormsReport.frmRptPrint>().FirstOrDefault()?.Close();
+            // as 005's frmMdiFacil "Gerar CCe" opens it: the key typed, each line typed in the grid's new row
+            using (var tela = new frmCCe())
+            {
+                tela.Show();
+                var chave = Campo<DevExpress.XtraEditors.ButtonEdit>(tela, "txtChaveNFe");
+                chave.Text = nota.ChaveNFE;
+                tela.GetType().GetMethod("txtChaveNFe_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tela, new object[] { chave, new KeyPressEventArgs('\r') });
+                var grade = Campo<Janus.Windows.GridEX.GridEX>(tela, "gridItensCCe");
+                foreach (string linha in correcao.Split('|'))
+                {
+                    grade.CurrentCell = grade.Rows[grade.NewRowIndex].Cells["Descricao"];
+                    grade.BeginEdit(true);
+                    grade.EditingControl.Text = linha;
+                    grade.EndEdit();
+                }
+                grade.CurrentCell = grade.Rows[grade.NewRowIndex].Cells["Descricao"];
+                previa.Start();
+                Campo<ButtonItem>(tela, "btnEnviarCCe").RaiseClick();
+                Assert.True(Campo<ButtonItem>(tela, "btnImprimirCCe").Enabled, string.Join(" | ", atendente.Mensagens));
+            }
             NFeEventos carta = NFeEventos.FindCCe(nota.ChaveNFE, 1);
             Assert.Equal(correcao, carta.Texto);
             Assert.Equal("135", carta.Status);
