@@ -46,6 +46,7 @@ namespace Tests.Soldaren
                     // a second new entry, after the first is picked in the list and Novo pressed
                     Campo<GridEX>(tela, "gridContasAReceber").MoveLast();
                     Campo<ToolStripButton>(tela, "tolNovo").PerformClick();
+                    Campo<ComboBox>(tela, "cmbTipoConta").SelectedIndex = 1;
                     Campo<global::Controles.TextFieldSql>(tela, "txtCodCliente").SelectedValue = codigo;
                     Campo<TextBox>(tela, "txtValTot").Text = "20";
                     Campo<TextBox>(tela, "txtDesconto").Text = "0";
