@@ -134,6 +134,8 @@ namespace Balcao
                 return;
             }
 
+            // Gravar always adds a request: the row picked in the grid only filled the fields, and stays as it was.
+            solAtu = new SolicitaCompra();
             solAtu.CodEmpresa = Geral.Loja;
             solAtu.DescricaoProduto = Convert.ToString(((DataRowView)txtProduto.SelectedItem)["DescricaoProduto"]);
             solAtu.CodProduto = Convert.ToInt64(((DataRowView)txtProduto.SelectedItem)["CodProduto"]);

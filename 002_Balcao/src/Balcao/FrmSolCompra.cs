@@ -127,6 +127,8 @@ namespace Balcao.Balcao
                 return;
             }
 
+            // Gravar always adds a request: the row picked in the grid only filled the fields, and stays as it was.
+            solAtu = new SolicitaCompra();
             solAtu.CodEmpresa = Geral.Loja;
             solAtu.DescricaoProduto = Convert.ToString(((System.Data.DataRowView)txtProduto.SelectedItem)["DescricaoProduto"]);
             solAtu.CodProduto = Convert.ToInt64(((System.Data.DataRowView)txtProduto.SelectedItem)["CodProduto"]);

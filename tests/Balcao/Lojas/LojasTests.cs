@@ -77,6 +77,9 @@ namespace Tests.Balcao.Lojas
         public void A_purchase_request_for_a_product_typed_by_code_is_saved_and_listed_as_pending()
         {
             long cod = NovoProduto("LOSARTANA 50MG");
+            // a request already pending is the grid's current row when the screen opens
+            var anterior = new SolicitaCompra { CodEmpresa = Loja, CodProduto = NovoProduto("DIPIRONA 1G"), Quantidade = 1, Data = DateTime.Now.AddDays(-1) };
+            SolicitaCompra.Gravar(ref anterior);
             using (var tela = new global::Balcao.Balcao.FrmSolCompra())
             {
                 tela.Show();
