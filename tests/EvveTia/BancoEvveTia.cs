@@ -22,7 +22,8 @@ namespace Tests.EvveTia
             DataBaseHelper._conexoesReplicacoes = ConexaoReplicacao.GetListConexaoReplic();
         }
 
-        public static void Ligar() { }
+        /// <summary>Each test class starts on store 1, whatever store an earlier class left current.</summary>
+        public static void Ligar() { global::EvveTia.Classes.Geral.Geral.NumeroLoja = global::DalviZa.GerenciadorStatico.NumeroLoja = 1; }
 
         private static readonly Random Sorteio = new Random();
 

@@ -33,7 +33,7 @@ namespace Tests.SelroVia
         {
             BancoEvveTia.Ligar();
             CultureInfo.CurrentCulture = new CultureInfo("pt-BR");
-            global::DalviZa.GerenciadorStatico.NumeroLoja = global::EvveTia.Classes.Geral.Geral.NumeroLoja = 1;
+            global::DalviZa.GerenciadorStatico.NumeroLoja = 1;
             // The screen's lookups pick their first row; a product needs one of each.
             foreach (string sql in new[]
             {
