@@ -144,12 +144,13 @@ namespace Tests.Soldaren
         }
 
         [Fact]
-        public void The_price_change_lists_the_products_of_the_store_picked_in_the_window()
+        public void The_price_change_lists_the_products_of_the_store_picked_in_the_window_and_saves_a_sale_price_a_percent_off_the_factory_price()
         {
             int loja = BancoEvveTia.NovoCodigo();
             Gravar($"INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial) VALUES ({loja}, 'LOJA {loja}')");
             Gravar($"INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto) VALUES ({loja}, 'PRECO {loja}')");
-            Gravar($"INSERT INTO DETNEW..ProdPreco (CodEmpresa, CodProduto, PrecoCusto, PrecoVenda) VALUES ({loja}, {loja}, 8, 12)");
+            Gravar($"INSERT INTO DETNEW..ProdPreco (CodEmpresa, CodProduto, PrecoCusto, PrecoVenda, PrecoFabrica, PrecoMaximo) VALUES ({loja}, {loja}, 8, 12, 20, 25)");
+            var mensagens = new List<string>();
             Ui.Run(() =>
             {
                 FrmAdministrativo adm = Abrir();
@@ -159,8 +160,18 @@ namespace Tests.Soldaren
                     Campo<BarEditItem>(adm, "ItemLoja").EditValue = loja;
                     var tela = Tela<global::Soldaren.Produtos.frmProdAltPrecos>(adm, "BtnAlteracaoPrecos");
                     Campo<ButtonItem>(tela, "btnConsultar").RaiseClick();
-                    var produtos = (DataTable)Campo<GridEX>(tela, "gridConsulta").DataSource;
+                    var grade = Campo<GridEX>(tela, "gridConsulta");
+                    var produtos = (DataTable)grade.DataSource;
                     Assert.Equal(loja, Convert.ToInt32(Assert.Single(produtos.Rows.Cast<DataRow>())["CodProduto"]));
+                    using (CadastrosTests.Responder(mensagens))
+                    {
+                        PrecosTests.Selecionar(grade, loja);
+                        grade.Col = Enumerable.Range(0, grade.RootTable.Columns.Count).First(i => grade.RootTable.Columns[i].Key == "PrecoVenda");
+                        Campo<DevComponents.DotNetBar.ComboBoxItem>(tela, "cmbPrRef").SelectedIndex = 1; // PrecoFabrica
+                        Campo<DevComponents.DotNetBar.TextBoxItem>(tela, "txtAlterarPreco").Text = "10";
+                        Chamar(tela, "txtAlterarPreco_ButtonCustom2Click", null, EventArgs.Empty);
+                        Campo<ButtonItem>(tela, "btnGravar").RaiseClick();
+                    }
                 }
                 finally
                 {
@@ -169,6 +180,9 @@ namespace Tests.Soldaren
                     adm.Dispose();
                 }
             });
+            Assert.Contains(mensagens, m => m.StartsWith("Alterações Gravadas com Sucesso"));
+            Assert.Equal(18m, Ler($"SELECT PrecoVenda FROM DETNEW..ProdPreco WHERE CodProduto = {loja}"));
+            Assert.Equal(1m, Ler($"SELECT COUNT(*) FROM HISTORICO..AlteracoesProd WHERE CodProduto = {loja} AND DescCampo = 'PrecoVenda' AND ValorAntigo = '12,00' AND ValorNovo = '18,00'"));
         }
 
         [Fact]

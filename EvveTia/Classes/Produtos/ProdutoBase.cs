@@ -104,10 +104,10 @@ namespace EvveTia.Classes.Produtos
             return true;
         }
 
-        private const string SqlPrecos = "SELECT Produto.CodProduto, Produto.DescricaoProduto, Produto.CodGrupoPreco, ProdLoja.Status, ProdPreco.PrecoFabrica, ProdPreco.PrecoCusto, ProdPreco.PrecoVenda, ProdPreco.PrecoMaximo, ProdPreco.PrecoVenda2, ProdPreco.PrecoVenda3, ProdPreco.PrecoVenda4, ProdPreco.PrecoPromocao, ProdPreco.DataValPromocao FROM DETNEW..Produto INNER JOIN DETNEW..ProdPreco ON ProdPreco.CodProduto = Produto.CodProduto AND ProdPreco.CodEmpresa = @CodEmpresa LEFT JOIN DETNEW..ProdLoja ON ProdLoja.CodProduto = Produto.CodProduto AND ProdLoja.CodEmpresa = @CodEmpresa ";
+        private const string SqlPrecos = "SELECT Produto.CodProduto, Produto.DescricaoProduto, Produto.CodGrupoPreco, ProdLoja.Status, CAST(COALESCE(ProdPreco.PrecoFabrica, 0) AS decimal(15,2)) AS PrecoFabrica, CAST(COALESCE(ProdPreco.PrecoCusto, 0) AS decimal(15,2)) AS PrecoCusto, CAST(COALESCE(ProdPreco.PrecoVenda, 0) AS decimal(15,2)) AS PrecoVenda, CAST(COALESCE(ProdPreco.PrecoMaximo, 0) AS decimal(15,2)) AS PrecoMaximo, CAST(COALESCE(ProdPreco.PrecoVenda2, 0) AS decimal(15,2)) AS PrecoVenda2, CAST(COALESCE(ProdPreco.PrecoVenda3, 0) AS decimal(15,2)) AS PrecoVenda3, CAST(COALESCE(ProdPreco.PrecoVenda4, 0) AS decimal(15,2)) AS PrecoVenda4, CAST(COALESCE(ProdPreco.PrecoPromocao, 0) AS decimal(15,2)) AS PrecoPromocao, ProdPreco.DataValPromocao FROM DETNEW..Produto INNER JOIN DETNEW..ProdPreco ON ProdPreco.CodProduto = Produto.CodProduto AND ProdPreco.CodEmpresa = @CodEmpresa LEFT JOIN DETNEW..ProdLoja ON ProdLoja.CodProduto = Produto.CodProduto AND ProdLoja.CodEmpresa = @CodEmpresa ";
 
         /// <summary>
-        /// Os preços dos produtos da loja.
+        /// Os preços dos produtos da loja, em decimal, como a alteração de preços os lê.
         /// </summary>
         public static DataTable ListaTable(int codEmpresa)
         {
