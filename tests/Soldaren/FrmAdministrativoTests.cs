@@ -262,6 +262,36 @@ namespace Tests.Soldaren
         }
 
         [Fact]
+        public void By_the_sales_of_a_period_the_excess_of_one_store_is_set_against_what_the_other_sold_beyond_its_stock()
+        {
+            int origem = BancoEvveTia.NovoCodigo(), destino = BancoEvveTia.NovoCodigo();
+            Gravar($"INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial) VALUES ({origem}, 'ORIGEM {origem}'), ({destino}, 'DESTINO {destino}')");
+            Gravar($"INSERT INTO DETNEW..ProdLinha (CodLinha, Descricao) VALUES ({origem}, 'LINHA {origem}')");
+            Gravar($"INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodLinha) VALUES ({origem}, 'PERIODO {origem}', {origem})");
+            Gravar($"INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa, Demanda) VALUES ({origem}, {origem}, 0), ({origem}, {destino}, 0)");
+            Gravar($"INSERT INTO DETNEW..ProdEstoque (CodProduto, CodEmpresa, Lote, Quantidade) VALUES ({origem}, {origem}, '0', 10), ({origem}, {destino}, '0', 1)");
+            Gravar("INSERT INTO CAIXA..CupomFiscal (CodEmpresa_cf, NroCupom_cf, Sequencia_cf, DataHora_cf, Status_cf, CodProduto_cf, Quantidade_cf, PrecoTotal_cf) VALUES " +
+                $"({origem}, 1, 1, GETDATE(), 'F', {origem}, 1, 10), ({destino}, 1, 1, GETDATE(), 'F', {origem}, 6, 60)");
+            Ui.Run(() =>
+            {
+                FrmAdministrativo adm = Abrir();
+                var tela = Tela<global::Soldaren.Produtos.frmVizTrans>(adm, "BtnVerificarEstoque");
+                Campo<RadioButton>(tela, "rbOpt1").Checked = true;
+                Campo<DateTimePicker>(tela, "dtDataI").Value = DateTime.Today.AddDays(-7);
+                Campo<DateTimePicker>(tela, "dtDataFim").Value = DateTime.Today;
+                Campo<ComboBox>(tela, "cmbOrigem").SelectedValue = origem;
+                Campo<ComboBox>(tela, "cmbDestino").SelectedValue = destino;
+                var linhas = Campo<ComboBox>(tela, "cmbProdLinha");
+                linhas.SelectedValue = origem;
+                Chamar(tela, "cmbProdLinha_SelectedIndexChanged", linhas, EventArgs.Empty);
+                var linha = Campo<DataGridView>(tela, "dgTransferencias").Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow);
+                Assert.Equal(9, Convert.ToInt32(linha.Cells["Excesso"].Value));
+                Assert.Equal(5, Convert.ToInt32(linha.Cells["Necessidade"].Value));
+                adm.Dispose();
+            });
+        }
+
+        [Fact]
         public void A_distributor_is_registered_listed_loaded_by_a_double_click_and_altered()
         {
             string nome = "DISTRIBUIDORA " + BancoEvveTia.NovoCodigo();

@@ -152,7 +152,7 @@ namespace Soldaren.Produtos
                   + " from DETNEW..PreVenda inner join DETNEW..PreVendaProd on PreVendaProd.NumPrevenda = PreVenda.NumPrevenda and PrevendaProd.CodEmpresa = PrevendaProd.CodEmpresa"
                   + " where Status ='D' and Data between '" + dtDataI.Value.ToString("dd/MM/yyyy") + " 00:00:00' and '" + dtDataFim.Value.ToString("dd/MM/yyyy") + " 23:59:59' "                    
                   + " GROUP BY Prevenda.CodEmpresa,CodProduto) as Mov Group By CodEmpresa_cf,CodProduto_cf ) AS L2 On L2.CodProduto = ProdLoja.CodProduto "
-                  + " AND L2.CodEmpresa = Prodloja.CodEmpresa "
+                  + " AND L2.CodEmpresa = " + Convert.ToInt32(cmbDestino.SelectedValue)
                   + " left join ProdEstoque as Est2 "
                   + " on Est2.CodEmpresa = " + Convert.ToInt32(cmbDestino.SelectedValue)
                   + "	and Est2.CodProduto = ProdLoja.CodProduto	 ")
