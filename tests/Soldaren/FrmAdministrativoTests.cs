@@ -262,7 +262,7 @@ namespace Tests.Soldaren
         }
 
         [Fact]
-        public void By_the_sales_of_a_period_the_excess_of_one_store_is_set_against_what_the_other_sold_beyond_its_stock()
+        public void By_the_sales_of_a_period_less_returns_the_excess_of_one_store_is_set_against_what_the_other_sold_beyond_its_stock()
         {
             int origem = BancoEvveTia.NovoCodigo(), destino = BancoEvveTia.NovoCodigo();
             Gravar($"INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial) VALUES ({origem}, 'ORIGEM {origem}'), ({destino}, 'DESTINO {destino}')");
@@ -272,6 +272,9 @@ namespace Tests.Soldaren
             Gravar($"INSERT INTO DETNEW..ProdEstoque (CodProduto, CodEmpresa, Lote, Quantidade) VALUES ({origem}, {origem}, '0', 10), ({origem}, {destino}, '0', 1)");
             Gravar("INSERT INTO CAIXA..CupomFiscal (CodEmpresa_cf, NroCupom_cf, Sequencia_cf, DataHora_cf, Status_cf, CodProduto_cf, Quantidade_cf, PrecoTotal_cf) VALUES " +
                 $"({origem}, 1, 1, GETDATE(), 'F', {origem}, 1, 10), ({destino}, 1, 1, GETDATE(), 'F', {origem}, 6, 60)");
+            // a return of 2 at the destination, under the number of a sale of the origin
+            Gravar($"INSERT INTO DETNEW..PreVenda (CodEmpresa, NumPreVenda, Data, Status) VALUES ({destino}, {origem}, GETDATE(), 'D'), ({origem}, {origem}, GETDATE(), 'F')");
+            Gravar($"INSERT INTO DETNEW..PreVendaProd (CodEmpresa, NumPreVenda, CodProduto, QuantSol) VALUES ({destino}, {origem}, {origem}, 2), ({origem}, {origem}, {origem}, 3)");
             Ui.Run(() =>
             {
                 FrmAdministrativo adm = Abrir();
@@ -286,7 +289,7 @@ namespace Tests.Soldaren
                 Chamar(tela, "cmbProdLinha_SelectedIndexChanged", linhas, EventArgs.Empty);
                 var linha = Campo<DataGridView>(tela, "dgTransferencias").Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow);
                 Assert.Equal(9, Convert.ToInt32(linha.Cells["Excesso"].Value));
-                Assert.Equal(5, Convert.ToInt32(linha.Cells["Necessidade"].Value));
+                Assert.Equal(3, Convert.ToInt32(linha.Cells["Necessidade"].Value));
                 adm.Dispose();
             });
         }

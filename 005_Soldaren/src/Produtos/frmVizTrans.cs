@@ -129,7 +129,7 @@ namespace Soldaren.Produtos
                   + " GROUP BY CODEMPRESA_CF,CodProduto_cf "
                   + " UNION ALL " 
                   + " select prevenda.codempresa,CodProduto,SUM(QuantSol*-1) " 
-                  + " from DETNEW..PreVenda inner join DETNEW..PreVendaProd on PreVendaProd.NumPrevenda = PreVenda.NumPrevenda and PrevendaProd.CodEmpresa = PrevendaProd.CodEmpresa"
+                  + " from DETNEW..PreVenda inner join DETNEW..PreVendaProd on PreVendaProd.NumPrevenda = PreVenda.NumPrevenda and PrevendaProd.CodEmpresa = PreVenda.CodEmpresa"
                   + " where Status ='D' and Data between '" + dtDataI.Value.ToString("dd/MM/yyyy") + " 00:00:00' and '" + dtDataFim.Value.ToString("dd/MM/yyyy") + " 23:59:59' "                   
                   + "  AND Prevenda.CodEmpresa =" + Convert.ToInt32(cmbOrigem.SelectedValue)  
                   + " GROUP BY Prevenda.CodEmpresa,CodProduto) as Mov Group By CodEmpresa_cf,CodProduto_cf ) AS ProdLoja "
@@ -149,7 +149,7 @@ namespace Soldaren.Produtos
                   + " GROUP BY CODEMPRESA_CF,CodProduto_cf "
                   + " UNION ALL "
                   + " select prevenda.codempresa,CodProduto,SUM(QuantSol*-1) "
-                  + " from DETNEW..PreVenda inner join DETNEW..PreVendaProd on PreVendaProd.NumPrevenda = PreVenda.NumPrevenda and PrevendaProd.CodEmpresa = PrevendaProd.CodEmpresa"
+                  + " from DETNEW..PreVenda inner join DETNEW..PreVendaProd on PreVendaProd.NumPrevenda = PreVenda.NumPrevenda and PrevendaProd.CodEmpresa = PreVenda.CodEmpresa"
                   + " where Status ='D' and Data between '" + dtDataI.Value.ToString("dd/MM/yyyy") + " 00:00:00' and '" + dtDataFim.Value.ToString("dd/MM/yyyy") + " 23:59:59' "                    
                   + " GROUP BY Prevenda.CodEmpresa,CodProduto) as Mov Group By CodEmpresa_cf,CodProduto_cf ) AS L2 On L2.CodProduto = ProdLoja.CodProduto "
                   + " AND L2.CodEmpresa = " + Convert.ToInt32(cmbDestino.SelectedValue)
