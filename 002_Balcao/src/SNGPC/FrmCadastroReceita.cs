@@ -27,7 +27,7 @@ namespace Balcao.SNGPC
         #region 01 INSTÂNCIA E OBJETOS
 
         /// <summary>
-        /// A single shared instance, created on first use of Instancia.
+        /// A single shared instance: the form last loaded, or one created on first use of Instancia.
         /// </summary>
         public static FrmCadastroReceita _instancia;
 
@@ -1478,6 +1478,7 @@ namespace Balcao.SNGPC
 
         private void FrmCadastroReceita_Load(object sender, EventArgs e)
         {
+            _instancia = this;
             dtpDataCadastroReceita.DateTime = DateTime.Now;
             CarregarCombos();
 
