@@ -214,7 +214,8 @@ namespace EvveTia.Classes.Notas
 
         public static List<NfEntradaItens> GetItensNfe(long numLanc, int codEmpresa)
         {
-            return ListT<NfEntradaItens>(ProdutoSql.Comando("SELECT NfEntradaItens.*, Produto.DescricaoProduto, Produto.MedControlado, Produto.PisCofins FROM DETNEW..NfEntradaItens LEFT JOIN DETNEW..Produto ON Produto.CodProduto = NfEntradaItens.CodProduto " +
+            return ListT<NfEntradaItens>(ProdutoSql.Comando("SELECT NfEntradaItens.*, Produto.DescricaoProduto, Produto.MedControlado, Produto.PisCofins, ProdPreco.PrecoMaximo FROM DETNEW..NfEntradaItens LEFT JOIN DETNEW..Produto ON Produto.CodProduto = NfEntradaItens.CodProduto " +
+                                                            "LEFT JOIN DETNEW..ProdPreco ON ProdPreco.CodProduto = NfEntradaItens.CodProduto AND ProdPreco.CodEmpresa = NfEntradaItens.CodEmpresa " +
                                                             "WHERE NfEntradaItens.CodEmpresa = @CodEmpresa AND NfEntradaItens.NumLanc = @NumLanc ORDER BY NfEntradaItens.SeqItem", "@CodEmpresa", codEmpresa, "@NumLanc", numLanc));
         }
 
