@@ -414,6 +414,38 @@ namespace Tests.Balcao.Lojas
         }
 
         [Fact]
+        public void A_purchase_asked_twice_from_the_price_list_is_one_open_request_of_the_summed_quantity()
+        {
+            long cod = NovoProduto("NIMESULIDA 100MG", 1);
+            var lista = ListaPrecos(cod);
+            using (var atendente = new Atendente())
+                try
+                {
+                    foreach (string quantidade in new[] { "2", "3" })
+                    {
+                        lista.solicitarCompraToolStripMenuItem_Click(null, EventArgs.Empty);
+                        ((Control)Campo(lista, "txtQuantSol")).Text = quantidade;
+                        lista.txtQuantSol_KeyPress(null, new KeyPressEventArgs('\r'));
+                    }
+                    Assert.Contains(atendente.Mensagens, m => m.Contains("QUANTIDADE .: 2"));
+                }
+                finally { lista.Close(); }
+            Assert.Equal(5, SolicitaCompra.Buscar(Loja, cod, 0).Quantidade);
+        }
+
+        [Fact]
+        public void Blocking_purchases_from_the_price_list_sets_the_store_product_to_C_and_logs_the_change()
+        {
+            long cod = NovoProduto("CETOPROFENO 100MG", 1);
+            Sql("INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa, Status) VALUES (@Cod, @Loja, 'A')", "@Cod", cod, "@Loja", Loja);
+            var lista = ListaPrecos(cod);
+            try { lista.solicitaBloqueiCompraToolStripMenuItem_Click(null, EventArgs.Empty); }
+            finally { lista.Close(); }
+            Assert.Equal("C", DAL.ExecuteScalar(CommandSql.Select("SELECT Status FROM DETNEW..ProdLoja WHERE CodEmpresa = " + Loja + " AND CodProduto = " + cod)));
+            Assert.Equal("A>C", DAL.ExecuteScalar(CommandSql.Select("SELECT ValorAntigo + '>' + ValorNovo FROM Historico..AlteracoesProd WHERE DescCampo = 'Status' AND CodProduto = " + cod)));
+        }
+
+        [Fact]
         public void Ctrl_E_in_the_price_list_lists_each_store_stock_reading_an_unset_physical_count_as_zero()
         {
             long cod = NovoProduto("CEFALEXINA 500MG", 4);
