@@ -331,6 +331,29 @@ namespace Tests.Balcao.PreVenda
         }
 
         [Fact]
+        public void Near_expiry_units_sent_with_F7_join_the_pre_sale_marked_down_by_pricing_minus_one()
+        {
+            NaTela((tela, atendente) =>
+            {
+                long produto = NovoProduto("DIPIRONA VENCENDO");
+                Sql("DELETE FROM DETNEW..ProdPrecificacao WHERE CodPrecificacao = -1; INSERT INTO DETNEW..ProdPrecificacao (CodPrecificacao, DescricaoPrecificacao, PrecoReferencia, MargemLucro) VALUES (-1, 'VENCIDOS', 'PrecoMaximo', 30)");
+                var lote = new global::EvveTia.Classes.Gestao.ProdProxVencimento { CodEmpresa = 1, CodProduto = produto, DescricaoProduto = "DIPIRONA VENCENDO", DataVencimento = DateTime.Today.AddDays(10), Quantidade = 3, QuantAtual = 3 };
+                global::EvveTia.Classes.Gestao.ProdProxVencimento.Gravar(ref lote);
+                var vencimentos = Geral.AbrirForm("Balcao.Balcao.FrmProxVenc"); // the ribbon's code 26
+                vencimentos.MdiParent = tela.MdiParent;
+                vencimentos.Show();
+                var grade = Telas.Campo<Janus.Windows.GridEX.GridEX>(vencimentos, "gridConsulta");
+                grade.GetRows().Single(r => ((global::EvveTia.Classes.Gestao.ProdProxVencimento)r.DataRow).Id == lote.Id).IsChecked = true;
+                Telas.Campo<DevComponents.DotNetBar.ButtonItem>(vencimentos, "tolPrevenda").RaiseClick();
+
+                var item = Assert.Single(tela.Produtos);
+                Assert.Equal(new object[] { produto.ToString(), 3, 10m, 7m, 21m }, new object[] { item.Codigo, item.Quantidade, item.ValorBase, item.ValorLiq, item.Total });
+                Assert.Equal(0, Convert.ToInt32(Escalar("SELECT QuantAtual FROM DETNEW..ProdProxVencimento WHERE Id = @p0", lote.Id)));
+                Sql("DELETE FROM DETNEW..ProdPrecificacao WHERE CodPrecificacao = -1");
+            });
+        }
+
+        [Fact]
         public void F5_asks_before_dropping_the_items_that_were_not_saved()
         {
             NaVenda((tela, atendente, produto, vendedor) =>
