@@ -354,6 +354,28 @@ namespace Tests.Balcao.PreVenda
         }
 
         [Fact]
+        public void A_follow_up_customer_with_no_earlier_pre_sale_gets_a_pre_sale_of_the_boxes_last_bought()
+        {
+            NaTela((tela, atendente) =>
+            {
+                long produto = NovoProduto("LOSARTANA USO CONTINUO");
+                int pessoa = (int)(produto % 100000000) + 7;
+                Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES (@p0, 'CLIENTE POS VENDA')", pessoa);
+                Sql("INSERT INTO DETNEW..PesUsoContinuo (CodPessoa, CodProduto, QtdUltCompra, DataUltCompra, CodEmpresa, NumUltPrevenda, QtdCxMes) VALUES (@p0, @p1, 2, @p2, 1, 0, 2)", pessoa, produto, DateTime.Today.AddDays(-30));
+                var posVendas = new global::Balcao.Televendas.FrmPosVendas { MdiParent = tela.MdiParent };
+                posVendas.Show();
+                var clientes = Telas.Campo<Janus.Windows.GridEX.GridEX>(posVendas, "dgUsoContinuo");
+                var linha = ((System.Data.DataTable)clientes.DataSource).Rows.Cast<System.Data.DataRow>().Single(r => Convert.ToInt32(r["CodPessoa"]) == pessoa);
+                Telas.Selecionar(clientes, ((System.Data.DataTable)clientes.DataSource).Rows.IndexOf(linha));
+                Telas.Campo<DevComponents.DotNetBar.ButtonItem>(posVendas, "tolPrevenda").RaiseClick();
+
+                var item = Assert.Single(tela.Produtos);
+                Assert.True(produto.ToString() == item.Codigo && item.Quantidade == 2, string.Join(" | ", atendente.Mensagens));
+                Assert.Equal(pessoa, Geral.CliAtual.CodPessoa);
+            });
+        }
+
+        [Fact]
         public void F5_asks_before_dropping_the_items_that_were_not_saved()
         {
             NaVenda((tela, atendente, produto, vendedor) =>
