@@ -331,6 +331,51 @@ namespace Tests.Balcao.PreVenda
         }
 
         [Fact]
+        public void Near_expiry_units_sent_with_F7_join_the_pre_sale_marked_down_by_pricing_minus_one()
+        {
+            NaTela((tela, atendente) =>
+            {
+                long produto = NovoProduto("DIPIRONA VENCENDO");
+                Sql("DELETE FROM DETNEW..ProdPrecificacao WHERE CodPrecificacao = -1; INSERT INTO DETNEW..ProdPrecificacao (CodPrecificacao, DescricaoPrecificacao, PrecoReferencia, MargemLucro) VALUES (-1, 'VENCIDOS', 'PrecoMaximo', 30)");
+                var lote = new global::EvveTia.Classes.Gestao.ProdProxVencimento { CodEmpresa = 1, CodProduto = produto, DescricaoProduto = "DIPIRONA VENCENDO", DataVencimento = DateTime.Today.AddDays(10), Quantidade = 3, QuantAtual = 3 };
+                global::EvveTia.Classes.Gestao.ProdProxVencimento.Gravar(ref lote);
+                var vencimentos = Geral.AbrirForm("Balcao.Balcao.FrmProxVenc"); // the ribbon's code 26
+                vencimentos.MdiParent = tela.MdiParent;
+                vencimentos.Show();
+                var grade = Telas.Campo<Janus.Windows.GridEX.GridEX>(vencimentos, "gridConsulta");
+                grade.GetRows().Single(r => ((global::EvveTia.Classes.Gestao.ProdProxVencimento)r.DataRow).Id == lote.Id).IsChecked = true;
+                Telas.Campo<DevComponents.DotNetBar.ButtonItem>(vencimentos, "tolPrevenda").RaiseClick();
+
+                var item = Assert.Single(tela.Produtos);
+                Assert.Equal(new object[] { produto.ToString(), 3, 10m, 7m, 21m }, new object[] { item.Codigo, item.Quantidade, item.ValorBase, item.ValorLiq, item.Total });
+                Assert.Equal(0, Convert.ToInt32(Escalar("SELECT QuantAtual FROM DETNEW..ProdProxVencimento WHERE Id = @p0", lote.Id)));
+                Sql("DELETE FROM DETNEW..ProdPrecificacao WHERE CodPrecificacao = -1");
+            });
+        }
+
+        [Fact]
+        public void A_follow_up_customer_with_no_earlier_pre_sale_gets_a_pre_sale_of_the_boxes_last_bought()
+        {
+            NaTela((tela, atendente) =>
+            {
+                long produto = NovoProduto("LOSARTANA USO CONTINUO");
+                int pessoa = (int)(produto % 100000000) + 7;
+                Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES (@p0, 'CLIENTE POS VENDA')", pessoa);
+                Sql("INSERT INTO DETNEW..PesUsoContinuo (CodPessoa, CodProduto, QtdUltCompra, DataUltCompra, CodEmpresa, NumUltPrevenda, QtdCxMes) VALUES (@p0, @p1, 2, @p2, 1, 0, 2)", pessoa, produto, DateTime.Today.AddDays(-30));
+                var posVendas = new global::Balcao.Televendas.FrmPosVendas { MdiParent = tela.MdiParent };
+                posVendas.Show();
+                var clientes = Telas.Campo<Janus.Windows.GridEX.GridEX>(posVendas, "dgUsoContinuo");
+                var linha = ((System.Data.DataTable)clientes.DataSource).Rows.Cast<System.Data.DataRow>().Single(r => Convert.ToInt32(r["CodPessoa"]) == pessoa);
+                Telas.Selecionar(clientes, ((System.Data.DataTable)clientes.DataSource).Rows.IndexOf(linha));
+                Telas.Campo<DevComponents.DotNetBar.ButtonItem>(posVendas, "tolPrevenda").RaiseClick();
+
+                var item = Assert.Single(tela.Produtos);
+                Assert.True(produto.ToString() == item.Codigo && item.Quantidade == 2, string.Join(" | ", atendente.Mensagens));
+                Assert.Equal(pessoa, Geral.CliAtual.CodPessoa);
+            });
+        }
+
+        [Fact]
         public void F5_asks_before_dropping_the_items_that_were_not_saved()
         {
             NaVenda((tela, atendente, produto, vendedor) =>
