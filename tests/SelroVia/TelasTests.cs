@@ -200,5 +200,34 @@ namespace Tests.SelroVia
             }
             Assert.Equal(8f, global::EvveTia.Classes.Produtos.ProdPreco.Buscar(produto, 1).PrecoPromocao);
         }
+
+        [Fact]
+        public void A_new_offer_for_a_price_zone_goes_to_each_store_of_the_zone()
+        {
+            int produto = BancoEvveTia.NovoCodigo(), zona = BancoEvveTia.NovoCodigo(), loja = BancoEvveTia.NovoCodigo();
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto) VALUES (" + produto + ", @D)", "@D", "CETIRIZINA");
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..ZonaPreco (CodZona, Descricao) VALUES (" + zona + ", @D)", "@D", "ZONA " + zona);
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial, CodZona) VALUES (" + loja + ", @D, " + zona + ")", "@D", "LOJA " + loja);
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..ProdPreco (CodEmpresa, CodProduto, PrecoVenda) VALUES (" + loja + ", " + produto + ", 10)", "@D", "");
+            using (new Atendente("btnSim"))
+            using (var tela = new global::SelroVia._FormsProdutos._Produtos.FrmGerenciamentoPromocoes())
+            {
+                tela.Show();
+                Application.DoEvents();
+                Campo<DevExpress.XtraBars.BarLargeButtonItem>(tela, "btnNovo").PerformClick();
+                var codigo = Campo<DevExpress.XtraEditors.ButtonEdit>(tela, "txtProduto");
+                codigo.EditValue = produto.ToString();
+                typeof(global::SelroVia._FormsProdutos._Produtos.FrmGerenciamentoPromocoes).GetMethod("txtProduto_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tela, new object[] { codigo, new KeyPressEventArgs((char)13) });
+                Campo<DevExpress.XtraEditors.SpinEdit>(tela, "txtQuantidade").Value = 2;
+                Campo<DevExpress.XtraEditors.SpinEdit>(tela, "txtValor").Value = 7.5m;
+                Campo<DevExpress.XtraEditors.DateEdit>(tela, "dtInicioPromocao").EditValue = System.DateTime.Today;
+                Campo<DevExpress.XtraEditors.DateEdit>(tela, "dtDataValidade").EditValue = System.DateTime.Today.AddDays(10);
+                var zonas = Campo<DevExpress.XtraGrid.Views.Grid.GridView>(tela, "dgvZonas");
+                zonas.SelectRow(Enumerable.Range(0, zonas.RowCount).Single(h => ((ZonaPreco)zonas.GetRow(h)).CodZona == zona));
+                Campo<DevExpress.XtraEditors.SimpleButton>(tela, "btnAdicionar").PerformClick();
+            }
+            var preco = global::EvveTia.Classes.Produtos.ProdPreco.Buscar(produto, loja);
+            Assert.Equal((7.5f, 2, System.DateTime.Today.AddDays(10)), (preco.PrecoPromocao, preco.PPromMultiplo, preco.DataValPromocao));
+        }
     }
 }
