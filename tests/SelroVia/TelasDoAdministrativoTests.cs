@@ -132,5 +132,23 @@ namespace Tests.SelroVia
                 Assert.Equal("DISTRIBUIDORA " + chave, Adm.Campo<Control>(tela, "txtFornRazaoSocial").Text);
             });
         }
+
+        [Fact]
+        public void A_double_clicked_note_item_comes_back_to_the_edit_fields_with_its_IPI_rate_and_value()
+        {
+            string chave = BancoEvveTia.NovaChave("I");
+            Abrir(adm =>
+            {
+                var nota = new NfEntradaCab { CodEmpresa = 1, ChaveNFE = chave, NumNF = BancoEvveTia.NovoCodigo().ToString(), SerieNF = "1", Status = "F", DataLanc = DateTime.Today, DataEmissao = DateTime.Today, ConfData = DateTime.Today };
+                NfEntradaCab.GravarNota(nota, new List<NfEntradaItens> { new NfEntradaItens { CodProduto = BancoEvveTia.NovoCodigo(), CFOP = "1102", Quantidade = 1, TotalItem = 50, IpiAliquota = 10, IpiValor = 5 } }, null);
+                Clicar(adm, "btnNfeEntradaManual");
+                frmNFEntrada tela = adm.MdiChildren.OfType<frmNFEntrada>().Single();
+                tela.txtChaveNFe.Text = chave;
+                tela.LeituraChaveNFe();
+                var itens = Adm.Campo<Janus.Windows.GridEX.GridEX>(tela, "gridItensNota");
+                Adm.Chamar(tela, "gridItensNota_RowDoubleClick", itens, new Janus.Windows.GridEX.RowActionEventArgs(itens.GetRows().Single()));
+                Assert.Equal(("10,00", "5,00"), (tela.txtAliquotaIPI.Text, tela.txtValorIPI.Text));
+            });
+        }
     }
 }

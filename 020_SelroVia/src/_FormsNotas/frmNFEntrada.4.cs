@@ -223,7 +223,7 @@ namespace SelroVia._FormsNotas
                     txtAliquotaIcms.Text = itens.AliquotaIcms.ToString("N2");
                     txtBCIcms.Text = itens.ValorBCIcms.ToString();
                     txtValorIcms.Text = itens.ValorIcms.ToString("N2");
-                    txtAliquotaIPI.Text = itens.IpiValor.ToString("N2");
+                    txtAliquotaIPI.Text = itens.IpiAliquota.ToString("N2");
                     txtValorIPI.Text = itens.IpiValor.ToString("N2");
                     txtBaseIcmsSubst.Text = itens.ValorBCSubstTrib.ToString("N2");
                     txtValorIcmsSubst.Text = itens.ValorIcmsSubstTrib.ToString("N2");
