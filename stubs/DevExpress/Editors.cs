@@ -641,14 +641,15 @@ namespace DevExpress.XtraEditors
             if (!any) yield return Properties.DisplayMember;
         }
         protected override string PopupCaption(string field) => Properties.View.Columns.ColumnByFieldName(field)?.Caption ?? field;
-        /// <summary>The view holds the editor's rows, so the rows ticked in it can be read.</summary>
-        public GridLookUpEdit() { Properties.DataSourceChanged += (s, e) => ViewGrid().DataSource = Properties.DataSource; }
-        DevExpress.XtraGrid.GridControl ViewGrid() => Properties.View.GridControl ?? new DevExpress.XtraGrid.GridControl { MainView = Properties.View };
-        /// <summary>A view with check boxes is the drop-down itself: its row headers tick rows, a cell click picks the value.</summary>
+        /// <summary>A view with check boxes holds the editor's rows, so the rows ticked in it can be read.</summary>
+        public GridLookUpEdit() { Properties.DataSourceChanged += (s, e) => { if (CheckBoxes) ViewGrid().DataSource = Properties.DataSource; }; }
+        bool CheckBoxes => Properties.View.OptionsSelection.MultiSelect && Properties.View.OptionsSelection.MultiSelectMode == DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CheckBoxRowSelect;
+        DevExpress.XtraGrid.GridControl ViewGrid() => Properties.View.GridControl ?? new DevExpress.XtraGrid.GridControl { MainView = Properties.View, DataSource = Properties.DataSource };
+        /// <summary>Such a view is the drop-down itself: its row headers tick rows, a cell click picks the value.</summary>
         protected override Control CreatePopupControl()
         {
             var view = Properties.View;
-            if (!view.OptionsSelection.MultiSelect || view.OptionsSelection.MultiSelectMode != DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CheckBoxRowSelect) return base.CreatePopupControl();
+            if (!CheckBoxes) return base.CreatePopupControl();
             var grid = ViewGrid();
             var panel = new Panel { Size = new Size(Math.Max(Width, 200), 180) };
             grid.Dock = DockStyle.Fill;
