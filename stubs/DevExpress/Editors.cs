@@ -641,6 +641,26 @@ namespace DevExpress.XtraEditors
             if (!any) yield return Properties.DisplayMember;
         }
         protected override string PopupCaption(string field) => Properties.View.Columns.ColumnByFieldName(field)?.Caption ?? field;
+        /// <summary>A view with check boxes holds the editor's rows, so the rows ticked in it can be read.</summary>
+        public GridLookUpEdit() { Properties.DataSourceChanged += (s, e) => { if (CheckBoxes) ViewGrid().DataSource = Properties.DataSource; }; }
+        bool CheckBoxes => Properties.View.OptionsSelection.MultiSelect && Properties.View.OptionsSelection.MultiSelectMode == DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CheckBoxRowSelect;
+        DevExpress.XtraGrid.GridControl ViewGrid() => Properties.View.GridControl ?? new DevExpress.XtraGrid.GridControl { MainView = Properties.View, DataSource = Properties.DataSource };
+        /// <summary>Such a view is the drop-down itself: its row headers tick rows, a cell click picks the value.</summary>
+        protected override Control CreatePopupControl()
+        {
+            var view = Properties.View;
+            if (!CheckBoxes) return base.CreatePopupControl();
+            var grid = ViewGrid();
+            var panel = new Panel { Size = new Size(Math.Max(Width, 200), 180) };
+            grid.Dock = DockStyle.Fill;
+            panel.Controls.Add(grid);
+            DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler clique = (s, e) => { if (e.Column != null) AcceptPopupValue(KeyOf(view.GetRow(e.RowHandle))); };
+            ClosedEventHandler fechou = null;
+            fechou = (s, e) => { Closed -= fechou; view.RowCellClick -= clique; panel.Controls.Remove(grid); };
+            view.RowCellClick += clique;
+            Closed += fechou;
+            return panel;
+        }
     }
     public class SearchLookUpEdit : GridLookUpEdit
     {
