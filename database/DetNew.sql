@@ -215,6 +215,12 @@ INSERT INTO Enumeradores (Numero, CodEnum, Descricao) VALUES
     (10, '1', 'ANOS'),
     (10, '2', 'MESES')
 GO
+-- 4: the reasons of a loss (other exits: 014 WebOutrasS, 002 UcMovimentacaoOutrasSaidas), SNGPC's motivoPerda codes.
+INSERT INTO Enumeradores (Numero, CodEnum, Descricao) VALUES
+    (4, '1', 'FURTO/ROUBO'), (4, '2', 'AVARIA'), (4, '3', 'VENCIMENTO'), (4, '4', 'APREENSAO/RECOLHIMENTO PELA VISA'),
+    (4, '5', 'PERDA NO PROCESSO'), (4, '6', 'COLETA PARA CONTROLE DE QUALIDADE'), (4, '7', 'PERDA DE EXCLUSAO DA PORTARIA 344'),
+    (4, '8', 'POR DESVIO DE QUALIDADE'), (4, '9', 'RECOLHIMENTO DO FABRICANTE')
+GO
 CREATE TABLE Funcionario (
     CodFuncionario int NOT NULL PRIMARY KEY,
     CodEmpresa int NULL,

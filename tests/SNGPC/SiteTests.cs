@@ -366,6 +366,25 @@ namespace Tests.SNGPC
         }
 
         [Fact]
+        public void PerdaGravadaNoSiteGuardaOMotivoEBaixaOLote()
+        {
+            SngpcFixture.Limpar(73);
+            SngpcFixture.Sql("DELETE FROM SNGPC..OutrasSaidas WHERE Loja_Out = 73");
+            SngpcFixture.Produto(9073, "1234567890173");
+            SngpcFixture.Sql("INSERT INTO SNGPC..Prod_Estoque (Loja_Est, CodProd_Est, Lote_Est, Quantidade_Est) VALUES (73, 9073, 'P1', 5)");
+            Entrar(73);
+            const string pagina = "Telas/WebOutrasS.aspx";
+
+            Resposta tela = Acionar(pagina, Pedir(pagina), "txtCodPro", "", M + "txtCodPro", "9073");
+            tela = Postar(pagina, tela, M + "cmbLote", "P1", M + "txtQuant", "2", M + "BtnIncluir", "BtnIncluir");
+            Clicar(pagina, tela, "TolGravar", M + "txtNumNota", "4473", M + "txtDataEm", DateTime.Today.ToString("dd/MM/yyyy"), M + "cmbTipoSai", "2");
+
+            Assert.Equal(2, Convert.ToInt32(SngpcFixture.Sql("SELECT Tipo_Out FROM SNGPC..OutrasSaidas WHERE Loja_Out = 73 AND NumeroNot_Out = 4473")));
+            Assert.Equal(2, Convert.ToInt32(SngpcFixture.Sql("SELECT Quantidade_Mov FROM SNGPC..Movimentacoes WHERE Loja_Mov = 73 AND Tipo_Mov = 3")));
+            Assert.Equal(3, Convert.ToInt32(SngpcFixture.Sql("SELECT Quantidade_Est FROM SNGPC..Prod_Estoque WHERE Loja_Est = 73")));
+        }
+
+        [Fact]
         public void VendaAConfirmarEscolhidaNaGradeEConfirmadaNumLoteOuDivididaEntreLotes()
         {
             SngpcFixture.Limpar(65);
