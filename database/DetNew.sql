@@ -179,8 +179,8 @@ CREATE TABLE Convenio (
 GO
 CREATE TABLE Enumeradores (
     Numero int NOT NULL,
-    CodEnum varchar(20) NOT NULL,
     DescrEnum varchar(30) NULL,
+    CodEnum varchar(20) NOT NULL,
     Descricao varchar(100) NULL,
     PRIMARY KEY (Numero, CodEnum)
 )

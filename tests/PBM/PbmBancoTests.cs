@@ -44,6 +44,16 @@ namespace Tests.PBM
         }
 
         [Fact]
+        public void BigConnecta_start_stores_its_product_groups_under_their_codes()
+        {
+            bool iniciou = new _BigConnecta().Inicializar();
+            Ambiente.RestaurarConfiguracao(); // after the SOAP call, as OperadorasTests does
+
+            Assert.True(iniciou);
+            Assert.Equal("DESCONTO 30%", Consultar("SELECT Descricao FROM DetNew..Enumeradores WHERE Numero = 20 AND CodEnum = @p0", "1"));
+        }
+
+        [Fact]
         public void Statica_connects_from_SitePBM_and_records_the_manager_on_shift()
         {
             var statica = new Statica();
