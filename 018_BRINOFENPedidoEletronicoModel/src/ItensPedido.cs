@@ -25,12 +25,12 @@ namespace BRINOFEN.PedidoEletronicoModel
         /// Entity Framework pairs these three with the CabecalhoPedido key by Column order, so the
         /// order here must match the header's key order.
         /// </summary>
-        [Key, Column(Order = 2), DatabaseGenerated(DatabaseGeneratedOption.None), ForeignKey("CabecalhoPedido")]
+        [Key, Column(Order = 4), DatabaseGenerated(DatabaseGeneratedOption.None), ForeignKey("CabecalhoPedido")]
         public long CodDistribuidoraCabecalho { get; set; }
 
-        [Key, Column(Order = 3), DatabaseGenerated(DatabaseGeneratedOption.None), ForeignKey("CabecalhoPedido")]
+        [Key, Column(Order = 2), DatabaseGenerated(DatabaseGeneratedOption.None), ForeignKey("CabecalhoPedido")]
         public long CodEmpresa { get; set; }
-        [Key, Column(Order = 4), DatabaseGenerated(DatabaseGeneratedOption.None), ForeignKey("CabecalhoPedido")]
+        [Key, Column(Order = 3), DatabaseGenerated(DatabaseGeneratedOption.None), ForeignKey("CabecalhoPedido")]
         public long CodPedido { get; set; } = 0;
         public virtual CabecalhoPedido CabecalhoPedido { get; set; }
 

@@ -81,8 +81,6 @@ namespace BRINOFEN.PedidoEletronicoModel
                                                 {(codLoja > 0 ? $"WHERE EMP.CODEMPRESA = {codLoja}": string.Empty)}    
                                                     "));
 
-            // Convert.ToDateTime throws when a store has no entry or exit date, since the column
-            // is then DBNull.
             return (from row in GetDataTable.Rows.Cast<DataRow>()
                     select new ProdutoLoja
                     {
@@ -92,7 +90,7 @@ namespace BRINOFEN.PedidoEletronicoModel
                         Fabricante = row["FABRICANTE"].ToString(),
                         Ean = row["EAN"].ToString(), Linha = row["LINHA"].ToString(), Controlado = row["CONTROLADO"].ToString(),
                         Antimicrobiano = row["ANTIMICROBIANO"].ToString(),
-                        DtUltEntrada = Convert.ToDateTime(row["DT_ULT_ENTRADA"]), DtUltSaida = Convert.ToDateTime(row["DT_ULT_SAIDA"]),
+                        DtUltEntrada = row["DT_ULT_ENTRADA"].ToDateTime(), DtUltSaida = row["DT_ULT_SAIDA"].ToDateTime(),
                         PrCusto = row["PR_CUSTO"].ToDecimal(), PrFabrica = row["PR_FABRICA"].ToDecimal(), PrMaximo = row["PR_MAXIMO"].ToDecimal(), PrPromocional = row["PR_PROMOCAO"].ToDecimal(),
                         PrVenda = row["PR_VENDA"].ToDecimal(), PrVenda2 = row["PR_VENDA2"].ToDecimal(), PrVenda3 = row["PR_VENDA3"].ToDecimal(), PrVenda4 = row["PR_VENDA4"].ToDecimal(),
                         PrincipioAtivo = row["PRINCIPIO_ATIVO"].ToString(), RazaoSocialEmpresa = row["RAZAO_SOCIAL_EMPRESA"].ToString(),

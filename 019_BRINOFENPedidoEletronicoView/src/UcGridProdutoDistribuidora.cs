@@ -107,7 +107,6 @@ namespace BRINOFEN.PedidoEletronicoView
 				CodDistribuidora = prodDistribuidoraProduto.CodDistribuidora,
 				CodEmpresa = FrmPedidoAvulso.Instancia._CodEmpresa,
 				Quantidade = 1,
-				CodPedido = 1L,
 				CodProduto = prodDistribuidoraProduto.CodProduto,
 				CodigoProdutoLoja = produtoLoja.CodProduto,
 				PrecoProduto = prodDistribuidoraProduto.PrecoPromocao > 0 ? prodDistribuidoraProduto.PrecoPromocao : prodDistribuidoraProduto.PrecoVenda,
@@ -130,6 +129,7 @@ namespace BRINOFEN.PedidoEletronicoView
 					DataSugestao = DateTime.Now,
 					TipoPedido = ePedido.Representante
 				});
+			itemPedido.CodPedido = CabecalhoPedido.GetAll(o => o.CodEmpresa == itemPedido.CodEmpresa && o.CodDistribuidora == itemPedido.CodDistribuidora).Max(o => o.CodPedido);
 			// The in-memory list of the order panel decides between insert and update, so an item
 			// already saved but absent from that list is inserted again rather than incremented.
 			// Matching is by distributor, distributor product and company only.
@@ -147,8 +147,8 @@ namespace BRINOFEN.PedidoEletronicoView
 				ItensPedido.Update(item);
 			}
 
-			// The refresh query filters by CodPedido, which the item always carries as 1, together
-			// with the distributor, and binds the result to the order grid.
+			// The refresh query filters by the item's order number, together with the distributor,
+			// and binds the result to the order grid.
 			var dicItensPedido = new Dictionary<string, string>() { { "CP.CODPEDIDO" , itemPedido.CodPedido.ToString() } , { "CP.CODDISTRIBUIDORA", itemPedido.CodDistribuidora.ToString() } };
 			var itensPedido = ItensPedido.GetAll(dicItensPedido);
 			UcPedidoAvulsoInfoDistribuidora.Instancia.dgcItensPedido.DataSource = itensPedido;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BRINOFEN.PedidoEletronicoModel;
 using BRINOFEN.PedidoEletronicoView;
@@ -44,6 +45,53 @@ namespace Tests.Distribuidoras
                     correcao.Close();
                     new CorrelacaoProdutoDistribudoraLoja().DeletarCorrelacaoDistribuidora(1);
                 }
+            }
+        }
+    
+
+        /// <summary>
+        /// Store 4243 orders from distributor 1 after another store did (its order is not number 1),
+        /// and its product was never received (no entry or exit date).
+        /// </summary>
+        [Fact]
+        public void A_double_clicked_offer_goes_into_the_store_order_for_the_distributor_and_a_second_click_adds_one()
+        {
+            DAL.StringConnection = "Data Source=127.0.0.1,1433;Initial Catalog=DetNew;User ID=sa;Password=sa";
+            DAL.ExecuteNonQuerySR(CommandSql.Select("IF NOT EXISTS (SELECT 1 FROM DETNEW..EmpresaNf WHERE CodEmpresa = 1) INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial, Cnpj) VALUES (1, 'LOJA 1', '12345678000195'); INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial) VALUES (4243, 'LOJA 4243')"));
+            DAL.ExecuteNonQuerySR(CommandSql.Select("DELETE FROM DETNEW..Produto WHERE CodBarra = '7891058001155'; INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodBarra) VALUES (987001, 'DIPIRONA LOJA', '7891058001155')"));
+            DAL.ExecuteNonQuerySR(CommandSql.Select("INSERT INTO DETNEW..ProdPreco (CodEmpresa, CodProduto, PrecoCusto) VALUES (4243, 987001, 6); INSERT INTO DETNEW..ProdLoja (CodEmpresa, CodProduto) VALUES (4243, 987001); INSERT INTO DETNEW..ProdEstoque (CodEmpresa, CodProduto, Lote, Quantidade) VALUES (4243, 987001, '', 2)"));
+            if (!new DistribuidoraProduto().GetAll(p => p.CodDistribuidora == 1).Any())
+                Assert.Equal("OK", new AlnoNix().BuscaListaProdutoDistribuidora().MsnErro);
+            if (CabecalhoPedido.ContaPedido(c => c.CodDistribuidora == 1) == 0)
+                CabecalhoPedido.Inserir(new CabecalhoPedido { CodEmpresa = 1, CodPedido = 1, CodDistribuidora = 1, DataEmissao = DateTime.Today, DataSugestao = DateTime.Today });
+            var correlacao = new CorrelacaoProdutoDistribudoraLoja();
+            correlacao.SalvarListaCorrelacoes(correlacao.CorrelaciarProdDistribuidora(p => p.CodDistribuidora == 1));
+
+            var tela = FrmPedidoAvulso.Instancia;
+            try
+            {
+                tela.Show();
+                var limite = DateTime.Now.AddSeconds(30);
+                while ((!tela.cbbLojas.Enabled || UcGridProdutosLoja.Instancia._produtoLojas.Count == 0) && DateTime.Now < limite) Application.DoEvents();
+                tela.cbbLojas.SelectedValue = 4243;
+                var loja = UcGridProdutosLoja.Instancia.dgvProdutosLoja;
+                loja.FocusedRowHandle = Enumerable.Range(0, loja.RowCount).Single(h => ((ProdutoLoja)loja.GetRow(h)).CodProduto == 987001);
+                typeof(UcGridProdutosLoja).GetMethod("dgvProdutosLoja_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(UcGridProdutosLoja.Instancia, new object[] { null, EventArgs.Empty });
+                var ofertas = UcGridProdutoDistribuidora.Instancia.dgvProdutosDist;
+                ofertas.FocusedRowHandle = 0;
+                for (int i = 0; i < 2; i++)
+                    typeof(UcGridProdutoDistribuidora).GetMethod("dgvProdutosDist_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(UcGridProdutoDistribuidora.Instancia, new object[] { null, EventArgs.Empty });
+
+                var pedido = CabecalhoPedido.GetAll(c => c.CodEmpresa == 4243 && c.CodDistribuidora == 1).Single();
+                Assert.True(pedido.CodPedido > 1);
+                var item = pedido.ItensPedido.Single();
+                Assert.Equal((((DistribuidoraProduto)ofertas.GetRow(0)).CodProduto, 987001L, 2L), (item.CodProduto, item.CodigoProdutoLoja, item.Quantidade));
+                Assert.Equal(2, ((List<ItensPedido>)UcPedidoAvulsoInfoDistribuidora.Instancia.dgcItensPedido.DataSource).Single().Quantidade);
+            }
+            finally
+            {
+                tela.Close();
+                correlacao.DeletarCorrelacaoDistribuidora(1);
             }
         }
     }
