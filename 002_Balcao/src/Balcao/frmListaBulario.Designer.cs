@@ -72,6 +72,7 @@ namespace Balcao.Balcao
             this.btnImprimir = new DevComponents.DotNetBar.ButtonX();
             this.superTabItem5 = new DevComponents.DotNetBar.SuperTabItem();
             this.superTabControlPanel7 = new DevComponents.DotNetBar.SuperTabControlPanel();
+            this.imageBoxAtlas = new Cyotek.Windows.Forms.ImageBox();
             this.panelTop = new DevComponents.DotNetBar.PanelEx();
             this.cmbParteCorpoHumano = new DevExpress.XtraEditors.LookUpEdit();
             this.SkinLabel47 = new System.Windows.Forms.Label();
@@ -632,12 +633,19 @@ namespace Balcao.Balcao
             // 
             // superTabControlPanel7
             // 
+            this.superTabControlPanel7.Controls.Add(this.imageBoxAtlas);
+            this.superTabControlPanel7.Controls.Add(this.panelTop);
             this.superTabControlPanel7.Dock = System.Windows.Forms.DockStyle.Fill;
             this.superTabControlPanel7.Location = new System.Drawing.Point(0, 25);
             this.superTabControlPanel7.Name = "superTabControlPanel7";
             this.superTabControlPanel7.Size = new System.Drawing.Size(977, 602);
             this.superTabControlPanel7.TabIndex = 0;
             this.superTabControlPanel7.TabItem = this.superTabAtlas;
+            // 
+            // imageBoxAtlas
+            // 
+            this.imageBoxAtlas.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.imageBoxAtlas.Name = "imageBoxAtlas";
             // 
             // panelTop
             // 

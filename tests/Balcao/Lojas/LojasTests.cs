@@ -249,6 +249,26 @@ namespace Tests.Balcao.Lojas
         }
     
         [Fact]
+        public void The_leaflets_atlas_shows_the_picture_of_the_chosen_body_part()
+        {
+            Sql("INSERT INTO DETNEW..BepProduto (CodProd, NomeProd) VALUES (@Cod, 'ATLAS')", "@Cod", BancoEvveTia.NovoCodigo());
+            using (var tela = new global::Balcao.Balcao.frmListaBulario())
+            {
+                tela.Show();
+                DateTime limite = DateTime.Now.AddSeconds(30);
+                while (!(bool)Campo(tela, "AtualizacaoConcluida") || ((List<global::EvveTia.Classes.Cadastros.BEP>)Campo(tela, "lstProdutos")).Count == 0)
+                {
+                    Application.DoEvents();
+                    Assert.True(DateTime.Now < limite);
+                }
+                var partes = (DevExpress.XtraEditors.LookUpEdit)Campo(tela, "cmbParteCorpoHumano");
+                partes.EditValue = ((List<global::ImagensBulario.CorpoHumano>)partes.Properties.DataSource).Single(p => p.ImageName == "Fig3");
+                Assert.NotNull(((Cyotek.Windows.Forms.ImageBox)Campo(tela, "imageBoxAtlas")).Image);
+                tela.Close();
+            }
+        }
+    
+        [Fact]
         public void The_invoice_check_matches_the_order_sent_before_the_invoice_and_marks_each_item_by_its_divergence()
         {
             int lanc = BancoEvveTia.NovoCodigo(), pedido = BancoEvveTia.NovoCodigo(), fornecedor = BancoEvveTia.NovoCodigo();
