@@ -184,6 +184,121 @@ namespace Tests.Balcao
             }
         }
 
+
+        [Fact]
+        public void Near_expiry_items_added_by_product_and_quantity_go_checked_to_the_pre_sale_and_leave_the_list()
+        {
+            long produto = Produto("VENCENDO", 10, 8);
+            Sql("INSERT INTO DETNEW..Vendedor (CodVendedor, CodEmpresa, NomeVendedor, Status) VALUES (@p0, 1, 'VENDEDOR PV', 0)", BancoEvveTia.NovoCodigo());
+            Tests.ValdaRo.Ui.Run(() =>
+            {
+                using (var atendente = new Atendente("btnSim"))
+                using (var principal = new Form { IsMdiContainer = true })
+                {
+                    principal.Show();
+                    var tela = (global::Balcao.FrmProxVenc)Geral.AbrirForm("Balcao.FrmProxVenc");
+                    tela.MdiParent = principal;
+                    tela.Show();
+                    Campo<global::Controles.TextFieldSql>(tela, "txtProduto").SelectedValue = produto;
+                    Campo<Control>(tela, "txtQuant").Text = "3";
+                    Campo<DevComponents.DotNetBar.ButtonX>(tela, "btnConsultar").PerformClick();
+                    Assert.Equal(3, Convert.ToInt32(Escalar("SELECT QuantAtual FROM DETNEW..ProdProxVencimento WHERE CodEmpresa = 1 AND CodProduto = @p0", produto)));
+                    var grade = Campo<Janus.Windows.GridEX.GridEX>(tela, "gridConsulta");
+                    foreach (var linha in grade.GetRows()) linha.IsChecked = ((global::EvveTia.Classes.Gestao.ProdProxVencimento)linha.DataRow).CodProduto == produto;
+                    Campo<DevComponents.DotNetBar.ButtonItem>(tela, "tolPrevenda").RaiseClick();
+                    var venda = (global::Balcao.FrmPreVenda)Geral.TelasAbertas["Balcao.FrmPreVenda"];
+                    var item = Assert.Single(venda.Produtos);
+                    Assert.Equal(produto.ToString(), item.Codigo);
+                    Assert.Equal(3, item.Quantidade);
+                    Assert.Equal(0, Convert.ToInt32(Escalar("SELECT QuantAtual FROM DETNEW..ProdProxVencimento WHERE CodEmpresa = 1 AND CodProduto = @p0", produto)));
+                    Assert.Equal("", string.Join("|", atendente.Mensagens));
+                    principal.Close();
+                }
+            });
+        }
+
+        private static object Escalar(string sql, params object[] valores)
+        {
+            using (var conexao = new SqlConnection("Data Source=127.0.0.1,1433;Initial Catalog=DetNew;User ID=sa;Password=sa"))
+            using (var comando = new SqlCommand(sql, conexao))
+            {
+                for (int i = 0; i < valores.Length; i++)
+                    comando.Parameters.AddWithValue("@p" + i, valores[i]);
+                conexao.Open();
+                return comando.ExecuteScalar();
+            }
+        }
+
+
+        [Fact]
+        public void A_received_transfer_checked_in_the_old_transfer_screen_goes_to_the_pre_sale_and_is_closed()
+        {
+            long produto = Produto("TRANSFPV", 10, 8);
+            int outra = BancoEvveTia.NovoCodigo();
+            Sql("INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial) SELECT 1, 'FARMACIA CENTRO' WHERE NOT EXISTS (SELECT 1 FROM DETNEW..EmpresaNf WHERE CodEmpresa = 1)");
+            Sql("INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial) VALUES (@p0, 'FILIAL')", outra);
+            var ida = new global::EvveTia.Classes.Geral.Transferencia { CodOrigem = 1, CodDestino = outra, CodProduto = produto, DescricaoProduto = "TRANSFPV", Quantidade = 3, Status = 2 };
+            global::EvveTia.Classes.Geral.Transferencia.Inserir(ida);
+            Tests.ValdaRo.Ui.Run(() =>
+            {
+                using (var atendente = new Atendente("btnSim"))
+                using (var principal = new Form { IsMdiContainer = true })
+                {
+                    principal.Show();
+                    var tela = new global::Balcao.FrmTransferencia { MdiParent = principal };
+                    tela.Show();
+                    Campo<ComboBox>(tela, "cmbOrigem").SelectedValue = 1;
+                    Campo<ComboBox>(tela, "cmbDestino").SelectedValue = outra;
+                    Campo<ComboBox>(tela, "cmbStatus").SelectedIndex = 3;
+                    Campo<Janus.Windows.GridEX.GridEX>(tela, "dgTransferencias").CheckAllRecords();
+                    Campo<ToolStripButton>(tela, "tolPRevenda").PerformClick();
+                    var venda = (global::Balcao.FrmPreVenda)Geral.TelasAbertas["Balcao.FrmPreVenda"];
+                    var item = Assert.Single(venda.Produtos);
+                    Assert.Equal(produto.ToString(), item.Codigo);
+                    Assert.Equal(3, item.Quantidade);
+                    Assert.Equal(4, global::EvveTia.Classes.Geral.Transferencia.Buscar(1, outra, ida.Id, produto).Status);
+                    Assert.Equal("", string.Join("|", atendente.Mensagens));
+                    principal.Close();
+                }
+            });
+        }
+
+
+        [Fact]
+        public void An_IMS_entry_picked_in_its_search_loads_with_its_items_and_is_deleted()
+        {
+            long produto = Produto("IMSC", 10, 8);
+            int lanc = BancoEvveTia.NovoCodigo();
+            Sql("INSERT INTO DETNEW..Vendedor (CodVendedor, CodEmpresa, NomeVendedor, Status) VALUES (@p0, 1, 'VENDEDOR IMSC', 0)", BancoEvveTia.NovoCodigo());
+            Sql("INSERT INTO DETNEW..RecImsCab (CodEmpresa, NumLanc, TipoLanc, DataLanc, HoraLanc, DataPresc, RegistroPresc, ConselhoPresc, UfPresc, CodVendedor, RegEnviado) VALUES (1, @p0, 2, @p1, @p1, @p1, '777', 'CRM', 'GO', 0, 'N')", lanc, DateTime.Today);
+            Sql("INSERT INTO DETNEW..RecImsItens (CodEmpresa, NumLanc, SeqItem, TipoLanc, CodProduto, DescricaoProduto, Quantidade, ValorUnitario, TotalItem, TipoProd) VALUES (1, @p0, 1, 2, @p1, 'IMSC', 2, 8, 16, 'M')", lanc, produto);
+            Tests.ValdaRo.Ui.Run(() =>
+            {
+                using (var atendente = new Atendente("btnSim"))
+                {
+                    global::EvveTia.Classes.Geral.Geral.UfPadrao = "GO";
+                    var tela = (global::Balcao.frmIMSLanc)Geral.AbrirForm("Balcao.frmIMSLanc");
+                    tela.Show();
+                    atendente.Quando<global::Balcao.frmImsPesquisa>(p =>
+                    {
+                        Campo<DevComponents.DotNetBar.ButtonItem>(p, "btnConsultar").RaiseClick();
+                        var linha = p.gridImsCab.GetRows().Single(r => ((global::EvveTia.Classes.Geral.RecImsCab)r.DataRow).NumLanc == lanc);
+                        p.gridImsCab.Row = linha.RowIndex;
+                        Metodo(p, "gridImsCab_CurrentCellChanged", null, EventArgs.Empty);
+                        Metodo(p, "gridImsCab_DoubleClick", null, EventArgs.Empty);
+                    });
+                    Metodo(tela, "btnConsultarLancIms_Click", null, EventArgs.Empty);
+                    Assert.Equal(lanc.ToString(), tela.txtNumLancIms.Text);
+                    var item = Assert.Single((List<global::EvveTia.Classes.Geral.RecImsItens>)tela.gridItensIMS.DataSource);
+                    Assert.Equal(produto, item.CodProduto);
+                    Metodo(tela, "btnExcluirLancIms_Click", null, EventArgs.Empty);
+                    Assert.Equal(0, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM DETNEW..RecImsItens WHERE CodEmpresa = 1 AND NumLanc = @p0", lanc)));
+                    Assert.Equal("", string.Join("|", atendente.Mensagens.Where(m => !m.StartsWith("CONFIRMA"))));
+                    tela.Close();
+                }
+            });
+        }
+
         /// <summary>An active product of store 1 with its barcode ("789" and the code) and its prices.</summary>
         private static long Produto(string descricao, double maximo, double venda)
         {

@@ -610,6 +610,262 @@ namespace Tests.Balcao.PreVenda
             });
         }
 
+
+        [Fact]
+        public void Ctrl_D_spreads_the_net_total_typed_over_the_lines_within_the_store_rounding_maximum()
+        {
+            string anterior = global::DalviZa.Util.ConfiguracaoGeral.W_DESCONTO_TOTAL;
+            global::DalviZa.Util.ConfiguracaoGeral.W_DESCONTO_TOTAL = "1";
+            Sql("DELETE FROM DETNEW..ConfigGeral WHERE Chave_Cfg = 'W_PERCENTUAL_MAXIMO'; INSERT INTO DETNEW..ConfigGeral (Chave_Cfg, Valor_Cfg) VALUES ('W_PERCENTUAL_MAXIMO', '10')");
+            try
+            {
+                NaVenda((tela, atendente, produto, vendedor) =>
+                {
+                    var liquido = (DevExpress.XtraEditors.SpinEdit)typeof(FrmPreVenda).GetField("txtValorLiquido", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tela);
+                    Tecla(tela, Keys.D | Keys.Control);
+                    liquido.EditValue = 8m;
+                    typeof(FrmPreVenda).GetMethod("txtValorLiquido_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tela, new object[] { liquido, new KeyPressEventArgs('\r') });
+                    Assert.Empty(atendente.Mensagens);
+                    Assert.Equal(8m, Assert.Single(tela.Produtos).ValorLiq);
+                    long numero = Gravar(tela, atendente);
+                    Assert.Equal(8m, Assert.Single(Geral.ApiWsPbm.BuscaAutorizacao(numero).Produtos).ValorLiq);
+                });
+            }
+            finally
+            {
+                global::DalviZa.Util.ConfiguracaoGeral.W_DESCONTO_TOTAL = anterior;
+                Sql("DELETE FROM DETNEW..ConfigGeral WHERE Chave_Cfg = 'W_PERCENTUAL_MAXIMO'");
+            }
+        }
+
+        [Fact]
+        public void F7_rebuilds_a_saved_pre_sale_as_a_new_one_with_its_items()
+        {
+            NaVenda((tela, atendente, produto, vendedor) =>
+            {
+                long numero = Gravar(tela, atendente);
+                tela.AbrirPreVenda(numero);
+                Tecla(tela, Keys.F7);
+                Assert.Equal(0, tela.PreVendaAtu.Numero);
+                Assert.Equal(produto.ToString(), Assert.Single(tela.Produtos).Codigo);
+                long novo = Gravar(tela, atendente);
+                Assert.NotEqual(numero, novo);
+                Assert.Equal(produto.ToString(), Assert.Single(Geral.ApiWsPbm.BuscaAutorizacao(novo).Produtos).Codigo);
+            });
+        }
+
+        [Fact]
+        public void Alt_D_on_a_sold_pre_sale_saves_the_quantity_returned_as_a_new_pre_sale_linked_to_it()
+        {
+            NaVenda((tela, atendente, produto, vendedor) =>
+            {
+                Linha(tela, 0);
+                tela.txtQuantidade.EditValue = "2";
+                tela.txtQuantidade_KeyDown(tela.txtQuantidade, new KeyEventArgs(Keys.Enter));
+                long numero = Gravar(tela, atendente);
+                Sql("UPDATE DETNEW..PREVENDA SET Status = 'B' WHERE CodEmpresa = 1 AND NumPrevenda = @p0", numero);
+                tela.AbrirPreVenda(numero);
+                atendente.Mensagens.Clear();
+                Tecla(tela, Keys.D | Keys.Alt);
+                Assert.Empty(atendente.Mensagens);
+                Linha(tela, 0);
+                tela.txtQuantidade.EditValue = "1";
+                tela.txtQuantidade_KeyDown(tela.txtQuantidade, new KeyEventArgs(Keys.Enter));
+                Tecla(tela, Keys.F2);
+                Assert.Contains(atendente.Mensagens, m => m.StartsWith("DEVOLUÇÃO Nº"));
+                long dev = Convert.ToInt64(atendente.Mensagens.First(m => m.StartsWith("DEVOLUÇÃO Nº")).Split(':')[1].Trim());
+                Assert.Equal(1, Assert.Single(Geral.ApiWsPbm.BuscaAutorizacao(dev).Produtos).Quantidade);
+                Assert.Single(Geral.ApiWsPbm.GetPreVendaAutorizacaoDevolucoes(numero, 1));
+            });
+        }
+
+        [Fact]
+        public void A_product_found_by_name_shows_its_similar_products_takes_a_purchase_request_and_is_blocked_for_purchase()
+        {
+            long produto = NovoProduto("LORATADINA" + new Random().Next(100000, 999999));
+            long irmao = NovoProduto("ALERGIN" + new Random().Next(100000, 999999));
+            int principio = new Random().Next(1000, int.MaxValue);
+            Sql("INSERT INTO DETNEW..ProdPrincipioAtivo (CodPrincipioAtivo, Descricao) VALUES (@p0, @p1)", principio, "PA" + principio);
+            Sql("UPDATE DETNEW..Produto SET CodPrincipioAtivo = @p0 WHERE CodProduto IN (@p1, @p2)", principio, produto, irmao);
+            Sql("UPDATE DETNEW..ProdLoja SET Status = 'A' WHERE CodProduto = @p0", produto);
+            global::Balcao.Strutura.AtualizarListaPrecos();
+            string desc = Convert.ToString(Escalar("SELECT DescricaoProduto FROM DETNEW..Produto WHERE CodProduto = @p0", produto));
+            NaTela((tela, atendente) =>
+            {
+                tela.txtPesquisaProduto.EditValue = desc;
+                var grade = tela._ucGridProdutos.dgvListaProduto;
+                Assert.Equal(1, grade.RowCount);
+                grade.FocusedRowHandle = 0;
+                // a click on the row, as the user picks it
+                typeof(global::Balcao.UcGridProdutos).GetMethod("dgvListaProduto_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tela._ucGridProdutos, new object[] { null, EventArgs.Empty });
+                Tecla(tela, Keys.S | Keys.Alt);
+                Assert.Equal(1, tela._ucGridProdutoSemelhante.dgvSemelhante.RowCount);
+                typeof(FrmPreVenda).GetMethod("btnSolicitacaoCompra_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tela, new object[] { null, null });
+                var uc = tela._ucSolicitacaoCompra;
+                uc.txtQuantidadeSolicitacao.Value = 3;
+                typeof(global::Balcao.UcSolicitacaoCompra).GetMethod("btnConfirmaSolicitacao_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(uc, new object[] { null, EventArgs.Empty });
+                Assert.Equal(3, Convert.ToInt32(Escalar("SELECT SUM(Quantidade) FROM DETNEW..SolicitaCompra WHERE CodEmpresa = 1 AND CodProduto = @p0 AND Status = 0", produto)));
+                typeof(FrmPreVenda).GetMethod("btnBloquearCompra_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tela, new object[] { null, null });
+                Assert.Equal("C", Convert.ToString(Escalar("SELECT Status FROM DETNEW..ProdLoja WHERE CodEmpresa = 1 AND CodProduto = @p0", produto)));
+                Assert.Equal("C", Convert.ToString(Escalar("SELECT MAX(ValorNovo) FROM Historico..AlteracoesProd WHERE CodProduto = @p0", produto)));
+                Assert.Empty(atendente.Mensagens);
+            });
+        }
+
+        [Fact]
+        public void F8_reopens_the_pre_sale_picked_in_the_search()
+        {
+            NaVenda((tela, atendente, produto, vendedor) =>
+            {
+                long numero = Gravar(tela, atendente);
+                Tecla(tela, Keys.F5);
+                atendente.Quando<global::Balcao.Balcao.FrmPesquisaVenda>(f =>
+                {
+                    var grade = FindAll<DataGridView>(f).Single();
+                    grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["NumPreVenda"].Value) == numero).Cells[0];
+                    typeof(global::Balcao.Balcao.FrmPesquisaVenda).GetMethod("Escolher", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
+                });
+                Tecla(tela, Keys.F8);
+                Assert.Equal(numero, tela.PreVendaAtu.Numero);
+                Assert.Equal(produto.ToString(), Assert.Single(tela.Produtos).Codigo);
+            });
+        }
+
+        [Fact]
+        public void A_customer_is_found_by_the_mobile_phone_typed()
+        {
+            int cliente = new Random().Next(1000000, int.MaxValue);
+            string fone = "62" + cliente;
+            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, TelCelular) VALUES (@p0, 'FONE CLIENTE', @p1)", cliente, fone);
+            NaTela((tela, atendente) =>
+            {
+                Tecla(tela, Keys.T | Keys.Alt);
+                Campo(tela, "txtTelefoneCliente").EditValue = fone;
+                typeof(FrmPreVenda).GetMethod("txtTelefoneCliente_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tela, new object[] { null, new KeyPressEventArgs('\r') });
+                Assert.Equal(cliente, Geral.CliAtual.CodPessoa);
+                Assert.Equal("FONE CLIENTE", Campo(tela, "txtNomeCliente").EditValue);
+            });
+        }
+
+        [Fact]
+        public void With_W_CUSTOM001_the_second_price_tier_shortcut_sets_the_line_price()
+        {
+            global::Balcao.Strutura.Custom001 = true;
+            try
+            {
+                long produto = NovoProduto();
+                int vendedor = NovoVendedor(produto, 0);
+                Sql("UPDATE DETNEW..ProdPreco SET PrecoVenda2 = 7.5 WHERE CodProduto = @p0", produto);
+                NaTela((tela, atendente) =>
+                {
+                    tela.AdicionarItem(vendedor, produto.ToString());
+                    Linha(tela, 0);
+                    Tecla(tela, Keys.RButton | Keys.ShiftKey | Keys.Space | Keys.Alt);
+                    Assert.Empty(atendente.Mensagens);
+                    Assert.Equal(7.5m, Assert.Single(tela.Produtos).ValorLiq);
+                    long numero = Gravar(tela, atendente);
+                    Assert.Equal(7.5m, Assert.Single(Geral.ApiWsPbm.BuscaAutorizacao(numero).Produtos).ValorLiq);
+                });
+            }
+            finally { global::Balcao.Strutura.Custom001 = false; }
+        }
+
+
+        [Fact]
+        public void With_W_UTILIZACESTA_the_basket_typed_is_linked_on_save_and_refused_to_another_sale()
+        {
+            string anterior = global::DalviZa.Util.ConfiguracaoGeral.W_UTILIZACESTA;
+            global::DalviZa.Util.ConfiguracaoGeral.W_UTILIZACESTA = "1";
+            string cesta = new Random().Next(100000, 999999).ToString();
+            try
+            {
+                NaVenda((tela, atendente, produto, vendedor) =>
+                {
+                    Tecla(tela, Keys.E | Keys.Alt);
+                    var txt = Campo(tela, "txtNumCesta");
+                    txt.Text = "00" + cesta;
+                    typeof(FrmPreVenda).GetMethod("txtNumCesta_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tela, new object[] { txt, new KeyEventArgs(Keys.Enter) });
+                    long numero = Gravar(tela, atendente);
+                    Assert.Equal(numero, Convert.ToInt64(Escalar("SELECT NumPrevenda FROM DETNEW..CestasVinculadas WHERE CodEmpresa = 1 AND NumCesta = @p0", cesta)));
+                    Tecla(tela, Keys.F5);
+                    tela.AdicionarItem(vendedor, produto.ToString());
+                    atendente.Mensagens.Clear();
+                    txt.Text = cesta;
+                    typeof(FrmPreVenda).GetMethod("txtNumCesta_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tela, new object[] { txt, new KeyEventArgs(Keys.Enter) });
+                    Assert.Contains(atendente.Mensagens, m => m.Contains("" + numero));
+                });
+            }
+            finally { global::DalviZa.Util.ConfiguracaoGeral.W_UTILIZACESTA = anterior; }
+        }
+
+        [Fact]
+        public void Ctrl_E_lists_the_stock_of_each_store_and_a_transfer_is_asked_from_the_store_picked()
+        {
+            long produto = NovoProduto("CETIRIZINA" + new Random().Next(100000, 999999));
+            Sql("INSERT INTO DETNEW..ProdEstoque (CodProduto, CodEmpresa, Lote, Quantidade) VALUES (@p0, 2, '0', 6)", produto);
+            global::Balcao.Strutura.AtualizarListaPrecos();
+            string desc = Convert.ToString(Escalar("SELECT DescricaoProduto FROM DETNEW..Produto WHERE CodProduto = @p0", produto));
+            NaTela((tela, atendente) =>
+            {
+                tela.txtPesquisaProduto.EditValue = desc;
+                tela._ucGridProdutos.dgvListaProduto.FocusedRowHandle = 0;
+                Tecla(tela, Keys.E | Keys.Control);
+                var grade = global::Balcao.UcEstoqueLoja.Instancia.dgvEstoqueLojas;
+                Assert.Equal("", string.Join("|", atendente.Mensagens));
+                int linha = -1;
+                for (int i = 0; i < grade.RowCount; i++) if (((global::EvveTia.Classes.Produtos.ProdEstoque)grade.GetRow(i)).CodEmpresa == 2) linha = i;
+                Assert.True(linha >= 0);
+                grade.FocusedRowHandle = linha;
+                using (var caixa = new Timer { Interval = 100 })
+                {
+                    caixa.Tick += (s, e) =>
+                    {
+                        var f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Text == "Solicitação de transferência");
+                        if (f == null) return;
+                        caixa.Stop();
+                        FindAll<DevExpress.XtraEditors.SpinEdit>(f).Single().EditValue = 4m;
+                        f.DialogResult = DialogResult.OK;
+                    };
+                    caixa.Start();
+                    typeof(FrmPreVenda).GetMethod("btnSolicitarTransferencia_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tela, new object[] { null, null });
+                }
+                Assert.Equal("", string.Join("|", atendente.Mensagens));
+            });
+            Assert.Equal(4, Convert.ToInt32(Escalar("SELECT MAX(Qtde) FROM DETNEW..TransfSolicitacao WHERE CodProduto = @p0 AND CodLojaOrigem = 2 AND CodLojaDestino = 1", produto)));
+        }
+
+
+        [Fact]
+        public void Ctrl_M_lists_the_agreement_purchases_with_their_items_and_cancels_one()
+        {
+            long produto = NovoProduto();
+            int cliente = new Random().Next(1000000, int.MaxValue), convenio = cliente % 100000000;
+            long autorizacao = cliente + 5L;
+            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, Conveniado) VALUES (@p0, 'CONV CLIENTE', 1)", cliente);
+            Sql("INSERT INTO DETNEW..Convenio (CodConvenio, CodPessoa, CodEmpresaCad, Status) VALUES (@p0, 1, 1, 'A')", convenio);
+            Sql("INSERT INTO DETNEW..Conveniados (CodPessoa, CodConvenio, Credito, Compras, Status) VALUES (@p0, @p1, 500, 30, 'A')", cliente, convenio);
+            Sql("INSERT INTO Historico..ComprasConvenio (CodEmpresa, CodPessoa, Autorizacao, Parcela, Valor, Status, Data) VALUES (1, @p0, @p1, 1, 30, 'A', @p2)", cliente, autorizacao, DateTime.Now);
+            Sql("INSERT INTO Historico..ProdComprasConv (CodEmpresa, CodPessoa, Autorizacao, CodProduto, Quant, PrecoUnitario, PrecoTotal) VALUES (1, @p0, @p1, @p2, 2, 15, 30)", cliente, autorizacao, produto);
+            NaTela((tela, atendente) =>
+            {
+                Campo(tela, "txtCodCliente").EditValue = cliente.ToString();
+                tela.txtCodCliente_KeyPress(null, new KeyPressEventArgs('\r'));
+                Tecla(tela, Keys.M | Keys.Control);
+                var registro = (global::Balcao.FrmCadPessoa)Geral.TelasAbertas["Balcao.FrmCadPessoa"];
+                var compras = Telas.Campo<Janus.Windows.GridEX.GridEX>(registro, "dgComprasConv");
+                Assert.Equal(1, compras.RowCount);
+                compras.Row = 0;
+                typeof(global::Balcao.FrmCadPessoa).GetMethod("dgComprasConv_CurrentCellChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(registro, new object[] { null, EventArgs.Empty });
+                var itens = (System.Data.DataTable)Telas.Campo<Janus.Windows.GridEX.GridEX>(registro, "dgProdCompConv").DataSource;
+                Assert.Equal(produto, Convert.ToInt64(Assert.Single(itens.Rows.Cast<System.Data.DataRow>())["codproduto"]));
+                typeof(global::Balcao.FrmCadPessoa).GetMethod("buttonX3_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(registro, new object[] { null, EventArgs.Empty });
+                Assert.Equal("B", Convert.ToString(Escalar("SELECT Status FROM Historico..ComprasConvenio WHERE CodPessoa = @p0", cliente)));
+                Assert.Equal(0m, Convert.ToDecimal(Escalar("SELECT Compras FROM DETNEW..Conveniados WHERE CodPessoa = @p0", cliente)));
+                Assert.Equal("", string.Join("|", atendente.Mensagens));
+                registro.Close();
+            });
+        }
+
         /// <summary>A new product typed by code, with its seller set, on the open pre-sale.</summary>
         private static void NaVenda(Action<FrmPreVenda, Atendente, long, int> corpo)
         {
