@@ -56,12 +56,12 @@ namespace Balcao
         }
 
         /// <summary>
-        /// Reads one group from the database only while the cache is empty. The rows are added to
-        /// the shared cache and also returned directly.
+        /// Reads one group from the database unless the shared cache holds it. The rows are
+        /// returned directly and not kept, so the cache stays Carregar's.
         /// </summary>
         public static List<EnumeCombos> Buscar(int Numero)
         {
-            if (EnumCombos.Count <= 0)
+            if (!EnumCombos.Exists(i => i.Numero == Numero))
             {
                 var listaEnum = new List<EnumeCombos>();
                 EnumeCombos enumeCombos = new EnumeCombos();
@@ -77,11 +77,8 @@ namespace Balcao
                     listaEnum.Add(enumeCombos);
                 }
 
-                EnumCombos.AddRange(listaEnum);
                 return listaEnum;
             }
-            // Once the cache holds anything, no read happens, so a Numero absent from it yields an
-            // empty list.
             return EnumCombos.FindAll(i => i.Numero == Numero);
         }
     }

@@ -31,6 +31,22 @@ namespace Tests.Balcao
         }
 
         [Fact]
+        public void The_discount_reasons_and_the_prescription_lists_are_both_found_whichever_screen_asks_first()
+        {
+            Sql("DELETE FROM DETNEW..Enumeradores WHERE CodEnum IN ('TB6', 'TB17')");
+            Sql("INSERT INTO DETNEW..Enumeradores (Numero, CodEnum, Descricao) VALUES (6, 'TB6', 'RECEITA TESTE'), (17, 'TB17', 'CLIENTE FIEL')");
+            var cache = (System.Collections.IList)typeof(global::Balcao.EnumeCombos).GetField("EnumCombos", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+
+            // a prescription entered before the discount is justified, then the other way round
+            cache.Clear();
+            global::Balcao.EnumeCombos.Carregar(6);
+            Assert.Contains(global::Balcao.EnumeCombos.Buscar(17), e => e.CodEnum == "TB17");
+            cache.Clear();
+            global::Balcao.EnumeCombos.Buscar(17);
+            Assert.Contains(global::Balcao.EnumeCombos.Carregar(6), e => e.CodEnum == "TB6");
+        }
+
+        [Fact]
         public void The_anvisa_divergence_lists_only_controlled_products_whose_store_and_book_stocks_differ()
         {
             int loja = global::Tests.EvveTia.BancoEvveTia.NovoCodigo();
