@@ -299,6 +299,61 @@ namespace Tests.Balcao
             });
         }
 
+
+        [Fact]
+        public void A_quote_of_the_old_price_list_goes_to_the_IMS_entry_as_its_items()
+        {
+            long produto = Produto("ORCIMS", 10, 8);
+            Sql("INSERT INTO DETNEW..Vendedor (CodVendedor, CodEmpresa, NomeVendedor, Status) VALUES (@p0, 1, 'VENDEDOR ORCIMS', 0)", BancoEvveTia.NovoCodigo());
+            Tests.ValdaRo.Ui.Run(() =>
+            {
+                using (var atendente = new Atendente("btnSim"))
+                using (var principal = new Form { IsMdiContainer = true })
+                {
+                    principal.Show();
+                    var lista = new global::Balcao.frmListaPrecos { MdiParent = principal };
+                    lista.Show();
+                    for (int i = 0; i < 600 && !Campo<bool>(lista, "AtualizacaoConcluida"); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                    lista.txtCriteriosPesquisa.Text = "ORCIMS " + produto;
+                    Campo<DevComponents.DotNetBar.ButtonX>(lista, "btnOrcamentoIncluir").PerformClick();
+                    Metodo(lista, "btnLancPresc_Click", null, EventArgs.Empty);
+                    var ims = (global::Balcao.frmIMSLanc)Geral.TelasAbertas["Balcao.frmIMSLanc"];
+                    var item = Assert.Single((List<global::EvveTia.Classes.Geral.RecImsItens>)ims.gridItensIMS.DataSource);
+                    Assert.Equal(produto, item.CodProduto);
+                    Assert.Equal(1, item.Quantidade);
+                    Assert.Equal(8f, item.ValorUnitario);
+                    Assert.Equal("", string.Join("|", atendente.Mensagens));
+                    principal.Close();
+                }
+            });
+        }
+
+
+        [Fact]
+        public void The_old_price_list_asks_a_purchase_and_blocks_the_product_picked()
+        {
+            long produto = Produto("SOLBLOQ", 10, 8);
+            Sql("INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa, Status) VALUES (@p0, 1, 'A')", produto);
+            Tests.ValdaRo.Ui.Run(() =>
+            {
+                using (var atendente = new Atendente("btnSim"))
+                using (var lista = new global::Balcao.frmListaPrecos())
+                {
+                    lista.Show();
+                    for (int i = 0; i < 600 && !Campo<bool>(lista, "AtualizacaoConcluida"); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                    lista.txtCriteriosPesquisa.Text = "SOLBLOQ " + produto;
+                    Assert.Equal(produto, ((global::EvveTia.Classes.Produtos.ProdutoGeral)Campo<Janus.Windows.GridEX.GridEX>(lista, "gridListaPrecos").CurrentRow.DataRow).BProduto.CodProduto);
+                    Metodo(lista, "solicitarCompraToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Campo<Control>(lista, "txtQuantSol").Text = "4";
+                    Metodo(lista, "txtQuantSol_KeyPress", null, new KeyPressEventArgs('\r'));
+                    Metodo(lista, "solicitaBloqueiCompraToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Assert.Equal("", string.Join("|", atendente.Mensagens));
+                }
+            });
+            Assert.Equal(4, Convert.ToInt32(Escalar("SELECT SUM(Quantidade) FROM DETNEW..SolicitaCompra WHERE CodEmpresa = 1 AND CodProduto = @p0", produto)));
+            Assert.Equal("C", Convert.ToString(Escalar("SELECT Status FROM DETNEW..ProdLoja WHERE CodEmpresa = 1 AND CodProduto = @p0", produto)));
+        }
+
         /// <summary>An active product of store 1 with its barcode ("789" and the code) and its prices.</summary>
         private static long Produto(string descricao, double maximo, double venda)
         {

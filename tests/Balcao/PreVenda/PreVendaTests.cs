@@ -866,6 +866,58 @@ namespace Tests.Balcao.PreVenda
             });
         }
 
+
+        [Fact]
+        public void The_limit_of_an_agreement_member_changed_in_the_customer_record_is_saved()
+        {
+            int cliente = new Random().Next(1000000, int.MaxValue), convenio = cliente % 100000000, empresa = cliente - 1;
+            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES (@p0, 'EMPRESA CONV')", empresa);
+            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, Conveniado) VALUES (@p0, 'CONVENIADO ADM', 1)", cliente);
+            Sql("INSERT INTO DETNEW..Convenio (CodConvenio, CodPessoa, CodEmpresaCad, Status) VALUES (@p0, @p1, 1, 'A')", convenio, empresa);
+            Sql("INSERT INTO DETNEW..Conveniados (CodPessoa, CodConvenio, Credito, Compras, Status) VALUES (@p0, @p1, 500, 0, 'A')", cliente, convenio);
+            Ui.Run(() =>
+            {
+                using (var atendente = new Tests.SelroVia.ChamadasComunsTests.Atendente("btnSim"))
+                {
+                    Geral.CliAtual = global::EvveTia.Classes.Geral.Pessoa.Buscar(cliente);
+                    var registro = (global::Balcao.FrmCadPessoa)Geral.AbrirForm("Balcao.FrmCadPessoa");
+                    registro.Show();
+                    registro.DetalharCliAtu();
+                    typeof(global::Balcao.FrmCadPessoa).GetMethod("btnAdmConv_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(registro, new object[] { null, EventArgs.Empty });
+                    Telas.Campo<Control>(registro, "txtLimite").Text = "800";
+                    typeof(global::Balcao.FrmCadPessoa).GetMethod("btnGravarConv_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(registro, new object[] { null, EventArgs.Empty });
+                    registro.Close();
+                }
+            });
+            Assert.Equal(800m, Convert.ToDecimal(Escalar("SELECT Credito FROM DETNEW..Conveniados WHERE CodPessoa = @p0", cliente)));
+        }
+
+
+        [Fact]
+        public void Continuous_use_products_checked_in_the_customer_record_are_deleted()
+        {
+            long fica = NovoProduto(), sai = NovoProduto();
+            int cliente = new Random().Next(1000000, int.MaxValue);
+            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, PartCrm) VALUES (@p0, 'CRM CLIENTE', 1)", cliente);
+            Sql("INSERT INTO DETNEW..PesUsoContinuo (CodPessoa, CodProduto, QtdCxMes, CodEmpresa) VALUES (@p0, @p1, 1, 1), (@p0, @p2, 2, 1)", cliente, fica, sai);
+            Ui.Run(() =>
+            {
+                using (var atendente = new Tests.SelroVia.ChamadasComunsTests.Atendente("btnSim"))
+                {
+                    Geral.CliAtual = global::EvveTia.Classes.Geral.Pessoa.Buscar(cliente);
+                    var registro = (global::Balcao.FrmCadPessoa)Geral.AbrirForm("Balcao.FrmCadPessoa");
+                    registro.Show();
+                    registro.DetalharCliAtu();
+                    foreach (var linha in registro.dgUsoContinuo.GetRows())
+                        linha.IsChecked = ((global::EvveTia.Classes.Geral.PesUsoContinuo)linha.DataRow).CodProduto == sai;
+                    typeof(global::Balcao.FrmCadPessoa).GetMethod("buttonX1_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(registro, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(new[] { fica }, registro.dgUsoContinuo.GetRows().Select(l => ((global::EvveTia.Classes.Geral.PesUsoContinuo)l.DataRow).CodProduto));
+                    registro.Close();
+                }
+            });
+            Assert.Equal(1, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM DETNEW..PesUsoContinuo WHERE CodPessoa = @p0", cliente)));
+        }
+
         /// <summary>A new product typed by code, with its seller set, on the open pre-sale.</summary>
         private static void NaVenda(Action<FrmPreVenda, Atendente, long, int> corpo)
         {
