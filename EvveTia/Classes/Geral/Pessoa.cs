@@ -121,11 +121,12 @@ namespace EvveTia.Classes.Geral
         }
 
         /// <summary>
-        /// Compras finalizadas (status F ou N) do cliente no período, uma linha por cupom.
+        /// Compras finalizadas (status F ou N) do cliente no período, uma linha por produto do
+        /// cupom, com o código, a descrição e o valor unitário que o histórico da pré-venda lê.
         /// </summary>
         public static DataTable BuscaHistoricoCompra(int codPessoa, DateTime dataInicial, DateTime dataFinal)
         {
-            return DAL.GetDataTable(ComandoHistorico("SELECT CodEmpresa_cf AS Loja, NroCupom_cf AS Cupom, PreVenda_cf AS PreVenda, MIN(DataHora_cf) AS Data, SUM(PrecoTotal_cf) AS Total FROM CAIXA..CupomFiscal WHERE Cliente_cf = @CodPessoa AND Status_cf IN ('F', 'N') AND DataHora_cf >= @DataInicial AND DataHora_cf < @DataFinal GROUP BY CodEmpresa_cf, NroCupom_cf, PreVenda_cf ORDER BY MIN(DataHora_cf) DESC", codPessoa, dataInicial, dataFinal));
+            return DAL.GetDataTable(ComandoHistorico("SELECT CodEmpresa_cf AS Loja, NroCupom_cf AS Cupom, PreVenda_cf AS PreVenda, DataHora_cf AS Data, Cliente_cf AS CodPessoa, CodProduto_cf AS CodProduto, DescricaoProduto, PrecoUnitario_cf AS ValorUnitario, PrecoTotal_cf AS Total FROM CAIXA..CupomFiscal LEFT JOIN DETNEW..Produto ON Produto.CodProduto = CodProduto_cf WHERE Cliente_cf = @CodPessoa AND Status_cf IN ('F', 'N') AND DataHora_cf >= @DataInicial AND DataHora_cf < @DataFinal ORDER BY DataHora_cf DESC", codPessoa, dataInicial, dataFinal));
         }
 
         /// <summary>

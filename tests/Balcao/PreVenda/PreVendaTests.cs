@@ -918,6 +918,64 @@ namespace Tests.Balcao.PreVenda
             Assert.Equal(1, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM DETNEW..PesUsoContinuo WHERE CodPessoa = @p0", cliente)));
         }
 
+
+        [Fact]
+        public void A_customer_made_an_agreement_member_is_renumbered_and_saved_with_the_limit()
+        {
+            int cliente = new Random().Next(1000000, int.MaxValue), convenio = cliente % 100000000, empresa = cliente - 1;
+            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES (@p0, 'EMPRESA NOVA')", empresa);
+            Sql("INSERT INTO DETNEW..Cidades (CodMunicipio, Nome, UF) SELECT 5208707, 'GOIANIA', 'GO' WHERE NOT EXISTS (SELECT 1 FROM DETNEW..Cidades WHERE CodMunicipio = 5208707)");
+            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, Tipo, UF, CodCidade, Status) VALUES (@p0, 'FUTURO CONVENIADO', 0, 'GO', 5208707, 0)", cliente);
+            Sql("INSERT INTO DETNEW..Convenio (CodConvenio, CodPessoa, CodEmpresaCad, Status) VALUES (@p0, @p1, 1, 'A')", convenio, empresa);
+            Ui.Run(() =>
+            {
+                using (var atendente = new Tests.SelroVia.ChamadasComunsTests.Atendente("btnSim"))
+                {
+                    Geral.CliAtual = global::EvveTia.Classes.Geral.Pessoa.Buscar(cliente);
+                    var registro = (global::Balcao.FrmCadPessoa)Geral.AbrirForm("Balcao.FrmCadPessoa");
+                    registro.Show();
+                    registro.DetalharCliAtu();
+                    typeof(global::Balcao.FrmCadPessoa).GetMethod("btnAdmConv_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(registro, new object[] { null, EventArgs.Empty });
+                    Telas.Campo<ComboBox>(registro, "cmbEmpresasConv").SelectedValue = convenio;
+                    Telas.Campo<ComboBox>(registro, "cmbStatusConv").SelectedIndex = 0;
+                    Telas.Campo<Control>(registro, "txtLimite").Text = "300";
+                    typeof(global::Balcao.FrmCadPessoa).GetMethod("btnGravarConv_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(registro, new object[] { null, EventArgs.Empty });
+                    registro.Close();
+                }
+            });
+            Assert.Equal(0, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM DETNEW..Pessoa WHERE CodPessoa = @p0", cliente)));
+            Assert.Equal(300m, Convert.ToDecimal(Escalar("SELECT c.Credito FROM DETNEW..Conveniados c JOIN DETNEW..Pessoa p ON p.CodPessoa = c.CodPessoa WHERE p.Nome = 'FUTURO CONVENIADO' AND c.CodConvenio = @p0", convenio)));
+        }
+
+
+        [Fact]
+        public void With_W_EXIBHISTCLI_Alt_Z_lists_the_products_the_customer_bought_and_a_double_click_adds_one_to_the_sale()
+        {
+            long produto = NovoProduto();
+            int cliente = NovoVendedor(produto, 0);
+            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES (@p0, 'LUIZ CLIENTE')", cliente);
+            Sql("INSERT INTO CAIXA..CupomFiscal (CodEmpresa_cf, NroCupom_cf, Sequencia_cf, DataHora_cf, Status_cf, CodProduto_cf, Quantidade_cf, PrecoUnitario_cf, PrecoTotal_cf, Cliente_cf, PreVenda_cf) VALUES (1, @p0, 1, @p1, 'F', @p2, 2, 8.5, 17, @p0, 79)", cliente, DateTime.Now, produto);
+            global::Balcao.Strutura.ExibHistCli = true;
+            try
+            {
+                NaTela((tela, atendente) =>
+                {
+                    Campo(tela, "txtCodVendedor").EditValue = cliente.ToString();
+                    Campo(tela, "txtCodCliente").EditValue = cliente.ToString();
+                    tela.txtCodCliente_KeyPress(null, new KeyPressEventArgs('\r'));
+                    Tecla(tela, Keys.Z | Keys.Alt);
+                    var historico = global::Balcao.UcGridHistoricoCliente.Instancia;
+                    Assert.True(historico.Visible);
+                    Assert.Equal(produto, Convert.ToInt64(historico.DgvHistorico.GetRowCellValue(0, "CodProduto")));
+                    Assert.Equal(8.5, Convert.ToDouble(historico.DgvHistorico.GetRowCellValue(0, "ValorUnitario")));
+                    historico.DgvHistorico.FocusedRowHandle = 0;
+                    typeof(global::Balcao.UcGridHistoricoCliente).GetMethod("DgvHistorico_DoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(historico, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(produto.ToString(), Assert.Single(tela.Produtos).Codigo);
+                });
+            }
+            finally { global::Balcao.Strutura.ExibHistCli = false; }
+        }
+
         /// <summary>A new product typed by code, with its seller set, on the open pre-sale.</summary>
         private static void NaVenda(Action<FrmPreVenda, Atendente, long, int> corpo)
         {
