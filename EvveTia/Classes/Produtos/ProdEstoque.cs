@@ -26,6 +26,9 @@ namespace EvveTia.Classes.Produtos
         public int QuantLocFisica { get; set; }
         public int QuantEstVenc { get; set; }
         public DateTime? DataValidade { get; set; }
+        /// <summary>Razão social da loja, que a lista de estoque das lojas da pré-venda mostra.</summary>
+        [Coluna(NAO_MAPEADA = true)]
+        public string NomeEmpresa { get; set; }
 
         internal const string LoteSemControle = "0";
 
@@ -47,7 +50,8 @@ namespace EvveTia.Classes.Produtos
                 CodProduto = Convert.ToInt64(linha["CodProduto"]),
                 Quantidade = Convert.ToInt32(linha["Quantidade"]),
                 QuantLocFisica = Convert.ToInt32(linha["QuantLocFisica"]),
-                QuantEstVenc = Convert.ToInt32(linha["QuantEstVenc"])
+                QuantEstVenc = Convert.ToInt32(linha["QuantEstVenc"]),
+                NomeEmpresa = Geral.EmpresaNf.GetFindEmpresa(Convert.ToInt32(linha["CodEmpresa"]))?.RazaoSocial
             }).ToList();
         }
 

@@ -802,7 +802,9 @@ namespace Tests.Balcao.PreVenda
         public void Ctrl_E_lists_the_stock_of_each_store_and_a_transfer_is_asked_from_the_store_picked()
         {
             long produto = NovoProduto("CETIRIZINA" + new Random().Next(100000, 999999));
-            Sql("INSERT INTO DETNEW..ProdEstoque (CodProduto, CodEmpresa, Lote, Quantidade) VALUES (@p0, 2, '0', 6)", produto);
+            int filial = new Random().Next(1000000, int.MaxValue);
+            Sql("INSERT INTO DETNEW..ProdEstoque (CodProduto, CodEmpresa, Lote, Quantidade) VALUES (@p0, @p1, '0', 6)", produto, filial);
+            Sql("INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial) VALUES (@p0, 'FILIAL ESTOQUE')", filial);
             global::Balcao.Strutura.AtualizarListaPrecos();
             string desc = Convert.ToString(Escalar("SELECT DescricaoProduto FROM DETNEW..Produto WHERE CodProduto = @p0", produto));
             NaTela((tela, atendente) =>
@@ -813,8 +815,9 @@ namespace Tests.Balcao.PreVenda
                 var grade = global::Balcao.UcEstoqueLoja.Instancia.dgvEstoqueLojas;
                 Assert.Equal("", string.Join("|", atendente.Mensagens));
                 int linha = -1;
-                for (int i = 0; i < grade.RowCount; i++) if (((global::EvveTia.Classes.Produtos.ProdEstoque)grade.GetRow(i)).CodEmpresa == 2) linha = i;
+                for (int i = 0; i < grade.RowCount; i++) if (((global::EvveTia.Classes.Produtos.ProdEstoque)grade.GetRow(i)).CodEmpresa == filial) linha = i;
                 Assert.True(linha >= 0);
+                Assert.Equal("FILIAL ESTOQUE", grade.GetRowCellValue(linha, "NomeEmpresa"));
                 grade.FocusedRowHandle = linha;
                 using (var caixa = new Timer { Interval = 100 })
                 {
@@ -831,7 +834,7 @@ namespace Tests.Balcao.PreVenda
                 }
                 Assert.Equal("", string.Join("|", atendente.Mensagens));
             });
-            Assert.Equal(4, Convert.ToInt32(Escalar("SELECT MAX(Qtde) FROM DETNEW..TransfSolicitacao WHERE CodProduto = @p0 AND CodLojaOrigem = 2 AND CodLojaDestino = 1", produto)));
+            Assert.Equal(4, Convert.ToInt32(Escalar("SELECT MAX(Qtde) FROM DETNEW..TransfSolicitacao WHERE CodProduto = @p0 AND CodLojaOrigem = @p1 AND CodLojaDestino = 1", produto, filial)));
         }
 
 
