@@ -32,6 +32,8 @@ namespace EvveTia.Classes.Gestao
         public DateTime Data { get; set; }
         public string Obs { get; set; }
         public int Status { get; set; }
+        /// <summary>O status por extenso, que a lista de pedidos da pré-venda mostra.</summary>
+        public string StatusFull => Status == 0 ? "PENDENTE" : Status == 1 ? "PEDIDO FEITO" : Status == 2 ? "FINALIZADO" : "";
 
         private static List<SolicitaCompra> Listar(string where, params object[] nomesValores)
         {

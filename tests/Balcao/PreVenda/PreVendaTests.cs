@@ -705,6 +705,7 @@ namespace Tests.Balcao.PreVenda
                 uc.txtQuantidadeSolicitacao.Value = 3;
                 typeof(global::Balcao.UcSolicitacaoCompra).GetMethod("btnConfirmaSolicitacao_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(uc, new object[] { null, EventArgs.Empty });
                 Assert.Equal(3, Convert.ToInt32(Escalar("SELECT SUM(Quantidade) FROM DETNEW..SolicitaCompra WHERE CodEmpresa = 1 AND CodProduto = @p0 AND Status = 0", produto)));
+                Assert.Equal("PENDENTE", uc.dgvListaProduto.GetRowCellValue(0, "StatusFull"));
                 typeof(FrmPreVenda).GetMethod("btnBloquearCompra_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tela, new object[] { null, null });
                 Assert.Equal("C", Convert.ToString(Escalar("SELECT Status FROM DETNEW..ProdLoja WHERE CodEmpresa = 1 AND CodProduto = @p0", produto)));
                 Assert.Equal("C", Convert.ToString(Escalar("SELECT MAX(ValorNovo) FROM Historico..AlteracoesProd WHERE CodProduto = @p0", produto)));
