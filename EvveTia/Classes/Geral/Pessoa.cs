@@ -126,7 +126,7 @@ namespace EvveTia.Classes.Geral
         /// </summary>
         public static DataTable BuscaHistoricoCompra(int codPessoa, DateTime dataInicial, DateTime dataFinal)
         {
-            return DAL.GetDataTable(ComandoHistorico("SELECT CodEmpresa_cf AS Loja, NroCupom_cf AS Cupom, PreVenda_cf AS PreVenda, DataHora_cf AS Data, Cliente_cf AS CodPessoa, CodProduto_cf AS CodProduto, DescricaoProduto, PrecoUnitario_cf AS ValorUnitario, PrecoTotal_cf AS Total FROM CAIXA..CupomFiscal LEFT JOIN DETNEW..Produto ON Produto.CodProduto = CodProduto_cf WHERE Cliente_cf = @CodPessoa AND Status_cf IN ('F', 'N') AND DataHora_cf >= @DataInicial AND DataHora_cf < @DataFinal ORDER BY DataHora_cf DESC", codPessoa, dataInicial, dataFinal));
+            return DAL.GetDataTable(ComandoHistorico("SELECT CodEmpresa_cf AS Loja, NroCupom_cf AS Cupom, PreVenda_cf AS PreVenda, DataHora_cf AS Data, Cliente_cf AS CodPessoa, CodProduto_cf AS CodProduto, DescricaoProduto, Quantidade_cf AS Quantidade, PrecoUnitario_cf AS ValorUnitario, PrecoTotal_cf AS Total FROM CAIXA..CupomFiscal LEFT JOIN DETNEW..Produto ON Produto.CodProduto = CodProduto_cf WHERE Cliente_cf = @CodPessoa AND Status_cf IN ('F', 'N') AND DataHora_cf >= @DataInicial AND DataHora_cf < @DataFinal ORDER BY DataHora_cf DESC", codPessoa, dataInicial, dataFinal));
         }
 
         /// <summary>
