@@ -354,6 +354,63 @@ namespace Tests.Balcao
             Assert.Equal("C", Convert.ToString(Escalar("SELECT Status FROM DETNEW..ProdLoja WHERE CodEmpresa = 1 AND CodProduto = @p0", produto)));
         }
 
+
+        [Fact]
+        public void The_old_stock_adjustment_takes_the_quantity_typed_off_the_stock()
+        {
+            long produto = Produto("AJUSTADO", 10, 8);
+            Sql("INSERT INTO DETNEW..ProdEstoque (CodProduto, CodEmpresa, Lote, Quantidade) VALUES (@p0, 1, '0', 7)", produto);
+            Tests.ValdaRo.Ui.Run(() =>
+            {
+                using (var atendente = new Tests.SelroVia.ChamadasComunsTests.Atendente("btnSim"))
+                {
+                    var tela = (global::Balcao.FrmAjustesEstoque)Geral.AbrirForm("Balcao.FrmAjustesEstoque");
+                    tela.Show();
+                    var campo = Campo<global::Controles.TextFieldSql>(tela, "txtProduto");
+                    campo.Text = produto.ToString();
+                    Metodo(tela, "txtProduto_KeyPressRet", campo);
+                    Assert.Equal("7", Campo<Control>(tela, "txtEstoque").Text);
+                    Campo<Control>(tela, "txtQuant").Text = "-3";
+                    Campo<ComboBox>(tela, "cmbTipo").SelectedItem = "PERDA";
+                    Metodo(tela, "button2_Click", null, EventArgs.Empty);
+                    Metodo(tela, "button1_Click", null, EventArgs.Empty);
+                    tela.Close();
+                }
+            });
+            Assert.Equal(4, Convert.ToInt32(Escalar("SELECT SUM(Quantidade) FROM DETNEW..ProdEstoque WHERE CodEmpresa = 1 AND CodProduto = @p0", produto)));
+        }
+
+
+        [Fact]
+        public void The_old_leaflets_browse_a_manufacturer_to_its_products_and_show_the_chosen_leaflet()
+        {
+            int fabricante = BancoEvveTia.NovoCodigo(), produto = BancoEvveTia.NovoCodigo();
+            string nome = BancoEvveTia.NovaChave("LAB ");
+            Sql("INSERT INTO DETNEW..BepFabricante (CodFabric, FabrFantasia) VALUES (@p0, @p1)", fabricante, nome);
+            Sql("INSERT INTO DETNEW..BepProduto (CodProd, NomeProd, DescProd, CodFabric) VALUES (@p0, 'DORFLEX', @p1, @p2)", produto, @"{\rtf1\ansi TOMAR 2 COMPRIMIDOS}", fabricante);
+            Tests.ValdaRo.Ui.Run(() =>
+            {
+                using (var atendente = new Atendente("btnOk"))
+                {
+                    var tela = (global::Balcao.frmListaBulario)Geral.AbrirForm("Balcao.frmListaBulario");
+                    tela.Show();
+                    DateTime limite = DateTime.Now.AddSeconds(40);
+                    do { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                    while ((!Campo<bool>(tela, "AtualizacaoConcluida") || !Campo<List<global::EvveTia.Classes.Cadastros.BEP>>(tela, "lstProdutos").Any(b => b.CodProd == produto)) && DateTime.Now < limite);
+                    tela.cmbMenuOpcoes.SelectedIndex = 0;
+                    var principal = Campo<DevExpress.XtraEditors.ListBoxControl>(tela, "lstboxMenuPrincipal");
+                    principal.SelectedIndex = principal.FindString(nome);
+                    var detalhes = Campo<DevExpress.XtraEditors.ListBoxControl>(tela, "lstboxMenuDetalhesProdutos");
+                    Assert.Equal("DORFLEX", ((global::EvveTia.Classes.Cadastros.BEP)detalhes.GetItem(0)).NomeProd);
+                    detalhes.SelectedIndex = -1;
+                    detalhes.SelectedIndex = 0;
+                    Assert.Contains("TOMAR 2 COMPRIMIDOS", Campo<RichTextBox>(tela, "richTextBula").Text);
+                    Assert.Equal("", string.Join("|", atendente.Mensagens));
+                    tela.Close();
+                }
+            });
+        }
+
         /// <summary>An active product of store 1 with its barcode ("789" and the code) and its prices.</summary>
         private static long Produto(string descricao, double maximo, double venda)
         {
