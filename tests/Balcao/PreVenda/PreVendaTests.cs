@@ -980,6 +980,23 @@ namespace Tests.Balcao.PreVenda
             finally { global::Balcao.Strutura.ExibHistCli = false; }
         }
 
+
+        [Theory, InlineData("txtTotalItem"), InlineData("txtDescontoReal"), InlineData("txtPreco")]
+        public void A_line_total_a_money_discount_or_a_unit_price_typed_sets_the_line_net_price(string campo)
+        {
+            NaVenda((tela, atendente, produto, vendedor) =>
+            {
+                Linha(tela, 0);
+                var editor = (DevExpress.XtraEditors.BaseEdit)typeof(FrmPreVenda).GetField(campo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(tela);
+                editor.EditValue = campo == "txtDescontoReal" ? 2m : 8m;
+                typeof(FrmPreVenda).GetMethod(campo + "_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(tela, new object[] { editor, new KeyPressEventArgs('\r') });
+                Assert.Equal("", string.Join("|", atendente.Mensagens));
+                Assert.Equal(8m, Assert.Single(tela.Produtos).ValorLiq);
+                long numero = Gravar(tela, atendente);
+                Assert.Equal(8m, Assert.Single(Geral.ApiWsPbm.BuscaAutorizacao(numero).Produtos).ValorLiq);
+            });
+        }
+
         /// <summary>A new product typed by code, with its seller set, on the open pre-sale.</summary>
         private static void NaVenda(Action<FrmPreVenda, Atendente, long, int> corpo)
         {
