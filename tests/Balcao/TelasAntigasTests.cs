@@ -184,6 +184,233 @@ namespace Tests.Balcao
             }
         }
 
+
+        [Fact]
+        public void Near_expiry_items_added_by_product_and_quantity_go_checked_to_the_pre_sale_and_leave_the_list()
+        {
+            long produto = Produto("VENCENDO", 10, 8);
+            Sql("INSERT INTO DETNEW..Vendedor (CodVendedor, CodEmpresa, NomeVendedor, Status) VALUES (@p0, 1, 'VENDEDOR PV', 0)", BancoEvveTia.NovoCodigo());
+            Tests.ValdaRo.Ui.Run(() =>
+            {
+                using (var atendente = new Atendente("btnSim"))
+                using (var principal = new Form { IsMdiContainer = true })
+                {
+                    principal.Show();
+                    var tela = (global::Balcao.FrmProxVenc)Geral.AbrirForm("Balcao.FrmProxVenc");
+                    tela.MdiParent = principal;
+                    tela.Show();
+                    Campo<global::Controles.TextFieldSql>(tela, "txtProduto").SelectedValue = produto;
+                    Campo<Control>(tela, "txtQuant").Text = "3";
+                    Campo<DevComponents.DotNetBar.ButtonX>(tela, "btnConsultar").PerformClick();
+                    Assert.Equal(3, Convert.ToInt32(Escalar("SELECT QuantAtual FROM DETNEW..ProdProxVencimento WHERE CodEmpresa = 1 AND CodProduto = @p0", produto)));
+                    var grade = Campo<Janus.Windows.GridEX.GridEX>(tela, "gridConsulta");
+                    foreach (var linha in grade.GetRows()) linha.IsChecked = ((global::EvveTia.Classes.Gestao.ProdProxVencimento)linha.DataRow).CodProduto == produto;
+                    Campo<DevComponents.DotNetBar.ButtonItem>(tela, "tolPrevenda").RaiseClick();
+                    var venda = (global::Balcao.FrmPreVenda)Geral.TelasAbertas["Balcao.FrmPreVenda"];
+                    var item = Assert.Single(venda.Produtos);
+                    Assert.Equal(produto.ToString(), item.Codigo);
+                    Assert.Equal(3, item.Quantidade);
+                    Assert.Equal(0, Convert.ToInt32(Escalar("SELECT QuantAtual FROM DETNEW..ProdProxVencimento WHERE CodEmpresa = 1 AND CodProduto = @p0", produto)));
+                    Assert.Equal("", string.Join("|", atendente.Mensagens));
+                    principal.Close();
+                }
+            });
+        }
+
+        private static object Escalar(string sql, params object[] valores)
+        {
+            using (var conexao = new SqlConnection("Data Source=127.0.0.1,1433;Initial Catalog=DetNew;User ID=sa;Password=sa"))
+            using (var comando = new SqlCommand(sql, conexao))
+            {
+                for (int i = 0; i < valores.Length; i++)
+                    comando.Parameters.AddWithValue("@p" + i, valores[i]);
+                conexao.Open();
+                return comando.ExecuteScalar();
+            }
+        }
+
+
+        [Fact]
+        public void A_received_transfer_checked_in_the_old_transfer_screen_goes_to_the_pre_sale_and_is_closed()
+        {
+            long produto = Produto("TRANSFPV", 10, 8);
+            int outra = BancoEvveTia.NovoCodigo();
+            Sql("INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial) SELECT 1, 'FARMACIA CENTRO' WHERE NOT EXISTS (SELECT 1 FROM DETNEW..EmpresaNf WHERE CodEmpresa = 1)");
+            Sql("INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial) VALUES (@p0, 'FILIAL')", outra);
+            var ida = new global::EvveTia.Classes.Geral.Transferencia { CodOrigem = 1, CodDestino = outra, CodProduto = produto, DescricaoProduto = "TRANSFPV", Quantidade = 3, Status = 2 };
+            global::EvveTia.Classes.Geral.Transferencia.Inserir(ida);
+            Tests.ValdaRo.Ui.Run(() =>
+            {
+                using (var atendente = new Atendente("btnSim"))
+                using (var principal = new Form { IsMdiContainer = true })
+                {
+                    principal.Show();
+                    var tela = new global::Balcao.FrmTransferencia { MdiParent = principal };
+                    tela.Show();
+                    Campo<ComboBox>(tela, "cmbOrigem").SelectedValue = 1;
+                    Campo<ComboBox>(tela, "cmbDestino").SelectedValue = outra;
+                    Campo<ComboBox>(tela, "cmbStatus").SelectedIndex = 3;
+                    Campo<Janus.Windows.GridEX.GridEX>(tela, "dgTransferencias").CheckAllRecords();
+                    Campo<ToolStripButton>(tela, "tolPRevenda").PerformClick();
+                    var venda = (global::Balcao.FrmPreVenda)Geral.TelasAbertas["Balcao.FrmPreVenda"];
+                    var item = Assert.Single(venda.Produtos);
+                    Assert.Equal(produto.ToString(), item.Codigo);
+                    Assert.Equal(3, item.Quantidade);
+                    Assert.Equal(4, global::EvveTia.Classes.Geral.Transferencia.Buscar(1, outra, ida.Id, produto).Status);
+                    Assert.Equal("", string.Join("|", atendente.Mensagens));
+                    principal.Close();
+                }
+            });
+        }
+
+
+        [Fact]
+        public void An_IMS_entry_picked_in_its_search_loads_with_its_items_and_is_deleted()
+        {
+            long produto = Produto("IMSC", 10, 8);
+            int lanc = BancoEvveTia.NovoCodigo();
+            Sql("INSERT INTO DETNEW..Vendedor (CodVendedor, CodEmpresa, NomeVendedor, Status) VALUES (@p0, 1, 'VENDEDOR IMSC', 0)", BancoEvveTia.NovoCodigo());
+            Sql("INSERT INTO DETNEW..RecImsCab (CodEmpresa, NumLanc, TipoLanc, DataLanc, HoraLanc, DataPresc, RegistroPresc, ConselhoPresc, UfPresc, CodVendedor, RegEnviado) VALUES (1, @p0, 2, @p1, @p1, @p1, '777', 'CRM', 'GO', 0, 'N')", lanc, DateTime.Today);
+            Sql("INSERT INTO DETNEW..RecImsItens (CodEmpresa, NumLanc, SeqItem, TipoLanc, CodProduto, DescricaoProduto, Quantidade, ValorUnitario, TotalItem, TipoProd) VALUES (1, @p0, 1, 2, @p1, 'IMSC', 2, 8, 16, 'M')", lanc, produto);
+            Tests.ValdaRo.Ui.Run(() =>
+            {
+                using (var atendente = new Atendente("btnSim"))
+                {
+                    global::EvveTia.Classes.Geral.Geral.UfPadrao = "GO";
+                    var tela = (global::Balcao.frmIMSLanc)Geral.AbrirForm("Balcao.frmIMSLanc");
+                    tela.Show();
+                    atendente.Quando<global::Balcao.frmImsPesquisa>(p =>
+                    {
+                        Campo<DevComponents.DotNetBar.ButtonItem>(p, "btnConsultar").RaiseClick();
+                        var linha = p.gridImsCab.GetRows().Single(r => ((global::EvveTia.Classes.Geral.RecImsCab)r.DataRow).NumLanc == lanc);
+                        p.gridImsCab.Row = linha.RowIndex;
+                        Metodo(p, "gridImsCab_CurrentCellChanged", null, EventArgs.Empty);
+                        Metodo(p, "gridImsCab_DoubleClick", null, EventArgs.Empty);
+                    });
+                    Metodo(tela, "btnConsultarLancIms_Click", null, EventArgs.Empty);
+                    Assert.Equal(lanc.ToString(), tela.txtNumLancIms.Text);
+                    var item = Assert.Single((List<global::EvveTia.Classes.Geral.RecImsItens>)tela.gridItensIMS.DataSource);
+                    Assert.Equal(produto, item.CodProduto);
+                    Metodo(tela, "btnExcluirLancIms_Click", null, EventArgs.Empty);
+                    Assert.Equal(0, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM DETNEW..RecImsItens WHERE CodEmpresa = 1 AND NumLanc = @p0", lanc)));
+                    Assert.Equal("", string.Join("|", atendente.Mensagens.Where(m => !m.StartsWith("CONFIRMA"))));
+                    tela.Close();
+                }
+            });
+        }
+
+
+        [Fact]
+        public void A_quote_of_the_old_price_list_goes_to_the_IMS_entry_as_its_items()
+        {
+            long produto = Produto("ORCIMS", 10, 8);
+            Sql("INSERT INTO DETNEW..Vendedor (CodVendedor, CodEmpresa, NomeVendedor, Status) VALUES (@p0, 1, 'VENDEDOR ORCIMS', 0)", BancoEvveTia.NovoCodigo());
+            Tests.ValdaRo.Ui.Run(() =>
+            {
+                using (var atendente = new Atendente("btnSim"))
+                using (var principal = new Form { IsMdiContainer = true })
+                {
+                    principal.Show();
+                    var lista = new global::Balcao.frmListaPrecos { MdiParent = principal };
+                    lista.Show();
+                    for (int i = 0; i < 600 && !Campo<bool>(lista, "AtualizacaoConcluida"); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                    lista.txtCriteriosPesquisa.Text = "ORCIMS " + produto;
+                    Campo<DevComponents.DotNetBar.ButtonX>(lista, "btnOrcamentoIncluir").PerformClick();
+                    Metodo(lista, "btnLancPresc_Click", null, EventArgs.Empty);
+                    var ims = (global::Balcao.frmIMSLanc)Geral.TelasAbertas["Balcao.frmIMSLanc"];
+                    var item = Assert.Single((List<global::EvveTia.Classes.Geral.RecImsItens>)ims.gridItensIMS.DataSource);
+                    Assert.Equal(produto, item.CodProduto);
+                    Assert.Equal(1, item.Quantidade);
+                    Assert.Equal(8f, item.ValorUnitario);
+                    Assert.Equal("", string.Join("|", atendente.Mensagens));
+                    principal.Close();
+                }
+            });
+        }
+
+
+        [Fact]
+        public void The_old_price_list_asks_a_purchase_and_blocks_the_product_picked()
+        {
+            long produto = Produto("SOLBLOQ", 10, 8);
+            Sql("INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa, Status) VALUES (@p0, 1, 'A')", produto);
+            Tests.ValdaRo.Ui.Run(() =>
+            {
+                using (var atendente = new Atendente("btnSim"))
+                using (var lista = new global::Balcao.frmListaPrecos())
+                {
+                    lista.Show();
+                    for (int i = 0; i < 600 && !Campo<bool>(lista, "AtualizacaoConcluida"); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                    lista.txtCriteriosPesquisa.Text = "SOLBLOQ " + produto;
+                    Assert.Equal(produto, ((global::EvveTia.Classes.Produtos.ProdutoGeral)Campo<Janus.Windows.GridEX.GridEX>(lista, "gridListaPrecos").CurrentRow.DataRow).BProduto.CodProduto);
+                    Metodo(lista, "solicitarCompraToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Campo<Control>(lista, "txtQuantSol").Text = "4";
+                    Metodo(lista, "txtQuantSol_KeyPress", null, new KeyPressEventArgs('\r'));
+                    Metodo(lista, "solicitaBloqueiCompraToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Assert.Equal("", string.Join("|", atendente.Mensagens));
+                }
+            });
+            Assert.Equal(4, Convert.ToInt32(Escalar("SELECT SUM(Quantidade) FROM DETNEW..SolicitaCompra WHERE CodEmpresa = 1 AND CodProduto = @p0", produto)));
+            Assert.Equal("C", Convert.ToString(Escalar("SELECT Status FROM DETNEW..ProdLoja WHERE CodEmpresa = 1 AND CodProduto = @p0", produto)));
+        }
+
+
+        [Fact]
+        public void The_old_stock_adjustment_takes_the_quantity_typed_off_the_stock()
+        {
+            long produto = Produto("AJUSTADO", 10, 8);
+            Sql("INSERT INTO DETNEW..ProdEstoque (CodProduto, CodEmpresa, Lote, Quantidade) VALUES (@p0, 1, '0', 7)", produto);
+            Tests.ValdaRo.Ui.Run(() =>
+            {
+                using (var atendente = new Tests.SelroVia.ChamadasComunsTests.Atendente("btnSim"))
+                {
+                    var tela = (global::Balcao.FrmAjustesEstoque)Geral.AbrirForm("Balcao.FrmAjustesEstoque");
+                    tela.Show();
+                    var campo = Campo<global::Controles.TextFieldSql>(tela, "txtProduto");
+                    campo.Text = produto.ToString();
+                    Metodo(tela, "txtProduto_KeyPressRet", campo);
+                    Assert.Equal("7", Campo<Control>(tela, "txtEstoque").Text);
+                    Campo<Control>(tela, "txtQuant").Text = "-3";
+                    Campo<ComboBox>(tela, "cmbTipo").SelectedItem = "PERDA";
+                    Metodo(tela, "button2_Click", null, EventArgs.Empty);
+                    Metodo(tela, "button1_Click", null, EventArgs.Empty);
+                    tela.Close();
+                }
+            });
+            Assert.Equal(4, Convert.ToInt32(Escalar("SELECT SUM(Quantidade) FROM DETNEW..ProdEstoque WHERE CodEmpresa = 1 AND CodProduto = @p0", produto)));
+        }
+
+
+        [Fact]
+        public void The_old_leaflets_browse_a_manufacturer_to_its_products_and_show_the_chosen_leaflet()
+        {
+            int fabricante = BancoEvveTia.NovoCodigo(), produto = BancoEvveTia.NovoCodigo();
+            string nome = BancoEvveTia.NovaChave("LAB ");
+            Sql("INSERT INTO DETNEW..BepFabricante (CodFabric, FabrFantasia) VALUES (@p0, @p1)", fabricante, nome);
+            Sql("INSERT INTO DETNEW..BepProduto (CodProd, NomeProd, DescProd, CodFabric) VALUES (@p0, 'DORFLEX', @p1, @p2)", produto, @"{\rtf1\ansi TOMAR 2 COMPRIMIDOS}", fabricante);
+            Tests.ValdaRo.Ui.Run(() =>
+            {
+                using (var atendente = new Atendente("btnOk"))
+                {
+                    var tela = (global::Balcao.frmListaBulario)Geral.AbrirForm("Balcao.frmListaBulario");
+                    tela.Show();
+                    DateTime limite = DateTime.Now.AddSeconds(40);
+                    do { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                    while ((!Campo<bool>(tela, "AtualizacaoConcluida") || !Campo<List<global::EvveTia.Classes.Cadastros.BEP>>(tela, "lstProdutos").Any(b => b.CodProd == produto)) && DateTime.Now < limite);
+                    tela.cmbMenuOpcoes.SelectedIndex = 0;
+                    var principal = Campo<DevExpress.XtraEditors.ListBoxControl>(tela, "lstboxMenuPrincipal");
+                    principal.SelectedIndex = principal.FindString(nome);
+                    var detalhes = Campo<DevExpress.XtraEditors.ListBoxControl>(tela, "lstboxMenuDetalhesProdutos");
+                    Assert.Equal("DORFLEX", ((global::EvveTia.Classes.Cadastros.BEP)detalhes.GetItem(0)).NomeProd);
+                    detalhes.SelectedIndex = -1;
+                    detalhes.SelectedIndex = 0;
+                    Assert.Contains("TOMAR 2 COMPRIMIDOS", Campo<RichTextBox>(tela, "richTextBula").Text);
+                    Assert.Equal("", string.Join("|", atendente.Mensagens));
+                    tela.Close();
+                }
+            });
+        }
+
         /// <summary>An active product of store 1 with its barcode ("789" and the code) and its prices.</summary>
         private static long Produto(string descricao, double maximo, double venda)
         {
