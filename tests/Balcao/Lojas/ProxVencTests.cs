@@ -54,6 +54,7 @@ namespace Tests.Balcao.Lojas
                 loja2.Start();
                 Telas.Campo<DevComponents.DotNetBar.ButtonItem>(tela, "btnTransf").RaiseClick();
                 loja2.Stop();
+                tela.Close();
             }
             Assert.DoesNotContain(ProdProxVencimento.Buscar(1, false), p => p.CodProduto == produto);
             Assert.Equal(3, Convert.ToInt32(Telas.Valor("SELECT Quantidade FROM DETNEW..Transferencia WHERE CodProduto = @Cod AND CodOrigem = 1 AND CodDestino = 2", "@Cod", produto)));

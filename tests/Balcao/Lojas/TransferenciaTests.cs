@@ -47,6 +47,7 @@ namespace Tests.Balcao.Lojas
                 Telas.Campo<TextBox>(tela, "txtEntregador").Text = "MOTOBOY";
                 Telas.Campo<Button>(tela, "cmdOk").PerformClick();
                 Assert.Contains(atendente.Mensagens, m => m.StartsWith("GERADO COM SUCESSO. REMESSA.:"));
+                tela.Close();
             }
             var despachada = Transferencia.Buscar(1, destino, pedido.Id, produto);
             Assert.Equal(2, despachada.Status);

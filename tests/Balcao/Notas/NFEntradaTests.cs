@@ -32,6 +32,7 @@ namespace Tests.Balcao.Notas
                 Assert.Equal(nota.NumNF, Telas.Campo<DevExpress.XtraEditors.TextEdit>(tela, "txtNumNF").Text);
                 Telas.Campo<DevComponents.DotNetBar.ButtonItem>(tela, "btnEtiqueta").RaiseClick();
                 Assert.True(etiquetas != null, string.Join(" | ", atendente.Mensagens));
+                tela.Close();
             }
             Assert.Equal(2, etiquetas.Rows.Count);
             Assert.All(etiquetas.Rows.Cast<DataRow>(), r => Assert.Equal(new object[] { produto, "ENTRADA" + produto, 12f, 10f }, r.ItemArray));

@@ -948,7 +948,7 @@ namespace Tests.Balcao.PreVenda
             long fica = NovoProduto(), sai = NovoProduto();
             int cliente = new Random().Next(1000000, int.MaxValue);
             Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, PartCrm) VALUES (@p0, 'CRM CLIENTE', 1)", cliente);
-            Sql("INSERT INTO DETNEW..PesUsoContinuo (CodPessoa, CodProduto, QtdCxMes, CodEmpresa) VALUES (@p0, @p1, 1, 1), (@p0, @p2, 2, 1)", cliente, fica, sai);
+            Sql("INSERT INTO DETNEW..PesUsoContinuo (CodPessoa, CodProduto, QtdUltCompra, DataUltCompra, QtdCxMes, CodEmpresa) VALUES (@p0, @p1, 1, @p3, 1, 1), (@p0, @p2, 1, @p3, 2, 1)", cliente, fica, sai, DateTime.Today);
             Ui.Run(() =>
             {
                 using (var atendente = new Tests.SelroVia.ChamadasComunsTests.Atendente("btnSim"))
