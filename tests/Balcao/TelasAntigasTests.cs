@@ -184,7 +184,6 @@ namespace Tests.Balcao
             }
         }
 
-
         [Fact]
         public void Near_expiry_items_added_by_product_and_quantity_go_checked_to_the_pre_sale_and_leave_the_list()
         {
@@ -202,7 +201,7 @@ namespace Tests.Balcao
                     Campo<global::Controles.TextFieldSql>(tela, "txtProduto").SelectedValue = produto;
                     Campo<Control>(tela, "txtQuant").Text = "3";
                     Campo<DevComponents.DotNetBar.ButtonX>(tela, "btnConsultar").PerformClick();
-                    Assert.Equal(3, Convert.ToInt32(Escalar("SELECT QuantAtual FROM DETNEW..ProdProxVencimento WHERE CodEmpresa = 1 AND CodProduto = @p0", produto)));
+                    Assert.Equal(3, Convert.ToInt32(Sql("SELECT QuantAtual FROM DETNEW..ProdProxVencimento WHERE CodEmpresa = 1 AND CodProduto = @p0", produto)));
                     var grade = Campo<Janus.Windows.GridEX.GridEX>(tela, "gridConsulta");
                     foreach (var linha in grade.GetRows()) linha.IsChecked = ((global::EvveTia.Classes.Gestao.ProdProxVencimento)linha.DataRow).CodProduto == produto;
                     Campo<DevComponents.DotNetBar.ButtonItem>(tela, "tolPrevenda").RaiseClick();
@@ -210,25 +209,12 @@ namespace Tests.Balcao
                     var item = Assert.Single(venda.Produtos);
                     Assert.Equal(produto.ToString(), item.Codigo);
                     Assert.Equal(3, item.Quantidade);
-                    Assert.Equal(0, Convert.ToInt32(Escalar("SELECT QuantAtual FROM DETNEW..ProdProxVencimento WHERE CodEmpresa = 1 AND CodProduto = @p0", produto)));
+                    Assert.Equal(0, Convert.ToInt32(Sql("SELECT QuantAtual FROM DETNEW..ProdProxVencimento WHERE CodEmpresa = 1 AND CodProduto = @p0", produto)));
                     Assert.Equal("", string.Join("|", atendente.Mensagens));
                     principal.Close();
                 }
             });
         }
-
-        private static object Escalar(string sql, params object[] valores)
-        {
-            using (var conexao = new SqlConnection("Data Source=127.0.0.1,1433;Initial Catalog=DetNew;User ID=sa;Password=sa"))
-            using (var comando = new SqlCommand(sql, conexao))
-            {
-                for (int i = 0; i < valores.Length; i++)
-                    comando.Parameters.AddWithValue("@p" + i, valores[i]);
-                conexao.Open();
-                return comando.ExecuteScalar();
-            }
-        }
-
 
         [Fact]
         public void A_received_transfer_checked_in_the_old_transfer_screen_goes_to_the_pre_sale_and_is_closed()
@@ -263,7 +249,6 @@ namespace Tests.Balcao
             });
         }
 
-
         [Fact]
         public void An_IMS_entry_picked_in_its_search_loads_with_its_items_and_is_deleted()
         {
@@ -292,13 +277,12 @@ namespace Tests.Balcao
                     var item = Assert.Single((List<global::EvveTia.Classes.Geral.RecImsItens>)tela.gridItensIMS.DataSource);
                     Assert.Equal(produto, item.CodProduto);
                     Metodo(tela, "btnExcluirLancIms_Click", null, EventArgs.Empty);
-                    Assert.Equal(0, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM DETNEW..RecImsItens WHERE CodEmpresa = 1 AND NumLanc = @p0", lanc)));
+                    Assert.Equal(0, Convert.ToInt32(Sql("SELECT COUNT(*) FROM DETNEW..RecImsItens WHERE CodEmpresa = 1 AND NumLanc = @p0", lanc)));
                     Assert.Equal("", string.Join("|", atendente.Mensagens.Where(m => !m.StartsWith("CONFIRMA"))));
                     tela.Close();
                 }
             });
         }
-
 
         [Fact]
         public void A_quote_of_the_old_price_list_goes_to_the_IMS_entry_as_its_items()
@@ -328,7 +312,6 @@ namespace Tests.Balcao
             });
         }
 
-
         [Fact]
         public void The_old_price_list_asks_a_purchase_and_blocks_the_product_picked()
         {
@@ -350,10 +333,9 @@ namespace Tests.Balcao
                     Assert.Equal("", string.Join("|", atendente.Mensagens));
                 }
             });
-            Assert.Equal(4, Convert.ToInt32(Escalar("SELECT SUM(Quantidade) FROM DETNEW..SolicitaCompra WHERE CodEmpresa = 1 AND CodProduto = @p0", produto)));
-            Assert.Equal("C", Convert.ToString(Escalar("SELECT Status FROM DETNEW..ProdLoja WHERE CodEmpresa = 1 AND CodProduto = @p0", produto)));
+            Assert.Equal(4, Convert.ToInt32(Sql("SELECT SUM(Quantidade) FROM DETNEW..SolicitaCompra WHERE CodEmpresa = 1 AND CodProduto = @p0", produto)));
+            Assert.Equal("C", Convert.ToString(Sql("SELECT Status FROM DETNEW..ProdLoja WHERE CodEmpresa = 1 AND CodProduto = @p0", produto)));
         }
-
 
         [Fact]
         public void The_old_stock_adjustment_takes_the_quantity_typed_off_the_stock()
@@ -377,9 +359,8 @@ namespace Tests.Balcao
                     tela.Close();
                 }
             });
-            Assert.Equal(4, Convert.ToInt32(Escalar("SELECT SUM(Quantidade) FROM DETNEW..ProdEstoque WHERE CodEmpresa = 1 AND CodProduto = @p0", produto)));
+            Assert.Equal(4, Convert.ToInt32(Sql("SELECT SUM(Quantidade) FROM DETNEW..ProdEstoque WHERE CodEmpresa = 1 AND CodProduto = @p0", produto)));
         }
-
 
         [Fact]
         public void The_old_leaflets_browse_a_manufacturer_to_its_products_and_show_the_chosen_leaflet()
@@ -426,7 +407,7 @@ namespace Tests.Balcao
         private static void Metodo(object dono, string nome, params object[] argumentos) =>
             dono.GetType().GetMethod(nome, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dono, argumentos);
 
-        private static void Sql(string sql, params object[] valores)
+        private static object Sql(string sql, params object[] valores)
         {
             using (var conexao = new SqlConnection("Data Source=127.0.0.1,1433;Initial Catalog=DetNew;User ID=sa;Password=sa"))
             using (var comando = new SqlCommand(sql, conexao))
@@ -434,7 +415,7 @@ namespace Tests.Balcao
                 for (int i = 0; i < valores.Length; i++)
                     comando.Parameters.AddWithValue("@p" + i, valores[i]);
                 conexao.Open();
-                comando.ExecuteNonQuery();
+                return comando.ExecuteScalar();
             }
         }
     }

@@ -606,6 +606,23 @@ namespace Tests.Balcao.PreVenda
             });
         }
 
+        /// <summary>The customer's record, opened as the counter opens it (Sim to its questions), for the action.</summary>
+        private static void NoRegistro(int cliente, Action<global::Balcao.FrmCadPessoa> acao)
+        {
+            Ui.Run(() =>
+            {
+                using (new Tests.SelroVia.ChamadasComunsTests.Atendente("btnSim"))
+                {
+                    Geral.CliAtual = global::EvveTia.Classes.Geral.Pessoa.Buscar(cliente);
+                    var registro = (global::Balcao.FrmCadPessoa)Geral.AbrirForm("Balcao.FrmCadPessoa");
+                    registro.Show();
+                    registro.DetalharCliAtu();
+                    acao(registro);
+                    registro.Close();
+                }
+            });
+        }
+
         /// <summary>Opens the pre-sale in a main window, answering its message boxes with OK.</summary>
         private static void NaTela(Action<FrmPreVenda, Atendente> corpo)
         {
@@ -924,19 +941,11 @@ namespace Tests.Balcao.PreVenda
             Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, Conveniado) VALUES (@p0, 'CONVENIADO ADM', 1)", cliente);
             Sql("INSERT INTO DETNEW..Convenio (CodConvenio, CodPessoa, CodEmpresaCad, Status) VALUES (@p0, @p1, 1, 'A')", convenio, empresa);
             Sql("INSERT INTO DETNEW..Conveniados (CodPessoa, CodConvenio, Credito, Compras, Status) VALUES (@p0, @p1, 500, 0, 'A')", cliente, convenio);
-            Ui.Run(() =>
+            NoRegistro(cliente, registro =>
             {
-                using (var atendente = new Tests.SelroVia.ChamadasComunsTests.Atendente("btnSim"))
-                {
-                    Geral.CliAtual = global::EvveTia.Classes.Geral.Pessoa.Buscar(cliente);
-                    var registro = (global::Balcao.FrmCadPessoa)Geral.AbrirForm("Balcao.FrmCadPessoa");
-                    registro.Show();
-                    registro.DetalharCliAtu();
-                    typeof(global::Balcao.FrmCadPessoa).GetMethod("btnAdmConv_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(registro, new object[] { null, EventArgs.Empty });
-                    Telas.Campo<Control>(registro, "txtLimite").Text = "800";
-                    typeof(global::Balcao.FrmCadPessoa).GetMethod("btnGravarConv_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(registro, new object[] { null, EventArgs.Empty });
-                    registro.Close();
-                }
+                Telas.Acionar(registro, "btnAdmConv_Click", null, EventArgs.Empty);
+                Telas.Campo<Control>(registro, "txtLimite").Text = "800";
+                Telas.Acionar(registro, "btnGravarConv_Click", null, EventArgs.Empty);
             });
             Assert.Equal(800m, Convert.ToDecimal(Escalar("SELECT Credito FROM DETNEW..Conveniados WHERE CodPessoa = @p0", cliente)));
         }
@@ -949,20 +958,12 @@ namespace Tests.Balcao.PreVenda
             int cliente = new Random().Next(1000000, int.MaxValue);
             Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, PartCrm) VALUES (@p0, 'CRM CLIENTE', 1)", cliente);
             Sql("INSERT INTO DETNEW..PesUsoContinuo (CodPessoa, CodProduto, QtdUltCompra, DataUltCompra, QtdCxMes, CodEmpresa) VALUES (@p0, @p1, 1, @p3, 1, 1), (@p0, @p2, 1, @p3, 2, 1)", cliente, fica, sai, DateTime.Today);
-            Ui.Run(() =>
+            NoRegistro(cliente, registro =>
             {
-                using (var atendente = new Tests.SelroVia.ChamadasComunsTests.Atendente("btnSim"))
-                {
-                    Geral.CliAtual = global::EvveTia.Classes.Geral.Pessoa.Buscar(cliente);
-                    var registro = (global::Balcao.FrmCadPessoa)Geral.AbrirForm("Balcao.FrmCadPessoa");
-                    registro.Show();
-                    registro.DetalharCliAtu();
-                    foreach (var linha in registro.dgUsoContinuo.GetRows())
-                        linha.IsChecked = ((global::EvveTia.Classes.Geral.PesUsoContinuo)linha.DataRow).CodProduto == sai;
-                    typeof(global::Balcao.FrmCadPessoa).GetMethod("buttonX1_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(registro, new object[] { null, EventArgs.Empty });
-                    Assert.Equal(new[] { fica }, registro.dgUsoContinuo.GetRows().Select(l => ((global::EvveTia.Classes.Geral.PesUsoContinuo)l.DataRow).CodProduto));
-                    registro.Close();
-                }
+                foreach (var linha in registro.dgUsoContinuo.GetRows())
+                    linha.IsChecked = ((global::EvveTia.Classes.Geral.PesUsoContinuo)linha.DataRow).CodProduto == sai;
+                Telas.Acionar(registro, "buttonX1_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { fica }, registro.dgUsoContinuo.GetRows().Select(l => ((global::EvveTia.Classes.Geral.PesUsoContinuo)l.DataRow).CodProduto));
             });
             Assert.Equal(1, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM DETNEW..PesUsoContinuo WHERE CodPessoa = @p0", cliente)));
         }
@@ -976,21 +977,13 @@ namespace Tests.Balcao.PreVenda
             Sql("INSERT INTO DETNEW..Cidades (CodMunicipio, Nome, UF) SELECT 5208707, 'GOIANIA', 'GO' WHERE NOT EXISTS (SELECT 1 FROM DETNEW..Cidades WHERE CodMunicipio = 5208707)");
             Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, Tipo, UF, CodCidade, Status) VALUES (@p0, 'FUTURO CONVENIADO', 0, 'GO', 5208707, 0)", cliente);
             Sql("INSERT INTO DETNEW..Convenio (CodConvenio, CodPessoa, CodEmpresaCad, Status) VALUES (@p0, @p1, 1, 'A')", convenio, empresa);
-            Ui.Run(() =>
+            NoRegistro(cliente, registro =>
             {
-                using (var atendente = new Tests.SelroVia.ChamadasComunsTests.Atendente("btnSim"))
-                {
-                    Geral.CliAtual = global::EvveTia.Classes.Geral.Pessoa.Buscar(cliente);
-                    var registro = (global::Balcao.FrmCadPessoa)Geral.AbrirForm("Balcao.FrmCadPessoa");
-                    registro.Show();
-                    registro.DetalharCliAtu();
-                    typeof(global::Balcao.FrmCadPessoa).GetMethod("btnAdmConv_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(registro, new object[] { null, EventArgs.Empty });
-                    Telas.Campo<ComboBox>(registro, "cmbEmpresasConv").SelectedValue = convenio;
-                    Telas.Campo<ComboBox>(registro, "cmbStatusConv").SelectedIndex = 0;
-                    Telas.Campo<Control>(registro, "txtLimite").Text = "300";
-                    typeof(global::Balcao.FrmCadPessoa).GetMethod("btnGravarConv_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(registro, new object[] { null, EventArgs.Empty });
-                    registro.Close();
-                }
+                Telas.Acionar(registro, "btnAdmConv_Click", null, EventArgs.Empty);
+                Telas.Campo<ComboBox>(registro, "cmbEmpresasConv").SelectedValue = convenio;
+                Telas.Campo<ComboBox>(registro, "cmbStatusConv").SelectedIndex = 0;
+                Telas.Campo<Control>(registro, "txtLimite").Text = "300";
+                Telas.Acionar(registro, "btnGravarConv_Click", null, EventArgs.Empty);
             });
             Assert.Equal(0, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM DETNEW..Pessoa WHERE CodPessoa = @p0", cliente)));
             Assert.Equal(300m, Convert.ToDecimal(Escalar("SELECT c.Credito FROM DETNEW..Conveniados c JOIN DETNEW..Pessoa p ON p.CodPessoa = c.CodPessoa WHERE p.Nome = 'FUTURO CONVENIADO' AND c.CodConvenio = @p0", convenio)));
