@@ -288,9 +288,10 @@ namespace Tests.SelroVia
         }
 
         [Fact]
-        public void A_clone_takes_the_next_code_with_the_prices_but_no_barcodes_nor_stock()
+        public void A_clone_takes_the_next_code_with_the_prices_but_no_barcodes_stock_nor_supplier_correlations()
         {
             string barra = "798" + BancoEvveTia.NovoCodigo(), barraClone = "799" + BancoEvveTia.NovoCodigo();
+            int fornecedor = BancoEvveTia.NovoCodigo();
             long origem, clone;
             using (var tela = new frmProduto("TESTE"))
             {
@@ -302,6 +303,7 @@ namespace Tests.SelroVia
                 var grade = Campo<GridView>(tela, "dgvProdutoLoja");
                 grade.SetRowCellValue(Enumerable.Range(0, grade.RowCount).Single(l => ((ProdutoBase)grade.GetRow(l)).BProdLoja.CodEmpresa == 1), grade.Columns["BProdEstoque.Quantidade"], 5);
                 Campo<BarLargeButtonItem>(tela, "btnGravarProduto").PerformClick();
+                ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..ProdCorrelCodBarra (CodPessoa, CodBarra, CodProdForn, CodProduto, QtdEmbCompra) VALUES (" + fornecedor + ", @Barra, 'F-1', " + origem + ", 1)", "@Barra", barra);
 
                 // The search picks the product by its barcode (the answering helper would close it).
                 atendente.Dispose();
@@ -329,6 +331,7 @@ namespace Tests.SelroVia
             Assert.Equal("SINVASTATINA 20MG", Produto.Buscar(clone).DescricaoProduto);
             Assert.Equal(10.5f, ProdPreco.Buscar(clone, 1).PrecoVenda);
             Assert.Equal((5, 0), (ProdEstoque.Buscar(origem, 1).Quantidade, ProdEstoque.Buscar(clone, 1).Quantidade));
+            Assert.Equal((1, 0), (ProdCorrelCodBarra.BuscaRelacoesCodProduto(origem).Count, ProdCorrelCodBarra.BuscaRelacoesCodProduto(clone).Count));
         }
     }
 }

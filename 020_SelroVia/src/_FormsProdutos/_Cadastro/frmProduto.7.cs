@@ -90,8 +90,9 @@ namespace SelroVia._FormsProdutos._Cadastro
 
                 dgcProdutoLoja.RefreshDataSource();
 
-                // The clone starts with no extra barcodes.
+                // The clone starts with no extra barcodes and no supplier correlations.
                 bindingSourceCodBarra.DataSource = new List<ProdCodBarra>();
+                gridProdCorrelacao.DataSource = new List<ProdCorrelCodBarra>();
 
                 // Each store row is re-keyed to the new code. Stock and revisions get fresh
                 // objects with zero quantities, and demand and class are reset to 0 and "C".
