@@ -627,10 +627,10 @@ namespace Soldaren
         // ADMINISTRATIVO
         private void ItemLoja_EditValueChanged(object sender, EventArgs e)
         {
-            // The store number and the last store the screens read (Controle.ultLoja) follow the
-            // selection, as in the older main windows. Controle.LojaAtual and Balcao.Geral.Loja stay
-            // as they were until VerificaNecessidadeLoja sets them.
-            EvveTia.Classes.Geral.Geral.NumeroLoja = ((EmpresaNf)CbbLoja.GetDataSourceRowByKeyValue(ItemLoja.EditValue)).CodEmpresa;
+            // Both store numbers (EvveTia's and DalviZa's) and the last store the screens read
+            // (Controle.ultLoja) follow the selection, as in the older main windows. Controle.LojaAtual
+            // and Balcao.Geral.Loja stay as they were until VerificaNecessidadeLoja sets them.
+            EvveTia.Classes.Geral.Geral.NumeroLoja = GerenciadorStatico.NumeroLoja = ((EmpresaNf)CbbLoja.GetDataSourceRowByKeyValue(ItemLoja.EditValue)).CodEmpresa;
             Controle.ultLoja = EvveTia.Classes.Geral.Geral.NumeroLoja;
         }
         [System.Diagnostics.DebuggerStepThrough]

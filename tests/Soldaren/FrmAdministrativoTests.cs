@@ -186,6 +186,38 @@ namespace Tests.Soldaren
         }
 
         [Fact]
+        public void The_product_register_lists_the_movement_of_the_store_picked_in_the_window()
+        {
+            int loja = BancoEvveTia.NovoCodigo(), antes = global::DalviZa.GerenciadorStatico.NumeroLoja, linhas = -1;
+            Gravar($"INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial) VALUES ({loja}, 'LOJA {loja}')");
+            Gravar($"INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto) VALUES ({loja}, 'MOVIMENTO {loja}')");
+            Gravar($"INSERT INTO HISTORICO..MovimentacoesProd (CodEmpresa, CodProduto, DataHora, Tipo, UsrMov, NovoValor) VALUES ({loja}, {loja}, '{DateTime.Today.AddHours(9):yyyy-MM-dd HH:mm:ss}', 'AJUSTE', 'TESTE', 20)");
+            Ui.Run(() =>
+            {
+                FrmAdministrativo adm = Abrir();
+                try
+                {
+                    Chamar(adm, "CarregarCbbInfoLoja"); // as the start does behind the licence
+                    Campo<BarEditItem>(adm, "ItemLoja").EditValue = loja;
+                    var tela = Tela<global::SelroVia._FormsProdutos._Cadastro.frmProduto>(adm, "BtnProdutos");
+                    Chamar(tela, "btnTxtPesquisarProduto_KeyDown", new DevExpress.XtraEditors.ButtonEdit { EditValue = loja.ToString() }, new KeyEventArgs(Keys.Return));
+                    Campo<DevExpress.XtraTab.XtraTabControl>(tela, "xtcProduto").SelectedTabPage = Campo<DevExpress.XtraTab.XtraTabPage>(tela, "xtpAlteracaoMovimentacao");
+                    Campo<DevExpress.XtraTab.XtraTabControl>(tela, "xtpAltMovPrincipal").SelectedTabPage = Campo<DevExpress.XtraTab.XtraTabPage>(tela, "xtpMovimentacao");
+                    Chamar(tela, "btnConsultarMov_Click", null, EventArgs.Empty);
+                    linhas = Campo<GridEX>(tela, "dgHistMov").RowCount;
+                }
+                finally
+                {
+                    global::EvveTia.Classes.Geral.Geral.NumeroLoja = 1;
+                    global::DalviZa.GerenciadorStatico.NumeroLoja = antes;
+                    Controle.ultLoja = 0;
+                    adm.Dispose();
+                }
+            });
+            Assert.Equal(1, linhas);
+        }
+
+        [Fact]
         public void Reverting_a_checked_price_change_writes_the_old_price_back_and_audits_it()
         {
             int produto = BancoEvveTia.NovoCodigo();
