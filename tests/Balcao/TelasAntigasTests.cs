@@ -338,6 +338,31 @@ namespace Tests.Balcao
         }
 
         [Fact]
+        public void The_old_price_list_asks_a_transfer_from_the_store_of_the_stock_row_picked()
+        {
+            long produto = Produto("SOLTRANSF", 10, 8);
+            Sql("INSERT INTO DETNEW..ProdEstoque (CodProduto, CodEmpresa, Lote, Quantidade) VALUES (@p0, 2, '0', 9)", produto);
+            Tests.ValdaRo.Ui.Run(() =>
+            {
+                using (var atendente = new Atendente("btnSim"))
+                using (var lista = new global::Balcao.frmListaPrecos())
+                {
+                    lista.Show();
+                    for (int i = 0; i < 600 && !Campo<bool>(lista, "AtualizacaoConcluida"); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                    lista.txtCriteriosPesquisa.Text = "SOLTRANSF " + produto;
+                    Metodo(lista, "estoqueLojasToolStripMenuItem_Click", null, EventArgs.Empty);
+                    var estoques = Campo<Janus.Windows.GridEX.GridEX>(lista, "gdEstLoja");
+                    estoques.Row = estoques.GetRows().Single(r => ((global::EvveTia.Classes.Produtos.ProdEstoque)r.DataRow).CodEmpresa == 2).RowIndex;
+                    Metodo(lista, "solicitarTransferenciaToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Campo<Control>(lista, "txtQuantSol").Text = "3";
+                    Metodo(lista, "txtQuantSol_KeyPress", null, new KeyPressEventArgs('\r'));
+                    Assert.Equal("", string.Join("|", atendente.Mensagens));
+                }
+            });
+            Assert.Equal(2, Convert.ToInt32(Sql("SELECT CodOrigem FROM DETNEW..Transferencia WHERE CodDestino = 1 AND Quantidade = 3 AND CodProduto = @p0", produto)));
+        }
+
+        [Fact]
         public void The_old_stock_adjustment_takes_the_quantity_typed_off_the_stock()
         {
             long produto = Produto("AJUSTADO", 10, 8);
