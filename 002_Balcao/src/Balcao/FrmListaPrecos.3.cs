@@ -60,13 +60,16 @@ namespace Balcao.Balcao
                     {
                         return;
                     }
-                    // The source store comes from the row focused in gdEst2, and the destination
-                    // is the current store.
-                    var curProduto = (ProdutoGeral) dgvListaProduto.GetRow(dgvListaProduto.FocusedRowHandle);
+                    // The source store and the product come from the panel whose stock grid opened
+                    // the menu: the similar products' (gdEst2) or the main list's (gdEstLoja). The
+                    // destination is the current store.
+                    var semelhante = contextMenuStrip2.SourceControl == gdEst2;
+                    var lista = semelhante ? dgvSemelhante : dgvListaProduto;
+                    var curProduto = (ProdutoGeral) lista.GetRow(lista.FocusedRowHandle);
                     var tra = new Transferencia
                     {
                         CodDestino = Geral.Loja,
-                        CodOrigem = Convert.ToInt32(gdEst2.CurrentRow.Cells[0].Value),
+                        CodOrigem = Convert.ToInt32((semelhante ? gdEst2 : gdEstLoja).CurrentRow.Cells[0].Value),
                         CodProduto = curProduto.BProduto.CodProduto,
                         Quantidade = Convert.ToInt32(txtQuantSol.Text),
                         Pvenda = curProduto.BProdPreco.PrecoVenda,

@@ -780,7 +780,7 @@ namespace Balcao.Balcao
         public void solicitarTransferenciaToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (!(dgvListaProduto.SelectedRowsCount > 0)) return;
-            // TipoSol 2 marks the request as coming from the main price list.
+            // TipoSol 2 marks the request as a transfer, from either stock panel.
             TipoSol = 2;
             panelSoli.Visible = true;
             txtQuantSol.Text = "";

@@ -401,34 +401,49 @@ namespace Tests.Balcao.Lojas
             }
         }
 
-        private static global::Balcao.Balcao.frmListaPrecos ListaPrecos(long cod)
+        private static global::Balcao.Balcao.frmListaPrecos ListaPrecos(long cod, long semelhante = 0)
         {
-            // The ribbon's item 1, with the product found and shown among the similar ones too.
+            // The ribbon's item 1, with the product found and shown among the similar ones too
+            // (or the similar product given).
             var lista = (global::Balcao.Balcao.frmListaPrecos)global::Balcao.Geral.AbrirForm("Balcao.Balcao.frmListaPrecos");
             lista.Show();
             var produtos = new List<ProdutoGeral> { ProdutoGeral.Buscar(Loja, cod) };
             ((DevExpress.XtraGrid.GridControl)Campo(lista, "dgcListaProduto")).DataSource = produtos;
-            ((DevExpress.XtraGrid.GridControl)Campo(lista, "dgcSemelhante")).DataSource = produtos;
+            ((DevExpress.XtraGrid.GridControl)Campo(lista, "dgcSemelhante")).DataSource = semelhante == 0 ? produtos : new List<ProdutoGeral> { ProdutoGeral.Buscar(Loja, semelhante) };
             return lista;
         }
 
-        [Fact]
-        public void A_transfer_asked_from_the_price_list_comes_from_the_store_of_the_stock_row_picked()
+        /// <summary>
+        /// Picks the store's row in the stock grid and asks a transfer of the quantity through the
+        /// menu that a right-click on the grid opens (WM_CONTEXTMENU).
+        /// </summary>
+        private static void PedirTransferencia(global::Balcao.Balcao.frmListaPrecos lista, string grade, int loja, string quantidade)
         {
-            long cod = NovoProduto("AMOXICILINA 500MG", 4);
+            var estoques = (Janus.Windows.GridEX.GridEX)Campo(lista, grade);
+            estoques.Row = estoques.GetRows().Single(r => ((ProdEstoque)r.DataRow).CodEmpresa == loja).RowIndex;
+            typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(estoques, new object[] { Message.Create(estoques.Handle, 0x7B, estoques.Handle, new IntPtr(-1)) });
+            estoques.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Solicitar Transferencia").PerformClick();
+            estoques.ContextMenuStrip.Close();
+            ((Control)Campo(lista, "txtQuantSol")).Text = quantidade;
+            lista.txtQuantSol_KeyPress(null, new KeyPressEventArgs('\r'));
+        }
+
+        [Fact]
+        public void A_transfer_asked_from_a_stock_panel_of_the_price_list_takes_the_store_and_product_of_that_panel()
+        {
+            long cod = NovoProduto("AMOXICILINA 500MG", 4), semelhante = NovoProduto("AMOXICILINA GENERICO 500MG", 4);
             ProdEstoque.AlterarQuant(cod, 2, 9);
-            var lista = ListaPrecos(cod);
+            ProdEstoque.AlterarQuant(semelhante, 3, 5);
+            var lista = ListaPrecos(cod, semelhante);
             try
             {
+                lista.estoqueLojasToolStripMenuItem_Click(null, EventArgs.Empty);
+                PedirTransferencia(lista, "gdEstLoja", 2, "3");
                 lista.TolEstLoja2_Click(null, EventArgs.Empty);
-                var estoques = (Janus.Windows.GridEX.GridEX)Campo(lista, "gdEst2");
-                estoques.Row = estoques.GetRows().Single(r => ((ProdEstoque)r.DataRow).CodEmpresa == 2).RowIndex;
-                lista.solicitarTransferenciaToolStripMenuItem_Click(null, EventArgs.Empty);
-                ((Control)Campo(lista, "txtQuantSol")).Text = "3";
-                lista.txtQuantSol_KeyPress(null, new KeyPressEventArgs('\r'));
+                PedirTransferencia(lista, "gdEst2", 3, "1");
 
-                DataRow pedido = DAL.GetDataTable(CommandSql.Select("SELECT CodOrigem, CodDestino, Quantidade FROM DETNEW..Transferencia WHERE CodProduto = " + cod)).Rows.Cast<DataRow>().Single();
-                Assert.Equal(new[] { 2, Loja, 3 }, pedido.ItemArray.Select(Convert.ToInt32));
+                var pedidos = DAL.GetDataTable(CommandSql.Select("SELECT CodProduto, CodOrigem, CodDestino, Quantidade FROM DETNEW..Transferencia WHERE CodProduto IN (" + cod + ", " + semelhante + ") ORDER BY CodProduto")).Rows.Cast<DataRow>();
+                Assert.Equal(new[] { new[] { cod, 2, Loja, 3 }, new[] { semelhante, 3, Loja, 1 } }, pedidos.Select(p => p.ItemArray.Select(Convert.ToInt64).ToArray()));
             }
             finally { lista.Close(); }
         }
