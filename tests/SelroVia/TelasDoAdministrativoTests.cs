@@ -150,5 +150,34 @@ namespace Tests.SelroVia
                 Assert.Equal(("10,00", "5,00"), (tela.txtAliquotaIPI.Text, tela.txtValorIPI.Text));
             });
         }
+
+        [Fact]
+        public void A_manual_note_whose_items_ICMS_ST_and_IPI_add_up_to_its_total_is_saved()
+        {
+            long produto = BancoEvveTia.NovoCodigo();
+            int fornecedor = BancoEvveTia.NovoCodigo();
+            string numero = BancoEvveTia.NovoCodigo().ToString();
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodBarra, Status) VALUES (" + produto + ", @Desc, '789" + produto + "', 'A')", "@Desc", "ENTRADA ST" + produto);
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, Tipo, Status) VALUES (" + fornecedor + ", @Nome, 1, 0)", "@Nome", "DISTRIBUIDORA ST");
+            ChamadasComunsTests.SqlCommandComParametros("IF NOT EXISTS (SELECT 1 FROM DETNEW..ProdCstIcms WHERE Cst = '10') INSERT INTO DETNEW..ProdCstIcms (Cst, Descricao) VALUES ('10', @Desc)", "@Desc", "TRIBUTADA COM ICMS POR ST");
+            Abrir(adm =>
+            {
+                Clicar(adm, "btnNfeEntradaManual");
+                frmNFEntrada tela = adm.MdiChildren.OfType<frmNFEntrada>().Single();
+                tela.txtDataEmissao.Text = tela.txtDataLanc.Text = DateTime.Today.ToString("dd/MM/yyyy");
+                tela.txtNumNF.Text = numero;
+                tela.txtSerieNF.Text = "1";
+                Adm.Campo<DevExpress.XtraEditors.ButtonEdit>(tela, "txtFornCodigo").Text = fornecedor.ToString();
+                // one item of 2 x 42,00 with ICMS, ICMS ST 5,20 and IPI 4,20: a note of 93,40
+                var cst = Adm.Campo<DevExpress.XtraEditors.LookUpEdit>(tela, "cmbCstIcms");
+                cst.ItemIndex = ((List<ProdCstIcms>)cst.Properties.DataSource).FindIndex(c => c.Cst == "10");
+                foreach (var (campo, valor) in new[] { ("txtCodProduto", produto.ToString()), ("txtQuantidadeProduto", "2"), ("txtValorUnitarioItem", "42"), ("txtTotalItem", "84"), ("txtCFOPItem", "1403"),
+                    ("txtAliquotaIcms", "18"), ("txtBCIcms", "84"), ("txtValorIcms", "15,12"), ("txtBaseIcmsSubst", "112"), ("txtValorIcmsSubst", "5,2"), ("txtAliquotaIPI", "5"), ("txtValorIPI", "4,2") })
+                    Adm.Campo<DevExpress.XtraEditors.TextEdit>(tela, campo).Text = valor;
+                Adm.Chamar(tela, "btnIncluirItem_Click", null, EventArgs.Empty);
+                Adm.Chamar(tela, "btnGravarNota_Click", null, EventArgs.Empty);
+            });
+            Assert.Equal(93.4, Convert.ToDouble(global::EvveTia.Classes.AcessoDados.DAL.ExecuteScalar(global::EvveTia.Classes.AcessoDados.CommandSql.Select("SELECT TotalNF FROM DETNEW..NFEntradaCab WHERE CodPessoa = " + fornecedor + " AND NumNF = '" + numero + "'"))), 2);
+        }
     }
 }

@@ -86,7 +86,7 @@ namespace Balcao.Notas
                 // Each item sum is rounded to 2 places before an exact equality test against the
                 // header field, so the header must match to the cent. For example, items 10.005
                 // and 5.00 sum to 15.005, round to 15.01 and fail against a header of 15.00.
-                if (Convert.ToDouble(lstNfEntradaItens.Sum(l => l.TotalItem)).RoundDouble(2) != txtTotalNF.Text.ToDouble()) { Mbox.Show("Total Itens NF " + lstNfEntradaItens.Sum(l => l.TotalItem).ToString("n2") + "\r\n esta diferente" + " Total NF " + txtTotalNF.Text); tabControlNF.SelectedTabIndex = 1; gridItensNota.Focus(); return true; }
+                if (Convert.ToDouble(lstNfEntradaItens.Sum(l => l.TotalItem)).RoundDouble(2) != txtTotalProdutos.Text.ToDouble()) { Mbox.Show("Total Itens NF " + lstNfEntradaItens.Sum(l => l.TotalItem).ToString("n2") + "\r\n esta diferente" + " Total Produtos NF " + txtTotalProdutos.Text); tabControlNF.SelectedTabIndex = 1; gridItensNota.Focus(); return true; }
 
                 // The remaining tax totals use the same round-then-compare rule; the message shows
                 // the item sum with the current culture's "n2" format beside the header text as

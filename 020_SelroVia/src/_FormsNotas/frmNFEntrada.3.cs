@@ -124,8 +124,8 @@ namespace SelroVia._FormsNotas {
 					return true;
 				}
 				//--------------------------- VALIDAÇÃO TOTAIS DAS NOTAS ---------------
-				if (Convert.ToDouble(lstItensNota.Sum(l => l.TotalItem)).RoundDouble(2) != txtTotalNF.Text.ToDouble()) {
-					Mbox.Show("Total Itens NF " + lstItensNota.Sum(l => l.TotalItem).ToString("n2") + Environment.NewLine + " esta diferente Total NF " + txtTotalNF.Text, MboxBtn.Ok, MboxImg.Informacao, MboxTamanho.Pequena, MboxRedimensionar.Nao);
+				if (Convert.ToDouble(lstItensNota.Sum(l => l.TotalItem)).RoundDouble(2) != txtTotalProdutos.Text.ToDouble()) {
+					Mbox.Show("Total Itens NF " + lstItensNota.Sum(l => l.TotalItem).ToString("n2") + Environment.NewLine + " esta diferente Total Produtos NF " + txtTotalProdutos.Text, MboxBtn.Ok, MboxImg.Informacao, MboxTamanho.Pequena, MboxRedimensionar.Nao);
 					tabControlNF.SelectedTabIndex = 1;
 					gridItensNota.Focus();
 					return true;

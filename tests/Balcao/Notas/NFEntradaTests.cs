@@ -37,5 +37,36 @@ namespace Tests.Balcao.Notas
             Assert.Equal(2, etiquetas.Rows.Count);
             Assert.All(etiquetas.Rows.Cast<DataRow>(), r => Assert.Equal(new object[] { produto, "ENTRADA" + produto, 12f, 10f }, r.ItemArray));
         }
+
+        [Fact]
+        public void A_manual_note_whose_items_ICMS_ST_and_IPI_add_up_to_its_total_is_saved()
+        {
+            long produto = EvveTia.BancoEvveTia.NovoCodigo();
+            int fornecedor = EvveTia.BancoEvveTia.NovoCodigo();
+            string numero = EvveTia.BancoEvveTia.NovoCodigo().ToString();
+            Telas.Executar("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodBarra, Status, MedControlado) VALUES (@Cod, @Desc, @Barra, 'A', 'N')", "@Cod", produto, "@Desc", "ENTRADA ST" + produto, "@Barra", "789" + produto);
+            Telas.Executar("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, Tipo, Status) VALUES (@Cod, 'DISTRIBUIDORA ST', 1, 0)", "@Cod", fornecedor);
+            Telas.Executar("IF NOT EXISTS (SELECT 1 FROM DETNEW..ProdCstIcms WHERE Cst = '10') INSERT INTO DETNEW..ProdCstIcms (Cst, Descricao) VALUES ('10', 'TRIBUTADA COM COBRANCA DE ICMS POR ST')");
+
+            using (new Atendente())
+            using (var tela = (frmNFEntrada)global::Soldaren.Geral.Controle.AbrirForm("Balcao.Notas.frmNFEntrada")) // as the menus of 005 name it
+            {
+                tela.Show();
+                tela.txtDataEmissao.Text = tela.txtDataLanc.Text = DateTime.Today.ToString("dd/MM/yyyy");
+                tela.txtNumNF.Text = numero;
+                tela.txtSerieNF.Text = "1";
+                Telas.Campo<DevExpress.XtraEditors.ButtonEdit>(tela, "txtFornCodigo").Text = fornecedor.ToString();
+                // one item of 2 x 42,00 with ICMS, ICMS ST 5,20 and IPI 4,20: a note of 93,40
+                var cst = Telas.Campo<DevExpress.XtraEditors.LookUpEdit>(tela, "cmbCstIcms");
+                cst.ItemIndex = ((List<global::EvveTia.Classes.Produtos.ProdCstIcms>)cst.Properties.DataSource).FindIndex(c => c.Cst == "10");
+                foreach (var (campo, valor) in new[] { ("txtCodProduto", produto.ToString()), ("txtQuantidadeProduto", "2"), ("txtValorUnitarioItem", "42"), ("txtTotalItem", "84"), ("txtCFOPItem", "1403"),
+                    ("txtAliquotaIcms", "18"), ("txtBCIcms", "84"), ("txtValorIcms", "15,12"), ("txtBaseIcmsSubst", "112"), ("txtValorIcmsSubst", "5,2"), ("txtAliquotaIPI", "5"), ("txtValorIPI", "4,2") })
+                    Telas.Campo<DevExpress.XtraEditors.TextEdit>(tela, campo).Text = valor;
+                Telas.Acionar(tela, "btnIncluirItem_Click", null, EventArgs.Empty);
+                Telas.Acionar(tela, "btnGravarNota_Click", null, EventArgs.Empty);
+                tela.Close();
+            }
+            Assert.Equal(93.4, Convert.ToDouble(Telas.Valor("SELECT TotalNF FROM DETNEW..NFEntradaCab WHERE CodPessoa = @Cod AND NumNF = @Num", "@Cod", fornecedor, "@Num", numero)), 2);
+        }
     }
 }
