@@ -365,6 +365,28 @@ namespace Tests.SNGPC
             Assert.Equal(new[] { "9064", "S1", "2" }, new[] { Valor(tela, "txtCodPro"), Valor(tela, "cmbLote"), Valor(tela, "txtQuant") });
         }
 
+        /// <summary>Picks the only row the look-up's filter leaves and lets the page's timer read the pick.</summary>
+        private Resposta Escolher(string pagina, Resposta tela, string filtro)
+        {
+            Resposta consulta = Pedir("Consultas.aspx");
+            Assert.True(consulta.StatusCode == HttpStatusCode.OK, consulta.Texto);
+            consulta = Postar("Consultas.aspx", consulta, "__EVENTTARGET", "TextBox1", "TextBox1", filtro);
+            Postar("Consultas.aspx", consulta, "__EVENTTARGET", "GridView1", "__EVENTARGUMENT", "Select$0");
+            return Acionar(pagina, tela, "Timer1", "");
+        }
+
+        [Fact]
+        public void FornecedorEscolhidoNaConsultaPreencheAsNotas()
+        {
+            SngpcFixture.Sql("DELETE FROM DETNEW..Pessoa WHERE CodPessoa = 9074; INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, Cpf) VALUES (9074, 'DISTRIBUIDORA SITE', '44555666000199')");
+            Entrar(74);
+            foreach (string pagina in new[] { "Telas/WebEntrada.aspx", "Telas/WebNotasSaida.aspx" })
+            {
+                Resposta nota = Escolher(pagina, Clicar(pagina, Pedir(pagina), "ImageButton2"), "DISTRIBUIDORA SITE");
+                Assert.Equal(new[] { "9074", "DISTRIBUIDORA SITE" }, new[] { Valor(nota, "txtCodForn"), Valor(nota, "txtNomeForn") });
+            }
+        }
+
         [Fact]
         public void PerdaGravadaNoSiteGuardaOMotivoEBaixaOLote()
         {

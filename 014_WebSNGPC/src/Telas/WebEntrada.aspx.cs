@@ -346,7 +346,7 @@ namespace WebSNGPC.Telas
 			Session["BuscaN"] = "1";
 			Timer1.Enabled = true;
 			((Comunicacao)Session["Comunicacao"]).ReadConsulta = ((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).ListaFornecedores();
-			((Comunicacao)Session["Comunicacao"]).SourceMenber = "Nome_Forn";
+			((Comunicacao)Session["Comunicacao"]).SourceMenber = "Nome";
 			ScriptManager.RegisterStartupScript(this, GetType(), "Ok", "AbrirModal();", true);
 					
 		}
