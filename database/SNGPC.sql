@@ -136,11 +136,10 @@ CREATE TABLE Usuarios (
     Loja_Usr int NULL
 );
 
-CREATE TABLE Enumeradores (
-    Numero int NOT NULL,
-    CodEnum varchar(10) NOT NULL,
-    Descricao varchar(100) NULL
-);
+-- The site's Site.BuscaDescEnum names Enumeradores without a database: DETNEW's rows, as its ListaEnum lists them.
+GO
+CREATE VIEW Enumeradores AS SELECT * FROM DETNEW..Enumeradores
+GO
 
 CREATE TABLE DCB (
     Numero_Dcb varchar(20) NOT NULL PRIMARY KEY,

@@ -388,6 +388,17 @@ namespace Tests.SNGPC
         }
 
         [Fact]
+        public void CidEscolhidoNaConsultaMostraSuaDescricaoNaReceita()
+        {
+            SngpcFixture.Sql("DELETE FROM DETNEW..Enumeradores WHERE Numero = 7 AND CodEnum = 'Z99.9'; INSERT INTO DETNEW..Enumeradores (Numero, CodEnum, Descricao) VALUES (7, 'Z99.9', 'CID DO SITE')");
+            Entrar(75);
+            const string pagina = "Telas/WeReceitas.aspx";
+            Resposta tela = Postar(pagina, Pedir(pagina), M + "Button2", "Button2");
+            tela = Escolher(pagina, Clicar(pagina, tela, "ImageButton4"), "CID DO SITE");
+            Assert.Equal(new[] { "Z99.9", "CID DO SITE" }, new[] { Valor(tela, "txtCodCid"), Valor(tela, "txtDescCid") });
+        }
+
+        [Fact]
         public void PerdaGravadaNoSiteGuardaOMotivoEBaixaOLote()
         {
             SngpcFixture.Limpar(73);
