@@ -51,7 +51,8 @@ namespace EvveTia.Classes.Notas
         /// </summary>
         public static List<NFSaidaCab> ConsultaNFCe(int codEmpresa, DateTime dataInicial, DateTime dataFinal)
         {
-            return ListT<NFSaidaCab>(ProdutoSql.Comando("SELECT CodEmpresa, NumLanc, NumNF, SerieNF, ChaveNFe AS ChaveNFE, CodPessoa, DataEmissao, Status, TotalNF, NumProtAut, InfProtAut, DataHoraRecAut " +
+            return ListT<NFSaidaCab>(ProdutoSql.Comando("SELECT CodEmpresa, NumLanc, NumNF, SerieNF, ChaveNFe AS ChaveNFE, CodPessoa, DataEmissao, HoraEmissao AS HoraLanc, Status, TotalNF, NumProtAut, InfProtAut, DataHoraRecAut, " +
+                                                        "ValorProd, ValorFrete, ValorSeguro, ValorDesconto, ValorOutro, ValorBCIcms, ValorIcms, ValorBCSubstTrib, ValorIcmsSubstTrib, ValorIpi, ValorPis, ValorCofins, InfAdicionais " +
                                                         "FROM CAIXA..NFCeCab WHERE CodEmpresa = @CodEmpresa AND DataEmissao >= @DataInicial AND DataEmissao < @DataFinal AND StatusNFCe = 'F' ORDER BY DataEmissao, NumNF",
                 "@CodEmpresa", codEmpresa, "@DataInicial", dataInicial.Date, "@DataFinal", dataFinal.Date.AddDays(1)));
         }
