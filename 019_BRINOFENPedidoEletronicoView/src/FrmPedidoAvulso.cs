@@ -39,6 +39,8 @@ namespace BRINOFEN.PedidoEletronicoView
             Controls.Add(cbbLojas);
             cbbLojas.DataSource = EmpresaNf.Buscar().OrderBy(e => e.CodEmpresa).ToList();
             cbbLojas.SelectedIndexChanged += cbbLojas_SelectedIndexChanged;
+            // UcGridProdutosLoja enables the combo once the products arrive: the store shown loads then.
+            cbbLojas.EnabledChanged += cbbLojas_SelectedIndexChanged;
         }
 
         private void cbbLojas_SelectedIndexChanged(object sender, EventArgs e)

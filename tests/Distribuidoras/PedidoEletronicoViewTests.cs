@@ -47,6 +47,34 @@ namespace Tests.Distribuidoras
                 }
             }
         }
+
+        [Fact]
+        public void The_avulso_order_shows_the_products_of_the_store_it_opens_on()
+        {
+            DAL.StringConnection = "Data Source=127.0.0.1,1433;Initial Catalog=DetNew;User ID=sa;Password=sa";
+            DAL.ExecuteNonQuerySR(CommandSql.Select("IF NOT EXISTS (SELECT 1 FROM DETNEW..EmpresaNf WHERE CodEmpresa = 1) INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial, Cnpj) VALUES (1, 'LOJA 1', '12345678000195')"));
+            DAL.ExecuteNonQuerySR(CommandSql.Select("DELETE FROM DETNEW..Produto WHERE CodProduto = 987002; DELETE FROM DETNEW..ProdPreco WHERE CodProduto = 987002; DELETE FROM DETNEW..ProdLoja WHERE CodProduto = 987002; DELETE FROM DETNEW..ProdEstoque WHERE CodProduto = 987002; " +
+                "INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodBarra) VALUES (987002, 'NIMESULIDA LOJA', '7891058001162'); INSERT INTO DETNEW..ProdPreco (CodEmpresa, CodProduto, PrecoCusto) VALUES (1, 987002, 4); " +
+                "INSERT INTO DETNEW..ProdLoja (CodEmpresa, CodProduto) VALUES (1, 987002); INSERT INTO DETNEW..ProdEstoque (CodEmpresa, CodProduto, Lote, Quantidade) VALUES (1, 987002, '', 3)"));
+
+            var tela = FrmPedidoAvulso.Instancia;
+            try
+            {
+                tela.Show();
+                var limite = DateTime.Now.AddSeconds(30);
+                while ((!tela.cbbLojas.Enabled || UcGridProdutosLoja.Instancia._produtoLojas.Count == 0) && DateTime.Now < limite) Application.DoEvents();
+
+                Assert.Equal(1, tela.cbbLojas.SelectedValue);
+                var loja = UcGridProdutosLoja.Instancia.dgvProdutosLoja;
+                var produtos = Enumerable.Range(0, loja.RowCount).Select(h => (ProdutoLoja)loja.GetRow(h)).ToList();
+                Assert.Contains(produtos, p => p.CodProduto == 987002);
+                Assert.All(produtos, p => Assert.Equal(1L, p.CodEmpresa));
+            }
+            finally
+            {
+                tela.Close();
+            }
+        }
     
 
         /// <summary>
