@@ -179,7 +179,7 @@ namespace Tests.PBM
             global::PBM.Gerenciadores.PBM trn = new _TrnCentre();
             var pre = Pedido(401, "4111111111111111");
 
-            trn.SolicitaAutorizacao(ref pre, out var mensagem);
+            Assert.True(trn.SolicitaAutorizacao(ref pre, out var mensagem), mensagem);
             Assert.Equal("0", pre.Status.Trim());
             Assert.Equal(4, pre.Produtos[0].QuantAut);
             Assert.Equal(6.00m, pre.Produtos[0].ValorSubs);

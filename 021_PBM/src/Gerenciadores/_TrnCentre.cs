@@ -223,7 +223,7 @@ namespace PBM.Gerenciadores
           }
         }
         Mensagem = "";
-        return false;
+        return true;
       }
       finally
       {
