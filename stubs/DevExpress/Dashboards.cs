@@ -1,6 +1,6 @@
 // Stands in for the commercial DevExpress library (DevExpress.DashboardCommon, DevExpress.DashboardWin):
 // a dashboard's items over SQL data sources; the viewer runs each item's query and shows its dimensions
-// with the measures summed per group, one grid per item.
+// with the measures summed per group (calculated fields evaluated at summary level), one grid per item.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -280,14 +280,17 @@ namespace DevExpress.DashboardWin
             }
             DashboardLoaded?.Invoke(this, EventArgs.Empty);
         }
-        /// <summary>The item's rows: one per distinct combination of its dimensions, its measures summed.</summary>
+        /// <summary>The item's rows: one per distinct combination of its dimensions, its measures summed or, where a
+        /// measure has an expression or names a calculated field of the data source, that expression evaluated.</summary>
         internal static DataTable Summarize(DashboardItem item)
         {
             var result = new DataTable(item.Name);
             var src = item.DataSource as DevExpress.DataAccess.Sql.SqlDataSource;
             var table = src == null ? null : string.IsNullOrEmpty(item.DataMember) || !src.Result.Tables.Contains(item.DataMember) ? src.Result.Tables.Cast<DataTable>().FirstOrDefault() : src.Result.Tables[item.DataMember];
             var dims = item.Dimensions.Where(d => table != null && d.DataMember != null && table.Columns.Contains(d.DataMember)).ToList();
-            var meas = item.Measures.Where(m => table != null && m.DataMember != null && table.Columns.Contains(m.DataMember)).ToList();
+            var calculated = (src as DashboardSqlDataSource)?.CalculatedFields.Where(f => f.DataMember == item.DataMember).ToDictionary(f => f.Name, f => f.Expression) ?? new Dictionary<string, string>();
+            string ExpressionOf(Measure m) => m.Expression ?? (m.DataMember != null && calculated.TryGetValue(m.DataMember, out var e) ? e : null);
+            var meas = item.Measures.Where(m => table != null && (ExpressionOf(m) != null || m.DataMember != null && table.Columns.Contains(m.DataMember))).ToList();
             foreach (var d in dims) result.Columns.Add(d.Caption, typeof(string));
             foreach (var m in meas) result.Columns.Add(m.Caption, typeof(decimal));
             if (table == null) return result;
@@ -297,12 +300,22 @@ namespace DevExpress.DashboardWin
                 foreach (var d in dims) row[d.Caption] = Convert.ToString(first[d.DataMember]);
                 foreach (var m in meas)
                 {
+                    if (ExpressionOf(m) != null) { row[m.Caption] = Calculate(table, g, ExpressionOf(m)); continue; }
                     var vals = g.Select(r => r[m.DataMember]).Where(v => !(v is DBNull)).Select(v => Convert.ToDecimal(v)).ToList();
                     row[m.Caption] = m.SummaryType == SummaryType.Count ? vals.Count : m.SummaryType == SummaryType.Min ? vals.DefaultIfEmpty().Min() : m.SummaryType == SummaryType.Max ? vals.DefaultIfEmpty().Max() : m.SummaryType == SummaryType.Average ? (vals.Count == 0 ? 0 : vals.Average()) : vals.Sum();
                 }
                 result.Rows.Add(row);
             }
             return result;
+        }
+        /// <summary>A calculated field or measure expression at summary level: its aggregates over the group's rows,
+        /// then its arithmetic on them; empty where it divides by zero.</summary>
+        static object Calculate(DataTable table, IEnumerable<DataRow> rows, string expression)
+        {
+            var group = table.Clone();
+            foreach (var r in rows) group.ImportRow(r);
+            try { var v = group.Compute(expression, null); return v is DBNull ? v : Convert.ToDecimal(v); }
+            catch (ArithmeticException) { return DBNull.Value; }
         }
     }
 }

@@ -325,7 +325,7 @@ namespace Tests.TelaPrincipal
         }
     
         [Fact]
-        public void The_gross_margin_dashboard_gives_each_line_its_sale_cost_maximum_price_and_profit()
+        public void The_gross_margin_dashboard_gives_each_line_its_sale_cost_maximum_price_profit_margin_and_discount()
         {
             var c = Cadastro();
             Venda(c.loja, 1, c.produto, c.precificacao, 2, 180, 100);
@@ -341,6 +341,9 @@ namespace Tests.TelaPrincipal
                 Assert.Equal(120m, linha["C.M.V. (R$)"]);
                 Assert.Equal(300m, linha["P.M.C. (R$)"]);
                 Assert.Equal(160m, linha["Lucro"]);
+                // the calculated fields at summary level: (280 - 120) / 280 and (300 - 280) / 300
+                Assert.Equal(0.5714m, Math.Round((decimal)linha["Margem Bruta (%)"], 4));
+                Assert.Equal(0.0667m, Math.Round((decimal)linha["Desconto Total (%)"], 4));
             }
         }
 
