@@ -501,6 +501,7 @@ namespace Janus.Windows.GridEX
             get
             {
                 var c = Cell;
+                if (row.Grid.Pendente(c, out var typed)) return typed;
                 if (c != null) return c.Value;
                 return ReadMember();
             }

@@ -140,6 +140,42 @@ namespace Tests.Balcao.Lojas
         }
 
         [Fact]
+        public void With_lot_control_the_stock_typed_on_a_lot_is_saved_to_that_lot()
+        {
+            long cod = NovoProduto("AMOXICILINA 500MG");
+            ProdEstoque.AlterarQuant(cod, Loja, 5, "L1");
+            ProdEstoque.AlterarQuant(cod, Loja, 3, "L2");
+            // the stock adjustment of the counter's ribbon (code 11), as MDIPrincipal opens it, with W_CONTRESTLOTE=1 read at its start
+            var principal = (global::Balcao.MDIPrincipal)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(global::Balcao.MDIPrincipal));
+            string nome = (string)typeof(global::Balcao.MDIPrincipal).GetMethod("RetornaTela", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(principal, new object[] { 11 });
+            global::EvveTia.Classes.Geral.Geral.ContEstoqLote = true;
+            try
+            {
+                using (var atendente = new Atendente())
+                using (var tela = (Form)global::Balcao.Geral.AbrirForm(nome))
+                {
+                    tela.Show();
+                    var produto = (global::Controles.TextFieldSql)Campo(tela, "txtProduto");
+                    produto.Text = cod.ToString();
+                    Chamar(tela, "txtProduto_KeyPressRet", produto);
+                    var lotes = (Janus.Windows.GridEX.GridEX)Campo(tela, "dgLotes");
+                    var linha = lotes.GetRows().Single(r => ((ProdEstoque)r.DataRow).Lote == "L2");
+                    lotes.CurrentCell = lotes.Rows[linha.RowIndex].Cells[lotes.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "Quantidade").Index];
+                    lotes.BeginEdit(true);
+                    lotes.EditingControl.Text = "7";
+                    lotes.EndEdit();
+                    ((ComboBox)Campo(tela, "cmbTipo")).SelectedItem = "AJUSTE";
+                    Chamar(tela, "button1_Click", null, EventArgs.Empty);
+                    Assert.Contains("GRAVADO COM SUCESSO!", atendente.Mensagens);
+                    tela.Close();
+                }
+            }
+            finally { global::EvveTia.Classes.Geral.Geral.ContEstoqLote = false; }
+            Assert.Equal(7, ProdEstoque.Buscar(cod, Loja, false, "L2").Quantidade);
+            Assert.Equal(5, ProdEstoque.Buscar(cod, Loja, false, "L1").Quantidade);
+        }
+
+        [Fact]
         public void The_movement_history_keeps_a_running_balance_from_the_stock_before_the_period()
         {
             long cod = NovoProduto("DIPIRONA GOTAS");
