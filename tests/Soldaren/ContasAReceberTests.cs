@@ -76,5 +76,45 @@ namespace Tests.Soldaren
             Assert.Contains(mensagens, m => m.Contains("Não e aceito recebimento maior que o total"));
             Assert.Contains(mensagens, m => m.Contains("A diferença de R$ 50"));
         }
+
+        [Fact]
+        public void The_last_listed_receivable_picked_and_deleted_leaves_the_list_and_the_database()
+        {
+            int codigo = BancoEvveTia.NovoCodigo();
+            string documento = "DEL" + codigo;
+            var db = new DataBaseHelper();
+            db.ExecuteNonQuery("INSERT INTO DETNEW..Cidades (CodMunicipio, Nome, UF) VALUES (" + codigo + ", 'CIDADE', 'GO')");
+            db.ExecuteNonQuery("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, Cpf, CodCidade) VALUES (" + codigo + ", 'CLIENTE " + codigo + "', '12345678901', " + codigo + ")");
+            var mensagens = new List<string>();
+            Ui.Run(() =>
+            {
+                var tela = new frmContasAReceber();
+                tela.Show();
+                using (Responder(mensagens))
+                {
+                    foreach (string doc in new[] { documento + "A", documento })
+                    {
+                        Campo<ComboBox>(tela, "cmbTipoConta").SelectedIndex = 1; // BOLETO
+                        Campo<global::Controles.TextFieldSql>(tela, "txtCodCliente").SelectedValue = codigo;
+                        Campo<TextBox>(tela, "txtValTot").Text = "30";
+                        Campo<TextBox>(tela, "txtDesconto").Text = "0";
+                        Campo<TextBox>(tela, "txtValor").Text = "30";
+                        Campo<TextBox>(tela, "txtParcela").Text = "1";
+                        Campo<TextBox>(tela, "txtNumeroDoc").Text = doc;
+                        Campo<ToolStripButton>(tela, "tolGravar").PerformClick();
+                        Campo<ToolStripButton>(tela, "tolNovo").PerformClick();
+                    }
+                    var grade = Campo<GridEX>(tela, "gridContasAReceber");
+                    int linhas = grade.RowCount;
+                    grade.MoveLast();
+                    Assert.Equal(documento, ((ContasAReceber)grade.CurrentRow.DataRow).ChaveNFE);
+                    Campo<ToolStripButton>(tela, "tolExcluir").PerformClick();
+                    Assert.Equal(linhas - 1, grade.RowCount);
+                    Assert.DoesNotContain(grade.GetRows(), r => ((ContasAReceber)r.DataRow).ChaveNFE == documento);
+                }
+                tela.Dispose();
+            });
+            Assert.DoesNotContain(ContasAReceber.Buscar(DateTime.Today, DateTime.Today, null), c => c.ChaveNFE == documento);
+        }
     }
 }
