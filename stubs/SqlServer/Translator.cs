@@ -629,7 +629,8 @@ class Translator
     }
 
     /// <summary>UPDATE x SET ... FROM a x JOIN b ON ... WHERE w (and DELETE x FROM ...): PostgreSQL names the target
-    /// once, so it leaves the FROM list and the inner joins' conditions join the WHERE.</summary>
+    /// once, so it leaves the FROM list and the inner joins' conditions join the WHERE (an UPDATE with outer joins
+    /// updates from a query of them).</summary>
     static List<object> JoinedTarget(List<object> items, int after, string keyword)
     {
         if (after < 0) return items;
@@ -640,12 +641,13 @@ class Translator
         var target = (Tok)items[keyword == "USING" ? 2 : 1];
         var refs = new List<List<object>> { new() };
         var conds = new List<List<object>> { null };
-        bool inCond = false;
+        bool inCond = false, outer = false;
         for (int i = fromAt + 1; i < end; i++)
         {
             var x = items[i];
-            if (IsW(x, "LEFT") || IsW(x, "RIGHT") || IsW(x, "FULL") || IsW(x, "CROSS") || IsW(x, "OUTER") || IsW(x, "APPLY")) return items;
-            if (IsW(x, "INNER")) continue;
+            if (IsW(x, "CROSS") || IsW(x, "APPLY")) return items;
+            if (IsW(x, "LEFT") || IsW(x, "RIGHT") || IsW(x, "FULL")) { outer = true; continue; }
+            if (IsW(x, "INNER") || IsW(x, "OUTER")) continue;
             if (IsW(x, "JOIN") || (x is Tok c && c.IsOp(",") && !inCond)) { refs.Add(new()); conds.Add(null); inCond = false; continue; }
             if (IsW(x, "ON")) { conds[^1] = new(); inCond = true; continue; }
             (inCond ? conds[^1] : refs[^1]).Add(x);
@@ -654,6 +656,7 @@ class Translator
         int t = refs.FindIndex(r => r.Count > 0 && r[^1] is Tok a && a.S.Equals(target.S, StringComparison.OrdinalIgnoreCase) && r.Count > 1);
         if (t < 0) t = refs.FindIndex(r => r.Count > 0 && r[0] is Tok n && Last(n.S).Equals(Last(target.S), StringComparison.OrdinalIgnoreCase));
         if (t < 0) return items;
+        if (outer) return keyword == "FROM" ? OuterJoinedUpdate(items, after, fromAt, refs[t]) : items;
         var result = items.Take(keyword == "USING" ? 2 : 1).ToList();
         result.AddRange(refs[t]);
         if (keyword == "FROM") result.AddRange(items.Skip(after).Take(fromAt - after));
@@ -666,6 +669,28 @@ class Translator
             result.Add(Raw("WHERE"));
             for (int i = 0; i < where.Count; i++) { if (i > 0) result.Add(Raw("AND")); result.AddRange(where[i]); }
         }
+        return result;
+    }
+
+    /// <summary>UPDATE x SET c = e FROM x LEFT JOIN ... WHERE w: PostgreSQL joins nothing to its target from outside, so
+    /// the FROM with its joins and WHERE becomes a query of the target's rows (by ctid) and the values they set.</summary>
+    static List<object> OuterJoinedUpdate(List<object> items, int setAt, int fromAt, List<object> target)
+    {
+        int optionAt = items.FindIndex(fromAt, x => IsW(x, "OPTION"));
+        if (optionAt < 0) optionAt = items.Count;
+        var sets = SplitCommas(items.Skip(setAt + 1).Take(fromAt - setAt - 1).ToList());
+        var values = new List<List<object>> { new() { Raw(Emit(new List<object> { target[^1] }) + ".ctid"), new Tok(K.Word, "AS"), new Tok(K.Word, "tsql_row") } };
+        for (int i = 0; i < sets.Count; i++)
+            values.Add(sets[i].Skip(2).Concat(new[] { new Tok(K.Word, "AS"), new Tok(K.Word, "tsql_v" + i) }).ToList());
+        var query = new List<object> { new Tok(K.Word, "SELECT") };
+        query.AddRange(JoinCommas(values));
+        query.AddRange(items.Skip(fromAt).Take(optionAt - fromAt));
+        var result = new List<object> { items[0], target[0], Raw("AS tsql_target SET") };
+        result.AddRange(JoinCommas(sets.Select((a, i) => new List<object> { a[0], Raw("= tsql_j.tsql_v" + i) })));
+        result.Add(Raw("FROM"));
+        result.Add(new Grp { Items = query });
+        result.Add(Raw("AS tsql_j WHERE tsql_target.ctid = tsql_j.tsql_row"));
+        result.AddRange(items.Skip(optionAt));
         return result;
     }
 

@@ -233,6 +233,35 @@ namespace Tests.Soldaren
         }
 
         [Fact]
+        public void A_saved_order_sent_to_a_distributor_takes_its_codes_for_the_items_by_their_barcode()
+        {
+            int codigo = BancoEvveTia.NovoCodigo();
+            Gravar($"INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES ({codigo}, 'DIST {codigo}')");
+            Gravar($"INSERT INTO DETNEW..Distribuidores (Codigo, Nome, CodPessoa) VALUES ({codigo}, 'DIST {codigo}', {codigo})");
+            Gravar($"INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodBarra) VALUES ({codigo}, 'ENVIO {codigo}', '789{codigo}')");
+            Gravar($"INSERT INTO DETNEW..ItensDist (CodDist, CodProduto, CodBarra, DescricaoProduto) VALUES ({codigo}, 'D{codigo}', '789{codigo}', 'ENVIO')");
+            Gravar($"INSERT INTO DETNEW..PedidoRetornos (CodEmpresa, NumPedido, CodPessoa, CodProduto, CodProdDist, QuantAtual, QuantFaturada, Preco, Desconto, DataEnvio) VALUES (1, {codigo}, {codigo}, {codigo}, '', 3, 3, 5, 0, '{DateTime.Today:yyyy-MM-dd}')");
+            var mensagens = new List<string>();
+            Ui.Run(() =>
+            {
+                FrmAdministrativo adm = Abrir();
+                var tela = Tela<global::EvveTiaras.FrmPedidos>(adm, "BtnPedidoGravado");
+                var pedidos = Campo<GridEX>(tela, "dgPedidos");
+                pedidos.Row = pedidos.GetRows().Single(r => Convert.ToInt32(r.Cells["NumPedido"].Value) == codigo).Position;
+                Chamar(tela, "dgPedidos_RowDoubleClick", pedidos, new RowActionEventArgs(pedidos.CurrentRow));
+                Campo<GridEX>(tela, "dgSugestao").MoveFirst();
+                Campo<ToolStripButton>(tela, "toolStripButton1").PerformClick(); // o painel Transmitir
+                var distribuidoras = Campo<ComboBox>(tela, "cmbDist");
+                distribuidoras.SelectedIndex = -1; // the list may show this one first
+                using (CadastrosTests.Responder(mensagens))
+                    distribuidoras.SelectedItem = distribuidoras.Items.Cast<global::EvveTia.Classes.Compras.Distribuidores>().Single(d => d.Codigo == codigo);
+                adm.Dispose();
+            });
+            Assert.True(mensagens.Count == 0, string.Join(" | ", mensagens));
+            Assert.Equal(codigo, Ler($"SELECT Distribuidora FROM DETNEW..PedidoRetornos WHERE NumPedido = {codigo} AND CodProdDist = 'D{codigo}'"));
+        }
+
+        [Fact]
         public void The_excess_of_one_store_against_the_need_of_another_shows_under_their_names_and_is_asked_as_a_transfer()
         {
             int origem = BancoEvveTia.NovoCodigo(), destino = BancoEvveTia.NovoCodigo();
