@@ -137,7 +137,7 @@ namespace DevExpress.XtraEditors
     public class TextEdit : BaseEdit
     {
         protected readonly TextBox box;
-        bool syncing, fromText;
+        bool syncing, fromText, settingText;
         // The text last announced by TextChanged: showing the NullText of an empty value changes nothing.
         string announcedText = "";
         public TextEdit()
@@ -164,7 +164,9 @@ namespace DevExpress.XtraEditors
         }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTextEdit();
         public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)base.Properties;
-        public override string Text { get => box.Text; set { if (box.Text != value) { box.Text = value ?? ""; if (!box.Focused) UpdateDisplay(); } } }
+        public override string Text { get => box.Text; set { if (box.Text != value) { settingText = true; try { box.Text = value ?? ""; } finally { settingText = false; } if (!box.Focused) UpdateDisplay(); } } }
+        /// <summary>Puts the text in the box as the user's typing does.</summary>
+        internal void TypeText(string text) => box.Text = text;
         public int SelectionStart { get => box.SelectionStart; set => box.SelectionStart = value; }
         public override void SelectAll() => box.SelectAll();
         public override bool Focused => box.Focused || base.Focused;
@@ -233,6 +235,8 @@ namespace DevExpress.XtraEditors
             {
                 case MaskType.Numeric:
                     if (string.IsNullOrWhiteSpace(text)) return p.AllowNullInput != DefaultBoolean.False ? null : (object)0m;
+                    // Text set in code, or typed over a value given as text, stays text: the edit value keeps the type it was given.
+                    if (settingText || EditValue is string) return text;
                     if (decimal.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out var d)) return d;
                     return EditValue;
                 case MaskType.DateTime: case MaskType.DateTimeAdvancingCaret:

@@ -197,7 +197,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.KeyPress += (s, e) =>
             {
                 RaiseKeyPress(e);
-                if (!e.Handled && !char.IsControl(e.KeyChar) && CanEdit(FocusedColumn)) { ShowEditor(); if (ActiveEditor is TextEdit t) { t.Text = e.KeyChar.ToString(); t.SelectionStart = 1; } e.Handled = true; }
+                if (!e.Handled && !char.IsControl(e.KeyChar) && CanEdit(FocusedColumn)) { ShowEditor(); if (ActiveEditor is TextEdit t) { t.TypeText(e.KeyChar.ToString()); t.SelectionStart = 1; } e.Handled = true; }
             };
             grid.KeyUp += (s, e) => RaiseKeyUp(e);
             grid.ColumnHeaderMouseClick += (s, e) =>

@@ -285,6 +285,52 @@ namespace Tests.Balcao
         }
 
         [Fact]
+        public void An_IMS_entry_typed_with_a_registered_prescriber_is_saved_under_the_registration()
+        {
+            long produto = Produto("IMSP", 10, 8);
+            int prescritor = BancoEvveTia.NovoCodigo();
+            string registro = prescritor.ToString();
+            Sql("INSERT INTO DETNEW..Vendedor (CodVendedor, CodEmpresa, NomeVendedor, Status) VALUES (@p0, 1, 'VENDEDOR IMSP', 0)", BancoEvveTia.NovoCodigo());
+            Sql("INSERT INTO SNGPC..Prescritores (Id_Presc, Nome_Presc, Registro_Presc, Uf_Presc, Conselho_Presc) VALUES (@p0, 'DR IMS', @p1, 'GO', 'CRM')", prescritor, registro);
+            Tests.ValdaRo.Ui.Run(() =>
+            {
+                using (var atendente = new Atendente("btnSim"))
+                {
+                    global::EvveTia.Classes.Geral.Geral.UfPadrao = "GO";
+                    var tela = (global::Balcao.frmIMSLanc)Geral.AbrirForm("Balcao.frmIMSLanc");
+                    tela.Show();
+                    Campo<DevExpress.XtraEditors.ButtonEdit>(tela, "txtCodigoProduto").Text = produto.ToString();
+                    Metodo(tela, "btnIncluirItemIMS_Click", null, EventArgs.Empty);
+                    Campo<DevExpress.XtraEditors.ButtonEdit>(tela, "txtRegPrescIms").Text = registro;
+                    tela.txtDataPrescIms.DateTime = DateTime.Today;
+                    Metodo(tela, "btnGravarIMS_Click", null, EventArgs.Empty);
+                    Assert.Equal("", string.Join("|", atendente.Mensagens.Where(m => !m.StartsWith("CONFIRMA") && !m.StartsWith("LANÇAMENTO GRAVADO"))));
+                    tela.Close();
+                }
+            });
+            Assert.Equal(produto, Convert.ToInt64(Sql("SELECT i.CodProduto FROM DETNEW..RecImsCab c JOIN DETNEW..RecImsItens i ON i.CodEmpresa = c.CodEmpresa AND i.NumLanc = c.NumLanc WHERE c.CodEmpresa = 1 AND c.RegistroPresc = @p0", registro)));
+        }
+
+        [Fact]
+        public void The_movements_of_the_product_listed_in_the_old_price_list_open_for_its_code()
+        {
+            long produto = Produto("MOVIDO", 10, 8), aberto = 0;
+            Tests.ValdaRo.Ui.Run(() =>
+            {
+                using (var atendente = new Atendente("btnOk").Quando<global::Balcao.FrmMovProduto>(mov => { aberto = Campo<long>(mov, "CodProdCons"); mov.Close(); }))
+                using (var lista = new global::Balcao.frmListaPrecos())
+                {
+                    lista.Show();
+                    for (int i = 0; i < 600 && !Campo<bool>(lista, "AtualizacaoConcluida"); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                    lista.txtCriteriosPesquisa.Text = "MOVIDO " + produto;
+                    Metodo(lista, "buttonEdit2_Click", null, EventArgs.Empty);
+                    Assert.Equal("", string.Join("|", atendente.Mensagens));
+                }
+            });
+            Assert.Equal(produto, aberto);
+        }
+
+        [Fact]
         public void A_quote_of_the_old_price_list_goes_to_the_IMS_entry_as_its_items()
         {
             long produto = Produto("ORCIMS", 10, 8);

@@ -132,7 +132,6 @@ namespace Tests.Balcao.PreVenda
                 {
                     // The item's product is on the entry: the lot, the prescriber and the patient are typed.
                     Assert.Equal("1", Telas.Campo<DevExpress.XtraEditors.TextEdit>(cadastro, "txtQuantidade").Text);
-                    Telas.Campo<DevExpress.XtraEditors.TextEdit>(cadastro, "txtCodProduto").EditValue = produto.ToString();
                     Telas.Campo<DevExpress.XtraEditors.LookUpEdit>(cadastro, "loeLote").EditValue = Telas.Campo<System.Collections.Generic.List<global::Balcao.WsSngpc.Lote>>(cadastro, "_lotes")[0];
                     Telas.Campo<DevExpress.XtraEditors.TextEdit>(cadastro, "txtQuantidade").Text = "2";
                     Telas.Acionar(cadastro, "btnAddItem_Click", null, EventArgs.Empty);

@@ -56,8 +56,6 @@ namespace Tests.Balcao.Sngpc
             Telas.Campo<LookUpEdit>(tela, "loeNomePrescritor").EditValue = 9003;
             Telas.Campo<TextEdit>(tela, "txtCodProduto").Text = "9003";
             Telas.Acionar(tela, "txtCodProduto_KeyPress", null, new KeyPressEventArgs('\r'));
-            // DevExpress keeps a text set in code as a string; the editor stand-in parses it by the numeric mask.
-            Telas.Campo<TextEdit>(tela, "txtCodProduto").EditValue = "9003";
             Telas.Campo<LookUpEdit>(tela, "loeLote").EditValue = Telas.Campo<System.Collections.Generic.List<global::Balcao.WsSngpc.Lote>>(tela, "_lotes")[0];
             Telas.Campo<TextEdit>(tela, "txtQuantidade").Text = quantidade.ToString();
             Telas.Acionar(tela, "btnAddItem_Click", null, EventArgs.Empty);
