@@ -206,16 +206,17 @@ namespace DevExpress.XtraGrid.Views.Base
             int oldCount = order.Count;
             order.Clear();
             HashSet<DataRow> filtered = null;
-            if (!string.IsNullOrEmpty(activeFilter) && source is DataView dv)
+            DataTable table = null;
+            if (!string.IsNullOrEmpty(activeFilter))
             {
-                try { filtered = new HashSet<DataRow>(dv.Table.Select(activeFilter)); }
+                try { table = source is DataView dv ? dv.Table : ListTable(); filtered = new HashSet<DataRow>(table.Select(activeFilter)); }
                 catch (Exception) { filtered = null; }
             }
             var findColumns = VisibleColumns;
             for (int i = 0; i < source.Count; i++)
             {
                 var row = source[i];
-                if (filtered != null && row is DataRowView rv && !filtered.Contains(rv.Row)) continue;
+                if (filtered != null && !filtered.Contains(row is DataRowView rv ? rv.Row : table.Rows[i])) continue;
                 if (CustomRowFilter != null)
                 {
                     var e = new RowFilterEventArgs(i) { Visible = true };
@@ -251,6 +252,16 @@ namespace DevExpress.XtraGrid.Views.Base
             OnRowsRebuilt();
             if (oldCount != order.Count) RowCountChanged?.Invoke(this, EventArgs.Empty);
             SetFocusedRow(newFocus, force: !keepFocus && newFocus != GridControl.InvalidRowHandle);
+        }
+        /// <summary>A list's rows as a table of their fields, one table row a list row, for the filter to run on.</summary>
+        DataTable ListTable()
+        {
+            var table = new DataTable();
+            var columns = ListSourceHelper.GetFieldNames(GridControl?.DataSource).Concat(Columns.Select(c => c.FieldName)).Where(f => !string.IsNullOrEmpty(f))
+                .Distinct(StringComparer.OrdinalIgnoreCase).Select(ColumnFor).ToList();
+            foreach (var c in columns) { var t = GetColumnType(c); table.Columns.Add(c.FieldName, Nullable.GetUnderlyingType(t) ?? t); }
+            for (int i = 0; i < source.Count; i++) table.Rows.Add(columns.Select(c => GetListValue(i, c) ?? DBNull.Value).ToArray());
+            return table;
         }
         int IndexOfRow(object row) { for (int h = 0; h < order.Count; h++) if (ReferenceEquals(source[order[h]], row) || (source[order[h]] is DataRowView a && row is DataRowView b && a.Row == b.Row)) return h; return -1; }
         protected virtual void OnRowsRebuilt() { }

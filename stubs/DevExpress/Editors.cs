@@ -771,7 +771,13 @@ namespace DevExpress.XtraEditors
         public int SelectedIndex
         {
             get => chosen >= 0 && chosen < Properties.Items.Count && Equals(Properties.Items[chosen].Value, EditValue) ? chosen : Properties.Items.GetItemIndexByValue(EditValue);
-            set { chosen = value; EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null; UpdateDisplay(); }
+            set
+            {
+                int old = SelectedIndex; object oldValue = EditValue;
+                chosen = value; EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null; UpdateDisplay();
+                // Items of one value: another item is chosen while the value stays.
+                if (SelectedIndex != old && Equals(EditValue, oldValue)) RaiseSelectedIndexChanged();
+            }
         }
         void Rebuild()
         {
@@ -791,7 +797,8 @@ namespace DevExpress.XtraEditors
             try { int i = SelectedIndex; for (int k = 0; k < panel.Controls.Count; k++) ((RadioButton)panel.Controls[k]).Checked = k == i; }
             finally { syncing = false; }
         }
-        protected override void OnEditValueChanged() { base.OnEditValueChanged(); Properties.RaiseSelectedIndexChanged(this); SelectedIndexChanged?.Invoke(this, EventArgs.Empty); }
+        protected override void OnEditValueChanged() { base.OnEditValueChanged(); RaiseSelectedIndexChanged(); }
+        void RaiseSelectedIndexChanged() { Properties.RaiseSelectedIndexChanged(this); SelectedIndexChanged?.Invoke(this, EventArgs.Empty); }
     }
 
     public class PictureEdit : BaseEdit

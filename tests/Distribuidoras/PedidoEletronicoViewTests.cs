@@ -39,6 +39,20 @@ namespace Tests.Distribuidoras
                     var produtos = (List<DistribuidoraProduto>)((BindingSource)Todos(correcao).OfType<DevExpress.XtraGrid.GridControl>().Single(g => g.Name == "dgcProdDist").DataSource).DataSource;
                     Assert.True(produtos.Single(p => p.CodBarra == "7891058001155").Correlacionado);
                     Assert.False(produtos.Single(p => p.CodBarra == "7896004703398").Correlacionado);
+
+                    // The filter radios list the linked products, or the unlinked ones.
+                    var grade = Todos(correcao).OfType<DevExpress.XtraGrid.GridControl>().Single(g => g.Name == "dgcProdDist").MainView as DevExpress.XtraGrid.Views.Grid.GridView;
+                    Func<int, List<string>> filtrados = indice =>
+                    {
+                        Todos(correcao).OfType<RadioGroup>().Single(r => r.Name == "rgFiltros").SelectedIndex = indice;
+                        return Enumerable.Range(0, grade.RowCount).Select(h => ((DistribuidoraProduto)grade.GetRow(h)).CodBarra).ToList();
+                    };
+                    var naoCorrelacionados = filtrados(1);
+                    Assert.Contains("7896004703398", naoCorrelacionados);
+                    Assert.DoesNotContain("7891058001155", naoCorrelacionados);
+                    var correlacionados = filtrados(0);
+                    Assert.Contains("7891058001155", correlacionados);
+                    Assert.DoesNotContain("7896004703398", correlacionados);
                 }
                 finally
                 {

@@ -775,6 +775,27 @@ namespace Tests.Balcao.PreVenda
         }
 
         [Fact]
+        public void Alt_F_lists_only_the_products_found_with_stock_and_again_all_of_them()
+        {
+            string nome = "XAROPE" + new Random().Next(100000, 999999);
+            long comEstoque = NovoProduto(nome + " COM");
+            NovoProduto(nome + " SEM");
+            Sql("INSERT INTO DETNEW..ProdEstoque (CodProduto, CodEmpresa, Lote, Quantidade) VALUES (@p0, 1, '0', 5)", comEstoque);
+            global::Balcao.Strutura.AtualizarListaPrecos();
+            NaTela((tela, atendente) =>
+            {
+                tela.txtPesquisaProduto.EditValue = nome;
+                var grade = tela._ucGridProdutos.dgvListaProduto;
+                Assert.Equal(2, grade.RowCount);
+                Tecla(tela, Keys.F | Keys.Alt);
+                Assert.Equal(1, grade.RowCount);
+                Assert.Equal(comEstoque, ((global::EvveTia.Classes.Produtos.ProdutoGeral)grade.GetRow(0)).BProduto.CodProduto);
+                Tecla(tela, Keys.F | Keys.Alt);
+                Assert.Equal(2, grade.RowCount);
+            });
+        }
+
+        [Fact]
         public void F8_reopens_the_pre_sale_picked_in_the_search()
         {
             NaVenda((tela, atendente, produto, vendedor) =>
