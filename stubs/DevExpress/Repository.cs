@@ -267,7 +267,8 @@ namespace DevExpress.XtraEditors.Repository
         public event EventHandler DataSourceChanged;
         /// <summary>The rows of the data source, as the look-up lists them.</summary>
         public IList GetRows() => DevExpress.Data.ListSourceHelper.GetList(dataSource);
-        public object GetRowValue(object row, string member) => DevExpress.Data.ListSourceHelper.GetValue(row, member);
+        /// <summary>A row's field; a row without a member (a list of strings) is its own value.</summary>
+        public object GetRowValue(object row, string member) => string.IsNullOrEmpty(member) ? row : DevExpress.Data.ListSourceHelper.GetValue(row, member);
         public object GetRowByKeyValue(object key)
         {
             if (key == null || key is DBNull) return null;

@@ -160,7 +160,16 @@ namespace Tests.ApiFarmaciasApp
                 void Aplicar(string coluna, string referencia, decimal porcentagem)
                 {
                     grade.FocusedColumn = grade.Columns[coluna];
-                    Campo<LookUpEdit>(tela, "luePrecoReferencia").EditValue = referencia;
+                    // The reference is clicked in the drop-down's row that shows it.
+                    var referencias = Campo<LookUpEdit>(tela, "luePrecoReferencia");
+                    referencias.ShowPopup();
+                    try
+                    {
+                        var lista = (DataGridView)((ToolStripControlHost)((ToolStripDropDown)typeof(PopupBaseEdit).GetField("dropDown", Privado).GetValue(referencias)).Items[0]).Control;
+                        int linha = lista.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells[0].Value, referencia)).Index;
+                        typeof(DataGridView).GetMethod("OnCellClick", Privado).Invoke(lista, new object[] { new DataGridViewCellEventArgs(0, linha) });
+                    }
+                    finally { referencias.ClosePopup(); }
                     Campo<SpinEdit>(tela, "spinValor").EditValue = porcentagem;
                     Clicar(tela, "btnAplicar");
                 }
