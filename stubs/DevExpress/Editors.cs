@@ -137,7 +137,7 @@ namespace DevExpress.XtraEditors
     public class TextEdit : BaseEdit
     {
         protected readonly TextBox box;
-        bool syncing, fromText;
+        bool syncing, fromText, settingText;
         // The text last announced by TextChanged: showing the NullText of an empty value changes nothing.
         string announcedText = "";
         public TextEdit()
@@ -164,7 +164,9 @@ namespace DevExpress.XtraEditors
         }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTextEdit();
         public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)base.Properties;
-        public override string Text { get => box.Text; set { if (box.Text != value) { box.Text = value ?? ""; if (!box.Focused) UpdateDisplay(); } } }
+        public override string Text { get => box.Text; set { if (box.Text != value) { settingText = true; try { box.Text = value ?? ""; } finally { settingText = false; } if (!box.Focused) UpdateDisplay(); } } }
+        /// <summary>Puts the text in the box as the user's typing does.</summary>
+        internal void TypeText(string text) => box.Text = text;
         public int SelectionStart { get => box.SelectionStart; set => box.SelectionStart = value; }
         public override void SelectAll() => box.SelectAll();
         public override bool Focused => box.Focused || base.Focused;
@@ -233,6 +235,8 @@ namespace DevExpress.XtraEditors
             {
                 case MaskType.Numeric:
                     if (string.IsNullOrWhiteSpace(text)) return p.AllowNullInput != DefaultBoolean.False ? null : (object)0m;
+                    // Text set in code, or typed over a value given as text, stays text: the edit value keeps the type it was given.
+                    if (settingText || EditValue is string) return text;
                     if (decimal.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out var d)) return d;
                     return EditValue;
                 case MaskType.DateTime: case MaskType.DateTimeAdvancingCaret:
@@ -767,7 +771,13 @@ namespace DevExpress.XtraEditors
         public int SelectedIndex
         {
             get => chosen >= 0 && chosen < Properties.Items.Count && Equals(Properties.Items[chosen].Value, EditValue) ? chosen : Properties.Items.GetItemIndexByValue(EditValue);
-            set { chosen = value; EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null; UpdateDisplay(); }
+            set
+            {
+                int old = SelectedIndex; object oldValue = EditValue;
+                chosen = value; EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null; UpdateDisplay();
+                // Items of one value: another item is chosen while the value stays.
+                if (SelectedIndex != old && Equals(EditValue, oldValue)) RaiseSelectedIndexChanged();
+            }
         }
         void Rebuild()
         {
@@ -787,7 +797,8 @@ namespace DevExpress.XtraEditors
             try { int i = SelectedIndex; for (int k = 0; k < panel.Controls.Count; k++) ((RadioButton)panel.Controls[k]).Checked = k == i; }
             finally { syncing = false; }
         }
-        protected override void OnEditValueChanged() { base.OnEditValueChanged(); Properties.RaiseSelectedIndexChanged(this); SelectedIndexChanged?.Invoke(this, EventArgs.Empty); }
+        protected override void OnEditValueChanged() { base.OnEditValueChanged(); RaiseSelectedIndexChanged(); }
+        void RaiseSelectedIndexChanged() { Properties.RaiseSelectedIndexChanged(this); SelectedIndexChanged?.Invoke(this, EventArgs.Empty); }
     }
 
     public class PictureEdit : BaseEdit

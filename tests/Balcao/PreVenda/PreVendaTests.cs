@@ -132,7 +132,6 @@ namespace Tests.Balcao.PreVenda
                 {
                     // The item's product is on the entry: the lot, the prescriber and the patient are typed.
                     Assert.Equal("1", Telas.Campo<DevExpress.XtraEditors.TextEdit>(cadastro, "txtQuantidade").Text);
-                    Telas.Campo<DevExpress.XtraEditors.TextEdit>(cadastro, "txtCodProduto").EditValue = produto.ToString();
                     Telas.Campo<DevExpress.XtraEditors.LookUpEdit>(cadastro, "loeLote").EditValue = Telas.Campo<System.Collections.Generic.List<global::Balcao.WsSngpc.Lote>>(cadastro, "_lotes")[0];
                     Telas.Campo<DevExpress.XtraEditors.TextEdit>(cadastro, "txtQuantidade").Text = "2";
                     Telas.Acionar(cadastro, "btnAddItem_Click", null, EventArgs.Empty);
@@ -772,6 +771,27 @@ namespace Tests.Balcao.PreVenda
                 Assert.Equal("C", Convert.ToString(Escalar("SELECT Status FROM DETNEW..ProdLoja WHERE CodEmpresa = 1 AND CodProduto = @p0", produto)));
                 Assert.Equal("C", Convert.ToString(Escalar("SELECT MAX(ValorNovo) FROM Historico..AlteracoesProd WHERE CodProduto = @p0", produto)));
                 Assert.Empty(atendente.Mensagens);
+            });
+        }
+
+        [Fact]
+        public void Alt_F_lists_only_the_products_found_with_stock_and_again_all_of_them()
+        {
+            string nome = "XAROPE" + new Random().Next(100000, 999999);
+            long comEstoque = NovoProduto(nome + " COM");
+            NovoProduto(nome + " SEM");
+            Sql("INSERT INTO DETNEW..ProdEstoque (CodProduto, CodEmpresa, Lote, Quantidade) VALUES (@p0, 1, '0', 5)", comEstoque);
+            global::Balcao.Strutura.AtualizarListaPrecos();
+            NaTela((tela, atendente) =>
+            {
+                tela.txtPesquisaProduto.EditValue = nome;
+                var grade = tela._ucGridProdutos.dgvListaProduto;
+                Assert.Equal(2, grade.RowCount);
+                Tecla(tela, Keys.F | Keys.Alt);
+                Assert.Equal(1, grade.RowCount);
+                Assert.Equal(comEstoque, ((global::EvveTia.Classes.Produtos.ProdutoGeral)grade.GetRow(0)).BProduto.CodProduto);
+                Tecla(tela, Keys.F | Keys.Alt);
+                Assert.Equal(2, grade.RowCount);
             });
         }
 
