@@ -94,6 +94,32 @@ namespace Tests.Soldaren
             Assert.Equal(0.5f, Convert.ToSingle(db.ExecuteScalar("SELECT ValorLiquido FROM DETNEW..ContasAReceber C INNER JOIN DETNEW..ContasVinculadas V ON V.CodConta = C.NumeroLanc AND V.CodEmpresa = C.CodEmpresa WHERE V.CodProduto = " + codigo)));
         }
         [Fact]
+        public void Buscar_retorno_after_a_reply_was_read_asks_the_orders_distributor_again()
+        {
+            int pedido = BancoEvveTia.NovoCodigo();
+            var db = new DataBaseHelper();
+            db.ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM DETNEW..Distribuidores WHERE Codigo = 10) INSERT INTO DETNEW..Distribuidores (Codigo, Nome, Condicao, CodPessoa) VALUES (10, 'DIST 10', '01', 50)");
+            db.ExecuteNonQuery("DELETE FROM DETNEW..DistribuidoresLoja WHERE CodEmpresa = 1 AND Distribuidor = 10; INSERT INTO DETNEW..DistribuidoresLoja (CodEmpresa, Distribuidor, Codigo, codPrincipal, NumUltPed) VALUES (1, 10, '777', '777', 100)");
+            db.ExecuteNonQuery("DELETE FROM DETNEW..Pe_Distribuidores WHERE Distribuidor_ped = 10; INSERT INTO DETNEW..Pe_Distribuidores VALUES (10, 1, '127.0.0.1:5002', 'cliente', 'senha')");
+            // as the reply left the order: the billed item written again without a distributor, the cut one marked '1'
+            db.ExecuteNonQuery($"INSERT INTO DETNEW..PedidoRetornos (CodEmpresa, NumPedido, CodPessoa, CodProduto, CodProdDist, QuantFaturada, Preco, Faturado, QuantAtual) VALUES (1, {pedido}, 50, 3890, '3890', 5, 10, 2, 5)");
+            db.ExecuteNonQuery($"INSERT INTO DETNEW..PedidoRetornos (CodEmpresa, NumPedido, Distribuidora, CodPessoa, CodProduto, CodProdDist, QuantFaturada, Preco, Faturado, QuantAtual) VALUES (1, {pedido}, 10, 1, 3891, '1', 4, 10, 0, 3)");
+            Atendente atendente = null;
+            Ui.Run(() =>
+            {
+                var tela = new frmCriticaPedidos();
+                tela.Show();
+                using (atendente = new Atendente())
+                {
+                    Campo<ComboBox>(tela, "cmbPedidos").Text = pedido.ToString();
+                    Campo<DevComponents.DotNetBar.ButtonX>(tela, "btnBuscarRetorno").PerformClick();
+                }
+                tela.Dispose();
+            });
+            Assert.Contains("RETORNO OBTIDO COM SUCESSO!", atendente.Mensagens);
+        }
+
+        [Fact]
         public void The_critique_of_a_period_lists_the_invoice_against_its_order()
         {
             string chave = NotaDoPedido(6, out _);

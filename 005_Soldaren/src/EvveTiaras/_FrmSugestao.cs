@@ -39,7 +39,7 @@ namespace EvveTiaras
         /// </summary>
         public void BuscarRetorno(int numPedido)
         {
-            DataTable pedido = DAL.GetDataTable(Comando("SELECT CodEmpresa, Distribuidora FROM DETNEW..PedidoRetornos WHERE NumPedido = @Valor", numPedido));
+            DataTable pedido = DAL.GetDataTable(Comando("SELECT CodEmpresa, Distribuidora FROM DETNEW..PedidoRetornos WHERE NumPedido = @Valor AND Distribuidora IS NOT NULL", numPedido));
             if (pedido.Rows.Count == 0) throw new InvalidOperationException("Pedido " + numPedido + " não encontrado.");
             Dist_Comp.Geral.DiretAtual = Application.StartupPath;
             Directory.CreateDirectory(Path.Combine(Dist_Comp.Geral.DiretAtual, "Upload"));
