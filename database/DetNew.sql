@@ -945,6 +945,9 @@ CREATE TABLE CentroCusto (
     CmpRecLiq int NULL
 )
 GO
+-- A credit centre's payment method is the CAIXA..FormaPagto of its code: DINHEIRO (1) has its centre.
+INSERT INTO CentroCusto (CodCusto, Descricao, Tipo, Agrupador, CmpRecLiq) VALUES (1, 'DINHEIRO', 1, 0, 0)
+GO
 CREATE TABLE DadosBancarios (
     CodConta int NOT NULL PRIMARY KEY,
     CodEmpresa int NULL,

@@ -63,6 +63,24 @@ namespace Tests.Soldaren
         }
 
         [Fact]
+        public void On_the_shipped_rows_cash_is_the_payment_method_of_its_cost_centre_and_a_new_centre_takes_a_free_code()
+        {
+            Ui.Run(() =>
+            {
+                var tela = new frmCadCentroCusto();
+                tela.Show();
+                int proposto = int.Parse(Campo<Control>(tela, "txtCodGrupo").Text);
+                Assert.DoesNotContain(FormaPagto.Lista(), f => f.Codigo == proposto);
+                Campo<Control>(tela, "txtPesquisaDados").Text = "DINHEIRO";
+                var grade = Campo<GridEX>(tela, "gridGrupo");
+                tela.GetType().GetMethod("gridGrupo_RowDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(tela, new object[] { grade, new RowActionEventArgs(grade.GetRows().Single(r => ((CentroCusto)r.DataRow).CodCusto == 1)) });
+                Assert.True(Campo<CheckBox>(tela, "chkFormaPagto").Checked);
+                tela.Dispose();
+            });
+        }
+
+        [Fact]
         public void The_task_search_lists_the_scheduled_tasks_and_returns_the_one_double_clicked()
         {
             int id = BancoEvveTia.NovoCodigo();
