@@ -1,6 +1,7 @@
 // Stand-in for xsp4, the ASP.NET web server of Mono: Debian's mono-xsp4 does not start on this
-// Mono (its TLS classes are gone from Mono.Security). Same options: --root, --address, --port.
-// It hosts the site in its own ASP.NET domain and serves it over HTTP through HttpListener.
+// Mono (its TLS classes are gone from Mono.Security). Same options: --root, --address, --port and
+// --applications (virtual:real directory pairs, comma-separated, real directories under --root).
+// It hosts each site in its own ASP.NET domain and serves them over HTTP through HttpListener.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -16,30 +17,37 @@ namespace Xsp
     {
         public static void Main(string[] args)
         {
-            string root = ".", address = "127.0.0.1", port = "8080";
+            string root = ".", address = "127.0.0.1", port = "8080", applications = "/:.";
             for (int i = 0; i + 1 < args.Length; i++)
             {
                 if (args[i] == "--root") root = args[++i];
                 else if (args[i] == "--address") address = args[++i];
                 else if (args[i] == "--port") port = args[++i];
+                else if (args[i] == "--applications") applications = args[++i];
             }
-            root = Path.GetFullPath(root);
-            // ASP.NET loads the host class in the site's domain, which reads the site's bin/.
+            // Each request goes to the application with the longest virtual directory that holds it.
+            var sites = new List<Tuple<string, string, Host>>();
             string self = typeof(Program).Assembly.Location;
-            Directory.CreateDirectory(Path.Combine(root, "bin"));
-            File.Copy(self, Path.Combine(root, "bin", Path.GetFileName(self)), true);
-            Host host = (Host)ApplicationHost.CreateApplicationHost(typeof(Host), "/", root);
+            foreach (string[] app in applications.Split(',').Select(a => a.Split(new[] { ':' }, 2)).OrderByDescending(a => a[0].Length))
+            {
+                string dir = Path.GetFullPath(Path.Combine(root, app[1]));
+                // ASP.NET loads the host class in the site's domain, which reads the site's bin/.
+                Directory.CreateDirectory(Path.Combine(dir, "bin"));
+                File.Copy(self, Path.Combine(dir, "bin", Path.GetFileName(self)), true);
+                sites.Add(Tuple.Create(app[0].TrimEnd('/'), dir, (Host)ApplicationHost.CreateApplicationHost(typeof(Host), app[0], dir)));
+            }
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add("http://" + address + ":" + port + "/");
             listener.Start();
-            Console.WriteLine("Listening on http://" + address + ":" + port + "/ (root " + root + ")");
+            Console.WriteLine("Listening on http://" + address + ":" + port + "/ (" + applications + " under " + Path.GetFullPath(root) + ")");
             while (true)
             {
                 HttpListenerContext context = listener.GetContext();
                 ThreadPool.QueueUserWorkItem(_ =>
                 {
                     Exchange exchange = new Exchange(context);
-                    try { host.Process(exchange, root); exchange.Done.WaitOne(); }
+                    var site = sites.First(s => s.Item1 == "" || (exchange.Path + "/").StartsWith(s.Item1 + "/", StringComparison.OrdinalIgnoreCase));
+                    try { site.Item3.Process(exchange, site.Item2, site.Item1); exchange.Done.WaitOne(); }
                     catch (Exception e) { Console.WriteLine(e); context.Response.StatusCode = 500; }
                     exchange.Finish();
                 });
@@ -103,9 +111,9 @@ namespace Xsp
     /// <summary>Lives in the site's domain and hands each request to ASP.NET.</summary>
     public class Host : MarshalByRefObject
     {
-        public void Process(Exchange exchange, string root)
+        public void Process(Exchange exchange, string root, string appPath)
         {
-            HttpRuntime.ProcessRequest(new Worker(exchange, root));
+            HttpRuntime.ProcessRequest(new Worker(exchange, root, appPath));
         }
 
         public override object InitializeLifetimeService() { return null; }
@@ -114,14 +122,15 @@ namespace Xsp
     public class Worker : HttpWorkerRequest
     {
         private readonly Exchange exchange;
-        private readonly string root;
+        private readonly string root, appPath;
         private readonly byte[] body;
         private readonly Dictionary<string, string> headers;
 
-        public Worker(Exchange exchange, string root)
+        public Worker(Exchange exchange, string root, string appPath)
         {
             this.exchange = exchange;
             this.root = root;
+            this.appPath = appPath;
             body = exchange.Body;
             headers = exchange.Headers.ToDictionary(h => h[0], h => h[1], StringComparer.OrdinalIgnoreCase);
         }
@@ -136,12 +145,22 @@ namespace Xsp
         public override string GetLocalAddress() { return "127.0.0.1"; }
         public override int GetLocalPort() { return exchange.LocalPort; }
         public override string GetServerName() { return "127.0.0.1"; }
-        public override string GetAppPath() { return "/"; }
+        public override string GetAppPath() { return appPath == "" ? "/" : appPath; }
         public override string GetAppPathTranslated() { return root + System.IO.Path.DirectorySeparatorChar; }
         public override string GetFilePath() { return exchange.Path; }
         public override string GetFilePathTranslated() { return MapPath(exchange.Path); }
         public override string GetPathInfo() { return ""; }
-        public override string MapPath(string virtualPath) { return System.IO.Path.Combine(root, virtualPath.TrimStart('/').Replace('/', System.IO.Path.DirectorySeparatorChar)); }
+        // A name is found without regard to case, as on the Windows host (the program writes /SNGPC/ws/ for Ws/).
+        public override string MapPath(string virtualPath)
+        {
+            string path = root;
+            foreach (string part in virtualPath.Substring(virtualPath.StartsWith(appPath, StringComparison.OrdinalIgnoreCase) ? appPath.Length : 0).Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string exact = System.IO.Path.Combine(path, part);
+                path = File.Exists(exact) || Directory.Exists(exact) || !Directory.Exists(path) ? exact : Directory.EnumerateFileSystemEntries(path).FirstOrDefault(e => System.IO.Path.GetFileName(e).Equals(part, StringComparison.OrdinalIgnoreCase)) ?? exact;
+            }
+            return path;
+        }
 
         public override string GetKnownRequestHeader(int index)
         {

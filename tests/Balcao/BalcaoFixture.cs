@@ -7,8 +7,9 @@ using System.Threading;
 namespace Tests.Balcao
 {
     /// <summary>
-    /// What the counter program's start reaches: the licence service (8097), the PBM server's
-    /// stand-in (8092) and the WebSNGPC site (8090), at the addresses of Soldaren.ini and App.config.
+    /// What the counter's and the administration's starts reach: the licence service (8097), the PBM
+    /// server's stand-in (8092, also at /wspbm with the site at /SNGPC, as XmlMultiConexoes.xml names
+    /// them) and the WebSNGPC site (8090), at the addresses of Soldaren.ini and App.config.
     /// </summary>
     public class BalcaoFixture : IDisposable
     {
@@ -17,14 +18,14 @@ namespace Tests.Balcao
 
         public BalcaoFixture()
         {
-            wspbm = Servir(Path.Combine("stubs", "Wspbm"), 8092);
-            site = Servir("014_WebSNGPC", 8090);
+            wspbm = Servir("--applications /:stubs/Wspbm,/wspbm:stubs/Wspbm,/SNGPC:014_WebSNGPC", 8092);
+            site = Servir("--root 014_WebSNGPC", 8090);
         }
 
-        private static Process Servir(string raiz, int porta)
+        private static Process Servir(string opcoes, int porta)
         {
             string xsp = Path.Combine(StandIn.Raiz, "stubs", "Xsp", "bin", "Debug", "Xsp.exe");
-            Process processo = Process.Start(new ProcessStartInfo("mono", $"\"{xsp}\" --root \"{raiz}\" --address 127.0.0.1 --port {porta}")
+            Process processo = Process.Start(new ProcessStartInfo("mono", $"\"{xsp}\" {opcoes} --address 127.0.0.1 --port {porta}")
             { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = StandIn.Raiz });
             processo.OutputDataReceived += (s, e) => { };
             processo.BeginOutputReadLine();
@@ -33,7 +34,7 @@ namespace Tests.Balcao
                 try { using (new TcpClient("127.0.0.1", porta)) return processo; }
                 catch (SocketException) { Thread.Sleep(100); }
             }
-            throw new InvalidOperationException(raiz + " não respondeu na porta " + porta);
+            throw new InvalidOperationException(opcoes + " não respondeu na porta " + porta);
         }
 
         public void Dispose()

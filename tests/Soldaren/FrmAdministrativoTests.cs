@@ -75,6 +75,49 @@ namespace Tests.Soldaren
         }
 
         [Fact]
+        public void With_the_shipped_connection_list_the_PBM_server_and_WsSNGPC_it_names_answer()
+        {
+            File.Copy(Path.Combine(StandIn.Raiz, "005_Soldaren", "XmlMultiConexoes.xml"), "XmlMultiConexoes.xml", true);
+            Ui.Run(() =>
+            {
+                FrmAdministrativo adm = Abrir();
+                try
+                {
+                    Assert.Contains("Data Source=127.0.0.1,1433", Controle.Ws.ConnectionString());
+                    // 002's client of WsSNGPC.asmx, at the address the counter opened from here is given
+                    Assert.NotEmpty(new global::Balcao.WsSngpc.WsSNGPC { Url = Controle.WsSn.Url }.BuscaEnumGeral("1").Rows);
+                }
+                finally
+                {
+                    adm.Dispose();
+                    DAL.StringConnection = DataBaseHelper.UrlBanco = _conexao;
+                }
+            });
+        }
+
+        [Fact]
+        public void Started_in_its_folder_as_the_README_starts_it_the_window_saves_its_skin_on_closing()
+        {
+            Environment.CurrentDirectory = Path.Combine(StandIn.Raiz, "005_Soldaren", "bin", "Debug");
+            if (File.Exists("C:/Soldaren/ConfigTerminal.json")) File.Delete("C:/Soldaren/ConfigTerminal.json");
+            Ui.Run(() =>
+            {
+                var adm = new FrmAdministrativo();
+                try
+                {
+                    adm.Show();
+                    adm.Close();
+                }
+                finally
+                {
+                    DAL.StringConnection = DataBaseHelper.UrlBanco = _conexao;
+                }
+            });
+            var salvo = Newtonsoft.Json.JsonConvert.DeserializeObject<global::DalviZa.ArquivoConfiguracao>(File.ReadAllText("C:/Soldaren/ConfigTerminal.json"));
+            Assert.Equal(DevExpress.LookAndFeel.UserLookAndFeel.Default.ActiveLookAndFeel.ActiveSkinName, salvo.Tema);
+        }
+
+        [Fact]
         public void Behind_the_licence_a_wrong_password_is_refused_and_the_departments_user_opens_one_screen_and_not_another()
         {
             Gravar("DELETE FROM DETNEW..ConfigPermissao WHERE Tela = 'ADMINISTRATIVO' AND Funcao = 'ENTRAR'; INSERT INTO DETNEW..ConfigPermissao (Tela, Funcao, Nivel) VALUES ('ADMINISTRATIVO', 'ENTRAR', 'A,G')");
