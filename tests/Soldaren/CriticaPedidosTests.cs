@@ -101,9 +101,9 @@ namespace Tests.Soldaren
             db.ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM DETNEW..Distribuidores WHERE Codigo = 10) INSERT INTO DETNEW..Distribuidores (Codigo, Nome, Condicao, CodPessoa) VALUES (10, 'DIST 10', '01', 50)");
             db.ExecuteNonQuery("DELETE FROM DETNEW..DistribuidoresLoja WHERE CodEmpresa = 1 AND Distribuidor = 10; INSERT INTO DETNEW..DistribuidoresLoja (CodEmpresa, Distribuidor, Codigo, codPrincipal, NumUltPed) VALUES (1, 10, '777', '777', 100)");
             db.ExecuteNonQuery("DELETE FROM DETNEW..Pe_Distribuidores WHERE Distribuidor_ped = 10; INSERT INTO DETNEW..Pe_Distribuidores VALUES (10, 1, '127.0.0.1:5002', 'cliente', 'senha')");
-            // as the reply left the order: the billed item written again without a distributor, the cut one marked '1'
-            db.ExecuteNonQuery($"INSERT INTO DETNEW..PedidoRetornos (CodEmpresa, NumPedido, CodPessoa, CodProduto, CodProdDist, QuantFaturada, Preco, Faturado, QuantAtual) VALUES (1, {pedido}, 50, 3890, '3890', 5, 10, 2, 5)");
-            db.ExecuteNonQuery($"INSERT INTO DETNEW..PedidoRetornos (CodEmpresa, NumPedido, Distribuidora, CodPessoa, CodProduto, CodProdDist, QuantFaturada, Preco, Faturado, QuantAtual) VALUES (1, {pedido}, 10, 1, 3891, '1', 4, 10, 0, 3)");
+            // as the reply left the order (each row with its send date, as the program writes it): the billed item written again without a distributor, the cut one marked '1'
+            db.ExecuteNonQuery($"INSERT INTO DETNEW..PedidoRetornos (CodEmpresa, NumPedido, CodPessoa, CodProduto, CodProdDist, QuantFaturada, Preco, Faturado, QuantAtual, DataEnvio) VALUES (1, {pedido}, 50, 3890, '3890', 5, 10, 2, 5, '{DateTime.Today:yyyy-MM-dd}')");
+            db.ExecuteNonQuery($"INSERT INTO DETNEW..PedidoRetornos (CodEmpresa, NumPedido, Distribuidora, CodPessoa, CodProduto, CodProdDist, QuantFaturada, Preco, Faturado, QuantAtual, DataEnvio) VALUES (1, {pedido}, 10, 1, 3891, '1', 4, 10, 0, 3, '{DateTime.Today:yyyy-MM-dd}')");
             Atendente atendente = null;
             Ui.Run(() =>
             {

@@ -478,7 +478,7 @@ namespace Tests.Balcao.Lojas
                 lista.TolEstLoja2_Click(null, EventArgs.Empty);
                 PedirTransferencia(lista, "gdEst2", 3, "1");
 
-                var pedidos = DAL.GetDataTable(CommandSql.Select("SELECT CodProduto, CodOrigem, CodDestino, Quantidade FROM DETNEW..Transferencia WHERE CodProduto IN (" + cod + ", " + semelhante + ") ORDER BY CodProduto")).Rows.Cast<DataRow>();
+                var pedidos = DAL.GetDataTable(CommandSql.Select("SELECT CodProduto, CodOrigem, CodDestino, Quantidade FROM DETNEW..Transferencia WHERE CodProduto IN (" + cod + ", " + semelhante + ") ORDER BY CodOrigem")).Rows.Cast<DataRow>();
                 Assert.Equal(new[] { new[] { cod, 2, Loja, 3 }, new[] { semelhante, 3, Loja, 1 } }, pedidos.Select(p => p.ItemArray.Select(Convert.ToInt64).ToArray()));
             }
             finally { lista.Close(); }
