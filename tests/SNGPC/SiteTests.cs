@@ -213,6 +213,14 @@ namespace Tests.SNGPC
         }
 
         [Fact]
+        public void MovimentoMensalDaLoja1TrazNoCabecalhoOEnderecoEACidadeDaLoja()
+        {
+            Entrar(1);
+            string dia = DateTime.Today.ToString("dd/MM/yyyy");
+            Assert.Contains("RUA DA CONSOLACAO CONSOLACAO SAO PAULO - SP", Relatorio("TelasRel/WebRelMovMensal.aspx", M + "txtDataI", dia, M + "txtDataF", dia, M + "RadioButtonList1", "0"));
+        }
+
+        [Fact]
         public void BalancoTrimestralPartedoInventarioESomaAsEntradasDoPeriodo()
         {
             SngpcFixture.Limpar(69);
@@ -338,6 +346,26 @@ namespace Tests.SNGPC
             Assert.Equal(prescritor, Convert.ToInt32(SngpcFixture.Sql("SELECT Prescritor_Rec FROM SNGPC..Receitas WHERE Loja_Rec = 63")));
             Assert.Equal(9063, Convert.ToInt32(SngpcFixture.Sql("SELECT Comprador_Rec FROM SNGPC..Receitas WHERE Loja_Rec = 63")));
             Assert.Equal(3, Convert.ToInt32(SngpcFixture.Sql("SELECT Quantidade_Est FROM SNGPC..Prod_Estoque WHERE Loja_Est = 63 AND Lote_Est = 'R1'")));
+        }
+
+        [Fact]
+        public void PrescritorCadastradoNoSiteGuardaAUfEscolhidaNaListaDosEstados()
+        {
+            SngpcFixture.Sql("DELETE FROM SNGPC..Prescritores WHERE Registro_Presc = '71071'");
+            Entrar(71);
+            const string pagina = "Telas/WebCadPresc.aspx";
+            Clicar(pagina, Pedir(pagina), "TolGravar", M + "txtNome", "DR BAHIA", M + "txtNumReg", "71071", M + "CmbUf", "BA");
+            Assert.Equal("BA", SngpcFixture.Sql("SELECT Uf_Presc FROM SNGPC..Prescritores WHERE Registro_Presc = '71071'"));
+        }
+
+        [Fact]
+        public void PesquisaDoCidNaReceitaListaOsCodigosDoCid10()
+        {
+            Entrar(72);
+            const string pagina = "Telas/WeReceitas.aspx";
+            Clicar(pagina, Postar(pagina, Pedir(pagina), M + "Button2", "Button2"), "ImageButton4");
+            Resposta consulta = Postar("Consultas.aspx", Pedir("Consultas.aspx"), "__EVENTTARGET", "TextBox1", "TextBox1", "INFLUENZA", "cmbTipo", "LIKE");
+            Assert.Contains("J11", consulta.Texto);
         }
 
         [Fact]

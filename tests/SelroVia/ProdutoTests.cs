@@ -46,7 +46,6 @@ namespace Tests.SelroVia
                 // A new product takes the second pricing rule.
                 "IF NOT EXISTS (SELECT 1 FROM DETNEW..ProdPrecificacao WHERE CodPrecificacao = 9001) INSERT INTO DETNEW..ProdPrecificacao (CodPrecificacao, DescricaoPrecificacao) VALUES (9001, 'PADRAO')",
                 "IF NOT EXISTS (SELECT 1 FROM DETNEW..ProdPrecificacao WHERE CodPrecificacao = 9002) INSERT INTO DETNEW..ProdPrecificacao (CodPrecificacao, DescricaoPrecificacao) VALUES (9002, 'PADRAO 2')",
-                "IF NOT EXISTS (SELECT 1 FROM DETNEW..ProdCstIcms) INSERT INTO DETNEW..ProdCstIcms (Cst, Descricao) VALUES ('00', 'TRIBUTADA')",
                 "IF NOT EXISTS (SELECT 1 FROM DETNEW..ProdCstPis) INSERT INTO DETNEW..ProdCstPis (Cst, Descricao) VALUES ('01', 'TRIBUTAVEL')",
             })
                 DAL.ExecuteNonQuery(CommandSql.Select(sql));
@@ -172,7 +171,6 @@ namespace Tests.SelroVia
         public void The_tax_data_of_a_new_product_comes_from_imendes_by_its_barcode()
         {
             string barra = "793" + BancoEvveTia.NovoCodigo();
-            ChamadasComunsTests.SqlCommandComParametros("IF NOT EXISTS (SELECT 1 FROM DETNEW..ProdNCM WHERE CodNCM = @Ncm) INSERT INTO DETNEW..ProdNCM (CodNCM, Descricao) VALUES (@Ncm, 'MEDICAMENTOS')", "@Ncm", "30049099");
             using (var imendes = new StandIn("IMendes", 8098))
             using (var tela = new frmProduto("TESTE"))
             using (var atendente = new Atendente("btnSim"))

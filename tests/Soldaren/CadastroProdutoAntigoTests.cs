@@ -33,7 +33,6 @@ namespace Tests.Soldaren
         {
             int codigo = BancoEvveTia.NovoCodigo();
             var db = new DataBaseHelper();
-            db.ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM DETNEW..ProdCstIcms WHERE Cst = '00') INSERT INTO DETNEW..ProdCstIcms (Cst, Descricao) VALUES ('00', 'TRIBUTADA INTEGRALMENTE')");
             foreach (string tabela in new[] { "ProdTipo (CodTipoProduto", "ProdGrupo (CodGrupo", "ProdLinha (CodLinha", "ProdPrincipioAtivo (CodPrincipioAtivo", "ProdGrupoPreco (CodGrupoPreco" })
                 db.ExecuteNonQuery($"INSERT INTO DETNEW..{tabela}, Descricao) VALUES ({codigo}, 'CADASTRO {codigo}')");
             db.ExecuteNonQuery($"INSERT INTO DETNEW..ProdFabricante (CodFabricante, NomeFantasia) VALUES ({codigo}, 'FABRICANTE {codigo}')");
@@ -135,7 +134,6 @@ namespace Tests.Soldaren
         public void The_entry_note_correlation_opens_the_register_from_Soldaren_exe_and_links_the_item_to_the_product_saved_there(bool selroVia)
         {
             ProdutoCadastrado();
-            new DataBaseHelper().ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM DETNEW..ProdCstIcms WHERE Cst = '60') INSERT INTO DETNEW..ProdCstIcms (Cst, Descricao) VALUES ('60', 'COBRADO ANTERIORMENTE POR ST')");
             var mensagens = new List<string>();
             string pasta = Environment.CurrentDirectory, ean = null;
             NotasBanco banco = null;
@@ -178,7 +176,8 @@ namespace Tests.Soldaren
             });
             Assert.True(mensagens.Any(m => m.Contains("Cadastro Gravado com Sucesso")), string.Join(" | ", mensagens));
             long codigo = NfEntradaItens.GetItensNfe(nota.NumLanc, nota.CodEmpresa).Single().CodProduto;
-            Assert.Equal("DIPIRONA 500MG CX", Produto.Buscar(codigo).DescricaoProduto);
+            Produto produto = Produto.Buscar(codigo);
+            Assert.Equal(("DIPIRONA 500MG CX", "30049099"), (produto.DescricaoProduto, produto.CodNCM));
             ProdCorrelCodBarra ligacao = Assert.Single(ProdCorrelCodBarra.BuscaRelacoesCodProduto(codigo));
             Assert.Equal(ean, ligacao.CodBarra);
             Assert.Equal(banco.CodFornecedor, ligacao.CodPessoa);

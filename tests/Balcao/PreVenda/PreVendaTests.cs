@@ -516,10 +516,10 @@ namespace Tests.Balcao.PreVenda
         }
 
         [Fact]
-        public void A_customer_whose_state_has_no_city_on_file_is_not_saved()
+        public void A_customer_whose_city_is_left_unchosen_is_not_saved()
         {
             string nome = "SEM CIDADE " + new Random().Next(1000000, int.MaxValue);
-            Assert.Contains(NoCadastro(nome, "AC", null), m => m.Contains("Selecione uma cidade"));
+            Assert.Contains(NoCadastro(nome, "AC", 0), m => m.Contains("Selecione uma cidade"));
             Assert.Equal(0, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM DETNEW..Pessoa WHERE Nome = @p0", nome)));
         }
 
