@@ -33,9 +33,7 @@ namespace Tests.Balcao
             using (var lista = new global::Balcao.frmListaPrecos())
             using (var previa = new Timer { Interval = 50 })
             {
-                lista.Show();
-                for (int i = 0; i < 600 && !Campo<bool>(lista, "AtualizacaoConcluida"); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
-                lista.txtCriteriosPesquisa.Text = "ORCADO " + produto;
+                Pesquisar(lista, "ORCADO " + produto);
                 Campo<DevComponents.DotNetBar.ButtonX>(lista, "btnOrcamentoIncluir").PerformClick();
                 previa.Tick += (s, e) =>
                 {
@@ -320,9 +318,7 @@ namespace Tests.Balcao
                 using (var atendente = new Atendente("btnOk").Quando<global::Balcao.FrmMovProduto>(mov => { aberto = Campo<long>(mov, "CodProdCons"); mov.Close(); }))
                 using (var lista = new global::Balcao.frmListaPrecos())
                 {
-                    lista.Show();
-                    for (int i = 0; i < 600 && !Campo<bool>(lista, "AtualizacaoConcluida"); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
-                    lista.txtCriteriosPesquisa.Text = "MOVIDO " + produto;
+                    Pesquisar(lista, "MOVIDO " + produto);
                     Metodo(lista, "buttonEdit2_Click", null, EventArgs.Empty);
                     Assert.Equal("", string.Join("|", atendente.Mensagens));
                 }
@@ -342,9 +338,7 @@ namespace Tests.Balcao
                 {
                     principal.Show();
                     var lista = new global::Balcao.frmListaPrecos { MdiParent = principal };
-                    lista.Show();
-                    for (int i = 0; i < 600 && !Campo<bool>(lista, "AtualizacaoConcluida"); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
-                    lista.txtCriteriosPesquisa.Text = "ORCIMS " + produto;
+                    Pesquisar(lista, "ORCIMS " + produto);
                     Campo<DevComponents.DotNetBar.ButtonX>(lista, "btnOrcamentoIncluir").PerformClick();
                     Metodo(lista, "btnLancPresc_Click", null, EventArgs.Empty);
                     var ims = (global::Balcao.frmIMSLanc)Geral.TelasAbertas["Balcao.frmIMSLanc"];
@@ -368,9 +362,7 @@ namespace Tests.Balcao
                 using (var atendente = new Atendente("btnSim"))
                 using (var lista = new global::Balcao.frmListaPrecos())
                 {
-                    lista.Show();
-                    for (int i = 0; i < 600 && !Campo<bool>(lista, "AtualizacaoConcluida"); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
-                    lista.txtCriteriosPesquisa.Text = "SOLBLOQ " + produto;
+                    Pesquisar(lista, "SOLBLOQ " + produto);
                     Assert.Equal(produto, ((global::EvveTia.Classes.Produtos.ProdutoGeral)Campo<Janus.Windows.GridEX.GridEX>(lista, "gridListaPrecos").CurrentRow.DataRow).BProduto.CodProduto);
                     Metodo(lista, "solicitarCompraToolStripMenuItem_Click", null, EventArgs.Empty);
                     Campo<Control>(lista, "txtQuantSol").Text = "4";
@@ -393,9 +385,7 @@ namespace Tests.Balcao
                 using (var atendente = new Atendente("btnSim"))
                 using (var lista = new global::Balcao.frmListaPrecos())
                 {
-                    lista.Show();
-                    for (int i = 0; i < 600 && !Campo<bool>(lista, "AtualizacaoConcluida"); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
-                    lista.txtCriteriosPesquisa.Text = "SOLTRANSF " + produto;
+                    Pesquisar(lista, "SOLTRANSF " + produto);
                     Metodo(lista, "estoqueLojasToolStripMenuItem_Click", null, EventArgs.Empty);
                     var estoques = Campo<Janus.Windows.GridEX.GridEX>(lista, "gdEstLoja");
                     estoques.Row = estoques.GetRows().Single(r => ((global::EvveTia.Classes.Produtos.ProdEstoque)r.DataRow).CodEmpresa == 2).RowIndex;
@@ -470,6 +460,14 @@ namespace Tests.Balcao
             Sql("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodBarra, MedControlado, Status) VALUES (@p0, @p1, @p2, 'N', 'A')", codigo, descricao + " " + codigo, "789" + codigo);
             Sql("INSERT INTO DETNEW..ProdPreco (CodEmpresa, CodProduto, PrecoMaximo, PrecoVenda) VALUES (1, @p0, @p1, @p2)", codigo, maximo, venda);
             return codigo;
+        }
+
+        /// <summary>Shows the old price list, waits for its product list and types the search.</summary>
+        private static void Pesquisar(global::Balcao.frmListaPrecos lista, string criterio)
+        {
+            lista.Show();
+            for (int i = 0; i < 600 && !Campo<bool>(lista, "AtualizacaoConcluida"); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+            lista.txtCriteriosPesquisa.Text = criterio;
         }
 
         private static T Campo<T>(object dono, string nome) =>

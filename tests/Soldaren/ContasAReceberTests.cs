@@ -25,9 +25,7 @@ namespace Tests.Soldaren
         {
             int codigo = BancoEvveTia.NovoCodigo();
             string documento = "DOC" + codigo;
-            var db = new DataBaseHelper();
-            db.ExecuteNonQuery("INSERT INTO DETNEW..Cidades (CodMunicipio, Nome, UF) VALUES (" + codigo + ", 'CIDADE', 'GO')");
-            db.ExecuteNonQuery("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, Cpf, CodCidade) VALUES (" + codigo + ", 'CLIENTE " + codigo + "', '12345678901', " + codigo + ")");
+            NovoCliente(codigo);
             var mensagens = new List<string>();
             Ui.Run(() =>
             {
@@ -35,25 +33,11 @@ namespace Tests.Soldaren
                 tela.Show();
                 using (Responder(mensagens))
                 {
-                    Campo<ComboBox>(tela, "cmbTipoConta").SelectedIndex = 1; // BOLETO
-                    Campo<global::Controles.TextFieldSql>(tela, "txtCodCliente").SelectedValue = codigo;
-                    Campo<TextBox>(tela, "txtValTot").Text = "150";
-                    Campo<TextBox>(tela, "txtDesconto").Text = "0";
-                    Campo<TextBox>(tela, "txtValor").Text = "150";
-                    Campo<TextBox>(tela, "txtParcela").Text = "1";
-                    Campo<TextBox>(tela, "txtNumeroDoc").Text = documento;
-                    Campo<ToolStripButton>(tela, "tolGravar").PerformClick();
+                    Lancar(tela, codigo, "150", documento);
                     // a second new entry, after the first is picked in the list and Novo pressed
                     Campo<GridEX>(tela, "gridContasAReceber").MoveLast();
                     Campo<ToolStripButton>(tela, "tolNovo").PerformClick();
-                    Campo<ComboBox>(tela, "cmbTipoConta").SelectedIndex = 1;
-                    Campo<global::Controles.TextFieldSql>(tela, "txtCodCliente").SelectedValue = codigo;
-                    Campo<TextBox>(tela, "txtValTot").Text = "20";
-                    Campo<TextBox>(tela, "txtDesconto").Text = "0";
-                    Campo<TextBox>(tela, "txtValor").Text = "20";
-                    Campo<TextBox>(tela, "txtParcela").Text = "1";
-                    Campo<TextBox>(tela, "txtNumeroDoc").Text = documento + "B";
-                    Campo<ToolStripButton>(tela, "tolGravar").PerformClick();
+                    Lancar(tela, codigo, "20", documento + "B");
                     Assert.Equal(new[] { documento, documento + "B" }, Campo<GridEX>(tela, "gridContasAReceber").GetRows().Select(r => ((ContasAReceber)r.DataRow).ChaveNFE).Where(c => c?.StartsWith(documento) == true));
 
                     Campo<GridEX>(tela, "gridContasAReceber").GetRows().Single(r => ((ContasAReceber)r.DataRow).ChaveNFE == documento).IsChecked = true;
@@ -82,9 +66,7 @@ namespace Tests.Soldaren
         {
             int codigo = BancoEvveTia.NovoCodigo();
             string documento = "DEL" + codigo;
-            var db = new DataBaseHelper();
-            db.ExecuteNonQuery("INSERT INTO DETNEW..Cidades (CodMunicipio, Nome, UF) VALUES (" + codigo + ", 'CIDADE', 'GO')");
-            db.ExecuteNonQuery("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, Cpf, CodCidade) VALUES (" + codigo + ", 'CLIENTE " + codigo + "', '12345678901', " + codigo + ")");
+            NovoCliente(codigo);
             var mensagens = new List<string>();
             Ui.Run(() =>
             {
@@ -94,14 +76,7 @@ namespace Tests.Soldaren
                 {
                     foreach (string doc in new[] { documento + "A", documento })
                     {
-                        Campo<ComboBox>(tela, "cmbTipoConta").SelectedIndex = 1; // BOLETO
-                        Campo<global::Controles.TextFieldSql>(tela, "txtCodCliente").SelectedValue = codigo;
-                        Campo<TextBox>(tela, "txtValTot").Text = "30";
-                        Campo<TextBox>(tela, "txtDesconto").Text = "0";
-                        Campo<TextBox>(tela, "txtValor").Text = "30";
-                        Campo<TextBox>(tela, "txtParcela").Text = "1";
-                        Campo<TextBox>(tela, "txtNumeroDoc").Text = doc;
-                        Campo<ToolStripButton>(tela, "tolGravar").PerformClick();
+                        Lancar(tela, codigo, "30", doc);
                         Campo<ToolStripButton>(tela, "tolNovo").PerformClick();
                     }
                     var grade = Campo<GridEX>(tela, "gridContasAReceber");
@@ -115,6 +90,27 @@ namespace Tests.Soldaren
                 tela.Dispose();
             });
             Assert.DoesNotContain(ContasAReceber.Buscar(DateTime.Today, DateTime.Today, null), c => c.ChaveNFE == documento);
+        }
+
+        /// <summary>A customer under the code given, with a city of its own.</summary>
+        private static void NovoCliente(int codigo)
+        {
+            var db = new DataBaseHelper();
+            db.ExecuteNonQuery("INSERT INTO DETNEW..Cidades (CodMunicipio, Nome, UF) VALUES (" + codigo + ", 'CIDADE', 'GO')");
+            db.ExecuteNonQuery("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, Cpf, CodCidade) VALUES (" + codigo + ", 'CLIENTE " + codigo + "', '12345678901', " + codigo + ")");
+        }
+
+        /// <summary>Types a one-instalment BOLETO receivable of the customer and presses Gravar.</summary>
+        private static void Lancar(frmContasAReceber tela, int cliente, string valor, string documento)
+        {
+            Campo<ComboBox>(tela, "cmbTipoConta").SelectedIndex = 1; // BOLETO
+            Campo<global::Controles.TextFieldSql>(tela, "txtCodCliente").SelectedValue = cliente;
+            Campo<TextBox>(tela, "txtValTot").Text = valor;
+            Campo<TextBox>(tela, "txtDesconto").Text = "0";
+            Campo<TextBox>(tela, "txtValor").Text = valor;
+            Campo<TextBox>(tela, "txtParcela").Text = "1";
+            Campo<TextBox>(tela, "txtNumeroDoc").Text = documento;
+            Campo<ToolStripButton>(tela, "tolGravar").PerformClick();
         }
     }
 }
