@@ -308,6 +308,47 @@ namespace Tests.Soldaren
         }
 
         [Fact]
+        public void An_order_issued_from_the_ribbon_opens_in_the_saved_orders_with_its_item_at_cost_and_is_sent_to_its_distributor()
+        {
+            int codigo = BancoEvveTia.NovoCodigo();
+            Gravar($"INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES ({codigo}, 'DIST {codigo}')");
+            Gravar($"INSERT INTO DETNEW..Distribuidores (Codigo, Nome, CodPessoa) VALUES ({codigo}, 'DIST {codigo}', {codigo})");
+            Gravar($"INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodBarra) VALUES ({codigo}, 'EMITIDO {codigo}', '789{codigo}')");
+            Gravar($"INSERT INTO DETNEW..ProdPreco (CodEmpresa, CodProduto, PrecoCusto) VALUES (1, {codigo}, 5)");
+            Gravar($"INSERT INTO DETNEW..ItensDist (CodDist, CodProduto, CodBarra, DescricaoProduto) VALUES ({codigo}, 'D{codigo}', '789{codigo}', 'EMITIDO')");
+            var mensagens = new List<string>();
+            Ui.Run(() =>
+            {
+                FrmAdministrativo adm = Abrir();
+                var emitir = Tela<global::EvveTiaras.FrmEmitirPedido>(adm, "BtnEmitirPedido");
+                Campo<ComboBox>(emitir, "cmbLoja").SelectedValue = 1;
+                var dist = Campo<ComboBox>(emitir, "cmbDist");
+                dist.SelectedItem = dist.Items.Cast<global::EvveTia.Classes.Compras.Distribuidores>().Single(d => d.Codigo == codigo);
+                Campo<TextBox>(emitir, "txtCodProduto").Text = codigo.ToString();
+                Campo<TextBox>(emitir, "txtQuantidade").Text = "3";
+                using (CadastrosTests.Responder(mensagens))
+                {
+                    Campo<Button>(emitir, "btnAdicionar").PerformClick();
+                    Campo<Button>(emitir, "btnGravar").PerformClick();
+                    var tela = Tela<global::EvveTiaras.FrmPedidos>(adm, "BtnPedidoGravado");
+                    var pedidos = Campo<GridEX>(tela, "dgPedidos");
+                    pedidos.Row = pedidos.GetRows().Single(r => Convert.ToInt32(r.Cells["CodPessoa"].Value) == codigo).Position;
+                    Chamar(tela, "dgPedidos_RowDoubleClick", pedidos, new RowActionEventArgs(pedidos.CurrentRow));
+                    var item = ((List<global::EvveTia.Classes.Produtos.ProdSugestao>)Campo<GridEX>(tela, "dgSugestao").DataSource).Single();
+                    Assert.Equal(new object[] { (long)codigo, 3, 5f }, new object[] { item.CodProduto, item.QuantPend, item.BProdPreco.PrecoCusto });
+                    Campo<GridEX>(tela, "dgSugestao").MoveFirst();
+                    Campo<ToolStripButton>(tela, "toolStripButton1").PerformClick(); // o painel Transmitir
+                    var distribuidoras = Campo<ComboBox>(tela, "cmbDist");
+                    distribuidoras.SelectedIndex = -1;
+                    distribuidoras.SelectedItem = distribuidoras.Items.Cast<global::EvveTia.Classes.Compras.Distribuidores>().Single(d => d.Codigo == codigo);
+                }
+                adm.Dispose();
+            });
+            Assert.True(mensagens.Count == 1, string.Join(" | ", mensagens)); // Pedido N emitido com Sucesso!!!
+            Assert.Equal(codigo, Ler($"SELECT Distribuidora FROM DETNEW..PedidoRetornos WHERE CodPessoa = {codigo} AND CodProdDist = 'D{codigo}'"));
+        }
+
+        [Fact]
         public void A_saved_order_sent_to_a_distributor_takes_its_codes_for_the_items_by_their_barcode()
         {
             int codigo = BancoEvveTia.NovoCodigo();

@@ -91,25 +91,26 @@ namespace EvveTiaras
 
         /// <summary>
         /// Grava um pedido ao distribuidor em DETNEW..PedidoRetornos com o próximo número da loja, um
-        /// item por linha (CodProduto e a quantidade da coluna dada), e devolve o número.
+        /// item por linha (CodProduto, a quantidade da coluna dada e o preço de custo da loja) na data de hoje,
+        /// e devolve o número.
         /// </summary>
         private static long GravarPedido(int loja, Distribuidores distribuidor, DataRow[] itens, string colunaQuantidade, string notas)
         {
             var proximo = CommandSql.Select("SELECT COALESCE(MAX(NumPedido), 0) + 1 FROM DETNEW..PedidoRetornos WHERE CodEmpresa = @CodEmpresa");
             proximo.Parameters.Add(DAL.ObjectParameter("@CodEmpresa", loja));
             long numPedido = Convert.ToInt64(DAL.ExecuteScalar(proximo));
-            DateTime agora = DateTime.Now;
+            DateTime hoje = DateTime.Today;
             foreach (DataRow item in itens)
             {
-                var comando = CommandSql.Select("INSERT INTO DETNEW..PedidoRetornos (CodEmpresa, NumPedido, Distribuidora, CodPessoa, CodProduto, QuantAtual, QuantFaturada, DataEnvio, NotasPed)" +
-                    " VALUES (@CodEmpresa, @NumPedido, @Distribuidora, @CodPessoa, @CodProduto, @QuantAtual, 0, @DataEnvio, @NotasPed)");
+                var comando = CommandSql.Select("INSERT INTO DETNEW..PedidoRetornos (CodEmpresa, NumPedido, Distribuidora, CodPessoa, CodProduto, QuantAtual, QuantFaturada, Preco, Desconto, DataEnvio, NotasPed)" +
+                    " VALUES (@CodEmpresa, @NumPedido, @Distribuidora, @CodPessoa, @CodProduto, @QuantAtual, 0, COALESCE((SELECT PrecoCusto FROM DETNEW..ProdPreco WHERE CodEmpresa = @CodEmpresa AND CodProduto = @CodProduto), 0), 0, @DataEnvio, @NotasPed)");
                 comando.Parameters.Add(DAL.ObjectParameter("@CodEmpresa", loja));
                 comando.Parameters.Add(DAL.ObjectParameter("@NumPedido", numPedido));
                 comando.Parameters.Add(DAL.ObjectParameter("@Distribuidora", distribuidor.Codigo));
                 comando.Parameters.Add(DAL.ObjectParameter("@CodPessoa", distribuidor.CodPessoa));
                 comando.Parameters.Add(DAL.ObjectParameter("@CodProduto", Convert.ToInt64(item["CodProduto"])));
                 comando.Parameters.Add(DAL.ObjectParameter("@QuantAtual", Convert.ToInt32(item[colunaQuantidade])));
-                comando.Parameters.Add(DAL.ObjectParameter("@DataEnvio", agora));
+                comando.Parameters.Add(DAL.ObjectParameter("@DataEnvio", hoje));
                 comando.Parameters.Add(DAL.ObjectParameter("@NotasPed", notas));
                 DAL.ExecuteNonQuery(comando);
             }

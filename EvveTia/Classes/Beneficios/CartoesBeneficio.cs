@@ -66,13 +66,14 @@ namespace EvveTia.Classes.Beneficios
         }
 
         /// <summary>
-        /// O primeiro número livre depois dos cartões do benefício; sem cartões nele, o seguinte ao
-        /// maior de todos.
+        /// O primeiro cartão do benefício que nenhuma pessoa tem (DETNEW..CartaoPessoa); sem um livre
+        /// nele, o seguinte ao maior número de cartão ou de pessoa.
         /// </summary>
         public static float ProxVago(int codBeneficio)
         {
-            return System.Convert.ToSingle(DAL.ExecuteScalar(ProdutoSql.Comando("SELECT COALESCE(MIN(c.NumCartao + 1), (SELECT COALESCE(MAX(NumCartao), 0) + 1 FROM DETNEW..CartoesBeneficio)) FROM DETNEW..CartoesBeneficio c " +
-                "WHERE c.CodBeneficio = @CodBeneficio AND NOT EXISTS (SELECT 1 FROM DETNEW..CartoesBeneficio d WHERE d.NumCartao = c.NumCartao + 1)", "@CodBeneficio", codBeneficio)));
+            return System.Convert.ToSingle(DAL.ExecuteScalar(ProdutoSql.Comando("SELECT COALESCE(MIN(c.NumCartao), (SELECT MAX(m.NumCartao) + 1 FROM (SELECT COALESCE(MAX(NumCartao), 0) AS NumCartao FROM DETNEW..CartoesBeneficio " +
+                "UNION ALL SELECT MAX(NumCartao) FROM DETNEW..CartaoPessoa) AS m)) FROM DETNEW..CartoesBeneficio c " +
+                "WHERE c.CodBeneficio = @CodBeneficio AND NOT EXISTS (SELECT 1 FROM DETNEW..CartaoPessoa p WHERE p.NumCartao = c.NumCartao)", "@CodBeneficio", codBeneficio)));
         }
     }
 }

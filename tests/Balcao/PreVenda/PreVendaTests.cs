@@ -531,31 +531,50 @@ namespace Tests.Balcao.PreVenda
             Sql("INSERT INTO DETNEW..Beneficios (CodBeneficio, Descricao) VALUES (@p0, 'CARTAO CLUBE')", beneficio);
             Sql("INSERT INTO NSSistema..VENDA (NUMPV, CODPESSOA) VALUES (@p0, @p0); INSERT INTO NSSistema..ENTREGA (NUMPV, CODPESSOA) VALUES (@p0, @p0); INSERT INTO NSSistema..VENDATELEVENDAS (CODVENDATV, CODPESSOA) VALUES (@p0, @p0); INSERT INTO HISTORICO..FOLLOWUP (CODFOLLOW, CODPESSOA) VALUES (@p0, @p0)", antigo);
             var mensagens = new System.Collections.Generic.List<string>();
-            Ui.Run(() =>
-            {
-                using (var principal = new Form { IsMdiContainer = true })
-                using (Tests.Soldaren.CadastrosTests.Responder(mensagens))
-                {
-                    principal.Show();
-                    Geral.CliAtual = global::EvveTia.Classes.Geral.Pessoa.Buscar(antigo);
-                    // As the ribbon's code 7 opens it, with the current customer.
-                    var tela = (global::Balcao.FrmCadPessoa)Geral.AbrirForm("Balcao.FrmCadPessoa");
-                    tela.MdiParent = principal;
-                    tela.Show();
-                    tela.DetalharCliAtu();
-                    Telas.Campo<ComboBox>(tela, "cmbBendeficio").SelectedValue = beneficio;
-                    // the screen reads the number as a float: exact below 2^24
-                    Telas.Campo<Control>(tela, "txtNumCartBen").Text = cartao.ToString();
-                    Telas.Acionar(tela, "btnAdicionar_Click", null, EventArgs.Empty);
-                    principal.Close();
-                }
-            });
+            // the screen reads the number as a float: exact below 2^24
+            NoCartaoDaPessoa(antigo, beneficio, cartao.ToString(), mensagens);
             Assert.Empty(mensagens);
             int novo = Convert.ToInt32(Escalar("SELECT CodPessoa FROM DETNEW..CartaoPessoa WHERE NumCartao = @p0", cartao));
             Assert.NotEqual(antigo, novo);
             Assert.Equal("CLIENTE CARTAO", Escalar("SELECT Nome FROM DETNEW..Pessoa WHERE CodPessoa = @p0", novo));
             foreach (string tabela in new[] { "NSSistema..VENDA WHERE NUMPV", "NSSistema..ENTREGA WHERE NUMPV", "NSSistema..VENDATELEVENDAS WHERE CODVENDATV", "HISTORICO..FOLLOWUP WHERE CODFOLLOW" })
                 Assert.Equal(novo, Convert.ToInt32(Escalar("SELECT CODPESSOA FROM " + tabela + " = @p0", antigo)));
+        }
+
+        [Fact]
+        public void A_blank_card_number_takes_a_card_of_the_benefit_that_no_person_holds()
+        {
+            int primeiro = new Random().Next(1000000, int.MaxValue - 1), beneficio = primeiro % 100000 + 800000, cartao = primeiro % 16000000;
+            Sql("INSERT INTO DETNEW..Cidades (CodMunicipio, Nome, UF) VALUES (@p0, 'ANAPOLIS', 'GO')", primeiro);
+            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, Tipo, UF, CodCidade, Status) VALUES (@p0, 'PRIMEIRO', 0, 'GO', @p0, 0), (@p0 + 1, 'SEGUNDO', 0, 'GO', @p0, 0)", primeiro);
+            Sql("INSERT INTO DETNEW..Beneficios (CodBeneficio, Descricao) VALUES (@p0, 'CARTAO CLUBE'); INSERT INTO DETNEW..CartoesBeneficio (NumCartao, CodBeneficio, PontosAcum) VALUES (@p1, @p0, 0), (@p1 + 1, @p0, 0)", beneficio, cartao);
+            var mensagens = new System.Collections.Generic.List<string>();
+            foreach (int pessoa in new[] { primeiro, primeiro + 1 })
+                NoCartaoDaPessoa(pessoa, beneficio, "", mensagens);
+            Assert.Empty(mensagens);
+            Assert.Equal(2, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM DETNEW..CartaoPessoa WHERE NumCartao IN (@p0, @p0 + 1)", cartao)));
+        }
+
+        /// <summary>The customer record of the person, as the ribbon's code 7 opens it with the current customer: the benefit's card added.</summary>
+        private static void NoCartaoDaPessoa(int pessoa, int beneficio, string cartao, System.Collections.Generic.List<string> mensagens)
+        {
+            Ui.Run(() =>
+            {
+                using (var principal = new Form { IsMdiContainer = true })
+                using (Tests.Soldaren.CadastrosTests.Responder(mensagens))
+                {
+                    principal.Show();
+                    Geral.CliAtual = global::EvveTia.Classes.Geral.Pessoa.Buscar(pessoa);
+                    var tela = (global::Balcao.FrmCadPessoa)Geral.AbrirForm("Balcao.FrmCadPessoa");
+                    tela.MdiParent = principal;
+                    tela.Show();
+                    tela.DetalharCliAtu();
+                    Telas.Campo<ComboBox>(tela, "cmbBendeficio").SelectedValue = beneficio;
+                    Telas.Campo<Control>(tela, "txtNumCartBen").Text = cartao;
+                    Telas.Acionar(tela, "btnAdicionar_Click", null, EventArgs.Empty);
+                    principal.Close();
+                }
+            });
         }
 
         /// <summary>The customer record: name, state and city typed, then Gravar; the messages it showed.</summary>
