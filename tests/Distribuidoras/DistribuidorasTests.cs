@@ -180,6 +180,29 @@ namespace Tests.Distribuidoras
     }
 
     [Collection("Distribuidoras")]
+    public class PanarelloTests : DistribuidorasBase
+    {
+        [Fact]
+        public void Panarello_order_sent_from_Soldarens_folder_is_copied_into_Epans_send_folder_as_a_ped_file()
+        {
+            Pedido(2, 514, "1234", "");
+            string pasta = Environment.CurrentDirectory;
+            // Soldaren's folder, whose FrmPedidos sends it, under MONO_IOMAP: c:\PanPharma\Epan\Envio is c:/PanPharma/Epan/Envio there.
+            Environment.CurrentDirectory = Path.Combine(StandIn.Raiz, "005_Soldaren", "bin", "Debug");
+            try
+            {
+                var dialogos = Enviar(() => _Distribuidoras.RetornaDist(2).GerarArquivo(1, "514", 0, 1, 0, false));
+
+                Assert.DoesNotContain(dialogos, d => d.Contains("Erro ao enviar pedido para Panarello"));
+                string ped = Directory.GetFiles("c:/PanPharma/Epan/Envio", "pedido101_*.ped").Single();
+                Assert.Equal(File.ReadAllText(Path.Combine(Geral.DiretAtual, "Upload", Path.GetFileNameWithoutExtension(ped) + ".soldaren")), File.ReadAllText(ped));
+                File.Delete(ped);
+            }
+            finally { Environment.CurrentDirectory = pasta; }
+        }
+    }
+
+    [Collection("Distribuidoras")]
     public class DrogaCenterTests : DistribuidorasBase, IClassFixture<FtpFixture>
     {
         [Fact]

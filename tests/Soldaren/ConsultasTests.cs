@@ -21,12 +21,18 @@ namespace Tests.Soldaren
     /// As consultas e o arquivo que a janela principal abre: cada uma lista, da loja e do período,
     /// o que o seu nome diz.
     /// </summary>
-    public class ConsultasTests
+    public class ConsultasTests : IDisposable
     {
+        private readonly string _pastaAnterior = Environment.CurrentDirectory;
+
         public ConsultasTests()
         {
             BancoEvveTia.Ligar();
+            // Soldaren's folder, as the README starts it under MONO_IOMAP: C:\SpedFiscal is C:/SpedFiscal there.
+            Environment.CurrentDirectory = Path.Combine(StandIn.Raiz, "005_Soldaren", "bin", "Debug");
         }
+
+        public void Dispose() { Environment.CurrentDirectory = _pastaAnterior; }
 
         private static void Executar(string sql) { new DataBaseHelper().ExecuteNonQuery(sql); }
 
@@ -141,7 +147,6 @@ namespace Tests.Soldaren
             Executar("INSERT INTO DETNEW..NfSaidaCab (CodEmpresa, NumLanc, NumNF, SerieNF, DataEmissao, Status, TotalNF) VALUES (1, " + codigo + ", " + (codigo + 1) + ", '1', " + Sql(dia) + ", 'C', 10)");
             string[] linhas = null;
             var mensagens = new List<string>();
-            System.IO.Directory.CreateDirectory("C:/SpedFiscal"); // com MONO_IOMAP o arquivo vai para C:/SpedFiscal; a tela cria "C:\\SpedFiscal" ao pé da letra
             Ui.Run(() =>
             {
                 var tela = new frmGeracaoSpedFiscal();

@@ -14,12 +14,18 @@ using static Tests.Soldaren.CadastrosTests;
 
 namespace Tests.Soldaren
 {
-    public class SpedContribTests
+    public class SpedContribTests : IDisposable
     {
+        private readonly string _pastaAnterior = Environment.CurrentDirectory;
+
         public SpedContribTests()
         {
             BancoEvveTia.Ligar();
+            // Soldaren's folder, as the README starts it under MONO_IOMAP: c:\SpedContrib is c:/SpedContrib there.
+            Environment.CurrentDirectory = Path.Combine(StandIn.Raiz, "005_Soldaren", "bin", "Debug");
         }
+
+        public void Dispose() { Environment.CurrentDirectory = _pastaAnterior; }
 
         [Fact]
         public void The_SPED_Contribuicoes_file_of_a_month_holds_the_company_its_invoices_coupons_and_the_line_counts()
@@ -35,7 +41,6 @@ namespace Tests.Soldaren
             db.ExecuteNonQuery("INSERT INTO CAIXA..CupomFiscal (CodEmpresa_cf, NroCupom_cf, Sequencia_cf, DataHora_cf, Status_cf, CodProduto_cf, PrecoTotal_cf) VALUES (" + loja + ", 1, 1, '2024-03-15', 'F', " + produto + ", 200)");
             db.ExecuteNonQuery("INSERT INTO CAIXA..CupomFiscal (CodEmpresa_cf, NroCupom_cf, Sequencia_cf, DataHora_cf, Status_cf, CodProduto_cf, PrecoTotal_cf) VALUES (" + loja + ", 2, 1, '2024-03-16', 'C', " + produto + ", 999)");
             string arquivo = "c:\\SpedContrib\\SpedContribSPED" + loja + "03-2024.txt";
-            Directory.CreateDirectory("c:/SpedContrib"); // com MONO_IOMAP o arquivo vai para c:/SpedContrib; a tela cria "C:\\SpedContrib" ao pé da letra
             var mensagens = new List<string>();
             Ui.Run(() =>
             {

@@ -73,5 +73,33 @@ namespace Tests.Balcao.Restrito
             }
             System.IO.File.Delete(arquivo);
         }
+
+        [Fact]
+        public void Started_in_its_folder_as_the_README_starts_it_the_export_writes_the_counts_products_to_C_SOLDAREN()
+        {
+            long produto = EvveTia.BancoEvveTia.NovoCodigo();
+            Telas.Executar("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodBarra, Status, MedControlado) VALUES (@Cod, @Desc, @Barra, 'A', 'N')", "@Cod", produto, "@Desc", "EXP" + produto + " ALGODAO", "@Barra", "789" + produto);
+            ProdEstoque.AlterarQuant(produto, 1, 5);
+            string pasta = Environment.CurrentDirectory;
+            // The counter's folder under MONO_IOMAP: C:\SOLDAREN\PRODUTOSBALANCO.txt is C:/SOLDAREN/PRODUTOSBALANCO.txt there.
+            Environment.CurrentDirectory = System.IO.Path.Combine(StandIn.Raiz, "002_Balcao", "bin", "Debug");
+            try
+            {
+                using (var atendente = new Atendente())
+                using (var tela = new FrmBalanco())
+                {
+                    tela.Show();
+                    Telas.Campo<DevComponents.DotNetBar.ButtonItem>(tela, "btnNovoLanc").RaiseClick();
+                    Telas.Campo<DevExpress.XtraEditors.LookUpEdit>(tela, "cmbCampoAlterar").ItemIndex = 6;
+                    Telas.Campo<TextBox>(tela, "txtValorCampoAlterar").Text = "EXP" + produto;
+                    Telas.Campo<TextBox>(tela, "txtNome").Text = "EXPORTACAO " + produto;
+                    Telas.Campo<Button>(tela, "cmdGerar").PerformClick();
+                    Telas.Campo<DevComponents.DotNetBar.ButtonItem>(tela, "BtnExportar").RaiseClick();
+                    Assert.Contains(atendente.Mensagens, m => m.StartsWith("ARQUIVO EXPORTADO COM SUCESSO!"));
+                }
+                Assert.Equal(new[] { "789" + produto + ";" + produto + ";EXP" + produto + " ALGODAO;5" }, System.IO.File.ReadAllLines("C:/SOLDAREN/PRODUTOSBALANCO.txt"));
+            }
+            finally { Environment.CurrentDirectory = pasta; }
+        }
     }
 }
