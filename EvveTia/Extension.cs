@@ -129,8 +129,11 @@ namespace EvveTia
             return new string(RemoverAcentos(texto).Where(c => char.IsLetterOrDigit(c) || permitidos.IndexOf(c) >= 0).ToArray()).Trim();
         }
 
+        /// <summary>Se o valor está entre os valores; uma lista única (int[], string[], List) vale pelos seus itens.</summary>
         public static bool IN(this object valor, params object[] valores)
         {
+            if (valores.Length == 1 && valores[0] is System.Collections.IEnumerable lista && !(valores[0] is string))
+                valores = lista.Cast<object>().ToArray();
             return valores.Any(v => Equals(v, valor));
         }
 

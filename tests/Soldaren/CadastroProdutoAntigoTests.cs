@@ -127,6 +127,36 @@ namespace Tests.Soldaren
             Assert.Equal($"789{codigo:D10}", new DataBaseHelper().ExecuteScalar($"SELECT CodBarra FROM DETNEW..Produto WHERE CodProduto = {codigo}"));
         }
 
+        [Fact]
+        public void Cadastrar_pela_NF_e_proposes_an_item_under_CST_60_as_tax_substitution()
+        {
+            string tributacao = null;
+            Ui.Run(() =>
+            {
+                using (var banco = new NotasBanco())
+                {
+                    banco.NotaImportada(2, "791" + banco.CodProduto.ToString().PadLeft(10, '0')); // its item has CST 60 and no product yet
+                    var tela = (frmProduto)Controle.AbrirForm("Soldaren.Produtos.frmProduto");
+                    tela.Show();
+                    FrmAdministrativoTests.AoAbrir<global::Balcao.Notas.frmPesquisaNFEntrada>(pesquisa =>
+                    {
+                        Campo<ButtonItem>(pesquisa, "btnConsultarNota").RaiseClick();
+                        pesquisa.gridConsultaNota.MoveFirst();
+                        pesquisa.Close();
+                    });
+                    FrmAdministrativoTests.AoAbrir<global::Balcao.Notas.frmPesqNFeItensEntradaSaida>(itens =>
+                    {
+                        itens.gridConsultaNota.CheckAllRecords();
+                        itens.Close();
+                    });
+                    Campo<ButtonItem>(tela, "btnCadNfe").RaiseClick();
+                    tributacao = Campo<LookUpEdit>(tela, "cmbTributacao").Text;
+                    tela.Dispose();
+                }
+            });
+            Assert.Equal("SUBST.TRIB", tributacao);
+        }
+
         /// <summary>002's and 020's correlation of entry-note items (SelroVia's when selroVia).</summary>
         [Theory]
         [InlineData(false)]

@@ -157,6 +157,43 @@ namespace Tests.Soldaren
             Assert.Equal(EmpresaNf.Buscar().Count, ProdPrecificacaoSoldaren.Buscar().Count(p => p.CodPrecificacao == codigo));
         }
         [Fact]
+        public void A_deleted_pricing_rule_takes_its_store_rows_so_the_next_new_rule_saves_under_its_code()
+        {
+            var mensagens = new List<string>();
+            int codigo = 0;
+            Ui.Run(() =>
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR"); // as máscaras "f2" da loja
+                var tela = new frmProdPrecificacao();
+                tela.Show();
+                using (Responder(mensagens))
+                {
+                    codigo = Convert.ToInt32(Campo<Control>(tela, "txtCodPrecificacao").Text);
+                    Campo<Control>(tela, "txtDescricao").Text = "REGRA " + codigo;
+                    Campo<BindingSource>(tela, "bindingSourceFaixasConv").DataSource = new List<ProdPrecificacaoFaixaCom> { new ProdPrecificacaoFaixaCom { Faixa = 100, Comissao = 2 } };
+                    Campo<ButtonItem>(tela, "btnGravar").RaiseClick();
+
+                    Campo<Control>(tela, "txtPesquisaDados").Text = codigo.ToString();
+                    var grade = Campo<GridEX>(tela, "gridPrecificacao");
+                    tela.GetType().GetMethod("gridProdPrecificacao_RowDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(tela, new object[] { grade, new RowActionEventArgs(grade.GetRows().Single(r => ((ProdPrecificacao)r.DataRow).CodPrecificacao == codigo)) });
+                    Campo<ButtonItem>(tela, "btnExcluir").RaiseClick();
+                    Assert.Null(ProdPrecificacao.Find(codigo));
+                    tela.Dispose();
+
+                    tela = new frmProdPrecificacao(); // the next new rule takes the same code
+                    tela.Show();
+                    Assert.Equal(codigo.ToString(), Campo<Control>(tela, "txtCodPrecificacao").Text);
+                    Campo<Control>(tela, "txtDescricao").Text = "OUTRA REGRA " + codigo;
+                    Campo<BindingSource>(tela, "bindingSourceFaixasConv").DataSource = new List<ProdPrecificacaoFaixaCom> { new ProdPrecificacaoFaixaCom { Faixa = 100, Comissao = 2 } };
+                    Campo<ButtonItem>(tela, "btnGravar").RaiseClick();
+                    tela.Dispose();
+                }
+            });
+            Assert.Equal(2, mensagens.Count(m => m.Contains("Precificação Gravada com Sucesso")));
+            Assert.Equal("OUTRA REGRA " + codigo, ProdPrecificacao.Find(codigo).DescricaoPrecificacao);
+        }
+        [Fact]
         public void An_entry_invoice_is_criticised_against_its_order_and_the_suggested_price_is_saved_and_marked()
         {
             int precificacao = BancoEvveTia.NovoCodigo();

@@ -65,9 +65,11 @@ namespace EvveTia.Classes.Produtos
             return Convert.ToInt32(DAL.ExecuteScalar(CommandSql.Select("SELECT COALESCE(MAX(CodPrecificacao), 0) FROM DETNEW..ProdPrecificacao")));
         }
 
+        /// <summary>Exclui a precificação e as suas linhas das lojas (ProdPrecificacaoSoldaren).</summary>
         public static void Delete(ProdPrecificacao precificacao)
         {
             DAL.ExecuteNonQuery(ProdutoSql.Comando("DELETE FROM DETNEW..ProdPrecificacao WHERE CodPrecificacao = @Cod", "@Cod", precificacao.CodPrecificacao));
+            DAL.ExecuteNonQuery(ProdutoSql.Comando("DELETE FROM DETNEW..ProdPrecificacaoSoldaren WHERE CodPrecificacao = @Cod", "@Cod", precificacao.CodPrecificacao));
         }
     }
 }

@@ -48,6 +48,22 @@ namespace Tests.Balcao.Restrito
         }
 
         [Fact]
+        public void The_search_button_shows_for_a_field_that_has_a_lookup_and_hides_for_the_description()
+        {
+            using (var tela = new FrmBalanco())
+            {
+                tela.Show();
+                Telas.Campo<DevComponents.DotNetBar.ButtonItem>(tela, "btnNovoLanc").RaiseClick();
+                var campo = Telas.Campo<DevExpress.XtraEditors.LookUpEdit>(tela, "cmbCampoAlterar");
+                var pesquisa = Telas.Campo<DevComponents.DotNetBar.ButtonX>(tela, "btnPesq");
+                campo.ItemIndex = 0; // Cód.Fabricante
+                Assert.True(pesquisa.Visible);
+                campo.ItemIndex = 6; // Descrição
+                Assert.False(pesquisa.Visible);
+            }
+        }
+
+        [Fact]
         public void A_collector_file_sets_the_counted_quantities_and_lists_the_codes_it_does_not_know()
         {
             long produto = EvveTia.BancoEvveTia.NovoCodigo();
