@@ -400,14 +400,14 @@ namespace DevExpress.XtraEditors
             Popup?.Invoke(this, EventArgs.Empty);
             if (IsHandleCreated) dropDown.Show(this, new Point(0, Height));
         }
-        /// <summary>Closes the drop-down, taking the value it chose when accepted.</summary>
+        /// <summary>Takes the value the drop-down chose when accepted, then closes it: Closed sees the new value.</summary>
         protected void AcceptPopupValue(object value)
         {
             var e = new CloseUpEventArgs(value, true);
             Properties.RaiseCloseUp(this, e);
             CloseUp?.Invoke(this, e);
-            dropDown?.Close();
             if (e.AcceptValue) EditValue = e.Value;
+            dropDown?.Close();
         }
         public override void ClosePopup() => dropDown?.Close();
     }

@@ -171,8 +171,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             };
             grid.CellMouseDown += (s, e) => clickOnFocusedCell = e.RowIndex >= 0 && e.RowIndex == FocusedRowHandle && ColumnAt(e.ColumnIndex) == FocusedColumn;
             grid.CellMouseClick += OnCellMouseClick;
-            // a click on a row's header ticks its check box (Mono raises no cell click there)
-            grid.MouseClick += (s, e) => { var h = grid.HitTest(e.X, e.Y); if (CheckSelector && h.Type == DataGridViewHitTestType.RowHeader) InvertRowSelection(h.RowIndex); };
+            // a click on a row's header ticks its check box, or on a master row's "+" opens its detail (Mono raises no cell click there)
+            grid.MouseClick += (s, e) => { var h = grid.HitTest(e.X, e.Y); if (h.Type != DataGridViewHitTestType.RowHeader) return; if (CheckSelector) InvertRowSelection(h.RowIndex); else if (HasDetails) ToggleDetail(h.RowIndex); };
             grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0 && CanEdit(ColumnAt(e.ColumnIndex)) && ColumnAt(e.ColumnIndex)?.ColumnEdit is RepositoryItemCheckEdit == false) ShowEditor(); };
             grid.DoubleClick += (s, e) => RaiseDoubleClick(e);
             grid.Click += (s, e) => RaiseClick(e);
@@ -413,7 +413,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (e.RowIndex < 0) return;
             var c = ColumnAt(e.ColumnIndex);
             var me = new MouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
-            if (e.ColumnIndex < 0 && HasDetails) { ToggleDetail(e.RowIndex); return; }
             if (c != null && grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn && CanEdit(c))
             {
                 var ce = c.ColumnEdit as RepositoryItemCheckEdit ?? new RepositoryItemCheckEdit();

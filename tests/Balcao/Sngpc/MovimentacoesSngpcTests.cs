@@ -1,6 +1,11 @@
 using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Balcao.SNGPC;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Tests.Balcao.Restrito;
 using Tests.SNGPC;
@@ -117,11 +122,24 @@ namespace Tests.Balcao.Sngpc
             UcGridReceitasSngpc._instancia = null;
         }
 
-        [Fact]
-        public void A_movement_correction_moves_the_lot_stock_and_is_refused_once_its_date_was_sent_to_ANVISA()
+        /// <summary>A left click on the cell (column -1: the row's header), through the window messages that Mono's grid reads.</summary>
+        private static void Clicar(DataGridView grade, int coluna, int linha)
         {
-            Movimento(2, 9042, "L1", 3);
-            Estoque("L1", 10);
+            Application.DoEvents();
+            Rectangle celula = grade.GetCellDisplayRectangle(coluna, linha, false);
+            var ponto = new IntPtr((celula.Y + celula.Height / 2) << 16 | (celula.X + 8));
+            foreach (int mensagem in new[] { 0x201, 0x202 })
+                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grade, new object[] { Message.Create(grade.Handle, mensagem, new IntPtr(0x202 - mensagem), ponto) });
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void A_movement_correction_moves_an_exit_to_the_lot_picked_in_its_look_up_and_is_refused_once_its_date_was_sent_to_ANVISA()
+        {
+            Movimento(2, 9042, "L123", 3);
+            Movimento(2, 9046, "L123", 2);
+            Estoque("L123", 10);
+            Estoque("L124", 6);
             Telas.Executar("DELETE FROM DETNEW..ConfigPermissao WHERE Tela = 'MANUTENCAOMOVIMENTO'");
             Telas.Executar("INSERT INTO DETNEW..ConfigPermissao (Tela, Funcao, Nivel) VALUES ('MANUTENCAOMOVIMENTO', 'APLICAR', 'G,A')");
             string gerente = Telas.NovoUsuario("G") + ":12";
@@ -131,23 +149,29 @@ namespace Tests.Balcao.Sngpc
             {
                 var tela = UcManutencaoMov.Instancia;
                 Telas.Acionar(tela, "btnPesquisar_Click", null, EventArgs.Empty);
-                var movimentos = Telas.Campo<GridView>(tela, "dgvManutencaoCab");
-                Telas.Acionar(movimentos, "ToggleDetail", 0);
+                var movimentos = Telas.Campo<GridControl>(tela, "dgcManutencaoMov");
+                Clicar(movimentos.Controls.OfType<DataGridView>().Single(), -1, 0);
                 var produtos = Telas.Campo<GridView>(tela, "dgvManutencaoProd");
-                Digitar(produtos, "Quantidade", 5);
+                var itens = movimentos.Controls.OfType<GridControl>().Single().Controls.OfType<DataGridView>().Single();
+                Clicar(itens, itens.Columns[produtos.Columns["Lote"].Name].Index, 0);
+                var lotes = (DataGridView)((ToolStripControlHost)((ToolStripDropDown)typeof(PopupBaseEdit).GetField("dropDown", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(produtos.ActiveEditor)).Items[0]).Control;
+                Clicar(lotes, 0, lotes.Rows.Cast<DataGridViewRow>().Single(l => Equals(l.Cells[0].Value, "L124")).Index);
+                Assert.True(Telas.Campo<Control>(tela, "btnAplicar").Visible);
                 Telas.Acionar(tela, "btnAplicar_Click", null, EventArgs.Empty);
                 Assert.Contains("MOVIMENTO ALTERADO COM SUCESSO", atendente.Mensagens);
-                Assert.Equal(5, Valor("SELECT Quantidade_Mov FROM SNGPC..Movimentacoes WHERE Loja_Mov = @p0 AND NumDocumento_Mov = 9042"));
-                Assert.Equal(8, Valor("SELECT Quantidade_Est FROM SNGPC..Prod_Estoque WHERE Loja_Est = @p0 AND Lote_Est = 'L1'"));
+                Assert.Equal(1, Valor("SELECT COUNT(*) FROM SNGPC..Movimentacoes WHERE Loja_Mov = @p0 AND NumDocumento_Mov = 9042 AND Lote_Mov = 'L124' AND Quantidade_Mov = 3"));
+                Assert.Equal(13, Valor("SELECT Quantidade_Est FROM SNGPC..Prod_Estoque WHERE Loja_Est = @p0 AND Lote_Est = 'L123'"));
+                Assert.Equal(3, Valor("SELECT Quantidade_Est FROM SNGPC..Prod_Estoque WHERE Loja_Est = @p0 AND Lote_Est = 'L124'"));
 
                 SngpcFixture.Sql("UPDATE SNGPC..Controle SET DataFim_Ctr = @p1 WHERE Loja_Ctr = @p0", Loja, DateTime.Now);
-                Digitar(produtos, "Quantidade", 4);
+                Digitar(produtos, "Quantidade", 2);
                 Telas.Acionar(tela, "btnAplicar_Click", null, EventArgs.Empty);
                 Assert.Contains(atendente.Mensagens, m => m.Contains("JÁ ENVIADO PARA ANVISA"));
             }
             UcManutencaoMov._instancia = null;
-            Assert.Equal(5, Valor("SELECT Quantidade_Mov FROM SNGPC..Movimentacoes WHERE Loja_Mov = @p0 AND NumDocumento_Mov = 9042"));
-            Assert.Equal(8, Valor("SELECT Quantidade_Est FROM SNGPC..Prod_Estoque WHERE Loja_Est = @p0 AND Lote_Est = 'L1'"));
+            Assert.Equal(3, Valor("SELECT Quantidade_Mov FROM SNGPC..Movimentacoes WHERE Loja_Mov = @p0 AND NumDocumento_Mov = 9042"));
+            Assert.Equal(1, Valor("SELECT COUNT(*) FROM SNGPC..Movimentacoes WHERE Loja_Mov = @p0 AND NumDocumento_Mov = 9046 AND Lote_Mov = 'L123'"));
+            Assert.Equal(3, Valor("SELECT Quantidade_Est FROM SNGPC..Prod_Estoque WHERE Loja_Est = @p0 AND Lote_Est = 'L124'"));
         }
 
         /// <summary>Opens a movement editor as the error list does and loads its document; each step types a value in the first line and saves.</summary>
