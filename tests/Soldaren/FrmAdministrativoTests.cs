@@ -295,10 +295,7 @@ namespace Tests.Soldaren
             Ui.Run(() =>
             {
                 FrmAdministrativo adm = Abrir();
-                var tela = Tela<global::EvveTiaras.FrmPedidos>(adm, "BtnPedidoGravado");
-                var pedidos = Campo<GridEX>(tela, "dgPedidos");
-                pedidos.Row = pedidos.GetRows().Single(r => Convert.ToInt32(r.Cells["NumPedido"].Value) == codigo).Position;
-                Chamar(tela, "dgPedidos_RowDoubleClick", pedidos, new RowActionEventArgs(pedidos.CurrentRow));
+                var tela = PedidoGravado(adm, "NumPedido", codigo);
                 var itens = Campo<GridEX>(tela, "dgSugestao");
                 itens.MoveFirst();
                 itens.CurrentRow.Cells["Sugestao"].Value = 7;
@@ -308,14 +305,13 @@ namespace Tests.Soldaren
         }
 
         [Fact]
-        public void An_order_issued_from_the_ribbon_opens_in_the_saved_orders_with_its_item_at_cost_and_is_sent_to_its_distributor()
+        public void An_order_issued_from_the_ribbon_opens_in_the_saved_orders_with_its_item_at_cost()
         {
             int codigo = BancoEvveTia.NovoCodigo();
             Gravar($"INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES ({codigo}, 'DIST {codigo}')");
             Gravar($"INSERT INTO DETNEW..Distribuidores (Codigo, Nome, CodPessoa) VALUES ({codigo}, 'DIST {codigo}', {codigo})");
             Gravar($"INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodBarra) VALUES ({codigo}, 'EMITIDO {codigo}', '789{codigo}')");
             Gravar($"INSERT INTO DETNEW..ProdPreco (CodEmpresa, CodProduto, PrecoCusto) VALUES (1, {codigo}, 5)");
-            Gravar($"INSERT INTO DETNEW..ItensDist (CodDist, CodProduto, CodBarra, DescricaoProduto) VALUES ({codigo}, 'D{codigo}', '789{codigo}', 'EMITIDO')");
             var mensagens = new List<string>();
             Ui.Run(() =>
             {
@@ -330,22 +326,13 @@ namespace Tests.Soldaren
                 {
                     Campo<Button>(emitir, "btnAdicionar").PerformClick();
                     Campo<Button>(emitir, "btnGravar").PerformClick();
-                    var tela = Tela<global::EvveTiaras.FrmPedidos>(adm, "BtnPedidoGravado");
-                    var pedidos = Campo<GridEX>(tela, "dgPedidos");
-                    pedidos.Row = pedidos.GetRows().Single(r => Convert.ToInt32(r.Cells["CodPessoa"].Value) == codigo).Position;
-                    Chamar(tela, "dgPedidos_RowDoubleClick", pedidos, new RowActionEventArgs(pedidos.CurrentRow));
+                    var tela = PedidoGravado(adm, "CodPessoa", codigo);
                     var item = ((List<global::EvveTia.Classes.Produtos.ProdSugestao>)Campo<GridEX>(tela, "dgSugestao").DataSource).Single();
                     Assert.Equal(new object[] { (long)codigo, 3, 5f }, new object[] { item.CodProduto, item.QuantPend, item.BProdPreco.PrecoCusto });
-                    Campo<GridEX>(tela, "dgSugestao").MoveFirst();
-                    Campo<ToolStripButton>(tela, "toolStripButton1").PerformClick(); // o painel Transmitir
-                    var distribuidoras = Campo<ComboBox>(tela, "cmbDist");
-                    distribuidoras.SelectedIndex = -1;
-                    distribuidoras.SelectedItem = distribuidoras.Items.Cast<global::EvveTia.Classes.Compras.Distribuidores>().Single(d => d.Codigo == codigo);
                 }
                 adm.Dispose();
             });
             Assert.True(mensagens.Count == 1, string.Join(" | ", mensagens)); // Pedido N emitido com Sucesso!!!
-            Assert.Equal(codigo, Ler($"SELECT Distribuidora FROM DETNEW..PedidoRetornos WHERE CodPessoa = {codigo} AND CodProdDist = 'D{codigo}'"));
         }
 
         [Fact]
@@ -361,10 +348,7 @@ namespace Tests.Soldaren
             Ui.Run(() =>
             {
                 FrmAdministrativo adm = Abrir();
-                var tela = Tela<global::EvveTiaras.FrmPedidos>(adm, "BtnPedidoGravado");
-                var pedidos = Campo<GridEX>(tela, "dgPedidos");
-                pedidos.Row = pedidos.GetRows().Single(r => Convert.ToInt32(r.Cells["NumPedido"].Value) == codigo).Position;
-                Chamar(tela, "dgPedidos_RowDoubleClick", pedidos, new RowActionEventArgs(pedidos.CurrentRow));
+                var tela = PedidoGravado(adm, "NumPedido", codigo);
                 Campo<GridEX>(tela, "dgSugestao").MoveFirst();
                 Campo<ToolStripButton>(tela, "toolStripButton1").PerformClick(); // o painel Transmitir
                 var distribuidoras = Campo<ComboBox>(tela, "cmbDist");
@@ -528,6 +512,16 @@ namespace Tests.Soldaren
         }
 
         /// <summary>Clicks the ribbon button (whose function no permission row restricts) and returns the screen it opened.</summary>
+        /// <summary>Opens "Pedidos gravados" from the ribbon and double-clicks the order whose column holds the code.</summary>
+        private static global::EvveTiaras.FrmPedidos PedidoGravado(FrmAdministrativo adm, string coluna, int codigo)
+        {
+            var tela = Tela<global::EvveTiaras.FrmPedidos>(adm, "BtnPedidoGravado");
+            var pedidos = Campo<GridEX>(tela, "dgPedidos");
+            pedidos.Row = pedidos.GetRows().Single(r => Convert.ToInt32(r.Cells[coluna].Value) == codigo).Position;
+            Chamar(tela, "dgPedidos_RowDoubleClick", pedidos, new RowActionEventArgs(pedidos.CurrentRow));
+            return tela;
+        }
+
         private static T Tela<T>(FrmAdministrativo adm, string botao) where T : Form
         {
             var item = Campo<BarButtonItem>(adm, botao);

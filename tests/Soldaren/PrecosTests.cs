@@ -160,19 +160,13 @@ namespace Tests.Soldaren
         public void A_deleted_pricing_rule_takes_its_store_rows_so_the_next_new_rule_saves_under_its_code()
         {
             var mensagens = new List<string>();
-            int codigo = 0;
+            int codigo = 0, seguinte = 0;
             Ui.Run(() =>
             {
                 System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR"); // as máscaras "f2" da loja
-                var tela = new frmProdPrecificacao();
-                tela.Show();
                 using (Responder(mensagens))
                 {
-                    codigo = Convert.ToInt32(Campo<Control>(tela, "txtCodPrecificacao").Text);
-                    Campo<Control>(tela, "txtDescricao").Text = "REGRA " + codigo;
-                    Campo<BindingSource>(tela, "bindingSourceFaixasConv").DataSource = new List<ProdPrecificacaoFaixaCom> { new ProdPrecificacaoFaixaCom { Faixa = 100, Comissao = 2 } };
-                    Campo<ButtonItem>(tela, "btnGravar").RaiseClick();
-
+                    var tela = GravarRegra("REGRA", out codigo);
                     Campo<Control>(tela, "txtPesquisaDados").Text = codigo.ToString();
                     var grade = Campo<GridEX>(tela, "gridPrecificacao");
                     tela.GetType().GetMethod("gridProdPrecificacao_RowDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
@@ -180,19 +174,26 @@ namespace Tests.Soldaren
                     Campo<ButtonItem>(tela, "btnExcluir").RaiseClick();
                     Assert.Null(ProdPrecificacao.Find(codigo));
                     tela.Dispose();
-
-                    tela = new frmProdPrecificacao(); // the next new rule takes the same code
-                    tela.Show();
-                    Assert.Equal(codigo.ToString(), Campo<Control>(tela, "txtCodPrecificacao").Text);
-                    Campo<Control>(tela, "txtDescricao").Text = "OUTRA REGRA " + codigo;
-                    Campo<BindingSource>(tela, "bindingSourceFaixasConv").DataSource = new List<ProdPrecificacaoFaixaCom> { new ProdPrecificacaoFaixaCom { Faixa = 100, Comissao = 2 } };
-                    Campo<ButtonItem>(tela, "btnGravar").RaiseClick();
-                    tela.Dispose();
+                    GravarRegra("OUTRA REGRA", out seguinte).Dispose(); // the next new rule takes the same code
                 }
             });
+            Assert.Equal(codigo, seguinte);
             Assert.Equal(2, mensagens.Count(m => m.Contains("Precificação Gravada com Sucesso")));
             Assert.Equal("OUTRA REGRA " + codigo, ProdPrecificacao.Find(codigo).DescricaoPrecificacao);
         }
+
+        /// <summary>Opens the pricing screen and saves a new rule with one commission band; the screen stays open.</summary>
+        private static frmProdPrecificacao GravarRegra(string descricao, out int codigo)
+        {
+            var tela = new frmProdPrecificacao();
+            tela.Show();
+            codigo = Convert.ToInt32(Campo<Control>(tela, "txtCodPrecificacao").Text);
+            Campo<Control>(tela, "txtDescricao").Text = descricao + " " + codigo;
+            Campo<BindingSource>(tela, "bindingSourceFaixasConv").DataSource = new List<ProdPrecificacaoFaixaCom> { new ProdPrecificacaoFaixaCom { Faixa = 100, Comissao = 2 } };
+            Campo<ButtonItem>(tela, "btnGravar").RaiseClick();
+            return tela;
+        }
+
         [Fact]
         public void An_entry_invoice_is_criticised_against_its_order_and_the_suggested_price_is_saved_and_marked()
         {

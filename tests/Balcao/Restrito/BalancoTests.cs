@@ -66,9 +66,7 @@ namespace Tests.Balcao.Restrito
         [Fact]
         public void A_collector_file_sets_the_counted_quantities_and_lists_the_codes_it_does_not_know()
         {
-            long produto = EvveTia.BancoEvveTia.NovoCodigo();
-            Telas.Executar("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodBarra, Status, MedControlado) VALUES (@Cod, @Desc, @Barra, 'A', 'N')", "@Cod", produto, "@Desc", "COL" + produto + " GAZE", "@Barra", "789" + produto);
-            ProdEstoque.AlterarQuant(produto, 1, 5);
+            long produto = NovoProduto("COL", "GAZE");
             string arquivo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "coletor" + produto + ".txt");
             System.IO.File.WriteAllLines(arquivo, new[] { "789" + produto + ";3", "789" + produto + ";4", "0000" + produto + ";1" });
 
@@ -76,11 +74,7 @@ namespace Tests.Balcao.Restrito
             using (var tela = new FrmBalanco())
             {
                 tela.Show();
-                Telas.Campo<DevComponents.DotNetBar.ButtonItem>(tela, "btnNovoLanc").RaiseClick();
-                Telas.Campo<DevExpress.XtraEditors.LookUpEdit>(tela, "cmbCampoAlterar").ItemIndex = 6;
-                Telas.Campo<TextBox>(tela, "txtValorCampoAlterar").Text = "COL" + produto;
-                Telas.Campo<TextBox>(tela, "txtNome").Text = "COLETOR " + produto;
-                Telas.Campo<Button>(tela, "cmdGerar").PerformClick();
+                GerarContagem(tela, "COL" + produto, "COLETOR " + produto);
                 Telas.Campo<DevComponents.DotNetBar.ButtonItem>(tela, "btnArqBema").RaiseClick();
 
                 Assert.Contains(atendente.Mensagens, m => m.Contains("NÃO FORAM ENCONTRADOS") && m.Contains("0000" + produto + ";1"));
@@ -93,9 +87,7 @@ namespace Tests.Balcao.Restrito
         [Fact]
         public void Started_in_its_folder_as_the_README_starts_it_the_export_writes_the_counts_products_to_C_SOLDAREN()
         {
-            long produto = EvveTia.BancoEvveTia.NovoCodigo();
-            Telas.Executar("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodBarra, Status, MedControlado) VALUES (@Cod, @Desc, @Barra, 'A', 'N')", "@Cod", produto, "@Desc", "EXP" + produto + " ALGODAO", "@Barra", "789" + produto);
-            ProdEstoque.AlterarQuant(produto, 1, 5);
+            long produto = NovoProduto("EXP", "ALGODAO");
             string pasta = Environment.CurrentDirectory;
             // The counter's folder under MONO_IOMAP: C:\SOLDAREN\PRODUTOSBALANCO.txt is C:/SOLDAREN/PRODUTOSBALANCO.txt there.
             Environment.CurrentDirectory = System.IO.Path.Combine(StandIn.Raiz, "002_Balcao", "bin", "Debug");
@@ -105,17 +97,32 @@ namespace Tests.Balcao.Restrito
                 using (var tela = new FrmBalanco())
                 {
                     tela.Show();
-                    Telas.Campo<DevComponents.DotNetBar.ButtonItem>(tela, "btnNovoLanc").RaiseClick();
-                    Telas.Campo<DevExpress.XtraEditors.LookUpEdit>(tela, "cmbCampoAlterar").ItemIndex = 6;
-                    Telas.Campo<TextBox>(tela, "txtValorCampoAlterar").Text = "EXP" + produto;
-                    Telas.Campo<TextBox>(tela, "txtNome").Text = "EXPORTACAO " + produto;
-                    Telas.Campo<Button>(tela, "cmdGerar").PerformClick();
+                    GerarContagem(tela, "EXP" + produto, "EXPORTACAO " + produto);
                     Telas.Campo<DevComponents.DotNetBar.ButtonItem>(tela, "BtnExportar").RaiseClick();
                     Assert.Contains(atendente.Mensagens, m => m.StartsWith("ARQUIVO EXPORTADO COM SUCESSO!"));
                 }
                 Assert.Equal(new[] { "789" + produto + ";" + produto + ";EXP" + produto + " ALGODAO;5" }, System.IO.File.ReadAllLines("C:/SOLDAREN/PRODUTOSBALANCO.txt"));
             }
             finally { Environment.CurrentDirectory = pasta; }
+        }
+
+        /// <summary>An active product described as the prefix, its code and the rest, with 5 in stock at store 1.</summary>
+        private static long NovoProduto(string prefixo, string resto)
+        {
+            long produto = EvveTia.BancoEvveTia.NovoCodigo();
+            Telas.Executar("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodBarra, Status, MedControlado) VALUES (@Cod, @Desc, @Barra, 'A', 'N')", "@Cod", produto, "@Desc", prefixo + produto + " " + resto, "@Barra", "789" + produto);
+            ProdEstoque.AlterarQuant(produto, 1, 5);
+            return produto;
+        }
+
+        /// <summary>A new count named as given, generated on the open screen from the products whose description starts with the text (field 6).</summary>
+        private static void GerarContagem(FrmBalanco tela, string descricao, string nome)
+        {
+            Telas.Campo<DevComponents.DotNetBar.ButtonItem>(tela, "btnNovoLanc").RaiseClick();
+            Telas.Campo<DevExpress.XtraEditors.LookUpEdit>(tela, "cmbCampoAlterar").ItemIndex = 6;
+            Telas.Campo<TextBox>(tela, "txtValorCampoAlterar").Text = descricao;
+            Telas.Campo<TextBox>(tela, "txtNome").Text = nome;
+            Telas.Campo<Button>(tela, "cmdGerar").PerformClick();
         }
     }
 }
