@@ -328,11 +328,12 @@ namespace Tests.Soldaren
                     Campo<Button>(emitir, "btnGravar").PerformClick();
                     var tela = PedidoGravado(adm, "CodPessoa", codigo);
                     var item = ((List<global::EvveTia.Classes.Produtos.ProdSugestao>)Campo<GridEX>(tela, "dgSugestao").DataSource).Single();
-                    Assert.Equal(new object[] { (long)codigo, 3, 5f }, new object[] { item.CodProduto, item.QuantPend, item.BProdPreco.PrecoCusto });
+                    Assert.Equal(new object[] { (long)codigo, 3, 5f, "3" }, new object[] { item.CodProduto, item.QuantPend, item.BProdPreco.PrecoCusto, Campo<Label>(tela, "lblTotItens").Text });
                 }
                 adm.Dispose();
             });
             Assert.True(mensagens.Count == 1, string.Join(" | ", mensagens)); // Pedido N emitido com Sucesso!!!
+            Assert.Contains(global::EvveTia.Classes.Notas.NfEntradaPedido.GetPedidosPendenteProduto(1, codigo), p => p.Quantidade == 3);
         }
 
         [Fact]

@@ -103,7 +103,7 @@ namespace EvveTiaras
             foreach (DataRow item in itens)
             {
                 var comando = CommandSql.Select("INSERT INTO DETNEW..PedidoRetornos (CodEmpresa, NumPedido, Distribuidora, CodPessoa, CodProduto, QuantAtual, QuantFaturada, Preco, Desconto, DataEnvio, NotasPed)" +
-                    " VALUES (@CodEmpresa, @NumPedido, @Distribuidora, @CodPessoa, @CodProduto, @QuantAtual, 0, COALESCE((SELECT PrecoCusto FROM DETNEW..ProdPreco WHERE CodEmpresa = @CodEmpresa AND CodProduto = @CodProduto), 0), 0, @DataEnvio, @NotasPed)");
+                    " VALUES (@CodEmpresa, @NumPedido, @Distribuidora, @CodPessoa, @CodProduto, @QuantAtual, @QuantAtual, COALESCE((SELECT PrecoCusto FROM DETNEW..ProdPreco WHERE CodEmpresa = @CodEmpresa AND CodProduto = @CodProduto), 0), 0, @DataEnvio, @NotasPed)");
                 comando.Parameters.Add(DAL.ObjectParameter("@CodEmpresa", loja));
                 comando.Parameters.Add(DAL.ObjectParameter("@NumPedido", numPedido));
                 comando.Parameters.Add(DAL.ObjectParameter("@Distribuidora", distribuidor.Codigo));
