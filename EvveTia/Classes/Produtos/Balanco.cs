@@ -49,13 +49,14 @@ namespace EvveTia.Classes.Produtos
 
         /// <summary>
         /// Abre o balanço com o próximo número da loja e uma linha por produto ativo que atende à
-        /// condição da tela (vazia: todos), com o estoque atual como QuantAnt e contagem 0.
+        /// condição da tela (vazia: todos), lida sobre o produto e o seu ProdLoja da loja (Seção,
+        /// Cód.Precificação), com o estoque atual como QuantAnt e contagem 0.
         /// </summary>
         public static void Inserir(ref Balanco balanco, string condicional)
         {
             balanco.NumBalanco = Convert.ToInt32(DAL.ExecuteScalar(ProdutoSql.Comando("SELECT COALESCE(MAX(NumBalanco), 0) + 1 FROM HISTORICO..Balanco WHERE CodEmpresa = @CodEmpresa", "@CodEmpresa", balanco.CodEmpresa)));
             if (balanco.Data == DateTime.MinValue) balanco.Data = DateTime.Now;
-            DAL.ExecuteNonQuery(ProdutoSql.Comando("INSERT INTO HISTORICO..Balanco (CodEmpresa, NumBalanco, Nome, Data, CodProduto, DescricaoProduto, QuantAnt, QuantAtual) SELECT @CodEmpresa, @NumBalanco, @Nome, @Data, PRODUTO.CodProduto, PRODUTO.DescricaoProduto, COALESCE((SELECT SUM(Quantidade) FROM DETNEW..ProdEstoque WHERE ProdEstoque.CodProduto = PRODUTO.CodProduto AND ProdEstoque.CodEmpresa = @CodEmpresa), 0), 0 FROM DETNEW..Produto PRODUTO WHERE PRODUTO.Status = 'A'"
+            DAL.ExecuteNonQuery(ProdutoSql.Comando("INSERT INTO HISTORICO..Balanco (CodEmpresa, NumBalanco, Nome, Data, CodProduto, DescricaoProduto, QuantAnt, QuantAtual) SELECT @CodEmpresa, @NumBalanco, @Nome, @Data, PRODUTO.CodProduto, PRODUTO.DescricaoProduto, COALESCE((SELECT SUM(Quantidade) FROM DETNEW..ProdEstoque WHERE ProdEstoque.CodProduto = PRODUTO.CodProduto AND ProdEstoque.CodEmpresa = @CodEmpresa), 0), 0 FROM DETNEW..Produto PRODUTO LEFT JOIN DETNEW..ProdLoja ON ProdLoja.CodProduto = PRODUTO.CodProduto AND ProdLoja.CodEmpresa = @CodEmpresa WHERE PRODUTO.Status = 'A'"
                 + (string.IsNullOrWhiteSpace(condicional) ? string.Empty : " AND " + condicional),
                 "@CodEmpresa", balanco.CodEmpresa, "@NumBalanco", balanco.NumBalanco, "@Nome", balanco.Nome, "@Data", balanco.Data));
         }

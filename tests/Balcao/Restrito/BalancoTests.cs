@@ -106,6 +106,27 @@ namespace Tests.Balcao.Restrito
             finally { Environment.CurrentDirectory = pasta; }
         }
 
+        [Fact]
+        public void A_count_by_section_opened_from_the_ribbon_holds_the_products_of_that_section_in_the_store()
+        {
+            long produto = NovoProduto("SEC", "LUVA");
+            long outraLoja = NovoProduto("SEC", "MASCARA");
+            string secao = "S" + produto;
+            Telas.Executar("INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa, CodSecao) VALUES (@Cod, 1, @Secao)", "@Cod", produto, "@Secao", secao);
+            Telas.Executar("INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa, CodSecao) VALUES (@Cod, 2, @Secao)", "@Cod", outraLoja, "@Secao", secao);
+
+            // the count item of the Restrito ribbon, as MDIPrincipal.AbrirTela opens it
+            var principal = (global::Balcao.MDIPrincipal)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(global::Balcao.MDIPrincipal));
+            string nome = (string)typeof(global::Balcao.MDIPrincipal).GetMethod("RetornaTela", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(principal, new object[] { 12 });
+            using (var tela = (FrmBalanco)global::Balcao.Geral.AbrirForm(nome))
+            {
+                tela.Show();
+                GerarContagem(tela, secao, "SECAO " + produto, 2);
+                tela.Close();
+            }
+            Assert.Equal(produto, Assert.Single(Balanco.Buscar(1, Balanco.Buscar(1).FindLast(b => b.Nome == "SECAO " + produto).NumBalanco, false)).CodProduto);
+        }
+
         /// <summary>An active product described as the prefix, its code and the rest, with 5 in stock at store 1.</summary>
         private static long NovoProduto(string prefixo, string resto)
         {
@@ -115,11 +136,11 @@ namespace Tests.Balcao.Restrito
             return produto;
         }
 
-        /// <summary>A new count named as given, generated on the open screen from the products whose description starts with the text (field 6).</summary>
-        private static void GerarContagem(FrmBalanco tela, string descricao, string nome)
+        /// <summary>A new count named as given, generated on the open screen from the products whose description starts with the text (field 6), or whose other field holds it.</summary>
+        private static void GerarContagem(FrmBalanco tela, string descricao, string nome, int campo = 6)
         {
             Telas.Campo<DevComponents.DotNetBar.ButtonItem>(tela, "btnNovoLanc").RaiseClick();
-            Telas.Campo<DevExpress.XtraEditors.LookUpEdit>(tela, "cmbCampoAlterar").ItemIndex = 6;
+            Telas.Campo<DevExpress.XtraEditors.LookUpEdit>(tela, "cmbCampoAlterar").ItemIndex = campo;
             Telas.Campo<TextBox>(tela, "txtValorCampoAlterar").Text = descricao;
             Telas.Campo<TextBox>(tela, "txtNome").Text = nome;
             Telas.Campo<Button>(tela, "cmdGerar").PerformClick();
