@@ -231,8 +231,9 @@ class FtpServidor
 
     /// <summary>
     /// The other file distributors' layouts, each answered in the layout its reader takes:
-    /// the "01".."05" order (Panarello, JC, MedCentro) gets "01" + the store's CNPJ, "02" and
-    /// "09" + product (13) + quantity served (7) per "04" item; Santa Cruz's order (header with
+    /// the "01".."05" order (Panarello's text layout, JC, MedCentro) gets "01" + the store's CNPJ,
+    /// "02" and "09" + product (13) + quantity served (7) per "04" item, as does Panarello's Epan
+    /// XML order (the buyer's CnpjComprador, each Item's CodProduto and Qtde); Santa Cruz's order (header with
     /// "EC1N") gets "1" + client (6) + order (12) and "2" + product (14) + quantity asked (5) +
     /// quantity not served (5); PharmLink's ("1" + CNPJ, "2" + 8 zeros + distributor CNPJ + order)
     /// gets "01" + CNPJ + order (8) and "06" + product (13) + quantity served (4); DrogaCenter's
@@ -254,6 +255,15 @@ class FtpServidor
                 }
                 else if (l.StartsWith("04") && l.Length >= 36)
                     retorno.Add("09" + l.Substring(2, 13) + Servir(l.Substring(2, 13), int.Parse(l.Substring(29, 7))).ToString("D7"));
+        }
+        else if (linhas[0].StartsWith("<"))
+        {
+            var ped = XDocument.Load(pedido).Root.Element("Pedido");
+            string cnpj = new string(((string)ped.Element("Cabecalho").Element("CnpjComprador")).Where(char.IsDigit).ToArray()).PadLeft(14, '0');
+            retorno.Add("01" + cnpj);
+            retorno.Add("02" + new string(' ', 31) + cnpj.PadLeft(15, '0'));
+            foreach (var item in ped.Element("Itens").Elements("Item"))
+                retorno.Add("09" + ((string)item.Element("CodProduto")).PadLeft(13, '0') + Servir((string)item.Element("CodProduto"), (int)item.Element("Qtde")).ToString("D7"));
         }
         else if (linhas[0][0] == '1' && linhas[0].Contains("EC1N"))
         {
