@@ -36,7 +36,9 @@ namespace Tests.Balcao.Restrito
                     }
                     else if (Arquivo != null && tela.GetType().DeclaringType == typeof(CommonDialog))
                     {
-                        // Mono's open-file dialog: the file typed into its name box, then Abrir.
+                        // Mono's open-file dialog: the file typed into its name box, then Abrir. It opens on the
+                        // desktop folder and refuses every file while that folder is missing (a fresh machine).
+                        System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
                         object dialogo = tela.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tela);
                         ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialogo)).Text = Arquivo;
                         ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialogo)).PerformClick();
