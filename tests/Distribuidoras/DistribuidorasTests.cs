@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using DalviZa.Db;
 using Dist_Comp;
 using EvveTia.Classes.AcessoDados;
-using Janus.Windows.GridEX;
-using Tests.Soldaren;
 using Xunit;
 
 namespace Tests.Distribuidoras
@@ -182,49 +180,15 @@ namespace Tests.Distribuidoras
     }
 
     [Collection("Distribuidoras")]
-    public class PanarelloTests : DistribuidorasBase, IClassFixture<FtpFixture>, IClassFixture<Tests.Balcao.BalcaoFixture>
+    public class PanarelloTests : DistribuidorasBase, IClassFixture<FtpFixture>
     {
         [Fact]
-        public void Panarello_order_sent_from_the_saved_orders_goes_by_FTP_as_Epan_XML_and_its_reply_marks_accepted_and_cut_items()
+        public void Panarello_order_sent_from_Soldarens_folder_is_copied_into_Epans_send_folder_and_its_Epan_XML_reply_marks_accepted_and_cut_items()
         {
+            Pedido(2, 514, "1234", "127.0.0.1:2121");
             // Panarello knows 3890 and 3891 by the store's barcodes: the order sent holds those two; 3892 stays open.
-            Pedido(2, 515, "1234", "127.0.0.1:2121");
-            Sql("IF NOT EXISTS (SELECT 1 FROM DETNEW..Pessoa WHERE CodPessoa = 50) INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES (50, 'DISTRIBUIDORA')");
-            Sql($"UPDATE DETNEW..PedidoRetornos SET DataEnvio = '{DateTime.Today:yyyy-MM-dd}', Desconto = 0 WHERE NumPedido = 515"); // one saved order, as saved
             Sql("UPDATE DETNEW..Produto SET CodBarra = '7890000003890' WHERE CodProduto = 3890; UPDATE DETNEW..Produto SET CodBarra = '7890000003891' WHERE CodProduto = 3891");
             Sql("DELETE FROM DETNEW..ItensDist WHERE CodDist = 2; INSERT INTO DETNEW..ItensDist (CodDist, CodProduto, CodBarra) VALUES (2, '3890', '7890000003890'), (2, '3891', '7890000003891')");
-            string pasta = Environment.CurrentDirectory, log = null;
-            Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "soldaren-" + Guid.NewGuid().ToString("N"))).FullName;
-            Directory.CreateDirectory("c:/PanPharma/Epan/Envio"); // made beside the program by the build
-            File.WriteAllText("XmlMultiConexoes.xml", "<ArrayOfConnectionStringDb><ConnectionStringDb><CodEmpresa>1</CodEmpresa><TypeDb>127.0.0.1</TypeDb><ConnectionString>" +
-                System.Configuration.ConfigurationManager.ConnectionStrings["ConnectionString"].ConnectionString + "</ConnectionString></ConnectionStringDb></ArrayOfConnectionStringDb>");
-            var mensagens = new List<string>();
-            try
-            {
-                Tests.ValdaRo.Ui.Run(() =>
-                {
-                    var adm = FrmAdministrativoTests.Abrir();
-                    var tela = FrmAdministrativoTests.PedidoGravado(adm, "NumPedido", 515);
-                    var itens = FrmAdministrativoTests.Campo<GridEX>(tela, "dgSugestao");
-                    itens.MoveFirst();
-                    FrmAdministrativoTests.Campo<ToolStripButton>(tela, "toolStripButton1").PerformClick(); // o painel Transmitir
-                    FrmAdministrativoTests.Campo<ComboBox>(tela, "cmbDist").SelectedValue = 2;
-                    itens.MoveFirst(); // the order reloads
-                    FrmAdministrativoTests.AoAbrir<FrmErros>(f => { log = f.Log; f.Close(); });
-                    using (CadastrosTests.Responder(mensagens))
-                        FrmAdministrativoTests.Campo<Button>(tela, "button1").PerformClick(); // Enviar
-                    adm.Dispose();
-                });
-            }
-            finally { Environment.CurrentDirectory = pasta; }
-            Assert.True(log?.Contains("Quant. Itens Faturados : 2") == true, string.Join(" | ", mensagens));
-            AssertAtendido(515);
-        }
-
-        [Fact]
-        public void Panarello_order_sent_from_Soldarens_folder_is_copied_into_Epans_send_folder_as_a_ped_file()
-        {
-            Pedido(2, 514, "1234", "");
             string pasta = Environment.CurrentDirectory;
             // Soldaren's folder, whose FrmPedidos sends it, under MONO_IOMAP: c:\PanPharma\Epan\Envio is c:/PanPharma/Epan/Envio there.
             Environment.CurrentDirectory = Path.Combine(StandIn.Raiz, "005_Soldaren", "bin", "Debug");
@@ -236,6 +200,8 @@ namespace Tests.Distribuidoras
                 string ped = Directory.GetFiles("c:/PanPharma/Epan/Envio", "pedido101_*.ped").Single();
                 Assert.Equal(File.ReadAllText(Path.Combine(Geral.DiretAtual, "Upload", Path.GetFileNameWithoutExtension(ped) + ".soldaren")), File.ReadAllText(ped));
                 File.Delete(ped);
+                Assert.Single(dialogos, d => d.Contains("Quant. Itens Faturados : 2"));
+                AssertAtendido(514);
             }
             finally { Environment.CurrentDirectory = pasta; }
         }

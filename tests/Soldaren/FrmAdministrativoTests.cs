@@ -514,7 +514,7 @@ namespace Tests.Soldaren
 
         /// <summary>Clicks the ribbon button (whose function no permission row restricts) and returns the screen it opened.</summary>
         /// <summary>Opens "Pedidos gravados" from the ribbon and double-clicks the order whose column holds the code.</summary>
-        internal static global::EvveTiaras.FrmPedidos PedidoGravado(FrmAdministrativo adm, string coluna, int codigo)
+        private static global::EvveTiaras.FrmPedidos PedidoGravado(FrmAdministrativo adm, string coluna, int codigo)
         {
             var tela = Tela<global::EvveTiaras.FrmPedidos>(adm, "BtnPedidoGravado");
             var pedidos = Campo<GridEX>(tela, "dgPedidos");

@@ -146,8 +146,7 @@ namespace Tests.Balcao.Lojas
             ProdEstoque.AlterarQuant(cod, Loja, 5, "L1");
             ProdEstoque.AlterarQuant(cod, Loja, 3, "L2");
             // the stock adjustment of the counter's ribbon (code 11), as MDIPrincipal opens it, with W_CONTRESTLOTE=1 read at its start
-            var principal = (global::Balcao.MDIPrincipal)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(global::Balcao.MDIPrincipal));
-            string nome = (string)typeof(global::Balcao.MDIPrincipal).GetMethod("RetornaTela", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(principal, new object[] { 11 });
+            string nome = Restrito.Telas.DaFaixa(11);
             global::EvveTia.Classes.Geral.Geral.ContEstoqLote = true;
             try
             {

@@ -20,8 +20,7 @@ namespace Tests.Balcao.Lojas
             Telas.Executar("IF NOT EXISTS (SELECT 1 FROM DETNEW..EmpresaNf WHERE CodEmpresa = 2) INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial, Cnpj) VALUES (2, 'LOJA 2', '11222333000181')");
 
             // the near-expiry item of the counter's ribbon, as MDIPrincipal opens it
-            var principal = (global::Balcao.MDIPrincipal)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(global::Balcao.MDIPrincipal));
-            string nome = (string)typeof(global::Balcao.MDIPrincipal).GetMethod("RetornaTela", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(principal, new object[] { 26 });
+            string nome = Telas.DaFaixa(26);
             var loja2 = new Timer { Interval = 50 };
             loja2.Tick += (s, e) =>
             {

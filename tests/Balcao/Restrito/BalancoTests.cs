@@ -116,9 +116,7 @@ namespace Tests.Balcao.Restrito
             Telas.Executar("INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa, CodSecao) VALUES (@Cod, 2, @Secao)", "@Cod", outraLoja, "@Secao", secao);
 
             // the count item of the Restrito ribbon, as MDIPrincipal.AbrirTela opens it
-            var principal = (global::Balcao.MDIPrincipal)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(global::Balcao.MDIPrincipal));
-            string nome = (string)typeof(global::Balcao.MDIPrincipal).GetMethod("RetornaTela", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(principal, new object[] { 12 });
-            using (var tela = (FrmBalanco)global::Balcao.Geral.AbrirForm(nome))
+            using (var tela = (FrmBalanco)global::Balcao.Geral.AbrirForm(Telas.DaFaixa(12)))
             {
                 tela.Show();
                 GerarContagem(tela, secao, "SECAO " + produto, 2);

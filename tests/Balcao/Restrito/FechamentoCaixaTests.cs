@@ -69,9 +69,7 @@ namespace Tests.Balcao.Restrito
         /// <summary>The Restrito ribbon's item 13, as MDIPrincipal.AbrirTela opens it, on the operator's session of today.</summary>
         private static FrmFechamentoOperadorNovo AbrirFechamento(int operador)
         {
-            var principal = (global::Balcao.MDIPrincipal)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(global::Balcao.MDIPrincipal));
-            string nome = (string)typeof(global::Balcao.MDIPrincipal).GetMethod("RetornaTela", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(principal, new object[] { 13 });
-            var tela = (FrmFechamentoOperadorNovo)global::Balcao.Geral.AbrirForm(nome);
+            var tela = (FrmFechamentoOperadorNovo)global::Balcao.Geral.AbrirForm(Telas.DaFaixa(13));
             tela.Show();
             Telas.Campo<BarEditItem>(tela, "barItemDataFechamento").EditValue = DateTime.Today;
             var operadores = (DataTable)Telas.Campo<RepositoryItemLookUpEdit>(tela, "cbbOperador").DataSource;

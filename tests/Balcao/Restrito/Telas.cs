@@ -86,6 +86,13 @@ namespace Tests.Balcao.Restrito
             return (T)tela.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(tela);
         }
 
+        /// <summary>The name of the screen that the counter's ribbon item with this code opens, as MDIPrincipal.AbrirTela finds it.</summary>
+        public static string DaFaixa(int codigo)
+        {
+            var principal = (global::Balcao.MDIPrincipal)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(global::Balcao.MDIPrincipal));
+            return (string)typeof(global::Balcao.MDIPrincipal).GetMethod("RetornaTela", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(principal, new object[] { codigo });
+        }
+
         /// <summary>Runs the screen's private handler as its control would.</summary>
         public static void Acionar(object tela, string metodo, params object[] argumentos)
         {
