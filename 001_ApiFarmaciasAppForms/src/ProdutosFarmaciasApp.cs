@@ -308,7 +308,7 @@ namespace ApiFarmaciasApp.Forms
                 dtPromocao.Visible = false;
                 luePrecoReferencia.Visible = true;
                 spinValor.Visible = true;
-                luePrecoReferencia.EditValue = 1;
+                luePrecoReferencia.EditValue = ObterPrecosReferencias()[0];
             }
             else if (dgvProdutos.FocusedColumn.OptionsColumn.AllowEdit && dgvProdutos.FocusedColumn.FieldName == "DataValPromocao")
             {
@@ -734,7 +734,7 @@ namespace ApiFarmaciasApp.Forms
                 splash.ShowWaitForm();
                 splash.SetWaitFormCaption($"Aguarde...{Environment.NewLine}Carregando Produtos Atualizados");
                 dgcProdutos.DataSource = null;
-                dgcProdutos.DataSource = ObterListaProdutosEnviados();
+                dgcProdutos.DataSource = ObterListaProdutosDiferenca();
                 lblFiltro.Text = "Produtos Atualizados";
                 dgvProdutos.Columns["PrecoApp"].Visible = true;
                 dgvProdutos.Columns["QuantidadeApp"].Visible = true;

@@ -193,9 +193,13 @@ namespace Tests.ApiFarmaciasApp
             NaTela(tela =>
             {
                 Enviar(tela, 710003);
+                // an offer lists among the updates only once its stock or price changed since it was sent
+                Clicar(tela, "btnDiferencaEnvio");
+                var grade = Grade(tela);
+                Assert.Empty(Linhas(grade, 710003));
+                Executar("UPDATE SoldarenNew..ProdEstoque SET Quantidade = 3 WHERE CodProduto = @p0 AND CodEmpresa = @p1", 710003, Loja);
                 Clicar(tela, "btnDiferencaEnvio");
                 // a price typed in the list ticks its row, which the next send takes
-                var grade = Grade(tela);
                 grade.FocusedRowHandle = Linhas(grade, 710003).Single();
                 grade.FocusedColumn = grade.Columns["PrecoVenda"];
                 grade.ShowEditor();
