@@ -151,14 +151,22 @@ namespace Balcao.Balcao
             int MinInventario;
             // Doubles single quotes because the code is spliced straight into the SQL text.
             var codProd = txtCodProd.Text.Replace("'", "''");
-            var ultimo = Convert.ToDateTime(DAL.ExecuteScalar(
-                CommandSql.Select("SELECT MAX(Data_Inv) from SNGPC..Inventario where Loja_inv = " + EvveTia.Classes.Geral.Geral.NumeroLoja)));
+            var maxInv = DAL.ExecuteScalar(
+                CommandSql.Select("SELECT MAX(Data_Inv) from SNGPC..Inventario where Loja_inv = " + EvveTia.Classes.Geral.Geral.NumeroLoja));
+            var ultimo = maxInv is DBNull ? dtIniFE.Value : Convert.ToDateTime(maxInv);
 
 
             // Picks the inventory that anchors the ledger: the latest one when the range starts on
-            // or after it, otherwise the earliest one before it. Both the number and the date are
-            // taken from that inventory.
-            if (dtIniFE.Value >= ultimo)
+            // or after it or no older one exists, otherwise the earliest one before it. Both the
+            // number and the date are taken from that inventory. A store with no inventory starts
+            // from zero.
+            var anterior = DAL.ExecuteScalar(
+                    CommandSql.Select("SELECT MIN(Numero_Inv) from SNGPC..Inventario where Loja_inv = " + EvveTia.Classes.Geral.Geral.NumeroLoja +
+                                      " AND Data_Inv <'" + ultimo.ToString("dd/MM/yyyy") + "'"));
+            if (maxInv is DBNull)
+            {
+                MinInventario = 0;
+            } else if (dtIniFE.Value >= ultimo || anterior is DBNull)
             {
                 MinInventario = Convert.ToInt32(DAL.ExecuteScalar(
                     CommandSql.Select("SELECT MIN(Numero_Inv) from SNGPC..Inventario where Loja_inv = " + EvveTia.Classes.Geral.Geral.NumeroLoja +
@@ -170,9 +178,7 @@ namespace Balcao.Balcao
 
             } else
             {
-                MinInventario = Convert.ToInt32(DAL.ExecuteScalar(
-                    CommandSql.Select("SELECT MIN(Numero_Inv) from SNGPC..Inventario where Loja_inv = " + EvveTia.Classes.Geral.Geral.NumeroLoja +
-                                      " AND Data_Inv <'" + ultimo.ToString("dd/MM/yyyy") + "'")));
+                MinInventario = Convert.ToInt32(anterior);
 
                 ultimo = Convert.ToDateTime(DAL.ExecuteScalar(
                     CommandSql.Select("SELECT MIN(Data_Inv) from SNGPC..Inventario where Loja_inv = " + EvveTia.Classes.Geral.Geral.NumeroLoja +
