@@ -96,6 +96,7 @@ namespace Balcao.Balcao
             formatConditionRuleValue1.Appearance.BackColor = System.Drawing.Color.White;
             formatConditionRuleValue1.Appearance.BackColor2 = System.Drawing.Color.Red;
             formatConditionRuleValue1.Appearance.Options.UseBackColor = true;
+            formatConditionRuleValue1.Condition = DevExpress.XtraEditors.FormatCondition.Expression;
             formatConditionRuleValue1.Expression = "[Quantidade] - [Conferencia] <> 0";
             gridFormatRule1.Rule = formatConditionRuleValue1;
             gridFormatRule2.ApplyToRow = true;
