@@ -134,8 +134,9 @@ namespace Balcao.Balcao
                     filterPesso = true;
 
             }
-            // When an order is chosen manually, _numPedido is never set in this method. The method
-            // therefore continues only if an earlier automatic search already set it.
+            // When an order is chosen manually, _numPedido is taken from the chosen key.
+            if (_pedSetado)
+                _numPedido = Convert.ToInt32("0" + _chavePedido.Split('|')[1]);
             if (_numPedido <= 0) return;
             label3.Text = _numPedido.ToString();
             sql.Append("select PedidoRetornos.CodProduto,COALESCE(PedidoRetornos.QuantFaturada,0) as Qtd,COALESCE(PedidoRetornos.Desconto,0) as Desco,COALESCE(PedidoRetornos.ItemLiberado,0) as ItLib,COALESCE(PedidoRetornos.Preco,0) as Preco from PedidoRetornos ");
@@ -219,6 +220,7 @@ namespace Balcao.Balcao
                         // at the top of the loop, so the data must be reloaded first.
                         nota.ValorProd = Convert.ToSingle(ped.Demanda);
                         nota.QuantPedido = ped.QuantPend;
+                        nota.SeqItem = 0;
                         if (nota.QuantPedido != nota.Quantidade)
                         {
                             nota.SeqItem = 2;
@@ -370,7 +372,7 @@ namespace Balcao.Balcao
             FrmConsultaSql cons = new FrmConsultaSql();
             cons._DataSource =
                 DAL.GetDataTable(
-                    CommandSql.Select("select PedidoItens.CodProduto,Produto.DescricaoProduto,COALESCE(PedidoRetornos.QuantFaturada,pedidoitens.quantPend) as Qtd,COALESCE(PedidoRetornos.Desconto,0) as Desco,COALESCE(PedidoRetornos.preco,pedidoitens.plista) as Preco from PedidoItens inner join Produto on Produto.CodProduto = PedidoItens.CodProduto  left join PedidoRetornos on PedidoRetornos.CodEmpresa = PedidoItens.CodEmpresa and PedidoRetornos.NumPedido = PedidoItens.NumPedido where PedidoItens.CodEmpresa = " + Geral.Loja + " and PedidoItens.NumPedido = " + _numPedido));
+                    CommandSql.Select("select PedidoItens.CodProduto,Produto.DescricaoProduto,COALESCE(PedidoRetornos.QuantFaturada,pedidoitens.quantPend) as Qtd,COALESCE(PedidoRetornos.Desconto,0) as Desco,COALESCE(PedidoRetornos.preco,pedidoitens.plista) as Preco from PedidoItens inner join Produto on Produto.CodProduto = PedidoItens.CodProduto  left join PedidoRetornos on PedidoRetornos.CodEmpresa = PedidoItens.CodEmpresa and PedidoRetornos.NumPedido = PedidoItens.NumPedido and PedidoRetornos.CodProduto = PedidoItens.CodProduto where PedidoItens.CodEmpresa = " + Geral.Loja + " and PedidoItens.NumPedido = " + _numPedido));
             cons.SourceMember = "DescricaoProduto";
             cons.Show();
         }
