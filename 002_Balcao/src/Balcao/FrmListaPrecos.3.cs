@@ -40,9 +40,9 @@ namespace Balcao.Balcao
                 int i;
                 if (!int.TryParse(txtQuantSol.Text, out i)) return;
 
-                // A quantity of zero cancels the request and hides the panel. Because TryParse
-                // passed above, the "0" prefix only guards against empty text.
-                if (Convert.ToInt32("0" + txtQuantSol.Text) == 0)
+                // A quantity of zero cancels the request and hides the panel. TryParse passed
+                // above, so the parsed value is used.
+                if (i == 0)
                 {
                     panelSoli.Visible = false;
                     return;
@@ -281,8 +281,10 @@ namespace Balcao.Balcao
         {
             if (Convert.ToInt32(e.KeyChar) == 13)
             {
-                var x = CartaoPessoa.Buscar(Convert.ToSingle(txtCartaoPessoa.Text));
-                // Enter with empty or non-numeric text makes Convert.ToSingle throw.
+                float numCartao;
+                // Enter with empty or non-numeric text is ignored.
+                if (!float.TryParse(txtCartaoPessoa.Text, out numCartao)) return;
+                var x = CartaoPessoa.Buscar(numCartao);
                 if (x.CodPessoa > 0)
                 {
                     txtCartaoPessoa.Text = x.NumCartao.ToString();
@@ -336,7 +338,7 @@ namespace Balcao.Balcao
                 var desconto = Convert.ToDouble(txtDescP.Text);
                 bool SolDescLim = false;
 
-                double valorL = PrdAtual.ValorLiq;
+                double valorL = Convert.ToDouble((PrdAtual.ValorBase - Convert.ToDouble((PrdAtual.ValorBase * (desconto / 100)).ToString("F"))).ToString("F"));
                 var W_PRECOACIMAVEND = Gerenciador.BuscaConfigGeral("W_PRECOACIMAVEND") == "1";
                 // Entering the same discount again changes nothing and just closes the panel.
                 if (desconto != PrdAtual.Desconto)
@@ -378,10 +380,10 @@ namespace Balcao.Balcao
                             // Rounded to two places before any comparison or call, so the running
                             // total in ValoresDesc stays on cent values.
                             var subtraiDescUsadoF = Convert.ToDouble(subtraiDescUsado.ToString("F"));
-                            // Only a negative delta, meaning the discount was reduced, returns
-                            // credit here; a raised discount is charged further down, and only
-                            // when the extra-discount permission applies.
-                            if (subtraiDescUsadoF < 0)
+                            // Only a negative delta, meaning the discount was reduced to a value
+                            // within both maximums, returns credit here; other changes are settled
+                            // further down, and only when the extra-discount permission applies.
+                            if (subtraiDescUsadoF < 0 && desconto <= p.DescMax && desconto <= p.MaxDesconto)
                             {
                                 Pld.SolicitaCredito(Geral.Loja, subtraiDescUsadoF);
                                 ValoresDesc[Convert.ToInt64(PrdAtual.Codigo)] =
@@ -393,9 +395,9 @@ namespace Balcao.Balcao
                             }
                         }
                     }
-                    // DescMax is a hard ceiling that no permission lifts. It is checked after the
-                    // credit return above, so that return has already been booked even when this
-                    // check rejects the value.
+                    // DescMax is a hard ceiling that no permission lifts. The credit return above
+                    // only runs for values within it, so a rejection here leaves the credit
+                    // untouched.
                     if (desconto > p.DescMax)
                     {
                         Mbox.Show("Desconto maior que o maximo permitido para loja : " + p.DescMax.ToString("0.00"));
