@@ -481,7 +481,9 @@ namespace Balcao.Balcao
                         // catch below hides the error.
                         var idx = lstProduto.FindIndex(l => l.BProdPreco.PrecoVenda == lstProduto.Min(x => x.BProdPreco.PrecoVenda));
 
-                        dgvListaProduto.SelectRow(idx);
+                        var handle = dgvListaProduto.GetRowHandle(idx);
+                        dgvListaProduto.FocusedRowHandle = handle;
+                        dgvListaProduto.SelectRow(handle);
 
                         timerFocusMenorPreco.Enabled = true;
                         timerFocusMenorPreco.Start();
@@ -574,7 +576,7 @@ namespace Balcao.Balcao
 
             // When no promotion price is found (0), the sale price is used instead.
             if (prcpr == 0)
-                prcpr = Prd.BProdPreco.PrecoVenda;
+                prcpr = Prd.BProdPreco.PrecoVenda * Qt;
 
             // The base value always ends up equal to the maximum consumer price, whatever the item
             // held before.
