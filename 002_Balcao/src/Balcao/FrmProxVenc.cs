@@ -110,6 +110,8 @@ namespace Balcao.Balcao
                 // BtnAddProdutoVencido_Click accepts it.
                 TxtQuantidade.EditValue = 0;
                 _solAtu = new ProdProxVencimento();
+                _edicao = false;
+                _produto = null;
 
                 AbiDesControles(false);
                 txtProduto.Text = string.Empty;
@@ -288,7 +290,7 @@ namespace Balcao.Balcao
 
                 // The item total is quantity times cost price, rounded to two decimals. For
                 // example, 4 × 2.375 = 9.50.
-                float total = (prdTrans.Quantidade * produtoSaida.BProdPreco.PrecoCusto).RoundFloat(2);
+                float total = (prdTrans.QuantAtual * produtoSaida.BProdPreco.PrecoCusto).RoundFloat(2);
                 float vlIcms = 0; float vlBcIcms = 0;
                 float aliquotaIcms = 0.0f;
      
@@ -378,9 +380,8 @@ namespace Balcao.Balcao
                 movimentacao.ValorAntigo = ProdEstoque.Buscar(movimentacao.CodProduto, Geral.Loja, Geral.AcessoADM).Quantidade;
                 movimentacao.Obs = "";
 
-                // The stock is lowered by the row's recorded Quantidade. The note item above
-                // carries QuantAtual.
-                ProdEstoque.AlterarQuant(prdTrans.CodProduto, Geral.Loja, prdTrans.Quantidade * -1, "");
+                // The stock is lowered by the quantity carried on the note item above.
+                ProdEstoque.AlterarQuant(prdTrans.CodProduto, Geral.Loja, Convert.ToInt32(notaItem.Quantidade) * -1, "");
 
                 movimentacao.NovoValor = ProdEstoque.Buscar(movimentacao.CodProduto, Geral.Loja, Geral.AcessoADM).Quantidade;
                 MovimentacoesProd.Gravar(movimentacao);
@@ -582,8 +583,12 @@ namespace Balcao.Balcao
 
             // _solAtu is passed by ref because Gravar may replace it. The list then receives the
             // saved instance.
+            int indice = _solicitacoes.IndexOf(_solAtu);
             ProdProxVencimento.Gravar(ref _solAtu);
-            _solicitacoes.Add(_solAtu);
+            if (indice >= 0)
+                _solicitacoes[indice] = _solAtu;
+            else
+                _solicitacoes.Add(_solAtu);
             gridConsulta.DataSource = null;
             gridConsulta.DataSource = _solicitacoes;
             AbiDesControles(true);
