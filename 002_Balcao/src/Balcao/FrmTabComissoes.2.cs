@@ -307,7 +307,6 @@ group by  EmpresaNf.CodEmpresa,
           NroVendedor_cf,
           ProdPrecificacao.CodPrecificacao,
           NomeVendedor,
-		  DataHora_Cf,
 		  PagaComissao
 
 
