@@ -70,7 +70,7 @@ namespace Balcao.Balcao
 
                 UPDATE DETNEW..PrevendaProd Set PrevendaProd.CodPrecificacao = ProdLoja.CodPrecificacao FROM DETNEW..PrevendaProd INNER JOIN DETNEW..ProdLoja ON ProdLoja.CodEmpresa = PrevendaProd.CodEmpresa and ProdLoja.CodProduto = PrevendaProd.CodProduto  WHere COALESCE(PrevendaProd.CodPrecificacao,0)=0   			
                 UPDATE CAIXA..CupomFiscal Set CodPrecificacao_cf = ProdLoja.CodPrecificacao FROM CAIXA..CupomFiscal INNER JOIN DETNEW..ProdLoja ON ProdLoja.CodEmpresa = CodEmpresa_cf and ProdLoja.CodProduto = CodProduto_cf  WHere COALESCE(CodPrecificacao_cf,0) =0
-                UPDATE LogCaixa set Col9_Lc = ProdLoja.CodPrecificacao 
+                UPDATE LogCaixa set Col9_Lc = ENCRYPTBYPASSPHRASE(@senhaSoldaren,CAST(ProdLoja.CodPrecificacao as Varchar)) 
                 from caixa..LogCaixa inner join DETNEW..ProdLoja On CodEmpresa = CodEmpresa_Lc and CodProduto = cast( convert(varchar(20),DECRYPTBYPASSPHRASE(@senhaSoldaren,Col2_Lc)) as VARCHAR) 
                 where cast( convert(varchar(20),DECRYPTBYPASSPHRASE(@senhaSoldaren,Col9_Lc)) as int) is null and cast(DataHora_Lc as date) between @DataIni and @DataFim;
 
@@ -96,7 +96,7 @@ namespace Balcao.Balcao
 	                   PrecoCad_cf,
 	                   COALESCE(Prevenda_cf,0) as Prevenda_cf,
 	                   CodPrecificacao_cf,
-	                   cast((((((  PrecoTotal_cf  /Quantidade_Cf) / PrecoCad_cf)*100)-100)*-1) as numeric(18,2)) as DescVenda,
+	                   cast((((((  PrecoTotal_cf  /Quantidade_Cf) / NULLIF(PrecoCad_cf,0))*100)-100)*-1) as numeric(18,2)) as DescVenda,
 					   Cliente_cf as CodPessoa
                 from caixa..cupomfiscal 
                 where Status_Cf in ('F', 'N') and cast(DataHora_Cf as date)  between @DataIni and @DataFim and CodEmpresa_cf = @CodEmpresa
@@ -138,11 +138,11 @@ namespace Balcao.Balcao
                 WHERE CAST(DATAHORA_LC AS DATE) BETWEEN @DataIni AND @DataFim and CodEmpresa_lc = @CodEmpresa
                 ) as Res
                 where PrecoTotal_cf <> 0 and Quantidade_Cf <> 0
-				AND CodPessoa NOT IN 
+				AND (CodPessoa IS NULL OR CodPessoa NOT IN 
 					(
 						SELECT CODPESSOA FROM DETNEW..Conveniados
 						INNER JOIN HISTORICO..ExcessoesConvenio ON ExcessoesConvenio.CodConvenio = Conveniados.CodConvenio
-					)
+					))
 
 				
                 Select ResFinal.CodEmpresa,
