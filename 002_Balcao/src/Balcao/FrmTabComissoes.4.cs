@@ -125,7 +125,7 @@ namespace Balcao.Balcao
 											COALESCE(PPA.PrecoVenda,case when coalesce(cf.PrecoCad_cf, 0.00) = 0.00 then ProdPreco.PrecoVenda else cf.PrecoCad_cf end) * PCC.Quant as PrecoVendaCad,
 											PrecoTotal AS PrecoTotal,
 											(SELECT MIN(Faixa) FROM DETNEW..ProdPrecificacaoFaixaCom PPFC WHERE PPFC.CodPrecificacao = PPREC.CodPrecificacao
-												AND ((COALESCE(PPA.PrecoVenda,case when coalesce(cf.PrecoCad_cf, 0.00) = 0.00 then ProdPreco.PrecoVenda else cf.PrecoCad_cf end)  * PCC.Quant - PrecoTotal) / (COALESCE(PPA.PrecoVenda,case when coalesce(cf.PrecoCad_cf, 0.00) = 0.00 then ProdPreco.PrecoVenda else cf.PrecoCad_cf end) * PCC.Quant  ) * 100) <= FAIXA) AS Faixa,
+												AND ((COALESCE(PPA.PrecoVenda,case when coalesce(cf.PrecoCad_cf, 0.00) = 0.00 then ProdPreco.PrecoVenda else cf.PrecoCad_cf end)  * PCC.Quant - PrecoTotal) / NULLIF(COALESCE(PPA.PrecoVenda,case when coalesce(cf.PrecoCad_cf, 0.00) = 0.00 then ProdPreco.PrecoVenda else cf.PrecoCad_cf end) * PCC.Quant, 0) * 100) <= FAIXA) AS Faixa,
 											NumPreVenda,
 											TipoComissao,
 											DataBaixa
@@ -219,7 +219,7 @@ namespace Balcao.Balcao
 														CodProduto_Cf AS CodProduto,
 														SUM(Quantidade_Cf) AS QuantidadeVendida,
 														SUM(PrecoTotal_Cf) AS PrecoVendido,
-														sum(COALESCE(PPA.PrecoVenda,case when coalesce(PrecoCad_cf, 0.00) = 0.00 then ProdPreco.PrecoVenda else PrecoCad_cf end)) * SUM(Quantidade_Cf) AS PrecoVendaCad,
+														sum(COALESCE(PPA.PrecoVenda,case when coalesce(PrecoCad_cf, 0.00) = 0.00 then ProdPreco.PrecoVenda else PrecoCad_cf end) * Quantidade_Cf) AS PrecoVendaCad,
 														PreVenda_cf AS NumPrevenda,
 														NroVendedor_Cf AS CodVendedor,
 														case when PagaComissao = 0 then 3 else  TipoComissao end as TipoComissao,
