@@ -51,7 +51,7 @@ select top(1) @NaoColocarPromocaoPrecoCad = convert(varchar(1), coalesce(Valor_c
 select top(1) @ComissaoConvBaixado = convert(varchar(1), coalesce(Valor_cfg, '0')) from detnew..ConfigGeral where Chave_cfg = 'W_ComissaoConvBaixado'
 
 
-IF @ComissaoConvBaixado = '0'
+IF COALESCE(@ComissaoConvBaixado, '0') = '0'
 
 
 
@@ -74,7 +74,7 @@ else
 
 UPDATE DETNEW..PrevendaProd Set PrevendaProd.CodPrecificacao = ProdLoja.CodPrecificacao FROM DETNEW..PrevendaProd INNER JOIN DETNEW..ProdLoja ON ProdLoja.CodEmpresa = PrevendaProd.CodEmpresa and ProdLoja.CodProduto = PrevendaProd.CodProduto  WHere COALESCE(PrevendaProd.CodPrecificacao,0)=0   			
 UPDATE CAIXA..CupomFiscal Set CodPrecificacao_cf = ProdLoja.CodPrecificacao FROM CAIXA..CupomFiscal INNER JOIN DETNEW..ProdLoja ON ProdLoja.CodEmpresa = CodEmpresa_cf and ProdLoja.CodProduto = CodProduto_cf  WHere COALESCE(CodPrecificacao_cf,0) =0
-UPDATE LogCaixa set Col9_Lc = ProdLoja.CodPrecificacao 
+UPDATE LogCaixa set Col9_Lc = ENCRYPTBYPASSPHRASE(@senhaSoldaren,CAST(ProdLoja.CodPrecificacao as Varchar)) 
 from caixa..LogCaixa 
 inner join 
 DETNEW..ProdLoja On CodEmpresa = CodEmpresa_Lc 
@@ -194,11 +194,11 @@ left join PreVendaPBM on PreVendaPBM.NumPrevenda = PreVenda_cf and PreVendaPBM.C
 INNER JOIN EMPRESANF ON EMPRESANF.CodEmpresa = CodEmpresa_cf   
 where CodEmpresa_cf = @CodEmpresa and NroVendedor_Cf in (@CodVendedor)
 and Status_cf IN('F','N') and Cast(DataHora_Cf as date) between @DataIni and @DataFim 
-AND InfoCupom.CodPessoa NOT IN 
+AND (InfoCupom.CodPessoa IS NULL OR InfoCupom.CodPessoa NOT IN 
 	(
 		SELECT CODPESSOA FROM DETNEW..Conveniados
 		INNER JOIN HISTORICO..ExcessoesConvenio ON ExcessoesConvenio.CodConvenio = Conveniados.CodConvenio
-	)  
+	))  
 )as InfoCupom   
 left join detnew..prodprecificacaoFaixaCom as ComFaixa on ComFaixa.CodPrecificacao = InfoCupom.CodPrecificacao  
 and ComFaixa.Faixa = InfoCupom.FaixaDesc  
@@ -253,7 +253,7 @@ else
 
 UPDATE DETNEW..PrevendaProd Set PrevendaProd.CodPrecificacao = ProdLoja.CodPrecificacao FROM DETNEW..PrevendaProd INNER JOIN DETNEW..ProdLoja ON ProdLoja.CodEmpresa = PrevendaProd.CodEmpresa and ProdLoja.CodProduto = PrevendaProd.CodProduto  WHere COALESCE(PrevendaProd.CodPrecificacao,0)=0   			
 UPDATE CAIXA..CupomFiscal Set CodPrecificacao_cf = ProdLoja.CodPrecificacao FROM CAIXA..CupomFiscal INNER JOIN DETNEW..ProdLoja ON ProdLoja.CodEmpresa = CodEmpresa_cf and ProdLoja.CodProduto = CodProduto_cf  WHere COALESCE(CodPrecificacao_cf,0) =0
-UPDATE LogCaixa set Col9_Lc = ProdLoja.CodPrecificacao 
+UPDATE LogCaixa set Col9_Lc = ENCRYPTBYPASSPHRASE(@senhaSoldaren,CAST(ProdLoja.CodPrecificacao as Varchar)) 
 from caixa..LogCaixa 
 inner join 
 DETNEW..ProdLoja On CodEmpresa = CodEmpresa_Lc 
@@ -283,7 +283,7 @@ select CodEmpresa,
 		Infocupom.CodPrecificacao,
 		DescricaoPrecificacao,
 		cast(SUM(Total) as numeric(18,2)) as Total,    
-		cast(sum(CASE WHEN TipoComissao = 1 THEN (Quantidade_cf * COALESCE(ComFaixa.Comissao,0) ) ELSE (Total * (COALESCE(ComFaixa.Comissao,0)/100)) END) as numeric(18,6)) as Comissao,
+		cast(sum(CASE WHEN TipoComissao = 1 THEN (Quantidade_cf * COALESCE(ComFaixa.Comissao,0) ) ELSE CASE WHEN TipoComissao = 0 THEN  (Total * (COALESCE(ComFaixa.Comissao,0)/100)) ELSE 0.00 END END) as numeric(18,6)) as Comissao,
 		NomeFant,
 		CNPJ,
 		coalesce(ComFaixa.Faixa,0) / 100 as Faixa,
@@ -305,7 +305,7 @@ FROM (
 			 and ProdPrecificacaoSoldaren.CodEmpresa = CodEmpresa_cf
 			 Where ProdPrecificacaoFaixaCom.CodPrecificacao = ProdPrecificacao.CodPrecificacao
 			 And CASE WHEN Faixa = 0 THEN (COALESCE(desconto,0) + COALESCE(descadic,0)) ELSE FAIXA END >= case when COALESCE(PRevendaPBM.CodPrograma,0) >0 THEN 0 ELSE DescVenda END) as FaixaDesc, 
-			 ProdPrecificacao.TipoComissao,  
+			 case when PagaComissao = 0 then 3 else  ProdPrecificacao.TipoComissao end as TipoComissao,  
 		     Empresanf.NomeFant,
 			 EmpresaNf.CNPJ,
 			 COALESCE(PRevendaPBM.CodPrograma,0) as CodPBM,
@@ -363,6 +363,7 @@ FROM (
 			 --where CodEmpresa_Lc = @CodEmpresa 
 			 where cast(DataHora_Lc as date) between @DataIni and @DataFim   and CodEmpresa_Lc = @CodEmpresa
 ) as InfoCupom    
+inner join detnew..produto on produto.codproduto = codproduto_cf
 inner join ProdLoja on ProdLoja.CodProduto = CodProduto_Cf AND ProdLoja.Codempresa = CodEmpresa_cf    
 inner join prodprecificacao ON prodprecificacao.CodPrecificacao =    case when @UsarComissaoDaPrecificacaoDataVenda = 1 then  InfoCupom.CodPrecificacao_cf  else ProdLoja.CodPrecificacao end  
 left join Vendedor on Vendedor.CodVendedor = NroVendedor_Cf    
@@ -371,11 +372,11 @@ INNER JOIN EMPRESANF ON EMPRESANF.CodEmpresa = CodEmpresa_cf
 where CodEmpresa_cf = @CodEmpresa and NroVendedor_Cf in (@CodVendedor)
 and Status_cf IN('F','N') and Cast(DataHora_Cf as date) between @DataIni and @DataFim   
 and InfoCupom.Prevenda_cf in (select coalesce( cast(substring(pcc.AnteDuplicacao, 5, 9) as int),0)  from Historico..ProdComprasConv pcc inner join Historico..ComprasConvenio on ComprasConvenio.Autorizacao = pcc.Autorizacao and ComprasConvenio.CodPessoa = pcc.CodPessoa and pcc.CodEmpresa = ComprasConvenio.CodEmpresa where ComprasConvenio.Status = 'B' and ComprasConvenio.AnteDuplicacao is not null and ComprasConvenio.DataBaixa is not null )
-AND InfoCupom.CodPessoa NOT IN 
+AND (InfoCupom.CodPessoa IS NULL OR InfoCupom.CodPessoa NOT IN 
 	(
 		SELECT CODPESSOA FROM DETNEW..Conveniados
 		INNER JOIN HISTORICO..ExcessoesConvenio ON ExcessoesConvenio.CodConvenio = Conveniados.CodConvenio
-	)  
+	))  
  
 )as InfoCupom   
 left join detnew..prodprecificacaoFaixaCom as ComFaixa on ComFaixa.CodPrecificacao = InfoCupom.CodPrecificacao  
@@ -415,11 +416,11 @@ END
  ";
 
                 // Fills the placeholders in order: dates into {0} and {1}, salesperson into {2},
-                // store into {3}. The dates become text in the current culture's format inside
-                // quoted date literals. SET DATEFORMAT DMY comes after the declarations, so it
+                // store into {3}. The dates become yyyyMMdd text inside quoted date literals, a
+                // form read the same under any server language. SET DATEFORMAT DMY comes after the declarations, so it
                 // does not govern how those literals are parsed. {2} lands in an int variable, so
                 // IN (@CodVendedor) always compares against a single salesperson.
-                string sql = string.Format(sqlComissao, dtInicial, dtFinal, CodVendedor, CodEmpresa);
+                string sql = string.Format(sqlComissao, dtInicial.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture), dtFinal.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture), CodVendedor, CodEmpresa);
 
                 DataBaseHelper dbHelper = new DataBaseHelper();
                 // The grid's source is replaced only after the query succeeds, so on an error the
