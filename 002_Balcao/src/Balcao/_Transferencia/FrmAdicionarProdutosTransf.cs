@@ -33,6 +33,7 @@ namespace Balcao.Balcao._Transferencia
         private bool _checkInTransfProdutoEditavel;
         private bool _checkOutTransfProduto;
         private Produto _produto;
+        private bool _cabecalhoInserido;
         private readonly bool _conferencia;
         private Transf _transf;
 
@@ -264,6 +265,12 @@ namespace Balcao.Balcao._Transferencia
             {
                 // New rows are built for the destination branch's company code. This needs
                 // _lojaOrigemDestino to be set.
+                if (_lojaOrigemDestino == null)
+                {
+                    Mbox.Show("Loja não informada não é possivel adicionar produtos.");
+                    return;
+                }
+
                 var transfProdInc = TransfProduto.ConverteProdutoToTransfProduto(_produto.CodProduto, _lojaOrigemDestino.CodEmpresa);
 
                 ((List<TransfProduto>)_ucGridTransfProduto.dgcProdutos.DataSource).Add(transfProdInc);
@@ -303,7 +310,11 @@ namespace Balcao.Balcao._Transferencia
 
                     // The header is inserted first, and the items are then saved against the
                     // transf returned by that call.
-                    _transf = Transf.Salva(_transf, eTipoPersistencia.Inserir, _transf.CodLojaDestino);
+                    if (!_cabecalhoInserido)
+                    {
+                        _transf = Transf.Salva(_transf, eTipoPersistencia.Inserir, _transf.CodLojaDestino);
+                        _cabecalhoInserido = true;
+                    }
                     var dataSource = (List<TransfProduto>)_ucGridTransfProduto.dgcProdutos.DataSource;
 
                     TransfProduto.Salvar(_transf, dataSource);
