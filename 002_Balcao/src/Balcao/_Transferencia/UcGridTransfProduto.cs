@@ -74,7 +74,7 @@ namespace Balcao.Balcao._Transferencia
         {
             // The list is created on the first add, so products can be added before any source is
             // loaded.
-            if (this.dgcProdutos.DataSource == null)
+            if (!(this.dgcProdutos.DataSource is List<TransfProduto>))
                 this.dgcProdutos.DataSource = new List<TransfProduto>();
 
             ((List<TransfProduto>)this.dgcProdutos.DataSource).Add(transfProduto);
@@ -179,7 +179,6 @@ namespace Balcao.Balcao._Transferencia
                     Mbox.Show("O produto selecionado esta com o estoque menor ou igual a 0(zero) ou a quantidade da transferência é maior que o estoque atual, sua transferência foi bloqueada pela administração." + Environment.NewLine + Environment.NewLine + this._strProdNegativos) ;
                     e.Valid = false;
                     e.ErrorText = "ESTOQUE INVALIDO";
-                    transfProduto.QtdeRecebida = e.Value.ToInt32();
                     return;
                 }
             }
