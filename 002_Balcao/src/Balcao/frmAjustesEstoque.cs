@@ -103,7 +103,10 @@ namespace Balcao.Balcao
                     }
                     itemMov.Obs = lstProdutos[i].Linha + (EvveTia.Classes.Geral.Geral.ContEstoqLote ? " LOTE : " + lstProdutos[i].Lote : "");
                     EvveTia.Classes.Produtos.ProdEstoque.AlterarQuant(lstProdutos[i].CodProduto, Geral.Loja, lstProdutos[i].Quantidade, EvveTia.Classes.Geral.Geral.ContEstoqLote ? lstProdutos[i].Lote : "");
-                    itemMov.NovoValor = EvveTia.Classes.Produtos.ProdEstoque.Buscar(itemMov.CodProduto, Geral.Loja, Geral.AcessoADM).Quantidade;
+                    if (EvveTia.Classes.Geral.Geral.ContEstoqLote)
+                        itemMov.NovoValor = EvveTia.Classes.Produtos.ProdEstoque.Buscar(itemMov.CodProduto, Geral.Loja, Geral.AcessoADM, lstProdutos[i].Lote).Quantidade;
+                    else
+                        itemMov.NovoValor = EvveTia.Classes.Produtos.ProdEstoque.Buscar(itemMov.CodProduto, Geral.Loja, Geral.AcessoADM).Quantidade;
                     EvveTia.Classes.Produtos.HistoricoProduto.MovimentacoesProd.Gravar(itemMov);
                 }
                 lstProdutos = new List<EvveTia.Classes.Geral.Transferencia>();
@@ -149,12 +152,20 @@ namespace Balcao.Balcao
                 SelroVia._ClassesUtil.Mbox.Show("Quantidade inválida!", SelroVia._ClassesUtil.MboxBtn.OK, SelroVia._ClassesUtil.MboxImg.Warning);
                 return;
             }
+            int quant;
+            if (!int.TryParse(txtQuant.Text, out quant))
+            {
+                SelroVia._ClassesUtil.Mbox.Show("Quantidade inválida!", SelroVia._ClassesUtil.MboxBtn.OK, SelroVia._ClassesUtil.MboxImg.Warning);
+                return;
+            }
+            decimal estoqueAtual;
+            decimal.TryParse(txtEstoque.Text, out estoqueAtual);
             EvveTia.Classes.Geral.Transferencia item = new EvveTia.Classes.Geral.Transferencia()
             {
                 CodProduto = Convert.ToInt64(((DataRowView)txtProduto.SelectedItem)["CodProduto"]),
                 DescricaoProduto = Convert.ToString(((DataRowView)txtProduto.SelectedItem)["DescricaoProduto"]),
-                Quantidade = Convert.ToInt32(txtQuant.Text),
-                CodOrigem = Convert.ToInt32(txtEstoque.Text),
+                Quantidade = quant,
+                CodOrigem = Convert.ToInt32(estoqueAtual),
                 Fabricante = Convert.ToString(((DataRowView)txtProduto.SelectedItem)["Fabricante"]),
                 Linha = txtObs.Text
             };
