@@ -603,15 +603,24 @@ namespace Balcao.Balcao
             }
             catch (Exception)
             {
-                this.Invoke(new MethodInvoker(delegate {
-                    lblAtualizarListaPrecos.Visible = false;
-                    lblAtualizarListaPrecos.Text = string.Empty;
-                    timerContadorRegressivo.Enabled = false;
-                    timerContadorRegressivo.Stop();
-                    circularProgressAtualizar.IsRunning = false;
-                    timerAtualizarListaPrecos.Enabled = true;
-                    AtualizacaoConcluida = true;
-                }));
+                try
+                {
+                    this.Invoke(new MethodInvoker(delegate {
+                        lblAtualizarListaPrecos.Visible = false;
+                        lblAtualizarListaPrecos.Text = string.Empty;
+                        timerContadorRegressivo.Enabled = false;
+                        timerContadorRegressivo.Stop();
+                        circularProgressAtualizar.IsRunning = false;
+                        timerAtualizarListaPrecos.Enabled = true;
+                        AtualizacaoConcluida = true;
+                    }));
+                }
+                catch (ObjectDisposedException)
+                {
+                }
+                catch (InvalidOperationException)
+                {
+                }
             }
         }
         #endregion
