@@ -249,6 +249,7 @@ namespace Balcao.Balcao
                     balloon.AutoCloseTimeOut = 15;
                     balloon.Owner = this;
                     balloon.Style = eBallonStyle.Balloon;
+                    balloon.Show(false);
                 }
             }
             catch (Exception)
