@@ -239,14 +239,15 @@ namespace Balcao.Balcao
         }
 
         /// <summary>
-        /// Unlike the other filters, this one does not reassign the grid DataSource. It only resets
-        /// the search source to the full list and empties the filter copy.
+        /// Resets the search source to the full list, shows it in the grid and empties the filter
+        /// copy.
         /// </summary>
         public void btnFiltrarTodos_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             this.FiltroAtivo = false;
             this.SourceCopia = this.lstListaPrecos;
             this.lstFiltroCopia = new List<ProdutoGeral>();
+            this.dgcListaProduto.DataSource = this.SourceCopia;
             btnFiltros.Text = btnFiltrarTodos.Caption;
             this.idFiltroPesquisa = 6;
             GC.Collect();
@@ -590,6 +591,7 @@ namespace Balcao.Balcao
 
                 frmSou.AdicionarItensPV((List<ProdAutorizacao>)dgcOrcamento.DataSource);
                 this.ItensOrc = new List<ProdAutorizacao>();
+                ValoresDesc = new Dictionary<Int64, double>();
                 dgcOrcamento.DataSource = null;
             }
             // Starting a new quote returns, as negative credits, every positive discount still
