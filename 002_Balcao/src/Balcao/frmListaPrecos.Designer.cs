@@ -28,10 +28,11 @@ namespace Balcao.Balcao
 
                     if (this.dgvOrcamento.RowCount > 0)
                     {
-                        if (this.ValoresDesc.ContainsKey(Convert.ToInt64(this.ItensOrc[this.dgvOrcamento.FocusedRowHandle].Codigo)))
+                        global::Balcao.WSPBM.ProdAutorizacao itemFoco = (global::Balcao.WSPBM.ProdAutorizacao)this.dgvOrcamento.GetRow(this.dgvOrcamento.FocusedRowHandle);
+                        if (this.ValoresDesc.ContainsKey(Convert.ToInt64(itemFoco.Codigo)))
                         {
-                            Pld.SolicitaCredito(Geral.Loja, this.ValoresDesc[Convert.ToInt64(ItensOrc[this.dgvOrcamento.FocusedRowHandle].Codigo)] * -1);
-                            ValoresDesc.Remove(Convert.ToInt64(this.ItensOrc[this.dgvOrcamento.FocusedRowHandle].Codigo));
+                            Pld.SolicitaCredito(Geral.Loja, this.ValoresDesc[Convert.ToInt64(itemFoco.Codigo)] * -1);
+                            ValoresDesc.Remove(Convert.ToInt64(itemFoco.Codigo));
                         }
                         this.dgvOrcamento.DeleteRow(this.dgvOrcamento.FocusedRowHandle);
 
