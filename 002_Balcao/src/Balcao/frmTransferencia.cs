@@ -225,7 +225,7 @@ namespace Balcao.Balcao
                     }
                     else
                     {
-                        if (TransLocal.Status != TransServ.Status)
+                        if (TransServ != null && TransLocal.Status != TransServ.Status)
                         {
                             if (TransLocal.Status > TransServ.Status)
                             {
@@ -331,10 +331,11 @@ namespace Balcao.Balcao
                             // that case no writes have been made inside the scope.
                             transactionscope.Complete();
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
                             System.Transactions.Transaction.Current.Rollback();
-                            return;
+                            SelroVia._ClassesUtil.Mbox.Show("Erro ao processar o item " + Trans.DescricaoProduto + ": " + ex.Message);
+                            continue;
                         }
                     }
 
@@ -651,7 +652,8 @@ namespace Balcao.Balcao
             if (_ckptpn)
             {
                 var ests = ProdEstoque.Estoque(_produto.CodProduto, Geral.Loja, "");
-                if (ests < Convert.ToInt32(txtQuantidade.Value))
+                var qtdFinal = index < 0 || Convert.ToInt32(txtQuantidade.Value) > 1 ? Convert.ToInt32(txtQuantidade.Value) : lstAdd[index].Quantidade + Convert.ToInt32(txtQuantidade.Value);
+                if (ests < qtdFinal)
                 {
                     SelroVia._ClassesUtil.Mbox.Show($@"A quantidade de itens selecionados para transferencia é maior que o estoque atual deste produto na loja.{Environment.NewLine}ESTOQUE ATUAL: {ests}");
                     return;
