@@ -105,7 +105,7 @@ namespace Balcao.Financeiro
         {
             InitializeComponent();
             CarregarTipos();
-            txtDataFinal.DateTime = Data;
+            txtDataFinal.DateTime = DataF;
             txtDataInicial.DateTime = Data;
             LstContas = EvveTia.Classes.Financeiro.ContasAPagar.Buscar(Data, DataF);
             lstTemp = LstContas;
@@ -158,6 +158,11 @@ namespace Balcao.Financeiro
             cont.CodEmpresa = Geral.Loja;
             cont.DataVencimento = dtVencimento.Value;
             cont.DataLancamento = DtEmissao.Value;
+            if (txtCodFornece.SelectedItem == null)
+            {
+                Mbox.Show("Selecione o fornecedor!");
+                return false;
+            }
             cont.CodFornecedor = ((Pessoa)txtCodFornece.SelectedItem).CodPessoa;
             cont.CentroCusto = Convert.ToInt32(((CentroCusto)cmbTipoConta.SelectedItem).CodCusto);
             cont.ValorTotal = Convert.ToDecimal(txtValTot.Text).ToDecimalFloat();
@@ -201,6 +206,8 @@ namespace Balcao.Financeiro
             txtCodigo.Text = "";
             txtParcela.Text = "0";
             txtNumeroDoc.Text = "";
+            txtAcrescimo.Text = "0";
+            txtObs.Text = "";
             txtCodBarra.Focus();
         }
 
@@ -209,8 +216,8 @@ namespace Balcao.Financeiro
             if (Convert.ToInt32(e.KeyChar) == 13)
             {
                 string.Format("{0,00}0.00", txtDesconto.Text);
-                // Net value = total − discount. For example, 100 − 5 = 95.
-                txtValor.Text = Convert.ToString(Convert.ToDouble(txtValTot.Text) - Convert.ToDouble(txtDesconto.Text));
+                // Net value = total − discount + surcharge. For example, 100 − 5 + 2 = 97.
+                txtValor.Text = Convert.ToString(Convert.ToDouble(txtValTot.Text) - Convert.ToDouble(txtDesconto.Text) + Convert.ToDouble(txtAcrescimo.Text));
                 txtDesconto.Focus();
             }
         }
