@@ -153,8 +153,16 @@ namespace Balcao
             EvveTia.Classes.Geral.Transferencia Prdoduto = new EvveTia.Classes.Geral.Transferencia();
             Prdoduto.CodProduto = Convert.ToInt64(((DataRowView)txtProduto.SelectedItem)["CodProduto"]);
             Prdoduto.DescricaoProduto = Convert.ToString(((DataRowView)txtProduto.SelectedItem)["DescricaoProduto"]);
-            Prdoduto.Quantidade = Convert.ToInt32(txtQuant.Text);
-            Prdoduto.CodOrigem = Convert.ToInt32(txtEstoque.Text);
+            int quant;
+            if (!int.TryParse(txtQuant.Text, out quant))
+            {
+                Geral.Messa.Show("Quantidade inválida!", TipoMensagem.Erro);
+                return;
+            }
+            decimal estoque;
+            decimal.TryParse(txtEstoque.Text, out estoque);
+            Prdoduto.Quantidade = quant;
+            Prdoduto.CodOrigem = Convert.ToInt32(estoque);
             Prdoduto.Fabricante = Convert.ToString(((DataRowView)txtProduto.SelectedItem)["Fabricante"]);
             Prdoduto.Linha = txtObs.Text;
 
