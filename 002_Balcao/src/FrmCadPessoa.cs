@@ -198,6 +198,8 @@ namespace Balcao
                     // Any status other than "A" is shown as the second item, BLOQUEADO.
                     cmbStatusConv.SelectedIndex = convPes.Status == "A" ? 0 : 1;
                     cmbEmpresasConv.SelectedValue = convPes.CodConvenio;
+                    txtMatricula.Text = convPes.Matricula;
+                    txtMotivo.Text = convPes.MtvBloqueio;
                     // Conveniado is only ever set to true here; a person that is not a member
                     // keeps the value it loaded with.
                     Pess.Conveniado = true;
@@ -205,6 +207,8 @@ namespace Balcao
                 }
                 else
                 {
+                    txtMatricula.Text = "";
+                    txtMotivo.Text = "";
                     PanelConv.Visible = false;
                 }
 
@@ -355,11 +359,14 @@ namespace Balcao
                 try
                 {
                     Pess.Bairro = txtBairro.Text;
-                    // Index 0 does not set CodBairro, so the first neighbourhood in the list keeps
-                    // the previous code; the name is always saved.
-                    if (txtBairro.SelectedIndex > 0)
+                    // A free-text name clears CodBairro; the name is always saved.
+                    if (txtBairro.SelectedIndex >= 0 && txtBairro.Text == txtBairro.GetItemText(txtBairro.SelectedItem))
                     {
                         Pess.CodBairro = Convert.ToInt32(txtBairro.SelectedValue);
+                    }
+                    else
+                    {
+                        Pess.CodBairro = 0;
                     }
                 }
                 catch
@@ -395,6 +402,7 @@ namespace Balcao
                                 // A blank RG is stored as 0; a non-numeric RG fails with "RG
                                 // inválido".
                                 Pess.RG = Convert.ToInt32("0" + txtRG.Text);
+                                Pess.IE = "";
                             }
                     }
                     else
@@ -557,15 +565,17 @@ namespace Balcao
                 EvveTia.Mensagem.Sim_Nao) == (byte)EvveTia.ButoesMensagem.Sim)
             {
                  // Agreement companies cannot be deleted; other people are deleted and the form is
-                 // refilled from the same object.
+                 // cleared for a new person, or refilled when the deletion is refused.
                  if (EmpresaConv)
                  {
                      EvveTia.Geral.Message.Show("Esse cadastro esta vinculado a uma empresa de convênio e não pode ser excluido.", EvveTia.TipoMensagem.Erro);
                  }
                  else
                  {
-                     Tela.Excluir(Pess);
-                     CarregarDados();
+                     if (Tela.Excluir(Pess))
+                         tolNovo_Click(tolNovo, null);
+                     else
+                         CarregarDados();
                  }
             }
         }
@@ -725,6 +735,9 @@ namespace Balcao
                         {
                             if (!EmpresaConv)
                             {
+                                // The screen is checked before the delete, so a person that
+                                // could not be saved again is not lost.
+                                if (!AtualizarDados()) return;
                                 // The delete runs before the new code is assigned, so Excluir acts
                                 // on the old CodPessoa.
                                 Tela.Excluir(Pess);
@@ -984,7 +997,16 @@ namespace Balcao
                             ConvPessoa.Matricula = txtMatricula.Text;
                             ConvPessoa.MtvBloqueio = txtMotivo.Text;
                             //mudar cod pessoa
-                            EvveTia.Gerenciador.DeleteSR<EvveTia.Classes.Geral.Pessoa>(Pess);
+                            // The person is rebuilt from the screen before the old record is
+                            // deleted; a screen that fails the checks changes nothing.
+                            EvveTia.Classes.Geral.Pessoa PessAnt = Pess;
+                            Pess = null;
+                            if (!AtualizarDados())
+                            {
+                                Pess = PessAnt;
+                                return;
+                            }
+                            EvveTia.Gerenciador.DeleteSR<EvveTia.Classes.Geral.Pessoa>(PessAnt);
 
                             //Iteração dos cartões do Conveniado ####################
                             if (dgCartoes.RowCount > 0)
@@ -1001,8 +1023,6 @@ namespace Balcao
                                 }
                             }
                             //fim ####################
-                            Pess = null;
-                            AtualizarDados();
                             Pess.CodPessoa = CodNovoPes;
                             ConvPessoa.BPessoa = Pess;
                             ConvPessoa.BPessoa.CodPessoa = CodNovoPes;
