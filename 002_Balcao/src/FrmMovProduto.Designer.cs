@@ -70,7 +70,10 @@ namespace Balcao
         {
             if (Convert.ToInt32(e.KeyChar) == 13)//enter
             {
-                ProdutoGeral prod = EvveTia.Classes.Produtos.ProdutoGeral.Buscar(Geral.Loja, Convert.ToInt64("0" + txtCodProd.Text));
+                long codProd;
+                if (!long.TryParse(txtCodProd.Text, out codProd) || codProd < 0)
+                    codProd = 0;
+                ProdutoGeral prod = EvveTia.Classes.Produtos.ProdutoGeral.Buscar(Geral.Loja, codProd);
                 if (prod.BProduto != null)
                 {
                     txtCodProd.Text = prod.BProduto.CodProduto.ToString();
