@@ -37,10 +37,10 @@ namespace Balcao
                     PrdAtual.CodPrecificacao = Convert.ToInt32(prd.BProdLoja.CodPrecificacao);
                 }
 
-                // Prices are worked out again only while the quantity is zero. An item that
-                // already has a quantity keeps the values it holds, and the fields are filled from
-                // those values.
-                if (PrdAtual.Quantidade == 0)
+                // Prices are worked out again only while the quantity is zero and the product has a
+                // price record. Otherwise the item keeps the values it holds, and the fields are
+                // filled from those values.
+                if (PrdAtual.Quantidade == 0 && prd.BProdPreco != null)
                 {
 
                     PrdAtual.ValorBase = Extension.ToDecimal(prd.BProdPreco.PrecoMaximo);
@@ -67,12 +67,12 @@ namespace Balcao
                         // When the benefit has a group for the product's pricing code,
                         // DescAdicional is applied as a percentage of the benefit price. For price
                         // type 5 it is added, otherwise it is taken off. Example: 40.00 with 10
-                        // gives 44.00 or 36.00. This uses the benefit price even when that price
-                        // is zero.
+                        // gives 44.00 or 36.00. This is applied only when the benefit price is
+                        // above zero.
                         var index = BenAtual.BenGrupos.FindIndex(b =>
                             b.CodPrecificacao == prd.BProdLoja.CodPrecificacao);
 
-                        if (index >= 0)
+                        if (index >= 0 && preco > 0)
                         {
 
                             PrdAtual.ValorLiq = (BenAtual.TipoPreco == 5)
@@ -151,7 +151,7 @@ namespace Balcao
                 }
                 // The registered price is copied to the grid entry with the same code, so both
                 // carry the same value.
-                PrdAtual.PrecoCad = BuscaPrecoCad(prd, PrdAtual.TipoPreco);
+                if (prd.BProdPreco != null) PrdAtual.PrecoCad = BuscaPrecoCad(prd, PrdAtual.TipoPreco);
                 var ind = Produtos.FindIndex(i => i.Codigo == PrdAtual.Codigo);
                 if (ind >= 0) Produtos[ind].PrecoCad = PrdAtual.PrecoCad;
                 AtualizaTotal();
