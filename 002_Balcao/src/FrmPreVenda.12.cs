@@ -120,9 +120,9 @@ namespace  Balcao
             List<ProdPromocaoMult> listaMultiplo = ProdPromocaoMult.ListaGeral.ContainsKey(Prd.BProduto.CodProduto) ? ProdPromocaoMult.ListaGeral[Prd.BProduto.CodProduto].OrderByDescending(b => b.PPromMultiplo).ToList() : new List<ProdPromocaoMult>();
             int index = Produtos.FindIndex(i => i.Codigo == PrdAtual.Codigo);
             decimal prcPromocao = (decimal)ProdPromocaoMult.RetoraPrecoProm(Prd, local_qtde, listaMultiplo);
-            // When no promotion applies, the regular selling price is used as the total.
+            // When no promotion applies, the regular selling price times the quantity is used as the total.
             if (prcPromocao == 0)
-                prcPromocao = Prd.BProdPreco.PrecoVenda.ToDecimal();
+                prcPromocao = Prd.BProdPreco.PrecoVenda.ToDecimal() * local_qtde;
             PrdAtual.ValorBase = Prd.BProdPreco.PrecoMaximo.ToDecimal();
             // The discount is the maximum price minus the promotional price per unit. For example,
             // PrecoMaximo 10 and a promotion of 18 for 2 units give 10 - 9 = 1, so ValorLiq is 9.
@@ -239,8 +239,13 @@ namespace  Balcao
 
                 if (DalviZa.Util.ConfiguracaoGeral.W_DESCONTO_TOTAL == "1")
                 {
-                    if (ConfigPermissao.Validar("PREVENDA", "DESCONTO_TOTAL", out Usuario usr))
-                        if (!ValidaPercentualGeral())
+                    // Without the permission nothing is applied and the field shows the total again.
+                    if (!ConfigPermissao.Validar("PREVENDA", "DESCONTO_TOTAL", out Usuario usr))
+                    {
+                        AtualizaTotal();
+                        return;
+                    }
+                    if (!ValidaPercentualGeral())
                         {
                             Mbox.Show("Desconto excedido." + Environment.NewLine +
                                              Environment.NewLine +
@@ -396,7 +401,7 @@ namespace  Balcao
                                     decimal vlrBase = PrdAtual.ValorBase;
                                     // The item's existing discount relative to the maximum price.
                                     // The benefit is applied only when it differs from this.
-                                    decimal descprd = ((PrdAtual.ValorLiq / PrdAtual.PMaximo * 100 - 100) * -1);
+                                    decimal descprd = PrdAtual.PMaximo > 0 ? ((PrdAtual.ValorLiq / PrdAtual.PMaximo * 100 - 100) * -1) : 0;
 
                                     if (aplicarTodoValor)
                                     {
@@ -407,14 +412,14 @@ namespace  Balcao
                                     if (aplicarDescPerc != descprd)
                                     {
                                         // Items authorised by an administrator keep their discount
-                                        // unless the agreement code is "9". The break leaves the
-                                        // remaining items unchanged.
+                                        // unless the agreement code is "9". The remaining items
+                                        // still receive the discount.
                                         if (PrdAtual.QuantAut > 0)
                                         {
                                             if(PreVendaAtu?.Convenio?.Codigo != "9")
                                             {
                                                 Mbox.Show("O desconto atual foi gerado pela administradora e não pode ser alterado!".ToUpper(), MboxBtn.Ok, MboxImg.Asterisco);
-                                                break;
+                                                continue;
                                             }
                                         }
                                         float precoProd = prd.BProdPreco.PrecoVenda;
