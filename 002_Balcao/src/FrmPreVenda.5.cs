@@ -327,22 +327,22 @@ namespace Balcao
                         // Drops the rejected single recipe from the shared list before the recipe
                         // screen is reopened, so it cannot be picked again.
                         Geral.ReceitasPv.RemoveAt(0);
-                        // Reopens the recipe flow recursively. The outer call then continues into
-                        // the product insertion below with its own frmReceitas results, so
-                        // products can be inserted by both the inner and the outer call.
+                        // Reopens the recipe flow recursively. The inner call inserts the
+                        // products, so the outer call stops here.
                         btnReceitas_ItemClick(btnReceitas, null);
+                        return;
                     }
                 }
 
 
                 if (recQuebrada.Length > 1)
                 {
-                    string sql = $"SELECT NumPrevenda, Receita From(";
+                    string sql = $"SELECT NumPrevenda, Receita, Rec From(";
 
                     for (int i = 0; i < recQuebrada.Length; i++)
                     {
                         string receita = recQuebrada[i].Replace("'", "''");
-                        sql += string.Format(@"SELECT NumPrevenda, Receita FROM DETNEW..PREVENDA
+                        sql += string.Format(@"SELECT NumPrevenda, Receita, '{0}' AS Rec FROM DETNEW..PREVENDA
                                          WHERE SUBSTRING(Receita, CHARINDEX('{0}', Receita), LEN('{1}')) = '{2}'
                                          AND CODEMPRESA = {3}
                                          AND STATUS = 'B'
@@ -360,17 +360,16 @@ namespace Balcao
                     int cont = 0;
                     while (data.Read())
                     {
-                        // Rows from the union are matched to recipes by position: the Nth row read
-                        // is reported as recipe recQuebrada[N]. This holds only if each recipe
-                        // yields at most one row and rows come back in union order. A recipe with
-                        // no match, or with several, shifts the pairing for the ones after it.
-                        mesg += "A SEGUINTE RECEITA: " + recQuebrada[cont] + ", FOI LANÇADA NA PREVENDA: ";
+                        // Each row from the union carries the recipe that matched it in the Rec
+                        // column, so the report and removal use that recipe.
+                        string rec = data[2].ToString();
+                        mesg += "A SEGUINTE RECEITA: " + rec + ", FOI LANÇADA NA PREVENDA: ";
                         mesg += $"{data[0]}. ";
                         retData = true;
 
                         // Convert.ToInt64 throws if a recipe token is not numeric. When no entry
                         // has that Id, FirstOrDefault gives null and Remove(null) removes nothing.
-                        Geral.ReceitasPv.Remove(Geral.ReceitasPv.FirstOrDefault(x => x.Id == Convert.ToInt64(recQuebrada[cont])));
+                        Geral.ReceitasPv.Remove(Geral.ReceitasPv.FirstOrDefault(x => x.Id == Convert.ToInt64(rec)));
                         cont++;
                     }
 
@@ -378,6 +377,7 @@ namespace Balcao
                     {
                         Mbox.Show(mesg + " PORTANTO NÃO PODERÁ SER LANÇADA NESSA PREVENDA", MboxTamanho.Pequeno, MboxRedimensionar.Nao);
                         btnReceitas_ItemClick(btnReceitas, null);
+                        return;
                     }
                 }
 
@@ -469,7 +469,7 @@ namespace Balcao
                 Status = "A",
                 CodPBM = autBkp.CodPBM,
                 Convenio = autBkp.Convenio,
-                TipoPrescritor = autBkp.TipoCartao,
+                TipoPrescritor = autBkp.TipoPrescritor,
                 UfCrm = autBkp.UfCrm,
                 NomePac = autBkp.NomePac,
                 NumVendedorPv = autBkp.NumVendedorPv,
