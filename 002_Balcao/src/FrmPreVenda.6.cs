@@ -497,8 +497,11 @@ namespace Balcao
                 foreach(var produto in PreVendaAtu.Produtos.ToList())
                 {
                     // The quantities loaded at reopening are kept per product code as the original
-                    // return quantities. A repeated product code makes Add throw.
-                    _qtdeProdutoDevolucaoOriginal.Add(produto.Codigo.ToInt64(), produto.Quantidade);
+                    // return quantities. A repeated product code adds its quantity to the same entry.
+                    if (_qtdeProdutoDevolucaoOriginal.ContainsKey(produto.Codigo.ToInt64()))
+                        _qtdeProdutoDevolucaoOriginal[produto.Codigo.ToInt64()] += produto.Quantidade;
+                    else
+                        _qtdeProdutoDevolucaoOriginal.Add(produto.Codigo.ToInt64(), produto.Quantidade);
                 }
             }
 
