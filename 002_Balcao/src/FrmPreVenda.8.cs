@@ -361,10 +361,11 @@ public partial class FrmPreVenda : XtraForm
             return;
         }
 
-        // A blocked seller (Status 1) is not assigned, so VendedorAtu keeps the blocked seller but
+        // A blocked seller (Status 1) is not assigned, so VendedorAtu is cleared and
         // PrdAtual keeps its previous seller.
         if (VendedorAtu.Status == 1)
         {
+            VendedorAtu = null;
             Mbox.Show("Vendedor bloqueado para vendas!".ToUpper(), MboxBtn.Ok, MboxImg.Alerta, MboxTamanho.Padrao, MboxRedimensionar.Nao);
             txtCodVendedor.BackColor = Color.Empty;
             return;
