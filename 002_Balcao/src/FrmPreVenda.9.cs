@@ -300,6 +300,7 @@ namespace Balcao
                             Convert.ToDouble(txtValorLiquido.EditValue))
                         {
                             FechaAtual = new List<ApiWsPbmBalcao.DadosFechamento>();
+                            PreVendaAtu.Fechamento = null;
                         }
 
                         // With no payment lines, the user is offered to close the sale on the
