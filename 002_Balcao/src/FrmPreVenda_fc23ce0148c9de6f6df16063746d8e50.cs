@@ -376,8 +376,13 @@ namespace Balcao
         {
             global::Balcao.ApiWsPbmBalcao.DadosFechamento dlF = new global::Balcao.ApiWsPbmBalcao.DadosFechamento();
             // The payment method is found by "CONVENIO" in its description; if none matches,
-            // formaConv is null and the next line throws.
+            // no payment line is added.
             var formaConv = ((List<FormaPagto>)this._ucFormaPagamento.cbbFormaPagamento.Properties.DataSource).Find(c => c.Descricao.ToUpper().Contains("CONVENIO"));
+            if (formaConv == null)
+            {
+                Mbox.Show("Forma de pagamento de convênio não encontrada.".ToUpper(), MboxBtn.OK, MboxImg.Warning, MboxTamanho.Auto);
+                return;
+            }
 
             dlF.CodFormaPagto = formaConv.Codigo;
             dlF.Descricao = formaConv.Descricao;
