@@ -245,7 +245,7 @@ namespace Balcao
                                             // Near-expiry quantities are applied once, and then
                                             // the list is emptied so that a later save does not
                                             // apply them again.
-                                            if (ItensProximoVencimento.Count > 0)
+                                            if (NumPrevenda > 0 && ItensProximoVencimento.Count > 0)
                                             {
                                                 foreach (var item in ItensProximoVencimento)
                                                 {
@@ -255,6 +255,14 @@ namespace Balcao
                                             }
                                         }
 
+                                        // A zero number means the save produced no pre-sale. The
+                                        // form is kept as it is so the user can try again, and
+                                        // nothing is written under that number.
+                                        if (NumPrevenda == 0L)
+                                        {
+                                            Mbox.Show("Não foi possível gravar a prevenda, tente novamente, se persistir reinicie o servidor!".ToUpper(), MboxBtn.OK, MboxImg.Error, MboxTamanho.Grande);
+                                            return;
+                                        }
                                         // The coupon in Aux is recorded only when Aux has text.
                                         if (PreVendaAtu.Aux != null && PreVendaAtu.Aux.ToString().Length > 0)
                                         {
@@ -344,13 +352,6 @@ namespace Balcao
                                             this._beneficioTrocaPontos.IsConcluido = false;
                                             EvveTia.Classes.Beneficios.BeneficioTrocaPontos.TrocaPontosInserir(this._beneficioTrocaPontos);
                                         }
-                                        // A zero number means the save produced no pre-sale. The
-                                        // form is kept as it is so the user can try again.
-                                        if (NumPrevenda == 0L)
-                                        {
-                                            Mbox.Show("Não foi possível gravar a prevenda, tente novamente, se persistir reinicie o servidor!".ToUpper(), MboxBtn.OK, MboxImg.Error, MboxTamanho.Grande);
-                                            return;
-                                        }
                                         /*
                                          * Só irá gravar o Número da Prevenda Caso não prossiga 
                                          * com o Fluxo, isso para evitar de gerar relaciona-mentos
@@ -378,7 +379,7 @@ namespace Balcao
                                             // treated as card. It is written with status 'F' and
                                             // the user is not asked. Otherwise the user chooses
                                             // 'F' or 'N'.
-                                            foreach (DadosFechamento dadosFechamento in this.PreVendaAtu.Fechamento)
+                                            foreach (DadosFechamento dadosFechamento in this.PreVendaAtu.Fechamento ?? Enumerable.Empty<DadosFechamento>())
                                             {
                                                 if (dadosFechamento.Descricao.ToUpper().Contains("CART"))
                                                     tem = true;
