@@ -436,7 +436,14 @@ namespace Balcao
                         // the discount value per unit already stored for this code; for example, a
                         // stored 10.00 over 2 units going to 5 units requests 15.00 more.
                         int QuantDif = Convert.ToInt32(txtQuant.Text) - Convert.ToInt32(PrdAtual.Quantidade);
-                        var ValAtu = ValoresDesc[Convert.ToInt64(PrdAtual.Codigo)] / PrdAtual.Quantidade;
+                        var QtdBase = PrdAtual.Quantidade;
+                        if (!(QtdBase > 0))
+                        {
+                            var LinhaDesc = Produtos.FindIndex(i => i.Codigo == PrdAtual.Codigo);
+                            if (!(LinhaDesc < 0))
+                                QtdBase = Produtos[LinhaDesc].Quantidade;
+                        }
+                        var ValAtu = QtdBase > 0 ? ValoresDesc[Convert.ToInt64(PrdAtual.Codigo)] / QtdBase : 0;
                         // If the credit is refused, the quantity stays as it was and nothing is
                         // recorded.
                         if (!Pld.SolicitaCredito(Geral.Loja, ValAtu * QuantDif))
@@ -508,10 +515,10 @@ namespace Balcao
             // gets the same three values as the current product.
             var LinhaPreco = Produtos.FindIndex(i => i.Codigo == PrdAtual.Codigo);
             // A zero result means no promotion tier applies to this quantity, and the regular sale
-            // price is used below instead.
+            // price for the whole quantity is used below instead.
             var PrecoAtu = EvveTia.Classes.Produtos.ProdPromocaoMult.RetoraPrecoProm(Prd, LocQtd, Promocoes);
             if (PrecoAtu == 0)
-                PrecoAtu = Prd.BProdPreco.PrecoVenda;
+                PrecoAtu = Prd.BProdPreco.PrecoVenda * LocQtd;
             PrdAtual.ValorBase = Prd.BProdPreco.PrecoMaximo;
             // The discount per unit is the maximum price minus the promotion price spread over the
             // quantity; for example, a maximum price of 12.00 with a promotion of 3 for 30.00
