@@ -68,6 +68,7 @@ namespace Balcao
         Geral.Messa.Show("Quantidade inválida!", TipoMensagem.Alerta);
         return;
       }
+      solAtu = new ProdProxVencimento();
       solAtu.CodEmpresa = Geral.Loja;
       solAtu.DescricaoProduto = Convert.ToString(((DataRowView)txtProduto.SelectedItem)["DescricaoProduto"]);
       solAtu.CodProduto = Convert.ToInt64(((DataRowView)txtProduto.SelectedItem)["CodProduto"]);
@@ -307,7 +308,7 @@ namespace Balcao
         ProdProxVencimento obj = (ProdProxVencimento)row.DataRow;
         ProdutoGeral prod = ProdutoGeral.Buscar(EvveTia.Geral.NumeroLoja, obj.CodProduto);
         // The line value is quantity times cost price, rounded to two decimals.
-        valor = (obj.Quantidade * prod.BProdPreco.PrecoCusto).RoundFloat(2);
+        valor = (obj.QuantAtual * prod.BProdPreco.PrecoCusto).RoundFloat(2);
         valoricms = 0;
         baseicms = 0;
         acliquota = 0;
@@ -378,6 +379,7 @@ namespace Balcao
         }
         // The entry is zeroed before the stock change, so it drops out of the open quantities
         // however the stock update goes.
+        var quantBaixa = obj.QuantAtual;
         obj.QuantAtual = 0;
         ProdProxVencimento.AlterarQuant(obj);
         mov.CodEmpresa = Geral.Loja;
@@ -389,8 +391,8 @@ namespace Balcao
         // the new quantity.
         mov.ValorAntigo =ProdEstoque.Buscar(mov.CodProduto, Geral.Loja, Geral.AcessoADM).Quantidade;
         mov.Obs = "";
-        // Stock is reduced by the full registered quantity.
-        ProdEstoque.AlterarQuant(obj.CodProduto, Geral.Loja, obj.Quantidade * (-1));
+        // Stock is reduced by the remaining quantity.
+        ProdEstoque.AlterarQuant(obj.CodProduto, Geral.Loja, quantBaixa * (-1));
         mov.NovoValor = ProdEstoque.Buscar(mov.CodProduto, Geral.Loja, Geral.AcessoADM).Quantidade;
         MovimentacoesProd.Gravar(mov);
 
