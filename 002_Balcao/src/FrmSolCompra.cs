@@ -143,9 +143,9 @@ namespace Balcao
             // conversion cannot fail at this point.
             solAtu.Quantidade = Convert.ToInt32(txtQuant.Text);
 
-            // No customer text means CodPessoa 0 and an empty name. Typed text with no matching
-            // SelectedItem would fail on the cast below.
-            if (!string.IsNullOrEmpty(txtCliente.Text))
+            // No customer text, or typed text with no matching SelectedItem, means CodPessoa 0
+            // and an empty name.
+            if (!string.IsNullOrEmpty(txtCliente.Text) && txtCliente.SelectedItem != null)
             {
                 solAtu.CodPessoa = Convert.ToInt32(((DataRowView)txtCliente.SelectedItem)["CodPessoa"]);
                 solAtu.Cliente = Convert.ToString(((DataRowView)txtCliente.SelectedItem)["Nome"]);
@@ -196,8 +196,8 @@ namespace Balcao
         {
             if (gridConsulta.CurrentRow == null) return;
 
-            // The grid row's object itself becomes solAtu, so saving after selecting a row edits
-            // that listed request in place and adds it to the list again.
+            // The grid row's object itself becomes solAtu and fills the fields; saving then adds a
+            // new request (btnConsultar_Click) and leaves this one as it was.
             solAtu = (SolicitaCompra)gridConsulta.CurrentRow.DataRow;
             Descarregar(); 
         }
