@@ -194,9 +194,8 @@ namespace Balcao
                 { EvveTia.Classes.Geral.Transferencia.AlterarStatusLocal(Trans); }
                 else
                 {
-                    // Prod is dereferenced here without a null check, so this branch assumes the
-                    // server lookup returned a row.
-                    if (RProd.Status != Prod.Status)
+                    // Prod is compared only when the server lookup returned a row.
+                    if (Prod != null && RProd.Status != Prod.Status)
                     {
                         // When the copies disagree, the higher status is copied onto the lower
                         // side, and this item is skipped with a message. The item has to be
@@ -505,6 +504,8 @@ namespace Balcao
         /// </summary>
         private void btnOrcamentoIncluir_Click(object sender, EventArgs e)
         {
+            int quant;
+            if (!int.TryParse(txtQuant.Text, out quant)) { Geral.Messa.Show("Quantidade inválida!"); return; }
             int Posi = lstAdd.FindIndex(i => i.CodProduto == PrdAt.CodProduto);
             if (Posi < 0)
             {
@@ -512,7 +513,7 @@ namespace Balcao
                 {
                     CodProduto = PrdAt.CodProduto,
                     DescricaoProduto = PrdAt.DescricaoProduto,
-                    Quantidade = Convert.ToInt32(txtQuant.Text),
+                    Quantidade = quant,
                     CodOrigem = Convert.ToInt32(cmbOrigem.SelectedValue),
                     CodDestino = Convert.ToInt32(cmbDestino.SelectedValue),
                     Data = DateTime.Now,
@@ -522,7 +523,7 @@ namespace Balcao
             else
             {
                 EvveTia.Classes.Geral.Transferencia auxItem = lstAdd[Posi];
-                auxItem.Quantidade = Convert.ToInt32(txtQuant.Text);
+                auxItem.Quantidade = quant;
                 lstAdd[Posi] = auxItem;
             }
             dgBalanco.DataSource = null;
@@ -624,8 +625,10 @@ namespace Balcao
             if (Convert.ToInt32(e.KeyChar) == 27) { grpRemessa.Visible = false; return; }
             if (Convert.ToInt32(e.KeyChar) == 13)
             {
-                // Convert.ToSingle throws on text that is not numeric.
-                List<EvveTia.Classes.Geral.Transferencia> rt = EvveTia.Classes.Geral.Transferencia.BuscarRemessa(Convert.ToSingle(txtRemessa.Text));
+                // Text that is not numeric is ignored.
+                float numRemessa;
+                if (!float.TryParse(txtRemessa.Text, out numRemessa)) return;
+                List<EvveTia.Classes.Geral.Transferencia> rt = EvveTia.Classes.Geral.Transferencia.BuscarRemessa(numRemessa);
                 if (rt.Count > 0)
                 {
                     cmbDestino.SelectedValue = rt[0].CodDestino.ToString();
