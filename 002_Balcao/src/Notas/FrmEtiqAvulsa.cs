@@ -315,10 +315,10 @@ namespace Balcao.Notas
                     _formLinhas.ShowDialog();
                     if (_formLinhas.Retorno != null)
                     {
-                        object ret = _formLinhas.Retorno;
-                        // Here the pick result is converted straight to a line code and the line
-                        // is read again from the database.
-                        _prodLinha = EvveTia.Classes.Produtos.ProdLinha.Buscar(ret.ToInt32());
+                        System.Data.DataRowView ret = (System.Data.DataRowView)_formLinhas.Retorno;
+                        // Here the line code is taken from the pick-list row and the line is read
+                        // again from the database.
+                        _prodLinha = EvveTia.Classes.Produtos.ProdLinha.Buscar(ret["CODLINHA"].ToInt32());
                         this.txtProduto.EditValue = $"{this._prodLinha.CodLinha} - {this._prodLinha.Descricao}";
                     }
                 }
@@ -375,8 +375,8 @@ namespace Balcao.Notas
                     _formLinhas.ShowDialog();
                     if (_formLinhas.Retorno != null)
                     {
-                        object ret = _formLinhas.Retorno;
-                        _prodPrecificacao = EvveTia.Classes.Produtos.ProdPrecificacao.Buscar(ret.ToInt32());
+                        System.Data.DataRowView ret = (System.Data.DataRowView)_formLinhas.Retorno;
+                        _prodPrecificacao = EvveTia.Classes.Produtos.ProdPrecificacao.Buscar(ret["CODPRECIFICACAO"].ToInt32());
                         this.txtProduto.EditValue = $"{this._prodPrecificacao.CodPrecificacao} - {this._prodPrecificacao.DescricaoPrecificacao}";
                     }
                 }
@@ -431,8 +431,8 @@ namespace Balcao.Notas
                     _formLinhas.ShowDialog();
                     if (_formLinhas.Retorno != null)
                     {
-                        object ret = _formLinhas.Retorno;
-                        _prodGrupo = EvveTia.Classes.Produtos.ProdGrupo.Buscar(ret.ToInt32());
+                        System.Data.DataRowView ret = (System.Data.DataRowView)_formLinhas.Retorno;
+                        _prodGrupo = EvveTia.Classes.Produtos.ProdGrupo.Buscar(ret["CODGRUPO"].ToInt32());
                         this.txtProduto.EditValue = $"{this._prodGrupo.CodGrupo} - {this._prodGrupo.Descricao}";
                     }
                 }
