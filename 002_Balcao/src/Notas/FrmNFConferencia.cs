@@ -192,9 +192,10 @@ namespace Balcao.Notas
                 long codProduto = prodCod.CodProduto;
 
                 // The grid's data source is expected to be a List<NfEntradaItens>, as set at load
-                // and on invoice fetch; the match is on the first line for the product, so
-                // duplicate product lines always add to the first.
-                var itemContado = ((List<NfEntradaItens>)gridItensNota.DataSource).FindIndex(i => i.CodProduto == codProduto);
+                // and on invoice fetch; the match is on the first line for the product still short
+                // of its invoice quantity, falling back to the first line for the product.
+                var itemContado = ((List<NfEntradaItens>)gridItensNota.DataSource).FindIndex(i => i.CodProduto == codProduto && i.ConfQuantidade < i.Quantidade);
+                if (itemContado < 0) itemContado = ((List<NfEntradaItens>)gridItensNota.DataSource).FindIndex(i => i.CodProduto == codProduto);
                 if (itemContado < 0) { Mbox.Show("Produto não encontrado na nota!"); }
 
                 if (itemContado < 0)
@@ -301,12 +302,12 @@ namespace Balcao.Notas
                 var validos = EvveTia.Classes.Config.Parametrizacao.DataValProdLimiteRec();
 
                 // A lot whose expiry is on or before the configured limit date is treated as too
-                // close to expiry to receive. Only the first such lot is examined, so other late
-                // lots are not reported in the same pass.
-                var prodValidVencido = lstLotesProduto.FindIndex(l => l.DataValidade <= validos);
+                // close to expiry to receive. The first such lot whose product line is not marked
+                // divergent is the one reported.
+                var prodValidVencido = lstLotesProduto.FindIndex(l => l.DataValidade <= validos && listaClaroMedic.First(p => p.CodProduto == l.CodProduto).ConfDivergencia != "S");
                 if (prodValidVencido != -1)
                 {
-                    var codPro = lstLotesProduto.Find(l => l.DataValidade <= validos).CodProduto;
+                    var codPro = lstLotesProduto[prodValidVencido].CodProduto;
                     // First throws if the lot's product has no line in the grid list; the catch
                     // below then shows the error instead of saving.
                     var produto = listaClaroMedic.First(l => l.CodProduto == codPro);
