@@ -26,6 +26,11 @@ namespace Balcao.Notas
 
         void client_DownloadFileCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
         {
+            if (e.Error != null || e.Cancelled)
+            {
+                MessageBox.Show("Download failed: " + (e.Error != null ? e.Error.Message : "cancelled"));
+                return;
+            }
             MessageBox.Show("File downloaded");
         }
 
