@@ -238,8 +238,16 @@ namespace Balcao.Notas
                 // included, as a connection problem.
                 try
                 {
-                    // If the address fails validation, no email goes out, but the success message
-                    // below is still shown.
+                    // If the address fails validation, no email goes out and the user is told so.
+                    if (!infoDestinatario.Email.ValidaEmail())
+                    {
+                        Enabled = true;
+                        Cursor = Cursors.Default;
+                        Refresh();
+                        panelStatusBar.Text = string.Empty;
+                        Mbox.Show("Email do destinatário inválido ou não cadastrado!!! O arquivo não foi enviado!!!");
+                        return;
+                    }
                     if (infoDestinatario.Email.ValidaEmail())
                     {
                         //EMAIL
