@@ -480,9 +480,9 @@ namespace Balcao.Notas
                         //Nota de referência
 
                         var arrayDev = nfCab.DevDocRef.Split('|').ToList();
-                        // A count of exactly 2 still enters this branch and arrayDev[2] throws,
-                        // which aborts the whole export through the outer handler.
-                        if (arrayDev.Count > 1)
+                        // The ECF reference needs at least three pieces, since nECF is read from
+                        // the third one.
+                        if (arrayDev.Count > 2)
                         {
                             lstNfRef = new List<NFeLib.NFE.BaseNF.Informacoes.Identificacao.NFref>()
                                     {
