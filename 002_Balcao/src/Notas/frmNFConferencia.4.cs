@@ -194,9 +194,11 @@ namespace Balcao.Notas
 
 
                 // Matching is by product code, so any barcode registered to the product counts
-                // toward the same invoice line. When a product appears on several lines, only the
-                // first line receives the count.
-                int index = ((List<NfEntradaItens>)gridItensNota.DataSource).FindIndex(i => i.CodProduto == CodProduto);
+                // toward the same invoice line. When a product appears on several lines, the count
+                // goes to the first line not yet fully counted.
+                int index = ((List<NfEntradaItens>)gridItensNota.DataSource).FindIndex(i => i.CodProduto == CodProduto && i.ConfQuantidade < i.Quantidade);
+                if (index < 0)
+                    index = ((List<NfEntradaItens>)gridItensNota.DataSource).FindIndex(i => i.CodProduto == CodProduto);
                 if (index < 0)
                 {
                     Geral.Messa.Show("Produto não encontrado na nota!", TipoMensagem.Erro);
@@ -319,12 +321,13 @@ namespace Balcao.Notas
 
                 DateTime dataLimiteRec = Parametrizacao.DataValProdLimiteRec();
                 // A lot whose expiry is on or before the receiving limit blocks the save unless
-                // its item is flagged as a divergence. Only the first such lot is checked, so one
-                // flagged item lets every later early-expiring lot pass.
-                int indexLote = lstProvNFLotes.FindIndex(l => l.DataValidade <= dataLimiteRec);
+                // its item is flagged as a divergence. The first such lot whose item is not
+                // flagged is reported.
+                Predicate<NfEntradaProdLotes> loteForaPrazo = l => l.DataValidade <= dataLimiteRec && (!lstItens.Exists(i => i.CodProduto == l.CodProduto) || lstItens.First(i => i.CodProduto == l.CodProduto).ConfDivergencia != "S");
+                int indexLote = lstProvNFLotes.FindIndex(loteForaPrazo);
                 if (indexLote != -1)
                 {
-                    long CodProd = lstProvNFLotes.Find(l => l.DataValidade <= dataLimiteRec).CodProduto;
+                    long CodProd = lstProvNFLotes.Find(loteForaPrazo).CodProduto;
                     // First() throws if the lot's product has no matching invoice line; the outer
                     // catch then reports the error and nothing is saved.
                     NfEntradaItens Itens = lstItens.Where(l => l.CodProduto == CodProd).First();
