@@ -138,9 +138,9 @@ namespace Balcao.Notas
         {
             try
             {
-                // A bar code that does not parse to a positive Int64 is rejected here. The fuller
+                // A bar code that is not a positive whole number is rejected here. The fuller
                 // format checks are in btnFaturaIncluirItem_Click.
-                if (txtFaturaCodBarra.Text.ToInt64() <= 0)
+                if (!txtFaturaCodBarra.Text.Trim().All(c => c >= '0' && c <= '9') || !txtFaturaCodBarra.Text.Trim().Any(c => c != '0'))
                 {
                     Mbox.Show("Código Barra inválido!!!", MboxBtn.Ok, MboxImg.Alerta);
 
