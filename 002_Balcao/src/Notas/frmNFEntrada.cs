@@ -164,10 +164,9 @@ namespace Balcao.Notas
             try
             {
                 frmPesquisaPessoa f = new frmPesquisaPessoa();
-                f.ShowDialog();
-                // Any record left in the search grid is treated as a choice, and the grid's
-                // current row is taken as the supplier.
-                if (f.gridPessoa.RecordCount > 0)
+                // Once the search is confirmed, the grid's current row is taken as the
+                // supplier.
+                if (f.ShowDialog() == DialogResult.OK && f.gridPessoa.RecordCount > 0)
                 {
                     Pessoa pessoa = (Pessoa)f.gridPessoa.CurrentRow.DataRow;
                     CarregarDadosFornecedor(pessoa);
@@ -196,8 +195,7 @@ namespace Balcao.Notas
                 frmPesquisaProduto f = new frmPesquisaProduto();
                 f.Origem = 1;
 
-                f.ShowDialog();
-                if (f.gridProduto.RecordCount > 0)
+                if (f.ShowDialog() == DialogResult.OK && f.gridProduto.RecordCount > 0)
                 {
                     // The row is read before the search form is disposed below, because the grid
                     // belongs to that form.
