@@ -586,7 +586,7 @@ namespace Balcao.Notas
                     else cStat = "656";
                 }
                 //Gravar  
-                if (resConsDests.Count > 0)
+                if (resConsDests.Count > 0 || Extension.ToInt64(ultNSU) != Extension.ToInt64(emp.NFeDestUltNSU))
                 {
                     lblStatusBar.Text = "Gravando no Banco - NFe Destinadas Empresa " + emp.RazaoSocial;
                     Refresh();
