@@ -278,6 +278,12 @@ namespace Balcao.Notas
                         txtChaveNFe.Focus();
                         blReturn = true;
                     }
+                    else if (NfEntradaCab.StatusNota(txtChaveNFe.Text) == "F")
+                    {
+                        Mbox.Show("Já foi feito entrada desta Nota Fiscal anteriormente!!! Clique em NOVO e bipe a Nota novamente para ver o Status atual da mesma. ");
+                        txtChaveNFe.Focus();
+                        blReturn = true;
+                    }
                     else blReturn = false;
                 }
                 else if (NfEntradaCab.StatusNota(txtChaveNFe.Text) == "F")
