@@ -18,6 +18,8 @@ namespace Balcao.Notas
     {
         public int QtdeTotalEntrada = 0;
 
+        private float quantidadeAnterior;
+
         public frmPesqNFeItensEntradaSaida()
         {
             InitializeComponent();
@@ -119,6 +121,7 @@ namespace Balcao.Notas
             List<string> colunasEditar = new List<string>() { "OK", "Quantidade" };
 
             var itemNota = gridConsultaNota.CurrentRow.DataRow as NFBaseItens;
+            quantidadeAnterior = Convert.ToSingle(itemNota.Quantidade);
 
             // Only the OK checkbox and Quantidade can be changed; any other column gets its
             // initial value back.
@@ -136,10 +139,9 @@ namespace Balcao.Notas
                 if (Convert.ToSingle(e.Value) <= 0) e.Value = itemNota.QtdComer;
 
                 itemNota.Quantidade = e.Value.ToFloat();
-                // Scales the surcharge by the new quantity over the original QtdComer, e.g. 3.00
-                // over 10 units becomes 1.20 for 4 units. QtdComer is not changed here, so each
-                // later edit rescales from the original quantity.
-                itemNota.ValorAcrescimo = (itemNota.ValorAcrescimo / itemNota.QtdComer) * itemNota.Quantidade;
+                // Scales the surcharge by the new quantity over the quantity before the edit, e.g.
+                // 3.00 over 10 units becomes 1.20 for 4 units.
+                itemNota.ValorAcrescimo = (itemNota.ValorAcrescimo / quantidadeAnterior) * itemNota.Quantidade;
 
                 AtualizarLotesProduto(itemNota, e);
             }
@@ -172,6 +174,8 @@ namespace Balcao.Notas
                     // trigger that form's logic.
                     Function.RemoveEvent(lotes.gridLotesProd, lotes, "CellUpdated", "gridLotesProd_CellUpdated");
 
+                    var quantLotesAnteriores = itemNota.LotesProduto.Select(l => new { Lote = l, l.QuantLote }).ToList();
+
                     lotes.ShowDialog();
                     lotes.gridLotesProd.UpdateData();
                     lotes.gridLotesProd.Refetch();
@@ -179,11 +183,13 @@ namespace Balcao.Notas
                     totalLote = Convert.ToDecimal(itemNota.LotesProduto.Sum(item => item.QuantLote));
 
                     // If the batches the user entered do not add up to the new quantity, the
-                    // quantity reverts to QtdComer. The batch quantities edited in the dialog are
-                    // kept as they are.
+                    // quantity reverts to QtdComer. The batch quantities and the surcharge go back
+                    // to what they were before the edit.
                     if (totalLote != Convert.ToDecimal(e.Value))
                     {
                         e.Value = itemNota.QtdComer;
+                        quantLotesAnteriores.ForEach(l => l.Lote.QuantLote = l.QuantLote);
+                        itemNota.ValorAcrescimo = (itemNota.ValorAcrescimo / itemNota.Quantidade) * itemNota.QtdComer;
                         Mbox.Show("Quantidade total de lote diferente da quantidade alterada.");
                     }
                 }
@@ -202,18 +208,18 @@ namespace Balcao.Notas
 
                 itemNota.TotalItem = itemNota.Quantidade * itemNota.ValorUnitComer;
 
-                // Every tax and discount value is rescaled by Quantidade / QtdComer, the same
-                // ratio used for the surcharge in UpdatingCell. For example, an ICMS of 18.00 on
+                // Every tax and discount value is rescaled by Quantidade over the quantity before
+                // the edit. For example, an ICMS of 18.00 on
                 // 10 units becomes 9.00 when the quantity is changed to 5.
-                itemNota.ValorDesconto = (itemNota.ValorDesconto / itemNota.QtdComer) * itemNota.Quantidade;
+                itemNota.ValorDesconto = (itemNota.ValorDesconto / quantidadeAnterior) * itemNota.Quantidade;
 
-                itemNota.ValorIcmsSubstTrib = (itemNota.ValorIcmsSubstTrib / itemNota.QtdComer) * itemNota.Quantidade;
+                itemNota.ValorIcmsSubstTrib = (itemNota.ValorIcmsSubstTrib / quantidadeAnterior) * itemNota.Quantidade;
 
-                itemNota.ValorBCSubstTrib = (itemNota.ValorBCSubstTrib / itemNota.QtdComer) * itemNota.Quantidade;
+                itemNota.ValorBCSubstTrib = (itemNota.ValorBCSubstTrib / quantidadeAnterior) * itemNota.Quantidade;
 
-                itemNota.ValorBCIcms = (itemNota.ValorBCIcms / itemNota.QtdComer) * itemNota.Quantidade;
+                itemNota.ValorBCIcms = (itemNota.ValorBCIcms / quantidadeAnterior) * itemNota.Quantidade;
 
-                itemNota.ValorIcms = (itemNota.ValorIcms / itemNota.QtdComer) * itemNota.Quantidade;
+                itemNota.ValorIcms = (itemNota.ValorIcms / quantidadeAnterior) * itemNota.Quantidade;
 
                 // FCP is cleared instead of being rescaled, so any edit to the row sets it to
                 // zero.
