@@ -169,6 +169,7 @@ namespace Balcao.Notas
                 Refresh();
 
                 var cont = 0;
+                var erros = string.Empty;
                 foreach (var item in lista.Where(l => l.Status == "F" && l.InfProtAut.Length > 0).ToList())
                 {
                     cont += 1;
@@ -215,6 +216,7 @@ namespace Balcao.Notas
                             email.SetarConfig(emailDesti.Endereco, emailDesti.Senha, emailDesti.Smtp, emailDesti.Nome, emailDesti.SSL, emailDesti.Porta);
                             email.EnviarEmail(pessoa.Email, "XML NFE", "Segue em anexo o Xml da NFe " + item.NumNF , pathDi + @"\" + item.ChaveNFE + "-nfe-proc.xml" + ";" + pathDi + @"\" + item.ChaveNFE + "-nfe-proc.pdf");
                         }
+                        else erros += "NFe " + item.NumNF + ": Email do destinatário inválido ou não cadastrado\n";
                     }
                     catch
                     {
@@ -226,7 +228,10 @@ namespace Balcao.Notas
                 Refresh();
                 panelStatusBar.Text = string.Empty;
 
-                Mbox.Show("Notas enviadas com Sucesso !!!", MboxImg.Sucesso);
+                if (erros.Length > 0)
+                { Mbox.Show("Erro ao enviar Email:\n" + erros); }
+                else
+                { Mbox.Show("Notas enviadas com Sucesso !!!", MboxImg.Sucesso); }
             }
             catch (Exception ex)
             {
