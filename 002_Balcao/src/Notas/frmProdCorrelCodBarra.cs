@@ -209,14 +209,15 @@ namespace Balcao.Notas
                     gridProdutos.UpdateData();
                     // UpdateData is called before reading the row so the edited cell value has
                     // been pushed into the bound object; without it Update would save the value
-                    // from before the edit. Any failure here is swallowed, so a failed save shows
-                    // nothing to the user and the grid keeps the edited value.
+                    // from before the edit. Any failure here is shown to the user, and the grid
+                    // keeps the edited value.
                     EvveTia.Classes.Produtos.ProdCorrelCodBarra ProdCorrelCodBarra = gridProdutos.CurrentRow.DataRow as EvveTia.Classes.Produtos.ProdCorrelCodBarra;
                     EvveTia.Classes.Produtos.ProdCorrelCodBarra.Update(ProdCorrelCodBarra);
                 }
             }
-            catch (Exception)
+            catch (Exception Ex)
             {
+                SelroVia._ClassesUtil.Mbox.Show("Erro " + Ex.Message);
             }
         }
 
