@@ -177,7 +177,7 @@ namespace Balcao.PBMS
 						// PMaximo 50.00 with Desconto 20 gives 40.00.
 						vLiqCompApr = Prod.PMaximo - (Prod.PMaximo * (Geral.AutorAtual.Produtos[k].Desconto / 100m));
 
-						if (vLiqCompApr < Geral.AutorAtual.Produtos[k].ValorLiq)
+						if (!string.IsNullOrEmpty(Prod.Codigo) && vLiqCompApr < Geral.AutorAtual.Produtos[k].ValorLiq)
 						{
 							Geral.AutorAtual.Produtos[k].ValorBase = Prod.PMaximo;
 							// "F" rounds to two decimals in the current culture, and the value is
