@@ -197,7 +197,8 @@ namespace Balcao.Ponto
                 txtHorSai.Focus();
                 return true;
             }
-            if (txtLocal.Text == string.Empty)
+            int local;
+            if (txtLocal.Text == string.Empty || (txtLocal.Text.Trim() != "" && !int.TryParse(txtLocal.Text, out local)))
             {
                 Mbox.Show("Local deve ser informado, se não houver, informe 0!!!");
                 txtLocal.Focus();
