@@ -95,9 +95,9 @@ namespace Balcao.Ponto
 
             dtDataIni.DateTime = DateTime.Now;
             DtDataFim.DateTime = DateTime.Now;
-            // Preselects the current store's company; if it is absent FindIndex gives -1 and
-            // nothing is selected.
-            cmbEmpresa.ItemIndex = cmbEmpresa.Properties.DataSource.As<List<EmpresaNf>>().FindIndex(l => l.CodEmpresa == Geral.Loja);
+            // Preselects the current store's company; if it is absent the blank entry at index 0
+            // stays selected.
+            cmbEmpresa.ItemIndex = Math.Max(0, cmbEmpresa.Properties.DataSource.As<List<EmpresaNf>>().FindIndex(l => l.CodEmpresa == Geral.Loja));
             // The check and uncheck panel is shown only when Tipo is "A".
             pnAdm.Visible = Tipo == "A";
         }
@@ -221,10 +221,9 @@ namespace Balcao.Ponto
 
                 if(i >= 0)
                 {
-                    // Minutes are shown as h:mm. Integer division keeps the sign on the hours and
-                    // the minus is stripped from the minutes, so -90 becomes "-1:30"; a value
-                    // between -59 and -1 loses its sign, e.g. -30 shows "0:30".
-                    Lst[i].HorasAcum = Convert.ToInt32(minuto / 60) + ":" + (Convert.ToInt32(minuto % 60).ToString().Replace("-", "")).PadLeft(2, '0');
+                    // Minutes are shown as h:mm with the sign in front, so -90 becomes "-1:30"
+                    // and -30 becomes "-0:30".
+                    Lst[i].HorasAcum = (minuto < 0 ? "-" : "") + Math.Abs(minuto / 60) + ":" + (Convert.ToInt32(minuto % 60).ToString().Replace("-", "")).PadLeft(2, '0');
                 }
                 
 
@@ -323,11 +322,11 @@ namespace Balcao.Ponto
             ControlePonto.AlterarHorario(ctr, Geral.Loja);
 
             // Only counts above one day spread the event over following days; a single day is
-            // already covered by the save above. A non-numeric day count throws here after the day
-            // has been saved.
-            if (pnAtestado.Visible && Convert.ToInt32(txtDiasEvento.Text) > 1)
+            // already covered by the save above. A blank or non-numeric day count spreads nothing.
+            int dias;
+            if (pnAtestado.Visible && int.TryParse(txtDiasEvento.Text, out dias) && dias > 1)
             {
-                ControlePonto.LancarEventosPeriodo(dtIniEvento.DateTime, Convert.ToInt32(txtDiasEvento.Text), ctr, Geral.Loja);
+                ControlePonto.LancarEventosPeriodo(dtIniEvento.DateTime, dias, ctr, Geral.Loja);
             }
             
             
@@ -357,7 +356,7 @@ namespace Balcao.Ponto
 
             e.Row.RowStyle = new GridEXFormatStyle();
 
-            // Same h:mm rendering as the accumulated hours column, with the same sign handling.
+            // Same h:mm rendering as the accumulated hours column.
             e.Row.Cells["Horas"].Text = (Convert.ToInt32(ctr.Horas / 60)) + ":" + (Convert.ToInt32(ctr.Horas % 60).ToString().Replace("-", "")).PadLeft(2, '0');
 
             // Colour priority: checked green wins over overtime red, which wins over absence
