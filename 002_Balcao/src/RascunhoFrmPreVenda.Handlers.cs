@@ -273,19 +273,14 @@ namespace Balcao
                     return;
                 }
 
-                // Removing a discounted item hands its whole discount back to the credit limit.
-                if (ValoresDesc.ContainsKey(Convert.ToInt64(Produtos[_ucGridItensPreVenda.dgvListaProdutoPreVenda.FocusedRowHandle].Codigo)))
-                {
-                    Pld.SolicitaCredito(Geral.Loja, ValoresDesc[Convert.ToInt64(Produtos[_ucGridItensPreVenda.dgvListaProdutoPreVenda.FocusedRowHandle].Codigo)] * (-1));
-                    ValoresDesc.Remove(Convert.ToInt64(Produtos[_ucGridItensPreVenda.dgvListaProdutoPreVenda.FocusedRowHandle].Codigo));
-                }
+                if (_ucGridItensPreVenda.dgvListaProdutoPreVenda.FocusedRowHandle < 0 || _ucGridItensPreVenda.dgvListaProdutoPreVenda.FocusedRowHandle >= Produtos.Count) return;
 
 
                 #region Monta Log de exclusão itens da PreAutorização
 
                 // Each status needs its own permission to remove an item, and the removal is
-                // logged under the approving seller. If permission is denied, the removal stops,
-                // but the discount credit above has already been given back.
+                // logged under the approving seller. If permission is denied, the removal stops
+                // and the discount credit is kept.
                 if (PreVendaAtu.Status == "O")
                 {
                     if (!SelroVia._ClassesUtil.ConfigPermissao.Validar("PREVENDA", "EXCLUIR_ITEM_ORCAMENTO", out EvveTia.Classes.Geral.Usuario vendedor))
@@ -321,6 +316,13 @@ namespace Balcao
                 var produto = _ucGridItensPreVenda.dgvListaProdutoPreVenda.GetRow(_ucGridItensPreVenda.dgvListaProdutoPreVenda.FocusedRowHandle) as
                   global::Balcao.ApiWsPbmBalcao.ProdAutorizacao;
                 if (produto == null) return;
+
+                // Removing a discounted item hands its whole discount back to the credit limit.
+                if (ValoresDesc.ContainsKey(Convert.ToInt64(Produtos[_ucGridItensPreVenda.dgvListaProdutoPreVenda.FocusedRowHandle].Codigo)))
+                {
+                    Pld.SolicitaCredito(Geral.Loja, ValoresDesc[Convert.ToInt64(Produtos[_ucGridItensPreVenda.dgvListaProdutoPreVenda.FocusedRowHandle].Codigo)] * (-1));
+                    ValoresDesc.Remove(Convert.ToInt64(Produtos[_ucGridItensPreVenda.dgvListaProdutoPreVenda.FocusedRowHandle].Codigo));
+                }
                 Produtos.Remove(produto);
 
                 LimparProduto();
