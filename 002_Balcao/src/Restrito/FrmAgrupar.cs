@@ -6,6 +6,7 @@ using DalviZa.Util;
 using SelroVia._ClassesUtil;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using EvveTia.Classes.Caixa;
 using EvveTia.Classes.Geral;
 using EvveTia;
@@ -94,8 +95,8 @@ namespace Balcao.Restrito
                 // The first selected row opens the WHERE clause and the rest are appended with OR.
                 // The filter therefore matches only the exact sessions that were ticked, keyed by
                 // opening, closing, operator and company.
-                condicoes += string.Format(@"WHERE DataAbertura = '{0}'
-                              AND DataFechamento = '{1}'
+                condicoes += string.Format(CultureInfo.InvariantCulture, @"WHERE DataAbertura = '{0:yyyy-MM-ddTHH:mm:ss.fff}'
+                              AND DataFechamento = '{1:yyyy-MM-ddTHH:mm:ss.fff}'
                               AND Operador = {2}
                               AND CodEmpresa = {3} ", _caixa.DataAbertura, _caixa.DataFechamento, _caixa.Operador, _caixa.CodEmpresa);
 
@@ -104,8 +105,8 @@ namespace Balcao.Restrito
                 for (int i = 1; i < _selecionados.Length; i++)
                 {
                     _caixa = (AbertFechamentoCaixa)dgvOperadores.GetRow(_selecionados[i]);
-                    condicoes += string.Format(@"OR DataAbertura = '{0}'
-                                  AND DataFechamento = '{1}'
+                    condicoes += string.Format(CultureInfo.InvariantCulture, @"OR DataAbertura = '{0:yyyy-MM-ddTHH:mm:ss.fff}'
+                                  AND DataFechamento = '{1:yyyy-MM-ddTHH:mm:ss.fff}'
                                   AND Operador = {2}
                                   AND CodEmpresa = {3} ", _caixa.DataAbertura, _caixa.DataFechamento, _caixa.Operador, _caixa.CodEmpresa);
                 }
