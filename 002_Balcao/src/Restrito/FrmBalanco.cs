@@ -40,7 +40,7 @@ namespace Balcao.Restrito
         }
         string MontarCondicional()
         {
-            if (cmbCampoAlterar.Properties.GetDataSourceValue("Campo", cmbCampoAlterar.ItemIndex).ToString() != "TODOS")
+            if (cmbCampoAlterar.ItemIndex >= 0 && cmbCampoAlterar.Properties.GetDataSourceValue("Campo", cmbCampoAlterar.ItemIndex).ToString() != "TODOS")
             {
                 System.Text.StringBuilder condicionais = new System.Text.StringBuilder();
                 if (cmbCampoAlterar.Properties.GetDataSourceValue("Campo", cmbCampoAlterar.ItemIndex).ToString() == "Amostragem")
@@ -333,7 +333,7 @@ namespace Balcao.Restrito
         private void btnGravarLanc_Click(object sender, EventArgs e)
         {
             string log;
-            if (SelroVia._ClassesUtil.ConfigPermissao.Validar("BALANCO", "GRAVAR", out log))
+            if (BalAtual != null && BalAtual.Count > 0 && SelroVia._ClassesUtil.ConfigPermissao.Validar("BALANCO", "GRAVAR", out log))
             {
                 // Applying the count requires the BALANCO/GRAVAR permission. The log text produced
                 // by the check is passed on.
@@ -345,6 +345,8 @@ namespace Balcao.Restrito
         private void buttonX2_Click(object sender, EventArgs e)
         {
             // Reloads from the database. chkExibirMov decides whether movement data is fetched.
+            if (BalAtual == null) BalAtual = new List<EvveTia.Classes.Produtos.Balanco>();
+            if (BalAtual.Count == 0) return;
             BalAtual = EvveTia.Classes.Produtos.Balanco.Buscar(BalAtual[0].CodEmpresa, BalAtual[0].NumBalanco, chkExibirMov.Checked);
             Descarregar();
         }
