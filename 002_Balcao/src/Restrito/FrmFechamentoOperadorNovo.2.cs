@@ -231,8 +231,8 @@ namespace Balcao.Restrito
 
         private void SetarValorFechamento()
         {
-            // Every row read is applied to the cash entry (Codigo 1), whatever its CentroCust is.
-            // With several saved rows, the last row read wins.
+            // Each row read is applied to the entry whose Codigo matches its CentroCust.
+            // With several saved rows for the same type, the last row read wins.
             var dr = DAL.GetDataReader(CommandSql.Select(string.Format("SELECT CentroCust,ValorLanc,Gerente from Historico..FechaCaixa Where CodEmpresa= {0} AND  Operador ={1} AND Data ='{2:dd/MM/yyyy}'", Geral.Loja, Operador, Convert.ToDateTime(barItemDataFechamento.EditValue))));
             while (dr.Read())
             {
@@ -240,7 +240,7 @@ namespace Balcao.Restrito
                 decimal valor = Convert.ToDecimal(dr.GetValue(1));
                 foreach (CamposFechamentoCaixa i in GetCamposFechamentoCaixa())
                 {
-                    if (i.Codigo == 1)
+                    if (i.Codigo == cdTipo)
                     {
                         i.Valor = valor;
                     }
@@ -312,8 +312,8 @@ namespace Balcao.Restrito
                 // with origem 2.
                 frm._idConveniado = Operador;
                 frm.dataInicial = _abertFechamentoCaixa.DataAbertura;
-                // DataFechamento must have a value; if the shift is still open, .Value throws.
-                frm.dataFinal = _abertFechamentoCaixa.DataFechamento.Value;
+                // While the shift is still open, the history runs up to the current time.
+                frm.dataFinal = _abertFechamentoCaixa.DataFechamento ?? DateTime.Now;
                 frm.caixaVinteQuatroHoras = true;
                 frm._idEmpresa = Geral.Loja;
                 frm.WindowState = FormWindowState.Maximized;
