@@ -234,6 +234,14 @@ namespace Balcao.Restrito
             // Reopening deletes the closing marker from TEMPGERAL, keyed by operator, closing date
             // as dd/MM/yyyy and store, and replicates this to that store's PDV.
             db.ExecuteNonQuery($"DELETE FROM DETNEW..TEMPGERAL WHERE Chave = 'W_CAIXAFECHA' AND Valor1 = '{Operador}' AND VALOR2 = '{Convert.ToDateTime(barItemDataFechamento.EditValue):dd/MM/yyyy}' AND Valor4 = '{DalviZa.GerenciadorStatico.NumeroLoja}'", DalviZa.Db.eTipoReplicacao.PDV, new int[] { DalviZa.GerenciadorStatico.NumeroLoja });
+            if (_abertFechamentoCaixa != null)
+            {
+                db.AddParametros("@Operador", Operador);
+                db.AddParametros("@DataRefInicial", _abertFechamentoCaixa.DataAbertura.ToString());
+                db.AddParametros("@CodEmpresa", Geral.Loja);
+                db.ExecuteNonQuery("DELETE FROM CAIXA..FechamentoCaixaTemp WHERE SituacaoCaixa = 'W_CAIXAFECHA' AND Operador = @Operador AND DataRefInicial = @DataRefInicial AND CodEmpresa = @CodEmpresa",
+                                   DalviZa.Db.eTipoReplicacao.Balcao, null);
+            }
             SelroVia._ClassesUtil.Mbox.Show("CAIXA REABERTO COM SUCESSO!", icone: SelroVia._ClassesUtil.MboxImg.Ok);
         }
 
@@ -434,7 +442,7 @@ namespace Balcao.Restrito
 
                 EvveTia.Classes.Caixa.Movimentacao Mov = new EvveTia.Classes.Caixa.Movimentacao();
                 Mov.Codigo = 6;
-                Mov.Data = Convert.ToDateTime(barItemDataFechamento.EditValue);
+                Mov.Data = _abertFechamentoCaixa.DataAbertura.AddSeconds(2);
                 Mov.Operador = Convert.ToInt32(Operador);
                 Mov.Descricao = "RECARGA ATE 0000";
                 Mov.Valor = vlrRecarga;
@@ -442,9 +450,8 @@ namespace Balcao.Restrito
                 Mov.Tipo = 1;
                 EvveTia.Classes.Caixa.Movimentacao.Gravar(ref Mov);
 
-                // This marks rows by the calendar day of the selected closing date, 00:00:00 to
-                // 23:59:59. It does not use the opening-to-closing span used by the SUM above.
-                EvveTia.Classes.AcessoDados.DAL.ExecuteNonQuery(EvveTia.Classes.AcessoDados.CommandSql.Select("UPDATE caixa..recargas set GravCaixa = 1  where CodEmpresa = " + EvveTia.Classes.Geral.Geral.Loja.ToString() + " and NroOperador = " + this.Operador.ToString() + " and Status ='B' and Data between '" + Convert.ToDateTime(barItemDataFechamento.EditValue).ToString("dd/MM/yyyy") + " 00:00:00' and '" + Convert.ToDateTime(barItemDataFechamento.EditValue).ToString("dd/MM/yyyy") + " 23:59:59' AND COALESCE(GravCaixa,0)=0 "));
+                // This marks rows using the same opening-to-closing span used by the SUM above.
+                EvveTia.Classes.AcessoDados.DAL.ExecuteNonQuery(EvveTia.Classes.AcessoDados.CommandSql.Select("UPDATE caixa..recargas set GravCaixa = 1  where CodEmpresa = " + EvveTia.Classes.Geral.Geral.Loja.ToString() + " and NroOperador = " + this.Operador.ToString() + " and Status ='B' and Data between '" + _abertFechamentoCaixa.DataAbertura + "' and '" + _abertFechamentoCaixa.DataFechamento + "' AND COALESCE(GravCaixa,0)=0 "));
 
                 Atualizar();
                 return;
