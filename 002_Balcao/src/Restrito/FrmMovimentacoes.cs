@@ -107,6 +107,10 @@ namespace Balcao.Restrito
             }
             else
             {
+                MovAtual.Codigo = ((Movimentacao)cmbMov.SelectedItem).Codigo;
+                MovAtual.Tipo = ((Movimentacao)cmbMov.SelectedItem).Tipo;
+                MovAtual.Descricao = txtDescricao.Text;
+                MovAtual.Valor = Convert.ToDouble(txtValor.Text);
                 // On an existing movement, a bill is only created the first time a cost center is
                 // chosen; once linked, changing the combo writes no new bill.
                 if (MovAtual.CentroCusto < 0)
@@ -177,7 +181,7 @@ namespace Balcao.Restrito
 
         private void tolExcluir_Click(object sender, EventArgs e)
         {
-            if (MovAtual == null)
+            if (MovAtual == null || MovAtual.Codigo == 0 || dgMov.CurrentRow == null)
                 return;
             string AltPor;
             if (ConfigPermissao.Validar("MOVIMENTACOESCAIXA", "EXCLUIR", out AltPor))
@@ -276,6 +280,8 @@ namespace Balcao.Restrito
 
         private void tolImprimir_Click(object sender, EventArgs e)
         {
+            if (MovAtual == null)
+                return;
             StringBuilder sb = new StringBuilder();
             sb.Append("<n><ce> COMPROVANTE DE MOVIMENTACAO </ce></n>");
             sb.AppendLine();
