@@ -102,7 +102,7 @@ namespace Balcao.Restrito
                     // Adds the ProdEstoque stock to the SNGPC..Prod_Estoque stock for the same
                     // product and store, then lists only non-controlled products whose combined
                     // total is below zero.
-                    SQLCommand = "select produto.CodProduto,produto.DescricaoProduto,CAST(Est.Quantidade as int) as Quantidade," 
+                    SQLCommand = "select produto.CodProduto,produto.DescricaoProduto,CAST(SUM(Est.Quantidade) as int) as Quantidade," 
                                 + "0 as CodOrigem from ( "
                                 + " select CodEmpresa,ProdEstoque.CodProduto,SUM(Quantidade) as Quantidade,SUM(QuantLocFisica) as QuantLocFisica from DETNEW..ProdEstoque inner join DETNEW..Produto on Produto.CodProduto = ProdEstoque.CodProduto "
                                 + " where Produto.MedControlado ='N' and ProdEstoque.CodEmpresa =" + Geral.Loja
@@ -111,7 +111,8 @@ namespace Balcao.Restrito
                                 + "  select Loja_Est,CodProd_Est,SUM(Quantidade_Est),0 from SNGPC..Prod_Estoque where loja_est =" + Geral.Loja + " group by Loja_Est,CodProd_Est "
                                 + "      ) as Est "
                                 + " inner join DETNEW..Produto on Produto.codproduto = Est.CodProduto "
-                                + "   where Produto.MedControlado='N' and Quantidade <0                        "
+                                + "   where Produto.MedControlado='N' "
+                                + "   group by produto.CodProduto,produto.DescricaoProduto having SUM(Est.Quantidade) <0 "
                                 + "   order by Produto.DescricaoProduto ";
                 } 
 
