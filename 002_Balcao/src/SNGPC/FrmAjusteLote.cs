@@ -141,7 +141,7 @@ namespace Balcao.SNGPC
         private void dgBalanco_CurrentCellChanged(object sender, EventArgs e)
         {
             // Rows with a negative index are not data rows and cannot be cast to Inventario.
-            if (dgBalanco.CurrentRow.RowIndex < 0) return;
+            if (dgBalanco.CurrentRow == null || dgBalanco.CurrentRow.RowIndex < 0) return;
 
             ProdAtual = (Inventario)dgBalanco.CurrentRow.DataRow;
 
