@@ -90,15 +90,16 @@ namespace Balcao.SNGPC
             {
                 if (_loteModelsTemp != null)
                 {
-                    // Intersect yields elements of its first sequence, so currentLote is the
-                    // freshly loaded object and previousLote is the one kept in memory. Only the
-                    // first match is carried over, so when several lots were chosen, only one of
-                    // them gets its reduced quantity.
-                    LoteModel currentLote = _prodEstoqueSngpc.Lotes.Intersect(_loteModelsTemp, new LoteModel.CompareLoteModel()).FirstOrDefault();
-                    LoteModel previousLote = _loteModelsTemp.Intersect(_prodEstoqueSngpc.Lotes, new LoteModel.CompareLoteModel()).FirstOrDefault();
-                    if (currentLote != null)
+                    // currentLote is the freshly loaded object and previousLote is the one kept
+                    // in memory. Every lot already chosen gets its own reduced quantity.
+                    var comparador = new LoteModel.CompareLoteModel();
+                    foreach (LoteModel currentLote in _prodEstoqueSngpc.Lotes)
                     {
-                        currentLote.Quantidade = previousLote.Quantidade;
+                        LoteModel previousLote = _loteModelsTemp.FirstOrDefault(x => comparador.Equals(x, currentLote));
+                        if (previousLote != null)
+                        {
+                            currentLote.Quantidade = previousLote.Quantidade;
+                        }
                     }
                 }
             }
@@ -310,6 +311,11 @@ namespace Balcao.SNGPC
                 if (!existLote)
                 {
                     _loteModelsTemp.Add(lueEditValue2);
+                }
+                else
+                {
+                    int indice = _loteModelsTemp.FindIndex(x => x.Numero == lueEditValue2.Numero && x.NumRegistroMs == lueEditValue2.NumRegistroMs);
+                    _loteModelsTemp[indice] = lueEditValue2;
                 }
             }
         }
