@@ -8,6 +8,7 @@ namespace Balcao
         private System.Windows.Forms.WebBrowser webBrowserBanner;
         public bool IsVisivel { get; private set; }
         private string _url = DalviZa.Util.ConfiguracaoGeral.B_URLANUNCIOPUBLICITARIO;
+        private string _urlBanner;
 
 
         private System.ComponentModel.IContainer components = null;
@@ -24,6 +25,7 @@ namespace Balcao
         private async void IsVisible() {
             try{
                 IsVisivel = await Task.Run(() => AcessarBanner(_url));
+                if (IsVisivel) webBrowserBanner.Url = new System.Uri(_urlBanner);
             } catch{
                 // ignored
             }
@@ -70,7 +72,7 @@ namespace Balcao
 
                 if (((HttpWebResponse)requisicao.GetResponse()).StatusCode != HttpStatusCode.OK) return false;
 
-                webBrowserBanner.Url = new System.Uri(url);
+                _urlBanner = url;
                 return true;
 
             } catch (System.Exception) {
