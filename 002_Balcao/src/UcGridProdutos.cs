@@ -93,6 +93,7 @@ namespace Balcao
                     dgvListaProduto.BestFitColumns();
                     return;
                 }
+                texto = texto ?? string.Empty;
                 string strCriterio = texto.ToUpper();
                 if (texto.Length > 0)
                 {
