@@ -64,7 +64,7 @@ namespace Balcao
                     Gerenciador.DeleteAll(Pess);
                     Gerenciador.InsertAll(Pess);
                 }
-                else if (Pess.Tipo == 1 || EvveTia.Geral.Televendas)
+                else if (Pess.Tipo == 1 || EvveTia.Geral.Televendas || EvveTia.Geral.ReplicCli)
                 {
                     Gerenciador.DeleteAll(Pess);
                     Gerenciador.InsertAll(Pess);
