@@ -652,7 +652,16 @@ namespace Balcao
                 // A failed fetch still re-enables the refresh timer and sets AtualizacaoConcluida.
                 // F12 can then retry, and the timer rebinds to whatever lists are current, which
                 // are the previous ones.
-                this.Invoke((MethodInvoker)delegate { lblAtualizarListaPrecos.Visible = false; lblAtualizarListaPrecos.Text = string.Empty; timerContadorRegressivo.Enabled = false; timerContadorRegressivo.Stop(); circularProgressAtualizar.IsRunning = false; timerAtualizarListaPrecos.Enabled = true; AtualizacaoConcluida = true; });
+                try
+                {
+                    this.Invoke((MethodInvoker)delegate { lblAtualizarListaPrecos.Visible = false; lblAtualizarListaPrecos.Text = string.Empty; timerContadorRegressivo.Enabled = false; timerContadorRegressivo.Stop(); circularProgressAtualizar.IsRunning = false; timerAtualizarListaPrecos.Enabled = true; AtualizacaoConcluida = true; });
+                }
+                catch (ObjectDisposedException)
+                {
+                }
+                catch (InvalidOperationException)
+                {
+                }
             }
         }
 
