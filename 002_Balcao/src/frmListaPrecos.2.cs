@@ -142,24 +142,25 @@ namespace Balcao
                         {
                             if (ValoresDesc.ContainsKey(Convert.ToInt64(itemOrc.Codigo)))
                             {
-                                // The factor x is fixed at 1. The credit requested equals the
-                                // discount already recorded for this code, so each extra unit
-                                // reserves the same amount again and the stored total grows by
-                                // that amount.
+                                // The factor x is fixed at 1. The credit requested is the
+                                // discount recorded for this code divided by the current
+                                // quantity, so each extra unit reserves the per-unit amount and
+                                // the stored total grows by that amount.
                                 int x = 1;
+                                double descUnitario = ValoresDesc[Convert.ToInt64(itemOrc.Codigo)] / itemOrc.Quantidade;
 
                                 // SolicitaCredito returning false means the store's monthly
                                 // discount limit would be exceeded. In that case the quantity is
                                 // not incremented and the quote is left unchanged.
-                                if (!Pld.SolicitaCredito(Geral.Loja, ValoresDesc[Convert.ToInt64(itemOrc.Codigo)] * x))
+                                if (!Pld.SolicitaCredito(Geral.Loja, descUnitario * x))
                                 {
                                     Geral.Messa.Show("Desconto excede o limite mensal para a sua loja!", EvveTia.TipoMensagem.Erro);
                                     return;
                                 }
 
-                                // Here the discount recorded for the code is added to itself,
-                                // which doubles it; it does not add a fixed per-unit amount.
-                                ValoresDesc[Convert.ToInt64(itemOrc.Codigo)] = ValoresDesc[Convert.ToInt64(itemOrc.Codigo)] + (ValoresDesc[Convert.ToInt64(itemOrc.Codigo)] * x);
+                                // Here the per-unit discount is added to the total recorded for
+                                // the code.
+                                ValoresDesc[Convert.ToInt64(itemOrc.Codigo)] = ValoresDesc[Convert.ToInt64(itemOrc.Codigo)] + (descUnitario * x);
                             }
                         }
                         itemOrc.Quantidade += 1;
@@ -794,12 +795,22 @@ namespace Balcao
                     // Cells are read by position: 0 is the description, 1 the code, and 2 the
                     // price. No discount or limit credit is applied to this item.
                     itemOrc.Codigo = (gridItens[1].Value).ToString();
-                    itemOrc.Descricao = (gridItens[0].Value).ToString();
-                    itemOrc.Quantidade = 1;
-                    itemOrc.ValorBase = Convert.ToDouble(gridItens[2].Value);
-                    itemOrc.Total = Convert.ToDouble(gridItens[2].Value);
+                    int indexOrc = ItensOrc.FindIndex(i => i.Codigo == itemOrc.Codigo);
+                    if (indexOrc >= 0)
+                    {
+                        ItensOrc[indexOrc].Quantidade += 1;
+                        ItensOrc[indexOrc].Total = Convert.ToDouble((ItensOrc[indexOrc].Quantidade * ItensOrc[indexOrc].ValorLiq).ToString("F"));
+                    }
+                    else
+                    {
+                        itemOrc.Descricao = (gridItens[0].Value).ToString();
+                        itemOrc.Quantidade = 1;
+                        itemOrc.ValorBase = Convert.ToDouble(gridItens[2].Value);
+                        itemOrc.ValorLiq = Convert.ToDouble(gridItens[2].Value);
+                        itemOrc.Total = Convert.ToDouble(gridItens[2].Value);
 
-                    ItensOrc.Add(itemOrc);
+                        ItensOrc.Add(itemOrc);
+                    }
 
                     gridOrcamento.DataSource = null;
                     gridOrcamento.DataSource = ItensOrc;
