@@ -369,6 +369,7 @@ namespace Balcao
                 // ValorSubs 2.00 and ValorLiq 18.00.
                 double desconto = Convert.ToDouble(txtDescP.Text);
                 bool acessoUsado = false;
+                double devolver = 0;
 
                 if (desconto != PrdAtual.Desconto)
                 {
@@ -384,9 +385,8 @@ namespace Balcao
                             double descontar = Convert.ToDouble(((PrdAtual.ValorLiq - ((PrdAtual.ValorBase - (PrdAtual.ValorBase * (desconto/100))))) * PrdAtual.Quantidade).ToString("F"));
                             if (descontar < 0)
                             {
-                                Pld.SolicitaCredito(Geral.Loja, descontar);
-                                ValoresDesc[Convert.ToInt64(PrdAtual.Codigo)] = Convert.ToDouble((ValoresDesc[Convert.ToInt64(PrdAtual.Codigo)] + descontar).ToString("F"));
-                                // Marks that credit was already adjusted for this edit, so the
+                                devolver = descontar;
+                                // Marks that credit is returned for this edit once it is applied, so the
                                 // over-limit branch does not request it again.
                                 acessoUsado = true;
                             }
@@ -423,6 +423,7 @@ namespace Balcao
                                 ValoresDesc[Convert.ToInt64(PrdAtual.Codigo)] = Convert.ToDouble((ValoresDesc[Convert.ToInt64(PrdAtual.Codigo)] + aDescontar).ToString("F"));
                             }
 
+                            DevolverCredito(Convert.ToInt64(PrdAtual.Codigo), devolver);
                             PrdAtual.ValorSubs = Convert.ToDouble((PrdAtual.ValorBase * (desconto/100)).ToString("F"));
                             PrdAtual.ValorLiq = Convert.ToDouble((PrdAtual.ValorBase - PrdAtual.ValorSubs).ToString("F"));
                             PrdAtual.Desconto = desconto;
@@ -435,6 +436,7 @@ namespace Balcao
                     }
                     else
                     {
+                        DevolverCredito(Convert.ToInt64(PrdAtual.Codigo), devolver);
                         PrdAtual.ValorSubs = Convert.ToDouble((PrdAtual.ValorBase * (desconto /100)).ToString("F"));
                         PrdAtual.ValorLiq = Convert.ToDouble((PrdAtual.ValorBase - PrdAtual.ValorSubs).ToString("F"));
                         PrdAtual.Desconto = desconto;
@@ -459,6 +461,12 @@ namespace Balcao
             gridOrcamento.DataSource = null;
             gridOrcamento.DataSource = ItensOrc;
             gridOrcamento_RecordUpdated(gridOrcamento, null); 
+        }
+        private void DevolverCredito(long codigo, double valor)
+        {
+            if (valor >= 0) return;
+            Pld.SolicitaCredito(Geral.Loja, valor);
+            ValoresDesc[codigo] = Convert.ToDouble((ValoresDesc[codigo] + valor).ToString("F"));
         }
         private void gridOrcamento_CellUpdated(object sender, ColumnActionEventArgs e)
         {
@@ -542,6 +550,7 @@ namespace Balcao
                     ProdutoGeral Prd = ProdutoGeral.Buscar(Geral.Loja,Convert.ToInt64(PrdAtual.Codigo));
                     int index = ItensOrc.FindIndex(i => i.Codigo == PrdAtual.Codigo);
                     bool acessoUsado = false;
+                    double devolver = 0;
                     // Values are compared after rounding to cents, so an edit that leaves the
                     // amount unchanged to the cent does nothing.
                     if ((Convert.ToDouble(e.Value).ToString("F") ==Convert.ToDouble(e.InitialValue).ToString("F"))) return;
@@ -565,8 +574,7 @@ namespace Balcao
                         double descontar = Convert.ToDouble(((PrdAtual.ValorLiq - (PrdAtual.ValorBase - Convert.ToDouble(e.Value))) * PrdAtual.Quantidade).ToString("F"));
                             if (descontar < 0)
                             {
-                                Pld.SolicitaCredito(Geral.Loja, descontar);
-                                ValoresDesc[Convert.ToInt64(PrdAtual.Codigo)] =Convert.ToDouble( ( ValoresDesc[Convert.ToInt64(PrdAtual.Codigo)] + descontar).ToString("F"));
+                                devolver = descontar;
                                 acessoUsado = true;
                             }
                         }
@@ -595,6 +603,7 @@ namespace Balcao
                                 }
                                 ValoresDesc[Convert.ToInt64(PrdAtual.Codigo)] = Convert.ToDouble((ValoresDesc[Convert.ToInt64(PrdAtual.Codigo)] + aDescontar).ToString("F"));
                         }
+                        DevolverCredito(Convert.ToInt64(PrdAtual.Codigo), devolver);
                         PrdAtual.TipoPreco = 9;
                         PrdAtual.ValorSubs = Convert.ToDouble(Convert.ToDouble(e.Value).ToString("F"));
                         PrdAtual.ValorLiq = Convert.ToDouble((PrdAtual.ValorBase - PrdAtual.ValorSubs).ToString("F"));
@@ -606,6 +615,7 @@ namespace Balcao
                     }
                     else
                     {
+                        DevolverCredito(Convert.ToInt64(PrdAtual.Codigo), devolver);
                         PrdAtual.TipoPreco = 9;
                         PrdAtual.ValorSubs = Convert.ToDouble(Convert.ToDouble(e.Value).ToString("F"));
                         PrdAtual.ValorLiq = Convert.ToDouble((PrdAtual.ValorBase - PrdAtual.ValorSubs).ToString("F"));
