@@ -71,16 +71,16 @@ namespace Balcao
         {
             if (Custom001)
             {
-                // Convert.ToSingle throws on empty or non-numeric text, so this check only rejects
-                // zero and negative prices.
-                if (Convert.ToSingle(txtDetalhePrecoVenda2.Text) <= 0)
+                // Empty or non-numeric text is rejected along with zero and negative prices.
+                float preco;
+                if (!float.TryParse(txtDetalhePrecoVenda2.Text, out preco) || preco <= 0)
                 {
                     Geral.Messa.Show("Valor Inválido", TipoMensagem.WARNING);
                     return;
                 }
                 // A price that differs from the base sale price is flagged with 1, an unchanged
                 // one with -1, so the quote item records whether an alternative price was used.
-                AdicionarItemOrcamento(Convert.ToSingle(txtDetalhePrecoVenda2.Text), txtDetalhePrecoVenda2.Text != txtDetalhePrecoVenda.Text ? 1 : -1);
+                AdicionarItemOrcamento(preco, txtDetalhePrecoVenda2.Text != txtDetalhePrecoVenda.Text ? 1 : -1);
             }
         }
        void txtDetalhePrecoVenda3_DoubleClick(object sender, EventArgs e)
