@@ -320,8 +320,8 @@ namespace TelaPrincipal.DashBoard.DashBoardEstoque
             _outrasLojas.Clear();
             // Destination columns come from the comma list built out of the checked stores, and
             // their order sets the column order and the order of the greedy split. An empty list
-            // makes Convert.ToInt32 throw here.
-            var arrayEmpresas = _CodEmpresaDestino.Split(',');
+            // adds no store columns.
+            var arrayEmpresas = _CodEmpresaDestino.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             foreach (var empresa in arrayEmpresas)
             {
                 // The destinations are the other stores: a checked origin gets no column, so no
@@ -422,7 +422,7 @@ namespace TelaPrincipal.DashBoard.DashBoardEstoque
 
         private void AtualizarDadosConsulta()
         {
-            // This throws if no origin store is picked.
+            // VerificaCampos has already made sure an origin store is picked.
             _codEmpresa = ((EmpresaLinha)luEmpresa.GetSelectedDataRow()).CodEmpresa;
 
             _codLinhas = GetCodigosLinha();
@@ -505,9 +505,9 @@ namespace TelaPrincipal.DashBoard.DashBoardEstoque
                         return;
                     }
 
-                    // The store code is read from a single character after "L", so it is only
-                    // correct for one-digit codes. Any exception is swallowed by the empty catch.
-                    int pontoDest = Convert.ToInt32(info.Column.FieldName[1].ToString());/*Retorna o ponto de destino para a necessidade do remanejamento*/
+                    // The store code is read from everything after "L". Any exception is
+                    // swallowed by the empty catch.
+                    int pontoDest = Convert.ToInt32(info.Column.FieldName.TrimStart('L'));/*Retorna o ponto de destino para a necessidade do remanejamento*/
 
                     EstMov(pontoDest);
                     txtDestino.Text = Convert.ToString(pontoDest);
@@ -597,6 +597,13 @@ namespace TelaPrincipal.DashBoard.DashBoardEstoque
         }
         private bool VerificaCampos()
         {
+            if (luEmpresa.GetSelectedDataRow() == null)
+            {
+                Mbox.Show("É NECESSÁRIO ESCOLHER UMA EMPRESA DE ORIGEM.", MboxImg.Warning);
+                luEmpresa.Focus();
+                return false;
+            }
+
             foreach (var item in gCParametros.Controls)
             {
                 // Only direct ComboBoxEdit children are checked; luEmpresa is a LookUpEdit and is
@@ -654,10 +661,10 @@ namespace TelaPrincipal.DashBoard.DashBoardEstoque
                 if (eColumn != null)
                 {
                     GridView view = sender as GridView;
-                    // The same single-character read sets _codEmpresa from the focused column.
+                    // The same read after "L" sets _codEmpresa from the focused column.
                     // Leaving a non-store column throws and falls into the catch, which clears the
                     // history boxes.
-                    _codEmpresa = Convert.ToInt32(view.FocusedColumn.FieldName[1].ToString());
+                    _codEmpresa = Convert.ToInt32(view.FocusedColumn.FieldName.TrimStart('L'));
                     // Row[2] is the "Cód. Produto" column, so this index depends on the column
                     // order set in CriarDataTable.
                     _codProduto = Convert.ToInt32((view.GetFocusedRow() as DataRowView).Row[2]);
@@ -666,7 +673,7 @@ namespace TelaPrincipal.DashBoard.DashBoardEstoque
                 if (eRow != null)
                 {
                     GridView view = sender as GridView;
-                    _codEmpresa = Convert.ToInt32(view.FocusedColumn.FieldName[1].ToString());
+                    _codEmpresa = Convert.ToInt32(view.FocusedColumn.FieldName.TrimStart('L'));
                     _codProduto = Convert.ToInt32((gridViewRemanejamento.GetRow(eRow.FocusedRowHandle) as DataRowView).Row[2]);
                     _quantTransf = Convert.ToInt32(view.GetFocusedValue());
                 }
