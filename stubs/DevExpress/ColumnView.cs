@@ -551,11 +551,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public void Clear() => view.ActiveFilterString = "";
         void Rebuild() => view.ActiveFilterString = string.Join(" AND ", view.Columns.Where(c => !string.IsNullOrEmpty(c.FilterInfo?.FilterString)).Select(c => "(" + c.FilterInfo.FilterString + ")"));
     }
-    /// <summary>The sorted columns in order; adding one sorts its column.</summary>
+    /// <summary>The sorted columns in order; adding one sorts its column, and a column already in the list is not added again.</summary>
     public class GridColumnSortInfoCollection : DevExpress.XtraEditors.Controls.Collection<GridColumnSortInfo>
     {
         protected override void InsertItem(int index, GridColumnSortInfo item)
         {
+            if (item.Column != null && this.Any(i => i.Column == item.Column)) return;
             base.InsertItem(index, item);
             if (item.Column == null) return;
             item.Column.SortIndex = index;

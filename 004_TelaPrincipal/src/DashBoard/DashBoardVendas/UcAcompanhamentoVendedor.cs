@@ -189,14 +189,15 @@ namespace TelaPrincipal.DashBoard.DashBoardVendas
 
                     //AGRUPAMENTO GRID
                     dgvAcompanhamentoVendedor.GroupCount = 2;
-                    // SortInfo.AddRange appends to the sort entries already present on the view.
+                    // SortInfo.AddRange appends to the sort entries already present on the view,
+                    // and skips a column that is already among them.
                     // The order of entries decides which column becomes which group level.
                     dgvAcompanhamentoVendedor.SortInfo.AddRange(new DevExpress.XtraGrid.Columns.GridColumnSortInfo[] {
                     new DevExpress.XtraGrid.Columns.GridColumnSortInfo(this.colCodPrecificacao, DevExpress.Data.ColumnSortOrder.Ascending)});
 
-                    // GroupSummary.AddRange appends to the summaries already on the view. The
-                    // items added here show in every group row together with any items already
-                    // there.
+                    // GroupSummary.AddRange appends to the summaries already on the view, so they
+                    // are cleared first. Only the items added here show in every group row.
+                    dgvAcompanhamentoVendedor.GroupSummary.Clear();
                     dgvAcompanhamentoVendedor.GroupSummary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
                             new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Vendedor", this.colVendedor, "")});
                     dgvAcompanhamentoVendedor.GroupSummary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
@@ -252,6 +253,7 @@ namespace TelaPrincipal.DashBoard.DashBoardVendas
                     dgvAcompanhamentoVendedor.GroupCount = 3;
                     dgvAcompanhamentoVendedor.SortInfo.AddRange(new DevExpress.XtraGrid.Columns.GridColumnSortInfo[] {
                     new DevExpress.XtraGrid.Columns.GridColumnSortInfo(this.colCodPrecificacao, DevExpress.Data.ColumnSortOrder.Ascending)});
+                    dgvAcompanhamentoVendedor.GroupSummary.Clear();
                     dgvAcompanhamentoVendedor.GroupSummary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
                             new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Vendedor", this.colVendedor, "")});
                     dgvAcompanhamentoVendedor.SortInfo.AddRange(new DevExpress.XtraGrid.Columns.GridColumnSortInfo[] {
