@@ -227,7 +227,7 @@ namespace TelaPrincipal.DashBoard.DashBoardVendas
             query.Append("group by CodEmpresa, CodEmpresa, RazaoSocial, ");
             // The outer GROUP BY must repeat the same month expression as the SELECT list. In day
             // mode it groups by the date, and the SELECT shows it as dd/mm/yyyy (style 103).
-            query.Append((!diaOuMes.Equals("")) ? diaOuMes : " cast(DataHora as date) ");
+            query.Append((!diaOuMes.Equals("")) ? diaOuMes : " DataHora ");
             query.Append("having SUM(TotalVenda) <> 0 ");
             query.Append("and sum(Atendido) <> 0 ");
             // No space separates this condition from the ORDER BY that follows, so the two
@@ -318,8 +318,8 @@ namespace TelaPrincipal.DashBoard.DashBoardVendas
                     MontarDatas(out DataInicial2, out DataFinal2, mesDtFinal, anoDtFinal);
 
                     // Both calls take element [0] without checking the count. A month with no rows
-                    // that pass the HAVING clause throws, and the catch below just closes the
-                    // overlay and shows no message.
+                    // that pass the HAVING clause throws, and the catch below closes the
+                    // overlay and shows the error message.
                     empresaComparada1 = CarregarTicketMedio(DataInicial1, DataFinal1, CodEmpresa, true)[0];
                     empresaComparada2 = CarregarTicketMedio(DataInicial2, DataFinal2, CodEmpresa, true)[0];
 
@@ -367,12 +367,13 @@ namespace TelaPrincipal.DashBoard.DashBoardVendas
                 ConfiguraColunas();
                 ovh.Close();
             }
-            catch
+            catch (Exception ex)
             {                
                 if (ovh != null)
                 {
                     ovh.Close();
                 }
+                MessageBox.Show("ERRO: " + ex.Message);
             }            
         }
         /// <summary>
