@@ -302,7 +302,7 @@ namespace TelaPrincipal.DashBoard.DashBoardVendas
             if (isMes)
                 year = "(cast(datepart(month, DataHora) as varchar) + '/' + cast(datepart(Year, DataHora) as varchar)) ";
 
-            scRes.Append("create table #VendasTmp (CodEmpresa int, Cliente int, CodVendedor int, Cupom int, Tipo varchar(15), CodProduto int, Quantidade int, PrecoTotal numeric(18,2), DataHora DateTime, Status varchar) ");
+            scRes.Append("SET DATEFORMAT DMY; create table #VendasTmp (CodEmpresa int, Cliente int, CodVendedor int, Cupom int, Tipo varchar(15), CodProduto int, Quantidade int, PrecoTotal numeric(18,2), DataHora DateTime, Status varchar) ");
             scRes.Append("create nonclustered index idx_VendasTmp on #VendasTmp (CodEmpresa asc, Cupom, Codproduto asc) include(Quantidade) ");
             scRes.Append("INSERT INTO #VendasTmp ");
             scRes.Append("SELECT ");
@@ -387,7 +387,7 @@ namespace TelaPrincipal.DashBoard.DashBoardVendas
             scRes.Append($"                Tipo ");
             scRes.Append($") as Res ");
             scRes.Append($"group by CodEmpresa, CodEmpresa, RazaoSocial,NomeVendedor, ");
-            scRes.Append(!year.Equals("") ? $"{year}" : $" cast(DataHora as date) ");
+            scRes.Append(!year.Equals("") ? $"{year}" : $" convert(varchar(10),DataHora, 103) ");
             // Groups where returns cancel the sales, or that have no attendances, are dropped.
             // Every remaining row has a nonzero attendance sum.
             scRes.Append($"having SUM(TotalVenda) <> 0 ");
