@@ -246,19 +246,38 @@ namespace TelaPrincipal
         private void AnulaUserControl()
         {
             // Every panel singleton is reset here, so the next tile click that checks _instancia
-            // sees null and rebuilds the panel from scratch. The panel that was showing stays in
-            // panelControl1.Controls and is neither removed nor disposed here.
+            // sees null and rebuilds the panel from scratch. A panel that was in
+            // panelControl1.Controls is removed from it and disposed here.
+            RemovePainel(DashBoard.DashBoardVendas.UcTicketMedioLoja._instancia);
             DashBoard.DashBoardVendas.UcTicketMedioLoja._instancia = null;
+            RemovePainel(DashBoard.DashBoardVendas.UcTicketMedioVendedor._instancia);
             DashBoard.DashBoardVendas.UcTicketMedioVendedor._instancia = null;
+            RemovePainel(DashBoard.DashBoardVendas.UcVendaPorDiaSeman._instancia);
             DashBoard.DashBoardVendas.UcVendaPorDiaSeman._instancia = null;
+            RemovePainel(DashBoard.DashBoardVendas.UcVendaLinhaAnalitico._instancia);
             DashBoard.DashBoardVendas.UcVendaLinhaAnalitico._instancia = null;
+            RemovePainel(DashBoard.DashBoardVendas.UcVendaPrecificacaoAnalitico._instancia);
             DashBoard.DashBoardVendas.UcVendaPrecificacaoAnalitico._instancia = null;
+            RemovePainel(DashBoard.DashBoardVendas.UcAcompanhamentoVendedor._instancia);
             DashBoard.DashBoardVendas.UcAcompanhamentoVendedor._instancia = null;
+            RemovePainel(DashBoard.DashBoardVendas.UcIncentivo._instancia);
             DashBoard.DashBoardVendas.UcIncentivo._instancia = null;
+            RemovePainel(DashBoard.DashBoardVendas.UcProdutosSemVenda._instancia);
             DashBoard.DashBoardVendas.UcProdutosSemVenda._instancia = null;
+            RemovePainel(DashBoard.DashBoardVendas.UcTopProdutosVendidos._instancia);
             DashBoard.DashBoardVendas.UcTopProdutosVendidos._instancia = null;
+            RemovePainel(DashBoard.DashBoardVendas.UcTopRankingPorFabricante._instancia);
             DashBoard.DashBoardVendas.UcTopRankingPorFabricante._instancia = null;
 
+        }
+
+        private void RemovePainel(Control painel)
+        {
+            if (painel != null && panelControl1.Controls.Contains(painel))
+            {
+                panelControl1.Controls.Remove(painel);
+                painel.Dispose();
+            }
         }
 
         private void BtnVendasMesMes_ItemClick(object sender, TileItemEventArgs e)
