@@ -168,7 +168,7 @@ select	result.CodEmpresa,
 		 (TotalLiquido - TotalCusto ) /  (CASE WHEN VG.LucroGeral = 0 THEN 0.01 ELSE VG.LucroGeral END ) * 100 as PartLucro,
 		 VG.DescontoGeral,
 		 (TotalBruto - TotalLiquido) / (CASE WHEN VG.DescontoGeral = 0 THEN 0.01 ELSE VG.DescontoGeral END ) * 100 as PartDesconto,
-         (TotalBruto - TotalLiquido) / TotalBruto * 100 as DescontoPercent
+         (CASE WHEN TotalBruto = 0 THEN 0 ELSE (TotalBruto - TotalLiquido) / TotalBruto * 100 END) as DescontoPercent
 
 from (
 
@@ -444,7 +444,7 @@ select result2.CodEmpresa,
 	   (LucroReal / result2.TotalLiquido ) * 100 as PartLucro,
        (LucroReal / LucroGeral ) * 100 as PartLucroGeral,
 	   Desconto,
-	   (Desconto / TotalBruto ) * 100 as DescontoPercent,
+	   (CASE WHEN TotalBruto = 0 THEN 0 ELSE (Desconto / TotalBruto ) * 100 END) as DescontoPercent,
        (Desconto / ( CASE WHEN DescontoGeral = 0 THEN  0.01 ELSE DescontoGeral End) ) * 100 as PartDesconto,
 	   CMV
 
