@@ -30,8 +30,8 @@ namespace TelaPrincipal.Modelos
         public long Estoque { get; set; }
 
         /// <summary>
-        /// Dates are formatted with the current culture into the SQL text, so the server must read
-        /// that format as a date. empresa goes into an int variable, so only a single store code
+        /// Dates are written into the SQL text as yyyyMMdd, which the server reads the same way
+        /// whatever its language settings. empresa goes into an int variable, so only a single store code
         /// fits.
         /// </summary>
         public static DataTable ConsultarInformacao(string empresa, DateTime DataInicial, DateTime DataFinal)
@@ -43,8 +43,8 @@ namespace TelaPrincipal.Modelos
             // equal to quantity × 0.01 is replaced with quantity × unit price. The inner join on
             // PreVendaProd keeps only sales that have a matching pre-sale item and brings its EAN.
             string Sql = string.Format(@"
-declare @DataInicial date =  '{0}'
-declare @DataFinal date = '{1}'
+declare @DataInicial date =  '{0:yyyyMMdd}'
+declare @DataFinal date = '{1:yyyyMMdd}'
 declare @CodEmpresa int = {2}
 
 
@@ -99,7 +99,7 @@ select tmp.CodEmpresa_cf,
         sum(ProdPreco.PrecoMaximo * Quantidade_Cf) as TotalBruto,
         sum(PrecoTotal_Cf) as TotalVenda,
         sum(ProdPreco.PrecoMaximo * Quantidade_Cf) - sum(PrecoTotal_Cf) as DescontoReal,
-        ((sum(ProdPreco.PrecoMaximo * Quantidade_Cf) - sum(PrecoTotal_Cf) ) / sum(ProdPreco.PrecoMaximo * Quantidade_Cf)  ) as DescontoPercent, 
+        (CASE WHEN sum(ProdPreco.PrecoMaximo * Quantidade_Cf) = 0 THEN 0 ELSE ((sum(ProdPreco.PrecoMaximo * Quantidade_Cf) - sum(PrecoTotal_Cf) ) / sum(ProdPreco.PrecoMaximo * Quantidade_Cf)  ) END) as DescontoPercent, 
         (Quantidade)as Estoque,
         sum(PrecoCusto * Quantidade_Cf) as TotalCusto,
         cast(sum(PrecoTotal_cf) -  Sum(PrecoCusto * Quantidade_Cf)  as decimal(18,2) ) as [Lucro],
