@@ -103,7 +103,7 @@ left join SNGPC..Prod_Estoque on Prod_Estoque.CodProd_Est = Produto.CodProduto a
 inner join detnew..ProdPreco on ProdPreco.CodProduto = ProdEstoque.CodProduto and ProdPreco.CodEmpresa = ProdEstoque.CodEmpresa
 inner join detnew..ProdLoja on ProdLoja.CodProduto = ProdEstoque.CodProduto and ProdLoja.CodEmpresa = ProdEstoque.CodEmpresa
 
-where ProdEstoque.CodProduto not in ( select CodProduto_cf from #VendasTmp where CodEmpresa_cf in ( {empresa}  ) ) and ProdEstoque.CodEmpresa in ( {empresa} )
+where ProdEstoque.CodProduto not in ( select CodProduto_cf from #VendasTmp where CodEmpresa_cf = ProdEstoque.CodEmpresa ) and ProdEstoque.CodEmpresa in ( {empresa} )
 and ProdLinha.CodLinha in ( {linha} ) and Produto.Status = 'A' 
 and cast(Produto.DataCadastro as date) <= getdate()- @QtdDias
 {filtroEstoque}
