@@ -24,7 +24,7 @@ namespace TelaPrincipal.Modelos
 
         /// <summary>
         /// tipo true ranks by quantity sold and false by sales value. empresa and fabricante are
-        /// comma lists passed through ListaSql. Dates are formatted with the current culture into
+        /// comma lists passed through ListaSql. Dates are formatted as invariant yyyyMMdd into
         /// the SQL text.
         /// </summary>
         public static DataTable ConsultarInformacao(string empresa, DateTime dataInicial, DateTime dataFinal, string fabricante,bool tipo = true)
@@ -150,7 +150,7 @@ END
 
 DROP TABLE #VendasTmp
 
- ", dataInicial, dataFinal, (tipo) ? 1 : 0, ListaSql(empresa), ListaSql(empresa), ListaSql(empresa), ListaSql(fabricante), ListaSql(fabricante));
+ ", dataInicial.ToString("yyyyMMdd", CultureInfo.InvariantCulture), dataFinal.ToString("yyyyMMdd", CultureInfo.InvariantCulture), (tipo) ? 1 : 0, ListaSql(empresa), ListaSql(empresa), ListaSql(empresa), ListaSql(fabricante), ListaSql(fabricante));
             // One round trip runs the whole batch with a 120 second timeout; the result is the
             // branch selected by @Tipo.
             var dt = dbHelper.GetDataTable(DbHelper.CriarComando(Sql,120), false);
