@@ -49,8 +49,8 @@ namespace TelaPrincipal.Modelos
             // total of 0.03 count as 13.50.
             var sql = $@"
 declare @Top int= {top}
-declare @DataInicial date =  '{dataInicial}'
-declare @DataFinal date = '{dataFinal}'
+declare @DataInicial date =  '{dataInicial.ToString("yyyyMMdd", CultureInfo.InvariantCulture)}'
+declare @DataFinal date = '{dataFinal.ToString("yyyyMMdd", CultureInfo.InvariantCulture)}'
 
 declare @Tipo int = {(tipo ? 1 : 0)}
 
