@@ -1,6 +1,7 @@
 using DalviZa.Db;
 using System;
 using System.Data;
+using System.Globalization;
 using System.Text;
 
 namespace TelaPrincipal.Modelos
@@ -80,13 +81,13 @@ namespace TelaPrincipal.Modelos
             linha = ListaNumerica(linha);
             // The batch drops #VendasTmp and #VendasGeral first if they already exist, so it can
             // run again on a connection where an earlier run stopped before its final DROP TABLE
-            // statements. The date literals come from DateTime's string form in the thread's
-            // current culture, and SQL Server parses them into date variables, which removes the
+            // statements. The date literals are written as yyyyMMdd with the invariant culture,
+            // and SQL Server parses them into date variables, which removes the
             // time of day. The store list and line list are spliced straight into every IN (...)
             // clause, which is why they pass through ListaNumerica first.
             string query = @"
-declare @DataInicial date =  '"+ DataInicial + @"'
-declare @DataFinal date = '" + DataFinal + @"'
+declare @DataInicial date =  '"+ DataInicial.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + @"'
+declare @DataFinal date = '" + DataFinal.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + @"'
 declare @VendaGeral numeric(18,2)
 
 IF OBJECT_ID('TempDB.dbo.#VendasTmp') IS NOT NULL
@@ -164,13 +165,13 @@ select tmp.CodEmpresa_cf,
 		Descricao as Linha,
 		sum(Quantidade_cf) as Quantidade,
 		sum(PrecoMaximo * Quantidade_Cf) as PMC,
-		sum(PrecoMaximo * Quantidade_Cf) - sum("+ (vendaPbm ? " ( CASE WHEN PreVendaPBM.NumPrevenda IS NOT NULL THEN Desconto_cf + PrecoTotal_cf ELSE PrecoTotal_cf END ) " : "PrecoTotal_Cf") + @") as DescontoReal,
-		((sum(PrecoMaximo * Quantidade_Cf) - sum(" + (vendaPbm ? " ( CASE WHEN PreVendaPBM.NumPrevenda IS NOT NULL THEN Desconto_cf + PrecoTotal_cf ELSE PrecoTotal_cf END ) " : "PrecoTotal_Cf") + @") ) / sum(PrecoMaximo * Quantidade_Cf) ) as DescontoPercent, 
-		sum(" + (vendaPbm ? " ( CASE WHEN PreVendaPBM.NumPrevenda IS NOT NULL THEN Desconto_cf + PrecoTotal_cf ELSE PrecoTotal_cf END ) " : "PrecoTotal_Cf") + @") as TotalVenda,
+		sum(PrecoMaximo * Quantidade_Cf) - sum("+ (vendaPbm ? " ( CASE WHEN PreVendaPBM.NumPrevenda IS NOT NULL AND PreVendaPBM.CodPrograma = 5 THEN Desconto_cf + PrecoTotal_cf ELSE PrecoTotal_cf END ) " : "PrecoTotal_Cf") + @") as DescontoReal,
+		((sum(PrecoMaximo * Quantidade_Cf) - sum(" + (vendaPbm ? " ( CASE WHEN PreVendaPBM.NumPrevenda IS NOT NULL AND PreVendaPBM.CodPrograma = 5 THEN Desconto_cf + PrecoTotal_cf ELSE PrecoTotal_cf END ) " : "PrecoTotal_Cf") + @") ) / sum(PrecoMaximo * Quantidade_Cf) ) as DescontoPercent, 
+		sum(" + (vendaPbm ? " ( CASE WHEN PreVendaPBM.NumPrevenda IS NOT NULL AND PreVendaPBM.CodPrograma = 5 THEN Desconto_cf + PrecoTotal_cf ELSE PrecoTotal_cf END ) " : "PrecoTotal_Cf") + @") as TotalVenda,
 		sum(PrecoCusto * Quantidade_Cf) as TotalCusto,
-		cast(sum(" + (vendaPbm ? " ( CASE WHEN PreVendaPBM.NumPrevenda IS NOT NULL THEN Desconto_cf + PrecoTotal_cf ELSE PrecoTotal_cf END )" : "PrecoTotal_Cf") + @") -  Sum(PrecoCusto * Quantidade_Cf)  as decimal(18,2) ) as [Lucro],
-		cast(( (sum(" + (vendaPbm ? " ( CASE WHEN PreVendaPBM.NumPrevenda IS NOT NULL THEN Desconto_cf + PrecoTotal_cf ELSE PrecoTotal_cf END )" : "PrecoTotal_Cf") + @") -  Sum(PrecoCusto * Quantidade_Cf) )  / sum(" + (vendaPbm ? " ( CASE WHEN PreVendaPBM.NumPrevenda IS NOT NULL THEN Desconto_cf + PrecoTotal_cf ELSE PrecoTotal_cf END )" : "PrecoTotal_Cf") + @") ) * 100 as decimal(18,6) ) as [LucroPercent],
-		cast((sum(PrecoCusto * Quantidade_Cf) /  ( CASE  WHEN Sum(" + (vendaPbm ? " ( CASE WHEN PreVendaPBM.NumPrevenda IS NOT NULL THEN Desconto_cf + PrecoTotal_cf ELSE PrecoTotal_cf END ) " : "PrecoTotal_Cf") + @") = 0 THEN 0.01 ELSE Sum(" + (vendaPbm ? " ( CASE WHEN PreVendaPBM.NumPrevenda IS NOT NULL THEN Desconto_cf + PrecoTotal_cf ELSE PrecoTotal_cf END )" : "PrecoTotal_Cf") + @") END) ) * 100  as decimal(18,6)) as [CMV]
+		cast(sum(" + (vendaPbm ? " ( CASE WHEN PreVendaPBM.NumPrevenda IS NOT NULL AND PreVendaPBM.CodPrograma = 5 THEN Desconto_cf + PrecoTotal_cf ELSE PrecoTotal_cf END )" : "PrecoTotal_Cf") + @") -  Sum(PrecoCusto * Quantidade_Cf)  as decimal(18,2) ) as [Lucro],
+		cast(( (sum(" + (vendaPbm ? " ( CASE WHEN PreVendaPBM.NumPrevenda IS NOT NULL AND PreVendaPBM.CodPrograma = 5 THEN Desconto_cf + PrecoTotal_cf ELSE PrecoTotal_cf END )" : "PrecoTotal_Cf") + @") -  Sum(PrecoCusto * Quantidade_Cf) )  / sum(" + (vendaPbm ? " ( CASE WHEN PreVendaPBM.NumPrevenda IS NOT NULL AND PreVendaPBM.CodPrograma = 5 THEN Desconto_cf + PrecoTotal_cf ELSE PrecoTotal_cf END )" : "PrecoTotal_Cf") + @") ) * 100 as decimal(18,6) ) as [LucroPercent],
+		cast((sum(PrecoCusto * Quantidade_Cf) /  ( CASE  WHEN Sum(" + (vendaPbm ? " ( CASE WHEN PreVendaPBM.NumPrevenda IS NOT NULL AND PreVendaPBM.CodPrograma = 5 THEN Desconto_cf + PrecoTotal_cf ELSE PrecoTotal_cf END ) " : "PrecoTotal_Cf") + @") = 0 THEN 0.01 ELSE Sum(" + (vendaPbm ? " ( CASE WHEN PreVendaPBM.NumPrevenda IS NOT NULL AND PreVendaPBM.CodPrograma = 5 THEN Desconto_cf + PrecoTotal_cf ELSE PrecoTotal_cf END )" : "PrecoTotal_Cf") + @") END) ) * 100  as decimal(18,6)) as [CMV]
 		
 from #VendasTmp as tmp
 left join detnew..produto on produto.codproduto = tmp.CodProduto_Cf
