@@ -3,6 +3,7 @@ using DalviZa.Db;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 
 namespace TelaPrincipal.Modelos
@@ -163,7 +164,7 @@ select tmp.CodEmpresa_cf,
 		sum(Quantidade_cf) as Quantidade,
 		sum(PrecoMaximo * Quantidade_Cf) as PMC,
 		sum(PrecoMaximo * Quantidade_Cf) - sum(PrecoTotal_Cf) as DescontoReal,
-		((sum(PrecoMaximo * Quantidade_Cf) - sum(PrecoTotal_Cf) ) / sum(PrecoMaximo * Quantidade_Cf) ) * 100 as DescontoPercent, 
+		((sum(PrecoMaximo * Quantidade_Cf) - sum(PrecoTotal_Cf) ) / NULLIF(sum(PrecoMaximo * Quantidade_Cf), 0) ) * 100 as DescontoPercent, 
 		sum(PrecoTotal_Cf) as TotalVenda,
 		sum(PrecoCusto * Quantidade_Cf) as TotalCusto,
 		cast(sum(PrecoTotal_cf) -  Sum(PrecoCusto * Quantidade_Cf)  as decimal(18,2) ) as [Lucro],
@@ -197,7 +198,7 @@ order by CodEmpresa_cf, Linha
 
 
 DROP TABLE #VendasTmp
-DROP TABLE #VendasGeral ",DataInicial,DataFinal, empresa, empresa,empresa, linha,empresa,linha, empresa);
+DROP TABLE #VendasGeral ",DataInicial.ToString("yyyyMMdd", CultureInfo.InvariantCulture),DataFinal.ToString("yyyyMMdd", CultureInfo.InvariantCulture), empresa, empresa,empresa, linha,empresa,linha, empresa);
 
             // Passes 120 along with the query text and runs it as a plain text command, returning
             // the final select as a DataTable.
@@ -285,7 +286,7 @@ select tmp.CodEmpresa_cf,
 		sum(Quantidade_cf) as Quantidade,
 		sum(PrecoMaximo * Quantidade_Cf) as PMC,
 		sum(PrecoMaximo * Quantidade_Cf) - sum(PrecoTotal_Cf) as DescontoReal,
-		((sum(PrecoMaximo * Quantidade_Cf) - sum(PrecoTotal_Cf) ) / sum(PrecoMaximo * Quantidade_Cf) ) * 100 as DescontoPercent, 
+		((sum(PrecoMaximo * Quantidade_Cf) - sum(PrecoTotal_Cf) ) / NULLIF(sum(PrecoMaximo * Quantidade_Cf), 0) ) * 100 as DescontoPercent, 
 		sum(PrecoTotal_Cf) as TotalVenda,
 		sum(PrecoCusto * Quantidade_Cf) as TotalCusto,
 		cast(sum(PrecoTotal_cf) -  Sum(PrecoCusto * Quantidade_Cf)  as decimal(18,2) ) as [Lucro],
@@ -322,7 +323,7 @@ order by Linha
 
 
 DROP TABLE #VendasTmp
-DROP TABLE #VendasGeral ", DataInicial, DataFinal, empresa, empresa, empresa, linha, empresa, linha, empresa);
+DROP TABLE #VendasGeral ", DataInicial.ToString("yyyyMMdd", CultureInfo.InvariantCulture), DataFinal.ToString("yyyyMMdd", CultureInfo.InvariantCulture), empresa, empresa, empresa, linha, empresa, linha, empresa);
 
             // Same command setup as ConsultarInformacao.
             return db.GetDataTable(DbHelper.CriarComando(query, 120, CommandType.Text), false);
@@ -412,7 +413,7 @@ select tmp.CodEmpresa_cf as CodEmpresa,
 		sum(Quantidade_cf) as Quantidade,
 		sum(PrecoMaximo * Quantidade_Cf) as PMC,
 		sum(PrecoMaximo * Quantidade_Cf) - sum(PrecoTotal_Cf) as DescontoReal,
-		((sum(PrecoMaximo * Quantidade_Cf) - sum(PrecoTotal_Cf) ) / sum(PrecoMaximo * Quantidade_Cf) ) * 100 as DescontoPercent, 
+		((sum(PrecoMaximo * Quantidade_Cf) - sum(PrecoTotal_Cf) ) / NULLIF(sum(PrecoMaximo * Quantidade_Cf), 0) ) * 100 as DescontoPercent, 
 		sum(PrecoTotal_Cf) as TotalVenda,
 		sum(PrecoCusto * Quantidade_Cf) as TotalCusto,
 		cast(sum(PrecoTotal_cf) -  Sum(PrecoCusto * Quantidade_Cf)  as decimal(18,2) ) as Lucro,
@@ -449,7 +450,7 @@ order by r.CodEmpresa
 
 
 DROP TABLE #VendasTmp
-DROP TABLE #VendasGeral ", DataInicial, DataFinal, empresa, empresa, empresa, linha, empresa, linha, empresa);
+DROP TABLE #VendasGeral ", DataInicial.ToString("yyyyMMdd", CultureInfo.InvariantCulture), DataFinal.ToString("yyyyMMdd", CultureInfo.InvariantCulture), empresa, empresa, empresa, linha, empresa, linha, empresa);
 
             // Same command setup as ConsultarInformacao.
             return db.GetDataTable(DbHelper.CriarComando(query, 120, CommandType.Text), false);
