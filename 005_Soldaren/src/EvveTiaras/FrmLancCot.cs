@@ -60,8 +60,6 @@ namespace EvveTiaras
 
         private void FrmLancCot_Load(object sender, EventArgs e)
         {
-            CarregarDist();
-
             // An order number containing "U" carries the store code in characters 1-3, e.g.
             // "U012345" gives NumLoja 12 and strChaveCot "012|345". Such a number must be at least
             // five characters long, or Substring throws.
@@ -72,6 +70,8 @@ namespace EvveTiaras
             }
             else
                 strChaveCot = NumPedido;
+
+            CarregarDist();
         }
 
         private void CarregarGrid()
@@ -241,7 +241,7 @@ namespace EvveTiaras
             // 2.
             if (e.Column.Index < 3) return;
 
-            if (!Convert.ToString(dgLanc.CurrentRow.Cells[3].Value).IsNumeric())
+            if (!Convert.ToString(e.Value).IsNumeric())
             {
                 e.Cancel = true;
             }
