@@ -47,6 +47,7 @@ namespace EvveTiaras
                     "inner join DETNEW..Produto on Produto.CodProduto = PedidoRetornos.CodProduto  where CodPessoa ="
                     + dgPedidos.CurrentRow.Cells["CodPessoa"].Value + " and DataEnvio ='" + dgPedidos.CurrentRow.Cells["DataEnvio"].Value
                     + "'  and NumPedido =" + dgPedidos.CurrentRow.Cells["NumPedido"].Value + " and CodEmpresa =" + dgPedidos.CurrentRow.Cells["CodEmpresa"].Value + " ORDER by Produto.DescricaoProduto"));
+                using (DR)
                 while (DR.Read())
                     Produtos.Add(new ProdSugestao()
                     {
@@ -184,9 +185,11 @@ namespace EvveTiaras
                 foreach (GridEXSelectedItem af in selectItens)
                 {
                     Prd = (ProdSugestao)af.GetRow().DataRow;
-                    DAL.ExecuteNonQuery(CommandSql.Select("DELETE  from detnew..pedidoretornos where CodPessoa =" + Prd.CodLinha + " and DataEnvio ='" + Prd.DataRecon.ToString("dd/MM/yyyy") + "' and NumPedido =" + Prd.CodComissao + " and CodEmpresa =" + Prd.CodEmpresa));
+                    DAL.ExecuteNonQuery(CommandSql.Select("DELETE  from detnew..pedidoretornos where CodPessoa =" + Prd.CodLinha + " and DataEnvio ='" + Prd.DataRecon.ToString("dd/MM/yyyy") + "' and NumPedido =" + Prd.CodComissao + " and CodEmpresa =" + Prd.CodEmpresa
+                        + " and CodProduto = " + Prd.CodProduto));
 
                 }
+                CarregarPedido();
                 CarregarPedidos();
             }
 
