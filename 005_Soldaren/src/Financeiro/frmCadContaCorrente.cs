@@ -175,6 +175,7 @@ namespace Soldaren.Financeiro
             if (!DataAnnotationsValidator.TryValidate(conta, out string erroValidacao))
             {
                 Mbox.Show(erroValidacao, MboxTamanho.Padrao, MboxRedimensionar.NaoRedimensionar);
+                ErroValidacao = true;
             }
             else
             {
@@ -264,6 +265,8 @@ namespace Soldaren.Financeiro
                 // the saved row once the form returns to browse mode.
                 _persistencia = eTipoPersistencia.Gravar;
                 Manipular();
+                if (ErroValidacao)
+                    return;
                 Controles("GRAVAR");
                 Mbox.Show("Gravado Com Sucesso!!!", MboxImg.Sucesso, MboxTamanho.Padrao, MboxRedimensionar.NaoRedimensionar);
             }
@@ -310,6 +313,8 @@ namespace Soldaren.Financeiro
             // validation in Manipular.
             _persistencia = eTipoPersistencia.Deletar;
             Manipular();
+            if (ErroValidacao)
+                return;
             Controles("EXCLUIR");
             Mbox.Show("Excluído com Sucesso!!!", MboxImg.Sucesso, MboxTamanho.Padrao, MboxRedimensionar.NaoRedimensionar);
         }
