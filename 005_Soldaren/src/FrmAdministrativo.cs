@@ -140,10 +140,9 @@ namespace Soldaren
                     // at a time until it includes the first ';'. Case is kept from the original
                     // string, so the later Replace matches it exactly.
                     string StringRemoverDb = _conexao[IndexCatalog].ToString();
-                    // If the catalog is the last entry with no trailing ';', the loop steps past
-                    // the last character and indexing throws IndexOutOfRangeException. The segment
-                    // must therefore end in ';' for this path to work.
-                    while (IndexCatalog < _conexao.Length)
+                    // If the catalog is the last entry with no trailing ';', the loop stops at the
+                    // last character and the segment runs to the end of the string.
+                    while (IndexCatalog + 1 < _conexao.Length)
                     {
                         IndexCatalog++;
                         StringRemoverDb += _conexao[IndexCatalog].ToString();
