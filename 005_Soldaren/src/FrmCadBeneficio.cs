@@ -80,9 +80,9 @@ namespace Soldaren
                 {
                     // Saving first gives the program a nonzero code for the range to attach to.
                     // The save ends in Limpar, which resets BenAtual to an empty program, so the
-                    // code passed on the next line is read from that reset object.
+                    // new code is read back as the highest stored code.
                     btnGravarCadastro_Click(btnGravarCadastro, null);
-                    CartoesBeneficio.AdicionarFaixa(BenAtual.CodBeneficio, de, ate);
+                    CartoesBeneficio.AdicionarFaixa(Convert.ToInt32(Gerenciador.MaxValue<EvveTia.Classes.Beneficios.Beneficios>(new EvveTia.Classes.Beneficios.Beneficios(), "CodBeneficio")), de, ate);
                 }
             }
            
