@@ -150,7 +150,7 @@ namespace Soldaren
                 {
                     // Matches any base type whose full name contains "FORM" in any case, not only
                     // System.Windows.Forms.Form.
-                    if (type.BaseType.FullName.ToUpper().Contains("FORM"))
+                    if (type.BaseType != null && type.BaseType.FullName.ToUpper().Contains("FORM"))
                         lstRetorno.Add(type.Namespace + ";" + type.Name);
                 }
 
