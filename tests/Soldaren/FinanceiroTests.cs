@@ -91,8 +91,15 @@ namespace Tests.Soldaren
                 tela.Show();
                 var grade = Campo<DevExpress.XtraGrid.Views.Grid.GridView>(tela, "dgvTarefas");
                 var tabela = (DataTable)Campo<DevExpress.XtraGrid.GridControl>(tela, "dgcTarefas").DataSource;
+                var celulas = Campo<DevExpress.XtraGrid.GridControl>(tela, "dgcTarefas").Controls.OfType<DataGridView>().Single();
+                var duploClique = tela.GetType().GetMethod("dgvTarefas_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);
                 grade.FocusedRowHandle = tabela.Rows.IndexOf(tabela.Select("id = " + id).Single());
-                tela.GetType().GetMethod("dgvTarefas_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tela, new object[] { grade, System.EventArgs.Empty });
+                Cursor.Position = celulas.PointToScreen(new System.Drawing.Point(celulas.Width / 2, celulas.ColumnHeadersHeight / 2)); // on a column header
+                duploClique.Invoke(tela, new object[] { grade, System.EventArgs.Empty });
+                Assert.Null(tela.TarefaSelecionada);
+                var celula = celulas.GetCellDisplayRectangle(celulas.CurrentCell.ColumnIndex, celulas.CurrentCell.RowIndex, false);
+                Cursor.Position = celulas.PointToScreen(new System.Drawing.Point(celula.X + celula.Width / 2, celula.Y + celula.Height / 2));
+                duploClique.Invoke(tela, new object[] { grade, System.EventArgs.Empty });
                 Assert.Equal("TAREFA TESTE", tela.TarefaSelecionada["nome"]);
             });
         }

@@ -53,6 +53,9 @@ namespace Soldaren.Geral
         {
             // FocusedRowHandle may not be a data row (a group or empty grid); GetDataRow then
             // yields null, so callers must treat a null TarefaSelecionada as no choice.
+            var hitInfo = dgvTarefas.CalcHitInfo(dgcTarefas.PointToClient(Control.MousePosition));
+            if (!hitInfo.InRow || !dgvTarefas.IsDataRow(hitInfo.RowHandle))
+                return;
             this.TarefaSelecionada = dgvTarefas.GetDataRow(dgvTarefas.FocusedRowHandle);
             // Closing without a pick leaves TarefaSelecionada null as well.
             this.Close();
