@@ -122,7 +122,7 @@ namespace Soldaren.Geral
                 // SpedContribLOJA03-2024.txt. Running again for the same company and month
                 // overwrites that file.
                 string arquivo = "c:\\SpedContrib\\SpedContrib" + cmbCodigoEmpresa.Text + Convert.ToDateTime(txtDataFinal.Text).Month.ToString("00-") + Convert.ToDateTime(txtDataFinal.Text).Year + ".txt";
-                string periodoApuracao = Convert.ToDateTime(txtDataFinal.Text).AddMonths(-1).Month.ToString("00") + Convert.ToDateTime(txtDataFinal.Text).Year.ToString("0000");
+                string periodoApuracao = Convert.ToDateTime(txtDataFinal.Text).AddMonths(-1).Month.ToString("00") + Convert.ToDateTime(txtDataFinal.Text).AddMonths(-1).Year.ToString("0000");
                 // This is the year and month as an integer in yyyyMM form, for example 202403 for
                 // March 2024, used to look up the rates and balances for that month.
                 int periodoSaldo = Convert.ToInt32(Convert.ToDateTime(txtDataFinal.Text).Year.ToString("0000") + Convert.ToDateTime(txtDataFinal.Text).Month.ToString("00"));
@@ -577,6 +577,7 @@ namespace Soldaren.Geral
             catch (Exception ex)
             {
                 Mbox.Show("Rotina GerarLinhasBlocoCNotasFiscais - Descrição Erro " + ex.Message, MboxTamanho.TAMANHO_GRANDE, MboxRedimensionar.AJUSTAR_TAMANHO_TELA);
+                throw;
             }
         }
 
