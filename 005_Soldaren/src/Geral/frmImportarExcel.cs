@@ -403,9 +403,9 @@ namespace Soldaren.Geral
             else
             {
 
-                // In the other case the checkboxes are re-enabled, but _flagAtualizarPrecoVenda is
-                // not cleared here. A previous sale-price import stays in effect until
-                // LimparVariaveis runs.
+                // In the other case the checkboxes are re-enabled and _flagAtualizarPrecoVenda is
+                // cleared, so a previous sale-price import no longer applies.
+                _flagAtualizarPrecoVenda = false;
                 checkAtualizarCadeiaDePrecos.Enabled = true;
                 checkAtualizarCadeiaDePrecos.Checked = false;
                 checkAtualizarPrecosBase.Enabled = true;
@@ -416,10 +416,10 @@ namespace Soldaren.Geral
 
         private bool ValidarRelacionamentoDeColunas(List<InfoImportacao> infoImportacoes)
         {
-            // True means allowed: no row combines a positive sale price with any positive base
-            // price.
-            return !infoImportacoes.Any(info => info.NovoPrecoVenda > 0 &&
-            ValidarPrecosBase(info));
+            // True means allowed: the sheet does not have a positive sale price on any row together
+            // with a positive base price on any row.
+            return !(infoImportacoes.Any(info => info.NovoPrecoVenda > 0) &&
+            infoImportacoes.Any(info => ValidarPrecosBase(info)));
         }
 
         /// <summary>
@@ -813,8 +813,11 @@ namespace Soldaren.Geral
         private decimal CalcularMargemOutrosPrecos(DataRow produto, string precoASerCalculado, string precoReferencia)
         {
             // The margin is a ratio, not a percentage: |other price − reference| / reference. For
-            // example, PrecoVenda2 12 against PrecoCusto 10 gives 0.2. A reference price of zero
-            // makes the decimal division throw.
+            // example, PrecoVenda2 12 against PrecoCusto 10 gives 0.2. A reference price of zero,
+            // or a reference that names no column, gives a margin of zero.
+            if (!produto.Table.Columns.Contains(precoReferencia) || produto[precoReferencia].ToDecimal() == 0)
+                return 0;
+
             var margem = (Math.Abs(produto[precoASerCalculado].ToDecimal() - produto[precoReferencia].ToDecimal()) / produto[precoReferencia].ToDecimal());
 
             return margem;
@@ -2029,9 +2032,8 @@ namespace Soldaren.Geral
             catch (Exception ex)
             {
                 FecharSplashScreen();
-                // The exception is rethrown to the simulate click handler, after the splash is
-                // closed.
-                throw ex;
+                // The message is shown after the splash is closed.
+                Mbox.Show(ex.Message, MboxBtn.OK, MboxImg.Warning);
             }
         }
 
