@@ -548,9 +548,10 @@ namespace Soldaren.Pessoa
 
         private void dgvFaixaPontos_ValidatingEditor(object sender, DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e)
         {
-            // Checks the edited value against every existing tier. A row with an empty sales
+            // Checks an edited sales threshold against every existing tier. A row with an empty sales
             // threshold, or a threshold equal to the new value, rejects the edit and removes the
             // focused row, which keeps thresholds unique and never empty.
+            if (dgvFaixaPontos.FocusedColumn != colVendasAcimaIgual) return;
             DataTable numeros = (System.Data.DataTable)dgcFaixaPontos.DataSource;
             foreach (DataRow dr in numeros.Rows)
             {
