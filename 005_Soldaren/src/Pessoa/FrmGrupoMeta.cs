@@ -77,7 +77,8 @@ namespace Soldaren.Pessoa
 
         private void btnCadLojaExcluir_Click(object sender, EventArgs e)
         {
-            gridPrecificacao.CurrentRow.Delete();
+            if (gridPrecificacao.CurrentRow != null)
+                gridPrecificacao.CurrentRow.Delete();
         }
 
         private void btnCadLojaIncluir_Click(object sender, EventArgs e)
@@ -88,6 +89,8 @@ namespace Soldaren.Pessoa
                 lstPreci = new List<ProdPrecificacao>();
 
             ProdPrecificacao proSelecionado = cmbPrecificacao.GetSelectedDataRow() as ProdPrecificacao;
+            if (proSelecionado == null)
+                return;
 
             // New entries take only the scheme, grouping and type. MetaG1 and MetaG2 are left at
             // their defaults, and the same scheme may be added more than once.
@@ -120,20 +123,26 @@ namespace Soldaren.Pessoa
             }
             else
             {
-                // A new group gets its code from ProxCodigo and takes its description from the
-                // text box. On an existing group the description is never reassigned, so edits to
-                // txtDescricao are not saved.
+				// An empty or blank box stores 0. Parsing uses the current culture, so "1,5" and
+				// "1.5" can give different values or be rejected depending on the machine settings.
+                float metaG1 = 0, metaG2 = 0;
+                if ((!string.IsNullOrWhiteSpace(txtMetaG1.Text) && !float.TryParse(txtMetaG1.Text, out metaG1))
+                    || (!string.IsNullOrWhiteSpace(txtMetaG2.Text) && !float.TryParse(txtMetaG2.Text, out metaG2)))
+                {
+                    Mbox.Show("Informe valores numéricos válidos para as metas!", MboxTamanho.gd, MboxRedimensionar.S);
+                    return;
+                }
+
+                // A new group gets its code from ProxCodigo. The description is always taken from
+                // the text box.
                 if (grpAtual.CodGrupoMeta == 0)
                 {
                     grpAtual.CodGrupoMeta = GrupoMeta.ProxCodigo();
-                    grpAtual.Descricao = txtDescricao.Text;
                 }
+                grpAtual.Descricao = txtDescricao.Text;
 
-				// An empty or blank box stores 0. Convert.ToSingle parses using the current
-				// culture, so "1,5" and "1.5" can give different values or throw depending on the
-				// machine settings.
-				grpAtual.MetaG1 = !string.IsNullOrWhiteSpace(txtMetaG1.Text) ? Convert.ToSingle(txtMetaG1.Text) : 0;
-                grpAtual.MetaG2 = !string.IsNullOrWhiteSpace(txtMetaG2.Text) ? Convert.ToSingle(txtMetaG2.Text) : 0;
+				grpAtual.MetaG1 = metaG1;
+                grpAtual.MetaG2 = metaG2;
 
                 foreach (ProdPrecificacao p in lstPrecificacoes)
                 {
