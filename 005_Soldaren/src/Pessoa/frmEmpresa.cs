@@ -315,9 +315,9 @@ namespace Soldaren.Pessoa {
                     _empresa = (EmpresaNf)e.Row.DataRow;
 
                     txtCodEmpresa.Text = Convert.ToString(_empresa.CodEmpresa);
-                    // The test reads the current text box, not the record. When the box is empty,
-                    // the razão social is shown in place of the fantasy name.
-                    txtNomeFant.Text = txtNomeFant.Text == string.Empty ? _empresa.RazaoSocial : _empresa.NomeFant;
+                    // When the record has no fantasy name, the razão social is shown in its
+                    // place.
+                    txtNomeFant.Text = string.IsNullOrEmpty(_empresa.NomeFant) ? _empresa.RazaoSocial : _empresa.NomeFant;
                     txtRazaoSocial.Text = _empresa.RazaoSocial;
                     txtCnpj.Text = _empresa.Cnpj;
                     txtInscEst.Text = _empresa.InscEst;
