@@ -141,7 +141,7 @@ FROM (
 					THEN QtdNota * QtdEmbCompra
 				ELSE QtdNota
 				END QtdNota
-			,CAST(((QtdPedido) - (QtdNota)) AS INT) AS QuantDif
+			,CAST(((QtdPedido) - (CASE WHEN QtdNota = res1.quantidade THEN QtdNota * QtdEmbCompra ELSE QtdNota END)) AS INT) AS QuantDif
 		FROM (
 			SELECT DISTINCT DataEmissao
 				,np.numpedido
@@ -155,7 +155,7 @@ FROM (
 				,Fracionado
 				,CAST(((ni.valorprod - ni.ValorDesconto) / ni.Quantidade) AS NUMERIC(18, 2)) AS Pnota
 				,CASE 
-					WHEN QtdEmbCompra = 0
+					WHEN COALESCE(QtdEmbCompra, 0) = 0
 						THEN 1
 					WHEN Qtdembcompra > 0
 						THEN QtdEmbCompra
