@@ -221,6 +221,8 @@ namespace Soldaren.Produtos
                 // error.
                 if (splashScreenManager1.IsSplashFormVisible)
                     splashScreenManager1.CloseWaitForm();
+                this.Cursor = Cursors.Default;
+                this.Enabled = true;
                 throw ex;
             }
 
@@ -255,10 +257,12 @@ namespace Soldaren.Produtos
                 splashScreenManager1.CloseWaitForm();
                 Mbox.Show("Retorno obtido com sucesso!", MboxImg.Confirmacao);
             }
-            catch
+            catch (Exception ex)
             {
-                // Any failure only closes the wait form; no message is shown.
-                splashScreenManager1.CloseWaitForm();
+                // Any failure closes the wait form and shows the error.
+                if (splashScreenManager1.IsSplashFormVisible)
+                    splashScreenManager1.CloseWaitForm();
+                Mbox.Show("Não foi possível buscar retorno." + Environment.NewLine + Environment.NewLine + ex.Message);
             }
             
         }
