@@ -370,8 +370,8 @@ Dejesa continuar?", MboxBtn.YesNo, MboxTamanho.Pequeno) == DialogResult.No)
                 EvveTia.LogSistema.GravaLog("GRAVAR_ENT_MARGEM_GERAL", usuario.Login, "ENTRADA MARGEM NFE", "", 0);
             }
 
-            // The shared processing flag stays set for the whole save. The success path and the
-            // error handler are where it is cleared.
+            // The shared processing flag stays set for the whole save. The finally below clears it
+            // on every exit.
             Soldaren.Geral.Controle.EmProcessamento = true;
 
             var LojaAtiva = _codEmpresa;
@@ -385,7 +385,7 @@ Dejesa continuar?", MboxBtn.YesNo, MboxTamanho.Pequeno) == DialogResult.No)
                 var linha = dgv.GetRow(item) as DataRowView;
                 // Rows never edited carry DBNull in Alterado and are skipped. Only rows explicitly
                 // marked true are collected for saving.
-                if (linha["Alterado"] == DBNull.Value)
+                if (linha == null || linha["Alterado"] == DBNull.Value)
                     continue;
                 if (Convert.ToBoolean(linha["Alterado"]))
                 {
@@ -486,7 +486,7 @@ Dejesa continuar?", MboxBtn.YesNo, MboxTamanho.Pequeno) == DialogResult.No)
                     // The admin audit entry with date, time and zone is written only when zone
                     // control is on, matching the user validated above.
                     if (_controlaAlteracao == 1)
-                        EvveTia.LogSistema.GravaLogAdm("ALTERAÇÃO PREÇOS PRODUTOS", EvveTia.Classes.Geral.Geral.NumeroLoja, usuarioAlteracao.Login, "PROD_ALT_PRECO_MARGEM", $"Data: {DateTime.Now.ToShortDateString()} Hora: {DateTime.Now.ToLongTimeString()} ZONA: {_zonaPreco.CodZona}", 0);
+                        EvveTia.LogSistema.GravaLogAdm("ALTERAÇÃO PREÇOS PRODUTOS", EvveTia.Classes.Geral.Geral.NumeroLoja, usuarioAlteracao.Login, "PROD_ALT_PRECO_MARGEM", $"Data: {DateTime.Now.ToShortDateString()} Hora: {DateTime.Now.ToLongTimeString()} ZONA: {_zonaPreco?.CodZona}", 0);
 
                     Mbox.Show("Alterações gravadas com sucesso.", MboxImg.OK);
 
@@ -509,11 +509,16 @@ Dejesa continuar?", MboxBtn.YesNo, MboxTamanho.Pequeno) == DialogResult.No)
             catch (Exception ex)
             {
                 // On any error the flag, cursor and form state are reset, so the screen is usable
-                // again. The store number is not restored on this path.
+                // again. The store number is restored once this handler finishes.
                 Soldaren.Geral.Controle.EmProcessamento = false;
                 Cursor = Cursors.Default;
                 Enabled = true;
                 Mbox.Show("Ocorreram erros na gravação das alterações. Refaça o processo, caso persistir o erro entre em contato com o Suporte da Beltavik Gestão. " + ex.Message, MboxBtn.OK, MboxImg.Error);
+            }
+            finally
+            {
+                Soldaren.Geral.Controle.EmProcessamento = false;
+                EvveTia.Classes.Geral.Geral.NumeroLoja = LojaAtiva;
             }
         }
         #endregion
