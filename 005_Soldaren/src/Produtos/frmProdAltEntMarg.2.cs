@@ -144,9 +144,8 @@ namespace Soldaren.Produtos
 
             Controle.EmProcessamento = true;
             var empresa = _codEmpresa;
-            // NumeroLoja is set to 0 for the whole save and put back from the local copy; the
-            // early returns below before the confirmation step and the catch block do not put it
-            // back, nor do they clear EmProcessamento.
+            // NumeroLoja is set to 0 for the whole save and put back from the local copy; every
+            // exit below puts it back and clears EmProcessamento.
             Geral.NumeroLoja = 0;
             // Only selected rows whose Alterado flag is set and true are saved; rows with a DBNull
             // flag are skipped instead of failing in Convert.ToBoolean.
@@ -174,6 +173,8 @@ namespace Soldaren.Produtos
                 }
                 else
                 {
+                    Controle.EmProcessamento = false;
+                    Geral.NumeroLoja = empresa;
                     return;
                 }
             }
@@ -340,6 +341,11 @@ namespace Soldaren.Produtos
                 Mbox.Show(
                     "Houve erros na gravação das alterações. Refaça o processo, caso persistir o erro entre em contado com o Suporte da Beltavik Sistemas. " +
                     ex.Message, MboxBtn.OK, MboxImg.Error);
+            }
+            finally
+            {
+                Controle.EmProcessamento = false;
+                Geral.NumeroLoja = empresa;
             }
         }
 
@@ -553,7 +559,8 @@ namespace Soldaren.Produtos
                     {
                         DataRow[] sRow = _dtLayout.Select(string.Format("Descricao ='{0}' ", barEditItemLayout.EditValue.ToString().Replace("'", "''")));
 
-                        FuncoesExtras.DeletarLayoutGrid(sRow[0][1].ToString(), sRow[0][3].ToString(), sRow[0][0].ToString());
+                        if (sRow.Length > 0)
+                            FuncoesExtras.DeletarLayoutGrid(sRow[0][1].ToString(), sRow[0][3].ToString(), sRow[0][0].ToString());
                         CarregarLayout();
                         cbbLayout.Items.IndexOf(0);
                     }
