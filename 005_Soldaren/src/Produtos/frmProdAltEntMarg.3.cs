@@ -234,7 +234,7 @@ namespace Soldaren.Produtos
                         selectedRow["PercPrecoDelimitador"] = (Convert.ToDecimal(selectedRow["PrecoDelimitador"]) - Convert.ToDecimal(selectedRow[precoReferencia])) / Convert.ToDecimal(selectedRow[precoReferencia]) * 100 * (precoReferencia == "PrecoMaximo" ? -1 : 1);
                         break;
                     case "PercPrecoDelimitador":
-                        selectedRow["PrecoDelimitador"] = (Convert.ToDecimal(selectedRow["PercPrecoDelimitador"]) / 100 + 1) * Convert.ToDecimal(selectedRow[precoReferencia]) * (precoReferencia == "PrecoMaximo" ? -1 : 1);
+                        selectedRow["PrecoDelimitador"] = (Convert.ToDecimal(selectedRow["PercPrecoDelimitador"]) / 100 * (precoReferencia == "PrecoMaximo" ? -1 : 1) + 1) * Convert.ToDecimal(selectedRow[precoReferencia]);
                         break;
                 }
 
