@@ -75,10 +75,10 @@ namespace Soldaren.Produtos
                 // the loaded invoice items keep the changed quantity after this method.
                 itensNota.Quantidade = Convert.ToInt32(row["Quantidade"]);
 
-                float PreTotal = itensNota.TotalItem;
-                // Unit price is the item's full total divided by the returned quantity, not the
-                // original quantity. A quantity of zero in the row gives an infinite unit price.
-                float PreUnit = Extension.RoundFloat(itensNota.TotalItem / itensNota.Quantidade, 2);
+                float PreTotal = Extension.RoundFloat(itensNota.TotalItem / itensNota.QtdComer * itensNota.Quantidade, 2);
+                // Unit price is the prorated total divided by the returned quantity. A quantity of
+                // zero in the row gives an infinite unit price.
+                float PreUnit = Extension.RoundFloat(PreTotal / itensNota.Quantidade, 2);
                 float BaseIcms = 0;
                 float ValorIcms = 0;
 
