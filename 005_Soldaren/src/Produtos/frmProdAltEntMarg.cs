@@ -376,8 +376,9 @@ namespace Soldaren.Produtos
                     {
                         case "Venda Menor Pr.Sug":
                             row["PrecoVenda"] = row["VendaSugerido"];
-                            var dif = Convert.ToDecimal(row["VendaSugerido"]) - Convert.ToDecimal(row[field]);
-                            // Margin is the percent gain of the suggested price over the base. For
+                            var dif = (Convert.ToDecimal(row["VendaSugerido"]) - Convert.ToDecimal(row[field])) * (field == "PrecoMaximo" ? -1 : 1);
+                            // Margin is the percent gain of the suggested price over the base, or
+                            // its percent below a maximum-price base. For
                             // example, base 10 and suggested 12.5 give (12.5 - 10) / 10 * 100 =
                             // 25.
                             row["MargemVendaPerc"] = ((dif) / Convert.ToDecimal(row[field]) * 100).RoundDecimal();
