@@ -161,7 +161,7 @@ namespace Soldaren.Produtos
                 NumeroLoja = lwLoja;
                 NumeroLoja = lwLoja;
             }
-            catch (Exception Ex) { Controle.EmProcessamento = false; this.Cursor = Cursors.Default; this.Enabled = true; lblStatusGravacao.Text = ""; Message.Show("Houve erros na gravação das alterações. Refaça o processo, caso persistir o erro entre em contado com o Suporte do Soldaren Sistemas. " + Ex.Message, TipoMensagem.ERRO); }
+            catch (Exception Ex) { Controle.EmProcessamento = false; NumeroLoja = lwLoja; this.Cursor = Cursors.Default; this.Enabled = true; lblStatusGravacao.Text = ""; Message.Show("Houve erros na gravação das alterações. Refaça o processo, caso persistir o erro entre em contado com o Suporte do Soldaren Sistemas. " + Ex.Message, TipoMensagem.ERRO); }
         }
 
         private void btnSelecionarTudo_Click(object sender, EventArgs e)
@@ -258,6 +258,10 @@ namespace Soldaren.Produtos
                                 lerow["PrecoVenda2"] = (Convert.ToDecimal(lerow[lwPrecoReferencia]) + Convert.ToDecimal(lerow["MargemVenda2Perc"]) / 100 * Convert.ToDecimal(lerow[lwPrecoReferencia]) * (lwPrecoReferencia == "PrecoMaximo" ? -1 : 1)).RoundDecimal(2);
                                 lerow["PrecoVenda3"] = (Convert.ToDecimal(lerow[lwPrecoReferencia]) + Convert.ToDecimal(lerow["MargemVenda3Perc"]) / 100 * Convert.ToDecimal(lerow[lwPrecoReferencia]) * (lwPrecoReferencia == "PrecoMaximo" ? -1 : 1)).RoundDecimal(2);
                                 lerow["PrecoVenda4"] = (Convert.ToDecimal(lerow[lwPrecoReferencia]) + Convert.ToDecimal(lerow["MargemVenda4Perc"]) / 100 * Convert.ToDecimal(lerow[lwPrecoReferencia]) * (lwPrecoReferencia == "PrecoMaximo" ? -1 : 1)).RoundDecimal(2);
+                                if (lerow["PrecoPromocao"].ToDecimal() > 0)
+                                {
+                                    lerow["PrecoPromocao"] = (Convert.ToDecimal(lerow["PrecoVenda"]) - Convert.ToDecimal(lerow["MargemPromocaoPerc"]) / 100 * Convert.ToDecimal(lerow["PrecoVenda"])).RoundDecimal(2);
+                                }
                             }
                         }
                         // The margin is not rewritten when PrecoFabrica itself was edited.
@@ -551,7 +555,7 @@ namespace Soldaren.Produtos
                         // same.
                         lerow["Alterado"] = true;
                         lerow["MargemVendaPerc"] = txtMargem.Text.ToDecimal();
-                        lerow["PrecoVenda"] = (lwMargem * Convert.ToDecimal(lerow[lwDefinePreco]) + Convert.ToDecimal(lerow[lwDefinePreco])).RoundDecimal(2);
+                        lerow["PrecoVenda"] = (lwMargem * Convert.ToDecimal(lerow[lwDefinePreco]) * (lwDefinePreco == "PrecoMaximo" ? -1 : 1) + Convert.ToDecimal(lerow[lwDefinePreco])).RoundDecimal(2);
                         // The promotion is recalculated from its stored margin, and only when it
                         // is above zero.
                         if (lerow["PrecoPromocao"].ToDecimal() > 0)
