@@ -153,8 +153,8 @@ namespace Soldaren.Produtos
             catch (Exception erro)
             {
 
-                // On an exception the store number is not put back. Geral.NumeroLoja stays 0 after
-                // a failed save.
+                // On an exception the store number saved at entry is put back as well.
+                Geral.NumeroLoja = msLoja;
                 Controle.EmProcessamento = false;
                 Cursor = Cursors.Default;
                 Enabled = true;
