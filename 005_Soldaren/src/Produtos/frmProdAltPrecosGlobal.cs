@@ -95,7 +95,7 @@ namespace Soldaren.Produtos
 
                     // Unlocks the columns only when the current login, upper-cased, is in the
                     // list.
-                    if (Extension.IN(User, ";" + Controle.LoginAtual.ToUpper() + ";"))
+                    if ((";" + User + ";").Contains(";" + Controle.LoginAtual.ToUpper() + ";"))
                     {
                         gridConsulta.Tables[0].Columns["PrecoFabrica"].Selectable = true;
                         gridConsulta.Tables[0].Columns["PrecoMaximo"].Selectable = true;
@@ -180,7 +180,7 @@ namespace Soldaren.Produtos
         /// Validates the selected rows that are flagged Alterado, fills in the derived prices and
         /// saves them. Geral.NumeroLoja is forced to 0 for the whole save and restored afterwards.
         /// On the normal path the store number comes back when the method ends. In the catch block
-        /// it is not restored.
+        /// it is restored as well.
         /// </summary>
         private void btnGravar_Click(object sender, EventArgs e)
         {
@@ -322,6 +322,7 @@ namespace Soldaren.Produtos
             }
             catch (Exception err)
             {
+                Geral.NumeroLoja = Loja;
                 Controle.EmProcessamento = false;
                 this.Cursor = Cursors.Default;
                 this.Enabled = true;
