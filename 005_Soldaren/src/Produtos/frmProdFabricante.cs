@@ -97,12 +97,11 @@ namespace Soldaren.Produtos
         #region Botoes
         private void btnGravar_Click(object sender, EventArgs e)
         {
+            int lojaAtu = Geral.NumeroLoja;
             try
             {
                 // Geral.NumeroLoja is changed for the duration of the write and put back after it.
-                // A failure inside the block jumps to the catch, which does not restore it, so the
-                // store number stays zero after an error.
-                int lojaAtu = Geral.NumeroLoja;
+                // A failure inside the block jumps to the catch, which also restores it.
                 Geral.NumeroLoja = 0;
                 Geral.NumeroLoja = 0;
 
@@ -128,7 +127,7 @@ namespace Soldaren.Produtos
                 Geral.NumeroLoja = lojaAtu;
                 Geral.NumeroLoja = lojaAtu;
             }
-            catch (Exception ex) { Message.Show("Erro Rotina btnGravar_Click - " + ex.Message); }
+            catch (Exception ex) { Geral.NumeroLoja = lojaAtu; Message.Show("Erro Rotina btnGravar_Click - " + ex.Message); }
         }
         private void LimparCampos()
         {
@@ -179,9 +178,9 @@ namespace Soldaren.Produtos
         }
         private void btnAlterar_Click(object sender, EventArgs e)
         {
+            int lojaAtu = Geral.NumeroLoja;
             try
             {
-                int lojaAtu = Geral.NumeroLoja;
                 Geral.NumeroLoja = 0;
                 Geral.NumeroLoja = 0;
 
@@ -200,13 +199,13 @@ namespace Soldaren.Produtos
                 Geral.NumeroLoja = lojaAtu;
                 Geral.NumeroLoja = lojaAtu;
             }
-            catch (Exception ex) { Message.Show("Erro Rotina btnAlterar_Click - " + ex.Message); }
+            catch (Exception ex) { Geral.NumeroLoja = lojaAtu; Message.Show("Erro Rotina btnAlterar_Click - " + ex.Message); }
         }
         private void btnExcluir_Click(object sender, EventArgs e)
         {
+            int lojaAtu = Geral.NumeroLoja;
             try
             {
-                int lojaAtu = Geral.NumeroLoja;
                 Geral.NumeroLoja = 0;
                 Geral.NumeroLoja = 0;
 
@@ -241,7 +240,7 @@ namespace Soldaren.Produtos
                 Geral.NumeroLoja = lojaAtu;
                 Geral.NumeroLoja = lojaAtu;
             }
-            catch (Exception ex) { Message.Show("Erro Rotina btnExcluir_Click - " + ex.Message); }
+            catch (Exception ex) { Geral.NumeroLoja = lojaAtu; Message.Show("Erro Rotina btnExcluir_Click - " + ex.Message); }
         }
         #endregion
         #endregion
