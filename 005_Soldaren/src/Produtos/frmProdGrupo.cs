@@ -149,9 +149,9 @@ namespace Soldaren.Produtos
         /// <param name="e"></param>
         private void btnGravar_Click(object sender, EventArgs e)
         {
+            int numLoja = Geral.NumeroLoja;
             try
             {
-                int numLoja = Geral.NumeroLoja;
                 // The store number is kept, set to 0 while the group is written, and put back
                 // afterwards. This suggests groups are recorded with store 0 rather than the
                 // current store.
@@ -188,6 +188,10 @@ namespace Soldaren.Produtos
             catch (Exception err)
             {
                 Message.Show("Erro Rotina btnGravar_Click - " + err.Message);
+            }
+            finally
+            {
+                Geral.NumeroLoja = numLoja;
             }
         }
         /// <summary>
@@ -271,9 +275,9 @@ namespace Soldaren.Produtos
         /// <param name="e"></param>
         private void btnAlterar_Click(object sender, EventArgs e)
         {
+            int numLoja = Geral.NumeroLoja;
             try
             {
-                int numLoja = Geral.NumeroLoja;
                 Geral.NumeroLoja = 0;
 
                 Geral.NumeroLoja = 0;
@@ -305,6 +309,10 @@ namespace Soldaren.Produtos
             {
                 Message.Show("Erro Rotina btnAlterar_Click - " + err.Message);
             }
+            finally
+            {
+                Geral.NumeroLoja = numLoja;
+            }
         }
         /// <summary>
         /// Método para chamar rotina para realizar exclusão de grupo de produtos no banco de dados.
@@ -313,10 +321,10 @@ namespace Soldaren.Produtos
         /// <param name="e"></param>
         private void btnExcluir_Click(object sender, EventArgs e)
         {
+            int numLoja = Geral.NumeroLoja;
             try
             {
 
-                int numLoja = Geral.NumeroLoja;
                 Geral.NumeroLoja = 0;
 
                 Geral.NumeroLoja = 0;
@@ -375,6 +383,10 @@ namespace Soldaren.Produtos
             catch (Exception err)
             {
                 Message.Show("Erro Rotina btnExcluir_Click - " + err.Message);
+            }
+            finally
+            {
+                Geral.NumeroLoja = numLoja;
             }
         }
 
