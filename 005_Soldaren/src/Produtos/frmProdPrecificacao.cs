@@ -191,6 +191,7 @@ namespace Soldaren.Produtos
         
         private void btnGravar_Click(object sender, EventArgs e)
         {
+            int tmpLoja = Geral.NumeroLoja;
             try
             {
                 // Tab index 1 is the "Dados Loja" tab. There, Gravar saves only the discount-limit
@@ -206,7 +207,6 @@ namespace Soldaren.Produtos
                 // Geral.NumeroLoja is cleared to 0 for the whole save and put back to the saved
                 // value on every exit path shown. A new early return must restore it too, or later
                 // screens keep working with store 0.
-                int tmpLoja = Geral.NumeroLoja;
                 Geral.NumeroLoja = 0;
                 Geral.NumeroLoja = 0;
                  
@@ -236,7 +236,7 @@ namespace Soldaren.Produtos
                     MargemLucro3 = Extension.ToFloat(txtMargemLucro3.Text),
                     MargemLucro4 = Extension.ToFloat(txtMargemLucro4.Text),
                     UtilizaDF = cmbUtlFinal.ItemIndex,
-                    DigitoFinal = Convert.ToInt32(txtDigitoF.Text)
+                    DigitoFinal = Extension.ToInt32(txtDigitoF.Text)
                 };
 
                 List<EmpresaNf> lstEmpresas = EmpresaNf.Buscar();
@@ -285,6 +285,7 @@ namespace Soldaren.Produtos
             }
             catch (Exception ex)
             {
+                Geral.NumeroLoja = tmpLoja;
                 Message.Show("Erro Rotina btnGravar_Click - " + ex.Message);
             }
 
@@ -390,9 +391,9 @@ namespace Soldaren.Produtos
         
         private void btnAlterar_Click(object sender, EventArgs e)
         {
+            int tmpLoja = Geral.NumeroLoja;
             try
             {
-                int tmpLoja = Geral.NumeroLoja;
                 Geral.NumeroLoja =  0;
                 Geral.NumeroLoja = 0;
 
@@ -441,7 +442,7 @@ namespace Soldaren.Produtos
                     MargemLucro3 = Extension.ToFloat(txtMargemLucro3.Text),
                     MargemLucro4 = Extension.ToFloat(txtMargemLucro4.Text),
                     UtilizaDF = cmbUtlFinal.ItemIndex,
-                    DigitoFinal =   Convert.ToInt32(txtDigitoF.Text) 
+                    DigitoFinal =   Extension.ToInt32(txtDigitoF.Text) 
                 };
 
                 // Pending edits in the per-store grid are pushed into its list before the list is
@@ -495,6 +496,7 @@ namespace Soldaren.Produtos
             }
             catch (Exception ex)
             {
+                Geral.NumeroLoja = tmpLoja;
                 Message.Show("Erro Rotina btnAlterar_Click - " + ex.Message);
             }
         }
@@ -544,9 +546,9 @@ namespace Soldaren.Produtos
 
         private void btnExcluir_Click(object sender, EventArgs e)
         {                   
+            int tmpLoja = Geral.NumeroLoja;
             try
             {
-                int tmpLoja = Geral.NumeroLoja;
                 Geral.NumeroLoja = 0;
                 Geral.NumeroLoja = 0;
            
@@ -616,12 +618,16 @@ namespace Soldaren.Produtos
             }
             catch (Exception ex)
             {
+                Geral.NumeroLoja = tmpLoja;
                 Message.Show("Erro Rotina btnExcluir_Click - " + ex.Message);
             }
         }
 
         private void btnAlterarPrecos_Click(object sender, EventArgs e)
         {
+            if (gridPrecificacao.CurrentRow == null)
+                return;
+
             ProdPrecificacao prodPrecificacao = (ProdPrecificacao)gridPrecificacao.CurrentRow.DataRow;
            
             frmProdAltPrecosGlobal frmAltPG = new frmProdAltPrecosGlobal();
