@@ -437,7 +437,7 @@ namespace Soldaren
                 foreach (Type t in assembly.GetTypes())
                 {
                     //verifica se é Form
-                    if (t.BaseType.FullName.ToUpper().Contains("FORM"))
+                    if (t.BaseType != null && t.BaseType.FullName.ToUpper().Contains("FORM"))
                     {
                         lstClasses.Add($"{t.Namespace};{t.Name}");
                     }
