@@ -134,6 +134,25 @@ namespace Tests.Soldaren
         }
 
         [Fact]
+        public void A_quotation_numbered_with_its_store_opens_on_that_stores_lines()
+        {
+            int codigo = BancoEvveTia.NovoCodigo();
+            Distribuidor(codigo);
+            int primeiro = Dist_Comp._Distribuidoras.CarregarDists(false).First().Codigo; // the one the combo shows first
+            Executar("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto) VALUES (" + codigo + ", 'COTACAO " + codigo + "')");
+            Executar("INSERT INTO HISTORICO..LancamentosCot (CodEmpresa, NumCotacao, CodDist, CodProduto, PrecoUnitario, PrecoReal) VALUES (1, 'U001" + codigo + "', " + primeiro + ", " + codigo + ", 10, 9)");
+            int linhas = -1;
+            Ui.Run(() =>
+            {
+                var tela = new FrmLancCot { NumPedido = "U001" + codigo }; // store 1 comes from the number
+                tela.Show();
+                linhas = Campo<Janus.Windows.GridEX.GridEX>(tela, "dgLanc").RowCount;
+                tela.Dispose();
+            });
+            Assert.Equal(1, linhas);
+        }
+
+        [Fact]
         public void The_molecule_purchase_buys_the_preferred_generic_for_the_whole_molecule()
         {
             int codigo = BancoEvveTia.NovoCodigo();
