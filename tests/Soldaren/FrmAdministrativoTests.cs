@@ -305,6 +305,31 @@ namespace Tests.Soldaren
         }
 
         [Fact]
+        public void An_item_deleted_from_a_saved_order_leaves_its_other_items()
+        {
+            int codigo = BancoEvveTia.NovoCodigo();
+            Gravar($"INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES ({codigo}, 'DIST {codigo}')");
+            Gravar($"INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto) VALUES ({codigo}, 'A {codigo}'), ({codigo + 1}, 'B {codigo}')");
+            Gravar($"INSERT INTO DETNEW..PedidoRetornos (CodEmpresa, NumPedido, CodPessoa, CodProduto, CodProdDist, QuantAtual, QuantFaturada, Preco, Desconto, DataEnvio) VALUES (1, {codigo}, {codigo}, {codigo}, 'D1', 3, 3, 5, 0, '{DateTime.Today:yyyy-MM-dd}'), (1, {codigo}, {codigo}, {codigo + 1}, 'D2', 2, 2, 5, 0, '{DateTime.Today:yyyy-MM-dd}')");
+            var mensagens = new List<string>();
+            int itensNaTela = -1;
+            Ui.Run(() =>
+            {
+                FrmAdministrativo adm = Abrir();
+                var tela = PedidoGravado(adm, "NumPedido", codigo);
+                var itens = Campo<GridEX>(tela, "dgSugestao");
+                itens.MoveFirst();
+                using (CadastrosTests.Responder(mensagens))
+                    Campo<ToolStripButton>(tela, "TolExcluir").PerformClick();
+                itensNaTela = itens.RowCount;
+                adm.Dispose();
+            });
+            Assert.Contains(mensagens, m => m.Contains("excluir estes 1 pedidos"));
+            Assert.Equal(1, itensNaTela);
+            Assert.Equal(codigo + 1m, Ler($"SELECT SUM(CodProduto) FROM DETNEW..PedidoRetornos WHERE NumPedido = {codigo}"));
+        }
+
+        [Fact]
         public void An_order_issued_from_the_ribbon_opens_in_the_saved_orders_with_its_item_at_cost()
         {
             int codigo = BancoEvveTia.NovoCodigo();
