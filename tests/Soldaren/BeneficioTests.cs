@@ -70,5 +70,27 @@ namespace Tests.Soldaren
             Assert.DoesNotContain(Beneficios.Buscar(), b => b.Descricao == "OUTRO " + codigo);
             Assert.Contains(mensagens, m => m.Contains("2 CARTÃO(ÕES) DA FAIXA JÁ PERTENCEM A OUTRO BENEFÍCIO"));
         }
+
+        [Fact]
+        public void A_point_tiers_points_may_equal_a_sales_threshold()
+        {
+            List<object> pontos = null;
+            Ui.Run(() =>
+            {
+                var tela = new FrmCadBeneficio();
+                tela.Show();
+                var faixas = (DataTable)Campo<DevExpress.XtraGrid.GridControl>(tela, "dgcFaixaPontos").DataSource;
+                faixas.Rows.Add(50m, 5);
+                var grade = Campo<DevExpress.XtraGrid.Views.Grid.GridView>(tela, "dgvFaixaPontos");
+                grade.FocusedRowHandle = 0;
+                grade.FocusedColumn = Campo<DevExpress.XtraGrid.Columns.GridColumn>(tela, "colGeraPontos");
+                grade.ShowEditor();
+                grade.ActiveEditor.EditValue = 50;
+                grade.CloseEditor();
+                pontos = faixas.Rows.Cast<DataRow>().Select(r => r["GeraPontos"]).ToList();
+                tela.Dispose();
+            });
+            Assert.Equal(new object[] { 50 }, pontos);
+        }
     }
 }
