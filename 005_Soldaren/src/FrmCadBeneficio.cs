@@ -268,7 +268,8 @@ namespace Soldaren
 
         private void btnCadLojaExcluir_Click(object sender, EventArgs e)
         {
-            dgPrecificacao.CurrentRow.Delete();
+            if (dgPrecificacao.CurrentRow != null)
+                dgPrecificacao.CurrentRow.Delete();
         }
 
         private void btnCadLojaIncluir_Click(object sender, EventArgs e)
@@ -279,6 +280,8 @@ namespace Soldaren
             if(ListPr==null)
                 ListPr = new List<BeneficioDescSoldaren>();
             ProdPrecificacao Pp = (ProdPrecificacao)cmbPrecificacao.GetSelectedDataRow();
+            if (Pp == null)
+                return;
             // New rows start with no extra discount; duplicates are not filtered here, unlike the
             // add-all button.
             ListPr.Add(new BeneficioDescSoldaren() { CodPrecificacao = Pp.CodPrecificacao, DescricaoPrecificacao = Pp.DescricaoPrecificacao, DescAdicional = 0 });
