@@ -363,7 +363,8 @@ namespace Soldaren.Pessoa
 
         private void btnCadLojaExcluir_Click(object sender, EventArgs e)
         {
-            dgPrecificacao.CurrentRow.Delete();
+            if (dgPrecificacao.CurrentRow != null)
+                dgPrecificacao.CurrentRow.Delete();
         }
 
         private void btnCadLojaIncluir_Click(object sender, EventArgs e)
@@ -373,6 +374,8 @@ namespace Soldaren.Pessoa
             // The lookup is bound to ProdPrecificacao objects, so the selected row casts to that
             // type.
             var P = (ProdPrecificacao)cmbPrecificacao.GetSelectedDataRow();
+            if (P == null)
+                return;
             lstPrecificacao.Add(new BeneficioDescSoldaren
             {
                 CodPrecificacao = P.CodPrecificacao,
