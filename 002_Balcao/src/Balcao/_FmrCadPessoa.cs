@@ -71,14 +71,14 @@ namespace Balcao.Balcao
             }
             else
             {
-                // For existing conveniado, Tipo 1 or televendas records, the old record is deleted
-                // and inserted again rather than updated.
+                // For existing conveniado, Tipo 1, televendas or ReplicCli records, the old record is
+                // deleted and inserted again rather than updated.
                 if (Pess.Conveniado)
                 {
                     Gerenciador.DeleteAll(Pess);
                     Gerenciador.InsertAll(Pess);
                 }
-                else if (Pess.Tipo == 1 || EvveTia.Classes.Geral.Geral.Televendas)
+                else if (Pess.Tipo == 1 || EvveTia.Classes.Geral.Geral.Televendas || EvveTia.Classes.Geral.Geral.ReplicCli)
                 {
                     Gerenciador.DeleteAll(Pess);
                     Gerenciador.InsertAll(Pess);
