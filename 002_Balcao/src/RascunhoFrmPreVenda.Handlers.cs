@@ -230,7 +230,10 @@ namespace Balcao
                     if (ValoresDesc.ContainsKey(Convert.ToInt64(PrdAtual.Codigo)))
                     {
                         var qtdDif = Convert.ToInt32(txtQuantidade.EditValue) - Convert.ToInt32(PrdAtual.Quantidade);
-                        var vlrUni = ValoresDesc[Convert.ToInt64(PrdAtual.Codigo)] / PrdAtual.Quantidade;
+                        // A product typed again comes with quantity 0: the unit share is taken
+                        // from its line.
+                        var qtdBase = PrdAtual.Quantidade > 0 ? PrdAtual.Quantidade : Produtos.FirstOrDefault(i => i.Codigo == PrdAtual.Codigo)?.Quantidade ?? 0;
+                        var vlrUni = qtdBase > 0 ? ValoresDesc[Convert.ToInt64(PrdAtual.Codigo)] / qtdBase : 0;
                         if (!Pld.SolicitaCredito(Geral.Loja, vlrUni * qtdDif)) return;
                         ValoresDesc[Convert.ToInt64(PrdAtual.Codigo)] = ValoresDesc[Convert.ToInt64(PrdAtual.Codigo)] + (vlrUni * qtdDif);
                     }
