@@ -420,13 +420,13 @@ namespace Balcao
                         // Without one, the ConsPV setting decides whether the regular sale price
                         // replaces the benefit price.
                         var I = BenAtual.BenGrupos.FindIndex(b => b.CodPrecificacao == Prd.BProdLoja.CodPrecificacao);
-                        if (I >= 0)
+                        if (I >= 0 && precoBen > 0)
                         {
                             // When the plan's TipoPreco is 5, the group's DescAdicional is added
                             // to the benefit price as a surcharge. For any other type it is
                             // subtracted as a discount. For example, precoBen 10.00 with
-                            // DescAdicional 5 gives 10.50 for type 5 and 9.50 otherwise. This uses
-                            // precoBen even when it was zero, in which case the result is 0.00.
+                            // DescAdicional 5 gives 10.50 for type 5 and 9.50 otherwise. This applies
+                            // only when precoBen is above zero.
                             PrdAtual.ValorLiq = Convert.ToDouble(BenAtual.TipoPreco == 5 ? (precoBen + (precoBen * (BenAtual.BenGrupos[I].DescAdicional / 100f))).ToString("F") : (precoBen - (precoBen * (BenAtual.BenGrupos[I].DescAdicional / 100f))).ToString("F"));
                             PrdAtual.ValorSubs = Convert.ToDouble(PrdAtual.ValorBase - PrdAtual.ValorLiq);
                         }
