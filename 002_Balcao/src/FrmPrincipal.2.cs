@@ -482,6 +482,7 @@ namespace Balcao
                         SelroVia._ClassesUtil.Mbox.Show("Produto autorizado por PBM, não é possível excluir!".ToUpper(), SelroVia._ClassesUtil.MboxBtn.Ok, SelroVia._ClassesUtil.MboxImg.Info);
                         return;
                     }
+                    if (dgProdutos.CurrentRow == null) return;
                     // The discount credit charged for this line is given back, and its record
                     // removed, before the row leaves the list.
                     if (ValoresDesc.ContainsKey(Convert.ToInt64(Produtos[dgProdutos.CurrentRow.Index].Codigo)))
