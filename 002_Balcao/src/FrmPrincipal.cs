@@ -387,10 +387,10 @@ namespace Balcao
                 // A CodPrecificacao of -1 is kept as it is. Any other value is replaced by the
                 // product's store pricing code.
                 if (PrdAtual.CodPrecificacao != -1) PrdAtual.CodPrecificacao = Convert.ToInt32(Prd.BProdLoja.CodPrecificacao);
-                // Prices are recomputed only while the line has no quantity yet. A line with a
-                // quantity keeps the ValorBase, ValorLiq and ValorSubs it already carries, so
-                // reopening an item does not reprice it.
-                if (PrdAtual.Quantidade == 0)
+                // Prices are recomputed only while the line has no quantity yet and the product
+                // has a price record. A line with a quantity keeps the ValorBase, ValorLiq and
+                // ValorSubs it already carries, so reopening an item does not reprice it.
+                if (PrdAtual.Quantidade == 0 && Prd.BProdPreco != null)
                 {
                     // Calling ToString("F") and converting back rounds the value to two decimals
                     // before it is stored. Every price on the line follows this rule.
@@ -501,7 +501,7 @@ namespace Balcao
                 }
                 // The registered price is also copied onto the matching line already in the list,
                 // so both copies agree.
-                PrdAtual.PrecoCad = Convert.ToDouble(BuscaPrecoCad(Prd, PrdAtual.TipoPreco).ToString("F"));
+                if (Prd.BProdPreco != null) PrdAtual.PrecoCad = Convert.ToDouble(BuscaPrecoCad(Prd, PrdAtual.TipoPreco).ToString("F"));
                 var i2 = Produtos.FindIndex(i => i.Codigo == PrdAtual.Codigo);
                 if (i2 >= 0)
                 {
