@@ -79,6 +79,43 @@ namespace Tests.Balcao.PreVenda
         }
 
         [Fact]
+        public void A_product_typed_again_in_a_quantity_that_no_promotion_tier_covers_keeps_its_sale_price()
+        {
+            long produto = NovoProduto();
+            // 3 for 21.00: two units are sold at the 8.50 sale price.
+            Sql("UPDATE DETNEW..ProdPreco SET PrecoPromocao = 21, PPromMultiplo = 3 WHERE CodProduto = @p0", produto);
+            int vendedor = NovoVendedor(produto, 0);
+            NaTela((tela, atendente) =>
+            {
+                tela.AdicionarItem(vendedor, produto.ToString());
+                tela.AdicionarItem(vendedor, produto.ToString());
+                var linha = Assert.Single(tela.Produtos);
+                Assert.Equal(2, linha.Quantidade);
+                Assert.Equal(8.5m, linha.ValorLiq);
+            });
+        }
+
+        [Fact]
+        public void A_benefit_card_whose_price_type_has_no_price_for_the_product_leaves_its_sale_price()
+        {
+            int beneficio = new Random().Next(1000000, int.MaxValue), cartao = beneficio % 10000000, grupo = beneficio % 100000 + 700000;
+            long produto = NovoProduto();
+            int vendedor = NovoVendedor(produto, 0);
+            // The benefit sells at PrecoVenda2, which the product does not have, with 10% off its pricing group.
+            Sql("UPDATE DETNEW..ProdLoja SET CodPrecificacao = @p1 WHERE CodProduto = @p0", produto, grupo);
+            Sql("INSERT INTO DETNEW..Beneficios (CodBeneficio, Descricao, TipoPreco) VALUES (@p0, 'CLUBE', 2); INSERT INTO DETNEW..BeneficioDescSoldaren (CodBeneficio, CodPrecificacao, DescAdicional) VALUES (@p0, @p1, 10)", beneficio, grupo);
+            Sql("INSERT INTO DETNEW..CartoesBeneficio (NumCartao, CodBeneficio, PontosAcum) VALUES (@p0, @p1, 0)", cartao, beneficio);
+            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES (@p0, 'LUCIA CLUBE'); INSERT INTO DETNEW..CartaoPessoa (NumCartao, CodPessoa, CodEmpresa, Status) VALUES (@p1, @p0, 1, 'A')", beneficio, cartao);
+            NaTela((tela, atendente) =>
+            {
+                Campo(tela, "txtCartao").EditValue = cartao.ToString();
+                typeof(FrmPreVenda).GetMethod("txtCartao_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tela, new object[] { null, new KeyPressEventArgs('\r') });
+                tela.AdicionarItem(vendedor, produto.ToString());
+                Assert.Equal(8.5m, Assert.Single(tela.Produtos).ValorLiq);
+            });
+        }
+
+        [Fact]
         public void With_W_JUSTFICARDESC_the_pre_sale_opens_and_a_discount_asks_for_its_justification_with_the_break_even_of_the_store_operating_cost()
         {
             Sql("UPDATE DETNEW..EmpresaNf SET CustoOperacional = 20 WHERE CodEmpresa = 1");
@@ -991,6 +1028,25 @@ namespace Tests.Balcao.PreVenda
 
 
         [Fact]
+        public void Changing_the_limit_of_an_agreement_member_keeps_their_registration_number_and_block_reason()
+        {
+            int cliente = new Random().Next(1000000, int.MaxValue), convenio = cliente % 100000000, empresa = cliente - 1;
+            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES (@p0, 'EMPRESA MATRICULA')", empresa);
+            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, Conveniado) VALUES (@p0, 'CONVENIADO MATRICULA', 1)", cliente);
+            Sql("INSERT INTO DETNEW..Convenio (CodConvenio, CodPessoa, CodEmpresaCad, Status) VALUES (@p0, @p1, 1, 'A')", convenio, empresa);
+            Sql("INSERT INTO DETNEW..Conveniados (CodPessoa, CodConvenio, Credito, Compras, Status, Matricula, MtvBloqueio) VALUES (@p0, @p1, 500, 0, 'A', 'M-4471', 'ATRASO EM MARCO')", cliente, convenio);
+            NoRegistro(cliente, registro =>
+            {
+                Telas.Acionar(registro, "btnAdmConv_Click", null, EventArgs.Empty);
+                Telas.Campo<Control>(registro, "txtLimite").Text = "700";
+                Telas.Acionar(registro, "btnGravarConv_Click", null, EventArgs.Empty);
+            });
+            Assert.Equal("M-4471", Escalar("SELECT Matricula FROM DETNEW..Conveniados WHERE CodPessoa = @p0", cliente));
+            Assert.Equal("ATRASO EM MARCO", Escalar("SELECT MtvBloqueio FROM DETNEW..Conveniados WHERE CodPessoa = @p0", cliente));
+        }
+
+
+        [Fact]
         public void Continuous_use_products_checked_in_the_customer_record_are_deleted()
         {
             long fica = NovoProduto(), sai = NovoProduto();
@@ -1026,6 +1082,28 @@ namespace Tests.Balcao.PreVenda
             });
             Assert.Equal(0, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM DETNEW..Pessoa WHERE CodPessoa = @p0", cliente)));
             Assert.Equal(300m, Convert.ToDecimal(Escalar("SELECT c.Credito FROM DETNEW..Conveniados c JOIN DETNEW..Pessoa p ON p.CodPessoa = c.CodPessoa WHERE p.Nome = 'FUTURO CONVENIADO' AND c.CodConvenio = @p0", convenio)));
+        }
+
+
+        [Fact]
+        public void A_customer_whose_CEP_is_mistyped_is_kept_under_their_code_when_made_an_agreement_member()
+        {
+            int cliente = new Random().Next(1000000, int.MaxValue), convenio = cliente % 100000000, empresa = cliente - 1;
+            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES (@p0, 'EMPRESA CEP')", empresa);
+            Sql("INSERT INTO DETNEW..Cidades (CodMunicipio, Nome, UF) SELECT 5208707, 'GOIANIA', 'GO' WHERE NOT EXISTS (SELECT 1 FROM DETNEW..Cidades WHERE CodMunicipio = 5208707)");
+            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, Tipo, UF, CodCidade, Status, Endereco) VALUES (@p0, 'CLIENTE CEP', 0, 'GO', 5208707, 0, 'RUA 7')", cliente);
+            Sql("INSERT INTO DETNEW..Convenio (CodConvenio, CodPessoa, CodEmpresaCad, Status) VALUES (@p0, @p1, 1, 'A')", convenio, empresa);
+            NoRegistro(cliente, registro =>
+            {
+                Telas.Acionar(registro, "btnAdmConv_Click", null, EventArgs.Empty);
+                Telas.Campo<ComboBox>(registro, "cmbEmpresasConv").SelectedValue = convenio;
+                Telas.Campo<ComboBox>(registro, "cmbStatusConv").SelectedIndex = 0;
+                Telas.Campo<Control>(registro, "txtLimite").Text = "300";
+                Telas.Campo<Control>(registro, "txtCEP").Text = "74O00";
+                Telas.Acionar(registro, "btnGravarConv_Click", null, EventArgs.Empty);
+            });
+            Assert.Equal("RUA 7", Escalar("SELECT Endereco FROM DETNEW..Pessoa WHERE CodPessoa = @p0", cliente));
+            Assert.Equal(0, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM DETNEW..Conveniados WHERE CodConvenio = @p0", convenio)));
         }
 
 
