@@ -36,5 +36,26 @@ namespace Tests.Balcao.Restrito
             Assert.Equal(0, ProdEstoque.Buscar(negativo, 1, false).Quantidade);
             Assert.Equal(1, System.Convert.ToInt32(Telas.Valor("SELECT COUNT(*) FROM Historico..MovimentacoesProd WHERE CodProduto = @Cod AND Tipo = 'AJUSTE' AND ValorAntigo = -3 AND NovoValor = 0", "@Cod", negativo)));
         }
+
+        [Fact]
+        public void A_product_negative_in_one_stock_but_not_in_the_sum_of_both_is_not_listed_as_negative()
+        {
+            long produto = EvveTia.BancoEvveTia.NovoCodigo();
+            Telas.Executar("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, Status, MedControlado) VALUES (@Cod, 'AGUA OXIGENADA', 'A', 'N')", "@Cod", produto);
+            ProdEstoque.AlterarQuant(produto, 1, -3);
+            Telas.Executar("INSERT INTO SNGPC..Prod_Estoque (Loja_Est, CodProd_Est, Lote_Est, Quantidade_Est) VALUES (1, @Cod, 'A1', 5)", "@Cod", produto);
+
+            string conexao = global::EvveTia.Classes.AcessoDados.DAL.StringConnection;
+            using (new Atendente())
+            using (var tela = new FrmOrganizaEstoque())
+            {
+                tela.Show();
+                Telas.Campo<RadioButton>(tela, "rbop1").Checked = true;
+                global::EvveTia.Classes.AcessoDados.DAL.StringConnection = "Data Source=127.0.0.1,1433;User ID=sa;Password=sa;Initial Catalog=soldarenNEW";
+                try { Telas.Campo<ToolStripButton>(tela, "tolGerar").PerformClick(); }
+                finally { global::EvveTia.Classes.AcessoDados.DAL.StringConnection = conexao; }
+                Assert.DoesNotContain(Telas.Campo<GridEX>(tela, "dgBalanco").GetRows(), r => ((global::EvveTia.Classes.Geral.Transferencia)r.DataRow).CodProduto == produto);
+            }
+        }
     }
 }
