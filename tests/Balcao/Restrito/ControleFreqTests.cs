@@ -48,6 +48,30 @@ namespace Tests.Balcao.Restrito
         }
 
         [Fact]
+        public void An_hours_bank_owing_less_than_an_hour_is_shown_with_its_minus_sign()
+        {
+            int funcionario = EvveTia.BancoEvveTia.NovoCodigo();
+            DateTime dia = new DateTime(2002, 1, 1).AddDays(funcionario % 4000);
+            Telas.Executar("IF NOT EXISTS (SELECT 1 FROM DETNEW..EmpresaNf WHERE CodEmpresa = 1) INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial, NomeFant) VALUES (1, 'FARMACIA LOJA 1', 'LOJA 1')");
+            Telas.Executar("INSERT INTO DETNEW..Funcionario (CodFuncionario, CodEmpresa, Nome, CPF, HoraEnt, HoraSai, Intervalo, Local, Status) VALUES (@F, 1, @Nome, @F, '08:00', '17:00', 1, 1, 0)", "@F", funcionario, "@Nome", "ZE " + funcionario);
+            Telas.Executar("INSERT INTO Historico..ControlePonto (CodFuncionario, Data, Entrada, SaidaAlm, RetAlm, Saida, Loja, MtvFalta, Conf) VALUES (@F, @Dia, '08:00', '12:00', '13:00', '16:30', 1, 0, 0)", "@F", funcionario, "@Dia", dia);
+
+            using (new Atendente())
+            using (var tela = new FrmControleFreq { Tipo = "A" })
+            {
+                tela.Show();
+                tela.dtDataIni.DateTime = dia;
+                tela.DtDataFim.DateTime = dia;
+                var funcionarios = Telas.Campo<LookUpEdit>(tela, "cmbFuncionario");
+                funcionarios.ItemIndex = ((System.Collections.Generic.List<global::EvveTia.Classes.Geral.Funcionario>)funcionarios.Properties.DataSource).FindIndex(f => f.CodFuncionario == funcionario);
+                Telas.Campo<DevComponents.DotNetBar.ButtonX>(tela, "btnGerar").PerformClick();
+
+                var ponto = (ControlePonto)Telas.Campo<GridEX>(tela, "grdCompras").GetRows().Single().DataRow;
+                Assert.Equal("-0:30", ponto.HorasAcum);
+            }
+        }
+
+        [Fact]
         public void The_timesheet_print_shows_each_checked_day_with_its_overtime_as_hours_and_minutes()
         {
             int funcionario = EvveTia.BancoEvveTia.NovoCodigo();
