@@ -151,12 +151,13 @@ namespace Soldaren.Produtos
                         redimensionar: MboxRedimensionar.Sim) == DialogResult.Yes)
                 {
                     // Single quotes are doubled so that a layout name with an apostrophe does not
-                    // break the DataTable filter expression. This assumes exactly one match,
-                    // because dr[0] throws when nothing matches.
+                    // break the DataTable filter expression. The blank entry matches no row and
+                    // deletes nothing.
                     DataRow[] dr = _dtLayout.Select(string.Format("Descricao ='{0}' ", barEditItemLayout.EditValue.ToString().Replace("'", "''")));
                     // The arguments are positional columns 1, 3 and 0 of the layout table, so
                     // their order depends on the column order that RetornaLayout returns.
-                    FuncoesExtras.DeletarLayoutGrid(dr[0][1].ToString(), dr[0][3].ToString(), dr[0][0].ToString());
+                    if (dr.Length > 0)
+                        FuncoesExtras.DeletarLayoutGrid(dr[0][1].ToString(), dr[0][3].ToString(), dr[0][0].ToString());
                     CarregarLayout();
 
                     cbbLayout.Items.IndexOf(0);
