@@ -284,6 +284,8 @@ namespace Soldaren.Produtos
                 var handle = rowHandless[i];
                 //pegar o row e o table
                 DataRowView linha = (DataRowView)dgv.GetRow(handle);
+                if (linha == null)
+                    continue;
 
                 ContasVinculadas infoPedido = new ContasVinculadas
                 {
