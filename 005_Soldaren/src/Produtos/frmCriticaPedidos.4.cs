@@ -43,6 +43,8 @@ namespace Soldaren.Produtos
             foreach (var i in dgv.GetSelectedRows())
             {
                 var row = (DataRowView)dgv.GetRow(i);
+                if (row == null)
+                    continue;
                 // Only rows with a negative difference become part of the receivable; zero and
                 // positive differences are ignored.
                 if (Convert.ToDouble(row["DescDif"]) < 0)
