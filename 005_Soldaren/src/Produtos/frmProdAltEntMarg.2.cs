@@ -150,7 +150,7 @@ namespace Soldaren.Produtos
             // Only selected rows whose Alterado flag is set and true are saved; rows with a DBNull
             // flag are skipped instead of failing in Convert.ToBoolean.
             var dados = dgv.GetSelectedRows().Select(i => dgv.GetRow(i) as DataRowView)
-                .Where(r => r["Alterado"] != DBNull.Value)
+                .Where(r => r != null && r["Alterado"] != DBNull.Value)
                 .Where(r => Convert.ToBoolean(r["Alterado"])).ToList();
             // When the user agrees, a maximum price below the sale price is raised to equal it,
             // for example sale 12.50 with maximum 11.00 becomes maximum 12.50; declining cancels
