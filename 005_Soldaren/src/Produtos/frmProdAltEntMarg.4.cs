@@ -31,6 +31,8 @@ namespace Soldaren.Produtos
             foreach (int linha in dgv.GetSelectedRows())
             {
                 DataRowView row = dgv.GetRow(linha) as DataRowView;
+                if (row == null)
+                    continue;
 
                 if (!NfeSelecionada.Contains(Convert.ToString(row["ChaveNFE"])))
                 {
