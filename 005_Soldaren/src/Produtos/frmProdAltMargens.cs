@@ -48,7 +48,7 @@ namespace Soldaren.Produtos
                     gridConsulta.Tables[0].Columns["PrecoMaximo"].Selectable = false;
                     // The login is matched in upper case and wrapped in semicolons, so a login is
                     // not matched by part of a longer one.
-                    if (W_USRPERMALTPMMARGEM.IN(";" + Controle.LoginAtual.ToUpper() + ";"))
+                    if ((";" + W_USRPERMALTPMMARGEM + ";").Contains(";" + Controle.LoginAtual.ToUpper() + ";"))
                     {
                         gridConsulta.Tables[0].Columns["MargemMaximoPerc"].Selectable = true;
                         gridConsulta.Tables[0].Columns["PrecoMaximo"].Selectable = true;
