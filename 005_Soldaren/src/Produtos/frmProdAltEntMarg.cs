@@ -213,8 +213,8 @@ namespace Soldaren.Produtos
                 {
                     dgv.Columns["MargemMaximoPerc"].OptionsColumn.AllowEdit = false;
                     dgv.Columns["PrecoMaximo"].OptionsColumn.AllowEdit = false;
-                    // The uppercased login is wrapped in semicolons before the IN check.
-                    if (permUsuario.IN(";" + Controle.LoginAtual.ToUpper() + ";"))
+                    // The uppercased login is wrapped in semicolons and looked for in the list.
+                    if ((";" + permUsuario + ";").Contains(";" + Controle.LoginAtual.ToUpper() + ";"))
                     {
                         dgv.Columns["MargemMaximoPerc"].OptionsColumn.AllowEdit = true;
                         dgv.Columns["PrecoMaximo"].OptionsColumn.AllowEdit = true;
