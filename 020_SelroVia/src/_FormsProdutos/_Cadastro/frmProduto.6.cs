@@ -218,9 +218,9 @@ namespace SelroVia._FormsProdutos._Cadastro
         /// </summary>
         private void btnGravarProduto_ItemClick(object sender, ItemClickEventArgs e)
         {
+            var filial = Geral.NumeroLoja;
             try
             {
-                var filial = Geral.NumeroLoja;
                 Geral.NumeroLoja = 0;
 
                 // The checks run in this order: form and PBM validation, barcode, store rows, grid
@@ -421,6 +421,7 @@ namespace SelroVia._FormsProdutos._Cadastro
             }
             catch (Exception ex)
             {
+                Geral.NumeroLoja = filial;
                 Cursor = Cursors.Default;
                 Enabled = true;
                 hlblTipoOperacaoCadastro.Caption = string.Empty;
