@@ -182,6 +182,29 @@ namespace Tests.Soldaren
             Assert.Equal("OUTRA REGRA " + codigo, ProdPrecificacao.Find(codigo).DescricaoPrecificacao);
         }
 
+        [Fact]
+        public void A_second_pricing_rule_saved_on_the_same_screen_is_saved_too()
+        {
+            var mensagens = new List<string>();
+            int segunda = 0;
+            Ui.Run(() =>
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR"); // as máscaras "f2" da loja
+                using (Responder(mensagens))
+                {
+                    // the first save clears the form, the final-digit box with it
+                    var tela = GravarRegra("REGRA", out _);
+                    segunda = Convert.ToInt32(Campo<Control>(tela, "txtCodPrecificacao").Text);
+                    Campo<Control>(tela, "txtDescricao").Text = "SEGUNDA REGRA " + segunda;
+                    Campo<BindingSource>(tela, "bindingSourceFaixasConv").DataSource = new List<ProdPrecificacaoFaixaCom> { new ProdPrecificacaoFaixaCom { Faixa = 100, Comissao = 2 } };
+                    Campo<ButtonItem>(tela, "btnGravar").RaiseClick();
+                    tela.Dispose();
+                }
+            });
+            Assert.Equal(2, mensagens.Count(m => m.Contains("Precificação Gravada com Sucesso")));
+            Assert.Equal("SEGUNDA REGRA " + segunda, ProdPrecificacao.Find(segunda).DescricaoPrecificacao);
+        }
+
         /// <summary>Opens the pricing screen and saves a new rule with one commission band; the screen stays open.</summary>
         private static frmProdPrecificacao GravarRegra(string descricao, out int codigo)
         {
