@@ -303,6 +303,45 @@ namespace Tests.Soldaren
             finally { db.ExecuteNonQuery("DELETE FROM DETNEW..ZonaPreco WHERE CodZona = 0"); }
         }
         [Fact]
+        public void Part_of_an_entry_invoice_item_returned_from_the_repricing_screen_is_billed_at_its_share_of_the_item()
+        {
+            long codigo = Produto(BancoEvveTia.NovoCodigo(), "PrecoCusto", 5, 6.5f, 20);
+            string chave = Nota(codigo, out int numLanc);
+            int fornecedor = BancoEvveTia.NovoCodigo();
+            var db = new DataBaseHelper();
+            db.ExecuteNonQuery($"INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES ({fornecedor}, 'FORNECEDOR DEVOLUCAO')");
+            db.ExecuteNonQuery($"UPDATE DETNEW..NFEntradaCab SET CodPessoa = {fornecedor} WHERE CodEmpresa = 1 AND NumLanc = {numLanc}");
+            db.ExecuteNonQuery($"UPDATE DETNEW..NFEntradaItens SET CodBarra = '7891000100103', CodNCM = '30049099' WHERE CodEmpresa = 1 AND NumLanc = {numLanc}");
+            db.ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM DETNEW..ZonaPreco WHERE CodZona = 0) INSERT INTO DETNEW..ZonaPreco (CodZona, Descricao) VALUES (0, 'ZONA DAS LOJAS SEM ZONA')");
+            try
+            {
+                Ui.Run(() =>
+                {
+                    var tela = new frmProdAltEntMarg();
+                    tela.Show();
+                    using (new Atendente())
+                    {
+                        var chaveNfe = Campo<Control>(tela, "txtChaveNFe");
+                        chaveNfe.Text = chave;
+                        tela.GetType().GetMethod("txtChaveNFe_KeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(tela, new object[] { chaveNfe, new KeyPressEventArgs('\r') });
+                        var grade = Campo<DevExpress.XtraGrid.Views.Grid.GridView>(tela, "dgv");
+                        grade.GetDataRow(0)["Quantidade"] = 1; // one of the two units of 6,00
+                        grade.SelectRow(0);
+                        Campo<DevExpress.XtraBars.BarItem>(tela, "btnGerarDevolucao").PerformClick();
+                    }
+                    var devolucao = global::Balcao.Notas.frmNFe.Instancia;
+                    var item = devolucao.Itens.Single();
+                    Assert.Equal(1f, item.Quantidade);
+                    Assert.Equal(6f, item.TotalItem);
+                    Assert.Equal(6f, item.ValorUnitario);
+                    devolucao.Close();
+                    tela.Dispose();
+                });
+            }
+            finally { db.ExecuteNonQuery("DELETE FROM DETNEW..ZonaPreco WHERE CodZona = 0"); }
+        }
+        [Fact]
         public void A_pricing_rule_that_a_product_uses_is_not_deleted()
         {
             int precificacao = BancoEvveTia.NovoCodigo();
