@@ -265,6 +265,44 @@ namespace Tests.Soldaren
             Assert.Equal(1, Convert.ToInt32(db.ExecuteScalar($"SELECT COUNT(*) FROM DETNEW..NfeModificada WHERE CodProduto = {codigo} AND Chave = '{chave}'")));
         }
         [Fact]
+        public void Declining_to_raise_the_maximum_price_leaves_the_entry_repricing_on_its_store()
+        {
+            long codigo = Produto(BancoEvveTia.NovoCodigo(), "PrecoCusto", 5, 6.5f, 20);
+            string chave = Nota(codigo, out _);
+            var db = new DataBaseHelper();
+            db.ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM DETNEW..ZonaPreco WHERE CodZona = 0) INSERT INTO DETNEW..ZonaPreco (CodZona, Descricao) VALUES (0, 'ZONA DAS LOJAS SEM ZONA')");
+            Atendente atendente = null;
+            int loja = -1;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    var tela = new frmProdAltEntMarg();
+                    tela.Show();
+                    using (atendente = new Atendente("btnNao"))
+                    {
+                        var chaveNfe = Campo<Control>(tela, "txtChaveNFe");
+                        chaveNfe.Text = chave;
+                        tela.GetType().GetMethod("txtChaveNFe_KeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(tela, new object[] { chaveNfe, new KeyPressEventArgs('\r') });
+                        var grade = Campo<DevExpress.XtraGrid.Views.Grid.GridView>(tela, "dgv");
+                        DataRow linha = grade.GetDataRow(0);
+                        linha["PrecoVenda"] = 25; // above the maximum of 20
+                        linha["Alterado"] = true;
+                        grade.SelectRow(0);
+                        Campo<DevExpress.XtraBars.BarItem>(tela, "btnGravarAlteracoes").PerformClick();
+                        loja = global::EvveTia.Classes.Geral.Geral.NumeroLoja;
+                        global::EvveTia.Classes.Geral.Geral.NumeroLoja = 1;
+                    }
+                    tela.Dispose();
+                });
+            }
+            finally { db.ExecuteNonQuery("DELETE FROM DETNEW..ZonaPreco WHERE CodZona = 0"); }
+            Assert.Contains(atendente.Mensagens, m => m.Contains("PREÇO DE VENDA MAIOR QUE O PREÇO MÁXIMO"));
+            Assert.Equal(1, loja); // the invoice's store, not 0
+            Assert.Equal(6.5f, PrecoVenda(codigo));
+        }
+        [Fact]
         public void Items_of_an_entry_invoice_chosen_on_the_repricing_screen_become_a_return_invoice_that_refers_to_it()
         {
             long codigo = Produto(BancoEvveTia.NovoCodigo(), "PrecoCusto", 5, 6.5f, 20);
