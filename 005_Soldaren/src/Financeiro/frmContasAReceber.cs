@@ -44,8 +44,8 @@ namespace Soldaren.Financeiro
         {
             InitializeComponent();
             CarregarTipos();
-            txtDataFinal.DateTime = DataI;
-            txtDataInicial.DateTime = DataF;
+            txtDataFinal.DateTime = DataF;
+            txtDataInicial.DateTime = DataI;
             cmbDataRef.SelectedIndex = 0;
             Atualizar();
             cmbCCustoFil.SelectedValue = CCusto;
