@@ -548,10 +548,8 @@ namespace SelroVia._FormsNotas
             {
                 // Origem = 1 tells the search form which screen called it.
                 frmPesquisaProduto frmProd = new frmPesquisaProduto {Origem = 1};
-                frmProd.ShowDialog();
-                // Any loaded record counts as a choice, so the current row is taken even if the
-                // dialog was cancelled.
-                if (frmProd.gridProduto.RecordCount > 0)
+                // Only a confirmed choice loads the grid's current row.
+                if (frmProd.ShowDialog() == DialogResult.OK && frmProd.gridProduto.RecordCount > 0)
                 {
                     Produto produto = (Produto) frmProd.gridProduto.CurrentRow.DataRow;
                     CarregarDadosProduto(produto);
