@@ -138,7 +138,7 @@ namespace SelroVia._FormsNotas
 		{
 			try
 			{
-				if (txtFaturaCodBarra.Text.ToInt64() <= 0)
+				if (!txtFaturaCodBarra.Text.Trim().All(c => c >= '0' && c <= '9') || !txtFaturaCodBarra.Text.Trim().Any(c => c != '0'))
 				{
 					Mbox.Show(@"Código Barra inválido!!!", MboxBtn.Ok, MboxImg.Informacao);
 					txtFaturaCodBarra.Focus();
