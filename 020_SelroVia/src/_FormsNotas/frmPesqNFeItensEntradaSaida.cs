@@ -13,6 +13,8 @@ namespace SelroVia._FormsNotas
 {
     public partial class frmPesqNFeItensEntradaSaida : XtraForm
     {
+        private float quantidadeAnterior;
+
         public frmPesqNFeItensEntradaSaida()
         {
             InitializeComponent();
@@ -154,6 +156,7 @@ namespace SelroVia._FormsNotas
         {
             var colunasEditaveis = new List<string> { "OK", "Quantidade" };
             var itemDevolve = (gridConsultaNota.CurrentRow.DataRow as NFBaseItens);
+            quantidadeAnterior = Convert.ToSingle(itemDevolve.Quantidade);
             // Only the OK and Quantidade columns accept edits. Any other edit is reverted to the
             // initial value.
             if (!colunasEditaveis.Contains(e.Column.Key)) { e.Value = e.InitialValue; }
@@ -164,9 +167,6 @@ namespace SelroVia._FormsNotas
                 // quantity is returned.
                 if (Convert.ToSingle(e.Value) <= 0) e.Value = itemDevolve.QtdComer;
                 itemDevolve.Quantidade = e.Value.ToFloat();
-                // The surcharge is scaled to the returned share. For example, a surcharge of 10 on
-                // a QtdComer of 5 becomes 4 when the quantity is 2.
-                itemDevolve.ValorAcrescimo = (itemDevolve.ValorAcrescimo / itemDevolve.QtdComer) * itemDevolve.Quantidade;
                 AtualizarLotesProduto(itemDevolve, e);
             }
         }
@@ -191,14 +191,16 @@ namespace SelroVia._FormsNotas
                     // opens, so lot edits made here run only through this form's flow.
                     EvveTia.Classes.Config.Function.RemoveEvent(frmLote.GetGridView(), frmLote, "CellValueChanged", "dgvProdutoLotes_CellValueChanged");
 
+                    var quantLotesAnteriores = itemNota.LotesProduto.Select(l => new { Lote = l, l.QuantLote }).ToList();
                     frmLote.ShowDialog();
                     frmLote.AtualizarDataSource();
                     // The sum compared here is the one taken before the dialog opened. If it
-                    // differs from the edited quantity, the cell goes back to QtdComer and the
-                    // user is warned.
+                    // differs from the edited quantity, the cell goes back to QtdComer, the lots
+                    // go back to what they were before the dialog and the user is warned.
                     if (somaQtdeLotesItemNF != Convert.ToDecimal(e.Value))
                     {
                         e.Value = itemNota.QtdComer;
+                        quantLotesAnteriores.ForEach(l => l.Lote.QuantLote = l.QuantLote);
                         Mbox.Show(@"Quantidade total de lote diferente da quantidade alterada.", MboxTamanho.Pequena, MboxRedimensionar.Nao);
                     }
                 }
@@ -217,14 +219,15 @@ namespace SelroVia._FormsNotas
                     // instead.
                     itensNota.ValorProd = itensNota.Quantidade * (itensNota.ValorUnitComer <= 0 ? itensNota.ValorUnitario : itensNota.ValorUnitComer);
                     itensNota.TotalItem = itensNota.Quantidade * (itensNota.ValorUnitComer <= 0 ? itensNota.ValorUnitario : itensNota.ValorUnitComer);
-                    // Each tax and discount value is scaled by Quantidade / QtdComer. For example,
-                    // a discount of 6 on a QtdComer of 3 becomes 2 when the quantity is 1.
-                    itensNota.ValorDesconto = (itensNota.ValorDesconto / itensNota.QtdComer) * itensNota.Quantidade;
-                    itensNota.ValorIcmsSubstTrib = (itensNota.ValorIcmsSubstTrib / itensNota.QtdComer) * itensNota.Quantidade;
-                    itensNota.ValorBCSubstTrib = (itensNota.ValorBCSubstTrib / itensNota.QtdComer) * itensNota.Quantidade;
-                    itensNota.ValorBCIcms = (itensNota.ValorBCIcms / itensNota.QtdComer) * itensNota.Quantidade;
-                    itensNota.ValorIcms = (itensNota.ValorIcms / itensNota.QtdComer) * itensNota.Quantidade;
-                    itensNota.ValorAcrescimo = (itensNota.ValorAcrescimo / itensNota.QtdComer) * itensNota.Quantidade;
+                    // Each tax, discount and surcharge value is scaled by Quantidade over the
+                    // quantity before the edit. For example, a discount of 6 on 3 units becomes 2
+                    // when the quantity is 1.
+                    itensNota.ValorDesconto = (itensNota.ValorDesconto / quantidadeAnterior) * itensNota.Quantidade;
+                    itensNota.ValorIcmsSubstTrib = (itensNota.ValorIcmsSubstTrib / quantidadeAnterior) * itensNota.Quantidade;
+                    itensNota.ValorBCSubstTrib = (itensNota.ValorBCSubstTrib / quantidadeAnterior) * itensNota.Quantidade;
+                    itensNota.ValorBCIcms = (itensNota.ValorBCIcms / quantidadeAnterior) * itensNota.Quantidade;
+                    itensNota.ValorIcms = (itensNota.ValorIcms / quantidadeAnterior) * itensNota.Quantidade;
+                    itensNota.ValorAcrescimo = (itensNota.ValorAcrescimo / quantidadeAnterior) * itensNota.Quantidade;
                     itensNota.ValorFCP = 0;
                 }
                 // This pushes the recalculated values back into the grid rows.
