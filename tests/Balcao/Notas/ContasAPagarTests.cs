@@ -57,5 +57,38 @@ namespace Tests.Balcao.Notas
             string segmentoJ = File.ReadAllLines(arquivo).Single(l => l.Length > 13 && l[13] == 'J');
             Assert.StartsWith("3410001300001J000" + codBarra, segmentoJ);
         }
+
+        [Fact]
+        public void The_net_value_adds_the_surcharge_and_the_next_bill_starts_without_it_or_the_notes()
+        {
+            using var banco = new NotasBanco();
+            int custo = banco.Loja;
+            Gerenciador.Insert(new CentroCusto { CodCusto = custo, Descricao = "FORNECEDORES " + custo, Tipo = 0 });
+
+            using (var tela = new frmContasAPagar())
+            using (new Atendente())
+            {
+                tela.Show();
+                foreach (var (total, acrescimo, obs) in new[] { ("100", "2", "JUROS DE ATRASO"), ("50", null, null) })
+                {
+                    Campo<ButtonItem>(tela, "tolNovo").RaiseClick();
+                    Campo<ComboBox>(tela, "txtCodFornece").SelectedValue = banco.CodFornecedor;
+                    Campo<ComboBox>(tela, "cmbTipoConta").SelectedValue = custo;
+                    Campo<TextBox>(tela, "txtParcela").Text = "1";
+                    if (acrescimo != null) Campo<TextBox>(tela, "txtAcrescimo").Text = acrescimo;
+                    if (obs != null) Campo<TextBox>(tela, "txtObs").Text = obs;
+                    Campo<TextBox>(tela, "txtValTot").Text = total;
+                    typeof(frmContasAPagar).GetMethod("textBox1_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tela, new object[] { null, new KeyPressEventArgs('\r') });
+                    Campo<ButtonItem>(tela, "tolGravar").RaiseClick();
+                }
+            }
+
+            var contas = ContasAPagar.Buscar(banco.Loja, DateTime.Today, DateTime.Today.AddDays(1), "Vencimento");
+            ContasAPagar comJuros = contas.Single(c => c.ValorTotal == 100f), seguinte = contas.Single(c => c.ValorTotal == 50f);
+            Assert.Equal((2f, 102f, "JUROS DE ATRASO"), (comJuros.Acrescimos, comJuros.ValorLiquido, comJuros.Obs));
+            Assert.Equal(0f, seguinte.Acrescimos);
+            Assert.Equal(50f, seguinte.ValorLiquido);
+            Assert.True(string.IsNullOrEmpty(seguinte.Obs), seguinte.Obs);
+        }
     }
 }
