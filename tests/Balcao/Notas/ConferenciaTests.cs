@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Balcao.Notas;
@@ -41,6 +42,32 @@ namespace Tests.Balcao.Notas
             NfEntradaCab nota = NfEntradaCab.GetFindNFe(chave);
             Assert.Equal("F", nota.ConfStatus);
             Assert.Equal(10f, Assert.Single(NfEntradaItens.GetItensNfe(nota.NumLanc, nota.CodEmpresa)).ConfQuantidade);
+        }
+
+        [Fact]
+        public void A_product_on_two_invoice_lines_is_counted_into_each_and_the_check_is_saved()
+        {
+            using var banco = new NotasBanco();
+            string chave = banco.NovaChave();
+            string arquivo = banco.XmlNota(chave, 3);
+            string texto = System.IO.File.ReadAllText(arquivo);
+            string linha = texto.Substring(texto.IndexOf("<det "), texto.IndexOf("</det>") + 6 - texto.IndexOf("<det "));
+            var xml = new System.Xml.XmlDocument();
+            xml.LoadXml(texto.Replace(linha, linha + linha.Replace("nItem=\"1\"", "nItem=\"2\"")));
+            new global::EvveTia.Classes.XmlNFe.NfeGravarDb().SetGravarNF(global::EvveTia.Classes.XmlNFe.NfeBaseXml.Ler(xml),
+                global::EvveTia.Classes.Produtos.Produto.GetListCodBarra(), global::EvveTia.Classes.Notas.CfopVinculoNF.GetCadCFOP());
+
+            using (var tela = new FrmNfConferencia(chave))
+            using (var atendente = new Atendente())
+            {
+                tela.Show();
+                Bipar(tela, banco.CodBarra, 3);
+                Bipar(tela, banco.CodBarra, 3);
+                Campo<ButtonItem>(tela, "btnGravarNota").RaiseClick();
+                Assert.Contains(atendente.Mensagens, m => m.ToUpperInvariant().StartsWith("CONFERÊNCIA GRAVADA COM SUCESSO"));
+            }
+            NfEntradaCab nota = NfEntradaCab.GetFindNFe(chave);
+            Assert.Equal(new[] { 3f, 3f }, NfEntradaItens.GetItensNfe(nota.NumLanc, nota.CodEmpresa).Select(i => i.ConfQuantidade));
         }
 
         [Fact]
