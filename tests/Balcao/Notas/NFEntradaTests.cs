@@ -39,6 +39,33 @@ namespace Tests.Balcao.Notas
         }
 
         [Fact]
+        public void The_supplier_search_loads_the_supplier_only_when_one_is_chosen()
+        {
+            int fornecedor = EvveTia.BancoEvveTia.NovoCodigo();
+            string nome = "BUSCA" + fornecedor + "X";
+            Telas.Executar("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, Tipo, Status) VALUES (@Cod, @Nome, 1, 0)", "@Cod", fornecedor, "@Nome", nome);
+            bool escolher = false;
+
+            // the supplier listed and highlighted; closed from its window, then chosen by a double click
+            using (new Atendente().Quando<global::EvveTia.Forms.frmPesquisaPessoa>(pesquisa =>
+            {
+                Telas.Campo<System.Windows.Forms.TextBox>(pesquisa, "txtCriterio").Text = nome;
+                if (escolher) Telas.Acionar(pesquisa.gridPessoa, "OnDoubleClick", EventArgs.Empty);
+                else pesquisa.Close();
+            }))
+            using (var tela = (frmNFEntrada)global::Soldaren.Geral.Controle.AbrirForm("Balcao.Notas.frmNFEntrada")) // as the menus of 005 name it
+            {
+                tela.Show();
+                Telas.Acionar(tela, "PesquisarFornecedor");
+                Assert.Equal(("0", ""), (Telas.Campo<System.Windows.Forms.Control>(tela, "txtFornCodigo").Text, Telas.Campo<System.Windows.Forms.Control>(tela, "txtFornRazaoSocial").Text));
+                escolher = true;
+                Telas.Acionar(tela, "PesquisarFornecedor");
+                Assert.Equal((fornecedor.ToString(), nome), (Telas.Campo<System.Windows.Forms.Control>(tela, "txtFornCodigo").Text, Telas.Campo<System.Windows.Forms.Control>(tela, "txtFornRazaoSocial").Text));
+                tela.Close();
+            }
+        }
+
+        [Fact]
         public void A_manual_note_whose_items_ICMS_ST_and_IPI_add_up_to_its_total_is_saved()
         {
             long produto = EvveTia.BancoEvveTia.NovoCodigo();
