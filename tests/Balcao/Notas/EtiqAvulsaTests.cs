@@ -41,5 +41,36 @@ namespace Tests.Balcao.Notas
             Assert.Equal(3, etiquetas.Rows.Count);
             Assert.All(etiquetas.Rows.Cast<DataRow>(), r => Assert.Equal(new object[] { produto, "ETIQ" + produto, 8f, "789" + produto }, new[] { r["CodProduto"], r["Descricao"], r["PVenda"], r["CodBarra"] }));
         }
+
+        [Fact]
+        public void A_line_searched_by_name_is_taken_from_the_row_picked_in_the_list()
+        {
+            int linha = EvveTia.BancoEvveTia.NovoCodigo();
+            Telas.Executar("INSERT INTO DETNEW..ProdLinha (CodLinha, Descricao) VALUES (@Cod, @Desc)", "@Cod", linha, "@Desc", "LINHA" + linha);
+            object escolhida = null;
+
+            using (var tela = new frmPedidoEntradaNF())
+            using (var atendente = new Atendente()
+                .Quando<global::EvveTia.Forms.FrmConsultaSql>(lista =>
+                {
+                    var grade = Telas.Campo<DataGridView>(lista, "dgvConsulta");
+                    Telas.Selecionar(grade, grade.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(((DataRowView)r.DataBoundItem)["CODLINHA"]) == linha).Index);
+                    typeof(global::EvveTia.FrmConsultaSql).GetMethod("Escolher", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(lista, null);
+                })
+                .Quando<FrmEtiqAvulsa>(avulsa =>
+                {
+                    Telas.Campo<RadioButton>(avulsa, "rbLinha").Checked = true;
+                    var busca = Telas.Campo<DevExpress.XtraEditors.ButtonEdit>(avulsa, "txtProduto");
+                    busca.EditValue = "LINHA";
+                    Telas.Acionar(avulsa, "txtProduto_KeyPress", busca, new KeyPressEventArgs('\r'));
+                    escolhida = busca.EditValue;
+                    avulsa.Close();
+                }))
+            {
+                tela.Show();
+                Telas.Campo<DevComponents.DotNetBar.ButtonItem>(tela, "btnEtiqAvulsa").RaiseClick();
+            }
+            Assert.Equal(linha + " - LINHA" + linha, escolhida);
+        }
     }
 }
