@@ -16,7 +16,7 @@ using DevExpress.XtraEditors;
 using Balcao.WsSngpc;
 using DevExpress.XtraEditors.Controls;
 using ConfigPermissao = SelroVia._ClassesUtil.ConfigPermissao;
-using FrmConsultaSql = EvveTia.Forms.FrmConsultaSql;
+using FrmConsultaSql = EvveTia.FrmConsultaSql;
 using Gerenciador = EvveTia.Classes.AcessoDados.Gerenciador;
 using Produto = Balcao.WsSngpc.Produto;
 
