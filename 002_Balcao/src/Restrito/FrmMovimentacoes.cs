@@ -12,7 +12,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using ConfigPermissao = SelroVia._ClassesUtil.ConfigPermissao;
-using FrmConsultaSql = EvveTia.Forms.FrmConsultaSql;
+using FrmConsultaSql = EvveTia.FrmConsultaSql;
 
 namespace Balcao.Restrito
 {
