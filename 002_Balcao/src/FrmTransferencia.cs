@@ -261,13 +261,13 @@ namespace Balcao
                         }
                         myScope.Complete();
                     }
-                    catch
+                    catch (Exception ex)
                     {
-                        // Any failure rolls back this row's transaction and leaves the whole
-                        // handler. The grid is not refreshed, and rows already processed keep
-                        // their changes.
+                        // Any failure rolls back this row's transaction, is shown, and the next
+                        // row goes on. Rows already processed keep their changes.
                         System.Transactions.Transaction.Current.Rollback();
-                        return;
+                        Geral.Messa.Show("Erro ao processar o item " + Trans.DescricaoProduto + ": " + ex.Message);
+                        continue;
                     }
                 }
                 if (res)
