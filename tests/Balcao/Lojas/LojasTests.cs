@@ -369,6 +369,41 @@ namespace Tests.Balcao.Lojas
         }
 
         [Fact]
+        public void An_order_picked_by_hand_in_the_invoice_check_is_matched_against_the_invoice_items()
+        {
+            int lanc = BancoEvveTia.NovoCodigo(), pedido = BancoEvveTia.NovoCodigo(), fornecedor = BancoEvveTia.NovoCodigo();
+            long a = NovoProduto("F"), b = NovoProduto("G");
+            string chave = "3524" + lanc.ToString().PadLeft(40, '0');
+            Sql("INSERT INTO DETNEW..NFEntradaCab (CodEmpresa, NumLanc, NumNF, ChaveNfe, CodPessoa, DataEmissao, Status, ValorProd) VALUES (@Loja, @Lanc, 79, @Chave, @Forn, @Em, 'A', 80)", "@Loja", Loja, "@Lanc", lanc, "@Chave", chave, "@Forn", fornecedor, "@Em", DateTime.Today);
+            // the order went out a month before the invoice, past the 7 days in which the check finds it by itself
+            int seq = 1;
+            foreach (long cod in new[] { a, b })
+            {
+                Sql("INSERT INTO DETNEW..NFEntradaItens (CodEmpresa, NumLanc, NumNF, SeqItem, CodProduto, Quantidade, ValorUnitario, ValorProd, ValorDesconto) VALUES (@Loja, @Lanc, 79, @Seq, @Cod, 4, 10, 40, 4)", "@Loja", Loja, "@Lanc", lanc, "@Seq", seq++, "@Cod", cod);
+                Sql("INSERT INTO DETNEW..PedidoRetornos (CodEmpresa, NumPedido, CodPessoa, CodProduto, QuantAtual, QuantFaturada, Preco, Desconto, DataEnvio) VALUES (@Loja, @Ped, @Forn, @Cod, 4, 4, 10, 10, @Envio)", "@Loja", Loja, "@Ped", pedido, "@Forn", fornecedor, "@Cod", cod, "@Envio", DateTime.Today.AddDays(-30));
+            }
+            Sql("INSERT INTO DETNEW..PedidoCabecalho (CodEmpresa, NumPedido, DataSugestao) VALUES (@Loja, @Ped, @Data)", "@Loja", Loja, "@Ped", pedido, "@Data", DateTime.Today.AddDays(-30));
+            Sql("IF NOT EXISTS (SELECT 1 FROM DETNEW..EmpresaNf WHERE CodEmpresa = @Loja) INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial) VALUES (@Loja, 'LOJA 1')", "@Loja", Loja);
+
+            using (var tela = new global::Balcao.Balcao.FrmCritica(chave))
+            {
+                tela.Show();
+                Chamar(tela, "BtnBuscar_Click", null, EventArgs.Empty);
+                ((DevExpress.XtraEditors.LookUpEdit)Campo(tela, "loeLoja")).ItemIndex = 0;
+                var pedidos = (DevExpress.XtraEditors.LookUpEdit)Campo(tela, "loePedido");
+                var linhas = ((DataTable)pedidos.Properties.DataSource).Rows;
+                pedidos.ItemIndex = linhas.IndexOf(linhas.Cast<DataRow>().Single(r => Convert.ToInt32(r["NumPedido"]) == pedido));
+                Chamar(tela, "BtnConfirmaBuscaPedido_Click", null, EventArgs.Empty);
+                Chamar(tela, "BtnBuscarPedido_Click", null, EventArgs.Empty);
+
+                var itens = (List<global::EvveTia.Classes.Notas.NfEntradaItens>)((DataGridView)Campo(tela, "dgCritica")).DataSource;
+                Assert.Equal(new[] { 0, 0 }, itens.Select(i => i.SeqItem));
+                tela.Close();
+            }
+            Assert.Equal(";79;", DAL.ExecuteScalar(CommandSql.Select("SELECT MAX(NotasPed) FROM DETNEW..PedidoRetornos WHERE NumPedido = " + pedido)));
+        }
+
+        [Fact]
         public void A_customer_is_saved_with_a_new_code_and_is_deleted_only_while_no_sale_stands_in_their_name()
         {
             object cadastro = Activator.CreateInstance(typeof(global::Balcao.Geral).Assembly.GetType("Balcao.Balcao._FmrCadPessoa"), true);
