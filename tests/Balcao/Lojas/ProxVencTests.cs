@@ -58,5 +58,31 @@ namespace Tests.Balcao.Lojas
             Assert.DoesNotContain(ProdProxVencimento.Buscar(1, false), p => p.CodProduto == produto);
             Assert.Equal(3, Convert.ToInt32(Telas.Valor("SELECT Quantidade FROM DETNEW..Transferencia WHERE CodProduto = @Cod AND CodOrigem = 1 AND CodDestino = 2", "@Cod", produto)));
         }
+
+        [Fact]
+        public void A_note_for_a_lot_partly_sold_bills_and_takes_off_the_stock_only_the_units_left()
+        {
+            long produto = EvveTia.BancoEvveTia.NovoCodigo();
+            Telas.Executar("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodBarra, Status, MedControlado) VALUES (@Cod, @Desc, @Barra, 'A', 'N')", "@Cod", produto, "@Desc", "VENC" + produto, "@Barra", "789" + produto);
+            Telas.Executar("INSERT INTO DETNEW..ProdPreco (CodProduto, CodEmpresa, PrecoVenda, PrecoMaximo, PrecoCusto) VALUES (@Cod, 1, 10, 12, 5)", "@Cod", produto);
+            Telas.Executar("IF NOT EXISTS (SELECT 1 FROM DETNEW..EmpresaNf WHERE CodEmpresa = 1) INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial, Cnpj) VALUES (1, 'LOJA 1', '11222333000100')");
+            global::EvveTia.Classes.Produtos.ProdEstoque.AlterarQuant(produto, 1, 10);
+            // five units registered, two of them since sold through a pre-sale
+            Telas.Executar("INSERT INTO DETNEW..ProdProxVencimento (Id, CodEmpresa, CodProduto, DescricaoProduto, DataVencimento, Quantidade, QuantAtual) VALUES (@Id, 1, @Cod, @Desc, @Venc, 5, 3)",
+                "@Id", EvveTia.BancoEvveTia.NovoCodigo(), "@Cod", produto, "@Desc", "VENC" + produto, "@Venc", DateTime.Today.AddDays(20));
+
+            using (var atendente = new Atendente())
+            using (var tela = (Form)global::Balcao.Geral.AbrirForm(Telas.DaFaixa(26)))
+            {
+                tela.Show();
+                Telas.Campo<GridEX>(tela, "gridConsulta").GetRows().Single(r => ((ProdProxVencimento)r.DataRow).CodProduto == produto).IsChecked = true;
+                Telas.Campo<DevComponents.DotNetBar.ButtonItem>(tela, "tolNFE").RaiseClick();
+                var item = Assert.Single(global::Balcao.Notas.frmNFe.Instancia.Itens);
+                Assert.Equal(new[] { 3f, 15f }, new[] { item.Quantidade, item.TotalItem });
+                global::Balcao.Notas.frmNFe.Instancia.Close();
+                tela.Close();
+            }
+            Assert.Equal(7, global::EvveTia.Classes.Produtos.ProdEstoque.Buscar(produto, 1, false).Quantidade);
+        }
     }
 }
