@@ -54,5 +54,37 @@ namespace Tests.Balcao.Lojas
             Assert.True(despachada.Remessa > 0);
             Assert.Equal(2, ProdEstoque.Buscar(produto, 1, false).Quantidade);
         }
+
+        [Fact]
+        public void With_stock_blocking_a_product_added_again_past_its_stock_is_refused()
+        {
+            long produto = EvveTia.BancoEvveTia.NovoCodigo();
+            int destino = EvveTia.BancoEvveTia.NovoCodigo();
+            Telas.Executar("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodBarra, Status, MedControlado) VALUES (@Cod, @Desc, @Barra, 'A', 'N')", "@Cod", produto, "@Desc", "TRANSF" + produto, "@Barra", "789" + produto);
+            Telas.Executar("INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial) VALUES (@p, 'FILIAL')", "@p", destino);
+            ProdEstoque.AlterarQuant(produto, 1, 1);
+            Telas.Executar("DELETE FROM DETNEW..ConfigGeral WHERE Chave_Cfg = 'W_CHECKOUT_TRANSF_BLOQ_PROD_NEG'; INSERT INTO DETNEW..ConfigGeral (Chave_Cfg, Valor_Cfg) VALUES ('W_CHECKOUT_TRANSF_BLOQ_PROD_NEG', '1')");
+            try
+            {
+                using (var atendente = new Atendente())
+                using (var tela = (Form)global::Balcao.Geral.AbrirForm("Balcao.Balcao.FrmTransferencia")) // the ribbon's code 5
+                {
+                    tela.Show();
+                    Telas.Campo<ComboBox>(tela, "cmbOrigem").SelectedValue = 1;
+                    Telas.Campo<ComboBox>(tela, "cmbDestino").SelectedValue = destino;
+                    Telas.Campo<ToolStripButton>(tela, "tolAdd").PerformClick();
+                    var txtProduto = Telas.Campo<DevExpress.XtraEditors.ButtonEdit>(tela, "txtProduto");
+                    for (int vez = 0; vez < 2; vez++)
+                    {
+                        txtProduto.Text = produto.ToString();
+                        Telas.Acionar(tela, "txtProduto_KeyPress", txtProduto, new KeyPressEventArgs('\r'));
+                    }
+                    Assert.Equal(1, Telas.Campo<List<Transferencia>>(tela, "lstAdd").Single().Quantidade);
+                    Assert.Contains(atendente.Mensagens, m => m.StartsWith("A QUANTIDADE DE ITENS SELECIONADOS"));
+                    tela.Close();
+                }
+            }
+            finally { Telas.Executar("DELETE FROM DETNEW..ConfigGeral WHERE Chave_Cfg = 'W_CHECKOUT_TRANSF_BLOQ_PROD_NEG'"); }
+        }
     }
 }
