@@ -10,7 +10,7 @@ using EvveTia.Classes;
 using EvveTia.Classes.AcessoDados;
 using EvveTia.Classes.Produtos;
 using EvveTia.Forms;
-using FrmConsultaSql = EvveTia.Forms.FrmConsultaSql;
+using FrmConsultaSql = EvveTia.FrmConsultaSql;
 
 
 namespace Balcao
