@@ -146,7 +146,7 @@ FROM (
 				   PrecoCad_cf,
 				   COALESCE(Prevenda_cf,0) as Prevenda_cf,
 				   CodPrecificacao_cf,
-				   cast((((((  PrecoTotal_cf  /Quantidade_Cf) / PrecoCad_cf)*100)-100)*-1) as numeric(18,2)) as DescVenda,
+				   cast((((((  PrecoTotal_cf  /Quantidade_Cf) / NULLIF(PrecoCad_cf,0))*100)-100)*-1) as numeric(18,2)) as DescVenda,
 				   Cliente_cf as CodPessoa
 			 from caixa..cupomfiscal    
 			 where Status_cf IN('F','N') and CAST(DataHora_Cf as Date) between @DataIni and @DataFim  and CodEmpresa_cf = @CodEmpresa 
@@ -323,7 +323,7 @@ FROM (
 				   PrecoCad_cf,
 				   COALESCE(Prevenda_cf,0) as Prevenda_cf,
 				   CodPrecificacao_cf,
-				   cast((((((  PrecoTotal_cf  /Quantidade_Cf) / PrecoCad_cf)*100)-100)*-1) as numeric(18,2)) as DescVenda,
+				   cast((((((  PrecoTotal_cf  /Quantidade_Cf) / NULLIF(PrecoCad_cf,0))*100)-100)*-1) as numeric(18,2)) as DescVenda,
 				   Cliente_cf AS CodPessoa
 			 from caixa..cupomfiscal    
 			 where Status_cf IN('F','N') and CAST(DataHora_Cf as Date) between @DataIni and @DataFim  and CodEmpresa_cf = @CodEmpresa 
