@@ -241,11 +241,11 @@ cast( convert(varchar(20),DECRYPTBYPASSPHRASE('<PASSPHRASE>',Col5_Lc)) as Numeri
 WHERE CAST(DATAHORA_LC AS DATE) BETWEEN @DataInicial AND @DataFinal AND CodEmpresa_Lc like @CodEmpresa
 ) as Vendas
 where PrecoTotal_cf <> 0 and Quantidade_cf <> 0
-AND CodPessoa NOT IN 
+AND (CodPessoa IS NULL OR CodPessoa NOT IN 
 	(
 		SELECT CODPESSOA FROM DETNEW..Conveniados
 		INNER JOIN HISTORICO..ExcessoesConvenio ON ExcessoesConvenio.CodConvenio = Conveniados.CodConvenio
-	)
+	))
 
 ----------------------------------------------------------Consulta---------------------------------------------------------------------------------------------------------------------------------------------------------------------------------------------------------------------------------------------------------------
 
