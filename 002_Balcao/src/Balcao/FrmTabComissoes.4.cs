@@ -85,11 +85,11 @@ namespace Balcao.Balcao
 								and CodEmpresa_Lc = @CodEmpresa
 								and cast( convert(varchar(20),DECRYPTBYPASSPHRASE('PASSPHRASE_PLACEHOLDER',Col1_Lc)) as int) = @CodVendedor
 								) AS RESULTCUPOM
-								WHERE CodPessoa NOT IN 
+								WHERE (CodPessoa IS NULL OR CodPessoa NOT IN 
 									(
 										SELECT CODPESSOA FROM DETNEW..Conveniados
 										INNER JOIN HISTORICO..ExcessoesConvenio ON ExcessoesConvenio.CodConvenio = Conveniados.CodConvenio
-									)
+									))
 
 								IF OBJECT_ID('TempDB.dbo.#ComissaoComprasConv') IS NOT NULL
 									BEGIN
@@ -207,7 +207,7 @@ namespace Balcao.Balcao
 													SUM(PrecoVendido) AS PrecoVendido,
 													SUM(PrecoVendaCad) AS PrecoVendaCad,
 													(SELECT MIN(Faixa) FROM DETNEW..ProdPrecificacaoFaixaCom PPFC WHERE PPFC.CodPrecificacao = Result.CodPrecificacao
-														AND (CAST((((SUM(PrecoVendaCad) - SUM(PrecoVendido)) / (SUM(PrecoVendaCad))) * 100)  AS numeric(18,2))) <= FAIXA) AS Faixa,
+														AND (CAST((((SUM(PrecoVendaCad) - SUM(PrecoVendido)) / NULLIF(SUM(PrecoVendaCad), 0)) * 100)  AS numeric(18,2))) <= FAIXA) AS Faixa,
 													NumPrevenda,
 													TipoComissao,
 													cast(DataHora as date) DataHora
