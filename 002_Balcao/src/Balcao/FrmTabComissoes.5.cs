@@ -109,11 +109,11 @@ namespace Balcao.Balcao
 							and CodEmpresa_Lc = @CodEmpresa
 							and cast( convert(varchar(20),DECRYPTBYPASSPHRASE('PASSPHRASE_PLACEHOLDER',Col1_Lc)) as int) = @CodVendedor
 							) AS RESULTCUPOM
-							WHERE CodPessoa NOT IN 
+							WHERE (CodPessoa IS NULL OR CodPessoa NOT IN 
 								(
 									SELECT CODPESSOA FROM DETNEW..Conveniados
 									INNER JOIN HISTORICO..ExcessoesConvenio ON ExcessoesConvenio.CodConvenio = Conveniados.CodConvenio
-								)
+								))
 
 							IF OBJECT_ID('TempDB.dbo.#ComissaoComprasConv') IS NOT NULL
 								BEGIN
@@ -148,7 +148,7 @@ namespace Balcao.Balcao
 									   COALESCE(PrecoVenda,0.00) * PCC.Quant as PrecoVendaCad,
 									   PrecoTotal AS PrecoTotal,
 										(SELECT MIN(Faixa) FROM DETNEW..ProdPrecificacaoFaixaCom PPFC WHERE PPFC.CodPrecificacao = PPREC.CodPrecificacao
-										 AND ((COALESCE(PrecoVenda,0.00) * PCC.Quant - PrecoTotal) / ( COALESCE(PrecoVenda,0.00) * PCC.Quant  ) * 100) <= FAIXA) AS Faixa,
+										 AND ((COALESCE(PrecoVenda,0.00) * PCC.Quant - PrecoTotal) / NULLIF( COALESCE(PrecoVenda,0.00) * PCC.Quant, 0) * 100) <= FAIXA) AS Faixa,
 										NumPreVenda,
 										DataBaixa
 								FROM HISTORICO..COMPRASCONVENIO AS CC
@@ -224,7 +224,7 @@ namespace Balcao.Balcao
 												SUM(PrecoVendido) AS PrecoVendido,
 												SUM(PrecoVendaCad) AS PrecoVendaCad,
 												(SELECT MIN(Faixa) FROM DETNEW..ProdPrecificacaoFaixaCom PPFC WHERE PPFC.CodPrecificacao = Result.CodPrecificacao
-												 AND (CAST((((SUM(PrecoVendaCad) - SUM(PrecoVendido)) / (SUM(PrecoVendaCad))) * 100)  AS numeric(18,2))) <= FAIXA) AS Faixa,
+												 AND (CAST((((SUM(PrecoVendaCad) - SUM(PrecoVendido)) / NULLIF(SUM(PrecoVendaCad), 0)) * 100)  AS numeric(18,2))) <= FAIXA) AS Faixa,
 												NumPrevenda,
 												cast(DataHora as date) DataHora
 										FROM(
@@ -235,7 +235,7 @@ namespace Balcao.Balcao
 													CodProduto_Cf AS CodProduto,
 													SUM(Quantidade_Cf) AS QuantidadeVendida,
 													SUM(PrecoTotal_Cf) AS PrecoVendido,
-													COALESCE(SUM(PrecoVenda),0.00) * SUM(Quantidade_Cf) AS PrecoVendaCad,
+													SUM(COALESCE(PrecoVenda,0.00) * Quantidade_Cf) AS PrecoVendaCad,
 													PreVenda_cf AS NumPrevenda,
 													NroVendedor_Cf AS CodVendedor,
 													CAST(DataHora_Cf AS DATE) DataHora
