@@ -128,7 +128,7 @@ namespace TelaPrincipal.DashBoard.DashBoardVendas
             if (isMes == true)
                 diaOuMes = "(cast(datepart(month, DataHora) as varchar) + '/' + cast(datepart(Year, DataHora) as varchar)) ";
             
-            query.Append("create table #VendasTmp (CodEmpresa int, Cliente int, CodVendedor int, Cupom int, Tipo varchar(15), CodProduto int, Quantidade int, PrecoTotal numeric(18,2), DataHora DateTime, Status varchar) ");
+            query.Append("SET DATEFORMAT DMY; create table #VendasTmp (CodEmpresa int, Cliente int, CodVendedor int, Cupom int, Tipo varchar(15), CodProduto int, Quantidade int, PrecoTotal numeric(18,2), DataHora DateTime, Status varchar) ");
             query.Append("create nonclustered index idx_VendasTmp on #VendasTmp (CodEmpresa asc, Cupom, Codproduto asc) include(Quantidade) ");
             query.Append("INSERT INTO #VendasTmp ");
             query.Append("SELECT ");
@@ -238,8 +238,8 @@ namespace TelaPrincipal.DashBoard.DashBoardVendas
             // it and drops it again on one connection.
             query.Append("DROP TABLE #VendasTmp ");
 
-            // The dates go in as strings, and the server converts them using its own date format
-            // settings. An empty string is not null, so it is not replaced by DBNull.
+            // The dates go in as strings, read day first under the SET DATEFORMAT DMY above. An
+            // empty string is not null, so it is not replaced by DBNull.
             DataTable tabela = ExecutarConsulta(CommandType.Text, query.ToString(),
                 new SqlParameter("@DataInicial", (object)DataInicial ?? DBNull.Value),
                 new SqlParameter("@DataFinal", (object)DataFinal ?? DBNull.Value));
