@@ -166,7 +166,7 @@ select tmp.CodEmpresa_cf,
 		sum(Quantidade_cf) as Quantidade,
 		sum(PrecoMaximo * Quantidade_Cf) as PMC,
 		sum(PrecoMaximo * Quantidade_Cf) - sum("+ (vendaPbm ? " ( CASE WHEN PreVendaPBM.NumPrevenda IS NOT NULL AND PreVendaPBM.CodPrograma = 5 THEN Desconto_cf + PrecoTotal_cf ELSE PrecoTotal_cf END ) " : "PrecoTotal_Cf") + @") as DescontoReal,
-		((sum(PrecoMaximo * Quantidade_Cf) - sum(" + (vendaPbm ? " ( CASE WHEN PreVendaPBM.NumPrevenda IS NOT NULL AND PreVendaPBM.CodPrograma = 5 THEN Desconto_cf + PrecoTotal_cf ELSE PrecoTotal_cf END ) " : "PrecoTotal_Cf") + @") ) / sum(PrecoMaximo * Quantidade_Cf) ) as DescontoPercent, 
+		((sum(PrecoMaximo * Quantidade_Cf) - sum(" + (vendaPbm ? " ( CASE WHEN PreVendaPBM.NumPrevenda IS NOT NULL AND PreVendaPBM.CodPrograma = 5 THEN Desconto_cf + PrecoTotal_cf ELSE PrecoTotal_cf END ) " : "PrecoTotal_Cf") + @") ) / NULLIF(sum(PrecoMaximo * Quantidade_Cf), 0) ) as DescontoPercent, 
 		sum(" + (vendaPbm ? " ( CASE WHEN PreVendaPBM.NumPrevenda IS NOT NULL AND PreVendaPBM.CodPrograma = 5 THEN Desconto_cf + PrecoTotal_cf ELSE PrecoTotal_cf END ) " : "PrecoTotal_Cf") + @") as TotalVenda,
 		sum(PrecoCusto * Quantidade_Cf) as TotalCusto,
 		cast(sum(" + (vendaPbm ? " ( CASE WHEN PreVendaPBM.NumPrevenda IS NOT NULL AND PreVendaPBM.CodPrograma = 5 THEN Desconto_cf + PrecoTotal_cf ELSE PrecoTotal_cf END )" : "PrecoTotal_Cf") + @") -  Sum(PrecoCusto * Quantidade_Cf)  as decimal(18,2) ) as [Lucro],
@@ -223,8 +223,8 @@ DROP TABLE #VendasGeral ";
             // vendaPbm set, both the inner sums and #VendasGeral add Desconto_cf only for program
             // 5.
             string query = @"
-declare @DataInicial date =  '" + DataInicial + @"'
-declare @DataFinal date = '" + DataFinal + @"'
+declare @DataInicial date =  '" + DataInicial.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + @"'
+declare @DataFinal date = '" + DataFinal.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + @"'
 declare @VendaGeral numeric(18,2)
 
 IF OBJECT_ID('TempDB.dbo.#VendasTmp') IS NOT NULL
@@ -287,7 +287,7 @@ select tmp.CodEmpresa_cf,
 		sum(Quantidade_cf) as Quantidade,
 		sum(PrecoMaximo * Quantidade_Cf) as PMC,
 		sum(PrecoMaximo * Quantidade_Cf) - sum(PrecoTotal_Cf) as DescontoReal,
-		((sum(PrecoMaximo * Quantidade_Cf) - sum(" + (vendaPbm ? " ( CASE WHEN PreVendaPBM.NumPrevenda IS NOT NULL AND PreVendaPBM.CodPrograma = 5 THEN Desconto_cf + PrecoTotal_cf ELSE PrecoTotal_cf END ) " : "PrecoTotal_Cf") + @") ) / sum(PrecoMaximo * Quantidade_Cf) ) * 100 as DescontoPercent, 
+		((sum(PrecoMaximo * Quantidade_Cf) - sum(" + (vendaPbm ? " ( CASE WHEN PreVendaPBM.NumPrevenda IS NOT NULL AND PreVendaPBM.CodPrograma = 5 THEN Desconto_cf + PrecoTotal_cf ELSE PrecoTotal_cf END ) " : "PrecoTotal_Cf") + @") ) / NULLIF(sum(PrecoMaximo * Quantidade_Cf), 0) ) * 100 as DescontoPercent, 
 		sum(" + (vendaPbm ? " ( CASE WHEN PreVendaPBM.NumPrevenda IS NOT NULL AND PreVendaPBM.CodPrograma = 5 THEN Desconto_cf + PrecoTotal_cf ELSE PrecoTotal_cf END ) " : "PrecoTotal_Cf") + @") as TotalVenda,
 		sum(PrecoCusto * Quantidade_Cf) as TotalCusto,
 		cast(sum(" + (vendaPbm ? " ( CASE WHEN PreVendaPBM.NumPrevenda IS NOT NULL AND PreVendaPBM.CodPrograma = 5 THEN Desconto_cf + PrecoTotal_cf ELSE PrecoTotal_cf END ) " : "PrecoTotal_Cf") + @") -  Sum(PrecoCusto * Quantidade_Cf)  as decimal(18,2) ) as [Lucro],
@@ -344,8 +344,8 @@ DROP TABLE #VendasGeral ";
             // With vendaPbm set, both the inner sums and #VendasGeral add Desconto_cf only for
             // program 5.
             string query = @"
-declare @DataInicial date =  '" + DataInicial + @"'
-declare @DataFinal date = '" + DataFinal + @"'
+declare @DataInicial date =  '" + DataInicial.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + @"'
+declare @DataFinal date = '" + DataFinal.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + @"'
 declare @VendaGeral numeric(18,2)
 
 IF OBJECT_ID('TempDB.dbo.#VendasTmp') IS NOT NULL
@@ -410,7 +410,7 @@ select tmp.CodEmpresa_cf as CodEmpresa,
 		sum(Quantidade_cf) as Quantidade,
 		sum(PrecoMaximo * Quantidade_Cf) as PMC,
 		sum(PrecoMaximo * Quantidade_Cf) - sum(" + (vendaPbm ? " ( CASE WHEN PreVendaPBM.NumPrevenda IS NOT NULL AND PreVendaPBM.CodPrograma = 5 THEN Desconto_cf + PrecoTotal_cf ELSE PrecoTotal_cf END ) " : "PrecoTotal_Cf") + @") as DescontoReal,
-		((sum(PrecoMaximo * Quantidade_Cf) - sum(" + (vendaPbm ? " ( CASE WHEN PreVendaPBM.NumPrevenda IS NOT NULL AND PreVendaPBM.CodPrograma = 5 THEN Desconto_cf + PrecoTotal_cf ELSE PrecoTotal_cf END ) " : "PrecoTotal_Cf") + @") ) / sum(PrecoMaximo * Quantidade_Cf) ) as DescontoPercent, 
+		((sum(PrecoMaximo * Quantidade_Cf) - sum(" + (vendaPbm ? " ( CASE WHEN PreVendaPBM.NumPrevenda IS NOT NULL AND PreVendaPBM.CodPrograma = 5 THEN Desconto_cf + PrecoTotal_cf ELSE PrecoTotal_cf END ) " : "PrecoTotal_Cf") + @") ) / NULLIF(sum(PrecoMaximo * Quantidade_Cf), 0) ) as DescontoPercent, 
 		sum(" + (vendaPbm ? " ( CASE WHEN PreVendaPBM.NumPrevenda IS NOT NULL AND PreVendaPBM.CodPrograma = 5 THEN Desconto_cf + PrecoTotal_cf ELSE PrecoTotal_cf END ) " : "PrecoTotal_Cf") + @") as TotalVenda,
 		sum(PrecoCusto * Quantidade_Cf) as TotalCusto,
 		cast(sum(" + (vendaPbm ? " ( CASE WHEN PreVendaPBM.NumPrevenda IS NOT NULL AND PreVendaPBM.CodPrograma = 5 THEN Desconto_cf + PrecoTotal_cf ELSE PrecoTotal_cf END )" : "PrecoTotal_Cf") + @") -  Sum(PrecoCusto * Quantidade_Cf)  as decimal(18,2) ) as Lucro,
