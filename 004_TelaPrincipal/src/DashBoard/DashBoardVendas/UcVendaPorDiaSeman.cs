@@ -352,7 +352,9 @@ DROP TABLE #VendasTmp ";
                     // weekday mode.
                     colHora.Visible = true;
                     // Adds a group summary that sums the value of each weekday group, shown as
-                    // currency.
+                    // currency. The summaries of an earlier hourly query are cleared first, so they
+                    // do not pile up.
+                    this.dgvVendaDia.GroupSummary.Clear();
                     this.dgvVendaDia.GroupSummary.AddRange(new[] { new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "TotalVenda", this.colTotalVenda, "Total = {0:c2}") });
                     // Groups by the first sorted column, the weekday added by the next line. This
                     // way each day's hourly rows sit together under one group row.
