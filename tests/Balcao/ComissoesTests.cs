@@ -90,6 +90,37 @@ namespace Tests.Balcao
         }
 
         [Fact]
+        public void Billing_without_the_settled_agreement_setting_pays_every_sale()
+        {
+            Telas.Executar("DELETE FROM DETNEW..ConfigGeral WHERE Chave_Cfg = 'W_ComissaoConvBaixado'");
+            Assert.Equal(0.9m, Convert.ToDecimal(Assert.Single(Consultar(1, "btnConsultar", "dgcComissaoFaturamento"))["Comissao"]));
+        }
+
+        [Fact]
+        public void A_sale_without_customer_earns_commission_while_an_agreement_is_excepted()
+        {
+            int convenio = BancoEvveTia.NovoCodigo();
+            Telas.Executar("UPDATE CAIXA..CupomFiscal SET Cliente_cf = NULL WHERE CodEmpresa_cf = @E", "@E", loja);
+            Telas.Executar("INSERT INTO DETNEW..Conveniados (CodPessoa, CodConvenio) VALUES (@Cli, @C)", "@Cli", cliente, "@C", convenio);
+            Telas.Executar("INSERT INTO Historico..ExcessoesConvenio (CodConvenio) VALUES (@C)", "@C", convenio);
+            Telas.Executar("DELETE FROM DETNEW..ConfigGeral WHERE Chave_Cfg = 'W_ComissaoConvBaixado'; INSERT INTO DETNEW..ConfigGeral (Chave_Cfg, Valor_Cfg) VALUES ('W_ComissaoConvBaixado', '0')");
+            Assert.Equal(0.9m, Convert.ToDecimal(Assert.Single(Consultar(1, "btnConsultar", "dgcComissaoFaturamento"))["Comissao"]));
+        }
+
+        [Fact]
+        public void A_sale_of_a_product_without_list_price_is_reported_with_no_band()
+        {
+            Telas.Executar("UPDATE DETNEW..ProdPreco SET PrecoVenda = 0 WHERE CodEmpresa = @E", "@E", loja);
+            Telas.Executar("UPDATE CAIXA..CupomFiscal SET PrecoCad_cf = 0 WHERE CodEmpresa_cf = @E", "@E", loja);
+            Telas.Executar("INSERT INTO DETNEW..GrupoComissao (CodGrupoComissao, DescricaoGrupoComissao) VALUES (@G, 'BALCAO')", "@G", precificacao);
+            Telas.Executar("DELETE FROM DETNEW..ConfigGeral WHERE Chave_Cfg = 'W_ComissaoConvBaixado'; INSERT INTO DETNEW..ConfigGeral (Chave_Cfg, Valor_Cfg) VALUES ('W_ComissaoConvBaixado', '0')");
+            Assert.Equal(18m, Convert.ToDecimal(Assert.Single(Consultar(2, "btnConsultarComissaoVendedorFaixa", "dgcComissaoVendedorFaixa"))["TotalVenda"]));
+            DataRow faturamento = Assert.Single(Consultar(1, "btnConsultar", "dgcComissaoFaturamento"));
+            Assert.Equal(18m, Convert.ToDecimal(faturamento["Total"]));
+            Assert.Equal(0m, Convert.ToDecimal(faturamento["Comissao"]));
+        }
+
+        [Fact]
         public void A_sale_without_its_list_price_and_pricing_group_gets_them_from_the_product_before_the_band_is_found()
         {
             Telas.Executar("UPDATE CAIXA..CupomFiscal SET PrecoCad_cf = 0, CodPrecificacao_cf = NULL WHERE CodEmpresa_cf = @E", "@E", loja);
@@ -107,6 +138,16 @@ namespace Tests.Balcao
             Assert.Equal(18m, Convert.ToDecimal(linha["TotalVenda"]));
             Assert.Equal(6m, Convert.ToDecimal(linha["Lucro"]));
             Assert.Equal(0.6m, Convert.ToDecimal(linha["Comissao"]));
+        }
+
+        [Fact]
+        public void Profit_percentage_is_the_margin_of_all_the_sales_of_the_group()
+        {
+            Telas.Executar("INSERT INTO CAIXA..CupomFiscal (CodEmpresa_cf, NroCupom_cf, Sequencia_cf, DataHora_cf, Cliente_cf, Status_cf, CodProduto_cf, Quantidade_cf, PrecoTotal_cf, NroVendedor_cf, PrecoUnitario_cf, PrecoCad_cf, CodPrecificacao_cf) " +
+                "VALUES (@E, @C, 1, @D, @Cli, 'F', @P, 1, 9, @V, 9, 10, @G)", "@E", loja, "@C", BancoEvveTia.NovoCodigo(), "@D", DateTime.Today, "@Cli", cliente, "@P", produto, "@V", vendedor, "@G", precificacao);
+            DataRow linha = Assert.Single(Consultar(3, "btnConsultarComissaoLucro", "dgcComissaoLucro"));
+            Assert.Equal(27m, Convert.ToDecimal(linha["TotalVenda"]));
+            Assert.Equal(0.333333m, Convert.ToDecimal(linha["LucroPercentual"]));
         }
 
         [Fact]

@@ -325,6 +325,34 @@ namespace Tests.TelaPrincipal
         }
     
         [Fact]
+        public void Products_without_sales_lists_a_product_at_the_checked_store_where_it_did_not_sell()
+        {
+            Tests.EvveTia.BancoEvveTia.Ligar();
+            var c = Cadastro();
+            int outra = Cadastro().loja;
+            Sql("UPDATE DETNEW..Produto SET Status = 'A', DataCadastro = @p1 WHERE CodProduto = @p0", c.produto, DateTime.Today.AddYears(-1));
+            Sql("INSERT INTO DETNEW..ProdEstoque (CodProduto, CodEmpresa, Lote, Quantidade) VALUES (@p0, @p1, 'L1', 4)", c.produto, outra);
+            Sql("INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa) VALUES (@p0, @p1)", c.produto, outra);
+            Sql("INSERT INTO DETNEW..ProdPreco (CodEmpresa, CodProduto, PrecoCusto, PrecoVenda) VALUES (@p0, @p1, 10, 20)", outra, c.produto);
+            Venda(c.loja, 1, c.produto, c.precificacao, 1, 100, 100);
+            var ditos = new System.Collections.Generic.List<string>();
+            using (var mdi = new Mdi())
+            using (Confirmar(ditos))
+            {
+                var uc = Painel<UcProdutosSemVenda>(mdi, "PRODUTOS SEM VENDA");
+                foreach (var loja in new[] { c.loja, outra })
+                    Marcar(Achar<CheckedListBoxControl>(uc, "checkListEmpresas"), i => ((global::TelaPrincipal.Modelos.EmpresaLinha)i).CodEmpresa == loja);
+                Marcar(Achar<CheckedListBoxControl>(uc, "checkListLinhas"), i => ((global::TelaPrincipal.Modelos.Linha)i).CodLinha == c.linha);
+                Achar<SpinEdit>(uc, "seQtdDias").EditValue = 30;
+                Achar<Button>(uc, "btnConsultar").PerformClick();
+                var linhas = Resultado(uc, "dgcProdutos").Cast<DataRowView>().ToList();
+                Assert.True(linhas.Count == 1, string.Join(" | ", ditos));
+                Assert.Equal(outra, Convert.ToInt32(linhas[0]["CodEmpresa"]));
+                Assert.Equal(c.produto, Convert.ToInt64(linhas[0]["CodProduto"]));
+            }
+        }
+
+        [Fact]
         public void The_gross_margin_dashboard_gives_each_line_its_sale_cost_maximum_price_profit_margin_and_discount()
         {
             var c = Cadastro();
@@ -447,6 +475,53 @@ namespace Tests.TelaPrincipal
             }
         }
     
+        [Fact]
+        public void Seller_follow_up_reports_a_product_sold_without_list_price()
+        {
+            Tests.EvveTia.BancoEvveTia.Ligar();
+            var c = Cadastro();
+            Sql("INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa, CodPrecificacao) VALUES (@p0, @p1, @p2)", c.produto, c.loja, c.precificacao);
+            Sql("INSERT INTO DETNEW..Vendedor (CodVendedor, CodEmpresa, NomeVendedor) VALUES (@p0, @p0, 'CAIO')", c.loja);
+            Venda(c.loja, 1, c.produto, c.precificacao, 2, 180, 0, c.loja);
+            using (var mdi = new Mdi())
+            using (Confirmar())
+            {
+                var uc = Painel<UcAcompanhamentoVendedor>(mdi, "ACOMPANHAMENTO VENDEDOR");
+                Marcar(Achar<CheckedListBoxControl>(uc, "checkListEmpresas"), i => ((global::TelaPrincipal.Modelos.EmpresaLinha)i).CodEmpresa == c.loja);
+                Marcar(Achar<CheckedListBoxControl>(uc, "checkListLinhas"), i => ((global::TelaPrincipal.Modelos.Precificacao)i).CodPrecificacao == c.precificacao);
+                Achar<DateEdit>(uc, "dtInicialConsulta").EditValue = DateTime.Today.AddDays(-1);
+                Achar<DateEdit>(uc, "dtFinalConsulta").EditValue = DateTime.Today;
+                Achar<Button>(uc, "btnConsultar").PerformClick();
+                var linhas = Resultado(uc, "dgcAcompanhamentoVendedor").Cast<DataRowView>().ToList();
+                Assert.True(linhas.Count == 1 && !Ditos.Any(d => d.Contains("ERRO")), string.Join(" | ", Ditos));
+                Assert.Equal(180m, Convert.ToDecimal(linhas[0]["TotalLiquido"]));
+                Assert.Equal(0m, Convert.ToDecimal(linhas[0]["DescontoPercent"]));
+            }
+        }
+
+        [Fact]
+        public void The_pricing_analytic_panel_reports_a_product_without_maximum_price()
+        {
+            Tests.EvveTia.BancoEvveTia.Ligar();
+            var c = Cadastro();
+            Sql("UPDATE DETNEW..ProdPreco SET PrecoMaximo = 0 WHERE CodEmpresa = @p0", c.loja);
+            Sql("INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa, CodPrecificacao) VALUES (@p0, @p1, @p2)", c.produto, c.loja, c.precificacao);
+            Venda(c.loja, 1, c.produto, c.precificacao, 2, 180, 100);
+            using (var mdi = new Mdi())
+            using (Confirmar())
+            {
+                var uc = Painel<UcVendaPrecificacaoAnalitico>(mdi, "VENDAS POR PRECIFICAÇÃO ANALÍTICO");
+                Marcar(uc.checkedListEmpresa, i => ((System.Collections.Generic.KeyValuePair<long, string>)i).Key == c.loja);
+                Marcar(uc.checkedListFiltro, i => ((System.Collections.Generic.KeyValuePair<long, string>)i).Key == c.precificacao);
+                uc.dtInicial.EditValue = DateTime.Today.AddDays(-1);
+                uc.dtFinal.EditValue = DateTime.Today;
+                uc.btnConsultar.PerformClick();
+                var linhas = ((DataTable)uc.gridControl.DataSource)?.Rows.Cast<DataRow>().ToList();
+                Assert.True(linhas?.Count == 1, string.Join(" | ", Ditos));
+                Assert.Equal(180m, Convert.ToDecimal(linhas[0]["TotalVenda"]));
+            }
+        }
+
         [Fact]
         public void The_line_analytic_panel_gives_each_product_of_the_checked_line_its_sale_discount_and_share()
         {
