@@ -71,17 +71,19 @@ namespace Balcao.Balcao
                             if (ValoresDesc.ContainsKey(Convert.ToInt64(Item.Codigo)))
                             {
                                 var Indice = 1;
+                                var DescUnitario = ValoresDesc[Convert.ToInt64(Item.Codigo)] / Item.Quantidade;
 
-                                // Indice is 1, so the credit asked for equals the amount stored
-                                // for the product. When the request succeeds, that stored amount
-                                // doubles; for example, 2.50 becomes 5.00.
-                                if (!Pld.SolicitaCredito(Geral.Loja, ValoresDesc[Convert.ToInt64(Item.Codigo)] * Indice))
+                                // Indice is 1, so the credit asked for is the amount stored for
+                                // the product divided by its quantity, one unit's share. When the
+                                // request succeeds, the stored amount grows by that share; for
+                                // example, 5.00 over 2 units becomes 7.50.
+                                if (!Pld.SolicitaCredito(Geral.Loja, DescUnitario * Indice))
                                 {
                                     Mbox.Show("Desconto excede o limite mensal para a sua loja!");
                                     return;
                                 }
                                 else
-                                    ValoresDesc[Convert.ToInt64(Item.Codigo)] = ValoresDesc[Convert.ToInt64(Item.Codigo)] + (ValoresDesc[Convert.ToInt64(Item.Codigo)] * Indice);
+                                    ValoresDesc[Convert.ToInt64(Item.Codigo)] = ValoresDesc[Convert.ToInt64(Item.Codigo)] + (DescUnitario * Indice);
                             }
                         }
 
@@ -625,16 +627,17 @@ namespace Balcao.Balcao
                             if (ValoresDesc.ContainsKey(Convert.ToInt64(Item.Codigo)))
                             {
                                 var Indice = 1;
+                                var DescUnitario = ValoresDesc[Convert.ToInt64(Item.Codigo)] / Item.Quantidade;
 
-                                // Indice is 1. The stored amount is requested as credit and
-                                // doubles when the request is granted.
-                                if (!Pld.SolicitaCredito(Geral.Loja, ValoresDesc[Convert.ToInt64(Item.Codigo)] * Indice))
+                                // Indice is 1. One unit's share of the stored amount is requested
+                                // as credit and added to it when the request is granted.
+                                if (!Pld.SolicitaCredito(Geral.Loja, DescUnitario * Indice))
                                 {
                                     Mbox.Show("Desconto excede o limite mensal para a sua loja!");
                                     return;
                                 }
                                 else
-                                    ValoresDesc[Convert.ToInt64(Item.Codigo)] = ValoresDesc[Convert.ToInt64(Item.Codigo)] + (ValoresDesc[Convert.ToInt64(Item.Codigo)] * Indice);
+                                    ValoresDesc[Convert.ToInt64(Item.Codigo)] = ValoresDesc[Convert.ToInt64(Item.Codigo)] + (DescUnitario * Indice);
                             }
                         }
 
