@@ -21,9 +21,9 @@ namespace Balcao
         {
             if (Convert.ToInt32(e.KeyChar) == 13) 
             {
-                // Prefixing "0" makes an empty box read as 0, so Enter on an empty box does
-                // nothing. A non-numeric entry still throws.
-                if (Convert.ToInt32("0" + txtQuantSol.Text) == 0)
+                // An empty, non-numeric or zero quantity makes Enter do nothing.
+                int quantidade;
+                if (!int.TryParse(txtQuantSol.Text, out quantidade) || quantidade == 0)
                 {
                     return;
                 }
@@ -292,7 +292,10 @@ namespace Balcao
             if (Convert.ToInt32(e.KeyChar) == 13)
             {
                 EvveTia.Classes.Geral.CartaoPessoa CartaoPes;
-                CartaoPes = EvveTia.Classes.Geral.CartaoPessoa.Buscar(Convert.ToSingle(txtCartaoPessoa.Text));
+                float numCartao;
+                // Enter with empty or non-numeric text is ignored.
+                if (!float.TryParse(txtCartaoPessoa.Text, out numCartao)) return;
+                CartaoPes = EvveTia.Classes.Geral.CartaoPessoa.Buscar(numCartao);
                 // A card with no owner comes back with CodPessoa 0, not null.
                 if (CartaoPes.CodPessoa > 0)
                 {
