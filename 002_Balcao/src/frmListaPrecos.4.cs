@@ -22,6 +22,7 @@ namespace Balcao
             FiltroAtivo = false;
             SourceCopia = lstListaPrecos;
             lstFiltroCopia = new List<ProdutoGeral>();
+            gridListaPrecos.DataSource = SourceCopia;
             GC.Collect();
         }
         void frmListaPrecos_FormClosing(object sender, FormClosingEventArgs e)
@@ -46,6 +47,7 @@ namespace Balcao
            ((frmIMSLanc)Geral.TelasAbertas["Balcao.frmIMSLanc"]).AdicionarItensPV((List<ProdAutorizacao>)gridOrcamento.DataSource);
             // Items are handed over first, then the quote is cleared so they are not sent twice.
             ItensOrc = new List<ProdAutorizacao>();
+            ValoresDesc = new Dictionary<long, double>();
             gridOrcamento.DataSource = null; 
            }
 
