@@ -101,13 +101,13 @@ namespace Balcao
 
                 if (gridOrcamento.RecordCount > 0)
                 {
-                    // The row index is used to index ItensOrc, so the grid rows and the list have
-                    // to stay in the same order. Any credit reserved for the item is returned
-                    // before the row is deleted.
-                    if (ValoresDesc.ContainsKey(Convert.ToInt64(ItensOrc[gridOrcamento.CurrentRow.RowIndex].Codigo)))
+                    // Any credit reserved for the item of the current row is returned before the
+                    // row is deleted.
+                    ProdAutorizacao itemAtual = (ProdAutorizacao)gridOrcamento.CurrentRow.DataRow;
+                    if (ValoresDesc.ContainsKey(Convert.ToInt64(itemAtual.Codigo)))
                     {
-                        Pld.SolicitaCredito(Geral.Loja, (ValoresDesc[Convert.ToInt64(ItensOrc[gridOrcamento.CurrentRow.RowIndex].Codigo)]) * -1);
-                        ValoresDesc.Remove(Convert.ToInt64(ItensOrc[gridOrcamento.CurrentRow.RowIndex].Codigo));
+                        Pld.SolicitaCredito(Geral.Loja, (ValoresDesc[Convert.ToInt64(itemAtual.Codigo)]) * -1);
+                        ValoresDesc.Remove(Convert.ToInt64(itemAtual.Codigo));
                     }
 
                     gridOrcamento.CurrentRow.Delete();
