@@ -551,6 +551,22 @@ namespace Tests.Balcao.Lojas
         }
 
         [Fact]
+        public void A_second_unit_quoted_of_a_product_on_a_promotion_by_three_keeps_the_sale_price()
+        {
+            long cod = NovoProduto("PARACETAMOL 750MG", 5);
+            Sql("UPDATE DETNEW..ProdPreco SET PrecoPromocao = 25, PPromMultiplo = 3 WHERE CodProduto = @Cod", "@Cod", cod);
+            var lista = ListaPrecos(cod);
+            try
+            {
+                lista.AdicionarItemOrcamento();
+                lista.AdicionarItemOrcamento();
+                var item = Assert.Single(lista.ItensOrc);
+                Assert.Equal(new[] { 2.0, 10, 20 }, new[] { item.Quantidade, item.ValorLiq, item.Total });
+            }
+            finally { lista.Close(); }
+        }
+
+        [Fact]
         public void Ctrl_E_in_the_price_list_lists_each_store_stock_reading_an_unset_physical_count_as_zero()
         {
             long cod = NovoProduto("CEFALEXINA 500MG", 4);
