@@ -567,6 +567,32 @@ namespace Tests.Balcao.Lojas
         }
 
         [Fact]
+        public void Each_unit_added_to_a_quote_line_discounted_past_the_product_maximum_takes_one_unit_of_store_credit()
+        {
+            long cod = NovoProduto("OMEPRAZOL 20MG", 5);
+            Sql("INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa, DescMax, MaxDesconto) VALUES (@Cod, @Loja, 50, 20)", "@Cod", cod, "@Loja", Loja);
+            Sql("DELETE FROM DETNEW..ProdPrecificacaoLmtDes WHERE CodEmpresa = @Loja", "@Loja", Loja);
+            Sql("INSERT INTO DETNEW..ProdPrecificacaoLmtDes (CodEmpresa, Limite, Utilizado, Data) VALUES (@Loja, 100, 0, @Hoje)", "@Loja", Loja, "@Hoje", DateTime.Today);
+            var lista = ListaPrecos(cod);
+            try
+            {
+                lista.AdicionarItemOrcamento();
+                // 25% off the maximum of 12.00 nets 9.00, 1.00 under the sale price, past the 20% the product allows
+                ((TextBox)Campo(lista, "txtDescP")).Text = "25";
+                lista.txtDescP_KeyPress(null, new KeyPressEventArgs('\r'));
+                lista.AdicionarItemOrcamento();
+                lista.AdicionarItemOrcamento();
+                Assert.Equal(3, lista.ValoresDesc[cod]);
+                Assert.Equal(3, Convert.ToDouble(DAL.ExecuteScalar(CommandSql.Select("SELECT Utilizado FROM DETNEW..ProdPrecificacaoLmtDes WHERE CodEmpresa = " + Loja))));
+            }
+            finally
+            {
+                lista.Close();
+                Sql("DELETE FROM DETNEW..ProdPrecificacaoLmtDes WHERE CodEmpresa = @Loja", "@Loja", Loja);
+            }
+        }
+
+        [Fact]
         public void Ctrl_E_in_the_price_list_lists_each_store_stock_reading_an_unset_physical_count_as_zero()
         {
             long cod = NovoProduto("CEFALEXINA 500MG", 4);
