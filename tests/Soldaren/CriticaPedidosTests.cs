@@ -119,10 +119,10 @@ namespace Tests.Soldaren
             Assert.Contains("RETORNO OBTIDO COM SUCESSO!", atendente.Mensagens);
         }
 
-        [Fact]
-        public void The_critique_of_a_period_lists_the_invoice_against_its_order()
+        /// <summary>The invoice's row in the critique of January 2026, as the period search lists it.</summary>
+        private static DataRow CriticarPeriodo(string chave)
         {
-            string chave = NotaDoPedido(6, out _);
+            DataRow linha = null;
             Ui.Run(() =>
             {
                 var tela = new frmCriticaPedidos();
@@ -133,35 +133,28 @@ namespace Tests.Soldaren
                     Campo<DevExpress.XtraEditors.DateEdit>(tela, "DtDataFim").EditValue = new DateTime(2026, 1, 31);
                     Campo<Button>(tela, "btnGData").PerformClick();
                     var grade = Campo<DevExpress.XtraGrid.Views.Grid.GridView>(tela, "dgv");
-                    DataRow linha = ((DataTable)grade.GridControl.DataSource).Select("ChaveNfe = '" + chave + "'").Single();
-                    Assert.StartsWith("Quantidade da Nfe é Menor do que do Pedido e não há divergência no Desconto", linha["Resultado"].ToString());
+                    linha = ((DataTable)grade.GridControl.DataSource).Select("ChaveNfe = '" + chave + "'").Single();
                 }
                 tela.Dispose();
             });
+            return linha;
+        }
+        [Fact]
+        public void The_critique_of_a_period_lists_the_invoice_against_its_order()
+        {
+            DataRow linha = CriticarPeriodo(NotaDoPedido(6, out _));
+            Assert.StartsWith("Quantidade da Nfe é Menor do que do Pedido e não há divergência no Desconto", linha["Resultado"].ToString());
         }
         [Fact]
         public void The_critique_of_a_period_compares_an_invoice_of_packs_by_its_units()
         {
             string chave = NotaDoPedido(6, out _);
             new DataBaseHelper().ExecuteNonQuery("UPDATE DETNEW..NFEntradaItens SET QtdEmbCompra = 2 WHERE ChaveNfe = '" + chave + "'");
-            Ui.Run(() =>
-            {
-                var tela = new frmCriticaPedidos();
-                tela.Show();
-                using (new Atendente())
-                {
-                    Campo<DevExpress.XtraEditors.DateEdit>(tela, "DtDataIni").EditValue = new DateTime(2026, 1, 1);
-                    Campo<DevExpress.XtraEditors.DateEdit>(tela, "DtDataFim").EditValue = new DateTime(2026, 1, 31);
-                    Campo<Button>(tela, "btnGData").PerformClick();
-                    var grade = Campo<DevExpress.XtraGrid.Views.Grid.GridView>(tela, "dgv");
-                    DataRow linha = ((DataTable)grade.GridControl.DataSource).Select("ChaveNfe = '" + chave + "'").Single();
-                    // 2 packs of 2, not yet counted in units, against 3 units ordered
-                    Assert.Equal(4, Convert.ToInt32(linha["QtdNota"]));
-                    Assert.Equal(-1, Convert.ToInt32(linha["QuantDif"]));
-                    Assert.StartsWith("Quantidade da Nfe é Maior do que do Pedido e não há divergência no Desconto", linha["Resultado"].ToString());
-                }
-                tela.Dispose();
-            });
+            DataRow linha = CriticarPeriodo(chave);
+            // 2 packs of 2, not yet counted in units, against 3 units ordered
+            Assert.Equal(4, Convert.ToInt32(linha["QtdNota"]));
+            Assert.Equal(-1, Convert.ToInt32(linha["QuantDif"]));
+            Assert.StartsWith("Quantidade da Nfe é Maior do que do Pedido e não há divergência no Desconto", linha["Resultado"].ToString());
         }
     }
 }

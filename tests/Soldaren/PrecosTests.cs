@@ -217,6 +217,47 @@ namespace Tests.Soldaren
             return tela;
         }
 
+        /// <summary>The invoice of <see cref="Nota"/> from a supplier, its item with a bar code and an NCM, as a return needs them.</summary>
+        private static string NotaDeFornecedor(long codigo)
+        {
+            string chave = Nota(codigo, out int numLanc);
+            int fornecedor = BancoEvveTia.NovoCodigo();
+            var db = new DataBaseHelper();
+            db.ExecuteNonQuery($"INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES ({fornecedor}, 'FORNECEDOR DEVOLUCAO')");
+            db.ExecuteNonQuery($"UPDATE DETNEW..NFEntradaCab SET CodPessoa = {fornecedor} WHERE CodEmpresa = 1 AND NumLanc = {numLanc}");
+            db.ExecuteNonQuery($"UPDATE DETNEW..NFEntradaItens SET CodBarra = '7891000100103', CodNCM = '30049099' WHERE CodEmpresa = 1 AND NumLanc = {numLanc}");
+            return chave;
+        }
+
+        /// <summary>Opens the entry repricing screen, loads the invoice as Enter on its key box does and runs <paramref name="acao"/> on the
+        /// screen and its grid while the dialogs are answered by <paramref name="botao"/>; returns what they said.</summary>
+        private static Atendente NaEntrada(string chave, Action<frmProdAltEntMarg, DevExpress.XtraGrid.Views.Grid.GridView> acao, string botao = "btnSim")
+        {
+            var db = new DataBaseHelper();
+            // a zona da loja 1 (que não tem zona), só enquanto o teste corre: a tela de zonas lista todas
+            db.ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM DETNEW..ZonaPreco WHERE CodZona = 0) INSERT INTO DETNEW..ZonaPreco (CodZona, Descricao) VALUES (0, 'ZONA DAS LOJAS SEM ZONA')");
+            Atendente atendente = null;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    var tela = new frmProdAltEntMarg();
+                    tela.Show();
+                    using (atendente = new Atendente(botao))
+                    {
+                        var chaveNfe = Campo<Control>(tela, "txtChaveNFe");
+                        chaveNfe.Text = chave;
+                        tela.GetType().GetMethod("txtChaveNFe_KeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(tela, new object[] { chaveNfe, new KeyPressEventArgs('\r') });
+                        acao(tela, Campo<DevExpress.XtraGrid.Views.Grid.GridView>(tela, "dgv"));
+                    }
+                    tela.Dispose();
+                });
+            }
+            finally { db.ExecuteNonQuery("DELETE FROM DETNEW..ZonaPreco WHERE CodZona = 0"); }
+            return atendente;
+        }
+
         [Fact]
         public void An_entry_invoice_is_criticised_against_its_order_and_the_suggested_price_is_saved_and_marked()
         {
@@ -226,40 +267,22 @@ namespace Tests.Soldaren
             var db = new DataBaseHelper();
             // o pedido pediu 3 ao mesmo preço de 6,00, sem desconto: a nota diverge só na quantidade
             db.ExecuteNonQuery($"INSERT INTO DETNEW..NfEntradaPedido (CodEmpresa, NumLanc, NumPedido, CodProduto, Quantidade, ChaveNfe, Desconto, Preco) VALUES (1, {numLanc}, 77, {codigo}, 3, '{chave}', 0, 6)");
-            // a zona da loja 1 (que não tem zona), só enquanto o teste corre: a tela de zonas lista todas
-            db.ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM DETNEW..ZonaPreco WHERE CodZona = 0) INSERT INTO DETNEW..ZonaPreco (CodZona, Descricao) VALUES (0, 'ZONA DAS LOJAS SEM ZONA')");
-            Atendente atendente = null;
-            try
+            Controle.LoginAtual = "TESTE";
+            var atendente = NaEntrada(chave, (tela, grade) =>
             {
-                Ui.Run(() =>
-                {
-                    Controle.LoginAtual = "TESTE";
-                    var tela = new frmProdAltEntMarg();
-                    tela.Show();
-                    using (atendente = new Atendente())
-                    {
-                        var chaveNfe = Campo<Control>(tela, "txtChaveNFe");
-                        chaveNfe.Text = chave;
-                        tela.GetType().GetMethod("txtChaveNFe_KeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                            .Invoke(tela, new object[] { chaveNfe, new KeyPressEventArgs('\r') });
-                        var grade = Campo<DevExpress.XtraGrid.Views.Grid.GridView>(tela, "dgv");
-                        Assert.Equal(1, grade.RowCount);
-                        DataRow linha = grade.GetDataRow(0);
-                        Assert.Equal(6m, Convert.ToDecimal(linha["CustoNF"]));
-                        Assert.Equal(7.8m, Convert.ToDecimal(linha["VendaSugerido"]));
-                        Assert.Equal(2, Convert.ToInt32(linha["TipoDiv"]));
-                        Assert.Equal(3m, Convert.ToDecimal(linha["QtdPedido"]));
+                Assert.Equal(1, grade.RowCount);
+                DataRow linha = grade.GetDataRow(0);
+                Assert.Equal(6m, Convert.ToDecimal(linha["CustoNF"]));
+                Assert.Equal(7.8m, Convert.ToDecimal(linha["VendaSugerido"]));
+                Assert.Equal(2, Convert.ToInt32(linha["TipoDiv"]));
+                Assert.Equal(3m, Convert.ToDecimal(linha["QtdPedido"]));
 
-                        grade.SelectRow(0);
-                        Campo<DevExpress.XtraBars.BarEditItem>(tela, "barEditItemCbbFiltroAlteracaoPreco").EditValue = "Venda Menor Pr.Sug";
-                        Campo<DevExpress.XtraBars.BarItem>(tela, "btnAlterarPreco").PerformClick();
-                        Assert.Equal(7.8m, Convert.ToDecimal(linha["PrecoVenda"]));
-                        Campo<DevExpress.XtraBars.BarItem>(tela, "btnGravarAlteracoes").PerformClick();
-                    }
-                    tela.Dispose();
-                });
-            }
-            finally { db.ExecuteNonQuery("DELETE FROM DETNEW..ZonaPreco WHERE CodZona = 0"); }
+                grade.SelectRow(0);
+                Campo<DevExpress.XtraBars.BarEditItem>(tela, "barEditItemCbbFiltroAlteracaoPreco").EditValue = "Venda Menor Pr.Sug";
+                Campo<DevExpress.XtraBars.BarItem>(tela, "btnAlterarPreco").PerformClick();
+                Assert.Equal(7.8m, Convert.ToDecimal(linha["PrecoVenda"]));
+                Campo<DevExpress.XtraBars.BarItem>(tela, "btnGravarAlteracoes").PerformClick();
+            });
             Assert.Contains(atendente.Mensagens, m => m.Contains("GRAVADAS COM SUCESSO"));
             Assert.Equal(7.8f, PrecoVenda(codigo));
             Assert.Equal(1, Convert.ToInt32(db.ExecuteScalar($"SELECT COUNT(*) FROM DETNEW..NfeModificada WHERE CodProduto = {codigo} AND Chave = '{chave}'")));
@@ -268,36 +291,17 @@ namespace Tests.Soldaren
         public void Declining_to_raise_the_maximum_price_leaves_the_entry_repricing_on_its_store()
         {
             long codigo = Produto(BancoEvveTia.NovoCodigo(), "PrecoCusto", 5, 6.5f, 20);
-            string chave = Nota(codigo, out _);
-            var db = new DataBaseHelper();
-            db.ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM DETNEW..ZonaPreco WHERE CodZona = 0) INSERT INTO DETNEW..ZonaPreco (CodZona, Descricao) VALUES (0, 'ZONA DAS LOJAS SEM ZONA')");
-            Atendente atendente = null;
             int loja = -1;
-            try
+            var atendente = NaEntrada(Nota(codigo, out _), (tela, grade) =>
             {
-                Ui.Run(() =>
-                {
-                    var tela = new frmProdAltEntMarg();
-                    tela.Show();
-                    using (atendente = new Atendente("btnNao"))
-                    {
-                        var chaveNfe = Campo<Control>(tela, "txtChaveNFe");
-                        chaveNfe.Text = chave;
-                        tela.GetType().GetMethod("txtChaveNFe_KeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                            .Invoke(tela, new object[] { chaveNfe, new KeyPressEventArgs('\r') });
-                        var grade = Campo<DevExpress.XtraGrid.Views.Grid.GridView>(tela, "dgv");
-                        DataRow linha = grade.GetDataRow(0);
-                        linha["PrecoVenda"] = 25; // above the maximum of 20
-                        linha["Alterado"] = true;
-                        grade.SelectRow(0);
-                        Campo<DevExpress.XtraBars.BarItem>(tela, "btnGravarAlteracoes").PerformClick();
-                        loja = global::EvveTia.Classes.Geral.Geral.NumeroLoja;
-                        global::EvveTia.Classes.Geral.Geral.NumeroLoja = 1;
-                    }
-                    tela.Dispose();
-                });
-            }
-            finally { db.ExecuteNonQuery("DELETE FROM DETNEW..ZonaPreco WHERE CodZona = 0"); }
+                DataRow linha = grade.GetDataRow(0);
+                linha["PrecoVenda"] = 25; // above the maximum of 20
+                linha["Alterado"] = true;
+                grade.SelectRow(0);
+                Campo<DevExpress.XtraBars.BarItem>(tela, "btnGravarAlteracoes").PerformClick();
+                loja = global::EvveTia.Classes.Geral.Geral.NumeroLoja;
+                global::EvveTia.Classes.Geral.Geral.NumeroLoja = 1;
+            }, "btnNao");
             Assert.Contains(atendente.Mensagens, m => m.Contains("PREÇO DE VENDA MAIOR QUE O PREÇO MÁXIMO"));
             Assert.Equal(1, loja); // the invoice's store, not 0
             Assert.Equal(6.5f, PrecoVenda(codigo));
@@ -306,78 +310,36 @@ namespace Tests.Soldaren
         public void Items_of_an_entry_invoice_chosen_on_the_repricing_screen_become_a_return_invoice_that_refers_to_it()
         {
             long codigo = Produto(BancoEvveTia.NovoCodigo(), "PrecoCusto", 5, 6.5f, 20);
-            string chave = Nota(codigo, out int numLanc);
-            int fornecedor = BancoEvveTia.NovoCodigo();
-            var db = new DataBaseHelper();
-            db.ExecuteNonQuery($"INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES ({fornecedor}, 'FORNECEDOR DEVOLUCAO')");
-            db.ExecuteNonQuery($"UPDATE DETNEW..NFEntradaCab SET CodPessoa = {fornecedor} WHERE CodEmpresa = 1 AND NumLanc = {numLanc}");
-            db.ExecuteNonQuery($"UPDATE DETNEW..NFEntradaItens SET CodBarra = '7891000100103', CodNCM = '30049099' WHERE CodEmpresa = 1 AND NumLanc = {numLanc}");
-            db.ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM DETNEW..ZonaPreco WHERE CodZona = 0) INSERT INTO DETNEW..ZonaPreco (CodZona, Descricao) VALUES (0, 'ZONA DAS LOJAS SEM ZONA')");
-            try
+            string chave = NotaDeFornecedor(codigo);
+            NaEntrada(chave, (tela, grade) =>
             {
-                Ui.Run(() =>
-                {
-                    var tela = new frmProdAltEntMarg();
-                    tela.Show();
-                    using (new Atendente())
-                    {
-                        var chaveNfe = Campo<Control>(tela, "txtChaveNFe");
-                        chaveNfe.Text = chave;
-                        tela.GetType().GetMethod("txtChaveNFe_KeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                            .Invoke(tela, new object[] { chaveNfe, new KeyPressEventArgs('\r') });
-                        Campo<DevExpress.XtraGrid.Views.Grid.GridView>(tela, "dgv").SelectRow(0);
-                        Campo<DevExpress.XtraBars.BarItem>(tela, "btnGerarDevolucao").PerformClick();
-                    }
-                    var devolucao = global::Balcao.Notas.frmNFe.Instancia;
-                    Assert.Equal(chave, devolucao.txtDevDocRef.Text);
-                    var item = devolucao.Itens.Single();
-                    Assert.Equal(codigo, item.CodProduto);
-                    Assert.Equal(2f, item.Quantidade);
-                    Assert.Equal(6f, item.ValorUnitario);
-                    devolucao.Close();
-                    tela.Dispose();
-                });
-            }
-            finally { db.ExecuteNonQuery("DELETE FROM DETNEW..ZonaPreco WHERE CodZona = 0"); }
+                grade.SelectRow(0);
+                Campo<DevExpress.XtraBars.BarItem>(tela, "btnGerarDevolucao").PerformClick();
+                var devolucao = global::Balcao.Notas.frmNFe.Instancia;
+                Assert.Equal(chave, devolucao.txtDevDocRef.Text);
+                var item = devolucao.Itens.Single();
+                Assert.Equal(codigo, item.CodProduto);
+                Assert.Equal(2f, item.Quantidade);
+                Assert.Equal(6f, item.ValorUnitario);
+                devolucao.Close();
+            });
         }
         [Fact]
         public void Part_of_an_entry_invoice_item_returned_from_the_repricing_screen_is_billed_at_its_share_of_the_item()
         {
             long codigo = Produto(BancoEvveTia.NovoCodigo(), "PrecoCusto", 5, 6.5f, 20);
-            string chave = Nota(codigo, out int numLanc);
-            int fornecedor = BancoEvveTia.NovoCodigo();
-            var db = new DataBaseHelper();
-            db.ExecuteNonQuery($"INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES ({fornecedor}, 'FORNECEDOR DEVOLUCAO')");
-            db.ExecuteNonQuery($"UPDATE DETNEW..NFEntradaCab SET CodPessoa = {fornecedor} WHERE CodEmpresa = 1 AND NumLanc = {numLanc}");
-            db.ExecuteNonQuery($"UPDATE DETNEW..NFEntradaItens SET CodBarra = '7891000100103', CodNCM = '30049099' WHERE CodEmpresa = 1 AND NumLanc = {numLanc}");
-            db.ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM DETNEW..ZonaPreco WHERE CodZona = 0) INSERT INTO DETNEW..ZonaPreco (CodZona, Descricao) VALUES (0, 'ZONA DAS LOJAS SEM ZONA')");
-            try
+            NaEntrada(NotaDeFornecedor(codigo), (tela, grade) =>
             {
-                Ui.Run(() =>
-                {
-                    var tela = new frmProdAltEntMarg();
-                    tela.Show();
-                    using (new Atendente())
-                    {
-                        var chaveNfe = Campo<Control>(tela, "txtChaveNFe");
-                        chaveNfe.Text = chave;
-                        tela.GetType().GetMethod("txtChaveNFe_KeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                            .Invoke(tela, new object[] { chaveNfe, new KeyPressEventArgs('\r') });
-                        var grade = Campo<DevExpress.XtraGrid.Views.Grid.GridView>(tela, "dgv");
-                        grade.GetDataRow(0)["Quantidade"] = 1; // one of the two units of 6,00
-                        grade.SelectRow(0);
-                        Campo<DevExpress.XtraBars.BarItem>(tela, "btnGerarDevolucao").PerformClick();
-                    }
-                    var devolucao = global::Balcao.Notas.frmNFe.Instancia;
-                    var item = devolucao.Itens.Single();
-                    Assert.Equal(1f, item.Quantidade);
-                    Assert.Equal(6f, item.TotalItem);
-                    Assert.Equal(6f, item.ValorUnitario);
-                    devolucao.Close();
-                    tela.Dispose();
-                });
-            }
-            finally { db.ExecuteNonQuery("DELETE FROM DETNEW..ZonaPreco WHERE CodZona = 0"); }
+                grade.GetDataRow(0)["Quantidade"] = 1; // one of the two units of 6,00
+                grade.SelectRow(0);
+                Campo<DevExpress.XtraBars.BarItem>(tela, "btnGerarDevolucao").PerformClick();
+                var devolucao = global::Balcao.Notas.frmNFe.Instancia;
+                var item = devolucao.Itens.Single();
+                Assert.Equal(1f, item.Quantidade);
+                Assert.Equal(6f, item.TotalItem);
+                Assert.Equal(6f, item.ValorUnitario);
+                devolucao.Close();
+            });
         }
         [Fact]
         public void A_pricing_rule_that_a_product_uses_is_not_deleted()

@@ -308,20 +308,10 @@ namespace Tests.TelaPrincipal
             }
             Sql("INSERT INTO DETNEW..ProdPreco (CodEmpresa, CodProduto, PrecoCusto, PrecoVenda) VALUES (@p0, @p1, 10, 20)", c.loja, parado);
             Venda(c.loja, 1, c.produto, c.precificacao, 1, 100, 100);
-            var ditos = new System.Collections.Generic.List<string>();
-            using (var mdi = new Mdi())
-            using (Confirmar(ditos))
-            {
-                var uc = Painel<UcProdutosSemVenda>(mdi, "PRODUTOS SEM VENDA");
-                Marcar(Achar<CheckedListBoxControl>(uc, "checkListEmpresas"), i => ((global::TelaPrincipal.Modelos.EmpresaLinha)i).CodEmpresa == c.loja);
-                Marcar(Achar<CheckedListBoxControl>(uc, "checkListLinhas"), i => ((global::TelaPrincipal.Modelos.Linha)i).CodLinha == c.linha);
-                Achar<SpinEdit>(uc, "seQtdDias").EditValue = 30;
-                Achar<Button>(uc, "btnConsultar").PerformClick();
-                var linhas = Resultado(uc, "dgcProdutos").Cast<DataRowView>().ToList();
-                Assert.True(linhas.Count == 1, string.Join(" | ", ditos));
-                Assert.Equal(parado, Convert.ToInt64(linhas[0]["CodProduto"]));
-                Assert.Equal(40m, Convert.ToDecimal(linhas[0]["TotCusto"]));
-            }
+            var linhas = ProdutosSemVenda(c.linha, c.loja);
+            Assert.True(linhas.Count == 1, string.Join(" | ", Ditos));
+            Assert.Equal(parado, Convert.ToInt64(linhas[0]["CodProduto"]));
+            Assert.Equal(40m, Convert.ToDecimal(linhas[0]["TotCusto"]));
         }
     
         [Fact]
@@ -335,20 +325,25 @@ namespace Tests.TelaPrincipal
             Sql("INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa) VALUES (@p0, @p1)", c.produto, outra);
             Sql("INSERT INTO DETNEW..ProdPreco (CodEmpresa, CodProduto, PrecoCusto, PrecoVenda) VALUES (@p0, @p1, 10, 20)", outra, c.produto);
             Venda(c.loja, 1, c.produto, c.precificacao, 1, 100, 100);
-            var ditos = new System.Collections.Generic.List<string>();
+            var linhas = ProdutosSemVenda(c.linha, c.loja, outra);
+            Assert.True(linhas.Count == 1, string.Join(" | ", Ditos));
+            Assert.Equal(outra, Convert.ToInt32(linhas[0]["CodEmpresa"]));
+            Assert.Equal(c.produto, Convert.ToInt64(linhas[0]["CodProduto"]));
+        }
+
+        /// <summary>The products without sales panel's rows for the checked stores and line, over 30 days.</summary>
+        private static System.Collections.Generic.List<DataRowView> ProdutosSemVenda(int linha, params int[] lojas)
+        {
             using (var mdi = new Mdi())
-            using (Confirmar(ditos))
+            using (Confirmar())
             {
                 var uc = Painel<UcProdutosSemVenda>(mdi, "PRODUTOS SEM VENDA");
-                foreach (var loja in new[] { c.loja, outra })
+                foreach (var loja in lojas)
                     Marcar(Achar<CheckedListBoxControl>(uc, "checkListEmpresas"), i => ((global::TelaPrincipal.Modelos.EmpresaLinha)i).CodEmpresa == loja);
-                Marcar(Achar<CheckedListBoxControl>(uc, "checkListLinhas"), i => ((global::TelaPrincipal.Modelos.Linha)i).CodLinha == c.linha);
+                Marcar(Achar<CheckedListBoxControl>(uc, "checkListLinhas"), i => ((global::TelaPrincipal.Modelos.Linha)i).CodLinha == linha);
                 Achar<SpinEdit>(uc, "seQtdDias").EditValue = 30;
                 Achar<Button>(uc, "btnConsultar").PerformClick();
-                var linhas = Resultado(uc, "dgcProdutos").Cast<DataRowView>().ToList();
-                Assert.True(linhas.Count == 1, string.Join(" | ", ditos));
-                Assert.Equal(outra, Convert.ToInt32(linhas[0]["CodEmpresa"]));
-                Assert.Equal(c.produto, Convert.ToInt64(linhas[0]["CodProduto"]));
+                return Resultado(uc, "dgcProdutos").Cast<DataRowView>().ToList();
             }
         }
 
@@ -456,22 +451,28 @@ namespace Tests.TelaPrincipal
             Sql("INSERT INTO DETNEW..Vendedor (CodVendedor, CodEmpresa, NomeVendedor) VALUES (@p0, @p0, 'CAIO')", c.loja);
             Venda(c.loja, 1, c.produto, c.precificacao, 2, 180, 100, c.loja);
             Venda(c.loja, 2, c.produto, c.precificacao, 1, 100, 100, c.loja);
+            var linhas = AcompanhamentoVendedor(c.loja, c.precificacao);
+            Assert.True(linhas.Count == 1, string.Join(" | ", Ditos));
+            Assert.Equal("CAIO", linhas[0]["Vendedor"]);
+            Assert.Equal(300m, Convert.ToDecimal(linhas[0]["TotalBruto"]));
+            Assert.Equal(280m, Convert.ToDecimal(linhas[0]["TotalLiquido"]));
+            Assert.Equal(20m, Convert.ToDecimal(linhas[0]["Desconto"]));
+            Assert.Equal(160m, Convert.ToDecimal(linhas[0]["LucroReal"]));
+        }
+
+        /// <summary>The seller follow-up panel's rows for the store and pricing, from yesterday to today.</summary>
+        private static System.Collections.Generic.List<DataRowView> AcompanhamentoVendedor(int loja, int precificacao)
+        {
             using (var mdi = new Mdi())
             using (Confirmar())
             {
                 var uc = Painel<UcAcompanhamentoVendedor>(mdi, "ACOMPANHAMENTO VENDEDOR");
-                Marcar(Achar<CheckedListBoxControl>(uc, "checkListEmpresas"), i => ((global::TelaPrincipal.Modelos.EmpresaLinha)i).CodEmpresa == c.loja);
-                Marcar(Achar<CheckedListBoxControl>(uc, "checkListLinhas"), i => ((global::TelaPrincipal.Modelos.Precificacao)i).CodPrecificacao == c.precificacao);
+                Marcar(Achar<CheckedListBoxControl>(uc, "checkListEmpresas"), i => ((global::TelaPrincipal.Modelos.EmpresaLinha)i).CodEmpresa == loja);
+                Marcar(Achar<CheckedListBoxControl>(uc, "checkListLinhas"), i => ((global::TelaPrincipal.Modelos.Precificacao)i).CodPrecificacao == precificacao);
                 Achar<DateEdit>(uc, "dtInicialConsulta").EditValue = DateTime.Today.AddDays(-1);
                 Achar<DateEdit>(uc, "dtFinalConsulta").EditValue = DateTime.Today;
                 Achar<Button>(uc, "btnConsultar").PerformClick();
-                var linhas = Resultado(uc, "dgcAcompanhamentoVendedor").Cast<DataRowView>().ToList();
-                Assert.True(linhas.Count == 1, string.Join(" | ", Ditos));
-                Assert.Equal("CAIO", linhas[0]["Vendedor"]);
-                Assert.Equal(300m, Convert.ToDecimal(linhas[0]["TotalBruto"]));
-                Assert.Equal(280m, Convert.ToDecimal(linhas[0]["TotalLiquido"]));
-                Assert.Equal(20m, Convert.ToDecimal(linhas[0]["Desconto"]));
-                Assert.Equal(160m, Convert.ToDecimal(linhas[0]["LucroReal"]));
+                return Resultado(uc, "dgcAcompanhamentoVendedor").Cast<DataRowView>().ToList();
             }
         }
     
@@ -483,20 +484,10 @@ namespace Tests.TelaPrincipal
             Sql("INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa, CodPrecificacao) VALUES (@p0, @p1, @p2)", c.produto, c.loja, c.precificacao);
             Sql("INSERT INTO DETNEW..Vendedor (CodVendedor, CodEmpresa, NomeVendedor) VALUES (@p0, @p0, 'CAIO')", c.loja);
             Venda(c.loja, 1, c.produto, c.precificacao, 2, 180, 0, c.loja);
-            using (var mdi = new Mdi())
-            using (Confirmar())
-            {
-                var uc = Painel<UcAcompanhamentoVendedor>(mdi, "ACOMPANHAMENTO VENDEDOR");
-                Marcar(Achar<CheckedListBoxControl>(uc, "checkListEmpresas"), i => ((global::TelaPrincipal.Modelos.EmpresaLinha)i).CodEmpresa == c.loja);
-                Marcar(Achar<CheckedListBoxControl>(uc, "checkListLinhas"), i => ((global::TelaPrincipal.Modelos.Precificacao)i).CodPrecificacao == c.precificacao);
-                Achar<DateEdit>(uc, "dtInicialConsulta").EditValue = DateTime.Today.AddDays(-1);
-                Achar<DateEdit>(uc, "dtFinalConsulta").EditValue = DateTime.Today;
-                Achar<Button>(uc, "btnConsultar").PerformClick();
-                var linhas = Resultado(uc, "dgcAcompanhamentoVendedor").Cast<DataRowView>().ToList();
-                Assert.True(linhas.Count == 1 && !Ditos.Any(d => d.Contains("ERRO")), string.Join(" | ", Ditos));
-                Assert.Equal(180m, Convert.ToDecimal(linhas[0]["TotalLiquido"]));
-                Assert.Equal(0m, Convert.ToDecimal(linhas[0]["DescontoPercent"]));
-            }
+            var linhas = AcompanhamentoVendedor(c.loja, c.precificacao);
+            Assert.True(linhas.Count == 1 && !Ditos.Any(d => d.Contains("ERRO")), string.Join(" | ", Ditos));
+            Assert.Equal(180m, Convert.ToDecimal(linhas[0]["TotalLiquido"]));
+            Assert.Equal(0m, Convert.ToDecimal(linhas[0]["DescontoPercent"]));
         }
 
         [Fact]
@@ -507,18 +498,24 @@ namespace Tests.TelaPrincipal
             Sql("UPDATE DETNEW..ProdPreco SET PrecoMaximo = 0 WHERE CodEmpresa = @p0", c.loja);
             Sql("INSERT INTO DETNEW..ProdLoja (CodProduto, CodEmpresa, CodPrecificacao) VALUES (@p0, @p1, @p2)", c.produto, c.loja, c.precificacao);
             Venda(c.loja, 1, c.produto, c.precificacao, 2, 180, 100);
+            var linhas = Analitico<UcVendaPrecificacaoAnalitico>("VENDAS POR PRECIFICAÇÃO ANALÍTICO", c.loja, c.precificacao);
+            Assert.True(linhas?.Count == 1, string.Join(" | ", Ditos));
+            Assert.Equal(180m, Convert.ToDecimal(linhas[0]["TotalVenda"]));
+        }
+
+        /// <summary>The analytic panel's rows for the store and the checked item of its filter, from yesterday to today.</summary>
+        private static System.Collections.Generic.List<DataRow> Analitico<T>(string tile, int loja, long filtro) where T : global::TelaPrincipal.DashBoard.UcConsulta
+        {
             using (var mdi = new Mdi())
             using (Confirmar())
             {
-                var uc = Painel<UcVendaPrecificacaoAnalitico>(mdi, "VENDAS POR PRECIFICAÇÃO ANALÍTICO");
-                Marcar(uc.checkedListEmpresa, i => ((System.Collections.Generic.KeyValuePair<long, string>)i).Key == c.loja);
-                Marcar(uc.checkedListFiltro, i => ((System.Collections.Generic.KeyValuePair<long, string>)i).Key == c.precificacao);
+                var uc = Painel<T>(mdi, tile);
+                Marcar(uc.checkedListEmpresa, i => ((System.Collections.Generic.KeyValuePair<long, string>)i).Key == loja);
+                Marcar(uc.checkedListFiltro, i => ((System.Collections.Generic.KeyValuePair<long, string>)i).Key == filtro);
                 uc.dtInicial.EditValue = DateTime.Today.AddDays(-1);
                 uc.dtFinal.EditValue = DateTime.Today;
                 uc.btnConsultar.PerformClick();
-                var linhas = ((DataTable)uc.gridControl.DataSource)?.Rows.Cast<DataRow>().ToList();
-                Assert.True(linhas?.Count == 1, string.Join(" | ", Ditos));
-                Assert.Equal(180m, Convert.ToDecimal(linhas[0]["TotalVenda"]));
+                return ((DataTable)uc.gridControl.DataSource)?.Rows.Cast<DataRow>().ToList();
             }
         }
 
@@ -532,18 +529,10 @@ namespace Tests.TelaPrincipal
             Venda(c.loja, 2, c.produto, c.precificacao, 1, 100, 100);
             var cultura = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
-            using (var mdi = new Mdi())
-            using (Confirmar())
             try
             {
-                var uc = Painel<UcVendaLinhaAnalitico>(mdi, "VENDAS POR LINHA ANALÍTICO");
-                Marcar(uc.checkedListEmpresa, i => ((System.Collections.Generic.KeyValuePair<long, string>)i).Key == c.loja);
-                Marcar(uc.checkedListFiltro, i => ((System.Collections.Generic.KeyValuePair<long, string>)i).Key == c.linha);
-                uc.dtInicial.EditValue = DateTime.Today.AddDays(-1);
-                uc.dtFinal.EditValue = DateTime.Today;
-                uc.btnConsultar.PerformClick();
-                var linhas = ((DataTable)uc.gridControl.DataSource).Rows.Cast<DataRow>().ToList();
-                Assert.True(linhas.Count == 1, string.Join(" | ", Ditos));
+                var linhas = Analitico<UcVendaLinhaAnalitico>("VENDAS POR LINHA ANALÍTICO", c.loja, c.linha);
+                Assert.True(linhas?.Count == 1, string.Join(" | ", Ditos));
                 Assert.Equal(280m, Convert.ToDecimal(linhas[0]["TotalVenda"]));
                 Assert.Equal(20m, Convert.ToDecimal(linhas[0]["DescontoReal"]));
                 Assert.Equal(100m, Math.Round(Convert.ToDecimal(linhas[0]["Participacao"]), 2));

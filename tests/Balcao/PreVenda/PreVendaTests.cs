@@ -1009,20 +1009,29 @@ namespace Tests.Balcao.PreVenda
         }
 
 
-        [Fact]
-        public void The_limit_of_an_agreement_member_changed_in_the_customer_record_is_saved()
+        /// <summary>A member of a new company's agreement with a limit of 500 and the registration number and block reason given,
+        /// whose limit is changed in the customer record; returns the member.</summary>
+        private static int MudarLimite(string limite, object matricula, object bloqueio)
         {
             int cliente = new Random().Next(1000000, int.MaxValue), convenio = cliente % 100000000, empresa = cliente - 1;
             Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES (@p0, 'EMPRESA CONV')", empresa);
             Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, Conveniado) VALUES (@p0, 'CONVENIADO ADM', 1)", cliente);
             Sql("INSERT INTO DETNEW..Convenio (CodConvenio, CodPessoa, CodEmpresaCad, Status) VALUES (@p0, @p1, 1, 'A')", convenio, empresa);
-            Sql("INSERT INTO DETNEW..Conveniados (CodPessoa, CodConvenio, Credito, Compras, Status) VALUES (@p0, @p1, 500, 0, 'A')", cliente, convenio);
+            Sql("INSERT INTO DETNEW..Conveniados (CodPessoa, CodConvenio, Credito, Compras, Status, Matricula, MtvBloqueio) VALUES (@p0, @p1, 500, 0, 'A', @p2, @p3)", cliente, convenio, matricula, bloqueio);
             NoRegistro(cliente, registro =>
             {
                 Telas.Acionar(registro, "btnAdmConv_Click", null, EventArgs.Empty);
-                Telas.Campo<Control>(registro, "txtLimite").Text = "800";
+                Telas.Campo<Control>(registro, "txtLimite").Text = limite;
                 Telas.Acionar(registro, "btnGravarConv_Click", null, EventArgs.Empty);
             });
+            return cliente;
+        }
+
+
+        [Fact]
+        public void The_limit_of_an_agreement_member_changed_in_the_customer_record_is_saved()
+        {
+            int cliente = MudarLimite("800", DBNull.Value, DBNull.Value);
             Assert.Equal(800m, Convert.ToDecimal(Escalar("SELECT Credito FROM DETNEW..Conveniados WHERE CodPessoa = @p0", cliente)));
         }
 
@@ -1030,17 +1039,7 @@ namespace Tests.Balcao.PreVenda
         [Fact]
         public void Changing_the_limit_of_an_agreement_member_keeps_their_registration_number_and_block_reason()
         {
-            int cliente = new Random().Next(1000000, int.MaxValue), convenio = cliente % 100000000, empresa = cliente - 1;
-            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES (@p0, 'EMPRESA MATRICULA')", empresa);
-            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, Conveniado) VALUES (@p0, 'CONVENIADO MATRICULA', 1)", cliente);
-            Sql("INSERT INTO DETNEW..Convenio (CodConvenio, CodPessoa, CodEmpresaCad, Status) VALUES (@p0, @p1, 1, 'A')", convenio, empresa);
-            Sql("INSERT INTO DETNEW..Conveniados (CodPessoa, CodConvenio, Credito, Compras, Status, Matricula, MtvBloqueio) VALUES (@p0, @p1, 500, 0, 'A', 'M-4471', 'ATRASO EM MARCO')", cliente, convenio);
-            NoRegistro(cliente, registro =>
-            {
-                Telas.Acionar(registro, "btnAdmConv_Click", null, EventArgs.Empty);
-                Telas.Campo<Control>(registro, "txtLimite").Text = "700";
-                Telas.Acionar(registro, "btnGravarConv_Click", null, EventArgs.Empty);
-            });
+            int cliente = MudarLimite("700", "M-4471", "ATRASO EM MARCO");
             Assert.Equal("M-4471", Escalar("SELECT Matricula FROM DETNEW..Conveniados WHERE CodPessoa = @p0", cliente));
             Assert.Equal("ATRASO EM MARCO", Escalar("SELECT MtvBloqueio FROM DETNEW..Conveniados WHERE CodPessoa = @p0", cliente));
         }
@@ -1064,22 +1063,33 @@ namespace Tests.Balcao.PreVenda
         }
 
 
-        [Fact]
-        public void A_customer_made_an_agreement_member_is_renumbered_and_saved_with_the_limit()
+        /// <summary>A customer of Goiania with the name and street given, made a member of a new company's agreement with a limit of 300
+        /// in their customer record, the CEP typed when one is given; returns the customer.</summary>
+        private static int Conveniar(string nome, object endereco, string cep, out int convenio)
         {
-            int cliente = new Random().Next(1000000, int.MaxValue), convenio = cliente % 100000000, empresa = cliente - 1;
+            int cliente = new Random().Next(1000000, int.MaxValue), empresa = cliente - 1, codigo = cliente % 100000000;
+            convenio = codigo;
             Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES (@p0, 'EMPRESA NOVA')", empresa);
             Sql("INSERT INTO DETNEW..Cidades (CodMunicipio, Nome, UF) SELECT 5208707, 'GOIANIA', 'GO' WHERE NOT EXISTS (SELECT 1 FROM DETNEW..Cidades WHERE CodMunicipio = 5208707)");
-            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, Tipo, UF, CodCidade, Status) VALUES (@p0, 'FUTURO CONVENIADO', 0, 'GO', 5208707, 0)", cliente);
+            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, Tipo, UF, CodCidade, Status, Endereco) VALUES (@p0, @p1, 0, 'GO', 5208707, 0, @p2)", cliente, nome, endereco);
             Sql("INSERT INTO DETNEW..Convenio (CodConvenio, CodPessoa, CodEmpresaCad, Status) VALUES (@p0, @p1, 1, 'A')", convenio, empresa);
             NoRegistro(cliente, registro =>
             {
                 Telas.Acionar(registro, "btnAdmConv_Click", null, EventArgs.Empty);
-                Telas.Campo<ComboBox>(registro, "cmbEmpresasConv").SelectedValue = convenio;
+                Telas.Campo<ComboBox>(registro, "cmbEmpresasConv").SelectedValue = codigo;
                 Telas.Campo<ComboBox>(registro, "cmbStatusConv").SelectedIndex = 0;
                 Telas.Campo<Control>(registro, "txtLimite").Text = "300";
+                if (cep != null) Telas.Campo<Control>(registro, "txtCEP").Text = cep;
                 Telas.Acionar(registro, "btnGravarConv_Click", null, EventArgs.Empty);
             });
+            return cliente;
+        }
+
+
+        [Fact]
+        public void A_customer_made_an_agreement_member_is_renumbered_and_saved_with_the_limit()
+        {
+            int cliente = Conveniar("FUTURO CONVENIADO", DBNull.Value, null, out int convenio);
             Assert.Equal(0, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM DETNEW..Pessoa WHERE CodPessoa = @p0", cliente)));
             Assert.Equal(300m, Convert.ToDecimal(Escalar("SELECT c.Credito FROM DETNEW..Conveniados c JOIN DETNEW..Pessoa p ON p.CodPessoa = c.CodPessoa WHERE p.Nome = 'FUTURO CONVENIADO' AND c.CodConvenio = @p0", convenio)));
         }
@@ -1088,20 +1098,7 @@ namespace Tests.Balcao.PreVenda
         [Fact]
         public void A_customer_whose_CEP_is_mistyped_is_kept_under_their_code_when_made_an_agreement_member()
         {
-            int cliente = new Random().Next(1000000, int.MaxValue), convenio = cliente % 100000000, empresa = cliente - 1;
-            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome) VALUES (@p0, 'EMPRESA CEP')", empresa);
-            Sql("INSERT INTO DETNEW..Cidades (CodMunicipio, Nome, UF) SELECT 5208707, 'GOIANIA', 'GO' WHERE NOT EXISTS (SELECT 1 FROM DETNEW..Cidades WHERE CodMunicipio = 5208707)");
-            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, Tipo, UF, CodCidade, Status, Endereco) VALUES (@p0, 'CLIENTE CEP', 0, 'GO', 5208707, 0, 'RUA 7')", cliente);
-            Sql("INSERT INTO DETNEW..Convenio (CodConvenio, CodPessoa, CodEmpresaCad, Status) VALUES (@p0, @p1, 1, 'A')", convenio, empresa);
-            NoRegistro(cliente, registro =>
-            {
-                Telas.Acionar(registro, "btnAdmConv_Click", null, EventArgs.Empty);
-                Telas.Campo<ComboBox>(registro, "cmbEmpresasConv").SelectedValue = convenio;
-                Telas.Campo<ComboBox>(registro, "cmbStatusConv").SelectedIndex = 0;
-                Telas.Campo<Control>(registro, "txtLimite").Text = "300";
-                Telas.Campo<Control>(registro, "txtCEP").Text = "74O00";
-                Telas.Acionar(registro, "btnGravarConv_Click", null, EventArgs.Empty);
-            });
+            int cliente = Conveniar("CLIENTE CEP", "RUA 7", "74O00", out int convenio);
             Assert.Equal("RUA 7", Escalar("SELECT Endereco FROM DETNEW..Pessoa WHERE CodPessoa = @p0", cliente));
             Assert.Equal(0, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM DETNEW..Conveniados WHERE CodConvenio = @p0", convenio)));
         }

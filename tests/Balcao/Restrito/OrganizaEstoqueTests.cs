@@ -9,6 +9,19 @@ namespace Tests.Balcao.Restrito
 {
     public class OrganizaEstoqueTests : TelaTeste
     {
+        /// <summary>Shows the screen and lists the products with negative stock; returns its grid.</summary>
+        private static GridEX Negativos(FrmOrganizaEstoque tela)
+        {
+            string conexao = global::EvveTia.Classes.AcessoDados.DAL.StringConnection;
+            tela.Show();
+            Telas.Campo<RadioButton>(tela, "rbop1").Checked = true;
+            // The counter's own catalog, as its start sets it.
+            global::EvveTia.Classes.AcessoDados.DAL.StringConnection = "Data Source=127.0.0.1,1433;User ID=sa;Password=sa;Initial Catalog=soldarenNEW";
+            try { Telas.Campo<ToolStripButton>(tela, "tolGerar").PerformClick(); }
+            finally { global::EvveTia.Classes.AcessoDados.DAL.StringConnection = conexao; }
+            return Telas.Campo<GridEX>(tela, "dgBalanco");
+        }
+
         [Fact]
         public void A_ticked_product_with_negative_stock_is_zeroed_by_a_manager_and_the_change_recorded()
         {
@@ -17,18 +30,10 @@ namespace Tests.Balcao.Restrito
             ProdEstoque.AlterarQuant(negativo, 1, -3);
             string gerente = Telas.NovoUsuario("G");
 
-            string conexao = global::EvveTia.Classes.AcessoDados.DAL.StringConnection;
             using (new Atendente(gerente + ":12"))
             using (var tela = new FrmOrganizaEstoque())
             {
-                tela.Show();
-                Telas.Campo<RadioButton>(tela, "rbop1").Checked = true;
-                // The counter's own catalog, as its start sets it.
-                global::EvveTia.Classes.AcessoDados.DAL.StringConnection = "Data Source=127.0.0.1,1433;User ID=sa;Password=sa;Initial Catalog=soldarenNEW";
-                try { Telas.Campo<ToolStripButton>(tela, "tolGerar").PerformClick(); }
-                finally { global::EvveTia.Classes.AcessoDados.DAL.StringConnection = conexao; }
-                var grade = Telas.Campo<GridEX>(tela, "dgBalanco");
-                var linha = grade.GetRows().Single(r => ((global::EvveTia.Classes.Geral.Transferencia)r.DataRow).CodProduto == negativo);
+                var linha = Negativos(tela).GetRows().Single(r => ((global::EvveTia.Classes.Geral.Transferencia)r.DataRow).CodProduto == negativo);
                 Assert.Equal(-3, ((global::EvveTia.Classes.Geral.Transferencia)linha.DataRow).Quantidade);
                 linha.IsChecked = true;
                 Telas.Campo<ToolStripButton>(tela, "tolGravar").PerformClick();
@@ -45,16 +50,10 @@ namespace Tests.Balcao.Restrito
             ProdEstoque.AlterarQuant(produto, 1, -3);
             Telas.Executar("INSERT INTO SNGPC..Prod_Estoque (Loja_Est, CodProd_Est, Lote_Est, Quantidade_Est) VALUES (1, @Cod, 'A1', 5)", "@Cod", produto);
 
-            string conexao = global::EvveTia.Classes.AcessoDados.DAL.StringConnection;
             using (new Atendente())
             using (var tela = new FrmOrganizaEstoque())
             {
-                tela.Show();
-                Telas.Campo<RadioButton>(tela, "rbop1").Checked = true;
-                global::EvveTia.Classes.AcessoDados.DAL.StringConnection = "Data Source=127.0.0.1,1433;User ID=sa;Password=sa;Initial Catalog=soldarenNEW";
-                try { Telas.Campo<ToolStripButton>(tela, "tolGerar").PerformClick(); }
-                finally { global::EvveTia.Classes.AcessoDados.DAL.StringConnection = conexao; }
-                Assert.DoesNotContain(Telas.Campo<GridEX>(tela, "dgBalanco").GetRows(), r => ((global::EvveTia.Classes.Geral.Transferencia)r.DataRow).CodProduto == produto);
+                Assert.DoesNotContain(Negativos(tela).GetRows(), r => ((global::EvveTia.Classes.Geral.Transferencia)r.DataRow).CodProduto == produto);
             }
         }
     }

@@ -72,11 +72,11 @@ namespace Tests.Balcao.Sngpc
             return janela;
         }
 
-        [Fact]
-        public void The_stock_ledger_of_a_controlled_product_keeps_a_running_balance_from_the_last_inventory()
+        /// <summary>An entry of 5 and a prescription of 3 of the lot F1 this month; returns the product's stock ledger, each line's
+        /// movement, quantity and balance.</summary>
+        private static System.Collections.Generic.List<string> Ficha()
         {
             DateTime mes = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
-            SngpcFixture.Sql("INSERT INTO SNGPC..Inventario (Loja_Inv, Numero_Inv, Data_Inv, CodProduto_Inv, Lote_Inv, Quantidade_Inv, Status_Inv, NumRegistroMs_Inv) VALUES (@p0, 1, @p1, 9034, 'F1', 10, 1, @p2)", Loja, mes.AddMonths(-1), Ms);
             SngpcFixture.Sql("INSERT INTO SNGPC..Notas (Loja_Not, Id_Not, Numero_Not, Data_Not) VALUES (@p0, 9051, 777, @p1)", Loja, mes);
             SngpcFixture.Sql("INSERT INTO SNGPC..Receitas (Loja_Rec, Id_Rec, Numero_Rec, Tipo_Rec, Data_Rec) VALUES (@p0, 9052, 888, 2, @p1)", Loja, mes);
             foreach (var (tipo, documento, quantidade, hora) in new[] { (1, 9051, 5, 8), (2, 9052, 3, 9) })
@@ -94,32 +94,22 @@ namespace Tests.Balcao.Sngpc
                     ficha.Row = i;
                     linhas.Add(ficha.CurrentRow.Cells[1].Value + " " + ficha.CurrentRow.Cells[4].Value + " " + ficha.CurrentRow.Cells[6].Value);
                 }
-                Assert.Equal(new[] { "EST ANT. 10 10", "ENTRADA 5 15", "RECEITA 3 12" }, linhas);
+                return linhas;
             }
+        }
+
+        [Fact]
+        public void The_stock_ledger_of_a_controlled_product_keeps_a_running_balance_from_the_last_inventory()
+        {
+            DateTime mes = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            SngpcFixture.Sql("INSERT INTO SNGPC..Inventario (Loja_Inv, Numero_Inv, Data_Inv, CodProduto_Inv, Lote_Inv, Quantidade_Inv, Status_Inv, NumRegistroMs_Inv) VALUES (@p0, 1, @p1, 9034, 'F1', 10, 1, @p2)", Loja, mes.AddMonths(-1), Ms);
+            Assert.Equal(new[] { "EST ANT. 10 10", "ENTRADA 5 15", "RECEITA 3 12" }, Ficha());
         }
 
         [Fact]
         public void The_stock_ledger_of_a_store_with_no_inventory_yet_runs_its_balance_from_zero()
         {
-            DateTime mes = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
-            SngpcFixture.Sql("INSERT INTO SNGPC..Notas (Loja_Not, Id_Not, Numero_Not, Data_Not) VALUES (@p0, 9051, 777, @p1)", Loja, mes);
-            SngpcFixture.Sql("INSERT INTO SNGPC..Receitas (Loja_Rec, Id_Rec, Numero_Rec, Tipo_Rec, Data_Rec) VALUES (@p0, 9052, 888, 2, @p1)", Loja, mes);
-            foreach (var (tipo, documento, quantidade, hora) in new[] { (1, 9051, 5, 8), (2, 9052, 3, 9) })
-                SngpcFixture.Sql("INSERT INTO SNGPC..Movimentacoes (Loja_Mov, Id_Mov, Tipo_Mov, Data_Mov, NumDocumento_Mov, CodProd_Mov, Lote_Mov, Quantidade_Mov, Status_Mov, AConfirm_Mov, NumRegistroMs_Mov) VALUES (@p0, @p1, @p2, @p3, @p1, 9034, 'F1', @p4, 0, 0, @p5)",
-                    Loja, documento, tipo, DateTime.Today.AddHours(hora), quantidade, Ms);
-            using (var tela = new global::Balcao.Balcao.FrmMovProduto(9034, true))
-            {
-                tela.Show();
-                Telas.Acionar(tela, "timer1_Tick", null, EventArgs.Empty);
-                var ficha = Telas.Campo<Janus.Windows.GridEX.GridEX>(tela, "dgFichaEst");
-                var linhas = new System.Collections.Generic.List<string>();
-                for (int i = 0; i < ficha.RowCount; i++)
-                {
-                    ficha.Row = i;
-                    linhas.Add(ficha.CurrentRow.Cells[1].Value + " " + ficha.CurrentRow.Cells[4].Value + " " + ficha.CurrentRow.Cells[6].Value);
-                }
-                Assert.Equal(new[] { "ENTRADA 5 5", "RECEITA 3 2" }, linhas);
-            }
+            Assert.Equal(new[] { "ENTRADA 5 5", "RECEITA 3 2" }, Ficha());
         }
 
         [Fact]
