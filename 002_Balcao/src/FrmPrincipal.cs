@@ -387,10 +387,10 @@ namespace Balcao
                 // A CodPrecificacao of -1 is kept as it is. Any other value is replaced by the
                 // product's store pricing code.
                 if (PrdAtual.CodPrecificacao != -1) PrdAtual.CodPrecificacao = Convert.ToInt32(Prd.BProdLoja.CodPrecificacao);
-                // Prices are recomputed only while the line has no quantity yet. A line with a
-                // quantity keeps the ValorBase, ValorLiq and ValorSubs it already carries, so
-                // reopening an item does not reprice it.
-                if (PrdAtual.Quantidade == 0)
+                // Prices are recomputed only while the line has no quantity yet and the product
+                // has a price record. A line with a quantity keeps the ValorBase, ValorLiq and
+                // ValorSubs it already carries, so reopening an item does not reprice it.
+                if (PrdAtual.Quantidade == 0 && Prd.BProdPreco != null)
                 {
                     // Calling ToString("F") and converting back rounds the value to two decimals
                     // before it is stored. Every price on the line follows this rule.
@@ -420,13 +420,13 @@ namespace Balcao
                         // Without one, the ConsPV setting decides whether the regular sale price
                         // replaces the benefit price.
                         var I = BenAtual.BenGrupos.FindIndex(b => b.CodPrecificacao == Prd.BProdLoja.CodPrecificacao);
-                        if (I >= 0)
+                        if (I >= 0 && precoBen > 0)
                         {
                             // When the plan's TipoPreco is 5, the group's DescAdicional is added
                             // to the benefit price as a surcharge. For any other type it is
                             // subtracted as a discount. For example, precoBen 10.00 with
-                            // DescAdicional 5 gives 10.50 for type 5 and 9.50 otherwise. This uses
-                            // precoBen even when it was zero, in which case the result is 0.00.
+                            // DescAdicional 5 gives 10.50 for type 5 and 9.50 otherwise. This applies
+                            // only when precoBen is above zero.
                             PrdAtual.ValorLiq = Convert.ToDouble(BenAtual.TipoPreco == 5 ? (precoBen + (precoBen * (BenAtual.BenGrupos[I].DescAdicional / 100f))).ToString("F") : (precoBen - (precoBen * (BenAtual.BenGrupos[I].DescAdicional / 100f))).ToString("F"));
                             PrdAtual.ValorSubs = Convert.ToDouble(PrdAtual.ValorBase - PrdAtual.ValorLiq);
                         }
@@ -501,7 +501,7 @@ namespace Balcao
                 }
                 // The registered price is also copied onto the matching line already in the list,
                 // so both copies agree.
-                PrdAtual.PrecoCad = Convert.ToDouble(BuscaPrecoCad(Prd, PrdAtual.TipoPreco).ToString("F"));
+                if (Prd.BProdPreco != null) PrdAtual.PrecoCad = Convert.ToDouble(BuscaPrecoCad(Prd, PrdAtual.TipoPreco).ToString("F"));
                 var i2 = Produtos.FindIndex(i => i.Codigo == PrdAtual.Codigo);
                 if (i2 >= 0)
                 {

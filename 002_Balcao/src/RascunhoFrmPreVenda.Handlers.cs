@@ -230,7 +230,10 @@ namespace Balcao
                     if (ValoresDesc.ContainsKey(Convert.ToInt64(PrdAtual.Codigo)))
                     {
                         var qtdDif = Convert.ToInt32(txtQuantidade.EditValue) - Convert.ToInt32(PrdAtual.Quantidade);
-                        var vlrUni = ValoresDesc[Convert.ToInt64(PrdAtual.Codigo)] / PrdAtual.Quantidade;
+                        // A product typed again comes with quantity 0: the unit share is taken
+                        // from its line.
+                        var qtdBase = PrdAtual.Quantidade > 0 ? PrdAtual.Quantidade : Produtos.FirstOrDefault(i => i.Codigo == PrdAtual.Codigo)?.Quantidade ?? 0;
+                        var vlrUni = qtdBase > 0 ? ValoresDesc[Convert.ToInt64(PrdAtual.Codigo)] / qtdBase : 0;
                         if (!Pld.SolicitaCredito(Geral.Loja, vlrUni * qtdDif)) return;
                         ValoresDesc[Convert.ToInt64(PrdAtual.Codigo)] = ValoresDesc[Convert.ToInt64(PrdAtual.Codigo)] + (vlrUni * qtdDif);
                     }
@@ -273,19 +276,14 @@ namespace Balcao
                     return;
                 }
 
-                // Removing a discounted item hands its whole discount back to the credit limit.
-                if (ValoresDesc.ContainsKey(Convert.ToInt64(Produtos[_ucGridItensPreVenda.dgvListaProdutoPreVenda.FocusedRowHandle].Codigo)))
-                {
-                    Pld.SolicitaCredito(Geral.Loja, ValoresDesc[Convert.ToInt64(Produtos[_ucGridItensPreVenda.dgvListaProdutoPreVenda.FocusedRowHandle].Codigo)] * (-1));
-                    ValoresDesc.Remove(Convert.ToInt64(Produtos[_ucGridItensPreVenda.dgvListaProdutoPreVenda.FocusedRowHandle].Codigo));
-                }
+                if (_ucGridItensPreVenda.dgvListaProdutoPreVenda.FocusedRowHandle < 0 || _ucGridItensPreVenda.dgvListaProdutoPreVenda.FocusedRowHandle >= Produtos.Count) return;
 
 
                 #region Monta Log de exclusão itens da PreAutorização
 
                 // Each status needs its own permission to remove an item, and the removal is
-                // logged under the approving seller. If permission is denied, the removal stops,
-                // but the discount credit above has already been given back.
+                // logged under the approving seller. If permission is denied, the removal stops
+                // and the discount credit is kept.
                 if (PreVendaAtu.Status == "O")
                 {
                     if (!SelroVia._ClassesUtil.ConfigPermissao.Validar("PREVENDA", "EXCLUIR_ITEM_ORCAMENTO", out EvveTia.Classes.Geral.Usuario vendedor))
@@ -321,6 +319,13 @@ namespace Balcao
                 var produto = _ucGridItensPreVenda.dgvListaProdutoPreVenda.GetRow(_ucGridItensPreVenda.dgvListaProdutoPreVenda.FocusedRowHandle) as
                   global::Balcao.ApiWsPbmBalcao.ProdAutorizacao;
                 if (produto == null) return;
+
+                // Removing a discounted item hands its whole discount back to the credit limit.
+                if (ValoresDesc.ContainsKey(Convert.ToInt64(Produtos[_ucGridItensPreVenda.dgvListaProdutoPreVenda.FocusedRowHandle].Codigo)))
+                {
+                    Pld.SolicitaCredito(Geral.Loja, ValoresDesc[Convert.ToInt64(Produtos[_ucGridItensPreVenda.dgvListaProdutoPreVenda.FocusedRowHandle].Codigo)] * (-1));
+                    ValoresDesc.Remove(Convert.ToInt64(Produtos[_ucGridItensPreVenda.dgvListaProdutoPreVenda.FocusedRowHandle].Codigo));
+                }
                 Produtos.Remove(produto);
 
                 LimparProduto();

@@ -80,9 +80,9 @@ namespace Soldaren
                 {
                     // Saving first gives the program a nonzero code for the range to attach to.
                     // The save ends in Limpar, which resets BenAtual to an empty program, so the
-                    // code passed on the next line is read from that reset object.
+                    // new code is read back as the highest stored code.
                     btnGravarCadastro_Click(btnGravarCadastro, null);
-                    CartoesBeneficio.AdicionarFaixa(BenAtual.CodBeneficio, de, ate);
+                    CartoesBeneficio.AdicionarFaixa(Convert.ToInt32(Gerenciador.MaxValue<EvveTia.Classes.Beneficios.Beneficios>(new EvveTia.Classes.Beneficios.Beneficios(), "CodBeneficio")), de, ate);
                 }
             }
            
@@ -268,7 +268,8 @@ namespace Soldaren
 
         private void btnCadLojaExcluir_Click(object sender, EventArgs e)
         {
-            dgPrecificacao.CurrentRow.Delete();
+            if (dgPrecificacao.CurrentRow != null)
+                dgPrecificacao.CurrentRow.Delete();
         }
 
         private void btnCadLojaIncluir_Click(object sender, EventArgs e)
@@ -279,6 +280,8 @@ namespace Soldaren
             if(ListPr==null)
                 ListPr = new List<BeneficioDescSoldaren>();
             ProdPrecificacao Pp = (ProdPrecificacao)cmbPrecificacao.GetSelectedDataRow();
+            if (Pp == null)
+                return;
             // New rows start with no extra discount; duplicates are not filtered here, unlike the
             // add-all button.
             ListPr.Add(new BeneficioDescSoldaren() { CodPrecificacao = Pp.CodPrecificacao, DescricaoPrecificacao = Pp.DescricaoPrecificacao, DescAdicional = 0 });

@@ -277,6 +277,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? source[order[rowHandle]] : null;
         public DataRow GetDataRow(int rowHandle) => GetRow(rowHandle) is DataRowView v ? v.Row : GetRow(rowHandle) as DataRow;
         public object GetFocusedRow() => GetRow(focusedRowHandle);
+        public int GetRowHandle(int dataSourceIndex) { int h = order.IndexOf(dataSourceIndex); return h < 0 ? GridControl.InvalidRowHandle : h; }
         public object GetRowCellValue(int rowHandle, GridColumn column) => column == null || !IsValidRowHandle(rowHandle) ? null : GetListValue(order[rowHandle], column);
         public object GetRowCellValue(int rowHandle, string fieldName) => GetRowCellValue(rowHandle, ColumnFor(fieldName));
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(focusedRowHandle, column);
@@ -550,11 +551,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public void Clear() => view.ActiveFilterString = "";
         void Rebuild() => view.ActiveFilterString = string.Join(" AND ", view.Columns.Where(c => !string.IsNullOrEmpty(c.FilterInfo?.FilterString)).Select(c => "(" + c.FilterInfo.FilterString + ")"));
     }
-    /// <summary>The sorted columns in order; adding one sorts its column.</summary>
+    /// <summary>The sorted columns in order; adding one sorts its column, and a column already in the list is not added again.</summary>
     public class GridColumnSortInfoCollection : DevExpress.XtraEditors.Controls.Collection<GridColumnSortInfo>
     {
         protected override void InsertItem(int index, GridColumnSortInfo item)
         {
+            if (item.Column != null && this.Any(i => i.Column == item.Column)) return;
             base.InsertItem(index, item);
             if (item.Column == null) return;
             item.Column.SortIndex = index;

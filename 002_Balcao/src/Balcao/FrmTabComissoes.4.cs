@@ -85,11 +85,11 @@ namespace Balcao.Balcao
 								and CodEmpresa_Lc = @CodEmpresa
 								and cast( convert(varchar(20),DECRYPTBYPASSPHRASE('PASSPHRASE_PLACEHOLDER',Col1_Lc)) as int) = @CodVendedor
 								) AS RESULTCUPOM
-								WHERE CodPessoa NOT IN 
+								WHERE (CodPessoa IS NULL OR CodPessoa NOT IN 
 									(
 										SELECT CODPESSOA FROM DETNEW..Conveniados
 										INNER JOIN HISTORICO..ExcessoesConvenio ON ExcessoesConvenio.CodConvenio = Conveniados.CodConvenio
-									)
+									))
 
 								IF OBJECT_ID('TempDB.dbo.#ComissaoComprasConv') IS NOT NULL
 									BEGIN
@@ -125,7 +125,7 @@ namespace Balcao.Balcao
 											COALESCE(PPA.PrecoVenda,case when coalesce(cf.PrecoCad_cf, 0.00) = 0.00 then ProdPreco.PrecoVenda else cf.PrecoCad_cf end) * PCC.Quant as PrecoVendaCad,
 											PrecoTotal AS PrecoTotal,
 											(SELECT MIN(Faixa) FROM DETNEW..ProdPrecificacaoFaixaCom PPFC WHERE PPFC.CodPrecificacao = PPREC.CodPrecificacao
-												AND ((COALESCE(PPA.PrecoVenda,case when coalesce(cf.PrecoCad_cf, 0.00) = 0.00 then ProdPreco.PrecoVenda else cf.PrecoCad_cf end)  * PCC.Quant - PrecoTotal) / (COALESCE(PPA.PrecoVenda,case when coalesce(cf.PrecoCad_cf, 0.00) = 0.00 then ProdPreco.PrecoVenda else cf.PrecoCad_cf end) * PCC.Quant  ) * 100) <= FAIXA) AS Faixa,
+												AND ((COALESCE(PPA.PrecoVenda,case when coalesce(cf.PrecoCad_cf, 0.00) = 0.00 then ProdPreco.PrecoVenda else cf.PrecoCad_cf end)  * PCC.Quant - PrecoTotal) / NULLIF(COALESCE(PPA.PrecoVenda,case when coalesce(cf.PrecoCad_cf, 0.00) = 0.00 then ProdPreco.PrecoVenda else cf.PrecoCad_cf end) * PCC.Quant, 0) * 100) <= FAIXA) AS Faixa,
 											NumPreVenda,
 											TipoComissao,
 											DataBaixa
@@ -207,7 +207,7 @@ namespace Balcao.Balcao
 													SUM(PrecoVendido) AS PrecoVendido,
 													SUM(PrecoVendaCad) AS PrecoVendaCad,
 													(SELECT MIN(Faixa) FROM DETNEW..ProdPrecificacaoFaixaCom PPFC WHERE PPFC.CodPrecificacao = Result.CodPrecificacao
-														AND (CAST((((SUM(PrecoVendaCad) - SUM(PrecoVendido)) / (SUM(PrecoVendaCad))) * 100)  AS numeric(18,2))) <= FAIXA) AS Faixa,
+														AND (CAST((((SUM(PrecoVendaCad) - SUM(PrecoVendido)) / NULLIF(SUM(PrecoVendaCad), 0)) * 100)  AS numeric(18,2))) <= FAIXA) AS Faixa,
 													NumPrevenda,
 													TipoComissao,
 													cast(DataHora as date) DataHora
@@ -219,7 +219,7 @@ namespace Balcao.Balcao
 														CodProduto_Cf AS CodProduto,
 														SUM(Quantidade_Cf) AS QuantidadeVendida,
 														SUM(PrecoTotal_Cf) AS PrecoVendido,
-														sum(COALESCE(PPA.PrecoVenda,case when coalesce(PrecoCad_cf, 0.00) = 0.00 then ProdPreco.PrecoVenda else PrecoCad_cf end)) * SUM(Quantidade_Cf) AS PrecoVendaCad,
+														sum(COALESCE(PPA.PrecoVenda,case when coalesce(PrecoCad_cf, 0.00) = 0.00 then ProdPreco.PrecoVenda else PrecoCad_cf end) * Quantidade_Cf) AS PrecoVendaCad,
 														PreVenda_cf AS NumPrevenda,
 														NroVendedor_Cf AS CodVendedor,
 														case when PagaComissao = 0 then 3 else  TipoComissao end as TipoComissao,

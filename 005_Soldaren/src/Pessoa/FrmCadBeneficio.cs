@@ -363,7 +363,8 @@ namespace Soldaren.Pessoa
 
         private void btnCadLojaExcluir_Click(object sender, EventArgs e)
         {
-            dgPrecificacao.CurrentRow.Delete();
+            if (dgPrecificacao.CurrentRow != null)
+                dgPrecificacao.CurrentRow.Delete();
         }
 
         private void btnCadLojaIncluir_Click(object sender, EventArgs e)
@@ -373,6 +374,8 @@ namespace Soldaren.Pessoa
             // The lookup is bound to ProdPrecificacao objects, so the selected row casts to that
             // type.
             var P = (ProdPrecificacao)cmbPrecificacao.GetSelectedDataRow();
+            if (P == null)
+                return;
             lstPrecificacao.Add(new BeneficioDescSoldaren
             {
                 CodPrecificacao = P.CodPrecificacao,
@@ -548,9 +551,10 @@ namespace Soldaren.Pessoa
 
         private void dgvFaixaPontos_ValidatingEditor(object sender, DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e)
         {
-            // Checks the edited value against every existing tier. A row with an empty sales
+            // Checks an edited sales threshold against every existing tier. A row with an empty sales
             // threshold, or a threshold equal to the new value, rejects the edit and removes the
             // focused row, which keeps thresholds unique and never empty.
+            if (dgvFaixaPontos.FocusedColumn != colVendasAcimaIgual) return;
             DataTable numeros = (System.Data.DataTable)dgcFaixaPontos.DataSource;
             foreach (DataRow dr in numeros.Rows)
             {

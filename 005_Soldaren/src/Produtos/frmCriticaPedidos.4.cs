@@ -43,6 +43,8 @@ namespace Soldaren.Produtos
             foreach (var i in dgv.GetSelectedRows())
             {
                 var row = (DataRowView)dgv.GetRow(i);
+                if (row == null)
+                    continue;
                 // Only rows with a negative difference become part of the receivable; zero and
                 // positive differences are ignored.
                 if (Convert.ToDouble(row["DescDif"]) < 0)
@@ -221,6 +223,8 @@ namespace Soldaren.Produtos
                 // error.
                 if (splashScreenManager1.IsSplashFormVisible)
                     splashScreenManager1.CloseWaitForm();
+                this.Cursor = Cursors.Default;
+                this.Enabled = true;
                 throw ex;
             }
 
@@ -255,10 +259,12 @@ namespace Soldaren.Produtos
                 splashScreenManager1.CloseWaitForm();
                 Mbox.Show("Retorno obtido com sucesso!", MboxImg.Confirmacao);
             }
-            catch
+            catch (Exception ex)
             {
-                // Any failure only closes the wait form; no message is shown.
-                splashScreenManager1.CloseWaitForm();
+                // Any failure closes the wait form and shows the error.
+                if (splashScreenManager1.IsSplashFormVisible)
+                    splashScreenManager1.CloseWaitForm();
+                Mbox.Show("Não foi possível buscar retorno." + Environment.NewLine + Environment.NewLine + ex.Message);
             }
             
         }

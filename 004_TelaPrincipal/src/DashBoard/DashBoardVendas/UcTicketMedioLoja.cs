@@ -128,7 +128,7 @@ namespace TelaPrincipal.DashBoard.DashBoardVendas
             if (isMes == true)
                 diaOuMes = "(cast(datepart(month, DataHora) as varchar) + '/' + cast(datepart(Year, DataHora) as varchar)) ";
             
-            query.Append("create table #VendasTmp (CodEmpresa int, Cliente int, CodVendedor int, Cupom int, Tipo varchar(15), CodProduto int, Quantidade int, PrecoTotal numeric(18,2), DataHora DateTime, Status varchar) ");
+            query.Append("SET DATEFORMAT DMY; create table #VendasTmp (CodEmpresa int, Cliente int, CodVendedor int, Cupom int, Tipo varchar(15), CodProduto int, Quantidade int, PrecoTotal numeric(18,2), DataHora DateTime, Status varchar) ");
             query.Append("create nonclustered index idx_VendasTmp on #VendasTmp (CodEmpresa asc, Cupom, Codproduto asc) include(Quantidade) ");
             query.Append("INSERT INTO #VendasTmp ");
             query.Append("SELECT ");
@@ -227,7 +227,7 @@ namespace TelaPrincipal.DashBoard.DashBoardVendas
             query.Append("group by CodEmpresa, CodEmpresa, RazaoSocial, ");
             // The outer GROUP BY must repeat the same month expression as the SELECT list. In day
             // mode it groups by the date, and the SELECT shows it as dd/mm/yyyy (style 103).
-            query.Append((!diaOuMes.Equals("")) ? diaOuMes : " cast(DataHora as date) ");
+            query.Append((!diaOuMes.Equals("")) ? diaOuMes : " DataHora ");
             query.Append("having SUM(TotalVenda) <> 0 ");
             query.Append("and sum(Atendido) <> 0 ");
             // No space separates this condition from the ORDER BY that follows, so the two
@@ -238,8 +238,8 @@ namespace TelaPrincipal.DashBoard.DashBoardVendas
             // it and drops it again on one connection.
             query.Append("DROP TABLE #VendasTmp ");
 
-            // The dates go in as strings, and the server converts them using its own date format
-            // settings. An empty string is not null, so it is not replaced by DBNull.
+            // The dates go in as strings, read day first under the SET DATEFORMAT DMY above. An
+            // empty string is not null, so it is not replaced by DBNull.
             DataTable tabela = ExecutarConsulta(CommandType.Text, query.ToString(),
                 new SqlParameter("@DataInicial", (object)DataInicial ?? DBNull.Value),
                 new SqlParameter("@DataFinal", (object)DataFinal ?? DBNull.Value));
@@ -318,8 +318,8 @@ namespace TelaPrincipal.DashBoard.DashBoardVendas
                     MontarDatas(out DataInicial2, out DataFinal2, mesDtFinal, anoDtFinal);
 
                     // Both calls take element [0] without checking the count. A month with no rows
-                    // that pass the HAVING clause throws, and the catch below just closes the
-                    // overlay and shows no message.
+                    // that pass the HAVING clause throws, and the catch below closes the
+                    // overlay and shows the error message.
                     empresaComparada1 = CarregarTicketMedio(DataInicial1, DataFinal1, CodEmpresa, true)[0];
                     empresaComparada2 = CarregarTicketMedio(DataInicial2, DataFinal2, CodEmpresa, true)[0];
 
@@ -367,12 +367,13 @@ namespace TelaPrincipal.DashBoard.DashBoardVendas
                 ConfiguraColunas();
                 ovh.Close();
             }
-            catch
+            catch (Exception ex)
             {                
                 if (ovh != null)
                 {
                     ovh.Close();
                 }
+                MessageBox.Show("ERRO: " + ex.Message);
             }            
         }
         /// <summary>
