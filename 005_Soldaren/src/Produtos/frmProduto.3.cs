@@ -113,13 +113,18 @@ namespace Soldaren.Produtos
                     {
                         ProdutoBase Produto = new ProdutoBase();
                         Produto = Produtos[i];
-                        // Only the selected store's row is rebuilt from the form, which resets its
-                        // stock to zero and its entry and exit dates to today. It must then have
+                        // Only the selected store's row is rebuilt from the form, keeping its
+                        // stock, entry and exit dates and registration date. It must then have
                         // every child record stamped with the store code, because
                         // ProdutoLojaDadosForm leaves CodEmpresa unset.
                         if (Produto.BProdLoja.CodEmpresa == LojaSelecionada)//Loja selecionada-> Recebe dados do Form
                         {
+                            ProdutoBase ProdutoAnterior = Produto;
                             Produto = ProdutoLojaDadosForm(txtStatusLoja.Text);
+                            Produto.BProdEstoque = ProdutoAnterior.BProdEstoque ?? Produto.BProdEstoque;
+                            Produto.BProdLoja.DataUltEntrada = ProdutoAnterior.BProdLoja.DataUltEntrada;
+                            Produto.BProdLoja.DataUltSaida = ProdutoAnterior.BProdLoja.DataUltSaida;
+                            if (ProdutoAnterior.BProdRevisoes != null) Produto.BProdRevisoes.DataCadProd = ProdutoAnterior.BProdRevisoes.DataCadProd;
                             Produto.BProdLoja.CodEmpresa = LojaSelecionada;
                             Produto.BProdTributacao.CodEmpresa = LojaSelecionada;
                             Produto.BProdPreco.CodEmpresa = LojaSelecionada;
@@ -350,9 +355,8 @@ namespace Soldaren.Produtos
                     gridEX.ApplicationVisualStyles();
                     gridEX.RowDoubleClick += (object sender , Janus.Windows.GridEX.RowActionEventArgs args) =>
                     {
-                        // A double-click on any row loads the product found by the typed text, not
-                        // the row that was clicked.
-                        Produto o = Produto.Buscar((long)txtPesquisaProduto.Text.ToInt64());
+                        // A double-click loads the product of the row that was clicked.
+                        Produto o = Produto.Buscar((long)((ProdCodBarra)args.Row.DataRow).CodProduto);
                         CarregarDados(o);
                         ((Form)frm).Close();
                     };
@@ -461,20 +465,20 @@ namespace Soldaren.Produtos
                 ProdPrecificacao rPrecificacao = (ProdPrecificacao)cmbPrecificacao.GetSelectedDataRow();
                 // With no main margin, nothing is recalculated and the four sale price fields keep
                 // what the user typed.
-                if (rPrecificacao.MargemLucro == 0)
+                if (rPrecificacao == null || rPrecificacao.MargemLucro == 0)
                     return;
 
                 double dblValor = 0;
                 switch (rPrecificacao.PrecoReferencia.ToUpper())
                 {
                     case "PRECOCUSTO":
-                        dblValor = Convert.ToDouble(txtPrecoCusto.Text);
+                        if (!double.TryParse(txtPrecoCusto.Text, out dblValor)) return;
                         break;
                     case "PRECOFABRICA":
-                        dblValor = Convert.ToDouble(txtPrecoFabrica.Text);
+                        if (!double.TryParse(txtPrecoFabrica.Text, out dblValor)) return;
                         break;
                     case "PRECOMAXIMO":
-                        dblValor = Convert.ToDouble(txtPrecoMaximo.Text);
+                        if (!double.TryParse(txtPrecoMaximo.Text, out dblValor)) return;
                         break;
                 }
 
