@@ -19,14 +19,14 @@ namespace Soldaren.Produtos
         /// <summary>
         /// Saves the product, its per-store rows, barcodes and any controlled-medicine or
         /// benefit-program data in one GravarCadastro call. The store number is switched to 0 for
-        /// the whole save and put back afterwards on the normal path.
+        /// the whole save and put back afterwards, also when the save fails.
         /// </summary>
         private void btnGravarCadastro_Click(object sender, EventArgs e)
         {
+            // Keep the current store so it can be restored once the save is done.
+            int numLojaAtual = lib.NumeroLoja;
             try
             {
-                // Keep the current store so it can be restored once the save is done.
-                int numLojaAtual = lib.NumeroLoja;
                 lib.NumeroLoja = 0;
                 
                 lib.NumeroLoja = 0;
@@ -71,10 +71,9 @@ namespace Soldaren.Produtos
                                 // never both be "S". Any other program sets MedPBM instead.
                                 produto.MedFP = cmbProdPbm.Text == "SIM" && cmbProgramasPbm.ItemIndex == 0 ? "S" : "N"; // S / N
                                 produto.MedPBM = cmbProdPbm.Text == "SIM" && cmbProgramasPbm.ItemIndex != 0 ? "S" : "N";// S / N
-                                // When the field is disabled this stores null. CarregarDados
-                                // disables it for existing products, so an edited product is saved
-                                // with a null MS registration number.
-                                produto.NumRegistroMS = txtNumRegMS.Enabled ? txtNumRegMS.Text : null;
+                                // CarregarDados disables the field for existing products; its
+                                // loaded text is still saved, so the stored number is kept.
+                                produto.NumRegistroMS = txtNumRegMS.Text;
                                 produto.EmbCompraTipo = cmbEmbCompTipo.Text;
                                 // A blank, zero or negative quantity is stored as 1. For example,
                                 // "0" gives 1 and "12" gives 12.
@@ -203,6 +202,7 @@ namespace Soldaren.Produtos
             }
             catch (Exception ex)
             {
+                lib.NumeroLoja = numLojaAtual;
                 Controle.EmProcessamento = false;
                 // Restaura Cursor
                 this.Cursor = Cursors.Default;
