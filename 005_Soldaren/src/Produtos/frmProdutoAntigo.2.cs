@@ -248,7 +248,7 @@ namespace Soldaren.Produtos
             catch (Exception ex)
             {
                 Mbox.Show("Rotina ValidarCadProduto - Descrição Erro " + ex.Message.ToUpper(), MboxBtn.OK, MboxImg.Erro);
-                return true;
+                return false;
             }
         }
 
@@ -372,7 +372,7 @@ namespace Soldaren.Produtos
                     var desconto = Convert.ToDecimal(txtDesconto.EditValue) / 100;
                     var value = Convert.ToDecimal(txtPrecoMaximo.EditValue);
 
-                    txtPrecoVenda.Text = (value - (desconto * value)).ToString("P");
+                    txtPrecoVenda.EditValue = value - (desconto * value);
                 }
             }
             catch
