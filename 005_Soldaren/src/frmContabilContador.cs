@@ -103,6 +103,7 @@ namespace Soldaren
                         // text fires FiltrarDados through TextChanged and that reads lstContador.
                         this.CarregarListaContador();
                         this.txtPesquisaDados.Text = this.txtNomeContador.Text;
+                        this.FiltrarDados(sender, e);
                         // Resetting the form last clears the fields and switches back to insert
                         // mode. The search text was already copied from the name field, so the
                         // grid keeps showing the saved entry.
@@ -125,7 +126,12 @@ namespace Soldaren
             try
             {
                 int codigoEmpresa = Convert.ToInt32(this.txtEmpresa.Properties.GetDataSourceValue("CodEmpresa", this.txtEmpresa.ItemIndex));
-                if (!this.ValidarGravacaoAlteracao())
+                if (this.txtEmpresa.ItemIndex < 0)
+                {
+                    Comp.Geral.Message.Show("Selecione a Empresa!!!", Comp.TipoMensagem.Erro);
+                    this.txtEmpresa.Focus();
+                }
+                else if (!this.ValidarGravacaoAlteracao())
                 {
                     // The check runs after field validation and before the confirmation prompt, so
                     // a duplicate is rejected without asking the user anything. It fetches the
