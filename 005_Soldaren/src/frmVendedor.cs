@@ -195,9 +195,11 @@ namespace Soldaren
                 txtNomeVendedor.Text = clie.NomeVendedor;
                 txtCpf.Text = clie.Cpf;
                 // The stored password is encrypted and is decrypted only for display. An empty
-                // value leaves the box unchanged.
+                // value clears the box.
                 if (!string.IsNullOrEmpty(clie.Senha))
                     txtSenha.Text = Comp.Criptografia.DecryptPassword(clie.Senha);
+                else
+                    txtSenha.Text = string.Empty;
 
                 btnGravar.Enabled = false;
                 btnAlterar.Enabled = true;
