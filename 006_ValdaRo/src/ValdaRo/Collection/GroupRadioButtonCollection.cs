@@ -33,12 +33,13 @@ namespace ValdaRo.Collection
         }
 
         /// <summary>
-        /// A button that is not present is ignored, because the underlying list treats that as a
-        /// no-op.
+        /// A button that is not present is ignored, because its presence is checked before
+        /// removal.
         /// </summary>
         public void Remove(SoldarenRadioGroupButton value)
         {
-            List.Remove(value);
+            if (List.Contains(value))
+                List.Remove(value);
         }
 
         public void Insert(int index, SoldarenRadioGroupButton value)
