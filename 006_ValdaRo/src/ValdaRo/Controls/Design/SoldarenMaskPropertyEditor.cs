@@ -29,7 +29,7 @@ namespace ValdaRo.Controls.Design
                 if (res == DialogResult.OK)
                 {
                     editedMask = dlg.Mask;
-                    if (dlg.ValidatingType != instance.ValidatingType)
+                    if (instance != null && dlg.ValidatingType != instance.ValidatingType)
                         instance.ValidatingType = dlg.ValidatingType;
 
                 }
