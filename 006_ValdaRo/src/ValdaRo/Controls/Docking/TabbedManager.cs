@@ -54,7 +54,7 @@ namespace ValdaRo.Controls.Docking
                     tabOrder = fFloatContainer.DockingPanel.DockingForms
                         .Where(f => f.FloatContainer.Name == TabbedForm.FloatContainer.Name && f.IsMinimize && f.IsTabbed).Min(f => f.TabOrder);
                     fOwnerForm = fFloatContainer.DockingPanel.DockingForms
-                        .Where(f => f.FloatContainer.Name == TabbedForm.FloatContainer.Name && f.TabOrder == tabOrder).ElementAt(0);
+                        .Where(f => f.FloatContainer.Name == TabbedForm.FloatContainer.Name && f.IsMinimize && f.IsTabbed && f.TabOrder == tabOrder).ElementAt(0);
                 }
 
                 if (fOwnerForm == null) return;
