@@ -117,7 +117,7 @@ namespace ValdaRo.Controls.Docking
         {
             // Runs before removal so that activation moves off the outgoing form while it is still
             // in the collection.
-            if (!Suspend) ActivateNextTabbedForm(form);
+            if (!Suspend && (form == fActiveForm)) ActivateNextTabbedForm(form);
             OnNotifications(new FormEventArgs(form, FormEvents.BeforeRemoved));
         }
 
