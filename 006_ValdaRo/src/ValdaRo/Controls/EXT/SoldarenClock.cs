@@ -19,7 +19,7 @@ namespace ValdaRo.Controls.EXT {
         private Color fSecondColor;
 
         private bool fAllowModeView;
-        private Font fFont;
+        private Font fFont, fOwnFont;
 
         private System.Windows.Forms.Timer timer1;
         private System.ComponentModel.IContainer components = null;
@@ -50,7 +50,7 @@ namespace ValdaRo.Controls.EXT {
             // font. Because the Font override returns this field, the numerals and caption do not
             // follow later font changes of the parent.
             FontFamily fnt = new FontFamily(base.Font.Name);
-            fFont = new Font(fnt, 9, FontStyle.Bold);
+            fFont = fOwnFont = new Font(fnt, 9, FontStyle.Bold);
 
             Disposed += (sender, e) => { fnt = null; };
         }
@@ -567,7 +567,7 @@ namespace ValdaRo.Controls.EXT {
                 // Disposing the container also disposes timer1, which was created inside it, so
                 // ticks end with the control.
                 components.Dispose();
-                fFont.Dispose();
+                fOwnFont.Dispose();
             }
 
             base.Dispose( disposing );
