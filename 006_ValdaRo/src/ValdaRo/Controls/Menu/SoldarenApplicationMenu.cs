@@ -87,6 +87,7 @@ namespace ValdaRo.Controls.Menu
             fUseVisualStyle = true;
             fColorScheme = new VS2010VisualStyle();
             fShortcutMessageFilter = new ShortcutMessageFilter();
+            Application.AddMessageFilter(fShortcutMessageFilter);
             fToolTipClass = new ToolTipClass();
 
             // The button is drawn as an ellipse filling the control, so a square size gives a
@@ -455,9 +456,8 @@ namespace ValdaRo.Controls.Menu
                     fMenu.Opened -= new EventHandler(MenuDropDownEvent);
                     fMenu.Closed -= new ToolStripDropDownClosedEventHandler(MenuDropUpEvent);
                 }
-                // In design mode no filter is removed; outside it the filter is removed even if it
-                // was never added.
-                if (!DesignMode) Application.RemoveMessageFilter(fShortcutMessageFilter);
+                // The filter added in the constructor is removed, in design mode too.
+                Application.RemoveMessageFilter(fShortcutMessageFilter);
             }
             base.Dispose(disposing);
         }
