@@ -21,9 +21,8 @@ namespace ValdaRo.Controls.Menu
         /// <param name="colorScheme">Схема оформления - стиль</param>
         private void SetColorScheme(VisualStyleBase colorScheme)
         {
-            // Unlike SoldarenToolBar, a scheme set while the system look is on is only stored: the
-            // renderer is not rebuilt, so switching the style back on restores the previous
-            // renderer with the old scheme, and items keep their previous scheme.
+            // A scheme set while the system look is on is only stored: the renderer and the item
+            // schemes are rebuilt from it when the style is switched back on.
             if (fUseVisualStyle)
             {
                 fRsRenderer = new ToolStripVisualStyleRenderer(this, colorScheme);
@@ -78,14 +77,14 @@ namespace ValdaRo.Controls.Menu
                 if (fUseVisualStyle != value)
                 {
                     fUseVisualStyle = value;
-                    // System mode replaces the custom renderer; the themed one is kept in
-                    // fRsRenderer for switching back.
+                    // System mode replaces the custom renderer; the themed one is rebuilt from
+                    // the stored scheme when switching back.
                     if (!value)
                     {
                         Renderer = null;
                         RenderMode = ToolStripRenderMode.System;
                     }
-                    else Renderer = fRsRenderer;
+                    else SetColorScheme(fColorScheme);
                     foreach (Object a in Items)
                         if (a is IVisualStyle)
                             (a as IVisualStyle).UseVisualStyle = value;
