@@ -567,6 +567,7 @@ namespace ValdaRo.Controls.Menu
           GraphicMetods.DrawRoundRect(path, rectangle1, 2);
           // The fill shades from white to the bar colour, using the same blend as the track. The
           // fill then matches the track's vertical shading.
+          if (rectangle1.Width > 0)
           using (LinearGradientBrush gradientBrush = new LinearGradientBrush(rectangle1, Color.White, this.fColor, LinearGradientMode.Vertical))
           {
             gradientBrush.Blend = new Blend()
@@ -594,7 +595,7 @@ namespace ValdaRo.Controls.Menu
           }
           // The moving shine uses a PathGradientBrush and is drawn only when not running on Mono.
           // The constructor also keeps timer2 off there, so the animation never starts.
-          if (!NativeMetods.RunWithMono())
+          if (!NativeMetods.RunWithMono() && rectangle1.Width > 0)
           {
             using (PathGradientBrush pathGradientBrush = new PathGradientBrush(path))
             {
