@@ -85,7 +85,15 @@ namespace ValdaRo.Controls.STD
         public ObraLin(MaskedTextProvider maskedTextProvider)
             : this()
         {
-            maskedTextBox1 = new MaskedTextBox(maskedTextProvider);
+            maskedTextBox1.Culture = maskedTextProvider.Culture;
+            maskedTextBox1.AsciiOnly = maskedTextProvider.AsciiOnly;
+            maskedTextBox1.AllowPromptAsInput = maskedTextProvider.AllowPromptAsInput;
+            maskedTextBox1.PromptChar = maskedTextProvider.PromptChar;
+            maskedTextBox1.PasswordChar = maskedTextProvider.PasswordChar;
+            maskedTextBox1.ResetOnPrompt = maskedTextProvider.ResetOnPrompt;
+            maskedTextBox1.ResetOnSpace = maskedTextProvider.ResetOnSpace;
+            maskedTextBox1.SkipLiterals = maskedTextProvider.SkipLiterals;
+            maskedTextBox1.Mask = maskedTextProvider.Mask;
         }
 
         /// <summary>
