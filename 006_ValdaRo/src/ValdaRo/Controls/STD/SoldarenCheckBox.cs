@@ -60,9 +60,9 @@ namespace ValdaRo.Controls.STD
             get { return fChecked; }
             set
             {
-                // A change is ignored while the control is disabled, so no event fires and nothing
+                // Assigning the current value is ignored, so no event fires and nothing
                 // repaints.
-                if (fChecked != value && Enabled)
+                if (fChecked != value)
                 {
                     fChecked = value;
                     // The event is raised before the repaint, so handlers see the new value.
