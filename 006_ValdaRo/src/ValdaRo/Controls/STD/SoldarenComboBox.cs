@@ -98,6 +98,7 @@ namespace ValdaRo.Controls.STD
         public void BeginInit()
         {
             this.fInitializing = true;
+            this.fTempItemIndex = this.fItemIndex;
         }
 
         /// <summary>
@@ -1084,6 +1085,11 @@ namespace ValdaRo.Controls.STD
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                fPopupWindow.Dispose();
+                fListBox.Dispose();
             }
             base.Dispose(disposing);
         }
