@@ -218,9 +218,11 @@ namespace ValdaRo.Controls.STD
             // "30.12.2000", splits into field lengths 2, 2, 4.
             DateTime dt = new DateTime(2000, 12, 30);
             string sShortDate = dt.ToShortDateString();
-            // char.Parse throws FormatException unless the culture's DateSeparator is exactly one
+            // Separators are inserted only when the culture's DateSeparator is exactly one
             // character.
-            char dateSep = char.Parse(DateTimeFormatInfo.CurrentInfo.DateSeparator);
+            char dateSep;
+            if (!char.TryParse(DateTimeFormatInfo.CurrentInfo.DateSeparator, out dateSep))
+                return;
             string[] dSep = sShortDate.Split(new char[] { dateSep });
             string input = String.Empty;
             int sPos = 0;
