@@ -648,13 +648,13 @@ namespace ValdaRo.Controls.STD
 
         private void fNextButton_Click(object sender, EventArgs e)
         {
-            ActivePage.Focus();
+            if (ActivePage != null) ActivePage.Focus();
             NextTab();
         }
 
         private void fPrevButton_Click(object sender, EventArgs e)
         {
-            ActivePage.Focus();
+            if (ActivePage != null) ActivePage.Focus();
             PrevTab();
         }
 
