@@ -130,7 +130,7 @@ namespace ValdaRo.Controls.STD
 
                     // Raising Min pulls a smaller stored value up to it.
                     if ( fValue < fMin )
-                        fValue = fMin;
+                        Value = fMin;
                 }
             }
         }
@@ -147,7 +147,7 @@ namespace ValdaRo.Controls.STD
                     fMax = value;
 
                     if ( fValue > fMax )
-                        fValue = fMax;
+                        Value = fMax;
                 }
             }
         }
