@@ -187,6 +187,7 @@ namespace Dist_Comp
                 }
             }
             dr.Close();
+            if (NumUltPed > 0)
             db.ExecuteNonQuery("UPDATE DETNEW..DistribuidoresLoja set NumUltPed =" + NumUltPed.ToString() + " WHERE Distribuidor =" + CodDist.ToString() + " AND CodEmpresa=" + Loja.ToString(),
                                              DalviZa.Db.eTipoReplicacao.None, null, true, System.Data.CommandType.Text);
 
@@ -349,6 +350,7 @@ namespace Dist_Comp
                 }
                 catch
                 {
+                    throw;
                 }
             }
 
