@@ -559,7 +559,7 @@ namespace Dist_Comp
                     for (int i = 0; i < Peds.Count; i++)
                     {
                         System.Net.ServicePointManager.Expect100Continue = false;
-                        EnviosOK = Dados.EnviarPedido(Peds[i]);
+                        EnviosOK = Math.Max(EnviosOK, Dados.EnviarPedido(Peds[i]));
                     }
                     if (EnviosOK > 0)
                     {
@@ -596,7 +596,8 @@ namespace Dist_Comp
                 if (TelaTrans != null) TelaTrans.AtualizarMensagem("Processando retorno ...");
                 for (int i = 0; i < Peds.Count; i++)
                 {
-                    Index = LRetornos.FindIndex(b => b.CodCliente == Peds[i].CodCliente.ToString());
+                    Index = LRetornos.FindIndex(b => Convert.ToInt32(b.CodCliente) == Peds[i].CodCliente && b.NumPedOrig.ToString() == Peds[i].NumeroPedido.ToString());
+                    if (Index < 0) continue;
                     Ret = LRetornos[Index];
                     for (int x = 0; x < Peds[i].Itens.Length; x++)
                     {
