@@ -97,7 +97,10 @@ namespace Dist_Comp
 
             while ((str = sr.ReadLine()) != null)
             {
-                // Each line must be at least two characters long, or Substring throws.
+                // Lines shorter than two characters carry no record type and are skipped.
+                if (str.Length < 2)
+                    continue;
+
                 if (str.Substring(0, 2) == "01")
                 {
                     // A new "01" header closes the previous block. Its items are credited to the
