@@ -175,16 +175,17 @@ namespace Dist_Comp
                     // The reply is matched by file name rather than by the number in the file. A
                     // matched entry is removed from Peds so that the same file is not treated as
                     // pending on the next resend.
-                    xmPed = Peds.Pedido.Find(i => i.NomeArq == NomeArq);
-                    if (xmPed != null)
+                    PedidosPedido encontrado = Peds.Pedido.Find(i => i.NomeArq == NomeArq);
+                    if (encontrado != null)
                     {
+                        xmPed = encontrado;
                         Pedido = xmPed.Numero;
                         Peds.Pedido.RemoveAll(i => i.NomeArq == NomeArq);
                     }
                     else
                     {
                         // This fallback is used only when the file name is unknown. In that case
-                        // xmPed stays null, and the lookup below then fails on xmPed.NumPedOrg.
+                        // xmPed keeps its empty default entry.
                         Pedido = Convert.ToInt64(linha.Substring(16, 8));
                     }
                     CNPJ = Convert.ToInt64(linha.Substring(2, 14));
