@@ -76,8 +76,8 @@ namespace Dist_Comp
             int i = 0;
             int CodLoja = 0;
             string linha = "";
-            // This clears the temporary rows for code 11, not for this class's code 12.
-            sql.ExecuteNonQuery("DELETE FROM Pe_RetTemp WHERE CodDist_Rett ='11'");
+            // This clears the temporary rows for this class's code 12.
+            sql.ExecuteNonQuery("DELETE FROM Pe_RetTemp WHERE CodDist_Rett ='12'");
             while ((linha = leitura.ReadLine()) != null)
             {
                 #region "INICIO DE OPÇÕES DE RETORNO CABEÇALHO (CODIGO 01)"
