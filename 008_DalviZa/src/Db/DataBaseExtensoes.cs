@@ -190,7 +190,7 @@ namespace DalviZa.Db
                         }
                         else if (coluna.VALOR is DateTime)
                         {
-                            mtCommand = string.Format(@"{0} =' {1:dd/MM/yyyy}'{2}", coluna.NOME, Convert.ToDateTime(coluna.VALOR.ToString()), xValor);
+                            mtCommand = string.Format(@"{0} = '{1:dd/MM/yyyy HH:mm:ss}'{2}", coluna.NOME, Convert.ToDateTime(coluna.VALOR.ToString()), xValor);
                         }
                         else if (coluna.VALOR is string || coluna.VALOR is char)
                         {
@@ -203,6 +203,7 @@ namespace DalviZa.Db
                         sWhere.Append($@"{mtCommand} ");
                     }
                     conteComando = 0;
+                    sCommandSql.Clear();
                     listaComandos.Add(DbHelper.CriarComando(sCommandSql.AppendLine(sCommand + "" + sCommand1 + "" + sWhere + ";").ToString()));
                 }
             }
@@ -463,7 +464,7 @@ namespace DalviZa.Db
                         }
                         else if (coluna.VALOR is DateTime)
                         {
-                            retornoComandoSql = $@"{coluna.NOME} =' {Convert.ToDateTime(coluna.VALOR.ToString()):dd/MM/yyyy}'{xValor}";
+                            retornoComandoSql = $@"{coluna.NOME} = '{Convert.ToDateTime(coluna.VALOR.ToString()):dd/MM/yyyy HH:mm:ss}'{xValor}";
                         }
                         else if (coluna.VALOR is string || coluna.VALOR is char)
                         {
@@ -570,6 +571,7 @@ namespace DalviZa.Db
 
                         sCommand.Append(retornoComandoSql);
                     }
+                    if (sCommand.Length > 0 && sCommand[sCommand.Length - 1] == ',') sCommand[sCommand.Length - 1] = ' ';
                     conteComando = 0;
 
                     foreach (var coluna in listaCampos.Where(l => l.CHAVE_PRIMARIA).ToList())
@@ -893,7 +895,7 @@ namespace DalviZa.Db
         /// <param name="valor"></param>
         public static string TrataStringSql(this string valor)
         {
-            string xTexto = valor.Replace("'", "''").Replace(@"/'", "''").Replace("´", "''").Replace("`", "''");
+            string xTexto = valor.Replace("'", "''").Replace(@"/''", "''").Replace("´", "''").Replace("`", "''");
             return xTexto;
         }
 
