@@ -121,6 +121,7 @@ namespace DalviZa.Db
                     catch (Exception e)
                     {
                         Log.GerarLog(e, query, "REPLICAÇÃO");
+                        FecharConexao(conn);
                         throw new Exception("REPLICAÇÃO:" + Environment.NewLine + Environment.NewLine + e.Message);
                     }
                 }
@@ -168,6 +169,7 @@ namespace DalviZa.Db
                     catch (Exception e)
                     {
                         Log.GerarLog(e, query.ToString(), "REPLICAÇÃO");
+                        FecharConexao(conn);
                         throw new Exception("REPLICAÇÃO:" + Environment.NewLine + Environment.NewLine + e.Message);
                     }
                 }
