@@ -126,6 +126,7 @@ namespace DalviZa.Db
                     catch (Exception e)
                     {
                         Log.GerarLog(e, comando.CommandText, "REPLICAÇÃO");
+                        FecharConexao(conn);
                         // Throwing from finally replaces the normal return value, so a caller sees
                         // the change as failed even though it was already committed locally.
                         throw new Exception("REPLICAÇÃO:" + Environment.NewLine + Environment.NewLine + e.Message);
@@ -376,7 +377,7 @@ namespace DalviZa.Db
                     foreach (ConexaoReplicacao conexaoReplic in _conexoesReplicacoes.Where(conexaoReplic => conexaoReplic.IsIntegracao && !conexaoReplic.IdLoja.IN(lojasDestinoComando)))
                         sql.Append($",({conexaoReplic.IdLoja}, @script,'{guidReplicacao}')");
             }
-            else if (replicacao == eTipoReplicacao.INTEGRACAO && _conexoesReplicacoes.Find(o => o.IsIntegracao) != null)
+            else if (replicacao == eTipoReplicacao.INTEGRACAO)
             {
                 foreach (ConexaoReplicacao conexaoReplic in _conexoesReplicacoes.Where(conexaoReplic => conexaoReplic.IsIntegracao))
                     sql.Append($",({conexaoReplic.IdLoja}, @script,'{guidReplicacao}')");
