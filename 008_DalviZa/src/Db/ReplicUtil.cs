@@ -17,6 +17,8 @@ namespace DalviZa.Db
                 case TypeCode.Char:
                 case TypeCode.Object:
                     return decimal.Parse(Convert.ToString(valor, CultureInfo.CurrentCulture), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture).ToString(CultureInfo.InvariantCulture);
+                case TypeCode.DBNull:
+                    return "NULL";
                 default:
                     return valor.ToString().Replace(",", ".");
             }
@@ -97,7 +99,9 @@ namespace DalviZa.Db
                             str.Append(ValorNumerico(p.Value) + (NroParam < cmd.Parameters.Count ? "," : "); "));
                             break;
                         default:
-                            if (p.DbType == DbType.DateTime || p.DbType == DbType.DateTime2)
+                            if (p.Value is DBNull)
+                                str.Append("NULL" + (NroParam < cmd.Parameters.Count ? "," : "); "));
+                            else if (p.DbType == DbType.DateTime || p.DbType == DbType.DateTime2)
                                 str.Append("'" + ((DateTime)p.Value).ToString("dd/MM/yyyy HH:mm:ss").Replace("'", "") + "'" + (NroParam < cmd.Parameters.Count ? "," : "); "));
                             else
                                 str.Append("'" + p.Value.ToString().Replace("'", "''") + "'" + (NroParam < cmd.Parameters.Count ? "," : "); "));
