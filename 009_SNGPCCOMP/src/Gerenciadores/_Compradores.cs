@@ -15,7 +15,7 @@ namespace SNGPC.COMP.Gerenciadores
             {
                 Comprador item = new Comprador();
                 List<Comprador> list = new List<Comprador>();
-                OleDbDataReader reader = _Persistencia.ExeculteReader("Select Id_Comp,(Nome_Comp +' - '+ NumeroDoc_Comp) as Nome_Comp  ,TipoDoc_Comp,NumeroDoc_Comp,OrgaoDoc_Comp,UfDoc_Comp from SNGPC..Comprador order by Nome_Comp");
+                using (OleDbDataReader reader = _Persistencia.ExeculteReader("Select Id_Comp,(Nome_Comp +' - '+ NumeroDoc_Comp) as Nome_Comp  ,TipoDoc_Comp,NumeroDoc_Comp,OrgaoDoc_Comp,UfDoc_Comp from SNGPC..Comprador order by Nome_Comp"))
                 while (reader.Read())
                 {
                     try
@@ -67,18 +67,22 @@ namespace SNGPC.COMP.Gerenciadores
         {
             if (Pr.Id > 0)
             {
-                _Persistencia.ExeculteNoQuery("DELETE FROM SNGPC..Comprador where Id_Comp =" + Convert.ToString(Pr.Id));
+                _Persistencia.ExeculteNoQuery("UPDATE SNGPC..Comprador SET Nome_Comp=?,TipoDoc_Comp=?,NumeroDoc_Comp=?,OrgaoDoc_Comp=?,UfDoc_Comp=? where Id_Comp =" + Convert.ToString(Pr.Id), Pr.Nome, Pr.TipoDoc, Pr.NumDoc, Pr.OrgaoDoc, Pr.UfDoc);
                 int index = this.ListaGeral.FindIndex(i => i.Id == Pr.Id);
                 if (index >= 0)
                 {
                     this.ListaGeral[index] = Pr;
                 }
+                return Pr.Id;
             }
             else
             {
                 Pr.Id = Convert.ToInt32(_Persistencia.ExeculteScalar("SELECT  Coalesce(Max(Id_Comp),0)+1 from SNGPC..Comprador "));
                 Pr.Nome = Pr.Nome.ToUpper();
-                this.ListaGeral.Add(Pr);
+                if (this.ListaGeral.Count > 0)
+                {
+                    this.ListaGeral.Add(Pr);
+                }
             }
             _Persistencia.ExeculteNoQuery("INSERT INTO SNGPC..Comprador(Id_Comp,Nome_Comp,TipoDoc_Comp,NumeroDoc_Comp,OrgaoDoc_Comp,UfDoc_Comp) Values(" + Convert.ToString(Pr.Id) + ",'" + Sql(Pr.Nome) + "','" + Convert.ToString(Pr.TipoDoc) + "','" + Sql(Pr.NumDoc) + "','" + Sql(Pr.OrgaoDoc) + "','" + Sql(Pr.UfDoc) + "')");
             return Pr.Id;
