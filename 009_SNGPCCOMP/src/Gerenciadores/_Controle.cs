@@ -494,7 +494,9 @@ namespace SNGPC.COMP.Gerenciadores
                     msp.medicamentoPerda = mspm;
                     msm.saidaMedicamentoPerda.Add(msp);
                 }
+                DatProd.Close();
             }
+            Dr.Close();
             // Transformation sections are set to null so they are left out of the XML.
             msm.saidaMedicamentoTransformacaoPerda = null;
             msm.saidaMedicamentoTransformacaoVendaAoConsumidor = null;
@@ -529,6 +531,7 @@ namespace SNGPC.COMP.Gerenciadores
 
                     mst.medicamentoTransferencia.Add(mstm);
                 }
+                DatProd.Close();
 
                 // Transfers with no item rows are skipped.
                 if (QtdItens>0)
@@ -1163,7 +1166,9 @@ namespace SNGPC.COMP.Gerenciadores
                     msp.medicamentoPerda = mspm;
                     msm.saidaMedicamentoPerda.Add(msp);
                 }
+                DatProd.Close();
             }
+            Dr.Close();
             msm.saidaMedicamentoTransformacaoPerda = null;
             msm.saidaMedicamentoTransformacaoVendaAoConsumidor = null;
             //montando Saidas de medicamentos TRANSFERENCIA
@@ -1197,6 +1202,7 @@ namespace SNGPC.COMP.Gerenciadores
 
                     mst.medicamentoTransferencia.Add(mstm);
                 }
+                DatProd.Close();
 
                 if (QtdItens > 0)
                     msm.saidaMedicamentoTransferencia.Add(mst);
