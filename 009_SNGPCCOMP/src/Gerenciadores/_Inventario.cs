@@ -36,7 +36,9 @@ namespace SNGPC.COMP.Gerenciadores
             }
 
             OleDbDataReader obj = _Persistencia.ExeculteReader("Select * from Inventario Where Loja_Inv = " + Loja.ToString() + " And Numero_Inv = " + Pr.Numero.ToString() + " And CodProduto_Inv ='" + Pr.CodProduto.ToString() + "' AND Lote_Inv='" + _Geral.EscaparSql(Pr.Lote) + "'");
-            if (obj.HasRows)
+            bool Existe = obj.HasRows;
+            obj.Close();
+            if (Existe)
             {
                 _Persistencia.ExeculteNoQuery("UPDATE Inventario Set Quantidade_Inv= " + Pr.Quantidade.ToString() + "  Where Loja_Inv = " + Loja.ToString() + " And Numero_Inv = " + Pr.Numero.ToString() + " And CodProduto_Inv ='" + Pr.CodProduto.ToString() + "' AND Lote_Inv='" + _Geral.EscaparSql(Pr.Lote) + "'");
             }
@@ -54,7 +56,9 @@ namespace SNGPC.COMP.Gerenciadores
         public void Gravar2(int Loja,Inventario Pr)
         {
             OleDbDataReader obj = _Persistencia.ExeculteReader("Select * from Inventario Where Loja_Inv = " + Loja.ToString() + " And Numero_Inv = " + Pr.Numero.ToString() + " And CodProduto_Inv ='" + Pr.CodProduto.ToString() + "' AND Lote_Inv='" + _Geral.EscaparSql(Pr.Lote) + "'");
-            if (obj.HasRows)
+            bool Existe = obj.HasRows;
+            obj.Close();
+            if (Existe)
             {
                 _Persistencia.ExeculteNoQuery("UPDATE Inventario Set Quantidade_Inv=(Quantidade_Inv + " + Pr.Quantidade.ToString() + ")  Where Loja_Inv = " + Loja.ToString() + " And Numero_Inv = " + Pr.Numero.ToString() + " And CodProduto_Inv ='" + Pr.CodProduto.ToString() + "' AND Lote_Inv='" + _Geral.EscaparSql(Pr.Lote) + "'");
             }
@@ -90,7 +94,7 @@ namespace SNGPC.COMP.Gerenciadores
             {
                 // The next number is taken across all stores, not per store, so numbers are unique
                 // table-wide.
-                int Num = Convert.ToInt32(_Persistencia.ExeculteScalar("SELECT MAX(COALESCE(Numero_inv,0))+1 from Inventario "));
+                int Num = Convert.ToInt32(_Persistencia.ExeculteScalar("SELECT COALESCE(MAX(Numero_inv),0)+1 from Inventario "));
                 _Persistencia.ExeculteNoQuery("set Dateformat dmy; INSERT INTO Inventario(Loja_Inv,Numero_Inv,Data_Inv,CodProduto_Inv,Lote_Inv,Quantidade_Inv,Status_Inv) Values(" + Loja.ToString() + "," + Num.ToString() + ",'" + DateTime.Now.ToString("dd/MM/yyyy") + "','0','','0','0')");
                 return true;
             }
@@ -126,19 +130,26 @@ namespace SNGPC.COMP.Gerenciadores
             List<Inventario> Lista = new List<Inventario>();
             Inventario PR = new Inventario();
             OleDbDataReader obj = _Persistencia.ExeculteReader("Select Numero_Inv,Data_Inv,CodProduto_Inv,DescricaoProduto, Lote_Inv,Quantidade_Inv,Status_Inv from SNGPC..inventario  left join DETNEW..Produto on CodProduto = Codproduto_Inv Where Loja_Inv = " + Loja.ToString() + " AND Numero_Inv = " + Numero.ToString() + " order by DescricaoProduto");
-            while (obj.Read())
+            try
             {
-                PR = new Inventario()
+                while (obj.Read())
                 {
-                    Numero = Convert.ToInt32(obj.GetValue(0)),
-                    Data = obj.GetDateTime(1),
-                    CodProduto = Convert.ToInt32(obj.GetValue(2)),
-                    Descricao = Convert.ToString(obj.GetValue(3)),
-                    Lote = Convert.ToString(obj.GetValue(4)),
-                    Quantidade = Convert.ToInt32(obj.GetValue(5)),
-                    Status = Convert.ToByte(obj.GetValue(6))
-                };
-                Lista.Add(PR);
+                    PR = new Inventario()
+                    {
+                        Numero = Convert.ToInt32(obj.GetValue(0)),
+                        Data = obj.GetDateTime(1),
+                        CodProduto = Convert.ToInt32(obj.GetValue(2)),
+                        Descricao = Convert.ToString(obj.GetValue(3)),
+                        Lote = Convert.ToString(obj.GetValue(4)),
+                        Quantidade = Convert.ToInt32(obj.GetValue(5)),
+                        Status = Convert.ToByte(obj.GetValue(6))
+                    };
+                    Lista.Add(PR);
+                }
+            }
+            finally
+            {
+                obj.Close();
             }
             return Lista;
         }
