@@ -36,7 +36,7 @@ namespace SNGPC.COMP.Gerenciadores
                 {
                     // If nothing that affects stock or reporting changed, nothing is written.
                     // Dates are compared by day only.
-                    if (Mov.Lote == Alter.Lote & Mov.Quantidade == Alter.Quantidade & Mov.Aconfirmar == Alter.Aconfirmar & Mov.Data.ToString("dd/MM/yyyy") == Alter.Data.ToString("dd/MM/yyyy"))
+                    if (Mov.CodProduto == Alter.CodProduto & Mov.Tipo == Alter.Tipo & Mov.Lote == Alter.Lote & Mov.Quantidade == Alter.Quantidade & Mov.Aconfirmar == Alter.Aconfirmar & Mov.Data.ToString("dd/MM/yyyy") == Alter.Data.ToString("dd/MM/yyyy"))
                     {
                         Mens = "";
                         return true;
@@ -197,9 +197,8 @@ namespace SNGPC.COMP.Gerenciadores
                 Movimentacoes Mv = Buscar(Loja, Convert.ToInt32(obj.GetValue(1)));
                 Mv.Aconfirmar = 0;
                 Mv.Data = DateTime.Now;
-                // A leading "0" makes a missing stock row read as 0. Example: null gives "0" and
-                // then 0.
-                int Quant = Convert.ToInt32("0" + _Persistencia.ExeculteScalar("SELECT Quantidade_est From SNGPC..Prod_Estoque where Loja_est =" + Loja.ToString() + " AND CodProd_Est ='" + _Geral.EscaparSql(Mv.CodProduto) + "' AND Lote_Est ='" + _Geral.EscaparSql(Mv.Lote) + "'")?.ToString());
+                // A missing stock row reads as 0. Example: null gives an empty text and then 0.
+                int Quant; int.TryParse(_Persistencia.ExeculteScalar("SELECT Quantidade_est From SNGPC..Prod_Estoque where Loja_est =" + Loja.ToString() + " AND CodProd_Est ='" + _Geral.EscaparSql(Mv.CodProduto) + "' AND Lote_Est ='" + _Geral.EscaparSql(Mv.Lote) + "'")?.ToString(), out Quant);
                 // Skipped sales stay pending, to be confirmed by a later note.
                 if (Quant < Mv.Quantidade){continue;}
                 string Mes;
@@ -305,9 +304,9 @@ namespace SNGPC.COMP.Gerenciadores
         public DataTable BuscarMovimento(int Loja, string Codigo,DateTime DataI,DateTime DatF,string Lote)
         {
             DataTable Tab = new DataTable();
-            // The end bound is midnight of DatF, so movements later on that day fall outside the
-            // range unless they are stored at exactly midnight.
-            OleDbDataReader Obj = _Persistencia.ExeculteReader("SET DATEFORMAT DMY;Select id_Mov,Data_Mov,case Tipo_mov WHEN 1 THEN 'Entrada' WHEN 2 THEN 'Saida' WHEN 3 THEN 'Perda' END as Tipo, NumDocumento_Mov,Lote_Mov,Quantidade_Mov,case When Status_Mov = 0 THEN 'Lib' ELSE 'Bloq.' END AS Status from SNGPC..Movimentacoes  where Loja_mov = " + Loja.ToString() + " AND CodProd_Mov='" + _Geral.EscaparSql(Codigo) + "' and Lote_Mov ='" + _Geral.EscaparSql(Lote) + "' AND Data_Mov Between '" + DataI.ToString("dd/MM/yyyy 00:00:00") + "' AND '" + DatF.ToString("dd/MM/yyyy 00:00:00") + "'");
+            // The end bound is midnight after DatF, so every movement on that day falls inside
+            // the range.
+            OleDbDataReader Obj = _Persistencia.ExeculteReader("SET DATEFORMAT DMY;Select id_Mov,Data_Mov,case Tipo_mov WHEN 1 THEN 'Entrada' WHEN 2 THEN 'Saida' WHEN 3 THEN 'Perda' END as Tipo, NumDocumento_Mov,Lote_Mov,Quantidade_Mov,case When Status_Mov = 0 THEN 'Lib' ELSE 'Bloq.' END AS Status from SNGPC..Movimentacoes  where Loja_mov = " + Loja.ToString() + " AND CodProd_Mov='" + _Geral.EscaparSql(Codigo) + "' and Lote_Mov ='" + _Geral.EscaparSql(Lote) + "' AND Data_Mov >= '" + DataI.ToString("dd/MM/yyyy 00:00:00") + "' AND Data_Mov < '" + DatF.AddDays(1).ToString("dd/MM/yyyy 00:00:00") + "'");
             Tab.Load(Obj);            
             return Tab;
         }
@@ -338,7 +337,7 @@ namespace SNGPC.COMP.Gerenciadores
         /// </summary>
         public DataTable BuscarPrimMov(int Loja)
         {
-            int Num = Convert.ToInt32(_Persistencia.ExeculteScalar("SELECT MAX(Numero_Inv) from Inventario where Loja_inv = " + Loja.ToString()));
+            int Num = Convert.ToInt32(_Persistencia.ExeculteScalar("SELECT COALESCE(MAX(Numero_Inv),0) from Inventario where Loja_inv = " + Loja.ToString()));
             DataTable Tab = new DataTable();
             string SQL = "declare @DataUltInv as datetime " +
                 "  declare @loja int =" + Loja.ToString() +
