@@ -77,6 +77,7 @@ namespace SNGPC.COMP.Gerenciadores
                     
                 };
             }
+            Tabela.Close();
 
             return NT;
 
@@ -160,6 +161,7 @@ namespace SNGPC.COMP.Gerenciadores
                     It.Add(M);
                     
                 }
+                xm.Close();
                  // When the key matches nothing, an empty Nota with Id 0 and an empty item list
                  // are returned.
                  Itens = It; 
@@ -235,6 +237,7 @@ namespace SNGPC.COMP.Gerenciadores
                 NT.Chave = Convert.ToString(Tabela.GetValue(7));
 
             }
+            Tabela.Close();
 
             return NT;
 
@@ -312,6 +315,7 @@ namespace SNGPC.COMP.Gerenciadores
                     It.Add(M);
 
                 }
+                xm.Close();
                 Itens = It;
 
             }
