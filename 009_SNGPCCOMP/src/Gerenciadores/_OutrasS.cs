@@ -67,6 +67,7 @@ namespace SNGPC.COMP.Gerenciadores
 
             }
 
+            Tabela.Close();
             return NT;
 
         }
