@@ -149,7 +149,7 @@ namespace SNGPC.COMP.Gerenciadores
 
                 Prescritor Pr = new Prescritor();
 
-                OleDbDataReader Dados = _Persistencia.ExeculteReader("Select Id_Presc,Nome_Presc,Registro_Presc,Uf_Presc,Conselho_Presc from SNGPC..Prescritores order by Nome_Presc");
+                using (OleDbDataReader Dados = _Persistencia.ExeculteReader("Select Id_Presc,Nome_Presc,Registro_Presc,Uf_Presc,Conselho_Presc from SNGPC..Prescritores order by Nome_Presc"))
                 while (Dados.Read())
                 {
                     try
