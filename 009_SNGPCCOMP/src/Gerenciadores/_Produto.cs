@@ -10,6 +10,7 @@ namespace SNGPC.COMP.Gerenciadores
         List<Produto> ListaGeral = new List<Produto>();
         public void Gravar(Produto Pr)
         {
+            if (ListaGeral.Count <= 0) Carregar();
             int Indice = ListaGeral.FindIndex(i => i.Codigo == Pr.Codigo);
             if (Indice >= 0)
             {
@@ -89,6 +90,7 @@ namespace SNGPC.COMP.Gerenciadores
                 Resultado.Descricao = Convert.ToString(Dr.GetValue(1));
                 Resultado.Ean = Convert.ToString(Dr.GetValue(2));
             }
+            Dr.Close();
             return Resultado;
         }
         public List<Lote> BuscaLote(int Loja, string Codigo)
@@ -103,6 +105,7 @@ namespace SNGPC.COMP.Gerenciadores
                 Item.Quantidade = Convert.ToInt32(Dr.GetValue(1));
                 Resultado.Add(Item);
             }
+            Dr.Close();
             return Resultado;
         }
         public List<Lote> BuscaLoteGeral(int Loja, string Codigo)
@@ -117,6 +120,7 @@ namespace SNGPC.COMP.Gerenciadores
                 Item.Quantidade = Convert.ToInt32(Dr.GetValue(1));
                 Resultado.Add(Item);
             }
+            Dr.Close();
             return Resultado;
         }
         public List<Produto> Listar()
@@ -148,6 +152,7 @@ namespace SNGPC.COMP.Gerenciadores
                 Pr.CodDCB = Convert.ToString(Dr.GetValue(8));
                 ListaGeral.Add(Pr);
             }
+            Dr.Close();
         }
         public bool ValidaVenda(int Loja,string Codigo,string Lote,int Quant, long Id, out string Mens)
         {
@@ -169,10 +174,12 @@ namespace SNGPC.COMP.Gerenciadores
                 if (Quant-QuantMod > Resultado.Quantidade)
                 {
                     Mens = " Quantidade e maior que o estoque do Lote. Estoque: " + Resultado.Quantidade.ToString();
+                    Dr.Close();
                     return false;
                 }
 
             }
+            Dr.Close();
             return true;
         }
 
