@@ -49,9 +49,10 @@ namespace SNGPC.COMP.Gerenciadores
         public Receitas Buscar(int Loja,int Id)
         {
             Receitas Resultado = new Receitas();
-            OleDbDataReader Dr = _Persistencia.ExeculteReader("SET DATEFORMAT DMY;Select Id_Rec,Numero_Rec,Tipo_Rec,Data_Rec,Prescritor_Rec,Comprador_Rec,"+
+            using (OleDbDataReader Dr = _Persistencia.ExeculteReader("SET DATEFORMAT DMY;Select Id_Rec,Numero_Rec,Tipo_Rec,Data_Rec,Prescritor_Rec,Comprador_Rec,"+
 "NomePac_Rec,IdadePac_rec,TipoIdade_Rec,SexoPac_Rec,CIDPac_Rec,Confirm_Rec,COALESCE((SELECT TOP 1 NomeVendedor FROM DETNEW..Vendedor INNER JOIN DETNEW..PREVENDA ON PREVENDA.NumVendedor = Vendedor.CodVendedor WHERE Prevenda.CodEmpresa = Loja_rec and (';' + Prevenda.Receita + ';') like'%;' + CAST(id_Rec as varchar) +';%'),'') as NomeVendedor,Telefone_rec from SNGPC..Receitas where Loja_Rec = " + 
-                Loja.ToString() + " AND Id_Rec = " + Id.ToString());
+                Loja.ToString() + " AND Id_Rec = " + Id.ToString()))
+            {
 
             if ( Dr.HasRows)
             {
@@ -74,6 +75,7 @@ namespace SNGPC.COMP.Gerenciadores
                 if (!string.IsNullOrEmpty(Telefone))
                     Resultado.Paciente.CID = Resultado.Paciente.CID + ";" + Telefone;
 
+            }
             }
             return Resultado;
         }
