@@ -39,6 +39,7 @@ namespace SNGPC.COMP.Gerenciadores
                 Resultado.Loja = Loja;
 
             }
+            Dr.Close();
             return Resultado;
         }
     }
