@@ -23,6 +23,7 @@ namespace NFeLib.NFE.BaseNF.Informacoes.Detalhes.Tributacao
         public decimal? vFCP { get; set; }
 
 
+        [System.Xml.Serialization.XmlElement("modBC")]
         public ModalidadeBC_ICMS? ModBC { get; set; }
         public ModalidadeBC_ICMS_ST? modBCST{ get; set; }
         public decimal? pRedBCST{ get; set; }
