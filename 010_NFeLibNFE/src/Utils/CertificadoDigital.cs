@@ -251,9 +251,8 @@ namespace NFeLib.NFE.Utils
                 ok = false;
             }
 
-            // Also runs after a failure, when the certificate is empty after Reset, so Export may
-            // throw out of this method.
-            string chaveBase64 = x509Certificate2.HasPrivateKey
+            // After a failure the certificate may be empty after Reset, so nothing is exported.
+            string chaveBase64 = !ok ? string.Empty : x509Certificate2.HasPrivateKey
                 ? Convert.ToBase64String(x509Certificate2.Export(X509ContentType.Cert, senha))
                 : Convert.ToBase64String(x509Certificate2.Export(X509ContentType.SerializedCert));
             
