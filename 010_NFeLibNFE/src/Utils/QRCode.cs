@@ -185,8 +185,8 @@ namespace NFeLib.NFE.Utils
             _parametrosQrCode.Append(_versaoQrCode).Append("|");
             _parametrosQrCode.Append(this.TipoAmbiente).Append("|");
             // Only the day of emission is used, written with two digits, for example 5 becomes 05.
-            // Parsing uses the current culture and offset rules of Convert.ToDateTime.
-            _parametrosQrCode.Append(Convert.ToDateTime(this.DataHoraEmissao).Day.ToString("00")).Append("|");
+            // Parsing uses the current culture and keeps the offset written in the value.
+            _parametrosQrCode.Append(DateTimeOffset.Parse(this.DataHoraEmissao).Day.ToString("00")).Append("|");
             _parametrosQrCode.Append(this.ValorNota).Append("|");
             // Each character of the base64 digest is written as its lower case hex code, for
             // example 'A' becomes 41. Codes below 16 give a single digit.
