@@ -18,14 +18,14 @@ namespace NFeLib.NFE.BaseNF.Informacoes.TranspVolumes
 
         public string esp { get; set; }
 
-        bool ShouldSerializeesp()
+        public bool ShouldSerializeesp()
         {
             return esp != null && esp != string.Empty;
         }
 
         public string marca { get; set; }
 
-        bool ShouldSerializemarca()
+        public bool ShouldSerializemarca()
         {
             return marca != null && marca != string.Empty;
         }
