@@ -61,18 +61,20 @@ namespace NFCe.Classes.Cupom
 
         public static List<AssociacaoBandeiraSitefFp> GetAssociacaoBandeiraSitefFps()
         {
-            // The reader is never disposed in this method.
-            IDataReader reader = new DbHelper().GetDataReader(DbHelper.CriarComando("SELECT [CodFormPagamentoSistema],[CodBandeiraSitef],[TipoPagamento] FROM [CAIXA]..AssociacaoBandeiraSitefFp"), false);
+            // The reader is disposed when this method leaves the using block.
             List<AssociacaoBandeiraSitefFp> lstRes = new List<AssociacaoBandeiraSitefFp>();
 
-            while (reader.Read())
+            using (IDataReader reader = new DbHelper().GetDataReader(DbHelper.CriarComando("SELECT [CodFormPagamentoSistema],[CodBandeiraSitef],[TipoPagamento] FROM [CAIXA]..AssociacaoBandeiraSitefFp"), false))
             {
-                lstRes.Add(new AssociacaoBandeiraSitefFp()
+                while (reader.Read())
                 {
-                    CodBandeiraSitef = reader["CodBandeiraSitef"].ToString(),
-                    CodFormPagamentoSistema = reader["CodFormPagamentoSistema"].ToInt32(),
-                    TipoPagamento = reader["TipoPagamento"].ToString()
-                });
+                    lstRes.Add(new AssociacaoBandeiraSitefFp()
+                    {
+                        CodBandeiraSitef = reader["CodBandeiraSitef"].ToString(),
+                        CodFormPagamentoSistema = reader["CodFormPagamentoSistema"].ToInt32(),
+                        TipoPagamento = reader["TipoPagamento"].ToString()
+                    });
+                }
             }
 
             return lstRes;
