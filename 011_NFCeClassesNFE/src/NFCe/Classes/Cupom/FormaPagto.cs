@@ -76,7 +76,7 @@ namespace NFCe.Classes.Cupom
             // With a terminal above zero, the per-terminal override is written to FPagtoTerminal;
             // with zero or less, the shared FormaPagto value is updated.
             new DbHelper().ExecuteNonQuery(DbHelper.CriarComando((Terminal > 0)
-                                                                     ? "DELETE FROM CAIXA..FPagtoTerminal WHERE CodFp_fpt =" + CodFP +
+                                                                     ? "DELETE FROM CAIXA..FPagtoTerminal WHERE CodFp_fpt =" + CodFP + " AND NroTerminal_fpt =" + Terminal +
                                                                        "; INSERT INTO CAIXA..FPagtoTerminal(NroTerminal_fpt,CodFp_fpt,NroFPECF_fpt) " +
                                                                        "VALUES(" + Terminal + "," + CodFP + ",'" + NroFpECF?.Replace("'", "''") + "');"
                                                                      : "UPDATE CAIXA..FormaPagto SET NroFPECF_fp ='" + NroFpECF?.Replace("'", "''") + "' WHERE Codigo_fp =" + CodFP.ToString() + ";"), eTipoReplicacao.NonUpdatable, null, true);
@@ -146,7 +146,7 @@ namespace NFCe.Classes.Cupom
                         TipoTef = Convert.ToInt32("0" + dr.GetValue(4)?.ToString()),
                         Taxa = Convert.ToDouble("0" + dr.GetValue(5)?.ToString()),
                         CodBand = Convert.ToInt32("0" + dr.GetValue(6)?.ToString()),
-                        IsAtiva = Convert.ToBoolean(dr.GetValue(7) ?? true)
+                        IsAtiva = dr.IsDBNull(7) || Convert.ToBoolean(dr.GetValue(7))
                     });
                 return lst;
             }
@@ -183,9 +183,9 @@ namespace NFCe.Classes.Cupom
                         TipoTef = Convert.ToInt32("0" + dr.GetValue(4)?.ToString()),
                         Taxa = Convert.ToDouble("0" + dr.GetValue(5)?.ToString()),
                         CodBand = Convert.ToInt32("0" + dr.GetValue(6)?.ToString()),
-                        IsAtiva = Convert.ToBoolean(dr.GetValue(7) ?? true),
-                        PermiteParcelamento = Convert.ToBoolean(dr["PermiteParcelamento"]),
-                        TipoPagto = Convert.ToInt32(dr["TipoPagto"])
+                        IsAtiva = dr.IsDBNull(7) || Convert.ToBoolean(dr.GetValue(7)),
+                        PermiteParcelamento = dr["PermiteParcelamento"] is DBNull ? false : Convert.ToBoolean(dr["PermiteParcelamento"]),
+                        TipoPagto = dr["TipoPagto"] is DBNull ? 0 : Convert.ToInt32(dr["TipoPagto"])
                     });
                 return lst;
             }
