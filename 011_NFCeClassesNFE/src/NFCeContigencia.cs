@@ -57,8 +57,8 @@ namespace NFCe.Classes.NFE
 
         /// <summary>
         /// Loops for as long as ProcessoAtivo is true, so that flag must be set before
-        /// ThreadProcessar is called, or the thread ends at once. Any failure abandons the rest of
-        /// the current pass, which is retried on the next one.
+        /// ThreadProcessar is called, or the thread ends at once. A failure on one invoice is logged
+        /// and the pass moves on to the next invoice; the failed one is retried on the next pass.
         /// </summary>
         private static void Processar()
         {
@@ -70,6 +70,8 @@ namespace NFCe.Classes.NFE
                     List<NFCeCab> lstContigencia = NFCeCab.NotasContigencia(_codEmpresa);
                     foreach (NFCeCab nfceCab in lstContigencia)
                     {
+                        try
+                        {
                         NFCeBase nfceBase = new NFCeBase()
                         {
                             Emitente = EmpresaNf.GetFindEmpresa(nfceCab.CodEmpresa),
@@ -94,6 +96,11 @@ namespace NFCe.Classes.NFE
 
                         if (xmlRetornoAssinado != null)
                             EnviarSefaz(xmlRetornoAssinado, configServWebAut, nfceBase);
+                        }
+                        catch (Exception ex)
+                        {
+                            try { GravarLogErros(new NFCeBase() { NFCeCab = nfceCab }, ex.Message); } catch { }
+                        }
                     }
                 }
                 catch { }
