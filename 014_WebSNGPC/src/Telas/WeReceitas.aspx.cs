@@ -30,7 +30,7 @@ namespace WebSNGPC.Telas
         {
             SNGPC.COMP.Receitas L = (SNGPC.COMP.Receitas)Session["RecAtu"];
 
-            L.Numero = Convert.ToInt64(txtNumRec.Text);
+            L.Numero = Convert.ToInt64("0" + txtNumRec.Text);
             L.Tipo = Convert.ToByte(cmbTipoRec.SelectedValue);
             L.Data = Convert.ToDateTime(txtDataRec.Text);
 
@@ -40,8 +40,7 @@ namespace WebSNGPC.Telas
             if (L.Tipo > (byte)1 & L.Tipo < (byte)5)
             {
                 // The "0" prefix makes an empty box parse as zero rather than throw.
-                // Convert.ToInt64 above still throws on empty or non-numeric text, so that line
-                // runs first and fails before this one is reached.
+                // Convert.ToInt64 above uses the same prefix, so an empty box reaches this check.
                 if (!(Convert.ToInt32("0" + txtNumRec.Text) > 0))
                 {
                     lblMensagem.Text = "Número da receita obrigatorio para esse tipo!";
@@ -425,8 +424,11 @@ namespace WebSNGPC.Telas
 
         protected void txtComp_TextChanged(object sender, EventArgs e)
         {
-            // Convert.ToInt32 throws on an empty or non-numeric code.
-            SNGPC.COMP.Comprador Comp = SNGPC.COMP.Gerenciadores._Geral.Comp.Buscar(Convert.ToInt32(txtCodCom.Text));
+            // An empty or non-numeric code is ignored.
+            int nCod;
+            if (!int.TryParse(txtCodCom.Text, out nCod))
+                return;
+            SNGPC.COMP.Comprador Comp = SNGPC.COMP.Gerenciadores._Geral.Comp.Buscar(nCod);
             if (Comp != null)
             {
                 txtNomeCom.Text = Comp.Nome;
@@ -527,20 +529,20 @@ namespace WebSNGPC.Telas
             }
             else
             {
-                // The list item is changed in place. Its lot and quantity are already changed
-                // before ValidaVenda runs, so a rejected edit still leaves the new values in
-                // session.
+                // The list item is changed in place, only after ValidaVenda accepts the new lot
+                // and quantity.
                 Mov = ((List<SNGPC.COMP.Movimentacoes>)Session["ProdRec"])[ind];
-                Mov.Lote = cmbLote.Text;
-                Mov.Quantidade = Convert.ToInt32(txtQuant.Text);
-                Mov.UsoProlongado = cmbUsoPro.SelectedValue;
+                int nQuant = Convert.ToInt32(txtQuant.Text);
 
-                if (!SNGPC.COMP.Gerenciadores._Geral.Prod.ValidaVenda(((Comunicacao)Session["Comunicacao"]).LojaAtual, Mov.CodProduto, Mov.Lote, Mov.Quantidade, Mov.Id, out res))
+                if (!SNGPC.COMP.Gerenciadores._Geral.Prod.ValidaVenda(((Comunicacao)Session["Comunicacao"]).LojaAtual, Mov.CodProduto, cmbLote.Text, nQuant, Mov.Id, out res))
                 {
                     lblMensagem0.Text = res;
                     UpdatePanel2.Update();
                     return;
                 }
+                Mov.Lote = cmbLote.Text;
+                Mov.Quantidade = nQuant;
+                Mov.UsoProlongado = cmbUsoPro.SelectedValue;
                 ((List<SNGPC.COMP.Movimentacoes>)Session["ProdRec"])[ind] = Mov;
             }
             LimparProd();
@@ -633,8 +635,11 @@ namespace WebSNGPC.Telas
 
         protected void txtControle_TextChanged(object sender, EventArgs e)
         {
-            Session["RecAtu"] = ((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Rec.Buscar(((Comunicacao)Session["Comunicacao"]).LojaAtual, Convert.ToInt32(txtControle.Text));
-            Session["ProdRec"] = ((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Mov.Buscar(((Comunicacao)Session["Comunicacao"]).LojaAtual, 2, Convert.ToInt32(txtControle.Text));
+            int nCont;
+            if (!int.TryParse(txtControle.Text, out nCont))
+                return;
+            Session["RecAtu"] = ((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Rec.Buscar(((Comunicacao)Session["Comunicacao"]).LojaAtual, nCont);
+            Session["ProdRec"] = ((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Mov.Buscar(((Comunicacao)Session["Comunicacao"]).LojaAtual, 2, nCont);
             ((Comunicacao)Session["Comunicacao"]).RetornoConsulta = null;
             lblMensagem.Text = "";
             if (((SNGPC.COMP.Receitas)Session["RecAtu"]).Id > 0)
