@@ -64,6 +64,10 @@ namespace WebSNGPC.Telas
 
                 Ind = ((List<Movimentacoes>)Session["ProdAc"]).FindIndex(i => i.CodProduto == txtCodPro.Text & i.Lote == txtLoteAnt.Text);
             }
+            if (Ind < 0)
+            {
+                return;
+            }
             Mov = ((List<Movimentacoes>)Session["ProdAc"])[Ind];
             if (!dgDiv.Visible)
             {
@@ -93,8 +97,11 @@ namespace WebSNGPC.Telas
             else
             {
                 DividirLancamento(Mov);
-                ((List<Movimentacoes>)Session["ProdAc"]).RemoveAt(Ind);
-                LimparProd();
+                if (lblMensagem.Text == "")
+                {
+                    ((List<Movimentacoes>)Session["ProdAc"]).RemoveAt(Ind);
+                    LimparProd();
+                }
 
             }
         }
