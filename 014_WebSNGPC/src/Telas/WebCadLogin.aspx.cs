@@ -25,7 +25,8 @@ namespace WebSNGPC.Telas
       
         protected void TolGravar_Click(object sender, ImageClickEventArgs e)
         {
-            (Session["Geral"] as SNGPC.COMP.Gerenciadores.Site).Usr.GravaUsr(txtUsr.Text, Criptografar(txtSenha.Text), Convert.ToInt32(txtLoja.Text));
+            String senhaGravar = (txtSenha.Text == "" && ViewState["Senha"] != null) ? (String)ViewState["Senha"] : Criptografar(txtSenha.Text);
+            (Session["Geral"] as SNGPC.COMP.Gerenciadores.Site).Usr.GravaUsr(txtUsr.Text, senhaGravar, Convert.ToInt32(txtLoja.Text));
             Limpar();
         }
         protected void TolExcluir_Click(object sender, ImageClickEventArgs e)
@@ -53,6 +54,7 @@ namespace WebSNGPC.Telas
         {
             txtUsr.Text = "";
             txtSenha.Text = "";
+            ViewState["Senha"] = null;
         }
 
         protected void Timer1_Tick(object sender, EventArgs e)
@@ -64,7 +66,9 @@ namespace WebSNGPC.Telas
                 int loja;
                 (Session["Geral"] as SNGPC.COMP.Gerenciadores.Site).Usr.BuscaUsr(Convert.ToString((Session["Comunicacao"] as Comunicacao).RetornoConsulta), out Senha,out loja);
                 txtUsr.Text = Convert.ToString((Session["Comunicacao"] as Comunicacao).RetornoConsulta);
-                txtSenha.Text = Senha;
+                ViewState["Senha"] = Senha;
+                txtSenha.Text = "";
+                txtLoja.Text = Convert.ToString(loja);
                 (Session["Comunicacao"] as Comunicacao).RetornoConsulta = null;
             }
 
