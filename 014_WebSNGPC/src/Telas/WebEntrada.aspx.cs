@@ -57,6 +57,7 @@ namespace WebSNGPC.Telas
 			// Overwrites the name just read from the database with the one held on the invoice
 			// object.
 			txtNomeForn.Text = _nota.NomeForn;
+			Session["IndAtual"] = -1;
 			dgProdutos.DataSource = Session["ProdNota"];
 			dgProdutos.DataBind();
 
