@@ -171,9 +171,9 @@ namespace WebSNGPC.Telas
             }
             else { 
                 if (Session["ProdInv"] == null) Session["ProdInv"] = new List<Inventario>();
-                // This lookup compares the lot as typed, but lots are saved in upper case below. A
-                // lower-case entry can miss an existing item and add it as new.
-                i = ((List<Inventario>)Session["ProdInv"]).FindIndex(g => g.CodProduto == Convert.ToInt32(txtCodPro.Text) & g.Lote == txtLote.Text);
+                // This lookup compares the lot ignoring case, because lots are saved in upper case
+                // below.
+                i = ((List<Inventario>)Session["ProdInv"]).FindIndex(g => g.CodProduto == Convert.ToInt32(txtCodPro.Text) & string.Equals(g.Lote, txtLote.Text, StringComparison.OrdinalIgnoreCase));
             }
             if (i<0)
             { 
@@ -201,6 +201,11 @@ namespace WebSNGPC.Telas
         protected void TolExcluir_Click(object sender, ImageClickEventArgs e)
         {
             string NaoAceito;
+            if (string.IsNullOrEmpty(txtNumero.Text))
+            {
+                lblMensagem.Text = "Selecione algum inventario para excluir";
+                return;
+            }
             if (!((Site)Session["Geral"]).Inv.Excluir(((Comunicacao)Session["Comunicacao"]).LojaAtual, Convert.ToInt32(txtNumero.Text), out NaoAceito))
             {
 
