@@ -115,7 +115,8 @@ namespace WebSNGPC.Telas
                 for (int i = 0; i < Movimentacoes.Count; i++)
                 {
                     Mov = Movimentacoes[i];
-                    Mov.Data = Convert.ToDateTime(txtDataEnt.Text);
+                    if (!string.IsNullOrEmpty(txtDataEnt.Text))
+                        Mov.Data = Convert.ToDateTime(txtDataEnt.Text);
                     if (string.IsNullOrEmpty(Movimentacoes[i].NumDocumento))
                     {
                         Mov.NumDocumento = Id.ToString();
@@ -138,7 +139,7 @@ namespace WebSNGPC.Telas
 
             Movimentacoes Mov = new Movimentacoes();
             int Ind = -1;
-            if (Session["IndAtual"] != null)
+            if (Session["IndAtual"] != null && Convert.ToInt32(Session["IndAtual"]) >= 0)
             {
                 Ind = Convert.ToInt32(Session["IndAtual"]);
             }
@@ -265,7 +266,7 @@ namespace WebSNGPC.Telas
         {
             Movimentacoes Mov = new Movimentacoes();
             int Ind = -1;
-            if (Session["IndAtual"] != null)
+            if (Session["IndAtual"] != null && Convert.ToInt32(Session["IndAtual"]) >= 0)
             {
                 Ind = Convert.ToInt32(Session["IndAtual"]);
             }
@@ -274,6 +275,8 @@ namespace WebSNGPC.Telas
 
                 Ind = ((List<Movimentacoes>)Session["ProdNota"]).FindIndex(i => i.CodProduto == txtCodPro.Text & i.Lote == txtLote.Text);
             }
+            if (Ind < 0)
+                return;
             Mov = ((List<Movimentacoes>)Session["ProdNota"])[Ind];
             if (Mov.Id > 0)
             {
