@@ -79,6 +79,7 @@ namespace WebSNGPC.Telas
             txtNumNota.Text = Nt.Numero.ToString();
             txtDataEm.Text = Nt.Data.ToString("dd/MM/yyyy");
             cmbTipoSai.SelectedValue = Nt.TipoOper.ToString();
+            Session["IndAtual"] = null;
             dgProdutos.DataSource = Session["ProdNotaP"];
             dgProdutos.DataBind();
         }
@@ -95,6 +96,7 @@ namespace WebSNGPC.Telas
             txtQuant.Text = "";
             txtDescricao.Text = "";
             txtObs.Text = "";
+            Session["IndAtual"] = null;
             dgProdutos.DataSource = Session["ProdNotaP"];
             dgProdutos.DataBind();
         }
@@ -180,15 +182,15 @@ namespace WebSNGPC.Telas
                 // The stored item is changed in place, so its id and document number carry into
                 // the update.
                 Objeto = ((List<SNGPC.COMP.Movimentacoes>)Session["ProdNotaP"])[Ind];
-                Objeto.Lote = cmbLote.Text;
-                Objeto.Quantidade = Convert.ToInt32(txtQuant.Text);
-                Objeto.Obs = txtObs.Text;
-                if (!SNGPC.COMP.Gerenciadores._Geral.Prod.ValidaVenda(((Comunicacao)Session["Comunicacao"]).LojaAtual, Objeto.CodProduto, Objeto.Lote, Objeto.Quantidade, Objeto.Id, out Retorno))
+                if (!SNGPC.COMP.Gerenciadores._Geral.Prod.ValidaVenda(((Comunicacao)Session["Comunicacao"]).LojaAtual, Objeto.CodProduto, cmbLote.Text, Convert.ToInt32(txtQuant.Text), Objeto.Id, out Retorno))
                 {
                     lblMensagem0.Text = Retorno;
                     UpdatePanel2.Update();
                     return;
                 }
+                Objeto.Lote = cmbLote.Text;
+                Objeto.Quantidade = Convert.ToInt32(txtQuant.Text);
+                Objeto.Obs = txtObs.Text;
                 ((List<SNGPC.COMP.Movimentacoes>)Session["ProdNotaP"])[Ind] = Objeto;
             }
             LimparProd();
@@ -228,7 +230,7 @@ namespace WebSNGPC.Telas
             // Matched on product and lot, the same key BtnIncluir keeps unique; Find returns null
             // when no item matches.
             SNGPC.COMP.Movimentacoes Objeto = ((List<SNGPC.COMP.Movimentacoes>)Session["ProdNotaP"]).Find(i => i.CodProduto == txtCodPro.Text && i.Lote == cmbLote.Text);
-            if (Objeto.Id > 0) 
+            if (Objeto != null && Objeto.Id > 0) 
             {
                 string Retorno = "";
                 if (!((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Mov.Excluir(((Comunicacao)Session["Comunicacao"]).LojaAtual, Objeto, out Retorno))
@@ -290,6 +292,7 @@ namespace WebSNGPC.Telas
         protected void txtCodPro_TextChanged(object sender, EventArgs e)
         {
             lblMensagem0.Text = "";
+            Session["IndAtual"] = null;
             if (!string.IsNullOrEmpty(txtCodPro.Text))
             {
                 SNGPC.COMP.Produto Obj = SNGPC.COMP.Gerenciadores._Geral.Prod.Buscar(txtCodPro.Text);
