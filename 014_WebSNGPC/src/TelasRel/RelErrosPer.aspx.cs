@@ -6,6 +6,7 @@ using CrystalDecisions.CrystalReports.Engine;
 using SNGPC.COMP.Gerenciadores;
 using WebSNGPC.Relatorios;
 using System.Data.OleDb;
+using System.Data.SqlTypes;
 
 namespace WebSNGPC.TelasRel
 {
@@ -28,8 +29,10 @@ namespace WebSNGPC.TelasRel
             string sSQL = "";
             DataRelator oData = new DataRelator();
 
-            int iInv = Convert.ToInt32(_Persistencia.ExeculteScalar("SELECT MAX(Numero_Inv) from Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString()));
-            DateTime dData = Convert.ToDateTime(_Persistencia.ExeculteScalar("SELECT MAX(Data_Inv) from Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString()));
+            object oInv = _Persistencia.ExeculteScalar("SELECT MAX(Numero_Inv) from Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString());
+            int iInv = Convert.IsDBNull(oInv) ? 0 : Convert.ToInt32(oInv);
+            object oDataInv = _Persistencia.ExeculteScalar("SELECT MAX(Data_Inv) from Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString());
+            DateTime dData = Convert.IsDBNull(oDataInv) ? (DateTime)SqlDateTime.MinValue : Convert.ToDateTime(oDataInv);
             int iTResArq = Convert.ToInt32(_Persistencia.ExeculteScalar("SELECT COUNT(*) from SNGPC..Prod_CadAnvisa "));
 
                  sSQL = "declare @DataUltInv as datetime "+
@@ -70,7 +73,7 @@ namespace WebSNGPC.TelasRel
                         " "+
 						"UNION select distinct 'DATAS DIVERGENTES NOS PRODUTOS' ,Loja_Mov,NumDocumento_Mov,Data_Mov,1 from SNGPC..Movimentacoes where Tipo_Mov =2 and NumDocumento_Mov in( "+
 						"select NumDocumento_Mov from( "+
-						"select NumDocumento_Mov,COUNT(distinct Data_Mov)as total from SNGPC..movimentacoes where Tipo_Mov =2 and Loja_mov = [Loja] and Data_Mov between '[DataIni] 00:00:00' AND '[DataFim] 23:59:59' group by Tipo_Mov, numdocumento_mov,data_mov "+
+						"select NumDocumento_Mov,COUNT(distinct Data_Mov)as total from SNGPC..movimentacoes where Tipo_Mov =2 and Loja_mov = [Loja] and Data_Mov between '[DataIni] 00:00:00' AND '[DataFim] 23:59:59' group by Tipo_Mov, numdocumento_mov "+
 						")as m where total >1 "+
 						") "+
 						"UNION select distinct 'DATA PRESCRICAO INVALIDA' ,Loja_Mov,NumDocumento_Mov,Data_Mov,1 from SNGPC..Movimentacoes inner join SNGPC..Receitas on ID_Rec = NumDocumento_Mov  where Data_Rec >Data_Mov and Loja_mov = [Loja] and Tipo_Mov =2 and Data_Mov between '[DataIni] 00:00:00' AND '[DataFim] 23:59:59' " +
