@@ -63,7 +63,7 @@ namespace WebSNGPC.TelasRel
             SQL = "SET DATEFORMAT DMY;"+ 
                 "Select distinct Produto.CodProduto,DescricaoProduto,NumRegistroMs,UN,ClasseTer," +
                 "( select " +
-                "\t(sum(Quantidade_Mov * CASe when Tipo_Mov = 1 THEN 1 ELSE -1 END) +(Select SUM(Quantidade_Inv) From SNGPC..Inventario where Numero_Inv =" + Num.ToString() + " and CodProduto_Inv =CodProd_Mov)) as Saldo " +
+                "\t(sum(Quantidade_Mov * CASe when Tipo_Mov = 1 THEN 1 ELSE -1 END) +COALESCE((Select SUM(Quantidade_Inv) From SNGPC..Inventario where Numero_Inv =" + Num.ToString() + " and CodProduto_Inv =CodProd_Mov),0)) as Saldo " +
                 "              \tfrom SNGPC..Movimentacoes as MV " +
                 "              \twhere MV.Loja_Mov =" + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString() + " " +
                 "            \tand MV.CodProd_Mov = Produto.CodProduto " +
