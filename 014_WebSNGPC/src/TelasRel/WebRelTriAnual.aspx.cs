@@ -51,7 +51,7 @@ namespace WebSNGPC.TelasRel
 
             // Picks the inventory used as the opening balance. When the start date is on or after
             // the latest inventory, MIN from that date on gives the latest inventory itself.
-            // Otherwise the earliest inventory before it is used.
+            // Otherwise the latest inventory on or before the start date is used.
             if (Convert.ToDateTime(txtDataI.Text) >= DataInv)
             {
                 NumInv = Convert.ToInt32(_Persistencia.ExeculteScalar("SELECT MIN(Numero_Inv) from SNGPC..Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString() + " AND Data_Inv >='" + DataInv.ToString("dd/MM/yyyy") + "'"));
@@ -63,18 +63,17 @@ namespace WebSNGPC.TelasRel
             else
             {
 
-                // When the store has no earlier inventory, MIN(Data_Inv) is DBNull and the
-                // conversion throws. The error is swallowed: NumInv keeps 1 from COALESCE, and
-                // DataInv keeps the latest inventory date.
+                // When the store has no inventory on or before the start date, MAX(Data_Inv) is
+                // DBNull and the conversion throws. The user is told and no report is built.
                 try
                 {
-                    NumInv = Convert.ToInt32(_Persistencia.ExeculteScalar("SELECT COALESCe(MIN(Numero_Inv),1) from SNGPC..Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString() + " AND Data_Inv <'" + DataInv.ToString("dd/MM/yyyy") + "'"));
-                    DataInv = Convert.ToDateTime(_Persistencia.ExeculteScalar("SELECT MIN(Data_Inv) from SNGPC..Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString() + " AND Data_Inv <'" + DataInv.ToString("dd/MM/yyyy") + "'"));
+                    NumInv = Convert.ToInt32(_Persistencia.ExeculteScalar("SELECT COALESCe(MAX(Numero_Inv),1) from SNGPC..Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString() + " AND Data_Inv <='" + Convert.ToDateTime(txtDataI.Text).ToString("dd/MM/yyyy") + "'"));
+                    DataInv = Convert.ToDateTime(_Persistencia.ExeculteScalar("SELECT MAX(Data_Inv) from SNGPC..Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString() + " AND Data_Inv <='" + Convert.ToDateTime(txtDataI.Text).ToString("dd/MM/yyyy") + "'"));
                 }
                 catch
                 {
-
-
+                    ScriptManager.RegisterStartupScript(this, this.GetType(), "SemInventario", "alert('Não existe inventário anterior à data inicial.');", true);
+                    return;
                 }
 
             }
