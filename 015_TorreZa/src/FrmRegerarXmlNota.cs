@@ -129,6 +129,10 @@ namespace TorreZa
         private void CmbEmpresa_EditValueChanged(object sender, EventArgs e)
         {
             EmpresaNf empresaSelecionada      = _cmbEmpresa.GetSelectedDataRow() as EmpresaNf;
+            if (empresaSelecionada == null)
+            {
+                return;
+            }
             // Both static store numbers are kept in step because different libraries read each
             // one.
             EvveTia.Classes.Geral.Geral.NumeroLoja = empresaSelecionada.CodEmpresa;
