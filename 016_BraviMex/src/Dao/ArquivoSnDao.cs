@@ -84,8 +84,8 @@ namespace BraviMex.Dao
 	                                                                     NumDocumento_Mov
                                                             FROM SNGPC..Movimentacoes
                                                             INNER JOIN DETNEW..Produto ON Produto.CodProduto = Movimentacoes.CodProd_Mov
-                                                            WHERE LEN(NumRegistroMs_Mov) <> 13 
-                                                            AND SUBSTRING(NumRegistroMs_Mov, 1,1) <> 1
+                                                            WHERE (LEN(NumRegistroMs_Mov) <> 13 
+                                                            OR SUBSTRING(NumRegistroMs_Mov, 1,1) <> 1)
                                                             AND Loja_Mov = {Loja}
                                                             AND Cast(Data_Mov AS DATE) BETWEEN '{PrimeiraVenda.ToString("dd/MM/yyyy")}' AND '{FimPeriodo.ToString("dd/MM/yyyy")}'", TIMEOUT, CommandType.Text), false);
             while (dat.Read())
@@ -442,6 +442,7 @@ namespace BraviMex.Dao
                 retorno.Add(item);
  
             }
+            dat.Close();
 
             return retorno;
 
@@ -482,6 +483,7 @@ namespace BraviMex.Dao
                                                     Aceito = (Convert.ToInt32(dat.GetValue(2)) > 1) ? "SIM" : "NÃO"
                                                     });
             }
+            dat.Close();
 
             return arquivos;
 
@@ -578,7 +580,7 @@ namespace BraviMex.Dao
 				                                                            select NumDocumento_Mov,COUNT(distinct Data_Mov)as total from SNGPC..movimentacoes 
 				                                                            where Tipo_Mov =2 and Loja_mov = @CodEmpresa 
 				                                                            and cast(Data_Mov as date) between @DataIni AND @DataFim 
-				                                                            group by Tipo_Mov, numdocumento_mov,data_mov  
+				                                                            group by Tipo_Mov, numdocumento_mov  
 			                                                            )as m 
 			                                                            where total >1  
                                                                     )  
