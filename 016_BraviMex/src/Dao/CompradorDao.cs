@@ -18,9 +18,10 @@ namespace BraviMex.Dao
         {
             // An existing buyer is saved by deleting its row and inserting it again under the same
             // Id, so the INSERT below serves both new and edited records.
+            string excluir = "";
             if (comprador.Id > 0)
             {
-                db.ExecuteNonQuery(DbHelper.CriarComando("DELETE FROM SNGPC..Comprador where Id_Comp =" + comprador.Id.ToString(), 120, CommandType.Text));
+                excluir = "DELETE FROM SNGPC..Comprador where Id_Comp =" + comprador.Id.ToString() + "; ";
 
                 int q = ListaGeral.FindIndex(i => i.Id == comprador.Id);
                 if (q >= 0)
@@ -36,7 +37,7 @@ namespace BraviMex.Dao
                 ListaGeral.Add(comprador);
             }
 
-            db.ExecuteNonQuery(DbHelper.CriarComando("INSERT INTO SNGPC..Comprador(Id_Comp,Nome_Comp,TipoDoc_Comp,NumeroDoc_Comp,OrgaoDoc_Comp,UfDoc_Comp) Values(" + comprador.Id.ToString() + ",'" + Escapar(comprador.Nome) + "','" + comprador.TipoDoc.ToString() + "','" + Escapar(comprador.NumDoc) + "','" + Escapar(comprador.OrgaoDoc) + "','" + Escapar(comprador.UfDoc) + "')", 120, CommandType.Text));
+            db.ExecuteNonQuery(DbHelper.CriarComando("SET XACT_ABORT ON; BEGIN TRAN; " + excluir + "INSERT INTO SNGPC..Comprador(Id_Comp,Nome_Comp,TipoDoc_Comp,NumeroDoc_Comp,OrgaoDoc_Comp,UfDoc_Comp) Values(" + comprador.Id.ToString() + ",'" + Escapar(comprador.Nome) + "','" + comprador.TipoDoc.ToString() + "','" + Escapar(comprador.NumDoc) + "','" + Escapar(comprador.OrgaoDoc) + "','" + Escapar(comprador.UfDoc) + "'); COMMIT TRAN", 120, CommandType.Text));
             return comprador.Id;
         }
 
@@ -92,7 +93,8 @@ namespace BraviMex.Dao
                 List<Models.CompradorModel> result = new List<Models.CompradorModel>();
                 // The name read back is "name - document number", so Nome in the cache differs
                 // from what Gravar stores once the list is reloaded.
-                IDataReader leitor = db.GetDataReader(DbHelper.CriarComando("Select Id_Comp,(Nome_Comp +' - '+ NumeroDoc_Comp) as Nome_Comp  ,TipoDoc_Comp,NumeroDoc_Comp,OrgaoDoc_Comp,UfDoc_Comp from SNGPC..Comprador order by Nome_Comp", 120, CommandType.Text), false);
+                using (IDataReader leitor = db.GetDataReader(DbHelper.CriarComando("Select Id_Comp,(Nome_Comp +' - '+ NumeroDoc_Comp) as Nome_Comp  ,TipoDoc_Comp,NumeroDoc_Comp,OrgaoDoc_Comp,UfDoc_Comp from SNGPC..Comprador order by Nome_Comp", 120, CommandType.Text), false))
+                {
                 while (leitor.Read())
                 {
                     // A row that fails conversion is skipped, leaving it out of the list without
@@ -110,6 +112,7 @@ namespace BraviMex.Dao
                         result.Add(dados);
                     }
                     catch { }
+                }
                 }
 
                 ListaGeral = new List<CompradorModel>();
