@@ -226,7 +226,7 @@ namespace BraviMex.Dao
             db.ExecuteNonQuery(DbHelper.CriarComando($@"INSERT INTO SNGPC..INVENTARIO 
                                                         SELECT  '{codEmpresa}',
                                                                 {numInventario},
-                                                                '{dataInv.ToString("dd/MM/yyyy")}',
+                                                                '{dataInv.ToString("yyyyMMdd")}',
                                                                 CodProd_Est as CodProduto, 
                                                                 UPPER(Lote_Est) as Lote,
                                                                 Quantidade_Est as Quantidade,
@@ -297,7 +297,7 @@ namespace BraviMex.Dao
             // reports them.
             int numInventario = ObterNumInventario(codEmpresa);
             db.ExecuteNonQuery(DbHelper.CriarComando($@"insert into SNGPC..Inventario
-                               select {codEmpresa}, {numInventario}, '{DateTime.Now.ToString("dd/MM/yyyy")}', loja_esta, lote_esta, quantidade_esta, 0, MsProd_EstA from SNGPC..prod_estoque_anvisa where Loja_EstA is not null", 120, CommandType.Text));
+                               select {codEmpresa}, {numInventario}, '{DateTime.Now.ToString("yyyyMMdd")}', loja_esta, lote_esta, quantidade_esta, 0, MsProd_EstA from SNGPC..prod_estoque_anvisa where Loja_EstA is not null", 120, CommandType.Text));
 
             return numInventario;
         }
