@@ -200,6 +200,7 @@ namespace BraviMex.Dao
                     Oper = '+';
                     break;
             }
+            if (Oper == ' ') return;
             db.ExecuteNonQuery(DbHelper.CriarComando("UPDATE SNGPC..Prod_Estoque set Quantidade_est =(Quantidade_est "  + Oper.ToString()+ " " + Mov.Quantidade.ToString() + ") Where Loja_Est=" + Loja.ToString() + " And CodProd_Est=" + Literal(Mov.CodProduto) + " AND Lote_Est=" + Literal(Mov.Lote), 120, System.Data.CommandType.Text),eTipoReplicacao.eTRNull, null,true);
 
         }
@@ -227,10 +228,10 @@ namespace BraviMex.Dao
                 MovimentacoesModel Mov = Buscar(Loja,Convert.ToInt32(da.GetValue(1)));
                 Mov.Aconfirmar = 0;
                 Mov.Data = DateTime.Now;
-                // Prefixing "0" turns a missing stock row into 0, and "15" becomes "015", which is
-                // 15. Stock is read again for each row, so earlier confirmations in this loop
-                // reduce what later ones can use.
-                int dispon = Convert.ToInt32("0"+ (db.ExecuteScalar(DbHelper.CriarComando("SELECT Quantidade_est From SNGPC..Prod_Estoque where Loja_est =" + Loja.ToString() + " AND CodProd_Est =" + Literal(Mov.CodProduto) + " AND Lote_Est =" + Literal(Mov.Lote), 120, System.Data.CommandType.Text),false))?.ToString());
+                // A missing stock row counts as 0. Stock is read again for each row, so earlier
+                // confirmations in this loop reduce what later ones can use.
+                object estoque = db.ExecuteScalar(DbHelper.CriarComando("SELECT Quantidade_est From SNGPC..Prod_Estoque where Loja_est =" + Loja.ToString() + " AND CodProd_Est =" + Literal(Mov.CodProduto) + " AND Lote_Est =" + Literal(Mov.Lote), 120, System.Data.CommandType.Text),false);
+                int dispon = (estoque == null || estoque == DBNull.Value) ? 0 : Convert.ToInt32(estoque);
                 // A row stays pending when the batch cannot cover its full quantity. Partial
                 // confirmation is never done.
                 if (dispon < Mov.Quantidade) continue;
@@ -319,6 +320,7 @@ namespace BraviMex.Dao
                                                                             FROM SNGPC..Movimentacoes Mv 
 			                                                                where Mv.Loja_Mov =  Movimentacoes.Loja_Mov and Mv.NumDocumento_Mov = Movimentacoes.NumDocumento_Mov
 			                                                                and Mv.Tipo_Mov = Movimentacoes.Tipo_Mov AND Mv.AConfirm_Mov = Movimentacoes.AConfirm_Mov
+			                                                                and Mv.CodProd_Mov = Movimentacoes.CodProd_Mov
                                                                         FOR XML PATH('')), 1, 1, '') AS listStr) AS Lote_Mov,
 	                                                                   sum(Quantidade_Mov) as Quantidade_mov,
 	                                                                   Status_Mov,
@@ -396,7 +398,7 @@ namespace BraviMex.Dao
 				                                              "WHEN 3 THEN 'Perda' "+ 
                                                         "END as Tipo, NumDocumento_Mov,Lote_Mov,Quantidade_Mov,"+
 			                                            " case When Status_Mov = 0 THEN 'Lib' ELSE 'Bloq.' END AS Status "+
-                                                        " from SNGPC..Movimentacoes  where Loja_mov = " + Loja.ToString() + " AND CodProd_Mov="+ Literal(Codigo) + " and Lote_Mov ="+Literal(Lote)+" AND Data_Mov Between '"+DataI.ToString("dd/MM/yyyy 00:00:00")+"' AND '"+DatF.ToString("dd/MM/yyyy 00:00:00")+ "'",120,System.Data.CommandType.Text),false);
+                                                        " from SNGPC..Movimentacoes  where Loja_mov = " + Loja.ToString() + " AND CodProd_Mov="+ Literal(Codigo) + " and Lote_Mov ="+Literal(Lote)+" AND Data_Mov Between '"+DataI.ToString("dd/MM/yyyy 00:00:00")+"' AND '"+DatF.ToString("dd/MM/yyyy 23:59:59")+ "'",120,System.Data.CommandType.Text),false);
         }
         /// <summary>
         /// This returns the end date of the latest reported period. COALESCE makes it the current
@@ -427,9 +429,8 @@ namespace BraviMex.Dao
         /// </summary>
         public DataTable BuscarPrimMov(int Loja)
         {
-            // MAX over a store with no inventory returns DBNull, which Convert.ToInt32 does not
-            // accept.
-            int NumInv = Convert.ToInt32(db.ExecuteScalar(DbHelper.CriarComando("SELECT MAX(Numero_Inv) from Inventario where Loja_inv = " + Loja.ToString(),120,System.Data.CommandType.Text),false));
+            // COALESCE turns the missing maximum of a store with no inventory into 0.
+            int NumInv = Convert.ToInt32(db.ExecuteScalar(DbHelper.CriarComando("SELECT COALESCE(MAX(Numero_Inv),0) from Inventario where Loja_inv = " + Loja.ToString(),120,System.Data.CommandType.Text),false));
             string sql =
                 "declare @DataUltInv as datetime   " +
                 "declare @loja int =" + Loja.ToString() +
