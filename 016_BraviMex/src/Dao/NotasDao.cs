@@ -22,17 +22,18 @@ namespace BraviMex.Dao
         /// </summary>
         public static int Gravar(int Loja, NotaModel nota)
         {
-            // The delete and the insert are separate commands, so if the insert fails the old row
-            // is already gone.
+            // The delete and the insert run as one batch in a single transaction, so if the insert
+            // fails the old row is kept.
+            string excluir = "";
             if (nota.Id > 0)
-                db.ExecuteNonQuery(DbHelper.CriarComando("DELETE FROM SNGPC..Notas where Loja_Not =" + Loja + " AND Id_Not =" + nota.Id));
+                excluir = "DELETE FROM SNGPC..Notas where Loja_Not =" + Loja + " AND Id_Not =" + nota.Id + ";";
             else
                 nota.Id = Convert.ToInt32(db.ExecuteScalar(DbHelper.CriarComando("SELECT  Coalesce(Max(Id_Not),0)+1 from SNGPC..Notas ")));
 
             // SET DATEFORMAT DMY makes the server read the date literal as day/month/year,
             // matching the dd/MM/yyyy string; without it 03/04/2024 could be stored as 4 March.
             // Only Chave has its quotes doubled; a null Chave is stored as an empty string.
-            db.ExecuteNonQuery(DbHelper.CriarComando("SET DATEFORMAT DMY;INSERT INTO SNGPC..Notas(Loja_Not,Id_Not,Numero_Not,Fornecedor_Not,Data_Not,TipoOper_Not,Chave_Not) Values(" + Loja + ",'" + nota.Id + "'," + nota.Numero + "," + nota.CodForn + ",'" + nota.Data.ToString("dd/MM/yyyy") + "'," + nota.TipoOper + ",'" + (nota.Chave ?? "").Replace("'", "''") + "')"));
+            db.ExecuteNonQuery(DbHelper.CriarComando("SET XACT_ABORT ON;BEGIN TRAN;" + excluir + "SET DATEFORMAT DMY;INSERT INTO SNGPC..Notas(Loja_Not,Id_Not,Numero_Not,Fornecedor_Not,Data_Not,TipoOper_Not,Chave_Not) Values(" + Loja + ",'" + nota.Id + "'," + nota.Numero + "," + nota.CodForn + ",'" + nota.Data.ToString("dd/MM/yyyy") + "'," + nota.TipoOper + ",'" + (nota.Chave ?? "").Replace("'", "''") + "');COMMIT TRAN;"));
 
             return nota.Id;
         }
