@@ -154,7 +154,7 @@ namespace BraviMex.Dao
                         InfoMovimentacoesModel info = new InfoMovimentacoesModel
                         {
                             TipoMov = TipoMov.NotaSaida,
-                            DataMov = DateTime.Now.ToString("dd/MM/yyyy"),
+                            DataMov = nota.Data.ToString("dd/MM/yyyy"),
                             CodProduto = readNotasEntrada.GetValue(7).ToString(),
                             NomeProduto = readNotasEntrada.GetValue(9).ToString(),
                             Lote = readNotasEntrada.GetValue(10).ToString(),
