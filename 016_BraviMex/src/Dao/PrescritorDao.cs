@@ -42,7 +42,8 @@ namespace BraviMex.Dao
                 // Only new prescribers get an upper-cased name; edited ones keep the case they
                 // were given.
                 prescritor.Nome = prescritor.Nome.ToUpper();
-                ListaGeral.Add(prescritor);
+                if (ListaGeral.Count > 0)
+                    ListaGeral.Add(prescritor);
               
             }
 
