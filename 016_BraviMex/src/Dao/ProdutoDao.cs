@@ -21,6 +21,8 @@ namespace BraviMex.Dao
         {
             // A product already in the cache is treated as an edit: its SNGPC row is deleted
             // before the new insert.
+            if (ListaGeral.Count <= 0)
+                Carregar();
             int Pos = ListaGeral.FindIndex(i => i.Codigo == produto.Codigo);
             if (Pos >= 0)
             {
