@@ -21,10 +21,11 @@ namespace BraviMex.Dao
                 receitas.Comprador = new CompradorModel();
 
             // An edit deletes the row and inserts it again with the same Id.
+            string excluir = "";
             if (receitas.Id > 0)
             {
                 //Deleta o prescritor que alterei e adiciono de novo, para salvar as alteraçoes.
-                db.ExecuteNonQuery(DbHelper.CriarComando("DELETE FROM SNGPC..Receitas where Loja_Rec ="+Loja.ToString()+" AND Id_rec =" + receitas.Id.ToString(), 120, CommandType.Text), eTipoReplicacao.Manual);
+                excluir = "DELETE FROM SNGPC..Receitas where Loja_Rec =" + Loja.ToString() + " AND Id_rec =" + receitas.Id.ToString() + ";";
                 
             }
             else
@@ -48,7 +49,7 @@ namespace BraviMex.Dao
 
 // The date is written as dd/MM/yyyy, so DATEFORMAT DMY is set first so the server reads day before
 // month.
-db.ExecuteNonQuery(DbHelper.CriarComando(@"SET DATEFORMAT DMY;INSERT INTO SNGPC..Receitas(Loja_Rec,Id_Rec,Numero_Rec,Tipo_Rec,Data_Rec,Prescritor_Rec,Comprador_Rec,NomePac_Rec,IdadePac_rec,TipoIdade_Rec,SexoPac_Rec,CIDPac_Rec,Confirm_Rec,Telefone_rec)" +
+db.ExecuteNonQuery(DbHelper.CriarComando("SET XACT_ABORT ON;BEGIN TRAN;" + excluir + @"SET DATEFORMAT DMY;INSERT INTO SNGPC..Receitas(Loja_Rec,Id_Rec,Numero_Rec,Tipo_Rec,Data_Rec,Prescritor_Rec,Comprador_Rec,NomePac_Rec,IdadePac_rec,TipoIdade_Rec,SexoPac_Rec,CIDPac_Rec,Confirm_Rec,Telefone_rec)" +
                                                     " Values(" + 
                                                     Loja.ToString() + ",'" + 
                                                     receitas.Id.ToString() + "'," + 
@@ -63,7 +64,7 @@ db.ExecuteNonQuery(DbHelper.CriarComando(@"SET DATEFORMAT DMY;INSERT INTO SNGPC.
                                                     receitas.Paciente.Sexo.ToString() +",'"+
                                                     Escapar(receitas.Paciente.CID) + "',"+
                                                     receitas.Confirm.ToString()+",'"+
-                                                    Escapar(telefone) + "')",
+                                                    Escapar(telefone) + "');COMMIT",
                                                     120, CommandType.Text), eTipoReplicacao.Manual);
 
             #endregion
@@ -170,11 +171,11 @@ db.ExecuteNonQuery(DbHelper.CriarComando(@"SET DATEFORMAT DMY;INSERT INTO SNGPC.
                                                         where Receita LIKE '%,'+@Receita+',%'
                                                         and CodEmpresa = @CodEmpresa;
 
-                                                        UPDATE DETNEW..PreVenda SET Receita = LEFT(Receita, (len(Receita) - CHARINDEX(',' + @Receita, Receita, len(@Receita))))
+                                                        UPDATE DETNEW..PreVenda SET Receita = LEFT(Receita, (len(Receita) - len(@Receita) - 1))
                                                         where Receita LIKE '%,'+ @Receita
                                                         and CodEmpresa = @CodEmpresa;
 
-                                                        UPDATE DETNEW..PreVenda SET Receita =replace(Receita, @Receita +',', '') 
+                                                        UPDATE DETNEW..PreVenda SET Receita =STUFF(Receita, 1, len(@Receita) + 1, '') 
                                                         where Receita LIKE @Receita + ',%'
                                                         and CodEmpresa = @CodEmpresa;
 
