@@ -37,18 +37,20 @@ namespace BraviMex.Dao
 
         public DataTable RelatorioFichaEstoque(int codEmpresa, DateTime dataInicial, DateTime dataFinal, long codProduto, bool[] parametros)
         {
-            int itensP;
-            DateTime dataP = Convert.ToDateTime(db.ExecuteScalar(DbHelper.CriarComando("SELECT MAX(Data_Inv) from SNGPC..Inventario where Loja_inv = " + codEmpresa.ToString(), 120, CommandType.Text), false));
+            int itensP = 0;
+            object ultimoInv = db.ExecuteScalar(DbHelper.CriarComando("SELECT MAX(Data_Inv) from SNGPC..Inventario where Loja_inv = " + codEmpresa.ToString(), 120, CommandType.Text), false);
+            bool semInventario = ultimoInv == null || ultimoInv == DBNull.Value;
+            DateTime dataP = semInventario ? dataInicial : Convert.ToDateTime(ultimoInv);
             //verifica data do inventario 
-            if (dataInicial >= dataP)
+            if (!semInventario && dataInicial >= dataP)
             {
                 itensP = Convert.ToInt32(db.ExecuteScalar(DbHelper.CriarComando("SELECT MIN(Numero_Inv) from SNGPC..Inventario where Loja_inv = " + codEmpresa.ToString() + " AND Data_Inv >='" + dataP.ToString("dd/MM/yyyy") + "'", 120, CommandType.Text), false));
                 dataP = Convert.ToDateTime(db.ExecuteScalar(DbHelper.CriarComando("SELECT MIN(Data_Inv) from SNGPC..Inventario where Loja_inv = " + codEmpresa.ToString() + " AND Data_Inv >='" + dataP.ToString("dd/MM/yyyy") + "'", 120, CommandType.Text), false));
             }
-            else
+            else if (!semInventario)
             {
-                itensP = Convert.ToInt32(db.ExecuteScalar(DbHelper.CriarComando("SELECT MIN(Numero_Inv) from SNGPC..Inventario where Loja_inv = " + codEmpresa.ToString() + " AND Data_Inv <'" + dataP.ToString("dd/MM/yyyy") + "'", 120, CommandType.Text), false));
-                dataP = Convert.ToDateTime(db.ExecuteScalar(DbHelper.CriarComando("SELECT MIN(Data_Inv) from SNGPC..Inventario where Loja_inv = " + codEmpresa.ToString() + " AND Data_Inv <'" + dataP.ToString("dd/MM/yyyy") + "'", 120, CommandType.Text), false));
+                itensP = Convert.ToInt32(db.ExecuteScalar(DbHelper.CriarComando("SELECT COALESCE(MAX(CASE WHEN Data_Inv <='" + dataInicial.ToString("dd/MM/yyyy") + "' THEN Numero_Inv END), MIN(Numero_Inv)) from SNGPC..Inventario where Loja_inv = " + codEmpresa.ToString(), 120, CommandType.Text), false));
+                dataP = Convert.ToDateTime(db.ExecuteScalar(DbHelper.CriarComando("SELECT COALESCE(MAX(CASE WHEN Data_Inv <='" + dataInicial.ToString("dd/MM/yyyy") + "' THEN Data_Inv END), MIN(Data_Inv)) from SNGPC..Inventario where Loja_inv = " + codEmpresa.ToString(), 120, CommandType.Text), false));
             }
 
             string query = @" SELECT  Loja_Mov,CodProd_Mov,Data_Mov,Data_Not,cnpj_Forn,Numero_Not,Nome_Forn,Lote_Mov,CASE WHEN tipo = 1 THEN Quantidade_Mov ELSE Quantidade_Mov * -1 END AS Quantidade_Mov, NumRegistroMs, DescricaoProduto FROM
