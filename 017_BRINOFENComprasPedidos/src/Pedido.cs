@@ -52,6 +52,8 @@ namespace BRINOFEN.Compras.Pedidos
 
             List<Pedido> lpedido = new List<Pedido>();
 
+            try
+            {
             while (rd.Read())
             {
                 // Columns are read by position, so the reader indexes must follow the outer select
@@ -73,6 +75,11 @@ namespace BRINOFEN.Compras.Pedidos
                     },
                     Status = rd.GetValue(6).ToString()
                 });
+            }
+            }
+            finally
+            {
+                rd.Dispose();
             }
 
 
