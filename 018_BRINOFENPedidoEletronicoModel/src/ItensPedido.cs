@@ -80,9 +80,7 @@ namespace BRINOFEN.PedidoEletronicoModel
                 query = " WHERE " + finalStr;
             }
             
-            // CodDistribuidoraCabecalho, PrecoProduto, CodigoOferta, PrazoOferta and
-            // CodigoProdutoLoja are not copied into the result, so they keep their defaults on
-            // returned items.
+            // CodDistribuidoraCabecalho is filled from the header's CP.CodDistribuidora column.
             DataTable dt = EvveTia.Classes.AcessoDados.DAL.GetDataTable(EvveTia.Classes.AcessoDados.CommandSql.Select("SELECT CP.CodEmpresa, CP.CodPedido, CP.CodDistribuidora, IP.PrecoProdutoCustoAtualLoja, CP.StatusPedido, " +
                                           "CP.DataEmissao, CP.DataSugestao, CP.TipoPedido, DIST.Nome, IP.CodProduto, IP.CodigoProdutoLoja, IP.Quantidade, IP.PrecoProdutoCustoAtualLoja, " +
                                           "IP.PrecoProduto, IP.CodigoOferta, IP.PrazoOferta, EMP.RazaoSocial, DP.DescricaoProduto, DP.CodBarra, DP.Industria, DP.Classificacao, DP.TipoLista, DP.PrecoVenda, DP.PrecoPromocao " +
@@ -106,8 +104,13 @@ namespace BRINOFEN.PedidoEletronicoModel
                         Distribuidora = new Distribuidora { CodDistribuidora = dr["CodDistribuidora"].ToInt64(), Nome = dr["Nome"].ToString() } },
                     CodEmpresa = dr["CodEmpresa"].ToInt64(),
                     CodPedido = dr["CodPedido"].ToInt64(),
+                    CodDistribuidoraCabecalho = dr["CodDistribuidora"].ToInt64(),
+                    CodigoProdutoLoja = dr["CodigoProdutoLoja"].ToInt64(),
                     Quantidade = dr["Quantidade"].ToInt64(),
-                    PrecoProdutoCustoAtualLoja = dr["PrecoProdutoCustoAtualLoja"].ToDecimal()
+                    PrecoProdutoCustoAtualLoja = dr["PrecoProdutoCustoAtualLoja"].ToDecimal(),
+                    PrecoProduto = dr["PrecoProduto"].ToDecimal(),
+                    CodigoOferta = dr["CodigoOferta"].ToInt64(),
+                    PrazoOferta = dr["PrazoOferta"].ToInt64()
                 });
             }
 
