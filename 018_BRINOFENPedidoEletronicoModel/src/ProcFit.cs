@@ -43,6 +43,20 @@ namespace BRINOFEN.PedidoEletronicoModel
             }
         }
 
+        private int Editar(ProcFit obj)
+        {
+            using (DbContexto db = new DbContexto())
+            {
+                ProcFit atual = db.ProcFit.Find(obj.CodDistribuidora);
+                if (atual == null)
+                {
+                    return Inserir(obj);
+                }
+                db.Entry(atual).CurrentValues.SetValues(obj);
+                return db.SaveChanges();
+            }
+        }
+
         /// <summary>
         /// Products are deleted before the distributor row. Any failure returns 0, and if the
         /// second statement fails the products are already gone.
@@ -62,13 +76,17 @@ namespace BRINOFEN.PedidoEletronicoModel
             }
         }
         /// <summary>
-        /// Editar falls through to Inserir, so only Deletar takes another path.
+        /// Editar updates the existing row, or inserts it when none exists yet.
         /// </summary>
         public int Save(ProcFit obj, ePersistencia persistencia = ePersistencia.Inserir)
         {
             if (persistencia == ePersistencia.Deletar)
             {
                 return Deletar(obj);
+            }
+            else if (persistencia == ePersistencia.Editar)
+            {
+                return Editar(obj);
             }
             else
             {
