@@ -141,11 +141,12 @@ namespace BRINOFEN.PedidoEletronicoView
 
                         ssm.CloseWaitForm();
                     }
-                    catch
+                    catch (Exception ex)
                     {
-                        // Any failure is swallowed here; the wait form is closed so the screen
+                        // Any failure is reported to the user; the wait form is closed so the screen
                         // does not stay blocked.
                         ssm.CloseWaitForm();
+                        XtraMessageBox.Show(ex.Message);
                     }
                 }
             }
