@@ -30,6 +30,8 @@ namespace BRINOFEN.PedidoEletronicoView
         public UcGridProdutosLoja()
         {
             InitializeComponent();
+            // A key released after focus has left never raises KeyUp here, so the flag is reset on leave.
+            Leave += (s, e) => keyDown = false;
         }
 
         public void Fechar()
