@@ -302,7 +302,7 @@ namespace EvveTia.Classes.Report
 
             // Takes the SQL of the first sub-parameter that has one; FirstOrDefault is null when
             // none has, and reading StringSql from it then throws.
-            string strSql = lstParametros.Where(l => l.StringSql != null).ToList().FirstOrDefault().StringSql ?? string.Empty;
+            string strSql = lstParametros.Where(l => !string.IsNullOrEmpty(l.StringSql)).ToList().FirstOrDefault().StringSql ?? string.Empty;
 
             strSql = strSql.Replace(Environment.NewLine, " ");
 
