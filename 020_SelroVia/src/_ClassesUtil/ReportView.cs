@@ -70,7 +70,7 @@ namespace SelroVia._ClassesUtil
                     var valor = row[coluna.ColumnName];
                     // A comma-separated value is expanded into one parameter per item so it can
                     // feed an IN list, e.g. "1,'2'" on column Loja gives @Loja_0='1', @Loja_1='2'.
-                    if (System.Convert.ToString(valor).Contains(","))
+                    if (valor is string && System.Convert.ToString(valor).Contains(","))
                     {
                         var itens = System.Convert.ToString(valor).Split(',');
                         var nomes = new List<string>();
