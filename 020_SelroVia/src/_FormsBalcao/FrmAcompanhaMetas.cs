@@ -228,7 +228,7 @@ namespace SelroVia._FormsBalcao
             catch (Exception ex)
             {
                 // Closed before the message box so the wait form does not cover it.
-                ssm.CloseWaitForm();
+                if (ssm.IsSplashFormVisible) ssm.CloseWaitForm();
                 Mbox.Show(ex.Message, MboxTamanho.Pequena, MboxRedimensionar.Nao);
             }
         }
@@ -445,9 +445,9 @@ namespace SelroVia._FormsBalcao
                         if (Meta == null) Meta = new MetaVenda.Meta();
 
                         var Venda = lsVendas.Find(x => x.CodVendedor == CodVendedor && x.Dia == NumDia);
-                        // A day with no sales uses an empty Venda. Its name fields are then also
-                        // empty.
-                        if (Venda == null) Venda = new MetaVenda.Venda();
+                        // A day with no sales uses an empty Venda that carries this salesperson's
+                        // code and name.
+                        if (Venda == null) Venda = new MetaVenda.Venda() { CodVendedor = CodVendedor, NomeVendedor = Meta.NomeVendedor };
 
                         //totais
                         double totalVenda = lsVendas.Where(x => x.CodVendedor == CodVendedor && x.Dia < NumDia).ToList().Sum(x => x.TotalVendas);
@@ -459,7 +459,7 @@ namespace SelroVia._FormsBalcao
                         double totalPerfG2 = lsVendas.Where(x => x.CodVendedor == CodVendedor && x.Dia < NumDia).ToList().Sum(x => x.TotalPerfG2);
 
                         // Only this row's Dia is set. The empty fallback Venda still has no
-                        // salesperson or day name.
+                        // day name.
                         Venda.Dia = NumDia;
 
                         //Armazenando os dias de folga por vendedor              
@@ -542,7 +542,7 @@ namespace SelroVia._FormsBalcao
                                 VendaPerfG2 = Venda.TotalPerfG2,
 
                                 MetaOriginal = Meta.TotalMeta / NumeroDeDiasTrabalhados,
-                                MetaOriginalMed = Meta.MetaG1Med / NumeroDeDiasTrabalhados,
+                                MetaOriginalMed = Meta.MetaMed / NumeroDeDiasTrabalhados,
                                 MetaOriginalMedG1 = Meta.MetaG1Med / NumeroDeDiasTrabalhados,
                                 MetaOriginalMedG2 = Meta.MetaG2Med / NumeroDeDiasTrabalhados,
                                 MetaOriginalPerf = Meta.MetaPerf / NumeroDeDiasTrabalhados,
@@ -585,7 +585,7 @@ namespace SelroVia._FormsBalcao
                                 VendaPerfG2 = Venda.TotalPerfG2,
 
                                 MetaOriginal = Meta.TotalMeta / NumeroDeDiasTrabalhados,
-                                MetaOriginalMed = Meta.MetaG1Med / NumeroDeDiasTrabalhados,
+                                MetaOriginalMed = Meta.MetaMed / NumeroDeDiasTrabalhados,
                                 MetaOriginalMedG1 = Meta.MetaG1Med / NumeroDeDiasTrabalhados,
                                 MetaOriginalMedG2 = Meta.MetaG2Med / NumeroDeDiasTrabalhados,
                                 MetaOriginalPerf = Meta.MetaPerf / NumeroDeDiasTrabalhados,
