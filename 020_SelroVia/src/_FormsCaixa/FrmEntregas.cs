@@ -86,7 +86,7 @@ namespace SelroVia._FormsCaixa
 		                                                                            WHERE NroCupom_cfp = NumCupom_ent 
 		                                                                            AND NroECF_cfp = NroECF_ent 
 		                                                                            AND CodEmpresa_cfp = CodEmpresa_ent
-		                                                                            UNION 
+		                                                                            UNION ALL 
 		                                                                            SELECT Coalesce(cast(convert(varchar(20), DECRYPTBYPASSPHRASE('PASSPHRASE_PLACEHOLDER', Col2_Lcf)) as Numeric(18, 2)), 0) as Valor 
 		                                                                            FROM CAIXA..LogCaixaSoldaren  
 		                                                                            WHERE Numero_Lcf = NumCupom_ent 
@@ -219,8 +219,11 @@ namespace SelroVia._FormsCaixa
 
                     try
                     {
+                        Helper.AddParametros("@NroECF", Convert.ToString(dgEntregas.Rows[i].Cells[9].Value));
+                        Helper.AddParametros("@CodEmpresa", Geral.NumeroLoja);
                         var prevendaCup = Extension.ToInt32(Helper.ExecuteScalar($@"select prevenda_cf from caixa..cupomfiscal where nroCupom_cf = 
-                        {Extension.ToInt32(dgEntregas.Rows[i].Cells[2].Value)} and datahora_cf > '01/01/2020'"));
+                        {Extension.ToInt32(dgEntregas.Rows[i].Cells[2].Value)} and NroECF_cf = @NroECF and CodEmpresa_cf = @CodEmpresa and datahora_cf > '01/01/2020'"));
+                        Helper.LimparParametros();
 
                         int numPreVendaSistOS = Extension.ToInt32(Helper.ExecuteScalar($@"select count(*) from MobiPharma..PreVendaStatusEntrega where NumPreVendaSist = {prevendaCup}"));
 
@@ -416,7 +419,7 @@ namespace SelroVia._FormsCaixa
                 return;
             }
 
-            int existeEntregasChecked = Convert.ToInt32("0" + DAL.ExecuteScalar(CommandSql.Select("SELECT COUNT(*) from CAIXA..Entregas where Data_ent between '" + dtDataIni.Value.ToString("dd/MM/yyyy 00:00:00") + "' and '" + dtData.Value.ToString("dd/MM/yyyy 23:59:59") + "' And CodOperador_ent =" + CodOperadorTot.ToString())));
+            int existeEntregasChecked = Convert.ToInt32("0" + DAL.ExecuteScalar(CommandSql.Select("SET DATEFORMAT DMY;SELECT COUNT(*) from CAIXA..Entregas where Data_ent between '" + dtDataIni.Value.ToString("dd/MM/yyyy 00:00:00") + "' and '" + dtData.Value.ToString("dd/MM/yyyy 23:59:59") + "' And CodOperador_ent =" + CodOperadorTot.ToString())));
 
             if (existeEntregasChecked <= 0)
             {
@@ -426,7 +429,7 @@ namespace SelroVia._FormsCaixa
             }
             else
             {
-                IDataReader reader = DAL.GetDataReader(CommandSql.Select("select Data_ent,CodOperador_ent,CodFPagto_cfp,case when CodFPagto_cfp =-1 THEN 'TROCO' ELSE Descricao_fp END,Entregador_ent,COALESCE(SUM(Valor_cfp * (case when CodFPagto_cfp =-1 THEN -1 ELSE 1 END)),0)AS Total,count(distinct nrocupom_cfp) as Qtd from CAIXA..entregas left join CAIXA..CupomFormaPagto on NroEcf_cfp = NroEcf_ent and NumCupom_ent = NroCupom_cfp left join CAIXA..FormaPagto on CodFPagto_cfp = Codigo_fp where Data_Ent between '" + dtDataIni.Value.ToString("dd/MM/yyyy 00:00:00") + "' and '" + dtData.Value.ToString("dd/MM/yyyy 23:59:59") + "' And CodOperador_ent =" + CodOperadorTot.ToString() + " group by Data_ent,CodOperador_ent,CodFPagto_cfp,Entregador_ent,descricao_fp ORDER BY Entregador_ent,CodFPagto_cfp"));
+                IDataReader reader = DAL.GetDataReader(CommandSql.Select("SET DATEFORMAT DMY;select Data_ent,CodOperador_ent,CodFPagto_cfp,case when CodFPagto_cfp =-1 THEN 'TROCO' ELSE Descricao_fp END,Entregador_ent,COALESCE(SUM(Valor_cfp * (case when CodFPagto_cfp =-1 THEN -1 ELSE 1 END)),0)AS Total,count(distinct nrocupom_cfp) as Qtd from CAIXA..entregas left join CAIXA..CupomFormaPagto on NroEcf_cfp = NroEcf_ent and NumCupom_ent = NroCupom_cfp left join CAIXA..FormaPagto on CodFPagto_cfp = Codigo_fp where Data_Ent between '" + dtDataIni.Value.ToString("dd/MM/yyyy 00:00:00") + "' and '" + dtData.Value.ToString("dd/MM/yyyy 23:59:59") + "' And CodOperador_ent =" + CodOperadorTot.ToString() + " group by Data_ent,CodOperador_ent,CodFPagto_cfp,Entregador_ent,descricao_fp ORDER BY Entregador_ent,CodFPagto_cfp"));
 
                 double TotalGeral = 0;
                 double Troco = 0;
@@ -775,7 +778,7 @@ CodEntregas, Geral.NumeroLoja, OpOrigem), 120, CommandType.Text), eTipoReplicaca
             if (!ConfigPermissao.Validar("ENTREGA", "AGRUPAR", out User))
                 return;
 
-            Int32 Agrup = Convert.ToInt32("0" + DAL.ExecuteScalar(CommandSql.Select("SELECT MAX(Agrupador_ent) FROM CAIXA..Entregas where CodEmpresa_ent =" + Geral.NumeroLoja.ToString())));
+            Int32 Agrup = Convert.ToInt32("0" + DAL.ExecuteScalar(CommandSql.Select("SELECT MAX(Agrupador_ent) FROM CAIXA..Entregas where CodEmpresa_ent =" + Geral.NumeroLoja.ToString()))) + 1;
             for (int i = 0; i < dgEntregas.Rows.Count; i++)
             {
                 if (Convert.ToBoolean(dgEntregas.Rows[i].Cells[10].Value))
