@@ -441,9 +441,8 @@ namespace SelroVia._FormsCaixa
             if(DesbloqueioConvPagamento)
                 Conveniados.DesbloquearClienteConveniadoCaixa(CodConveniado);
 
-            // The discount panel may never have been opened, so empty text counts as a zero
-            // discount.
-            var vlrDesconto = (string.IsNullOrEmpty(txtTotDesc.Text) ? 0 : Convert.ToDouble(txtTotDesc.Text));
+            // Only a discount confirmed in the panel counts. It is zero when none was confirmed.
+            var vlrDesconto = ValorDesc;
 
             try
             {
@@ -459,8 +458,8 @@ namespace SelroVia._FormsCaixa
 
                 var db1 = new DbHelper();
                 // SET DATEFORMAT DMY must match the dd/MM/yyyy literals below. ValorTotal is the
-                // amount received plus the discount, and ValorLiquido is the amount received minus
-                // it. With 100.00 received and 10.00 discount this gives 110.00 total and 90.00
+                // amount received, and ValorLiquido is the amount received minus the discount.
+                // With 100.00 received and 10.00 discount this gives 100.00 total and 90.00
                 // net. The entry is written with status 'B' and a single instalment, and both
                 // dates are today.
                 db1.ExecuteNonQuery(DbHelper.CriarComando(string.Format(@"SET DATEFORMAT DMY;insert into DETNEW..ContasAReceber(NumeroLanc,CodEmpresa,CodFornecedor,DataLancamento,DataVencimento,
@@ -477,13 +476,16 @@ namespace SelroVia._FormsCaixa
                 , 1
                 , 4
                 , 0)", lancamentoContasReceber, GerenciadorStatico.NumeroLoja, _idCliente, DateTime.Now, DateTime.Now,
-                    (Convert.ToDouble(TxtValorRecebido.EditValue) + vlrDesconto).ToString("F").LimpaPrecoSql(),
+                    Convert.ToDouble(TxtValorRecebido.EditValue).ToString("F").LimpaPrecoSql(),
                     vlrDesconto.ToString("F").LimpaPrecoSql(),
                     (Convert.ToDouble(TxtValorRecebido.EditValue) - vlrDesconto).ToString("F").LimpaPrecoSql()), 120, CommandType.Text),
                     eTipoReplicacao.Replicar, null, true);
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                Mbox.Show("Erro ao registrar o lançamento em contas a receber: ".ToUpper() + ex.Message,
+                    MboxBtn.Ok, MboxImg.Atencao, MboxTamanho.Pequena, MboxRedimensionar.Nao);
+            }
 
             Close();
         }
@@ -581,14 +583,14 @@ namespace SelroVia._FormsCaixa
         private void BtnReimprimirComprovante_Click(object sender, EventArgs e) //COMPROVANTE COMPRA
         {
             // A purchase receipt can be reprinted for exactly one checked row at a time.
-            if (DgvComprasAPagar.SelectedRowsCount != 1)
+            if (DgvComprasAPagar.SelectedRowsCount != 1 || DgvComprasAPagar.GetSelectedRows()[0] < 0)
             {
                 Mbox.Show("SÓ É POSSIVEL IMPRIMIR UM COMPROVANTE DE COMPRA POR VEZ",
                     MboxBtn.Ok, MboxImg.Atencao, MboxTamanho.Pequena, MboxRedimensionar.Nao);
             }
             else
             {
-                InfoComprovanteConvenio = ((DataRowView)DgvComprasAPagar.GetRow(DgvComprasAPagar.FocusedRowHandle)).Row;
+                InfoComprovanteConvenio = DgvComprasAPagar.GetDataRow(DgvComprasAPagar.GetSelectedRows()[0]);
                 string autorizacao = InfoComprovanteConvenio[colAutorizacao.FieldName].ToString();
 
                 if (autorizacao.Contains("|"))
@@ -724,7 +726,7 @@ namespace SelroVia._FormsCaixa
 
             // caso a opção do relatorio seja reimpressao de pagamento
             ValorPago = Convert.ToDouble(TxtValorRecebido.EditValue);
-            ValorSelecionado = Convert.ToDouble(TxtValorSelecionado.EditValue.ToString());
+            ValorSelecionado = Convert.ToDouble(TxtValorSelecionado.EditValue);
 
             CodFP = cmbFormPagto.SelectedIndex + 1;
             NomeFP = cmbFormPagto.Text;
