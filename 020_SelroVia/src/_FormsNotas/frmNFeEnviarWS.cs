@@ -314,6 +314,11 @@ namespace SelroVia._FormsNotas
                     // Signs over infNFe, and the signed document is what gets validated and sent.
                     // _assinaturaDig keeps the signature for ProcessarFinalizacaoNFe.
                     XmlDocument xmlAssinado = CertificadoDigital.Assinar(xmlSemAssinar, "infNFe", certDigital, out _assinaturaDig, out string msgErroAssinatura);
+                    if (xmlAssinado == null || _assinaturaDig == null)
+                    {
+                        listBoxMsg.Items.Add(msgErroAssinatura);
+                        return;
+                    }
                     Signature signatureDigital = FuncoesNFe.DeserializarNFe<Signature>(_assinaturaDig.OuterXml);
 
                     string msgErroValidacao = ValidaXML.Validar(xmlAssinado, _pathNFe + @"\SchemasNFe4\nfe_v4.00.xsd");
@@ -970,12 +975,15 @@ namespace SelroVia._FormsNotas
 
                         if (retEvento != null)
                         {
-                            listBoxMsg.Items.Add($"Chave NFe..:".ToUpper() + retEvento.retEvento[0].infEvento.chNFe);
-                            listBoxMsg.Items.Add($"Protocolo..:".ToUpper() + retEvento.retEvento[0].infEvento.nProt);
-                            listBoxMsg.Items.Add($"Seq Evento.:".ToUpper() + retEvento.retEvento[0].infEvento.nSeqEvento);
-                            listBoxMsg.Items.Add($"Tipo Evento:".ToUpper() + retEvento.retEvento[0].infEvento.tpEvento);
-                            listBoxMsg.Items.Add($"Motivo.....:".ToUpper() + retEvento.retEvento[0].infEvento.xMotivo);
-                            listBoxMsg.Items.Add($"Evento.....:".ToUpper() + retEvento.retEvento[0].infEvento.xEvento);
+                            if (retEvento.retEvento.Count > 0)
+                            {
+                                listBoxMsg.Items.Add($"Chave NFe..:".ToUpper() + retEvento.retEvento[0].infEvento.chNFe);
+                                listBoxMsg.Items.Add($"Protocolo..:".ToUpper() + retEvento.retEvento[0].infEvento.nProt);
+                                listBoxMsg.Items.Add($"Seq Evento.:".ToUpper() + retEvento.retEvento[0].infEvento.nSeqEvento);
+                                listBoxMsg.Items.Add($"Tipo Evento:".ToUpper() + retEvento.retEvento[0].infEvento.tpEvento);
+                                listBoxMsg.Items.Add($"Motivo.....:".ToUpper() + retEvento.retEvento[0].infEvento.xMotivo);
+                                listBoxMsg.Items.Add($"Evento.....:".ToUpper() + retEvento.retEvento[0].infEvento.xEvento);
+                            }
                             listBoxMsg.Items.Add($"Status.....:".ToUpper() + retEvento.cStat);
                             if (retEvento.retEvento.Count > 0)
                             {
@@ -1139,12 +1147,15 @@ namespace SelroVia._FormsNotas
 
                         if (retEvento != null)
                         {
-                            listBoxMsg.Items.Add($"Chave NFe..:".ToUpper() + retEvento.retEvento[0].infEvento.chNFe);
-                            listBoxMsg.Items.Add($"Protocolo..:".ToUpper() + retEvento.retEvento[0].infEvento.nProt);
-                            listBoxMsg.Items.Add($"Seq Evento.:".ToUpper() + retEvento.retEvento[0].infEvento.nSeqEvento);
-                            listBoxMsg.Items.Add($"Tipo Evento:".ToUpper() + retEvento.retEvento[0].infEvento.tpEvento);
-                            listBoxMsg.Items.Add($"Motivo.....:".ToUpper() + retEvento.retEvento[0].infEvento.xMotivo);
-                            listBoxMsg.Items.Add($"Evento.....:".ToUpper() + retEvento.retEvento[0].infEvento.xEvento);
+                            if (retEvento.retEvento.Count > 0)
+                            {
+                                listBoxMsg.Items.Add($"Chave NFe..:".ToUpper() + retEvento.retEvento[0].infEvento.chNFe);
+                                listBoxMsg.Items.Add($"Protocolo..:".ToUpper() + retEvento.retEvento[0].infEvento.nProt);
+                                listBoxMsg.Items.Add($"Seq Evento.:".ToUpper() + retEvento.retEvento[0].infEvento.nSeqEvento);
+                                listBoxMsg.Items.Add($"Tipo Evento:".ToUpper() + retEvento.retEvento[0].infEvento.tpEvento);
+                                listBoxMsg.Items.Add($"Motivo.....:".ToUpper() + retEvento.retEvento[0].infEvento.xMotivo);
+                                listBoxMsg.Items.Add($"Evento.....:".ToUpper() + retEvento.retEvento[0].infEvento.xEvento);
+                            }
                             listBoxMsg.Items.Add($"Status.....:".ToUpper() + retEvento.cStat);
                             if (retEvento.retEvento.Count > 0)
                             {
