@@ -137,7 +137,7 @@ namespace SelroVia._FormsProdutos._Cadastro
 
                 foreach (var prodPromMult in promocoesLoja)
                 {
-                    var promocaoMult = _promocoes.Find(o => o.CodProduto == prodPromMult.CodProduto && o.PPromMultiplo == prodPromMult.PPromMultiplo && o.CodEmpresa == prodPromMult.CodEmpresa);
+                    var promocaoMult = _promocoes.Find(o => o.CodProduto == prodPromMult.CodProduto && o.PPromMultiplo == prodPromMult.PPromMultiplo && o.CodEmpresa == prodPromoLoja.CodEmpresa);
 
                     if (promocaoMult != null)
                     {
@@ -157,7 +157,9 @@ namespace SelroVia._FormsProdutos._Cadastro
 
         private void dgPromocoes_Click(object sender, EventArgs e)
         {
-            var promocao = (ProdPromocaoMult)this.dgPromocoes.CurrentRow.DataRow;
+            var promocao = this.dgPromocoes.CurrentRow?.DataRow as ProdPromocaoMult;
+            if (promocao == null)
+                return;
             this.txtMulPromocao.EditValue = promocao.PPromMultiplo.ToString();
             this.txtPrecoPromocao.EditValue = promocao.PrecoPromocao.ToString("0.00");
             // A promotion without an expiry date shows an empty date field.
