@@ -123,7 +123,7 @@ namespace SelroVia._FormsProdutos._Cadastro
                     return false;
                 }
 
-                if (txtCodSecao.EditValue?.ToString().Length <= 0)
+                if ((txtCodSecao.EditValue?.ToString().Length ?? 0) <= 0)
                 {
                     xtcProduto.SelectedTabPage = xtpDadosLoja;
                     Mbox.Show("Código Seção inválido.".ToUpper(), MboxBtn.Ok, MboxImg.Informacao, MboxTamanho.Pequena, MboxRedimensionar.Nao);
@@ -227,7 +227,7 @@ namespace SelroVia._FormsProdutos._Cadastro
             catch (Exception ex)
             {
                 Mbox.Show("Rotina ValidarCadProduto - Descrição Erro " + ex.Message.ToUpper(), MboxBtn.Ok, MboxImg.Atencao, MboxTamanho.Pequena, MboxRedimensionar.Nao);
-                return true;
+                return false;
             }
         }
         #endregion
@@ -282,9 +282,10 @@ namespace SelroVia._FormsProdutos._Cadastro
             decimal dCustoVlr = Convert.ToDecimal(txtPrecoCusto.Value);
 
             txtPrecoVenda.Value = dCustoVlr + (dLucro.ToDecimal() * dCustoVlr);
-            txtDesconto.Value = ((Convert.ToDecimal(txtPrecoMaximo.Value) - Convert.ToDecimal(txtPrecoVenda.Value)) /
-                                 Convert.ToDecimal(txtPrecoMaximo.Value)) *
-                                100;
+            if (Convert.ToDecimal(txtPrecoMaximo.Value) != 0)
+                txtDesconto.Value = ((Convert.ToDecimal(txtPrecoMaximo.Value) - Convert.ToDecimal(txtPrecoVenda.Value)) /
+                                     Convert.ToDecimal(txtPrecoMaximo.Value)) *
+                                    100;
         }
 
         private void txtPrecoVenda_KeyPress(object sender, KeyPressEventArgs e)
@@ -296,7 +297,8 @@ namespace SelroVia._FormsProdutos._Cadastro
 
             // Inverse of the margin calculation: a sale price of 13 and a cost of 10 give a margin
             // of (13 - 10) / 10 * 100 = 30.
-            txtLucro.Value = ((dVenda - dCusto) / dCusto) * 100;
+            if (dCusto != 0)
+                txtLucro.Value = ((dVenda - dCusto) / dCusto) * 100;
 
             txtDesconto.Value = ((Convert.ToDecimal(txtPrecoMaximo.Value) - Convert.ToDecimal(txtPrecoVenda.Value)) /
                                  Convert.ToDecimal(txtPrecoMaximo.Value)) *
@@ -378,15 +380,15 @@ namespace SelroVia._FormsProdutos._Cadastro
                     }
                     _promocoes.Add(prodPromocaoMult);
                 }
-
-                // Setting the source to null first makes the grid rebind. FindAll returns a new
-                // list holding only the selected store's entries. When no promotions are left the
-                // source stays null.
-                dgPromocoes.DataSource = null;
-                if (_promocoes.Count > 0) dgPromocoes.DataSource = _promocoes.FindAll(i => i.CodEmpresa == _lojaSelecionada);
-
-                SetarMaiorPromo();
             }
+
+            // Setting the source to null first makes the grid rebind. FindAll returns a new
+            // list holding only the selected store's entries. When no promotions are left the
+            // source stays null.
+            dgPromocoes.DataSource = null;
+            if (_promocoes.Count > 0) dgPromocoes.DataSource = _promocoes.FindAll(i => i.CodEmpresa == _lojaSelecionada);
+
+            SetarMaiorPromo();
 
             dgcProdutoLoja.RefreshDataSource();
         }
