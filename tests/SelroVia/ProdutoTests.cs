@@ -311,7 +311,7 @@ namespace Tests.SelroVia
                     if (!(Application.OpenForms.OfType<global::EvveTia.Forms.frmPesquisaProduto>().FirstOrDefault() is global::EvveTia.Forms.frmPesquisaProduto pesquisa) || !pesquisa.Visible) return;
                     escolha.Stop();
                     pesquisa.Controls.OfType<TextBox>().Single().Text = barra;
-                    pesquisa.Close();
+                    typeof(global::EvveTia.Forms.frmPesquisaProduto).GetMethod("Escolher", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pesquisa, null);
                 };
                 escolha.Start();
                 Campo<BarLargeButtonItem>(tela, "btnClonarProduto").PerformClick();

@@ -51,7 +51,7 @@ namespace SelroVia._FormsProdutos._Cadastro
 
                 Produto produtoLimpar = null;
 
-                if (_frm.gridProduto.RecordCount > 0)
+                if (_frm.gridProduto.RecordCount > 0 && _frm.Retorno?.CodProduto > 0)
                 {
                     produtoLimpar = (Produto)_frm.gridProduto.CurrentRow.DataRow;
 
@@ -177,13 +177,12 @@ namespace SelroVia._FormsProdutos._Cadastro
             txtEmbCompraQtd.EditValue = "1";
 
             // Same CST to tax option mapping as the IMendes import: 60, 70, 10 and 30 select 1,
-            // 40, 41, 50 and 51 select 2, and the rest 0. A non-numeric CST makes Convert.ToInt32
-            // throw, and this handler has no catch.
-            if (Convert.ToInt32(PrdNota.CST).IN(60, 70, 10, 30))
+            // 40, 41, 50 and 51 select 2, and the rest 0. An empty CST counts as 0.
+            if (Convert.ToInt32("0" + PrdNota.CST).IN(60, 70, 10, 30))
             {
                 cmbTributacao.ItemIndex = 1;
             }
-            else if (Convert.ToInt32(PrdNota.CST).IN(40, 41, 50, 51))
+            else if (Convert.ToInt32("0" + PrdNota.CST).IN(40, 41, 50, 51))
             {
                 cmbTributacao.ItemIndex = 2;
             }
@@ -475,12 +474,12 @@ namespace SelroVia._FormsProdutos._Cadastro
 
             // An empty or all-zero CST counts as 0 here and falls through to the simbPDV rule. 60,
             // 70, 10 and 30 select tax option 1, and 40, 41, 50 and 51 select option 2.
-            if (Convert.ToInt32(!string.IsNullOrWhiteSpace(ProdIMendes.grupo[0].regra[0].cst.TrimStart('0')) ? ProdIMendes.grupo[0].regra[0].cst.TrimStart('0') : "0").IN(60, 70, 10, 30))
+            if (Convert.ToInt32(!string.IsNullOrWhiteSpace(ProdIMendes.grupo[0].regra[0].cst?.TrimStart('0')) ? ProdIMendes.grupo[0].regra[0].cst.TrimStart('0') : "0").IN(60, 70, 10, 30))
             {
                 cmbTributacao.ItemIndex = 1;
                 AtualizeCorDoTexto(cmbTributacao);
             }
-            else if (Convert.ToInt32(!string.IsNullOrWhiteSpace(ProdIMendes.grupo[0].regra[0].cst.TrimStart('0')) ? ProdIMendes.grupo[0].regra[0].cst.TrimStart('0') : "0").IN(40, 41, 50, 51))
+            else if (Convert.ToInt32(!string.IsNullOrWhiteSpace(ProdIMendes.grupo[0].regra[0].cst?.TrimStart('0')) ? ProdIMendes.grupo[0].regra[0].cst.TrimStart('0') : "0").IN(40, 41, 50, 51))
             {
                 cmbTributacao.ItemIndex = 2;
                 AtualizeCorDoTexto(cmbTributacao);
@@ -528,7 +527,7 @@ namespace SelroVia._FormsProdutos._Cadastro
             // Leading zeros are trimmed before matching, so "060" matches "60". CST "20" is looked
             // up as "00", the same rule the invoice import uses. FindIndex gives -1 when nothing
             // matches.
-            cmbCstIcms.ItemIndex = ((List<ProdCstIcms>)cmbCstIcms.Properties.DataSource).FindIndex(l => l.Cst == (ProdIMendes.grupo[0].regra[0].cst.TrimStart('0') == "20" ? "00" : ProdIMendes.grupo[0].regra[0].cst.TrimStart('0')));
+            cmbCstIcms.ItemIndex = ((List<ProdCstIcms>)cmbCstIcms.Properties.DataSource).FindIndex(l => l.Cst == (ProdIMendes.grupo[0].regra[0].cst.TrimStart('0') == "20" || ProdIMendes.grupo[0].regra[0].cst.TrimStart('0') == "" ? "00" : ProdIMendes.grupo[0].regra[0].cst.TrimStart('0')));
 
             if (!String.IsNullOrEmpty(ProdIMendes.grupo[0].regra[0].aliqicms))
             {
