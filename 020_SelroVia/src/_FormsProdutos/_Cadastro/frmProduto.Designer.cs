@@ -7,7 +7,7 @@ namespace SelroVia._FormsProdutos._Cadastro
 
         private void txtPrecoFP_Leave(object sender, System.EventArgs e)
         {
-            seValorFP.Value = (decimal)(txtPrecoFP.EditValue?.ToDecimal() / (txtQuantEmbFP.EditValue.ToDecimal() == 0 ? (decimal)0.001 : txtQuantEmbFP.EditValue.ToDecimal()));
+            seValorFP.Value = (decimal)((txtPrecoFP.EditValue?.ToDecimal() ?? 0) / (txtQuantEmbFP.EditValue.ToDecimal() == 0 ? (decimal)0.001 : txtQuantEmbFP.EditValue.ToDecimal()));
         }
 
         private void seValorFP_Leave(object sender, System.EventArgs e)
@@ -27,7 +27,7 @@ namespace SelroVia._FormsProdutos._Cadastro
 
         private void txtQuantEmbFP_Leave(object sender, System.EventArgs e)
         {
-            seValorFP.Value = (decimal)(txtPrecoFP.EditValue?.ToDecimal() / (txtQuantEmbFP.EditValue.ToDecimal() == 0 ? (decimal)0.001 : txtQuantEmbFP.EditValue.ToDecimal()));
+            seValorFP.Value = (decimal)((txtPrecoFP.EditValue?.ToDecimal() ?? 0) / (txtQuantEmbFP.EditValue.ToDecimal() == 0 ? (decimal)0.001 : txtQuantEmbFP.EditValue.ToDecimal()));
             seValorFP.Focus();
         }
 
