@@ -107,7 +107,7 @@ namespace SelroVia._FormsProdutos._Cadastro
         this.gridCodBarra.VisualStyle = Janus.Windows.GridEX.VisualStyle.Office2010;
         this.gridCodBarra.RowDoubleClick += new Janus.Windows.GridEX.RowActionEventHandler(this.gridCodBarra_RowDoubleClick);
         this.gridCodBarra.UpdatingCell += new Janus.Windows.GridEX.UpdatingCellEventHandler(this.gridCodBarra_UpdatingCell);
-        this.cmbPrecificacao.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.prodPrecificacaoBindingSource, "CodPrecificacao", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+        this.cmbPrecificacao.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.prodPrecificacaoBindingSource, "CodPrecificacao", true, System.Windows.Forms.DataSourceUpdateMode.Never));
         this.cmbPrecificacao.EnterMoveNextControl = true;
         this.cmbPrecificacao.Location = new System.Drawing.Point(283, 108);
         this.cmbPrecificacao.Name = "cmbPrecificacao";
