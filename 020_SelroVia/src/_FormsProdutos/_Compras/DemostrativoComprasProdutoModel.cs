@@ -2,6 +2,7 @@ using DalviZa.Db;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 
 namespace SelroVia._FormsProdutos._Compras
@@ -37,7 +38,7 @@ namespace SelroVia._FormsProdutos._Compras
         public List<DemostrativoComprasProdutoModel> GetDemostrativoComprasProdutos(long codProduto, DateTime inicio, DateTime final)
         {
             DbHelper dbHelper = new DbHelper();
-            return dbHelper.GetListaObjetos<DemostrativoComprasProdutoModel>(DbHelper.CriarComando(Query() + string.Format(" where CodProduto = {0} and c.DataLanc between '{1}' and '{2}';",
+            return dbHelper.GetListaObjetos<DemostrativoComprasProdutoModel>(DbHelper.CriarComando(Query() + string.Format(CultureInfo.InvariantCulture, " where CodProduto = {0} and c.DataLanc between '{1:yyyy-MM-ddTHH:mm:ss.fff}' and '{2:yyyy-MM-ddTHH:mm:ss.fff}';",
                 codProduto, inicio, final), 120, CommandType.Text));
         }
 
@@ -48,7 +49,7 @@ namespace SelroVia._FormsProdutos._Compras
         public List<DemostrativoComprasProdutoModel> GetDemostrativoComprasProdutos(long codProduto, int? codEmpresa, DateTime inicio, DateTime final)
         {
             DbHelper dbHelper = new DbHelper();
-            return dbHelper.GetListaObjetos<DemostrativoComprasProdutoModel>(DbHelper.CriarComando(Query() + string.Format(" where CodProduto = {0} and c.DataLanc between '{1}' and '{2}'{3};",
+            return dbHelper.GetListaObjetos<DemostrativoComprasProdutoModel>(DbHelper.CriarComando(Query() + string.Format(CultureInfo.InvariantCulture, " where CodProduto = {0} and c.DataLanc between '{1:yyyy-MM-ddTHH:mm:ss.fff}' and '{2:yyyy-MM-ddTHH:mm:ss.fff}'{3};",
                 codProduto, inicio, final, codEmpresa >= 0 ? string.Format(" and c.CodEmpresa = {0}", codEmpresa) : string.Empty), 120, CommandType.Text));
         }
     }
