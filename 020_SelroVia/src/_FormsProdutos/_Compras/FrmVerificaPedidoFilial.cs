@@ -157,11 +157,11 @@ namespace SelroVia._FormsProdutos._Compras
 
         private void dgv_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
-            if (ChkInfoMovProdutos.Checked)
+            if (ChkInfoMovProdutos.Checked && dgv.GetDataRow(dgv.FocusedRowHandle) != null)
             {
                 // The history is looked up only while the panel is switched on. With no rows,
-                // FocusedRowHandle is negative and GetDataRow returns null, so this line would
-                // throw.
+                // FocusedRowHandle is negative and GetDataRow returns null, so the lookup is
+                // skipped.
                 DgcInfoProdutos.DataSource = HistoricoProduto.BuscaProdMovMensalAvaliacaoPedidoFilia(EvveTia.Classes.Geral.Geral.NumeroLoja, Convert.ToInt64(dgv.GetDataRow(dgv.FocusedRowHandle)["CodProduto"]));
             }
         }
