@@ -417,7 +417,7 @@ namespace SelroVia._FormsProdutos._Produtos
             {
                 Mbox.Show("Modificações efetivadas com sucesso", MboxImg.Sucesso);
                 LogSistema.GravaLog($@"GENRENCIAMENTO_OFERTA_SALVAR", user.Login, "GENRENCIAMENTO_OFERTA");
-                if (_controlaAlteracao == 1) LogSistema.GravaLogAdm("CONTROLE_PROD_ALT_PROMOCAO_ZONA", GerenciadorStatico.NumeroLoja, user.Login, "CONTROLE_PROD_ALT_PROMOCAO_ZONA", $"Data: {DateTime.Now.ToShortDateString()} Hora: {DateTime.Now.ToLongTimeString()} ZONA: {((ZonaPreco)gcbbZonaPreco.GetSelectedDataRow()).CodZona}");
+                if (_controlaAlteracao == 1) LogSistema.GravaLogAdm("CONTROLE_PROD_ALT_PROMOCAO_ZONA", GerenciadorStatico.NumeroLoja, user.Login, "CONTROLE_PROD_ALT_PROMOCAO_ZONA", $"Data: {DateTime.Now.ToShortDateString()} Hora: {DateTime.Now.ToLongTimeString()} ZONA: {((ZonaPreco)gcbbZonaPreco.GetSelectedDataRow())?.CodZona}");
                 btnConsultar_ItemClick(btnConsultar, null);
             }
             else
@@ -474,6 +474,7 @@ namespace SelroVia._FormsProdutos._Produtos
                 if (e.Value.ToInt32() == dgv.ActiveEditor.OldEditValue.ToInt32()) return;
 
                 preco.Editado = true;
+                preco.Modificado = true;
             }
 
             if (e.Column.AbsoluteIndex == colPrecoPromocao.AbsoluteIndex)
@@ -496,18 +497,19 @@ namespace SelroVia._FormsProdutos._Produtos
             var preco = dgv.GetRow(e.RowHandle) as ProdGerenciadorOferta;
 
             if (preco == null) return;
+            if (e.Column != colDataValPromocao) return;
 
             if (preco.Modificado && (preco.PromocaoMultipla.DataValPromocao <= DateTime.Now.ToDate() || preco.PromocaoMultipla.DataValPromocao < preco.PromocaoMultipla.DataInicioPromocao))
             {
-                colDataValPromocao.AppearanceCell.BackColor = Color.Orange;
-                colDataValPromocao.AppearanceCell.ForeColor = Color.Black;
-                colDataValPromocao.AppearanceCell.FontStyleDelta = FontStyle.Bold;
+                e.Appearance.BackColor = Color.Orange;
+                e.Appearance.ForeColor = Color.Black;
+                e.Appearance.FontStyleDelta = FontStyle.Bold;
             }
             else
             {
-                colDataValPromocao.AppearanceCell.BackColor = Color.Empty;
-                colDataValPromocao.AppearanceCell.ForeColor = Color.Empty;
-                colDataValPromocao.AppearanceCell.FontStyleDelta = FontStyle.Regular;
+                e.Appearance.BackColor = Color.Empty;
+                e.Appearance.ForeColor = Color.Empty;
+                e.Appearance.FontStyleDelta = FontStyle.Regular;
             }
 
         }
@@ -729,6 +731,7 @@ namespace SelroVia._FormsProdutos._Produtos
         private void btnNovo_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             _produto = null;
+            _codProduto = 0;
             HabilitarCampos();
 
             LimparCampos();
