@@ -81,9 +81,9 @@ namespace PBM.Gerenciadores
 
         private void CriarIdentifica()
         {
-            // The credential is static, so it is built once from the settings loaded at that time
-            // and shared by every instance. The URL, however, is rebuilt on every call.
-            if (IdCred == null)
+            // The credential is static and shared by every instance; it is rebuilt when the login
+            // or password in the settings changes. The URL, however, is rebuilt on every call.
+            if (IdCred == null || IdCred.CODACESSO != _Geral.UsrPEC || IdCred.SENHA != _Geral.SenhaPEC)
             {
                 WsBig.Url = string.Format(Properties.Settings.Default.PBM_BigCnt_wsconvenio, _Geral.NomeRedePEC);
                 IdCred = new tCredenciado {CODACESSO = _Geral.UsrPEC, SENHA = _Geral.SenhaPEC};
@@ -460,7 +460,7 @@ namespace PBM.Gerenciadores
             // Null is sent instead of an empty list when no product needs a prescription.
             tAux.PRODUTOS = lstPrescrProd.Count > 0 ? lstPrescrProd : null;
             tAux.FORMAPAGTO = FormaPg;
-            tAux.VALORAUT = PerAut;
+            tAux.VALORAUT = Convert.ToUInt32(vTotal);
             if (PerAut != 0)
             {
                 tAux.FORMAPAGTOSpecified = true;
@@ -562,9 +562,8 @@ namespace PBM.Gerenciadores
                                             VLRUNIT = Convert.ToUInt32(PreAuto.Produtos[indx].ValorLiq.ToString("F").Replace(",", "")),
                                             QTDECANC = qtde.ToString()
                 };
-                // The cancelled total adds each unit's net value once, whatever the cancelled
-                // quantity is.
-                ValAppu += PreAuto.Produtos[indx].ValorLiq;
+                // The cancelled total adds each unit's net value times the cancelled quantity.
+                ValAppu += PreAuto.Produtos[indx].ValorLiq * qtde;
                 prods.PRODUTO.Add(prod);
             }
             tCanTrans.PRODUTOS = prods.PRODUTO;
