@@ -142,7 +142,7 @@ namespace PBM.Gerenciadores
             catch (Exception e)
             {
                 Mensagem = e.Message;
-                return true;
+                return false;
             }
         }
 
