@@ -194,8 +194,8 @@ namespace PBM.Gerenciadores
                                 {
                                     RespProduto = PreAuto.Produtos[Indices[Convert.ToInt32(Leitura.Substring(4, 3))]];
                                     // At this point every item gets the whole net total. The
-                                    // proration below replaces this value whenever the total is
-                                    // above zero.
+                                    // proration below replaces this value whenever the total and
+                                    // the proration base are above zero.
                                     RespProduto.ValorLiq = Valor;
                                     // A zero net value is stored as 0.01. MontaCupom treats
                                     // anything at or below 0.01 per unit as nothing to pay in
@@ -229,10 +229,10 @@ namespace PBM.Gerenciadores
                     Mensagem = PreAuto.Mensagem;
                     
                     // Rateio dos valores liquidos gerais para aplicar nos substancias pois eh arredondado
-                    if (Valor > 0M)
+                    if (Valor > 0M && PreAuto.Produtos.Sum(d => (Decimal)d.QuantAut * d.ValorBase) > 0M)
                     {
-                        // The divisor is zero when every item has QuantAut 0, and decimal division
-                        // then throws.
+                        // Proration is skipped when every item has QuantAut 0, so the divisor is
+                        // never zero here.
                         Decimal Perc = (Decimal)Valor / PreAuto.Produtos.Sum(d => (Decimal)d.QuantAut * d.ValorBase);
                         for (Int32 i = 0; i < PreAuto.Produtos.Count; i++)
                         {
@@ -311,9 +311,9 @@ namespace PBM.Gerenciadores
                 else
                 {
                     Mensagem = "";
-                    // With no reply, this returns true and an empty message, so a timeout is not
-                    // reported as a rejection.
-                    return true;
+                    // With no reply, this returns false and an empty message, so a timeout is not
+                    // taken as a valid authorisation.
+                    return false;
                 }
             }
             finally
