@@ -301,16 +301,23 @@ namespace PBM.Gerenciadores
                 Convenio Con = new Convenio();
                 List<Convenio> Conve = new List<Convenio>();
                 var dr = _PersServidor.ExeculteReader("Select CodConv,Descricao,Tipo FROM detnew..PBMConvenios Where CodPbm=" + CodigoConve.ToString());
-                while (dr.Read())
+                try
                 {
-                    Con = new Convenio()
+                    while (dr.Read())
                     {
-                        Codigo = Convert.ToString(dr.GetValue(0)),
-                        Descricao = Convert.ToString(dr.GetValue(1)),
-                        Tipo = Convert.ToByte(dr.GetValue(2))
-                    };
+                        Con = new Convenio()
+                        {
+                            Codigo = Convert.ToString(dr.GetValue(0)),
+                            Descricao = Convert.ToString(dr.GetValue(1)),
+                            Tipo = Convert.ToByte(dr.GetValue(2))
+                        };
 
-                    Conve.Add(Con);
+                        Conve.Add(Con);
+                    }
+                }
+                finally
+                {
+                    dr.Close();
                 }
 
                 // Dictionary.Add throws if another caller adds this key between the check above
