@@ -51,6 +51,7 @@ namespace PBM.Gerenciadores
                             if (Texto.Contains("ER"))
                             {
                                 Retorno.Close();
+                                System.IO.File.Delete(_Geral.DirRenriLio + @"\REC\INIC.txt");
                                 return false;
                             }
                             break;
@@ -133,9 +134,9 @@ namespace PBM.Gerenciadores
 
                     Texto = Retorno.ReadLine();
 
-                    // The whole first line is searched, including the patient name read from
-                    // column 73.
-                    if (Texto.Contains("ER"))
+                    // Only the columns before the patient name, which is read from column 73,
+                    // are searched.
+                    if (Texto.Substring(0, Math.Min(73, Texto.Length)).Contains("ER"))
                     {
                         Mensagem = Texto.Substring(8, 40);
                         Retorno.Close();
