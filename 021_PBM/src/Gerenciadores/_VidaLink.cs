@@ -126,11 +126,14 @@ namespace PBM.Gerenciadores
               }
               PreAuto.Produtos.Add(Prod);
             }
+            Resp.Close();
+            Mensagem = "";
+            return true;
           }
           Resp.Close();
         }
         Mensagem = "";
-        return true;
+        return false;
       }
       finally
       {
