@@ -166,7 +166,7 @@ namespace PBM
             try
             {
                 string xml = this.Serialize(encoding);
-                streamWriter = new System.IO.StreamWriter(fileName, false, System.Text.Encoding.UTF8);
+                streamWriter = new System.IO.StreamWriter(fileName, false, encoding);
                 streamWriter.WriteLine(xml);
                 streamWriter.Close();
             }
