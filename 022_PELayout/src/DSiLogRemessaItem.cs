@@ -3,9 +3,9 @@ namespace PELayout
     public class DSiLogRemessaItem
     {
         /// <summary>
-        /// Private setter with no code that sets it here, so it stays 0.
+        /// Sequence of the item within the order, set when the order is built.
         /// </summary>
-        public int SequenciaItem { get; private set; }
+        public int SequenciaItem { get; set; }
         public string CodigoBarra { get; set; }//I.CodigoBarras
         public string NomeProduto { get; set; }//I.Descricao_produto_pedido
         public int Quantidade { get; set; }//P.Quantidade
