@@ -70,7 +70,7 @@ namespace SitefLib
         /// </param> <returns> <para>-5 Falha na execução da função (função) - Mensagem nao apresentada</para> <para>10000 TextoPOS Tratamento ok para Text POS </para> <para>0 - Operação foi terminada com sucesso</para> <para>1 até 1024 Erro de parâmetro passado na função - CliSiTef.TabelaRetornodasFuncoesのリストを参照</para> <para>10000 - Indica que a função deve ser chamada novamente, após o tipo de campo indicado ser coletado (neste último caso, se o contato com a CliSiTef se perder, praticamente todos os recursos deverão ser reenviados).</para>
         /// </returns>
         [DllImport(".\\DLLSiTef\\CliSiTef.dll", EntryPoint = "ContinuaFuncaoSiTefInterativo")]
-        public static extern int ContinuaFuncaoSiTefInterativo(ref int proximoComando, ref int tipoCampo, ref int tamanhoMinimo, ref int tamanhoMaximo, [MarshalAs(UnmanagedType.LPStr), Out]byte[] buffer, int bufferLen, int continua);
+        public static extern int ContinuaFuncaoSiTefInterativo(ref int proximoComando, ref int tipoCampo, ref int tamanhoMinimo, ref int tamanhoMaximo, [MarshalAs(UnmanagedType.LPArray), In, Out]byte[] buffer, int bufferLen, int continua);
 
         /// <summary>
         /// 	Informa a aplicação se a transação foi confirmada pelo usuário. Caso positivo, a aplicação deve imprimir os campos e via do cliente a partir do buffer Formatado retornado. Se negativo, então o cupom não foi impresso e a transação foi desfeita pelo servidor SiTef. <para> Função obsoleta: A função ConfirmaTransacao foi substituída pela função ConfirmaTransacaoMúltiplosCupons que traz as informações organizadas para impressão enquanto que a função ConfirmaTransacao mantém um modelo antigo de impressão com o conteúdo formatado puro.</para>
