@@ -166,6 +166,7 @@ namespace Soldaren
                             Comp.Geral.Message.Show("Dados Contador Cadastrados com Sucesso!!!");
                             this.CarregarListaContador();
                             this.txtPesquisaDados.Text = this.txtNomeContador.Text;
+                            this.FiltrarDados(sender, e);
                             this.btnNovo_Click(sender, e);
                         }
                     }
