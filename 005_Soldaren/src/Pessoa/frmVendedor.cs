@@ -537,10 +537,11 @@ namespace Soldaren.Pessoa
             txtCodVendedor.EditValue = vendedor.CodVendedor.ToString();
             txtNomeVendedor.EditValue = vendedor.NomeVendedor;
             txtCpf.EditValue = vendedor.Cpf;
-            // The password is only decrypted when one is stored. Otherwise the field keeps
-            // whatever it held before, from the previously focused seller.
+            // The password is only decrypted when one is stored. Otherwise the field is cleared.
             if (!string.IsNullOrEmpty(vendedor.Senha))
                 txtSenha.EditValue = EvveTia.Criptografia.DecryptPassword(vendedor.Senha);
+            else
+                txtSenha.EditValue = string.Empty;
             txtCodVendedor.Enabled = false;
             txtCodVendedor.BackColor = Color.Transparent;
             cbbEmpresa.BackColor = Color.Transparent;
