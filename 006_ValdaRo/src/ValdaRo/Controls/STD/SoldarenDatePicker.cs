@@ -305,6 +305,11 @@ namespace ValdaRo.Controls.STD
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                fPopupWindow.Dispose();
+                fCalendar.Dispose();
+            }
             base.Dispose(disposing);
         }
 
