@@ -422,6 +422,11 @@ namespace ValdaRo.Controls.STD
 				// components owns timer1, so disposing it also disposes the timer.
 				components.Dispose();
 			}
+			if (disposing)
+			{
+				fPopupWindow.Dispose();
+				fHintControl.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 
