@@ -94,6 +94,39 @@ namespace Tests.Soldaren
             Assert.Equal(1, Convert.ToInt32(db.ExecuteScalar($"SELECT COUNT(*) FROM HISTORICO..AlteracoesProd WHERE CodProduto = {codigo} AND DescCampo = 'PrecoVenda' AND ValorAntigo = '12' AND ValorNovo = '15' AND UsuarioAlt = 'TESTE'")));
             Assert.Equal("5", Convert.ToString(db.ExecuteScalar($"SELECT SUM(Quantidade) FROM DETNEW..ProdEstoque WHERE CodProduto = {codigo} AND CodEmpresa = 2")));
         }
+
+        [Fact]
+        public void An_edited_product_keeps_its_MS_registration_number_and_its_stores_last_entry_date()
+        {
+            long codigo = ProdutoCadastrado();
+            var db = new DataBaseHelper();
+            db.ExecuteNonQuery($"UPDATE DETNEW..Produto SET NumRegistroMS = '1234567890123' WHERE CodProduto = {codigo}");
+            db.ExecuteNonQuery($"UPDATE DETNEW..ProdLoja SET DataUltEntrada = '2026-01-05' WHERE CodProduto = {codigo}");
+            var mensagens = new List<string>();
+            Ui.Run(() =>
+            {
+                CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+                var tela = (frmProduto)Controle.AbrirForm("Soldaren.Produtos.frmProduto");
+                tela.Show();
+                using (Responder(mensagens))
+                {
+                    var pesquisa = Campo<TextBoxItem>(tela, "txtPesquisaProduto");
+                    pesquisa.Text = codigo.ToString();
+                    Invocar(tela, "txtPesquisaProduto_KeyPress", pesquisa, new KeyPressEventArgs('\r'));
+                    Campo<SuperTabItem>(tela, "tabDadosLoja").RaiseClick(); // store 1's row, which Alterar rebuilds from the form
+                    Campo<TextEdit>(tela, "txtPrecoVenda").Text = "15,00";
+                    Campo<DateEdit>(tela, "txtDataRecontagem").DateTime = DateTime.Today.AddDays(1);
+                    Campo<ButtonX>(tela, "btnCadLojaAlterar").PerformClick();
+                    Campo<ButtonItem>(tela, "btnGravarCadastro").RaiseClick();
+                }
+                tela.Close();
+                Thread.CurrentThread.CurrentCulture = cultura;
+            });
+            Assert.Contains(mensagens, m => m.Contains("Cadastro Gravado com Sucesso"));
+            Assert.Equal("1234567890123", db.ExecuteScalar($"SELECT NumRegistroMS FROM DETNEW..Produto WHERE CodProduto = {codigo}"));
+            Assert.Equal(2, Convert.ToInt32(db.ExecuteScalar($"SELECT COUNT(*) FROM DETNEW..ProdLoja WHERE CodProduto = {codigo} AND DataUltEntrada = '2026-01-05'")));
+        }
             [Fact]
         public void The_register_refuses_a_barcode_of_another_product_and_a_maximum_price_below_the_cost()
         {
