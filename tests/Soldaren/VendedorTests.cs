@@ -51,5 +51,36 @@ namespace Tests.Soldaren
             Assert.Equal(1000f, vendedor.MetaG1);
             Assert.Equal(codigo, vendedor.CodEmpresa);
         }
+
+        [Fact]
+        public void A_seller_without_a_password_edited_after_one_with_a_password_is_saved_without_it()
+        {
+            int codigo = BancoEvveTia.NovoCodigo();
+            var db = new DataBaseHelper();
+            db.ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM DETNEW..GrupoMeta WHERE CodGrupoMeta = 0) INSERT INTO DETNEW..GrupoMeta (CodGrupoMeta, Descricao, CodPrecificacao, Tipo) VALUES (0, 'META', 1, 'MED')");
+            db.ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM DETNEW..GrupoVenda) INSERT INTO DETNEW..GrupoVenda (CodGrupoVenda, Descricao, CodPrecificacao) VALUES (1, 'VENDA', 1)");
+            db.ExecuteNonQuery("INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial, NomeFant) VALUES (" + codigo + ", 'LOJA', 'LOJA " + codigo + "')");
+            foreach (var (vendedor, senha) in new[] { (codigo, global::DalviZa.Cripto.Encrypt("4321")), (codigo + 1, null) })
+                db.ExecuteNonQuery("INSERT INTO DETNEW..Vendedor (CodVendedor, CodEmpresa, NomeVendedor, CodPessoa, Senha, MetaG1, MetaG2, CodGrupoMeta, CodGrupoVenda, Status) "
+                    + "SELECT " + vendedor + ", " + codigo + ", 'VENDEDOR " + vendedor + "', 1, " + (senha == null ? "NULL" : "'" + senha + "'") + ", 0, 0, 0, MIN(CodGrupoVenda), 0 FROM DETNEW..GrupoVenda");
+            var mensagens = new List<string>();
+            Ui.Run(() =>
+            {
+                var tela = new frmVendedor();
+                tela.Show();
+                using (Responder(mensagens))
+                {
+                    var grade = Campo<Janus.Windows.GridEX.GridEX>(tela, "gridVendedor");
+                    grade.DataSource = Vendedor.Buscar().Where(v => v.CodEmpresa == codigo).ToList();
+                    foreach (int vendedor in new[] { codigo, codigo + 1 })
+                        tela.GetType().GetMethod("gridVendedor_RowDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(tela, new object[] { grade, new Janus.Windows.GridEX.RowActionEventArgs(grade.GetRows().Single(r => ((Vendedor)r.DataRow).CodVendedor == vendedor)) });
+                    Campo<ButtonItem>(tela, "btnAlterar").RaiseClick();
+                }
+                tela.Dispose();
+            });
+            Assert.Contains(mensagens, m => m.Contains("Vendedor Alterado com Sucesso"));
+            Assert.True(string.IsNullOrEmpty(Vendedor.BuscarVendedor(codigo + 1).Senha));
+        }
     }
 }
