@@ -390,10 +390,8 @@ namespace Dist_Comp
                     for (int i = 0; i < Peds.Count; i++)
                     {
                         ServicePointManager.Expect100Continue = false;
-                        ret = Dados.EnviarPedido(Peds[i]);
+                        ret = Math.Max(ret, Dados.EnviarPedido(Peds[i]));
                     }
-                    // Only the result of the last send is checked; a failure in an earlier order
-                    // goes unnoticed.
                     if (ret > 0)
                     {
                         Geral.Mensagem("Erro ao Enviar o pedido");
@@ -426,9 +424,8 @@ namespace Dist_Comp
                 if (TelaTrans != null) TelaTrans.AtualizarMensagem("Processando retorno ...");
                 for (int i = 0; i < Peds.Count; i++)
                 {
-                    // Orders are matched to Retorno entries by client code, so Retornos must hold
-                    // an entry for every client code sent, or ind is -1 and indexing throws.
-                    ind = Retornos.FindIndex(b => b.CodCliente == Peds[i].CodCliente.ToString());
+                    ind = Retornos.FindIndex(b => Convert.ToInt32(b.CodCliente) == Peds[i].CodCliente && b.NumPedOrig.ToString() == Peds[i].NumeroPedido.ToString());
+                    if (ind < 0) continue;
                     _item = Retornos[ind];
                     for (int ix = 0; ix < Peds[i].Itens.Length; ix++)
                     {
