@@ -84,8 +84,10 @@ namespace Dist_Comp
             db.ExecuteNonQuery("DELETE FROM Pe_RetTemp WHERE CodDist_Rett ='9'");
             while ((linha = sr.ReadLine()) != null)
             {
-                // Every line is read with Substring(0, 2), so a line shorter than two characters
-                // throws and stops processing of the whole file.
+                // Lines shorter than two characters carry no record type and are skipped.
+                if (linha.Length < 2)
+                    continue;
+
                 if (linha.Substring(0, 2) == "01")
                 {
                     if (_itens.Count > 0)
@@ -634,6 +636,9 @@ namespace Dist_Comp
             db.ExecuteNonQuery("DELETE FROM Pe_RetTemp WHERE CodDist_Rett ='11'");
             while ((linha = sr.ReadLine()) != null)
             {
+                if (linha.Length < 2)
+                    continue;
+
                 if (linha.Substring(0, 2) == "01")
                 {
                     if (_itens.Count > 0)
