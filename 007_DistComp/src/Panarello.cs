@@ -106,6 +106,9 @@ namespace Dist_Comp
 
             while ((str = sr.ReadLine()) != null)
             {
+                if (str.Length < 2)
+                    continue;
+
                 if (str.Substring(0, 2) == "01")
                 {
                     if (itens.Count > 0)
