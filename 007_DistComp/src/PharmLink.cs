@@ -168,8 +168,10 @@ namespace Dist_Comp
             sql.ExecuteNonQuery("DELETE FROM Pe_RetTemp WHERE CodDist_Rett ='8'");
             while ((linha = leitura.ReadLine()) != null)
             {
-                // Every line must be at least 2 characters long, or Substring throws. This applies
-                // to blank lines too.
+                // Lines shorter than two characters carry no record type and are skipped.
+                if (linha.Length < 2)
+                    continue;
+
                 if (linha.Substring(0, 2) == "01")
                 {
                     // The reply is matched by file name rather than by the number in the file. A
