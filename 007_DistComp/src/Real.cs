@@ -80,6 +80,9 @@ namespace Dist_Comp
             sql.ExecuteNonQuery("DELETE FROM Pe_RetTemp WHERE CodDist_Rett ='12'");
             while ((linha = leitura.ReadLine()) != null)
             {
+                if (linha.Length < 2)
+                    continue;
+
                 #region "INICIO DE OPÇÕES DE RETORNO CABEÇALHO (CODIGO 01)"
 
                 if (linha.Substring(0, 2) == "01")
