@@ -91,9 +91,9 @@ namespace Dist_Comp
             int codLoja = 0;
             string str = "";
 
-            // Clears the temporary reply rows stored under distributor code '11' before the new
+            // Clears the temporary reply rows stored under this class's code '14' before the new
             // reply is written.
-            dbHelper.ExecuteNonQuery("DELETE FROM Pe_RetTemp WHERE CodDist_Rett ='11'");
+            dbHelper.ExecuteNonQuery("DELETE FROM Pe_RetTemp WHERE CodDist_Rett ='14'");
 
             while ((str = sr.ReadLine()) != null)
             {
