@@ -366,7 +366,7 @@ namespace DalviZa.Db
                     foreach (ConexaoReplicacao conexaoReplic in _conexoesReplicacoes.Where(conexaoReplic => conexaoReplic.IsIntegracao && !conexaoReplic.IdLoja.IN(lojasDestinoComando)))
                         sql.Append($",({conexaoReplic.IdLoja}, @script,'{guidReplicacao}')");
             }
-            else if (replicacao == eTipoReplicacao.INTEGRACAO && _conexoesReplicacoes.Find(o => o.IsIntegracao) != null)
+            else if (replicacao == eTipoReplicacao.INTEGRACAO)
             {
                 foreach (ConexaoReplicacao conexaoReplic in _conexoesReplicacoes.Where(conexaoReplic => conexaoReplic.IsIntegracao))
                     sql.Append($",({conexaoReplic.IdLoja}, @script,'{guidReplicacao}')");
