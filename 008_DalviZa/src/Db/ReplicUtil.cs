@@ -36,6 +36,11 @@ namespace DalviZa.Db
 
             foreach (IDataParameter p in cmd.Parameters)
             {
+                if (p.Value is DBNull)
+                {
+                    CmdText = CmdText.Replace(p.ParameterName + " ", "NULL ").Replace(p.ParameterName + ",", "NULL,").Replace(p.ParameterName + ")", "NULL)");
+                    continue;
+                }
                 switch (p.DbType)
                 {
                     case DbType.Int16:
