@@ -148,6 +148,17 @@ namespace Tests.Distribuidoras
             Assert.Equal(101L, Convert.ToInt64(DAL.ExecuteScalar(CommandSql.Select("SELECT NumUltPed FROM DETNEW..DistribuidoresLoja WHERE Distribuidor = 3"))));
         }
 
+        [Fact]
+        public void Order_with_nothing_pending_for_the_distributor_keeps_its_last_order_number()
+        {
+            Pedido(3, 500, "1234", "");
+            Sql("DELETE FROM DETNEW..PedidoRetornos WHERE NumPedido = 599");
+            var dialogos = Enviar(() => _Distribuidoras.RetornaDist(3).GerarArquivo(1, "599", 0, 1, 0, false));
+
+            Assert.Contains(dialogos, d => d.Contains("Não existe pedido"));
+            Assert.Equal(100L, Convert.ToInt64(DAL.ExecuteScalar(CommandSql.Select("SELECT NumUltPed FROM DETNEW..DistribuidoresLoja WHERE Distribuidor = 3"))));
+        }
+
     }
 
     [Collection("Distribuidoras")]
@@ -161,6 +172,21 @@ namespace Tests.Distribuidoras
 
             Assert.True(Itens(511).Any(i => i.Faturado == 2), string.Join(" | ", dialogos));
             AssertAtendido(511);
+        }
+
+        [Fact]
+        public void MedCentro_reply_ending_in_a_blank_line_is_recorded()
+        {
+            Pedido(14, 515, "1234", "");
+            Directory.CreateDirectory(Path.Combine(Geral.DiretAtual, "Download", "Bk"));
+            string arquivo = Path.Combine(Geral.DiretAtual, "Download", "MC1234.soldaren");
+            // Header: the store's CNPJ; items: code (13), units served (7); then a blank line.
+            File.WriteAllLines(arquivo, new[] { "0111444777000161", "0900000000038900000005", "0900000000038910000001", "0900000000038920000000", "" });
+            var retornos = new List<Retorno> { new Retorno { Distribuidora = 14, CodCliente = "1234", NumLoja = 1, NumPedido = 101, NumPedOrig = 515 } };
+
+            Enviar(() => _Distribuidoras.RetornaDist(14).ProcessaRetorno(arquivo, ref retornos));
+
+            AssertAtendido(515);
         }
     }
 
