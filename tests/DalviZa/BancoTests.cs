@@ -147,6 +147,21 @@ namespace Tests.DalviZa
         }
 
         [Fact]
+        public void Replicated_command_sends_a_null_value_as_NULL()
+        {
+            var chave = Banco.NovaChave("Nulo_");
+            var comando = DbHelper.CriarComando("INSERT INTO DetNew..ConfigGeral (Chave_Cfg, Valor_Cfg) VALUES (@Chave_Cfg, @Valor_Cfg)");
+            comando.AddParametros("@Chave_Cfg", chave);
+            comando.AddParametros("@Valor_Cfg", DBNull.Value);
+
+            Assert.Equal(1, Banco.Db().ExecuteNonQuery(comando, eTipoReplicacao.GERAL));
+
+            var consulta = DbHelper.CriarComando("SELECT ScriptSql FROM Historico..ComandoReplicacao");
+            var script = Banco.Db().GetDataTable(consulta).Rows.Cast<DataRow>().Select(r => ((string)r["ScriptSql"]).Decrypt()).Single(t => t.Contains(chave));
+            Assert.Equal($"INSERT INTO DetNew..ConfigGeral (Chave_Cfg, Valor_Cfg) VALUES ('{chave}',NULL); ", script);
+        }
+
+        [Fact]
         public void Server_error_comes_back_with_its_message_and_no_replication_record()
         {
             var antes = Convert.ToInt64(Banco.Db().ExecuteScalar(DbHelper.CriarComando("SELECT COUNT(*) FROM Historico..ComandoReplicacao")));
