@@ -90,9 +90,9 @@ namespace TorreZa
             _frmGerarXml.Load       += delegate (object obj, EventArgs eve)
             {
                 // Selecting the first item raises EditValueChanged, which pushes that company into
-                // the form before the user acts; with an empty list the cast below yields null.
+                // the form before the user acts; with an empty list the default store stays.
                 _cmbEmpresa.ItemIndex = 0;
-                Geral.NumeroLoja = (_cmbEmpresa.GetSelectedDataRow() as EmpresaNf).CodEmpresa;
+                Geral.NumeroLoja = (_cmbEmpresa.GetSelectedDataRow() as EmpresaNf)?.CodEmpresa ?? Geral.NumeroLoja;
             };
             _frmGerarXml.FormClosed += delegate ( object obj, FormClosedEventArgs eve)
             {
