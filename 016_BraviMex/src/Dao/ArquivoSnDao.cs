@@ -643,7 +643,7 @@ namespace BraviMex.Dao
 
         public static DataTable BuscarPrimMov(int Loja)
         {
-            int UltInve = Convert.ToInt32(db.ExecuteScalar(DbHelper.CriarComando("SELECT MAX(Numero_Inv) from SNGPC..Inventario where Loja_inv = " + Loja, TIMEOUT, CommandType.Text), false));
+            int UltInve = Convert.ToInt32(db.ExecuteScalar(DbHelper.CriarComando("SELECT COALESCE(MAX(Numero_Inv),0) from SNGPC..Inventario where Loja_inv = " + Loja, TIMEOUT, CommandType.Text), false));
             string strSql = "use [sngpc] " +
                      "declare @DataUltInv as datetime " +
                      "declare @loja int =" + Loja + " declare @NumInv int =" + UltInve + " " +
