@@ -34,7 +34,8 @@ namespace BraviMex.Dao
                 comprador.Id = Convert.ToInt32(db.ExecuteScalar(DbHelper.CriarComando("SELECT  Coalesce(Max(Id_Comp),0)+1 from SNGPC..Comprador ", 120, CommandType.Text), false));
                 // Only new buyers get the name upper-cased; edits keep the case they were given.
                 comprador.Nome = comprador.Nome.ToUpper();
-                ListaGeral.Add(comprador);
+                if (ListaGeral.Count > 0)
+                    ListaGeral.Add(comprador);
             }
 
             db.ExecuteNonQuery(DbHelper.CriarComando("SET XACT_ABORT ON; BEGIN TRAN; " + excluir + "INSERT INTO SNGPC..Comprador(Id_Comp,Nome_Comp,TipoDoc_Comp,NumeroDoc_Comp,OrgaoDoc_Comp,UfDoc_Comp) Values(" + comprador.Id.ToString() + ",'" + Escapar(comprador.Nome) + "','" + comprador.TipoDoc.ToString() + "','" + Escapar(comprador.NumDoc) + "','" + Escapar(comprador.OrgaoDoc) + "','" + Escapar(comprador.UfDoc) + "'); COMMIT TRAN", 120, CommandType.Text));
