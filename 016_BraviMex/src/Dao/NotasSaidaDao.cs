@@ -20,13 +20,15 @@ namespace BraviMex.Dao
         /// </summary>
         public static int Gravar(int Loja, NotaModel notaSaida)
         {
+            // The delete and the insert run in one transaction, so a failed insert keeps the old row.
+            string excluir = "";
             if (notaSaida.Id > 0)
-                db.ExecuteNonQuery(DbHelper.CriarComando("DELETE FROM SNGPC..NotasSaida where Loja_Not =" + Loja + " AND Id_Not =" + notaSaida.Id));
+                excluir = "DELETE FROM SNGPC..NotasSaida where Loja_Not =" + Loja + " AND Id_Not =" + notaSaida.Id + ";";
             else
                 notaSaida.Id = Convert.ToInt32(db.ExecuteScalar(DbHelper.CriarComando("SELECT  Coalesce(Max(Id_Not),0)+1 from SNGPC..NotasSaida ")));
 
             // DATEFORMAT DMY must match the dd/MM/yyyy literal, or day and month swap.
-            db.ExecuteNonQuery(DbHelper.CriarComando("SET DATEFORMAT DMY;INSERT INTO SNGPC..NotasSaida(Loja_Not,Id_Not,Numero_Not,Fornecedor_Not,Data_Not,TipoOper_Not,Chave_Not) Values(" + Loja + ",'" + notaSaida.Id + "'," + notaSaida.Numero + "," + notaSaida.CodForn + ",'" + notaSaida.Data.ToString("dd/MM/yyyy") + "'," + notaSaida.TipoOper + ",'" + (notaSaida.Chave ?? "").Replace("'", "''") + "')"));
+            db.ExecuteNonQuery(DbHelper.CriarComando("SET XACT_ABORT ON;BEGIN TRAN;" + excluir + "SET DATEFORMAT DMY;INSERT INTO SNGPC..NotasSaida(Loja_Not,Id_Not,Numero_Not,Fornecedor_Not,Data_Not,TipoOper_Not,Chave_Not) Values(" + Loja + ",'" + notaSaida.Id + "'," + notaSaida.Numero + "," + notaSaida.CodForn + ",'" + notaSaida.Data.ToString("dd/MM/yyyy") + "'," + notaSaida.TipoOper + ",'" + (notaSaida.Chave ?? "").Replace("'", "''") + "');COMMIT TRAN;"));
 
             return notaSaida.Id;
         }
