@@ -18,12 +18,14 @@ namespace BraviMex.Dao
         /// </summary>
         public static int Gravar(int Loja, NotaModel notaModel)
         {
+            // The delete and the insert run in one transaction, so a failed insert keeps the old row.
+            string excluir = "";
             if (notaModel.Id > 0)
-                db.ExecuteNonQuery(DbHelper.CriarComando("DELETE FROM SNGPC..OutrasSaidas where Loja_Out =" + Loja + " AND Id_Out =" + notaModel.Id));
+                excluir = "DELETE FROM SNGPC..OutrasSaidas where Loja_Out =" + Loja + " AND Id_Out =" + notaModel.Id + ";";
             else
                 notaModel.Id = Convert.ToInt32(db.ExecuteScalar(DbHelper.CriarComando("SELECT Coalesce(Max(Id_Out),0)+1 from SNGPC..OutrasSaidas ")));
 
-            db.ExecuteNonQuery(DbHelper.CriarComando("SET DATEFORMAT DMY;INSERT INTO SNGPC..OutrasSaidas(Loja_Out,Id_Out,NumeroNot_Out,Data_Out,Tipo_Out) Values(" + Loja + ",'" + notaModel.Id + "'," + notaModel.Numero + ",'" + notaModel.Data.ToString("dd/MM/yyyy") + "'," + notaModel.TipoOper + ")"));
+            db.ExecuteNonQuery(DbHelper.CriarComando("SET XACT_ABORT ON;BEGIN TRAN;" + excluir + "SET DATEFORMAT DMY;INSERT INTO SNGPC..OutrasSaidas(Loja_Out,Id_Out,NumeroNot_Out,Data_Out,Tipo_Out) Values(" + Loja + ",'" + notaModel.Id + "'," + notaModel.Numero + ",'" + notaModel.Data.ToString("dd/MM/yyyy") + "'," + notaModel.TipoOper + ");COMMIT TRAN;"));
 
             return notaModel.Id;
         }
