@@ -22,12 +22,13 @@ namespace BraviMex.Dao
         public int Gravar(PrescritorModel prescritor)
         {
             
-            // An Id above zero means an existing prescriber: its row is deleted here and inserted
-            // again below with the same Id, so an edit is a delete plus insert.
+            // An Id above zero means an existing prescriber: its row is deleted and inserted again
+            // below with the same Id, in one transaction, so an edit is a delete plus insert.
+            string excluir = "";
             if (prescritor.Id > 0)
             {
                 //Deleta o prescritor que alterei e adiciono de novo, para salvar as alteraçoes.
-                db.ExecuteNonQuery(DbHelper.CriarComando("DELETE FROM SNGPC..Prescritores where Id_Presc =" + prescritor.Id.ToString(), 120, CommandType.Text), eTipoReplicacao.Manual);
+                excluir = "DELETE FROM SNGPC..Prescritores where Id_Presc =" + prescritor.Id.ToString() + ";";
                 // Only the cached entry is replaced; if the list was never loaded, Pos is -1 and
                 // nothing is cached.
                 int Pos = ListaGeral.FindIndex(i => i.Id == prescritor.Id);
@@ -48,13 +49,13 @@ namespace BraviMex.Dao
             }
 
             //Grava alteração apra todo mundo que tem esse codigo na lista dele.
-            db.ExecuteNonQuery(DbHelper.CriarComando("INSERT INTO SNGPC..Prescritores(Id_Presc,Nome_Presc,Registro_Presc,Uf_Presc,Conselho_Presc)" +
+            db.ExecuteNonQuery(DbHelper.CriarComando("SET XACT_ABORT ON;BEGIN TRAN;" + excluir + "INSERT INTO SNGPC..Prescritores(Id_Presc,Nome_Presc,Registro_Presc,Uf_Presc,Conselho_Presc)" +
                                                     " Values(" +//
                                                     prescritor.Id.ToString() + ",'" +//
                                                     Escapar(prescritor.Nome) +"','"+//
                                                     Escapar(prescritor.Registro) + "','" +//
                                                     Escapar(prescritor.Uf) +"','"+//
-                                                    Escapar(prescritor.Conselho) + "')" , 
+                                                    Escapar(prescritor.Conselho) + "');COMMIT TRAN;" , 
                                                     120, CommandType.Text), eTipoReplicacao.Manual);
             // The Id is written back into the model, so a caller that saves twice turns the second
             // save into an edit.
