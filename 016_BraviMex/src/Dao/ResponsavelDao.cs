@@ -12,8 +12,7 @@ namespace BraviMex.Dao
 
         public void Gravar(int Loja, ResponsavelModel responsavel)
         {         
-            db.ExecuteNonQuery(DbHelper.CriarComando("DELETE FROM SNGPC..Responsavel where Loja_Resp ="+ Loja.ToString(), 120, CommandType.Text), default(eTipoReplicacao), null, true);
-            var comando = DbHelper.CriarComando("INSERT INTO SNGPC..Responsavel(Loja_Resp,CPF_Resp,Senha_Resp,Email_Resp,CNPJEmp_Resp) Values(" + Loja.ToString() + ",@CPF,@Senha,@Email,@CNPJ)", 120, CommandType.Text);
+            var comando = DbHelper.CriarComando("SET XACT_ABORT ON;BEGIN TRAN;DELETE FROM SNGPC..Responsavel where Loja_Resp ="+ Loja.ToString() + ";INSERT INTO SNGPC..Responsavel(Loja_Resp,CPF_Resp,Senha_Resp,Email_Resp,CNPJEmp_Resp) Values(" + Loja.ToString() + ",@CPF,@Senha,@Email,@CNPJ);COMMIT TRAN;", 120, CommandType.Text);
             AdicionarParametro(comando, "@CPF", responsavel.CPF);
             AdicionarParametro(comando, "@Senha", responsavel.Senha);
             AdicionarParametro(comando, "@Email", responsavel.Email);
