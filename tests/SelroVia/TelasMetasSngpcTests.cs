@@ -245,5 +245,34 @@ namespace Tests.SelroVia
             }
             finally { global::EvveTia.Classes.Geral.Geral.NumeroLoja = lojaAntes; }
         }
+
+        [Fact]
+        public void The_stock_card_of_a_store_with_no_inventory_yet_runs_its_balance_from_zero()
+        {
+            int loja = BancoEvveTia.NovoCodigo(), ano = 2200 + BancoEvveTia.NovoCodigo() % 500, nota = BancoEvveTia.NovoCodigo();
+            long produto = BancoEvveTia.NovoCodigo();
+            Sql("INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial) VALUES (" + loja + ", 'LOJA SEM INVENTARIO')");
+            Sql("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, NumRegistroMS, MedControlado, Status) VALUES (" + produto + ", 'CLONAZEPAM 2MG', '1234567890123', 'S', 'A')");
+            Sql("INSERT INTO SNGPC..Notas (Loja_Not, Id_Not, Numero_Not, Data_Not) VALUES (" + loja + ", " + nota + ", 5501, '" + ano + "-02-05')");
+            Sql("INSERT INTO SNGPC..Movimentacoes (Tipo_Mov, Data_Mov, Quantidade_Mov, NumDocumento_Mov, Loja_Mov, Id_Mov, Lote_Mov, CodProd_Mov, AConfirm_Mov) VALUES (1, '" + ano + "-02-05', 10, " + nota + ", " + loja + ", " + BancoEvveTia.NovoCodigo() + ", 'L1', " + produto + ", 0)");
+            int lojaAntes = global::EvveTia.Classes.Geral.Geral.NumeroLoja;
+            global::EvveTia.Classes.Geral.Geral.NumeroLoja = loja;
+            try
+            {
+                using (var tela = Relatorios())
+                using (new Atendente("btnSim"))
+                {
+                    var txtProduto = Campo<DevExpress.XtraEditors.ButtonEdit>(tela, "txtProduto");
+                    txtProduto.EditValue = produto.ToString();
+                    typeof(FrmConsultarRelatorios).GetMethod("txtProduto_ButtonClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(tela, new object[] { txtProduto, null });
+                    Periodo(tela, "dataInicial", "dataFinal", ano);
+                    List<string[]> linhas = Previa(tela, "btnFichaEstoqueGerar");
+                    string[] campos = linhas.First(l => l.Contains("Saldo"));
+                    var ficha = linhas.Skip(linhas.IndexOf(campos) + 1).Select(l => string.Join("|", new[] { "cnpj_Forn", "Numero_Not", "Quantidade_Mov", "Saldo" }.Select(c => l[Array.IndexOf(campos, c)])));
+                    Assert.Equal(new[] { "ENTRADA|5501|10|10" }, ficha);
+                }
+            }
+            finally { global::EvveTia.Classes.Geral.Geral.NumeroLoja = lojaAntes; }
+        }
     }
 }
