@@ -189,6 +189,21 @@ namespace Tests.Balcao.Sngpc
         }
 
         [Fact]
+        public void A_prescription_whose_items_carry_different_days_is_an_error_of_the_period()
+        {
+            using (var janela = new Form())
+            {
+                UcEnviarArquivoSngpc tela = Periodo(43, 8, janela);
+                foreach (int dias in new[] { 2, 1 })
+                    SngpcFixture.Sql("INSERT INTO SNGPC..Movimentacoes (Loja_Mov, Id_Mov, Tipo_Mov, Data_Mov, NumDocumento_Mov, CodProd_Mov, Lote_Mov, Quantidade_Mov, Status_Mov, AConfirm_Mov, NumRegistroMs_Mov) VALUES (43, @p0, 2, @p1, 90043, 9041, 'A1', 1, 0, 0, '1234567890125')", 90043 + dias, DateTime.Today.AddDays(-dias));
+                Telas.Acionar(tela, "btnValidarArquivo_ItemClick", null, null);
+                Geral.Loja = 1;
+                var erros = (System.Data.DataTable)Telas.Campo<DevExpress.XtraGrid.GridControl>(tela, "dgcErrosPeriodo").DataSource;
+                Assert.Contains(erros.Rows.Cast<System.Data.DataRow>(), r => r["DescErro"].ToString() == "DATAS DIVERGENTES NOS PRODUTOS" && r["NumDocumento_Mov"].ToString() == "90043");
+            }
+        }
+
+        [Fact]
         public void A_period_longer_than_seven_days_is_not_sent()
         {
             using (var atendente = new Atendente())
