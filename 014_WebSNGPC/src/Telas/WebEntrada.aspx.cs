@@ -147,13 +147,13 @@ namespace WebSNGPC.Telas
 			Movimentacoes _mov = new Movimentacoes();
 			int index = -1;
 			//verifico se é edição
-			if (Session["IndAtual"] != null)
+			if (Session["IndAtual"] != null && Convert.ToInt32(Session["IndAtual"]) >= 0)
 				index = Convert.ToInt32(Session["IndAtual"]);
 			else
-				index = ((List<Movimentacoes>)Session["ProdNota"]).FindIndex(i => i.CodProduto == txtCodPro.Text && i.Lote == txtLote.Text);
+				index = ((List<Movimentacoes>)Session["ProdNota"]).FindIndex(i => i.CodProduto == txtCodPro.Text && string.Equals(i.Lote, txtLote.Text, StringComparison.OrdinalIgnoreCase));
 
-			// Duplicate product and batch pairs are only merged when found by the lookup; with
-			// IndAtual at -1 a repeated pair is added as a new line.
+			// With no line selected, a product and batch pair already in the list (batches are
+			// stored in upper case) is updated instead of being added again.
 			if(index < 0) //insercao
 			{
 				_mov.CodProduto = txtCodPro.Text;
