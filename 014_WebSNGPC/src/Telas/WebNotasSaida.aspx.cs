@@ -146,7 +146,7 @@ namespace WebSNGPC.Telas
             else
             {
 
-                Ind = ((List<Movimentacoes>)Session["ProdNota"]).FindIndex(i => i.CodProduto == txtCodPro.Text & i.Lote == txtLote.Text);
+                Ind = ((List<Movimentacoes>)Session["ProdNota"]).FindIndex(i => i.CodProduto == txtCodPro.Text & string.Equals(i.Lote, txtLote.Text, StringComparison.OrdinalIgnoreCase));
             }
             if (Ind < 0)
             {
