@@ -237,6 +237,21 @@ namespace Tests.SNGPC
         }
 
         [Fact]
+        public void BalancoTrimestralIniciadoEntreInventariosPartedoUltimoInventarioAteOInicio()
+        {
+            SngpcFixture.Limpar(78);
+            ProdutoDaLista(9078, "A1");
+            SngpcFixture.Sql("INSERT INTO SNGPC..Prod_Estoque (Loja_Est, CodProd_Est, Lote_Est, Quantidade_Est) VALUES (78, 9078, 'T1', 20)");
+            foreach (int[] inventario in new[] { new[] { 9781, -90, 4 }, new[] { 9782, -50, 10 }, new[] { 9783, -10, 20 } })
+                SngpcFixture.Sql("INSERT INTO SNGPC..Inventario (Loja_Inv, Numero_Inv, Data_Inv, CodProduto_Inv, Lote_Inv, Quantidade_Inv, Status_Inv) VALUES (78, @p0, @p1, 9078, 'T1', @p2, 1)", inventario[0], DateTime.Today.AddDays(inventario[1]), inventario[2]);
+            Entrar(78);
+
+            // the period starts between the second and the latest inventory: the second one is the opening count
+            string pdf = Relatorio("TelasRel/WebRelTriAnual.aspx", M + "txtDataI", DateTime.Today.AddDays(-40).ToString("dd/MM/yyyy"), M + "txtDataF", DateTime.Today.ToString("dd/MM/yyyy"), M + "chkListaA", "on");
+            Assert.Contains("10 CX", pdf);
+        }
+
+        [Fact]
         public void ReceitasDuplicadasDesdeOUltimoEnvioSaoListadas()
         {
             SngpcFixture.Limpar(70);
@@ -264,6 +279,19 @@ namespace Tests.SNGPC
                 new[] { "Telas/WebOutrasS.aspx", "TolPesquisar" }, new[] { "Telas/WeReceitas.aspx", "TolPesquisar" }, new[] { "Telas/WebManMov.aspx", "ImageButton2" },
                 new[] { "Telas/WebInventario.aspx", "TolPesquisar" }, new[] { "TelasRel/WebRelConfer.aspx", "ImageButton2" }, new[] { "TelasRel/WebRelFichaest.aspx", "ImageButton2" } })
                 Assert.Contains("AbrirModal();", Clicar(tela[0], Pedir(tela[0]), tela[1]).Texto);
+        }
+
+        [Fact]
+        public void UsuarioEscolhidoNaConsultaEGravadoSemDigitarASenhaGuardaASenhaQueTinha()
+        {
+            Entrar(76);
+            const string pagina = "Telas/WebCadLogin.aspx";
+            Resposta tela = Escolher(pagina, Clicar(pagina, Pedir(pagina), "TolPesquisar"), "loja76");
+            Assert.Equal("loja76", Valor(tela, "txtUsr"));
+            Clicar(pagina, tela, "TolGravar", M + "txtLoja", "77");
+
+            Assert.Equal(77, Convert.ToInt32(SngpcFixture.Sql("SELECT Loja_Usr FROM SNGPC..Usuarios WHERE Login_Usr = 'loja76'")));
+            Assert.Equal(SngpcFixture.Sql("SELECT Senha_Usr FROM SNGPC..Usuarios WHERE Login_Usr = 'admin'"), SngpcFixture.Sql("SELECT Senha_Usr FROM SNGPC..Usuarios WHERE Login_Usr = 'loja76'"));
         }
 
         [Fact]
