@@ -252,6 +252,23 @@ namespace Tests.SNGPC
         }
 
         [Fact]
+        public void FichaDeEstoqueIniciadaEntreInventariosPartedoUltimoInventarioAteOInicio()
+        {
+            SngpcFixture.Limpar(79);
+            ProdutoDaLista(9079, "A1");
+            SngpcFixture.Sql("INSERT INTO SNGPC..Prod_Estoque (Loja_Est, CodProd_Est, Lote_Est, Quantidade_Est) VALUES (79, 9079, 'F1', 20)");
+            foreach (int[] inventario in new[] { new[] { 9791, -90, 4 }, new[] { 9792, -50, 10 }, new[] { 9793, -10, 20 } })
+                SngpcFixture.Sql("INSERT INTO SNGPC..Inventario (Loja_Inv, Numero_Inv, Data_Inv, CodProduto_Inv, Lote_Inv, Quantidade_Inv, Status_Inv) VALUES (79, @p0, @p1, 9079, 'F1', @p2, 1)", inventario[0], DateTime.Today.AddDays(inventario[1]), inventario[2]);
+            SngpcFixture.Sql("INSERT INTO SNGPC..Notas (Loja_Not, Id_Not, Numero_Not, Data_Not) VALUES (79, 979, 77979, @p0)", DateTime.Today.AddDays(-45));
+            SngpcFixture.Sql("INSERT INTO SNGPC..Movimentacoes (Loja_Mov, Id_Mov, Tipo_Mov, Data_Mov, NumDocumento_Mov, CodProd_Mov, Lote_Mov, Quantidade_Mov, Status_Mov, AConfirm_Mov) VALUES (79, 90079, 1, @p0, 979, 9079, 'F1', 1, 0, 0)", DateTime.Today.AddDays(-45));
+            Entrar(79);
+
+            // the period starts between the second and the latest inventory: the second one opens the ledger
+            string pdf = Relatorio("TelasRel/WebRelFichaest.aspx", M + "txtCodPro", "9079", M + "txtDataI", DateTime.Today.AddDays(-40).ToString("dd/MM/yyyy"), M + "txtDataF", DateTime.Today.ToString("dd/MM/yyyy"));
+            Assert.Contains("EST ANT. | 0 |  | F1 | 11)", pdf);
+        }
+
+        [Fact]
         public void ReceitasDuplicadasDesdeOUltimoEnvioSaoListadas()
         {
             SngpcFixture.Limpar(70);
