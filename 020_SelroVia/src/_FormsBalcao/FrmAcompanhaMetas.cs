@@ -317,7 +317,7 @@ namespace SelroVia._FormsBalcao
             }
             catch (Exception ex)
             {
-                ssm.CloseWaitForm();
+                if (ssm.IsSplashFormVisible) ssm.CloseWaitForm();
                 ex.GerarLog("FrmAcompanhaMetas", "Consultar Meta");
                 Mbox.Show("CADASTRE UMA META PARA O MÊS SELECIONADO.", MboxTamanho.Pequena, MboxRedimensionar.Nao);
             }
@@ -614,7 +614,7 @@ namespace SelroVia._FormsBalcao
             }
             catch (Exception ex)
             {
-                ssm.CloseWaitForm();
+                if (ssm.IsSplashFormVisible) ssm.CloseWaitForm();
                 Mbox.Show(ex.Message, MboxTamanho.Pequena, MboxRedimensionar.Nao);
             }
         }
