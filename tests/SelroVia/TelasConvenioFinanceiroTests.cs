@@ -205,6 +205,28 @@ namespace Tests.SelroVia
         }
 
         [Fact]
+        public void A_discount_confirmed_in_the_panel_enters_the_receipt_as_the_amount_paid_less_the_discount()
+        {
+            int pessoa = ConveniadoComCompras(out long compraA, out long compraB);
+            string desconto = global::DalviZa.Util.ConfiguracaoGeral.W_DESCRECCONVENIO;
+            global::DalviZa.Util.ConfiguracaoGeral.W_DESCRECCONVENIO = "1";
+            try
+            {
+                using (new Atendente("btnSim"))
+                using (FrmPagtoConvenio tela = Selecionar(pessoa, compraA))
+                {
+                    Campo<DevComponents.DotNetBar.ButtonX>(tela, "btnDescRec").PerformClick();
+                    Campo<TextBox>(tela, "txtTotDesc").Text = "10";
+                    Campo<DevComponents.DotNetBar.ButtonX>(tela, "btnConfDescR").PerformClick();
+                    Assert.True(tela.Imprimir);
+                }
+            }
+            finally { global::DalviZa.Util.ConfiguracaoGeral.W_DESCRECCONVENIO = desconto; }
+            var recebimento = new DataBaseHelper().GetDataTable("SELECT ValorTotal, Desconto, ValorLiquido FROM DETNEW..ContasAReceber WHERE CodFornecedor = " + pessoa).Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal(new[] { 80m, 10m, 70m }, new[] { "ValorTotal", "Desconto", "ValorLiquido" }.Select(c => Convert.ToDecimal(recebimento[c])));
+        }
+
+        [Fact]
         public void Paying_less_than_the_ticked_purchase_leaves_the_rest_open_as_a_purchase_without_products()
         {
             int pessoa = ConveniadoComCompras(out long compraA, out long compraB);
