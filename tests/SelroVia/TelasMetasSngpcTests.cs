@@ -60,6 +60,32 @@ namespace Tests.SelroVia
             finally { global::DalviZa.Util.ConfiguracaoGeral.W_VISUALIZARAPENASMETADIARIA = diaria; }
         }
 
+        [Fact]
+        public void A_salesperson_without_sales_keeps_every_day_under_their_name_with_the_whole_medicine_goal_in_the_footer()
+        {
+            int ano = 2030 + BancoEvveTia.NovoCodigo() % 60, vendedor = BancoEvveTia.NovoCodigo();
+            Sql("INSERT INTO DETNEW..Vendedor (CodVendedor, CodEmpresa, NomeVendedor, Status) VALUES (" + vendedor + ", 1, 'BIA', 1)");
+            Sql("INSERT INTO DETNEW..MetaVenda (CodMetaVenda, CodVendedor, CodEmpresa, CodGrupoMeta, Tipo, MetaG1, MetaG2, Mes, Ano) VALUES (" + BancoEvveTia.NovoCodigo() + ", " + vendedor + ", 1, 0, 'MED', 600, 300, 4, " + ano + ")");
+            string diaria = global::DalviZa.Util.ConfiguracaoGeral.W_VISUALIZARAPENASMETADIARIA;
+            global::DalviZa.Util.ConfiguracaoGeral.W_VISUALIZARAPENASMETADIARIA = "0";
+            try
+            {
+                using (var tela = new FrmAcompanhaMetas())
+                using (new Atendente("btnSim"))
+                {
+                    tela.Show();
+                    Application.DoEvents();
+                    Campo<DevExpress.XtraEditors.DateEdit>(tela, "dtData").EditValue = new DateTime(ano, 4, 15);
+                    Campo<DevExpress.XtraEditors.SimpleButton>(tela, "btnConsultar").PerformClick();
+                    var dias = ((List<VendedorMeta>)Campo<DevExpress.XtraGrid.GridControl>(tela, "dgcMetas").DataSource).Where(m => m.CodVendedor == vendedor).ToList();
+                    Assert.Equal(30, dias.Count);
+                    Assert.All(dias, d => Assert.Equal("BIA", d.NomeVendedor));
+                    Assert.Equal(900d / 30, dias[0].MetaOriginalMed, 6);
+                }
+            }
+            finally { global::DalviZa.Util.ConfiguracaoGeral.W_VISUALIZARAPENASMETADIARIA = diaria; }
+        }
+
         /// <summary>
         /// A controlled product of list B2 in store 1 with, in a year of its own: 5 units in before
         /// February, 10 in on 5 February, 3 out on a prescription on 1 March and 1 out without a lot on 10 March.
