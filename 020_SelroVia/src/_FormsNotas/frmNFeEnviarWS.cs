@@ -954,6 +954,11 @@ namespace SelroVia._FormsNotas
                     // Saved with a relative name, so it lands in the process's current working
                     // directory.
                     xmlManifestar.Save(@"MANIF.XML");
+                    if (_assinaturaDig == null)
+                    {
+                        listBoxMsg.Items.Add(msgErroAss);
+                        return;
+                    }
                     Signature signatureDigital = FuncoesNFe.DeserializarNFe<Signature>(_assinaturaDig.OuterXml);
                     string msgErroValidacao = string.Empty;
 
@@ -1126,6 +1131,11 @@ namespace SelroVia._FormsNotas
                 else
                 {
                     var xmlCarta = CertificadoDigital.Assinar(FuncoesNFe.GeraXMLEventoNFe(eventoCarta), "infEvento", certDigital, out _assinaturaDig, out string msgErroAss);
+                    if (_assinaturaDig == null)
+                    {
+                        listBoxMsg.Items.Add(msgErroAss);
+                        return;
+                    }
                     Signature signatureDigital = FuncoesNFe.DeserializarNFe<Signature>(_assinaturaDig.OuterXml);
                     string msgErroValidacao = ValidaXML.Validar(xmlCarta, _pathNFe + @"\SchemasNFe4\CCe\CCe_v1.00.xsd");
 
