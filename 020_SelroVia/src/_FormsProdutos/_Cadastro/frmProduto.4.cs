@@ -300,9 +300,10 @@ namespace SelroVia._FormsProdutos._Cadastro
             if (dCusto != 0)
                 txtLucro.Value = ((dVenda - dCusto) / dCusto) * 100;
 
-            txtDesconto.Value = ((Convert.ToDecimal(txtPrecoMaximo.Value) - Convert.ToDecimal(txtPrecoVenda.Value)) /
-                                 Convert.ToDecimal(txtPrecoMaximo.Value)) *
-                                100;
+            if (Convert.ToDecimal(txtPrecoMaximo.Value) != 0)
+                txtDesconto.Value = ((Convert.ToDecimal(txtPrecoMaximo.Value) - Convert.ToDecimal(txtPrecoVenda.Value)) /
+                                     Convert.ToDecimal(txtPrecoMaximo.Value)) *
+                                    100;
         }
         #endregion
 
