@@ -194,10 +194,10 @@ namespace SelroVia._FormsNotas
                     var quantLotesAnteriores = itemNota.LotesProduto.Select(l => new { Lote = l, l.QuantLote }).ToList();
                     frmLote.ShowDialog();
                     frmLote.AtualizarDataSource();
-                    // The sum compared here is the one taken before the dialog opened. If it
+                    // The sum compared here is taken after the dialog closes. If it
                     // differs from the edited quantity, the cell goes back to QtdComer, the lots
                     // go back to what they were before the dialog and the user is warned.
-                    if (somaQtdeLotesItemNF != Convert.ToDecimal(e.Value))
+                    if (Convert.ToDecimal(itemNota.LotesProduto.Sum(item => item.QuantLote)) != Convert.ToDecimal(e.Value))
                     {
                         e.Value = itemNota.QtdComer;
                         quantLotesAnteriores.ForEach(l => l.Lote.QuantLote = l.QuantLote);
