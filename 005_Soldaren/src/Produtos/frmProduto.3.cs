@@ -390,7 +390,7 @@ namespace Soldaren.Produtos
                 Produto produto = null;
                 // The selection is read only after the dialog closes, and before Dispose. The
                 // product is reloaded by code so that its full data is available.
-                if (frmPesquisa.gridProduto.RecordCount > 0)
+                if (frmPesquisa.gridProduto.RecordCount > 0 && frmPesquisa.Retorno?.CodProduto > 0)
                 {
                     produto = (Produto)frmPesquisa.gridProduto.CurrentRow.DataRow;
                     if (produto != null)
