@@ -249,6 +249,24 @@ namespace Tests.SelroVia
         }
 
         [Fact]
+        public void A_margin_or_a_sale_price_typed_before_the_maximum_price_sets_the_other_one()
+        {
+            using (var tela = new frmProduto("TESTE"))
+            using (new Atendente("btnSim"))
+            {
+                tela.Show();
+                Application.DoEvents();
+                Campo<SpinEdit>(tela, "txtPrecoCusto").Value = 5m;
+                Campo<SpinEdit>(tela, "txtLucro").Value = 30m;
+                Chamar(tela, "txtLucro_KeyPress", null, new KeyPressEventArgs((char)Keys.Enter));
+                Assert.Equal(6.5m, Campo<SpinEdit>(tela, "txtPrecoVenda").Value);
+                Campo<SpinEdit>(tela, "txtPrecoVenda").Value = 7.5m;
+                Chamar(tela, "txtPrecoVenda_KeyPress", null, new KeyPressEventArgs((char)Keys.Enter));
+                Assert.Equal(50m, Campo<SpinEdit>(tela, "txtLucro").Value);
+            }
+        }
+
+        [Fact]
         public void A_saved_product_gets_its_supplier_correlation_and_its_price_change_logged_on_the_next_save()
         {
             int fornecedor = BancoEvveTia.NovoCodigo();
