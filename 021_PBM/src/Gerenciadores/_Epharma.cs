@@ -46,6 +46,7 @@ namespace PBM.Gerenciadores
                         case "00": if (Texto.Contains("ER"))
                             {
                                 arquivo2.Close();
+                                File.Delete(_Geral.DirEpharma + "\\REC\\INIC.txt");
                                 return false;
                             }
                             break;
