@@ -200,7 +200,7 @@ namespace SNGPC.COMP
             try
             {
                 string str = this.Serialize(encoding);
-                streamWriter = new StreamWriter(fileName, false, Encoding.UTF8);
+                streamWriter = new StreamWriter(fileName, false, encoding);
                 streamWriter.WriteLine(str);
                 streamWriter.Close();
             }
