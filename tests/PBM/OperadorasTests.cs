@@ -132,6 +132,18 @@ namespace Tests.PBM
             Assert.Equal("ESTORNO REALIZADO", mensagem);
         }
 
+        [Fact]
+        public void FarmaciaPopular_refuses_a_CPF_that_fails_its_check_digits()
+        {
+            global::PBM.Gerenciadores.PBM farmPop = new _FarmPop();
+            var pre = Pedido(702, "52998224726");
+            pre.Convenio = new Convenio { Codigo = "12345678909", Senha = "vendedor" };
+            pre.Crm = 1234;
+            pre.UfCrm = "SP";
+
+            Assert.False(farmPop.SolicitaAutorizacao(ref pre, out _));
+        }
+
         // An authorisation made at the operator's own terminal, which the pharmacy then looks up by NSU.
         private static long AutorizadaNoTerminal()
         {
