@@ -18,15 +18,14 @@ namespace SNGPC.COMP.Gerenciadores
 
         public int Gravar(Prescritor Pr)
         {
-            // An existing prescriber is updated by deleting its row and inserting it again under
-            // the same Id.
+            // An existing prescriber is updated in place under the same Id.
             if (Pr.Id > 0)
             {
-                _Persistencia.ExeculteNoQuery("DELETE FROM SNGPC..Prescritores where Id_Presc =" + Pr.Id.ToString());
+                _Persistencia.ExeculteNoQuery("UPDATE SNGPC..Prescritores SET Nome_Presc=?,Registro_Presc=?,Uf_Presc=?,Conselho_Presc=? where Id_Presc =" + Pr.Id.ToString(), Pr.Nome, Pr.Registro, Pr.Uf, Pr.Conselho);
                 int Indice = ListaGeral.FindIndex(i => (Int32)i.Id == (Int32)Pr.Id);
                 if (Indice >= 0)
                     ListaGeral[Indice] = Pr;
-
+                return Pr.Id;
             }
             else
             {
@@ -37,7 +36,8 @@ namespace SNGPC.COMP.Gerenciadores
                 // Only new prescribers have their name upper-cased; updates keep the name as
                 // given.
                 Pr.Nome = Pr.Nome.ToUpper();
-                ListaGeral.Add(Pr);
+                if (ListaGeral.Count > 0)
+                    ListaGeral.Add(Pr);
 
             }
 
