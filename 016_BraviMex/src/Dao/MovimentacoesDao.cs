@@ -43,7 +43,7 @@ namespace BraviMex.Dao
                         // Dates are compared by calendar day only. An edit that changes only the
                         // time of day, or only fields not listed here, leaves the stored row as it
                         // is.
-                        if(Mov.Lote == Movi.Lote & Mov.Quantidade == Movi.Quantidade & Mov.Aconfirmar == Movi.Aconfirmar & Mov.Data.ToString("dd/MM/yyyy") == Movi.Data.ToString("dd/MM/yyyy") & Movi.NumRegistroMs == Mov.NumRegistroMs)
+                        if(Mov.CodProduto == Movi.CodProduto & Mov.Tipo == Movi.Tipo & Mov.Lote == Movi.Lote & Mov.Quantidade == Movi.Quantidade & Mov.Aconfirmar == Movi.Aconfirmar & Mov.Data.ToString("dd/MM/yyyy") == Movi.Data.ToString("dd/MM/yyyy") & Movi.NumRegistroMs == Mov.NumRegistroMs)
                         {
                             Mens = "";
                             return true;
