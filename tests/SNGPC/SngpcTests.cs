@@ -48,6 +48,19 @@ namespace Tests.SNGPC
         }
 
         [Fact]
+        public void CompradorGravadoAntesDeListarNaoEscondeOsJaCadastrados()
+        {
+            SngpcFixture.Sql("DELETE FROM SNGPC..Comprador WHERE Id_Comp = 9021; INSERT INTO SNGPC..Comprador (Id_Comp, Nome_Comp, TipoDoc_Comp, NumeroDoc_Comp, OrgaoDoc_Comp, UfDoc_Comp) VALUES (9021, 'COMPRADOR ANTIGO', 2, '2121', 'SSP', 'GO')");
+            _Compradores compradores = new _Compradores();
+
+            int novo = compradores.Gravar(new Comprador { Nome = "comprador novo", TipoDoc = 2, NumDoc = "2122", OrgaoDoc = "SSP", UfDoc = "GO" });
+
+            List<Comprador> lista = compradores.Listar();
+            Assert.Contains(lista, c => c.Id == 9021);
+            Assert.Contains(lista, c => c.Id == novo);
+        }
+
+        [Fact]
         public void NotaDeEntradaDoErpViraNotaEMovimentosDoSngpcUmaSoVez()
         {
             const string chave = "52250112345678000195550010000077701000077701";
@@ -81,6 +94,16 @@ namespace Tests.SNGPC
             Assert.Equal(0, Quantidade(23, 9001, "VELHO"));
             Assert.Equal(3, Convert.ToInt32(SngpcFixture.Sql("SELECT Quantidade_Est FROM SNGPC..Back_Estoque WHERE Loja_Est = 23 AND Lote_Est = 'VELHO'")));
             Assert.Equal(1, Convert.ToInt32(SngpcFixture.Sql("SELECT Status_Inv FROM SNGPC..Inventario WHERE Loja_Inv = 23 AND Numero_Inv = 900")));
+        }
+
+        [Fact]
+        public void PrimeiroInventarioAbreComONumeroUm()
+        {
+            SngpcFixture.Sql("DELETE FROM SNGPC..Inventario");
+
+            Assert.True(new Site().Inv.Novo(28, out string mensagem), mensagem);
+
+            Assert.Equal(1, Convert.ToInt32(SngpcFixture.Sql("SELECT Numero_Inv FROM SNGPC..Inventario WHERE Loja_Inv = 28 AND Status_Inv = 0")));
         }
 
         [Fact]
