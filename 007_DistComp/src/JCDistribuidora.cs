@@ -84,8 +84,10 @@ namespace Dist_Comp
             db.ExecuteNonQuery("DELETE FROM Pe_RetTemp WHERE CodDist_Rett ='9'");
             while ((linha = sr.ReadLine()) != null)
             {
-                // Every line is read with Substring(0, 2), so a line shorter than two characters
-                // throws and stops processing of the whole file.
+                // Lines shorter than two characters carry no record type and are skipped.
+                if (linha.Length < 2)
+                    continue;
+
                 if (linha.Substring(0, 2) == "01")
                 {
                     if (_itens.Count > 0)
@@ -390,10 +392,8 @@ namespace Dist_Comp
                     for (int i = 0; i < Peds.Count; i++)
                     {
                         ServicePointManager.Expect100Continue = false;
-                        ret = Dados.EnviarPedido(Peds[i]);
+                        ret = Math.Max(ret, Dados.EnviarPedido(Peds[i]));
                     }
-                    // Only the result of the last send is checked; a failure in an earlier order
-                    // goes unnoticed.
                     if (ret > 0)
                     {
                         Geral.Mensagem("Erro ao Enviar o pedido");
@@ -426,9 +426,8 @@ namespace Dist_Comp
                 if (TelaTrans != null) TelaTrans.AtualizarMensagem("Processando retorno ...");
                 for (int i = 0; i < Peds.Count; i++)
                 {
-                    // Orders are matched to Retorno entries by client code, so Retornos must hold
-                    // an entry for every client code sent, or ind is -1 and indexing throws.
-                    ind = Retornos.FindIndex(b => b.CodCliente == Peds[i].CodCliente.ToString());
+                    ind = Retornos.FindIndex(b => Convert.ToInt32(b.CodCliente) == Peds[i].CodCliente && b.NumPedOrig.ToString() == Peds[i].NumeroPedido.ToString());
+                    if (ind < 0) continue;
                     _item = Retornos[ind];
                     for (int ix = 0; ix < Peds[i].Itens.Length; ix++)
                     {
@@ -637,6 +636,9 @@ namespace Dist_Comp
             db.ExecuteNonQuery("DELETE FROM Pe_RetTemp WHERE CodDist_Rett ='11'");
             while ((linha = sr.ReadLine()) != null)
             {
+                if (linha.Length < 2)
+                    continue;
+
                 if (linha.Substring(0, 2) == "01")
                 {
                     if (_itens.Count > 0)

@@ -91,13 +91,16 @@ namespace Dist_Comp
             int codLoja = 0;
             string str = "";
 
-            // Clears the temporary reply rows stored under distributor code '11' before the new
+            // Clears the temporary reply rows stored under this class's code '14' before the new
             // reply is written.
-            dbHelper.ExecuteNonQuery("DELETE FROM Pe_RetTemp WHERE CodDist_Rett ='11'");
+            dbHelper.ExecuteNonQuery("DELETE FROM Pe_RetTemp WHERE CodDist_Rett ='14'");
 
             while ((str = sr.ReadLine()) != null)
             {
-                // Each line must be at least two characters long, or Substring throws.
+                // Lines shorter than two characters carry no record type and are skipped.
+                if (str.Length < 2)
+                    continue;
+
                 if (str.Substring(0, 2) == "01")
                 {
                     // A new "01" header closes the previous block. Its items are credited to the

@@ -76,10 +76,13 @@ namespace Dist_Comp
             int i = 0;
             int CodLoja = 0;
             string linha = "";
-            // This clears the temporary rows for code 11, not for this class's code 12.
-            sql.ExecuteNonQuery("DELETE FROM Pe_RetTemp WHERE CodDist_Rett ='11'");
+            // This clears the temporary rows for this class's code 12.
+            sql.ExecuteNonQuery("DELETE FROM Pe_RetTemp WHERE CodDist_Rett ='12'");
             while ((linha = leitura.ReadLine()) != null)
             {
+                if (linha.Length < 2)
+                    continue;
+
                 #region "INICIO DE OPÇÕES DE RETORNO CABEÇALHO (CODIGO 01)"
 
                 if (linha.Substring(0, 2) == "01")

@@ -90,9 +90,9 @@ namespace TorreZa
             _frmGerarXml.Load       += delegate (object obj, EventArgs eve)
             {
                 // Selecting the first item raises EditValueChanged, which pushes that company into
-                // the form before the user acts; with an empty list the cast below yields null.
+                // the form before the user acts; with an empty list the default store stays.
                 _cmbEmpresa.ItemIndex = 0;
-                Geral.NumeroLoja = (_cmbEmpresa.GetSelectedDataRow() as EmpresaNf).CodEmpresa;
+                Geral.NumeroLoja = (_cmbEmpresa.GetSelectedDataRow() as EmpresaNf)?.CodEmpresa ?? Geral.NumeroLoja;
             };
             _frmGerarXml.FormClosed += delegate ( object obj, FormClosedEventArgs eve)
             {
@@ -129,6 +129,10 @@ namespace TorreZa
         private void CmbEmpresa_EditValueChanged(object sender, EventArgs e)
         {
             EmpresaNf empresaSelecionada      = _cmbEmpresa.GetSelectedDataRow() as EmpresaNf;
+            if (empresaSelecionada == null)
+            {
+                return;
+            }
             // Both static store numbers are kept in step because different libraries read each
             // one.
             EvveTia.Classes.Geral.Geral.NumeroLoja = empresaSelecionada.CodEmpresa;

@@ -60,6 +60,32 @@ namespace Tests.SelroVia
             finally { global::DalviZa.Util.ConfiguracaoGeral.W_VISUALIZARAPENASMETADIARIA = diaria; }
         }
 
+        [Fact]
+        public void A_salesperson_without_sales_keeps_every_day_under_their_name_with_the_whole_medicine_goal_in_the_footer()
+        {
+            int ano = 2030 + BancoEvveTia.NovoCodigo() % 60, vendedor = BancoEvveTia.NovoCodigo();
+            Sql("INSERT INTO DETNEW..Vendedor (CodVendedor, CodEmpresa, NomeVendedor, Status) VALUES (" + vendedor + ", 1, 'BIA', 1)");
+            Sql("INSERT INTO DETNEW..MetaVenda (CodMetaVenda, CodVendedor, CodEmpresa, CodGrupoMeta, Tipo, MetaG1, MetaG2, Mes, Ano) VALUES (" + BancoEvveTia.NovoCodigo() + ", " + vendedor + ", 1, 0, 'MED', 600, 300, 4, " + ano + ")");
+            string diaria = global::DalviZa.Util.ConfiguracaoGeral.W_VISUALIZARAPENASMETADIARIA;
+            global::DalviZa.Util.ConfiguracaoGeral.W_VISUALIZARAPENASMETADIARIA = "0";
+            try
+            {
+                using (var tela = new FrmAcompanhaMetas())
+                using (new Atendente("btnSim"))
+                {
+                    tela.Show();
+                    Application.DoEvents();
+                    Campo<DevExpress.XtraEditors.DateEdit>(tela, "dtData").EditValue = new DateTime(ano, 4, 15);
+                    Campo<DevExpress.XtraEditors.SimpleButton>(tela, "btnConsultar").PerformClick();
+                    var dias = ((List<VendedorMeta>)Campo<DevExpress.XtraGrid.GridControl>(tela, "dgcMetas").DataSource).Where(m => m.CodVendedor == vendedor).ToList();
+                    Assert.Equal(30, dias.Count);
+                    Assert.All(dias, d => Assert.Equal("BIA", d.NomeVendedor));
+                    Assert.Equal(900d / 30, dias[0].MetaOriginalMed, 6);
+                }
+            }
+            finally { global::DalviZa.Util.ConfiguracaoGeral.W_VISUALIZARAPENASMETADIARIA = diaria; }
+        }
+
         /// <summary>
         /// A controlled product of list B2 in store 1 with, in a year of its own: 5 units in before
         /// February, 10 in on 5 February, 3 out on a prescription on 1 March and 1 out without a lot on 10 March.
@@ -241,6 +267,35 @@ namespace Tests.SelroVia
                     string[] campos = linhas.First(l => l.Contains("Saldo"));
                     var ficha = linhas.Skip(linhas.IndexOf(campos) + 1).Select(l => string.Join("|", new[] { "cnpj_Forn", "Numero_Not", "Nome_Forn", "Quantidade_Mov", "Saldo" }.Select(c => l[Array.IndexOf(campos, c)])));
                     Assert.Equal(new[] { "EST ANT.|0||7|7", "ENTRADA|5501|DISTRIBUIDORA SUL|10|17", "RECEITA|" + receita + "||-3|14" }, ficha);
+                }
+            }
+            finally { global::EvveTia.Classes.Geral.Geral.NumeroLoja = lojaAntes; }
+        }
+
+        [Fact]
+        public void The_stock_card_of_a_store_with_no_inventory_yet_runs_its_balance_from_zero()
+        {
+            int loja = BancoEvveTia.NovoCodigo(), ano = 2200 + BancoEvveTia.NovoCodigo() % 500, nota = BancoEvveTia.NovoCodigo();
+            long produto = BancoEvveTia.NovoCodigo();
+            Sql("INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial) VALUES (" + loja + ", 'LOJA SEM INVENTARIO')");
+            Sql("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, NumRegistroMS, MedControlado, Status) VALUES (" + produto + ", 'CLONAZEPAM 2MG', '1234567890123', 'S', 'A')");
+            Sql("INSERT INTO SNGPC..Notas (Loja_Not, Id_Not, Numero_Not, Data_Not) VALUES (" + loja + ", " + nota + ", 5501, '" + ano + "-02-05')");
+            Sql("INSERT INTO SNGPC..Movimentacoes (Tipo_Mov, Data_Mov, Quantidade_Mov, NumDocumento_Mov, Loja_Mov, Id_Mov, Lote_Mov, CodProd_Mov, AConfirm_Mov) VALUES (1, '" + ano + "-02-05', 10, " + nota + ", " + loja + ", " + BancoEvveTia.NovoCodigo() + ", 'L1', " + produto + ", 0)");
+            int lojaAntes = global::EvveTia.Classes.Geral.Geral.NumeroLoja;
+            global::EvveTia.Classes.Geral.Geral.NumeroLoja = loja;
+            try
+            {
+                using (var tela = Relatorios())
+                using (new Atendente("btnSim"))
+                {
+                    var txtProduto = Campo<DevExpress.XtraEditors.ButtonEdit>(tela, "txtProduto");
+                    txtProduto.EditValue = produto.ToString();
+                    typeof(FrmConsultarRelatorios).GetMethod("txtProduto_ButtonClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(tela, new object[] { txtProduto, null });
+                    Periodo(tela, "dataInicial", "dataFinal", ano);
+                    List<string[]> linhas = Previa(tela, "btnFichaEstoqueGerar");
+                    string[] campos = linhas.First(l => l.Contains("Saldo"));
+                    var ficha = linhas.Skip(linhas.IndexOf(campos) + 1).Select(l => string.Join("|", new[] { "cnpj_Forn", "Numero_Not", "Quantidade_Mov", "Saldo" }.Select(c => l[Array.IndexOf(campos, c)])));
+                    Assert.Equal(new[] { "ENTRADA|5501|10|10" }, ficha);
                 }
             }
             finally { global::EvveTia.Classes.Geral.Geral.NumeroLoja = lojaAntes; }

@@ -121,6 +121,7 @@ namespace DalviZa.Db
                     catch (Exception e)
                     {
                         Log.GerarLog(e, query, "REPLICAÇÃO");
+                        FecharConexao(conn);
                         throw new Exception("REPLICAÇÃO:" + Environment.NewLine + Environment.NewLine + e.Message);
                     }
                 }
@@ -168,6 +169,7 @@ namespace DalviZa.Db
                     catch (Exception e)
                     {
                         Log.GerarLog(e, query.ToString(), "REPLICAÇÃO");
+                        FecharConexao(conn);
                         throw new Exception("REPLICAÇÃO:" + Environment.NewLine + Environment.NewLine + e.Message);
                     }
                 }
@@ -364,7 +366,7 @@ namespace DalviZa.Db
                     foreach (ConexaoReplicacao conexaoReplic in _conexoesReplicacoes.Where(conexaoReplic => conexaoReplic.IsIntegracao && !conexaoReplic.IdLoja.IN(lojasDestinoComando)))
                         sql.Append($",({conexaoReplic.IdLoja}, @script,'{guidReplicacao}')");
             }
-            else if (replicacao == eTipoReplicacao.INTEGRACAO && _conexoesReplicacoes.Find(o => o.IsIntegracao) != null)
+            else if (replicacao == eTipoReplicacao.INTEGRACAO)
             {
                 foreach (ConexaoReplicacao conexaoReplic in _conexoesReplicacoes.Where(conexaoReplic => conexaoReplic.IsIntegracao))
                     sql.Append($",({conexaoReplic.IdLoja}, @script,'{guidReplicacao}')");

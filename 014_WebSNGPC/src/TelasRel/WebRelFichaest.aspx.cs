@@ -51,11 +51,10 @@ namespace WebSNGPC.TelasRel
             }
             else
             {
-                // Otherwise the earliest inventory before the latest one is taken, not the one
-                // closest to the start date, so the opening balance is built from that older count
-                // forward.
-                Num = Convert.ToInt32(SNGPC.COMP.Gerenciadores._Persistencia.ExeculteScalar("SELECT MIN(Numero_Inv) from SNGPC..Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString() + " AND Data_Inv <'" + DataInv.ToString("dd/MM/yyyy") + "'"));
-                DataInv = Convert.ToDateTime(SNGPC.COMP.Gerenciadores._Persistencia.ExeculteScalar("SELECT MIN(Data_Inv) from SNGPC..Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString() + " AND Data_Inv <'" + DataInv.ToString("dd/MM/yyyy") + "'"));
+                // Otherwise the latest inventory on or before the start date is taken; when there is
+                // none, the earliest one before the latest.
+                Num = Convert.ToInt32(SNGPC.COMP.Gerenciadores._Persistencia.ExeculteScalar("SELECT COALESCE(MAX(CASE WHEN Data_Inv <='" + Convert.ToDateTime(txtDataI.Text).ToString("dd/MM/yyyy") + "' THEN Numero_Inv END), MIN(Numero_Inv)) from SNGPC..Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString() + " AND Data_Inv <'" + DataInv.ToString("dd/MM/yyyy") + "'"));
+                DataInv = Convert.ToDateTime(SNGPC.COMP.Gerenciadores._Persistencia.ExeculteScalar("SELECT COALESCE(MAX(CASE WHEN Data_Inv <='" + Convert.ToDateTime(txtDataI.Text).ToString("dd/MM/yyyy") + "' THEN Data_Inv END), MIN(Data_Inv)) from SNGPC..Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString() + " AND Data_Inv <'" + DataInv.ToString("dd/MM/yyyy") + "'"));
             }
 
             // SET DATEFORMAT DMY makes the server read the dd/MM/yyyy literals built below as
@@ -63,7 +62,7 @@ namespace WebSNGPC.TelasRel
             SQL = "SET DATEFORMAT DMY;"+ 
                 "Select distinct Produto.CodProduto,DescricaoProduto,NumRegistroMs,UN,ClasseTer," +
                 "( select " +
-                "\t(sum(Quantidade_Mov * CASe when Tipo_Mov = 1 THEN 1 ELSE -1 END) +(Select SUM(Quantidade_Inv) From SNGPC..Inventario where Numero_Inv =" + Num.ToString() + " and CodProduto_Inv =CodProd_Mov)) as Saldo " +
+                "\t(sum(Quantidade_Mov * CASe when Tipo_Mov = 1 THEN 1 ELSE -1 END) +COALESCE((Select SUM(Quantidade_Inv) From SNGPC..Inventario where Numero_Inv =" + Num.ToString() + " and CodProduto_Inv =CodProd_Mov),0)) as Saldo " +
                 "              \tfrom SNGPC..Movimentacoes as MV " +
                 "              \twhere MV.Loja_Mov =" + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString() + " " +
                 "            \tand MV.CodProd_Mov = Produto.CodProduto " +
