@@ -53,8 +53,8 @@ namespace WebSNGPC.TelasRel
             {
                 // Otherwise the latest inventory on or before the start date is taken; when there is
                 // none, the earliest one before the latest.
-                Num = Convert.ToInt32(SNGPC.COMP.Gerenciadores._Persistencia.ExeculteScalar("SELECT COALESCE(MAX(CASE WHEN Data_Inv <='" + Convert.ToDateTime(txtDataI.Text).ToString("dd/MM/yyyy") + "' THEN Numero_Inv END), MIN(Numero_Inv)) from SNGPC..Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString() + " AND Data_Inv <'" + DataInv.ToString("dd/MM/yyyy") + "'"));
-                DataInv = Convert.ToDateTime(SNGPC.COMP.Gerenciadores._Persistencia.ExeculteScalar("SELECT COALESCE(MAX(CASE WHEN Data_Inv <='" + Convert.ToDateTime(txtDataI.Text).ToString("dd/MM/yyyy") + "' THEN Data_Inv END), MIN(Data_Inv)) from SNGPC..Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString() + " AND Data_Inv <'" + DataInv.ToString("dd/MM/yyyy") + "'"));
+                Num = Convert.ToInt32(SNGPC.COMP.Gerenciadores._Persistencia.ExeculteScalar("SELECT COALESCE(MAX(CASE WHEN Data_Inv <=? THEN Numero_Inv END), MIN(Numero_Inv)) from SNGPC..Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString() + " AND Data_Inv <'" + DataInv.ToString("dd/MM/yyyy") + "'", Convert.ToDateTime(txtDataI.Text)));
+                DataInv = Convert.ToDateTime(SNGPC.COMP.Gerenciadores._Persistencia.ExeculteScalar("SELECT COALESCE(MAX(CASE WHEN Data_Inv <=? THEN Data_Inv END), MIN(Data_Inv)) from SNGPC..Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString() + " AND Data_Inv <'" + DataInv.ToString("dd/MM/yyyy") + "'", Convert.ToDateTime(txtDataI.Text)));
             }
 
             // SET DATEFORMAT DMY makes the server read the dd/MM/yyyy literals built below as
