@@ -242,19 +242,19 @@ namespace Soldaren
             {
                 sb = sb.Remove(0, 1);
                 lblStatusBar.Text = "Ativando cupons cancelados ";Application.DoEvents();
+                // Related pre-sale orders for this store are set to 'D', while those coupons still
+                // hold 'C'. This is limited to the store in Geral.NumeroLoja.
+                DAL.ExecuteNonQuerySR(CommandSql.Select("update DETNEW..prevenda set status ='D' where NumPrevenda IN( select PreVenda_cf from CAIXA..cupomfiscal " +
+  "inner join CAIXA..Cat52RegE14 on NumeroFabricante = NroECF_cf and NroCupom_cf = COO " +
+ "where datahora_cf between '" + DtIni.Value.ToString("dd/MM/yyyy") + " 00:00:00' and '" + DrFim.Value.ToString("dd/MM/yyyy") + " 23:59:59' " +
+  "   and (case  when Status_Cf='C' THEN 'S' ELSE 'N' END) <> cancelado and Status_Cf ='C' )and CodEmpresa =" + EvveTia.Geral.NumeroLoja));
+
                 // Those coupons are set back to 'F'.
                 DAL.ExecuteNonQuerySR(CommandSql.Select("update cupomfiscal set Status_Cf ='F' " +
   "from CAIXA..cupomfiscal " +
   "inner join CAIXA..Cat52RegE14 on NumeroFabricante = NroECF_cf and NroCupom_cf = COO " +
  "where datahora_cf between '" + DtIni.Value.ToString("dd/MM/yyyy") + " 00:00:00' and '" + DrFim.Value.ToString("dd/MM/yyyy") + " 23:59:59' " +
   "   and (case  when Status_Cf='C' THEN 'S' ELSE 'N' END) <> cancelado and Status_Cf ='C'"));
-
-                // Related pre-sale orders for this store are set to 'D'. This is limited to the
-                // store in Geral.NumeroLoja.
-                DAL.ExecuteNonQuerySR(CommandSql.Select("update DETNEW..prevenda set status ='D' where NumPrevenda IN( select PreVenda_cf from CAIXA..cupomfiscal " +
-  "inner join CAIXA..Cat52RegE14 on NumeroFabricante = NroECF_cf and NroCupom_cf = COO " +
- "where datahora_cf between '" + DtIni.Value.ToString("dd/MM/yyyy") + " 00:00:00' and '" + DrFim.Value.ToString("dd/MM/yyyy") + " 23:59:59' " +
-  "   and (case  when Status_Cf='C' THEN 'S' ELSE 'N' END) <> cancelado and Status_Cf ='C' )and CodEmpresa =" + EvveTia.Geral.NumeroLoja));
 
             }
             lblStatusBar.Text = "Cat Organizado ";
