@@ -69,6 +69,29 @@ namespace Tests.Soldaren
             var db = new DataBaseHelper();
             db.ExecuteNonQuery("INSERT INTO CAIXA..Cat52RegE14 (NumeroFabricante, COO, Cancelado) VALUES ('" + fabricante + "', " + coo + ", 'S')");
             db.ExecuteNonQuery("INSERT INTO CAIXA..CupomFiscal (CodEmpresa_cf, NroEcf_cf, NroCupom_cf, Sequencia_cf, DataHora_cf, Status_cf, CodProduto_cf, Quantidade_cf, PrecoTotal_cf) VALUES (1, '" + fabricante + "', " + coo + ", 1, GETDATE(), 'F', 7, 2, 30)");
+            Organizar();
+            var cupons = db.GetDataTable("SELECT Status_cf, CodProduto_cf, PrecoTotal_cf FROM CAIXA..CupomFiscal WHERE NroEcf_cf = '" + fabricante + "' ORDER BY Status_cf");
+            Assert.Equal(new[] { "C", "N" }, cupons.Rows.Cast<System.Data.DataRow>().Select(r => r["Status_cf"].ToString()));
+            Assert.All(cupons.Rows.Cast<System.Data.DataRow>(), r => Assert.Equal(30d, System.Convert.ToDouble(r["PrecoTotal_cf"])));
+        }
+
+        [Fact]
+        public void Organizing_reactivates_a_cancelled_coupon_that_the_file_keeps_and_marks_its_pre_sale()
+        {
+            int coo = BancoEvveTia.NovoCodigo(), loja = global::EvveTia.Geral.NumeroLoja;
+            string fabricante = "FAB" + coo;
+            var db = new DataBaseHelper();
+            db.ExecuteNonQuery("INSERT INTO CAIXA..Cat52RegE14 (NumeroFabricante, COO, Cancelado) VALUES ('" + fabricante + "', " + coo + ", 'N')");
+            db.ExecuteNonQuery("INSERT INTO CAIXA..CupomFiscal (CodEmpresa_cf, NroEcf_cf, NroCupom_cf, Sequencia_cf, DataHora_cf, Status_cf, CodProduto_cf, Quantidade_cf, PrecoTotal_cf, PreVenda_cf) VALUES (" + loja + ", '" + fabricante + "', " + coo + ", 1, GETDATE(), 'C', 7, 2, 30, " + coo + ")");
+            db.ExecuteNonQuery("INSERT INTO DETNEW..PreVenda (CodEmpresa, NumPreVenda, Status) VALUES (" + loja + ", " + coo + ", 'C')");
+            Organizar();
+            Assert.Equal("F", db.ExecuteScalar("SELECT Status_cf FROM CAIXA..CupomFiscal WHERE NroEcf_cf = '" + fabricante + "'").ToString());
+            Assert.Equal("D", db.ExecuteScalar("SELECT Status FROM DETNEW..PreVenda WHERE CodEmpresa = " + loja + " AND NumPreVenda = " + coo).ToString());
+        }
+
+        /// <summary>Organiza os cupons de hoje pela tela.</summary>
+        private static void Organizar()
+        {
             Ui.Run(() =>
             {
                 var tela = new frmImportarCat52();
@@ -79,9 +102,6 @@ namespace Tests.Soldaren
                 Campo<ButtonX>(tela, "buttonX1").PerformClick();
                 tela.Dispose();
             });
-            var cupons = db.GetDataTable("SELECT Status_cf, CodProduto_cf, PrecoTotal_cf FROM CAIXA..CupomFiscal WHERE NroEcf_cf = '" + fabricante + "' ORDER BY Status_cf");
-            Assert.Equal(new[] { "C", "N" }, cupons.Rows.Cast<System.Data.DataRow>().Select(r => r["Status_cf"].ToString()));
-            Assert.All(cupons.Rows.Cast<System.Data.DataRow>(), r => Assert.Equal(30d, System.Convert.ToDouble(r["PrecoTotal_cf"])));
         }
     }
 }
