@@ -387,7 +387,7 @@ ORDER BY numpedido
 		/// <summary>
 		/// Reads the linked accounts for a supplier, order and product.
 		/// </summary>
-		private DataTable VerificarVinculadas(string ChaveNfe = "")
+		private DataTable VerificarVinculadas(int CodFornecedor, long NumPedido, long CodProduto)
 		{
 			StringBuilder comm = new StringBuilder();
 			comm.Append(" select CodConta, CodFornecedor, CodPedido, CodProduto from DETNEW..Contasvinculadas where CodFornecedor = @CodFornecedor and CodPedido = @NumPedido and CodProduto = @CodProduto");
@@ -395,7 +395,9 @@ ORDER BY numpedido
 			var d = DAL.ObjectCommand();
 
 			d.CommandText = comm.ToString();
-			d.Parameters.Add(DAL.ObjectParameter("@ChaveNfe", ChaveNfe));
+			d.Parameters.Add(DAL.ObjectParameter("@CodFornecedor", CodFornecedor));
+			d.Parameters.Add(DAL.ObjectParameter("@NumPedido", NumPedido));
+			d.Parameters.Add(DAL.ObjectParameter("@CodProduto", CodProduto));
 			return DAL.GetDataTable(d);
 		}
 
