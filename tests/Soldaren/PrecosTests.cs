@@ -90,6 +90,29 @@ namespace Tests.Soldaren
             });
         }
         [Fact]
+        public void A_new_margin_on_a_product_priced_from_its_maximum_takes_the_margin_off_the_maximum()
+        {
+            long codigo = Produto(BancoEvveTia.NovoCodigo(), "PrecoMaximo", 10, 12, 20);
+            Ui.Run(() =>
+            {
+                Controle.ultLoja = 1;
+                Controle.LoginAtual = "TESTE";
+                var tela = new frmProdAltMargens();
+                tela.Show();
+                using (Responder(new List<string>()))
+                {
+                    Campo<ButtonItem>(tela, "btnCarregarProdutos").RaiseClick();
+                    Selecionar(tela.gridConsulta, codigo);
+                    Campo<TextBoxItem>(tela, "txtMargem").Text = "10";
+                    Campo<ButtonItem>(tela, "btnAlterarPrecos").RaiseClick();
+                    Campo<ButtonItem>(tela, "btnGravar").RaiseClick();
+                }
+                tela.Dispose();
+            });
+            Assert.Equal(18f, PrecoVenda(codigo));
+            Assert.Equal(20f, Convert.ToSingle(new DataBaseHelper().ExecuteScalar("SELECT PrecoMaximo FROM DETNEW..ProdPreco WHERE CodEmpresa = 1 AND CodProduto = " + codigo)));
+        }
+        [Fact]
         public void An_invoice_with_a_higher_cost_raises_the_cost_and_the_sale_price_to_the_suggested_ones()
         {
             int precificacao = BancoEvveTia.NovoCodigo();
