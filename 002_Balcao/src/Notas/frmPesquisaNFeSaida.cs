@@ -195,6 +195,7 @@ namespace Balcao.Notas
                     EvveTia.Classes.Notas.NFE.FuncoesDiversas.FuncoesNFe.DeserializarNFe<NFeLib.NFE.BaseNF.Protocolo.protNFe>(item.InfProtAut)
                 }
                     };
+                    nfeProc.XmlNFeProcessada(retAut, nfe, config.NFeVersao).Save(pathDi + @"\" + item.ChaveNFE + "-nfe-proc.xml");
 
                     rptNFe report = new rptNFe
                     {
