@@ -219,8 +219,9 @@ namespace Balcao.Notas
                         }
                         else erros += "NFe " + item.NumNF + ": Email do destinatário inválido ou não cadastrado\n";
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        erros += "NFe " + item.NumNF + ": " + ex.Message + "\n";
                     }
                 }
 
