@@ -214,7 +214,7 @@ namespace Balcao
                 // This is the per-unit discount that gives the typed line total. Example: base
                 // 10.00, quantity 3, typed total 24.00 gives (30 - 24) / 3 = 2.00. A quantity of
                 // zero makes this division throw.
-                decimal novoValorSubs = ((PrdAtual.Quantidade * PrdAtual.ValorBase) - Convert.ToDecimal(txtTotalItem.EditValue)) / PrdAtual.Quantidade;
+                decimal novoValorSubs = ((PrdAtual.Quantidade * PrdAtual.ValorBase) - txtTotalItem.EditValue.ToDecimal()) / PrdAtual.Quantidade;
                 if (_isTrocaDePonto)
                 {
                     Mbox.Show("NÃO E POSSIVEL ALTERAR O VALOR TOTAL DO ITEM NA TROCAS DE PONTOS. O PROCESSO DE INCLUSAO E ALTERAÇÃO DEVE SER FEITO ANTES DA TROCA DE PONTOS!");
