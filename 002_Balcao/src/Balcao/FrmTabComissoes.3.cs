@@ -48,13 +48,13 @@ namespace Balcao.Balcao
                 declare @senhaSoldaren as varchar(8) = '<PASSPHRASE>'
 
                 declare @UsarComissaoDaPrecificacaoDataVenda as varchar(1)
-                declare @UsarPromocaoPrecoCad  as varchar(1)
+                declare @NaoColocarPromocaoPrecoCad  as varchar(1)
 
                 select top(1) @UsarComissaoDaPrecificacaoDataVenda = convert(varchar(1), coalesce(Valor_cfg, '0')) from detnew..ConfigGeral where Chave_cfg = 'W_USACOMISSAOVENDA'
-                select top(1) @UsarPromocaoPrecoCad = convert(varchar(1), coalesce(Valor_cfg, '0')) from detnew..ConfigGeral where Chave_cfg = 'W_USACOMISSAOVENDA'
+                select top(1) @NaoColocarPromocaoPrecoCad = convert(varchar(1), coalesce(Valor_cfg, '0')) from detnew..ConfigGeral where Chave_cfg = 'W_NCPROMPRCAD'
 
 
-                if @UsarPromocaoPrecoCad = '0' 
+                if @NaoColocarPromocaoPrecoCad = '1' 
 	                begin
 		                UPDATE DETNEW..PrevendaProd Set PrecoCad =  ProdPreco.PrecoVenda FROM DETNEW..PrevendaProd INNER JOIN DETNEW..ProdPreco ON ProdPreco.CodEmpresa = PrevendaProd.CodEmpresa and ProdPreco.CodProduto = PrevendaProd.CodProduto  WHere PrevendaProd.PrecoCad is null Or PrevendaProd.PrecoCad = 0
 		                UPDATE CAIXA..CupomFiscal Set PrecoCad_cf =  ProdPreco.PrecoVenda  FROM CAIXA..CupomFiscal INNER JOIN DETNEW..ProdPreco ON ProdPreco.CodEmpresa = CodEmpresa_cf and ProdPreco.CodProduto = CodProduto_cf  WHere COALESCE(PrecoCad_cf,0)=0
