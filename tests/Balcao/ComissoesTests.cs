@@ -131,6 +131,17 @@ namespace Tests.Balcao
         }
 
         [Fact]
+        public void With_W_NCPROMPRCAD_on_the_discount_band_fills_a_missing_list_price_with_the_sale_price_not_the_promotion()
+        {
+            Telas.Executar("UPDATE DETNEW..ProdPreco SET PrecoPromocao = 8 WHERE CodEmpresa = @E", "@E", loja);
+            Telas.Executar("UPDATE CAIXA..CupomFiscal SET PrecoCad_cf = 0 WHERE CodEmpresa_cf = @E", "@E", loja);
+            Telas.Executar("DELETE FROM DETNEW..ConfigGeral WHERE Chave_Cfg = 'W_NCPROMPRCAD'; INSERT INTO DETNEW..ConfigGeral (Chave_Cfg, Valor_Cfg) VALUES ('W_NCPROMPRCAD', '1')");
+            try { Consultar(2, "btnConsultarComissaoVendedorFaixa", "dgcComissaoVendedorFaixa"); }
+            finally { Telas.Executar("DELETE FROM DETNEW..ConfigGeral WHERE Chave_Cfg = 'W_NCPROMPRCAD'"); }
+            Assert.Equal(10.0, Convert.ToDouble(Telas.Valor("SELECT PrecoCad_cf FROM CAIXA..CupomFiscal WHERE CodEmpresa_cf = @E", "@E", loja)));
+        }
+
+        [Fact]
         public void Profit_pays_the_salesperson_percentage_on_sale_less_cost()
         {
             Telas.Executar("INSERT INTO DETNEW..ComissaoLucro (CodEmpresa, CodVendedor, CodPrecificacao, PercentComissao) VALUES (@E, @V, @G, 10)", "@E", loja, "@V", vendedor, "@G", precificacao);

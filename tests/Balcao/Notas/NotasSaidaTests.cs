@@ -83,7 +83,7 @@ namespace Tests.Balcao.Notas
                 return NFSaidaCab.Buscar(chave);
             }
 
-            /// <summary>The note, built, signed and authorised at the SEFAZ stand-in as the store issues it.</summary>
+            /// <summary>The note, built, signed and authorised at the SEFAZ stand-in as the store issues it, its signature and protocol stored as the SEFAZ worker stores them.</summary>
             public NFSaidaCab NotaAutorizada()
             {
                 NFSaidaCab nota = NovaNota();
@@ -93,7 +93,9 @@ namespace Tests.Balcao.Notas
                 lote.LoadXml("<enviNFe versao=\"4.00\" xmlns=\"http://www.portalfiscal.inf.br/nfe\"><idLote>1</idLote><indSinc>1</indSinc>" + assinado.DocumentElement.OuterXml + "</enviNFe>");
                 var retorno = new WebRequestWS(ConfigWsUrls.ConfigServico("1", "SP", "2", "55", TipoServico.NFeAutorizacao), Certificado).NFeAutorizacao(lote);
                 Assert.Equal(100, retorno.protNFe.infProt.cStat);
-                return nota;
+                NotasBanco.Executar("UPDATE DETNEW..NfSaidaCab SET SignatureAut = @S, InfProtAut = @P, NumProtAut = @N WHERE ChaveNfe = @Chave",
+                    "@S", assinatura.OuterXml, "@P", FuncoesNFe.Serializar(retorno.protNFe).DocumentElement.OuterXml, "@N", retorno.protNFe.infProt.nProt, "@Chave", nota.ChaveNFE);
+                return NFSaidaCab.Buscar(nota.ChaveNFE);
             }
 
             /// <summary>Mono's store of the user's private keys, where certmgr puts the certificate's key.</summary>
@@ -269,6 +271,27 @@ namespace Tests.Balcao.Notas
                 Assert.Equal(nota.ChaveNFE, achada.ChaveNFE);
                 Assert.Equal("CLIENTE NOTA " + loja.Cliente, achada.NomePessoa);
             }
+        }
+
+        [Fact]
+        public void Mailing_a_checked_authorised_note_writes_its_processed_xml_to_attach_and_a_mail_that_cannot_go_is_reported()
+        {
+            using var loja = new Loja(_sefaz);
+            NFSaidaCab nota = loja.NotaAutorizada();
+            NotasBanco.Executar("UPDATE DETNEW..Pessoa SET Email = 'cliente@farmacia.test' WHERE CodPessoa = @Cod", "@Cod", loja.Cliente);
+            using var atendente = new Atendente();
+            using (var pesquisa = new frmPesquisaNFeSaida { TipoConsulta = 2, CodEmpresa = loja.Banco.Loja })
+            {
+                pesquisa.Show();
+                pesquisa.txtNumeroNota.Text = nota.NumNF;
+                Campo<ButtonItem>(pesquisa, "btnConsultarNota").RaiseClick();
+                pesquisa.gridConsultaNota.CheckAllRecords();
+                Campo<ButtonItem>(pesquisa, "btnEnviarEmail").RaiseClick();
+            }
+            XmlDocument proc = XmlDocumentoDe(File.ReadAllText(Directory.GetCurrentDirectory() + "\\NFe\\" + nota.ChaveNFE + "-nfe-proc.xml"));
+            Assert.Equal("nfeProc", proc.DocumentElement.LocalName);
+            Assert.Equal(nota.NumProtAut, proc.GetElementsByTagName("nProt")[0].InnerText);
+            Assert.Contains(atendente.Mensagens, m => m.StartsWith("ERRO AO ENVIAR EMAIL") && m.Contains("NFE " + nota.NumNF + ": "));
         }
     }
 }

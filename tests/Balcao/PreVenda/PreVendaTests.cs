@@ -1149,6 +1149,18 @@ namespace Tests.Balcao.PreVenda
             });
         }
 
+        [Fact]
+        public void A_line_total_cleared_and_Enter_shows_invalid_value()
+        {
+            NaVenda((tela, atendente, produto, vendedor) =>
+            {
+                Linha(tela, 0);
+                tela.txtTotalItem.Text = "";
+                typeof(FrmPreVenda).GetMethod("txtTotalItem_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tela, new object[] { tela.txtTotalItem, new KeyPressEventArgs('\r') });
+                Assert.Contains("VALOR INVÁLIDO!", atendente.Mensagens);
+            });
+        }
+
         /// <summary>A new product typed by code, with its seller set, on the open pre-sale.</summary>
         private static void NaVenda(Action<FrmPreVenda, Atendente, long, int> corpo)
         {
