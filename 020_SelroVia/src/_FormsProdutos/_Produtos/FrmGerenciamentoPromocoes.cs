@@ -612,8 +612,23 @@ namespace SelroVia._FormsProdutos._Produtos
                 oferta.Modificado = true;
                 listaOfertas.Add(oferta);
             }
+
+            Usuario user;
+            if (_controlaAlteracao == 1)
+            {
+                if (!SelroVia._ClassesUtil.ConfigPermissao.Validar("PROD_ALT_PROMOCAO_ZONA", "GRAVAR", out user)) return;
+                if (user.CodZonaPreco != -1 && registros.Any(item => ((ZonaPreco)dgvZonas.GetRow(item)).CodZona != user.CodZonaPreco))
+                {
+                    Mbox.Show("As alterações só podem ser feitas por usuarios que estão registrados na mesma zona de preço que foi selecionada", MboxImg.Atencao);
+                    return;
+                }
+            }
+            else
+            {
+                if (!SelroVia._ClassesUtil.ConfigPermissao.Validar("GENRENCIAMENTO_OFERTA", "SALVAR", out user)) return;
+            }
             var retorno = string.Empty;
-            ProdGerenciadorOferta.GravarOfertar(listaOfertas, Usuario, ref retorno);
+            ProdGerenciadorOferta.GravarOfertar(listaOfertas, user, ref retorno);
             if (retorno.Length == 0)
             {
                 Mbox.Show("Modificações efetivadas com sucesso", MboxImg.Sucesso);
