@@ -721,11 +721,14 @@ namespace SelroVia._FormsProdutos._Produtos
 
             if (Mbox.Show($"Deseja remover o produto {prod.ProdutoFull}?", MboxBtn.YesNo, MboxTamanho.Pequena) != System.Windows.Forms.DialogResult.Yes) return;
 
+            if (!SelroVia._ClassesUtil.ConfigPermissao.Validar("GENRENCIAMENTO_OFERTA", "DELETAR", out Usuario user)) return;
+
             var lista = new List<ProdGerenciadorOferta>()
             {
                 prod
             };
 
+            LogSistema.GravaLog($@"GENRENCIAMENTO_OFERTA_DELETAR", user.Login, "GENRENCIAMENTO_OFERTA");
             ProdGerenciadorOferta.DeletarOfertas(lista);
 
             btnConsultar_ItemClick(btnConsultar, null);
