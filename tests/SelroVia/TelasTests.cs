@@ -204,12 +204,70 @@ namespace Tests.SelroVia
         [Fact]
         public void A_new_offer_for_a_price_zone_goes_to_each_store_of_the_zone()
         {
+            var preco = NovaOfertaNaZona();
+            Assert.Equal((7.5f, 2, System.DateTime.Today.AddDays(10)), (preco.PrecoPromocao, preco.PPromMultiplo, preco.DataValPromocao));
+        }
+
+        [Fact]
+        public void A_new_offer_for_a_price_zone_is_not_written_when_the_save_permission_login_is_cancelled()
+        {
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..ConfigPermissao (Tela, Funcao, Nivel) VALUES ('GENRENCIAMENTO_OFERTA', @F, 'G,A')", "@F", "SALVAR");
+            try { Assert.Equal(0f, NovaOfertaNaZona().PrecoPromocao); }
+            finally { ChamadasComunsTests.SqlCommandComParametros("DELETE FROM DETNEW..ConfigPermissao WHERE Tela = 'GENRENCIAMENTO_OFERTA' AND Funcao = @F", "@F", "SALVAR"); }
+        }
+
+        [Fact]
+        public void With_zone_control_a_new_offer_is_written_only_for_a_user_of_the_zone_or_of_all_zones()
+        {
+            string outraZona = ChamadasComunsTests.NovoUsuario("G", "COMPRAS"), todasZonas = ChamadasComunsTests.NovoUsuario("G", "COMPRAS");
+            ChamadasComunsTests.SqlCommandComParametros("UPDATE DETNEW..Usuario SET CodZonaPreco = -1 WHERE Login = @L", "@L", todasZonas);
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..ConfigPermissao (Tela, Funcao, Nivel) VALUES ('PROD_ALT_PROMOCAO_ZONA', @F, 'G,A')", "@F", "GRAVAR");
+            string anterior = global::DalviZa.Util.ConfiguracaoGeral.CONTROLE_PROD_ALT_PROMOCAO_ZONA;
+            global::DalviZa.Util.ConfiguracaoGeral.CONTROLE_PROD_ALT_PROMOCAO_ZONA = "1";
+            try
+            {
+                Assert.Equal(0f, NovaOfertaNaZona(outraZona + ":12").PrecoPromocao);
+                Assert.Equal(7.5f, NovaOfertaNaZona(todasZonas + ":12").PrecoPromocao);
+            }
+            finally
+            {
+                global::DalviZa.Util.ConfiguracaoGeral.CONTROLE_PROD_ALT_PROMOCAO_ZONA = anterior;
+                ChamadasComunsTests.SqlCommandComParametros("DELETE FROM DETNEW..ConfigPermissao WHERE Tela = 'PROD_ALT_PROMOCAO_ZONA' AND Funcao = @F", "@F", "GRAVAR");
+            }
+        }
+
+        [Fact]
+        public void An_offer_removed_from_its_row_stays_when_the_delete_permission_login_is_cancelled()
+        {
+            int produto = BancoEvveTia.NovoCodigo();
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto) VALUES (" + produto + ", @D)", "@D", "DESLORATADINA");
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..ProdPreco (CodEmpresa, CodProduto, PrecoVenda, PrecoPromocao, PPromMultiplo) VALUES (1, " + produto + ", 10, 9, 2)", "@D", "");
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..ProdPromocaoMult (CodProduto, CodEmpresa, PPromMultiplo, PrecoPromocao) VALUES (" + produto + ", 1, 2, 9)", "@D", "");
+            ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..ConfigPermissao (Tela, Funcao, Nivel) VALUES ('GENRENCIAMENTO_OFERTA', @F, 'G,A')", "@F", "DELETAR");
+            try
+            {
+                using (new Atendente("btnSim"))
+                using (var tela = new global::SelroVia._FormsProdutos._Produtos.FrmGerenciamentoPromocoes())
+                {
+                    tela.Show();
+                    var ofertas = Campo<DevExpress.XtraGrid.Views.Grid.GridView>(tela, "dgv");
+                    ofertas.FocusedRowHandle = Enumerable.Range(0, ofertas.RowCount).Single(h => ((global::EvveTia.Classes.Produtos.ProdGerenciadorOferta)ofertas.GetRow(h)).Produto.CodProduto == produto);
+                    Campo<DevExpress.XtraEditors.SimpleButton>(tela, "btnRemover").PerformClick();
+                }
+            }
+            finally { ChamadasComunsTests.SqlCommandComParametros("DELETE FROM DETNEW..ConfigPermissao WHERE Tela = 'GENRENCIAMENTO_OFERTA' AND Funcao = @F", "@F", "DELETAR"); }
+            Assert.Equal(2, global::EvveTia.Classes.Produtos.ProdPreco.Buscar(produto, 1).PPromMultiplo);
+        }
+
+        /// <summary>Adds, through the screen, a promotion of a new product for a new zone with one store (logins answer the permission's login), and reads that store's price.</summary>
+        private static global::EvveTia.Classes.Produtos.ProdPreco NovaOfertaNaZona(params string[] logins)
+        {
             int produto = BancoEvveTia.NovoCodigo(), zona = BancoEvveTia.NovoCodigo(), loja = BancoEvveTia.NovoCodigo();
             ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto) VALUES (" + produto + ", @D)", "@D", "CETIRIZINA");
             ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..ZonaPreco (CodZona, Descricao) VALUES (" + zona + ", @D)", "@D", "ZONA " + zona);
             ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial, CodZona) VALUES (" + loja + ", @D, " + zona + ")", "@D", "LOJA " + loja);
             ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..ProdPreco (CodEmpresa, CodProduto, PrecoVenda) VALUES (" + loja + ", " + produto + ", 10)", "@D", "");
-            using (new Atendente("btnSim"))
+            using (new Atendente("btnSim", logins))
             using (var tela = new global::SelroVia._FormsProdutos._Produtos.FrmGerenciamentoPromocoes())
             {
                 tela.Show();
@@ -226,8 +284,7 @@ namespace Tests.SelroVia
                 zonas.SelectRow(Enumerable.Range(0, zonas.RowCount).Single(h => ((ZonaPreco)zonas.GetRow(h)).CodZona == zona));
                 Campo<DevExpress.XtraEditors.SimpleButton>(tela, "btnAdicionar").PerformClick();
             }
-            var preco = global::EvveTia.Classes.Produtos.ProdPreco.Buscar(produto, loja);
-            Assert.Equal((7.5f, 2, System.DateTime.Today.AddDays(10)), (preco.PrecoPromocao, preco.PPromMultiplo, preco.DataValPromocao));
+            return global::EvveTia.Classes.Produtos.ProdPreco.Buscar(produto, loja);
         }
     }
 }
