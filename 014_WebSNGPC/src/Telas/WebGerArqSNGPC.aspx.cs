@@ -42,6 +42,7 @@ namespace WebSNGPC.Telas
         protected void Button1_Click(object sender, EventArgs e)
         {
             lblMensagem.Text = "Enviando Arquivo ...";
+            Session["InUso"] = null;
             Timer1.Enabled = true;
         }
         /// <summary>
@@ -114,8 +115,8 @@ namespace WebSNGPC.Telas
         }
 
         /// <summary>
-        /// InUso blocks a second send while one is still running. It is reset only by Button3_Click
-        /// or by a fresh page load.
+        /// InUso lets each send click run one send; a later tick of the same click skips it. It is
+        /// reset by each send click (Button1_Click, Button3_Click) or by a fresh page load.
         /// </summary>
         protected void Timer1_Tick(object sender, EventArgs e)
         {
