@@ -92,9 +92,7 @@ namespace BraviMex.Dao
             {
                 Models.CompradorModel dados = new Models.CompradorModel();
                 List<Models.CompradorModel> result = new List<Models.CompradorModel>();
-                // The name read back is "name - document number", so Nome in the cache differs
-                // from what Gravar stores once the list is reloaded.
-                using (IDataReader leitor = db.GetDataReader(DbHelper.CriarComando("Select Id_Comp,(Nome_Comp +' - '+ NumeroDoc_Comp) as Nome_Comp  ,TipoDoc_Comp,NumeroDoc_Comp,OrgaoDoc_Comp,UfDoc_Comp from SNGPC..Comprador order by Nome_Comp", 120, CommandType.Text), false))
+                using (IDataReader leitor = db.GetDataReader(DbHelper.CriarComando("Select Id_Comp,Nome_Comp,TipoDoc_Comp,NumeroDoc_Comp,OrgaoDoc_Comp,UfDoc_Comp from SNGPC..Comprador order by Nome_Comp", 120, CommandType.Text), false))
                 {
                 while (leitor.Read())
                 {
