@@ -15,7 +15,7 @@ namespace SNGPC.COMP.Gerenciadores
             {
                 Comprador item = new Comprador();
                 List<Comprador> list = new List<Comprador>();
-                using (OleDbDataReader reader = _Persistencia.ExeculteReader("Select Id_Comp,(Nome_Comp +' - '+ NumeroDoc_Comp) as Nome_Comp  ,TipoDoc_Comp,NumeroDoc_Comp,OrgaoDoc_Comp,UfDoc_Comp from SNGPC..Comprador order by Nome_Comp"))
+                using (OleDbDataReader reader = _Persistencia.ExeculteReader("Select Id_Comp,Nome_Comp,TipoDoc_Comp,NumeroDoc_Comp,OrgaoDoc_Comp,UfDoc_Comp from SNGPC..Comprador order by Nome_Comp"))
                 while (reader.Read())
                 {
                     try
