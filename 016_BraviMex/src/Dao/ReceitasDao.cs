@@ -163,20 +163,20 @@ db.ExecuteNonQuery(DbHelper.CriarComando("SET XACT_ABORT ON;BEGIN TRAN;" + exclu
 
         private void LimparReceitaPrevenda(int codEmpresa, string idReceita)
         {
-            // Four cases remove the Id from the comma list: in the middle, at the end, at the
-            // start, or as the only entry. Example: "3,12,7" without 12 becomes "3,7".
+            // Four cases remove the Id from the ';' list: in the middle, at the end, at the
+            // start, or as the only entry. Example: "3;12;7" without 12 becomes "3;7".
             db.ExecuteNonQuery(DbHelper.CriarComando($@"DECLARE @Receita varchar(max) = {idReceita}
                                                         DECLARE @CodEmpresa as int = {codEmpresa}
-                                                        UPDATE DETNEW..PreVenda SET Receita = replace(Receita, ',' + @Receita + ',', ',')   
-                                                        where Receita LIKE '%,'+@Receita+',%'
+                                                        UPDATE DETNEW..PreVenda SET Receita = replace(Receita, ';' + @Receita + ';', ';')   
+                                                        where Receita LIKE '%;'+@Receita+';%'
                                                         and CodEmpresa = @CodEmpresa;
 
                                                         UPDATE DETNEW..PreVenda SET Receita = LEFT(Receita, (len(Receita) - len(@Receita) - 1))
-                                                        where Receita LIKE '%,'+ @Receita
+                                                        where Receita LIKE '%;'+ @Receita
                                                         and CodEmpresa = @CodEmpresa;
 
                                                         UPDATE DETNEW..PreVenda SET Receita =STUFF(Receita, 1, len(@Receita) + 1, '') 
-                                                        where Receita LIKE @Receita + ',%'
+                                                        where Receita LIKE @Receita + ';%'
                                                         and CodEmpresa = @CodEmpresa;
 
                                                         UPDATE DETNEW..PreVenda SET Receita = replace(Receita, @Receita, '')
