@@ -548,6 +548,23 @@ namespace Tests.SNGPC
         }
 
         [Fact]
+        public void EnvioRecusadoETentadoDeNovoNaMesmaTelaVerificaOPeriodoOutraVez()
+        {
+            SngpcFixture.Limpar(86);
+            SngpcFixture.Produto(9086, "123456789086");
+            SngpcFixture.Sql("INSERT INTO SNGPC..Movimentacoes (Loja_Mov, Id_Mov, Tipo_Mov, Data_Mov, NumDocumento_Mov, CodProd_Mov, Lote_Mov, Quantidade_Mov, Status_Mov, AConfirm_Mov) VALUES (86, 90086, 1, @p0, 986, 9086, 'G1', 1, 0, 0)", DateTime.Today);
+            Entrar(86);
+            const string pagina = "Telas/WebGerArqSNGPC.aspx";
+
+            Resposta tela = Acionar(pagina, Acionar(pagina, Pedir(pagina), "LinkButton1", "", M + "txtDataF", DateTime.Today.ToString("dd/MM/yyyy")), "Timer1", "");
+            Assert.Contains("Não existe nenhum inventário aceito", tela.Texto);
+            // the inventory's file is accepted meanwhile, and the user sends again
+            SngpcFixture.Sql("INSERT INTO SNGPC..Controle (Loja_Ctr, DataIni_Ctr, DataFim_Ctr, Status_Ctr) VALUES (86, @p0, @p1, 2)", DateTime.Today.AddDays(-20), DateTime.Today.AddDays(-10));
+            tela = Acionar(pagina, Acionar(pagina, tela, "LinkButton1", ""), "Timer1", "");
+            Assert.Contains("Produto com ms inválido. CodProduto : 9086", tela.Texto);
+        }
+
+        [Fact]
         public void PrimeiraConexaoDoReplicadorEGravadaEApareceNaGrade()
         {
             Entrar(60);

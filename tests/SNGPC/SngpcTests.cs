@@ -61,6 +61,38 @@ namespace Tests.SNGPC
         }
 
         [Fact]
+        public void CompradorLidoEGravadoDeNovoGuardaOMesmoNome()
+        {
+            if (string.IsNullOrEmpty(global::DalviZa.Db.DataBaseHelper.UrlBanco))
+                global::DalviZa.Db.DataBaseHelper.UrlBanco = "Data Source=127.0.0.1,1433;Initial Catalog=SNGPC;User ID=sa;Password=sa";
+            SngpcFixture.Sql("DELETE FROM SNGPC..Comprador WHERE Id_Comp IN (9036, 9037); INSERT INTO SNGPC..Comprador (Id_Comp, Nome_Comp, TipoDoc_Comp, NumeroDoc_Comp, OrgaoDoc_Comp, UfDoc_Comp) VALUES (9036, 'COMPRADOR DAO', 2, '3636', 'SSP', 'GO'), (9037, 'COMPRADOR SITE', 2, '3737', 'SSP', 'GO')");
+            BraviMex.Dao.CompradorDao dao = new BraviMex.Dao.CompradorDao();
+            _Compradores compradores = new _Compradores();
+
+            dao.Gravar(dao.Buscar(9036));
+            compradores.Gravar(compradores.Buscar(9037));
+
+            Assert.Equal("COMPRADOR DAO", SngpcFixture.Sql("SELECT Nome_Comp FROM SNGPC..Comprador WHERE Id_Comp = 9036"));
+            Assert.Equal("COMPRADOR SITE", SngpcFixture.Sql("SELECT Nome_Comp FROM SNGPC..Comprador WHERE Id_Comp = 9037"));
+        }
+
+        [Fact]
+        public void ReceitaExcluidaSaiDaListaDeReceitasDasPreVendas()
+        {
+            if (string.IsNullOrEmpty(global::DalviZa.Db.DataBaseHelper.UrlBanco))
+                global::DalviZa.Db.DataBaseHelper.UrlBanco = "Data Source=127.0.0.1,1433;Initial Catalog=SNGPC;User ID=sa;Password=sa";
+            SngpcFixture.Limpar(36);
+            SngpcFixture.Sql("INSERT INTO SNGPC..Controle (Loja_Ctr, DataIni_Ctr, DataFim_Ctr, Status_Ctr) VALUES (36, @p0, @p1, 2)", DateTime.Today.AddDays(-20), DateTime.Today.AddDays(-10));
+            SngpcFixture.Sql("INSERT INTO SNGPC..Receitas (Loja_Rec, Id_Rec, Numero_Rec, Tipo_Rec, Data_Rec, Prescritor_Rec, NomePac_Rec) VALUES (36, 936, 936, 5, @p0, 0, 'PACIENTE')", DateTime.Today);
+            SngpcFixture.Sql("INSERT INTO SNGPC..Movimentacoes (Loja_Mov, Id_Mov, Tipo_Mov, Data_Mov, NumDocumento_Mov, CodProd_Mov, Lote_Mov, Quantidade_Mov, Status_Mov, AConfirm_Mov) VALUES (36, 90036, 2, @p0, 936, 9001, 'L1', 1, 0, 0)", DateTime.Today);
+            SngpcFixture.Sql("DELETE FROM DETNEW..PreVenda WHERE CodEmpresa = 36; INSERT INTO DETNEW..PreVenda (CodEmpresa, NumPreVenda, Receita) VALUES (36, 1, '31;936;37'), (36, 2, '31;37;936'), (36, 3, '936;37'), (36, 4, '936')");
+
+            Assert.True(new BraviMex.Dao.ReceitasDao().Excluir(36, new ReceitasModel { Id = 936 }, out string mensagem), mensagem);
+
+            Assert.Equal(new[] { "31;37", "31;37", "37", "" }, new[] { 1, 2, 3, 4 }.Select(n => (string)SngpcFixture.Sql("SELECT Receita FROM DETNEW..PreVenda WHERE CodEmpresa = 36 AND NumPreVenda = @p0", n)));
+        }
+
+        [Fact]
         public void NotaDeEntradaDoErpViraNotaEMovimentosDoSngpcUmaSoVez()
         {
             const string chave = "52250112345678000195550010000077701000077701";
