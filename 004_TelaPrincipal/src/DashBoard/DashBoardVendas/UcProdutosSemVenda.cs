@@ -85,13 +85,13 @@ namespace TelaPrincipal.DashBoard.DashBoardVendas
 
                 dgvProdutos.ExpandAllGroups();
                 dgvProdutos.OptionsFind.AlwaysVisible = true;
-                // With the designer's sort on CodEmpresa plus the CodLinha sort added above, a
-                // group count of 2 groups rows by company first and then by product line.
-                dgvProdutos.GroupCount = 2;
-
                 // Grouping takes the first GroupCount sorted columns in order, so this sort has to
                 // sit after the CodEmpresa sort to become the second group level.
                 dgvProdutos.SortInfo.AddRange(new[] { new GridColumnSortInfo(colCodLinha, DevExpress.Data.ColumnSortOrder.Ascending) });
+
+                // With the designer's sort on CodEmpresa plus the CodLinha sort added above, a
+                // group count of 2 groups rows by company first and then by product line.
+                dgvProdutos.GroupCount = 2;
 
                 // Cleared before adding so repeated queries do not stack duplicate group
                 // summaries.
