@@ -331,6 +331,23 @@ namespace Tests.TelaPrincipal
             Assert.Equal(c.produto, Convert.ToInt64(linhas[0]["CodProduto"]));
         }
 
+        [Fact]
+        public void Products_without_sales_groups_the_first_query_by_store_and_then_by_line()
+        {
+            Tests.EvveTia.BancoEvveTia.Ligar();
+            var c = Cadastro();
+            using (var mdi = new Mdi())
+            using (Confirmar())
+            {
+                var uc = Painel<UcProdutosSemVenda>(mdi, "PRODUTOS SEM VENDA");
+                Marcar(Achar<CheckedListBoxControl>(uc, "checkListEmpresas"), i => ((global::TelaPrincipal.Modelos.EmpresaLinha)i).CodEmpresa == c.loja);
+                Marcar(Achar<CheckedListBoxControl>(uc, "checkListLinhas"), i => ((global::TelaPrincipal.Modelos.Linha)i).CodLinha == c.linha);
+                Achar<Button>(uc, "btnConsultar").PerformClick();
+                var grade = Achar<DevExpress.XtraGrid.GridControl>(uc, "dgcProdutos").MainView as DevExpress.XtraGrid.Views.Grid.GridView;
+                Assert.Equal(new[] { "CodEmpresa", "CodLinha" }, grade.Columns.Where(g => g.GroupIndex >= 0).OrderBy(g => g.GroupIndex).Select(g => g.FieldName));
+            }
+        }
+
         /// <summary>The products without sales panel's rows for the checked stores and line, over 30 days.</summary>
         private static System.Collections.Generic.List<DataRowView> ProdutosSemVenda(int linha, params int[] lojas)
         {
