@@ -188,12 +188,12 @@ namespace TelaPrincipal.DashBoard.DashBoardVendas
                     ConsultarInformacoesSintetico(empresas, linhas);
 
                     //AGRUPAMENTO GRID
-                    dgvAcompanhamentoVendedor.GroupCount = 2;
                     // SortInfo.AddRange appends to the sort entries already present on the view,
                     // and skips a column that is already among them.
                     // The order of entries decides which column becomes which group level.
                     dgvAcompanhamentoVendedor.SortInfo.AddRange(new DevExpress.XtraGrid.Columns.GridColumnSortInfo[] {
                     new DevExpress.XtraGrid.Columns.GridColumnSortInfo(this.colCodPrecificacao, DevExpress.Data.ColumnSortOrder.Ascending)});
+                    dgvAcompanhamentoVendedor.GroupCount = 2;
 
                     // GroupSummary.AddRange appends to the summaries already on the view, so they
                     // are cleared first. Only the items added here show in every group row.
@@ -250,9 +250,9 @@ namespace TelaPrincipal.DashBoard.DashBoardVendas
                     ////FIM AJUSTE EXIBICAO DADOS
 
                     //AGRUPAMENTO GRID
-                    dgvAcompanhamentoVendedor.GroupCount = 3;
                     dgvAcompanhamentoVendedor.SortInfo.AddRange(new DevExpress.XtraGrid.Columns.GridColumnSortInfo[] {
                     new DevExpress.XtraGrid.Columns.GridColumnSortInfo(this.colCodPrecificacao, DevExpress.Data.ColumnSortOrder.Ascending)});
+                    dgvAcompanhamentoVendedor.GroupCount = 3;
                     dgvAcompanhamentoVendedor.GroupSummary.Clear();
                     dgvAcompanhamentoVendedor.GroupSummary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
                             new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Vendedor", this.colVendedor, "")});
