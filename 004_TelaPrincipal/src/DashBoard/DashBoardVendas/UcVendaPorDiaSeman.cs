@@ -358,8 +358,8 @@ DROP TABLE #VendasTmp ";
                     this.dgvVendaDia.GroupSummary.AddRange(new[] { new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "TotalVenda", this.colTotalVenda, "Total = {0:c2}") });
                     // Groups by the first sorted column, the weekday added by the next line. This
                     // way each day's hourly rows sit together under one group row.
-                    this.dgvVendaDia.GroupCount = 1;
                     this.dgvVendaDia.SortInfo.AddRange(new[] { new GridColumnSortInfo(this.colDiaSemana, DevExpress.Data.ColumnSortOrder.Ascending) });
+                    this.dgvVendaDia.GroupCount = 1;
                     this.dgvVendaDia.GroupSummary.AddRange(new[] { new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "DIASEMANA", this.colCodEmpresa, "") });
 
                     // This script matches the plain one, except that it also selects and groups by
