@@ -135,7 +135,7 @@ namespace ValdaRo.Controls.STD
             }
         }
 
-        [DefaultValue(0)]
+        [DefaultValue(typeof(decimal), "100")]
         [RefreshProperties(RefreshProperties.All)]
         public decimal Max
         {
