@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -231,6 +232,22 @@ namespace Tests.ValdaRo
                     Assert.False(note.Visible);
                     expander.Expanded = true;
                     Assert.True(note.Visible);
+                }
+            });
+        }
+
+        [Fact]
+        public void Up_down_maximum_left_at_the_constructor_100_is_the_designer_default_and_0_is_kept()
+        {
+            Ui.Run(() =>
+            {
+                using (SoldarenUpDown upDown = new SoldarenUpDown { Max = 0 })
+                {
+                    PropertyDescriptor max = TypeDescriptor.GetProperties(upDown)["Max"];
+                    Assert.True(max.ShouldSerializeValue(upDown));
+                    max.ResetValue(upDown);
+                    Assert.Equal(100m, upDown.Max);
+                    Assert.False(max.ShouldSerializeValue(upDown));
                 }
             });
         }
