@@ -243,6 +243,8 @@ namespace Soldaren
         {
             if (!ValidarCampos())
             {
+                // The seller's stored targets are written back unchanged.
+                Vendedor gravado = Vendedor.BuscarVendedor(txtCodVendedor.Text.ToInt32()) ?? new Vendedor();
                 var Vendedores = new Vendedor
                 {
                     CodEmpresa = ((EmpresaNf)this.cmbEmpresa.GetSelectedDataRow()).CodEmpresa
@@ -255,9 +257,9 @@ namespace Soldaren
                     ,
                     CodVendedor = txtCodVendedor.Text.ToInt32()
                     ,
-                    MetaG1 = Convert.ToSingle(0)
+                    MetaG1 = gravado.MetaG1
                     ,
-                    MetaG2 = Convert.ToSingle(0)
+                    MetaG2 = gravado.MetaG2
                     ,
                     CodGrupoMeta = ((GrupoMeta)cmbGrupoMeta.GetSelectedDataRow()).CodGrupoMeta
                     ,
