@@ -243,7 +243,8 @@ namespace Soldaren
         {
             if (!ValidarCampos())
             {
-                // The seller's stored targets are written back unchanged.
+                // Fields this screen does not edit (the seller's targets, coordinator, days off,
+                // commission group and permission) are written back as stored.
                 Vendedor gravado = Vendedor.BuscarVendedor(txtCodVendedor.Text.ToInt32()) ?? new Vendedor();
                 var Vendedores = new Vendedor
                 {
@@ -260,6 +261,7 @@ namespace Soldaren
                     MetaG1 = gravado.MetaG1
                     ,
                     MetaG2 = gravado.MetaG2
+                    , CodGrupoComissao = gravado.CodGrupoComissao, IdCoordenador = gravado.IdCoordenador, Folgas = gravado.Folgas, PermiteComissao = gravado.PermiteComissao
                     ,
                     CodGrupoMeta = ((GrupoMeta)cmbGrupoMeta.GetSelectedDataRow()).CodGrupoMeta
                     ,
