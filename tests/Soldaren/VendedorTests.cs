@@ -82,5 +82,35 @@ namespace Tests.Soldaren
             Assert.Contains(mensagens, m => m.Contains("Vendedor Alterado com Sucesso"));
             Assert.True(string.IsNullOrEmpty(Vendedor.BuscarVendedor(codigo + 1).Senha));
         }
+
+        [Fact]
+        public void A_renamed_seller_keeps_its_stored_targets_and_days_off()
+        {
+            int codigo = BancoEvveTia.NovoCodigo();
+            var db = new DataBaseHelper();
+            db.ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM DETNEW..GrupoMeta WHERE CodGrupoMeta = 0) INSERT INTO DETNEW..GrupoMeta (CodGrupoMeta, Descricao, CodPrecificacao, Tipo) VALUES (0, 'META', 1, 'MED')");
+            db.ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM DETNEW..GrupoVenda) INSERT INTO DETNEW..GrupoVenda (CodGrupoVenda, Descricao, CodPrecificacao) VALUES (1, 'VENDA', 1)");
+            db.ExecuteNonQuery("INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial, NomeFant) VALUES (" + codigo + ", 'LOJA', 'LOJA " + codigo + "')");
+            db.ExecuteNonQuery("INSERT INTO DETNEW..Vendedor (CodVendedor, CodEmpresa, NomeVendedor, CodPessoa, MetaG1, MetaG2, CodGrupoMeta, CodGrupoVenda, Status, Folgas) "
+                + "SELECT " + codigo + ", " + codigo + ", 'VENDEDOR', 1, 1500, 800, 0, MIN(CodGrupoVenda), 0, '5,20' FROM DETNEW..GrupoVenda");
+            var mensagens = new List<string>();
+            Ui.Run(() =>
+            {
+                var tela = new frmVendedor();
+                tela.Show();
+                using (Responder(mensagens))
+                {
+                    var grade = Campo<Janus.Windows.GridEX.GridEX>(tela, "gridVendedor");
+                    grade.DataSource = Vendedor.Buscar().Where(v => v.CodEmpresa == codigo).ToList();
+                    tela.GetType().GetMethod("gridVendedor_RowDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(tela, new object[] { grade, new Janus.Windows.GridEX.RowActionEventArgs(grade.GetRows().Single()) });
+                    Campo<System.Windows.Forms.Control>(tela, "txtNomeVendedor").Text = "VENDEDORA";
+                    Campo<ButtonItem>(tela, "btnAlterar").RaiseClick();
+                }
+                tela.Dispose();
+            });
+            Vendedor vendedor = Vendedor.BuscarVendedor(codigo);
+            Assert.Equal(("VENDEDORA", 1500f, 800f, "5,20"), (vendedor.NomeVendedor, vendedor.MetaG1, vendedor.MetaG2, vendedor.Folgas));
+        }
     }
 }
