@@ -164,9 +164,8 @@ namespace Soldaren.Pessoa
                 try
                 {
                     // Saving replaces the group as a whole: every stored row for this code is
-                    // removed, then one row per grid entry is written back. If the insert fails
-                    // after the delete succeeds, the group is left with no rows.
-                    GrupoMeta.Excluir(grpAtual);
+                    // removed, then one row per grid entry is written back, in one transaction, so
+                    // a failed insert leaves the stored rows as they were.
                     GrupoMeta.Gravar(lstGrpMeta);            
 
                     Mbox.Show("Grupo de venda salvo com sucesso!", SelroVia._ClassesUtil.MboxImg.Sucesso,

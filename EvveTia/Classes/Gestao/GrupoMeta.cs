@@ -55,13 +55,18 @@ namespace EvveTia.Classes.Gestao
         }
 
         /// <summary>
-        /// Grava as linhas do grupo, substituindo as que ele tinha.
+        /// Grava as linhas do grupo, substituindo as que ele tinha, num só lote e numa transação: se uma
+        /// linha falha, o grupo fica como estava.
         /// </summary>
         public static void Gravar(List<GrupoMeta> linhas)
         {
-            foreach (int codGrupo in linhas.Select(l => l.CodGrupoMeta).Distinct())
-                Excluir(new GrupoMeta { CodGrupoMeta = codGrupo });
-            linhas.ForEach(ProdutoSql.Salvar);
+            const string linha = "DELETE FROM DETNEW..GrupoMeta WHERE CodGrupoMeta = @CodGrupoMeta{0} AND CodPrecificacao = @CodPrecificacao{0};"
+                + "INSERT INTO DETNEW..GrupoMeta (CodGrupoMeta, Descricao, CodPrecificacao, Agrupador, Tipo, MetaG1, MetaG2) VALUES (@CodGrupoMeta{0}, @Descricao{0}, @CodPrecificacao{0}, @Agrupador{0}, @Tipo{0}, @MetaG1{0}, @MetaG2{0});";
+            DAL.ExecuteNonQuery(ProdutoSql.Comando("SET XACT_ABORT ON;BEGIN TRAN;"
+                + string.Concat(linhas.Select((l, i) => "DELETE FROM DETNEW..GrupoMeta WHERE CodGrupoMeta = @CodGrupoMeta" + i + ";"))
+                + string.Concat(linhas.Select((l, i) => string.Format(linha, i))) + "COMMIT TRAN;",
+                linhas.SelectMany((l, i) => new object[] { "@CodGrupoMeta" + i, l.CodGrupoMeta, "@Descricao" + i, l.Descricao, "@CodPrecificacao" + i, l.CodPrecificacao,
+                    "@Agrupador" + i, l.Agrupador, "@Tipo" + i, l.Tipo, "@MetaG1" + i, l.MetaG1, "@MetaG2" + i, l.MetaG2 }).ToArray()));
         }
 
         public static void Excluir(GrupoMeta grupo)
