@@ -5,9 +5,11 @@ using System.Reflection;
 using System.Windows.Forms;
 using DalviZa.Db;
 using DevComponents.DotNetBar;
+using EvveTia.Classes.Gestao;
 using EvveTia.Classes.Produtos;
 using Janus.Windows.GridEX;
 using SelroVia._FormsUtil;
+using Soldaren.Pessoa;
 using Soldaren.Produtos;
 using Tests.EvveTia;
 using Xunit;
@@ -90,6 +92,53 @@ namespace Tests.Soldaren
                 }
                 tela.Dispose();
             });
+        }
+
+        [Fact]
+        public void A_goal_group_that_fails_to_save_keeps_its_stored_rows_and_is_saved_once_mended()
+        {
+            int codigo = BancoEvveTia.NovoCodigo();
+            var db = new DataBaseHelper();
+            db.ExecuteNonQuery("INSERT INTO DETNEW..ProdPrecificacao (CodPrecificacao, DescricaoPrecificacao) VALUES (" + codigo + ", 'PRECIFICACAO " + codigo + "')");
+            db.ExecuteNonQuery("INSERT INTO DETNEW..GrupoMeta (CodGrupoMeta, Descricao, CodPrecificacao, Agrupador, Tipo) VALUES (" + codigo + ", 'GRUPO', " + codigo + ", 'G1', 'MED')");
+            Func<string> gravado = () => string.Join(" ", GrupoMeta.BuscarDetalhes(codigo).Select(p => p.Agrupador + "/" + p.Tipo));
+            var mensagens = new List<string>();
+            // SQL Server refuses a type longer than its varchar(20) column; the stand-in's text
+            // columns take any length, so a check does that here.
+            db.ExecuteNonQuery("ALTER TABLE DETNEW..GrupoMeta ADD CONSTRAINT CK_GrupoMeta_Tipo CHECK (LEN(Tipo) <= 20)");
+            try
+            {
+                Ui.Run(() =>
+                {
+                    var tela = new FrmGrupoMeta();
+                    tela.Show();
+                    using (Responder(mensagens))
+                    {
+                        tela.GetType().GetField("grpAtual", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(tela, GrupoMeta.Listar().Single(g => g.CodGrupoMeta == codigo));
+                        tela.GetType().GetMethod("Descarregar", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tela, null);
+                        var precificacao = Campo<DevExpress.XtraEditors.LookUpEdit>(tela, "cmbPrecificacao");
+                        precificacao.ItemIndex = ((List<ProdPrecificacao>)precificacao.Properties.DataSource).FindIndex(p => p.CodPrecificacao == codigo);
+                        Campo<ComboBox>(tela, "cmbAgrupador").Text = "G2";
+                        Campo<ComboBox>(tela, "cmbTipo").Text = "PERFUMARIA E COSMETICOS";
+                        Campo<Button>(tela, "btnCadLojaIncluir").PerformClick();
+                        Campo<ButtonItem>(tela, "btnGravar").RaiseClick();
+                        Assert.Contains(mensagens, m => m.ToUpper().Contains("NÃO FOI POSSÍVEL CADASTAR O GRUPO DE META"));
+                        Assert.Equal("G1/MED", gravado());
+
+                        Campo<GridEX>(tela, "gridPrecificacao").Row = 1;
+                        Campo<Button>(tela, "btnCadLojaExcluir").PerformClick();
+                        Campo<ComboBox>(tela, "cmbTipo").Text = "PERF";
+                        Campo<Button>(tela, "btnCadLojaIncluir").PerformClick();
+                        Campo<ButtonItem>(tela, "btnGravar").RaiseClick();
+                        Assert.Equal("G2/PERF", gravado());
+                    }
+                    tela.Dispose();
+                });
+            }
+            finally
+            {
+                db.ExecuteNonQuery("ALTER TABLE DETNEW..GrupoMeta DROP CONSTRAINT CK_GrupoMeta_Tipo");
+            }
         }
 
         /// <summary>Responde com o primeiro botão (Sim/OK) às caixas de mensagem (e FrmMbox) que a tela abre (as deste
