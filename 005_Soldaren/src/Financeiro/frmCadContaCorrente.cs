@@ -274,6 +274,8 @@ namespace Soldaren.Financeiro
             {
                 _persistencia = eTipoPersistencia.Alterar;
                 Manipular();
+                if (ErroValidacao)
+                    return;
                 Controles("GRAVAR");
 
             }
