@@ -400,6 +400,8 @@ namespace Soldaren.Pessoa
             var selecionadoGrupoMeta = (GrupoMeta)cbbGrupoMeta.GetSelectedDataRow();
             GrupoVenda selecionadoGrupoVend = (GrupoVenda)cbbGrupoVenda.GetSelectedDataRow();
             GrupoComissao grupocomissaoSelecionado = (GrupoComissao)cbbGrupoComissao.GetSelectedDataRow();
+            // This screen does not edit the seller's own targets: an edit keeps the stored ones.
+            Vendedor gravado = _persistencia == DalviZa.Db.eTipoPersistencia.Inserir ? null : Vendedor.BuscarVendedor(txtCodVendedor.EditValue.ToInt32());
 
             var obj = new Vendedor()
             {
@@ -409,8 +411,8 @@ namespace Soldaren.Pessoa
                 Cpf = (txtCpf.EditValue)?.ToString() ?? "",
                 Senha = (txtSenha.EditValue)?.ToString() ?? "",
                 CodVendedor = _persistencia == DalviZa.Db.eTipoPersistencia.Inserir ? 0 : txtCodVendedor.EditValue.ToInt32(),
-                MetaG1 = Convert.ToSingle(0),
-                MetaG2 = Convert.ToSingle(0),
+                MetaG1 = gravado?.MetaG1 ?? 0,
+                MetaG2 = gravado?.MetaG2 ?? 0,
                 CodGrupoMeta = selecionadoGrupoMeta.CodGrupoMeta,
                 CodGrupoVenda = selecionadoGrupoVend.CodGrupoVenda,
                 Status = cbbStatus.ItemIndex,
