@@ -112,5 +112,36 @@ namespace Tests.Soldaren
             Vendedor vendedor = Vendedor.BuscarVendedor(codigo);
             Assert.Equal(("VENDEDORA", 1500f, 800f, "5,20"), (vendedor.NomeVendedor, vendedor.MetaG1, vendedor.MetaG2, vendedor.Folgas));
         }
+
+        [Fact]
+        public void A_seller_renamed_on_the_newer_seller_screen_keeps_its_stored_targets()
+        {
+            int codigo = BancoEvveTia.NovoCodigo();
+            var db = new DataBaseHelper();
+            db.ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM DETNEW..GrupoMeta WHERE CodGrupoMeta = 0) INSERT INTO DETNEW..GrupoMeta (CodGrupoMeta, Descricao, CodPrecificacao, Tipo) VALUES (0, 'META', 1, 'MED')");
+            db.ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM DETNEW..GrupoVenda) INSERT INTO DETNEW..GrupoVenda (CodGrupoVenda, Descricao, CodPrecificacao) VALUES (1, 'VENDA', 1)");
+            db.ExecuteNonQuery("INSERT INTO DETNEW..EmpresaNf (CodEmpresa, RazaoSocial, NomeFant) VALUES (" + codigo + ", 'LOJA', 'LOJA " + codigo + "')");
+            db.ExecuteNonQuery("INSERT INTO DETNEW..Vendedor (CodVendedor, CodEmpresa, NomeVendedor, CodPessoa, MetaG1, MetaG2, CodGrupoMeta, CodGrupoVenda, Status) "
+                + "SELECT " + codigo + ", " + codigo + ", 'VENDEDOR', 1, 1500, 800, 0, MIN(CodGrupoVenda), 0 FROM DETNEW..GrupoVenda");
+            var mensagens = new List<string>();
+            Ui.Run(() =>
+            {
+                var tela = new global::Soldaren.Pessoa.frmVendedor();
+                tela.Show();
+                using (Responder(mensagens))
+                {
+                    var tipo = tela.GetType();
+                    var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                    tipo.GetMethod("SetarVendedorSelecionado", flags).Invoke(tela, new object[] { Vendedor.BuscarVendedor(codigo) });
+                    tipo.GetMethod("btnEditarRegistro_ItemClick", flags).Invoke(tela, new object[] { null, null });
+                    Campo<DevExpress.XtraEditors.TextEdit>(tela, "txtNomeVendedor").EditValue = "VENDEDORA";
+                    tipo.GetMethod("btnSalvar_ItemClick", flags).Invoke(tela, new object[] { null, null });
+                }
+                tela.Dispose();
+            });
+            Vendedor vendedor = Vendedor.BuscarVendedor(codigo);
+            Assert.True(vendedor.NomeVendedor == "VENDEDORA", string.Join(" | ", mensagens));
+            Assert.Equal((1500f, 800f), (vendedor.MetaG1, vendedor.MetaG2));
+        }
     }
 }
