@@ -68,7 +68,7 @@ namespace Tests.Soldaren
             string fabricante = "FAB" + coo;
             var db = new DataBaseHelper();
             db.ExecuteNonQuery("INSERT INTO CAIXA..Cat52RegE14 (NumeroFabricante, COO, Cancelado) VALUES ('" + fabricante + "', " + coo + ", 'S')");
-            db.ExecuteNonQuery("INSERT INTO CAIXA..CupomFiscal (CodEmpresa_cf, NroEcf_cf, NroCupom_cf, Sequencia_cf, DataHora_cf, Status_cf, CodProduto_cf, Quantidade_cf, PrecoTotal_cf) VALUES (1, '" + fabricante + "', " + coo + ", 1, GETDATE(), 'F', 7, 2, 30)");
+            db.ExecuteNonQuery("INSERT INTO CAIXA..CupomFiscal (CodEmpresa_cf, NroEcf_cf, NroCupom_cf, Sequencia_cf, DataHora_cf, Status_cf, CodProduto_cf, Quantidade_cf, PrecoTotal_cf) VALUES (" + coo + ", '" + fabricante + "', " + coo + ", 1, GETDATE(), 'F', 7, 2, 30)");
             Organizar();
             var cupons = db.GetDataTable("SELECT Status_cf, CodProduto_cf, PrecoTotal_cf FROM CAIXA..CupomFiscal WHERE NroEcf_cf = '" + fabricante + "' ORDER BY Status_cf");
             Assert.Equal(new[] { "C", "N" }, cupons.Rows.Cast<System.Data.DataRow>().Select(r => r["Status_cf"].ToString()));
@@ -82,14 +82,14 @@ namespace Tests.Soldaren
             string fabricante = "FAB" + coo;
             var db = new DataBaseHelper();
             db.ExecuteNonQuery("INSERT INTO CAIXA..Cat52RegE14 (NumeroFabricante, COO, Cancelado) VALUES ('" + fabricante + "', " + coo + ", 'N')");
-            db.ExecuteNonQuery("INSERT INTO CAIXA..CupomFiscal (CodEmpresa_cf, NroEcf_cf, NroCupom_cf, Sequencia_cf, DataHora_cf, Status_cf, CodProduto_cf, Quantidade_cf, PrecoTotal_cf, PreVenda_cf) VALUES (" + loja + ", '" + fabricante + "', " + coo + ", 1, GETDATE(), 'C', 7, 2, 30, " + coo + ")");
+            db.ExecuteNonQuery("INSERT INTO CAIXA..CupomFiscal (CodEmpresa_cf, NroEcf_cf, NroCupom_cf, Sequencia_cf, DataHora_cf, Status_cf, CodProduto_cf, Quantidade_cf, PrecoTotal_cf, PreVenda_cf) VALUES (" + coo + ", '" + fabricante + "', " + coo + ", 1, GETDATE(), 'C', 7, 2, 30, " + coo + ")");
             db.ExecuteNonQuery("INSERT INTO DETNEW..PreVenda (CodEmpresa, NumPreVenda, Status) VALUES (" + loja + ", " + coo + ", 'C')");
             Organizar();
             Assert.Equal("F", db.ExecuteScalar("SELECT Status_cf FROM CAIXA..CupomFiscal WHERE NroEcf_cf = '" + fabricante + "'").ToString());
             Assert.Equal("D", db.ExecuteScalar("SELECT Status FROM DETNEW..PreVenda WHERE CodEmpresa = " + loja + " AND NumPreVenda = " + coo).ToString());
         }
 
-        /// <summary>Organiza os cupons de hoje pela tela.</summary>
+        /// <summary>Organiza os cupons de hoje pela tela. Os cupons dos testes são de uma loja só deles: sem pagamento, seriam vendas com valor errado no fechamento de caixa de hoje da loja 1.</summary>
         private static void Organizar()
         {
             Ui.Run(() =>
