@@ -15,8 +15,9 @@ namespace Tests.Balcao.Restrito
         public void The_operator_counts_the_cash_sees_the_difference_and_a_manager_confirms_the_closing()
         {
             int operador = EvveTia.BancoEvveTia.NovoCodigo(), cupom = EvveTia.BancoEvveTia.NovoCodigo();
-            DateTime abertura = DateTime.Today.AddHours(8), venda = DateTime.Today.AddHours(10);
-            Telas.Executar("INSERT INTO CAIXA..AbertFechamento (CodEmpresa, Operador, DataAbertura, DataFechamento) VALUES (1, @Op, @Ab, @Fe)", "@Op", operador, "@Ab", abertura, "@Fe", DateTime.Today.AddHours(18));
+            // A past day of its own: the wrong-value check reads every sale of store 1 in the session, and other tests sell now.
+            DateTime dia = new DateTime(1990, 1, 1).AddDays(operador % 3000), abertura = dia.AddHours(8), venda = dia.AddHours(10);
+            Telas.Executar("INSERT INTO CAIXA..AbertFechamento (CodEmpresa, Operador, DataAbertura, DataFechamento) VALUES (1, @Op, @Ab, @Fe)", "@Op", operador, "@Ab", abertura, "@Fe", dia.AddHours(18));
             Telas.Executar("INSERT INTO CAIXA..usuarios (Codigo_usr, nome_usr) VALUES (@Op, 'OPERADOR TESTE')", "@Op", operador);
             Telas.Executar("INSERT INTO CAIXA..CupomFiscal (CodEmpresa_cf, NroCupom_cf, Sequencia_cf, DataHora_cf, Status_cf, CodProduto_cf, Quantidade_cf, PrecoTotal_cf, NroEcf_cf, NroOperador_cf, Desconto_cf) VALUES (1, @Cupom, 1, @Venda, 'F', 1, 1, 30, 'ECF1', @Op, 2)",
                 "@Cupom", cupom, "@Venda", venda, "@Op", operador);
@@ -28,7 +29,7 @@ namespace Tests.Balcao.Restrito
             string gerente = Telas.NovoUsuario("G");
 
             using (var atendente = new Atendente(gerente + ":12"))
-            using (var tela = AbrirFechamento(operador))
+            using (var tela = AbrirFechamento(operador, dia))
             {
                 var dinheiro = Dinheiro(tela);
                 Assert.Equal(30m, dinheiro.Total);
@@ -66,12 +67,12 @@ namespace Tests.Balcao.Restrito
             }
         }
 
-        /// <summary>The Restrito ribbon's item 13, as MDIPrincipal.AbrirTela opens it, on the operator's session of today.</summary>
-        private static FrmFechamentoOperadorNovo AbrirFechamento(int operador)
+        /// <summary>The Restrito ribbon's item 13, as MDIPrincipal.AbrirTela opens it, on the operator's session of that day (today when none is given).</summary>
+        private static FrmFechamentoOperadorNovo AbrirFechamento(int operador, DateTime? dia = null)
         {
             var tela = (FrmFechamentoOperadorNovo)global::Balcao.Geral.AbrirForm(Telas.DaFaixa(13));
             tela.Show();
-            Telas.Campo<BarEditItem>(tela, "barItemDataFechamento").EditValue = DateTime.Today;
+            Telas.Campo<BarEditItem>(tela, "barItemDataFechamento").EditValue = dia ?? DateTime.Today;
             var operadores = (DataTable)Telas.Campo<RepositoryItemLookUpEdit>(tela, "cbbOperador").DataSource;
             Telas.Campo<BarEditItem>(tela, "barItemOperador").EditValue = operadores.DefaultView.Cast<DataRowView>().Single(r => Convert.ToInt32(r["Operador"]) == operador);
             return tela;
