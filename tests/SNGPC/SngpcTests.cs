@@ -85,11 +85,11 @@ namespace Tests.SNGPC
             SngpcFixture.Sql("INSERT INTO SNGPC..Controle (Loja_Ctr, DataIni_Ctr, DataFim_Ctr, Status_Ctr) VALUES (36, @p0, @p1, 2)", DateTime.Today.AddDays(-20), DateTime.Today.AddDays(-10));
             SngpcFixture.Sql("INSERT INTO SNGPC..Receitas (Loja_Rec, Id_Rec, Numero_Rec, Tipo_Rec, Data_Rec, Prescritor_Rec, NomePac_Rec) VALUES (36, 936, 936, 5, @p0, 0, 'PACIENTE')", DateTime.Today);
             SngpcFixture.Sql("INSERT INTO SNGPC..Movimentacoes (Loja_Mov, Id_Mov, Tipo_Mov, Data_Mov, NumDocumento_Mov, CodProd_Mov, Lote_Mov, Quantidade_Mov, Status_Mov, AConfirm_Mov) VALUES (36, 90036, 2, @p0, 936, 9001, 'L1', 1, 0, 0)", DateTime.Today);
-            SngpcFixture.Sql("DELETE FROM DETNEW..PreVenda WHERE CodEmpresa = 36; INSERT INTO DETNEW..PreVenda (CodEmpresa, NumPreVenda, Receita) VALUES (36, 1, '31;936;37'), (36, 2, '31;37;936'), (36, 3, '936;37'), (36, 4, '936')");
+            SngpcFixture.Sql("DELETE FROM DETNEW..PreVenda WHERE CodEmpresa = 36; INSERT INTO DETNEW..PreVenda (CodEmpresa, NumPreVenda, Receita) VALUES (36, 1, '31;936;37'), (36, 2, '31;37;936'), (36, 3, '936;37'), (36, 4, '936'), (36, 5, '936;1936;37')");
 
             Assert.True(new BraviMex.Dao.ReceitasDao().Excluir(36, new ReceitasModel { Id = 936 }, out string mensagem), mensagem);
 
-            Assert.Equal(new[] { "31;37", "31;37", "37", "" }, new[] { 1, 2, 3, 4 }.Select(n => (string)SngpcFixture.Sql("SELECT Receita FROM DETNEW..PreVenda WHERE CodEmpresa = 36 AND NumPreVenda = @p0", n)));
+            Assert.Equal(new[] { "31;37", "31;37", "37", "", "1936;37" }, new[] { 1, 2, 3, 4, 5 }.Select(n => (string)SngpcFixture.Sql("SELECT Receita FROM DETNEW..PreVenda WHERE CodEmpresa = 36 AND NumPreVenda = @p0", n)));
         }
 
         [Fact]
