@@ -330,6 +330,21 @@ namespace Tests.Soldaren
             Assert.Equal(6.5f, PrecoVenda(codigo));
         }
         [Fact]
+        public void A_sale_price_typed_on_a_product_priced_from_a_zero_factory_price_is_saved()
+        {
+            long codigo = Produto(BancoEvveTia.NovoCodigo(), "PrecoFabrica", 5, 6.5f, 20);
+            new DataBaseHelper().ExecuteNonQuery("UPDATE DETNEW..ProdPreco SET PrecoFabrica = 0 WHERE CodEmpresa = 1 AND CodProduto = " + codigo);
+            var atendente = NaEntrada(Nota(codigo, out _), (tela, grade) =>
+            {
+                grade.FocusedRowHandle = 0;
+                grade.SetRowCellValue(0, grade.Columns["PrecoVenda"], 8m);
+                grade.SelectRow(0);
+                Campo<DevExpress.XtraBars.BarItem>(tela, "btnGravarAlteracoes").PerformClick();
+            });
+            Assert.Contains(atendente.Mensagens, m => m.Contains("GRAVADAS COM SUCESSO"));
+            Assert.Equal(8f, PrecoVenda(codigo));
+        }
+        [Fact]
         public void Items_of_an_entry_invoice_chosen_on_the_repricing_screen_become_a_return_invoice_that_refers_to_it()
         {
             long codigo = Produto(BancoEvveTia.NovoCodigo(), "PrecoCusto", 5, 6.5f, 20);

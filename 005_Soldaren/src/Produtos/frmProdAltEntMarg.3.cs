@@ -97,8 +97,8 @@ namespace Soldaren.Produtos
                 decimal margemTmp;
 
                 // Editing a price recalculates its margin, and editing a margin recalculates its
-                // price. A reference value of 0 makes the division throw, which the catch
-                // swallows, leaving the row partly updated.
+                // price. A margin over a reference value of 0 or below is 0, like the promotion
+                // margin below.
                 switch (e.Column.FieldName)
                 {
                     case "MargemFabrCusto":
@@ -131,8 +131,8 @@ namespace Soldaren.Produtos
                     case "PrecoPromocao":
                         decimal margemPromocaoPerc = Convert.ToDecimal(selectedRow["PrecoVenda"]) - Convert.ToDecimal(selectedRow["PrecoPromocao"]);
                         // If the promotion price is 0 or below, the margin is reset to 0 rather
-                        // than showing a 100% discount.
-                        selectedRow["MargemPromocaoPerc"] = Convert.ToDecimal(selectedRow["PrecoPromocao"]) > 0 ? Extension.RoundDecimal((margemPromocaoPerc / Convert.ToDecimal(selectedRow["PrecoVenda"])) * 100, 2) : 0;
+                        // than showing a 100% discount; so it is when the sale price is.
+                        selectedRow["MargemPromocaoPerc"] = Convert.ToDecimal(selectedRow["PrecoPromocao"]) > 0 && Convert.ToDecimal(selectedRow["PrecoVenda"]) > 0 ? Extension.RoundDecimal((margemPromocaoPerc / Convert.ToDecimal(selectedRow["PrecoVenda"])) * 100, 2) : 0;
                         break;
                     case "PrecoFabrica":
                         break;
@@ -155,7 +155,7 @@ namespace Soldaren.Produtos
                             // The maximum margin is the markup of PrecoMaximo over the column
                             // named by RefCalcPmaximo: 120.00 against 100.00 gives 20.
                             margemTmp = (Convert.ToDecimal(selectedRow["PrecoMaximo"]) - Convert.ToDecimal(selectedRow[refCalcPmaximo]));
-                            selectedRow["MargemMaximoPerc"] = Extension.RoundDecimal((margemTmp / Convert.ToDecimal(selectedRow[refCalcPmaximo])) * 100, 2);
+                            selectedRow["MargemMaximoPerc"] = Convert.ToDecimal(selectedRow[refCalcPmaximo]) > 0 ? Extension.RoundDecimal((margemTmp / Convert.ToDecimal(selectedRow[refCalcPmaximo])) * 100, 2) : 0;
                         }
 
 
@@ -191,14 +191,14 @@ namespace Soldaren.Produtos
                         break;
                     case "PrecoVenda":
                         margemTmp = (Convert.ToDecimal(selectedRow["PrecoVenda"]) - Convert.ToDecimal(selectedRow[precoReferencia]));
-                        selectedRow["MargemVendaPerc"] = Extension.RoundDecimal((margemTmp / Convert.ToDecimal(selectedRow[precoReferencia]) * 100) * (precoReferencia == "PrecoMaximo" ? -1 : 1), 2);
+                        selectedRow["MargemVendaPerc"] = Convert.ToDecimal(selectedRow[precoReferencia]) > 0 ? Extension.RoundDecimal((margemTmp / Convert.ToDecimal(selectedRow[precoReferencia]) * 100) * (precoReferencia == "PrecoMaximo" ? -1 : 1), 2) : 0;
                         break;
                     case "MargemVendaPerc":
                         selectedRow["PrecoVenda"] = Extension.RoundDecimal(Convert.ToDecimal(selectedRow[precoReferencia]) + ((Convert.ToDecimal(selectedRow["MargemVendaPerc"]) / 100) * Convert.ToDecimal(selectedRow[precoReferencia])) * (precoReferencia == "PrecoMaximo" ? -1 : 1), 2);
                         break;
                     case "PrecoVenda2":
                         margemTmp = (Convert.ToDecimal(selectedRow["PrecoVenda2"]) - Convert.ToDecimal(selectedRow[precoReferencia]));
-                        selectedRow["MargemVenda2Perc"] = Extension.RoundDecimal((margemTmp / Convert.ToDecimal(selectedRow[precoReferencia]) * 100) * (precoReferencia == "PrecoMaximo" ? -1 : 1), 2);
+                        selectedRow["MargemVenda2Perc"] = Convert.ToDecimal(selectedRow[precoReferencia]) > 0 ? Extension.RoundDecimal((margemTmp / Convert.ToDecimal(selectedRow[precoReferencia]) * 100) * (precoReferencia == "PrecoMaximo" ? -1 : 1), 2) : 0;
                         break;
                     case "MargemVenda2Perc":
                         selectedRow["PrecoVenda2"] = Extension.RoundDecimal(Convert.ToDecimal(selectedRow[precoReferencia]) + ((Convert.ToDecimal(selectedRow["MargemVenda2Perc"]) / 100) * Convert.ToDecimal(selectedRow[precoReferencia])) * (precoReferencia == "PrecoMaximo" ? -1 : 1), 2);
@@ -216,14 +216,14 @@ namespace Soldaren.Produtos
                         break;
                     case "PrecoVenda3":
                         margemTmp = (Convert.ToDecimal(selectedRow["PrecoVenda3"]) - Convert.ToDecimal(selectedRow[precoReferencia]));
-                        selectedRow["MargemVenda3Perc"] = Extension.RoundDecimal((margemTmp / Convert.ToDecimal(selectedRow[precoReferencia]) * 100) * (precoReferencia == "PrecoMaximo" ? -1 : 1), 2);
+                        selectedRow["MargemVenda3Perc"] = Convert.ToDecimal(selectedRow[precoReferencia]) > 0 ? Extension.RoundDecimal((margemTmp / Convert.ToDecimal(selectedRow[precoReferencia]) * 100) * (precoReferencia == "PrecoMaximo" ? -1 : 1), 2) : 0;
                         break;
                     case "MargemVenda3Perc":
                         selectedRow["PrecoVenda3"] = Extension.RoundDecimal(Convert.ToDecimal(selectedRow[precoReferencia]) + ((Convert.ToDecimal(selectedRow["MargemVenda3Perc"]) / 100) * Convert.ToDecimal(selectedRow[precoReferencia])) * (precoReferencia == "PrecoMaximo" ? -1 : 1), 2);
                         break;
                     case "PrecoVenda4":
                         margemTmp = (Convert.ToDecimal(selectedRow["PrecoVenda4"]) - Convert.ToDecimal(selectedRow[precoReferencia]));
-                        selectedRow["MargemVenda4Perc"] = Extension.RoundDecimal((margemTmp / Convert.ToDecimal(selectedRow[precoReferencia]) * 100) * (precoReferencia == "PrecoMaximo" ? -1 : 1), 2);
+                        selectedRow["MargemVenda4Perc"] = Convert.ToDecimal(selectedRow[precoReferencia]) > 0 ? Extension.RoundDecimal((margemTmp / Convert.ToDecimal(selectedRow[precoReferencia]) * 100) * (precoReferencia == "PrecoMaximo" ? -1 : 1), 2) : 0;
                         break;
                     case "MargemVenda4Perc":
                         selectedRow["PrecoVenda4"] = Extension.RoundDecimal(Convert.ToDecimal(selectedRow[precoReferencia]) + ((Convert.ToDecimal(selectedRow["MargemVenda4Perc"]) / 100) * Convert.ToDecimal(selectedRow[precoReferencia])) * (precoReferencia == "PrecoMaximo" ? -1 : 1), 2);
@@ -231,7 +231,7 @@ namespace Soldaren.Produtos
                     case "PrecoDelimitador":
                         // These two delimiter fields are stored unrounded, unlike the other
                         // derived prices, and use the same sign rule as the sale margins.
-                        selectedRow["PercPrecoDelimitador"] = (Convert.ToDecimal(selectedRow["PrecoDelimitador"]) - Convert.ToDecimal(selectedRow[precoReferencia])) / Convert.ToDecimal(selectedRow[precoReferencia]) * 100 * (precoReferencia == "PrecoMaximo" ? -1 : 1);
+                        selectedRow["PercPrecoDelimitador"] = Convert.ToDecimal(selectedRow[precoReferencia]) > 0 ? (Convert.ToDecimal(selectedRow["PrecoDelimitador"]) - Convert.ToDecimal(selectedRow[precoReferencia])) / Convert.ToDecimal(selectedRow[precoReferencia]) * 100 * (precoReferencia == "PrecoMaximo" ? -1 : 1) : 0;
                         break;
                     case "PercPrecoDelimitador":
                         selectedRow["PrecoDelimitador"] = (Convert.ToDecimal(selectedRow["PercPrecoDelimitador"]) / 100 * (precoReferencia == "PrecoMaximo" ? -1 : 1) + 1) * Convert.ToDecimal(selectedRow[precoReferencia]);
