@@ -48,6 +48,8 @@ namespace Tests.Soldaren
                     Assert.All(ContasAReceber.Buscar(DateTime.Today, DateTime.Today, null).Where(c => c.ChaveNFE == documento), c => Assert.Equal("A", c.Status));
                     Campo<TextBox>(tela, "txtTotalRec").Text = "100";
                     Campo<Button>(tela, "btnConfirma").PerformClick();
+                    // the listed entry is still the one received, not the new one for the rest
+                    Assert.Equal(150f, Campo<GridEX>(tela, "gridContasAReceber").GetRows().Select(r => (ContasAReceber)r.DataRow).Single(c => c.ChaveNFE == documento).ValorLiquido);
                 }
                 tela.Dispose();
             });

@@ -326,10 +326,11 @@ namespace Soldaren.Financeiro
             ContasAReceber.AlterarStatus(Temp, 'B', DataCompensacao.DateTime);
             if (temp > 0)
             {
-                // The shortfall entry is built from the first checked entry. Zeroing NumeroLanc
-                // makes GravarConta treat it as a new entry, the same rule tolGravar_Click uses
-                // for inserts. Its value becomes the shortfall and its discount 0.
-                ContasAReceber con = Temp[0];
+                // The shortfall entry is built from a copy of the first checked entry, so the
+                // listed entry keeps its own values. Zeroing NumeroLanc makes GravarConta treat it
+                // as a new entry, the same rule tolGravar_Click uses for inserts. Its value becomes
+                // the shortfall and its discount 0.
+                ContasAReceber con = Temp[0].CloneObject();
                 con.NumeroLanc = 0;
                 con.ValorTotal = Extension.ToDecimalFloat(temp);
                 con.ValorLiquido = con.ValorTotal;

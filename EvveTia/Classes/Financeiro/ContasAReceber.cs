@@ -33,6 +33,11 @@ namespace EvveTia.Classes.Financeiro
         public string ChaveNFE { get; set; }
         public int Tipo { get; set; }
 
+        public ContasAReceber CloneObject()
+        {
+            return (ContasAReceber)MemberwiseClone();
+        }
+
         /// <summary>
         /// As parcelas da venda (cupom) recebidas na forma de pagamento, na loja atual.
         /// </summary>
