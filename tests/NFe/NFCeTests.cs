@@ -63,6 +63,23 @@ namespace Tests.NFe
         }
 
         [Fact]
+        public void NFCe_authorised_whose_processed_note_cannot_be_built_reports_why()
+        {
+            NFCeConfig.Config(1);
+            var config = ConfigServWeb.ConfigServico("SP", NFCeConfig.TipoAmbiente, "65", TipoServico.NFeAutorizacao);
+            config.Versao += "\""; // a stray quote typed in the service table's version
+            var autorizacao = new NFCeAutProcSincrono
+            {
+                ConfigServico = config, CertDigital = _sefaz.Certificado,
+                XmlDocAssinado = CertificadoDigital.Assinar(FunctionNFe.Serializar(NFeLibTests.Nota(202, out _, "65")), "infNFe", _sefaz.Certificado, out _, out _)
+            };
+            autorizacao.EnviarSefaz();
+            Assert.Equal(100, autorizacao.RetornoSefaz.protNFe.infProt.cStat);
+            Assert.Null(autorizacao.XmlNFeProcessada);
+            Assert.NotEqual("", autorizacao.GetErros);
+        }
+
+        [Fact]
         public void NFCe_sale_is_recorded_then_authorised_and_its_protocol_recorded()
         {
             const int loja = 77;

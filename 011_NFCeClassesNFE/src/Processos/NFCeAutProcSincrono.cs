@@ -70,6 +70,9 @@ namespace NFCe.Classes.NFE.Processos
                 var webService = (IWebService)Activator.CreateInstance(Type.GetType(ConfigServico.IWebService), ConfigServico, CertDigital);
                 webService.Timeout = Timeout == 0 ? 20000 : Timeout;
                 RetornoSefaz = webService.NFeAutorizacao(xmlEnvio);
+                // Copied even when RetornoSefaz is null, and before GerarXmlProcessado, which
+                // puts its own error here. An empty string means the call itself succeeded.
+                GetErros = webService.GetErros;
 
                 if (RetornoSefaz != null && webService.GetErros.Length == 0)
                 {
@@ -82,10 +85,6 @@ namespace NFCe.Classes.NFE.Processos
                         GerarXmlProcessado();
                     }
                 }
-                // Copied even when RetornoSefaz is null. An empty string means the call itself
-                // succeeded.
-                GetErros = webService.GetErros;
-
             }
             catch (Exception ex)
             {
