@@ -173,6 +173,22 @@ namespace Tests.Balcao
         }
 
         [Fact]
+        public void With_W_USACOMISSAOVENDA_a_till_log_sale_without_its_pricing_group_gets_it_and_counts_in_the_band()
+        {
+            Telas.Executar("INSERT INTO DETNEW..GrupoComissao (CodGrupoComissao, DescricaoGrupoComissao) VALUES (@G, 'BALCAO')", "@G", precificacao);
+            Telas.Executar("INSERT INTO DETNEW..GrupoComissaoPrecificacaoFaixa (CodGrupoComissao, CodPrecificacao, FaixaDesconto, PercentualComissao) VALUES (@G, @G, 10, 4)", "@G", precificacao);
+            // the till's log of the same sale, under the passphrase that the report's SQL names
+            Telas.Executar("INSERT INTO CAIXA..LogCaixa (CodEmpresa_Lc, Numero_Lc, DataHora_Lc, Col1_Lc, Col2_Lc, Col3_Lc, Col4_Lc, Col8_Lc) VALUES (@E, @C, @D, " +
+                "ENCRYPTBYPASSPHRASE('<PASSPHRASE>', CAST(@V as varchar)), ENCRYPTBYPASSPHRASE('<PASSPHRASE>', CAST(@P as varchar)), ENCRYPTBYPASSPHRASE('<PASSPHRASE>', '2'), " +
+                "ENCRYPTBYPASSPHRASE('<PASSPHRASE>', '18.00'), ENCRYPTBYPASSPHRASE('<PASSPHRASE>', '10.00'))", "@E", loja, "@C", cupom, "@D", DateTime.Now, "@V", vendedor, "@P", produto);
+            Telas.Executar("DELETE FROM DETNEW..ConfigGeral WHERE Chave_Cfg = 'W_USACOMISSAOVENDA'; INSERT INTO DETNEW..ConfigGeral (Chave_Cfg, Valor_Cfg) VALUES ('W_USACOMISSAOVENDA', '1')");
+            DataRow linha;
+            try { linha = Assert.Single(Consultar(2, "btnConsultarComissaoVendedorFaixa", "dgcComissaoVendedorFaixa")); }
+            finally { Telas.Executar("DELETE FROM DETNEW..ConfigGeral WHERE Chave_Cfg = 'W_USACOMISSAOVENDA'"); }
+            Assert.Equal(36m, Convert.ToDecimal(linha["TotalVenda"]));
+        }
+
+        [Fact]
         public void Agreement_purchase_settled_within_sixty_days_pays_its_band()
         {
             ConvenioBaixado(DateTime.Now.AddDays(-30));
