@@ -723,7 +723,11 @@ namespace Balcao
                         CodAnt = EvveTia.Classes.Convenio.Conveniados.ProxCodigo();
                         Pess.CodPessoa = CodAnt;
                         Pess.Conveniado = true;
-                        GravarPessoa(false);
+                        if (!GravarPessoa(false))
+                        {
+                            Pess.CodPessoa = 0;
+                            return;
+                        }
                         CarregarDados();
                     }
                     else
@@ -738,14 +742,19 @@ namespace Balcao
                                 // The screen is checked before the delete, so a person that
                                 // could not be saved again is not lost.
                                 if (!AtualizarDados()) return;
-                                // The delete runs before the new code is assigned, so Excluir acts
-                                // on the old CodPessoa.
-                                Tela.Excluir(Pess);
+                                // The old record, as stored, is deleted only after the person is
+                                // saved under the new code, so a save that fails loses nothing.
+                                EvveTia.Classes.Geral.Pessoa PessAnt = EvveTia.Classes.Geral.Pessoa.Buscar(Pess.CodPessoa);
                                 CodAnt = Pess.CodPessoa;
 
                                 Pess.CodPessoa = EvveTia.Classes.Convenio.Conveniados.ProxCodigo();
                                 Pess.Conveniado = true;
-                                GravarPessoa(false);
+                                if (!GravarPessoa(false))
+                                {
+                                    Pess.CodPessoa = CodAnt;
+                                    return;
+                                }
+                                Tela.Excluir(PessAnt);
                                 CarregarDados();
                                 // Atualiza codigo na venda
                             }

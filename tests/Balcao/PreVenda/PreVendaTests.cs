@@ -592,6 +592,18 @@ namespace Tests.Balcao.PreVenda
             Assert.Equal(2, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM DETNEW..CartaoPessoa WHERE NumCartao IN (@p0, @p0 + 1)", cartao)));
         }
 
+        [Fact]
+        public void A_benefit_card_of_a_new_customer_that_cannot_be_saved_is_not_added()
+        {
+            int cartao = new Random().Next(1000000, 16000000), beneficio = cartao % 100000 + 600000;
+            Sql("INSERT INTO DETNEW..Beneficios (CodBeneficio, Descricao) VALUES (@p0, 'CARTAO CLUBE')", beneficio);
+            var mensagens = new System.Collections.Generic.List<string>();
+            // no current customer: a new record, its state and city not chosen
+            NoCartaoDaPessoa(0, beneficio, cartao.ToString(), mensagens);
+            Assert.Contains(mensagens, m => m.Contains("Selecione uma UF"));
+            Assert.Equal(0, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM DETNEW..CartaoPessoa WHERE NumCartao = @p0", cartao)));
+        }
+
         /// <summary>The customer record of the person, as the ribbon's code 7 opens it with the current customer: the benefit's card added.</summary>
         private static void NoCartaoDaPessoa(int pessoa, int beneficio, string cartao, System.Collections.Generic.List<string> mensagens)
         {
