@@ -253,7 +253,7 @@ namespace NFeLib.NFE.Utils
 
             // After a failure the certificate may be empty after Reset, so nothing is exported.
             string chaveBase64 = !ok ? string.Empty : x509Certificate2.HasPrivateKey
-                ? Convert.ToBase64String(x509Certificate2.Export(X509ContentType.Cert, senha))
+                ? Convert.ToBase64String(x509Certificate2.Export(X509ContentType.Pfx, senha))
                 : Convert.ToBase64String(x509Certificate2.Export(X509ContentType.SerializedCert));
             
             // The out bytes are the ASCII of the Base64 text, not the raw certificate bytes.
