@@ -96,7 +96,8 @@ namespace WebSNGPC.Telas
             L.Confirm = Convert.ToByte(cmbConfirm.SelectedValue);
             L.Paciente.Sexo = Convert.ToByte(cmbSexoP.SelectedValue);
             L.Paciente.TipoIdade = Convert.ToByte(cmbTipoId.SelectedValue);
-            L.Paciente.CID = txtCodCid.Text;
+            // The phone box goes back after the code as "code;phone", the form Gravar splits.
+            L.Paciente.CID = txtCodCid.Text + (txtTelefone.Text != "" ? ";" + txtTelefone.Text : "");
             // L is the same object already held in session, so this write-back only restates it.
             Session["RecAtu"] = L;
            
@@ -163,8 +164,8 @@ namespace WebSNGPC.Telas
             lblVendedor.Text = L.NomeVendedor;
             DescarregaComprador((SNGPC.COMP.Comprador)L.Comprador);
             // CID may be stored as "code;phone". The phone is split out into its own box and the
-            // CID is cut back to the code. This changes the session object, so a later save writes
-            // only the code back.
+            // CID is cut back to the code; CarregarRec joins the box back to it on save.
+            txtTelefone.Text = "";
             if (L.Paciente.CID.Contains(";"))
             {
                 txtTelefone.Text = L.Paciente.CID.Split(';')[1];
@@ -234,6 +235,7 @@ namespace WebSNGPC.Telas
             txtNomePac.Text = "";
             txtIdade.Text = "";
             txtCodCid.Text = "";
+            txtTelefone.Text = "";
             // "0" must exist among cmbConfirm's items, or setting SelectedValue throws.
             cmbConfirm.SelectedValue = "0";
             cmbUso.SelectedIndex = 0;
