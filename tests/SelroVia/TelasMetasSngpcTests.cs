@@ -257,16 +257,25 @@ namespace Tests.SelroVia
                 using (var tela = Relatorios())
                 using (var atendente = new Atendente("btnSim"))
                 {
-                    var txtProduto = Campo<DevExpress.XtraEditors.ButtonEdit>(tela, "txtProduto");
-                    txtProduto.EditValue = produto.ToString();
-                    typeof(FrmConsultarRelatorios).GetMethod("txtProduto_ButtonClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(tela, new object[] { txtProduto, null });
-                    Campo<DevExpress.XtraEditors.DateEdit>(tela, "dataInicial").EditValue = new DateTime(ano, 2, 1);
-                    Campo<DevExpress.XtraEditors.DateEdit>(tela, "dataFinal").EditValue = new DateTime(ano, 4, 30);
-                    List<string[]> linhas = Previa(tela, "btnFichaEstoqueGerar");
-                    Assert.Empty(atendente.Mensagens);
-                    string[] campos = linhas.First(l => l.Contains("Saldo"));
-                    var ficha = linhas.Skip(linhas.IndexOf(campos) + 1).Select(l => string.Join("|", new[] { "cnpj_Forn", "Numero_Not", "Nome_Forn", "Quantidade_Mov", "Saldo" }.Select(c => l[Array.IndexOf(campos, c)])));
-                    Assert.Equal(new[] { "EST ANT.|0||7|7", "ENTRADA|5501|DISTRIBUIDORA SUL|10|17", "RECEITA|" + receita + "||-3|14" }, ficha);
+                    Func<IEnumerable<string>> ficha = () =>
+                    {
+                        var txtProduto = Campo<DevExpress.XtraEditors.ButtonEdit>(tela, "txtProduto");
+                        txtProduto.EditValue = produto.ToString();
+                        typeof(FrmConsultarRelatorios).GetMethod("txtProduto_ButtonClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(tela, new object[] { txtProduto, null });
+                        Campo<DevExpress.XtraEditors.DateEdit>(tela, "dataInicial").EditValue = new DateTime(ano, 2, 1);
+                        Campo<DevExpress.XtraEditors.DateEdit>(tela, "dataFinal").EditValue = new DateTime(ano, 4, 30);
+                        List<string[]> linhas = Previa(tela, "btnFichaEstoqueGerar");
+                        Assert.Empty(atendente.Mensagens);
+                        string[] campos = linhas.First(l => l.Contains("Saldo"));
+                        return linhas.Skip(linhas.IndexOf(campos) + 1).Select(l => string.Join("|", new[] { "cnpj_Forn", "Numero_Not", "Nome_Forn", "Quantidade_Mov", "Saldo" }.Select(c => l[Array.IndexOf(campos, c)]))).ToList();
+                    };
+                    string[] todas = { "EST ANT.|0||7|7", "ENTRADA|5501|DISTRIBUIDORA SUL|10|17", "RECEITA|" + receita + "||-3|14" };
+                    Assert.Equal(todas, ficha());
+                    // "Somente Receitas" keeps the prescriptions alone; with "Somente Entradas" on too, both kinds.
+                    Campo<DevExpress.XtraEditors.ToggleSwitch>(tela, "tsReceitas").IsOn = true;
+                    Assert.Equal(new[] { "RECEITA|" + receita + "||-3|-3" }, ficha());
+                    Campo<DevExpress.XtraEditors.ToggleSwitch>(tela, "tsEntradas").IsOn = true;
+                    Assert.Equal(todas, ficha());
                 }
             }
             finally { global::EvveTia.Classes.Geral.Geral.NumeroLoja = lojaAntes; }

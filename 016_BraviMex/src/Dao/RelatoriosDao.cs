@@ -33,7 +33,7 @@ namespace BraviMex.Dao
         /// <summary>
         /// Gera relatorio de ficha de estoque 
         /// </summary>
-        /// <param name="parametros"> 0 - AdmitirEntradaNf 1 - AdmitirSaidaNf 2- AdmitirInventario</param>
+        /// <param name="parametros"> 0 - Entradas 1 - Receitas 2 - Outras saídas; the rows of each type on are kept, all rows when none is on</param>
 
         public DataTable RelatorioFichaEstoque(int codEmpresa, DateTime dataInicial, DateTime dataFinal, long codProduto, bool[] parametros)
         {
@@ -97,9 +97,8 @@ namespace BraviMex.Dao
             query += @" INNER JOIN DETNEW..EMPRESANF ON EMPRESANF.CODEMPRESA = LOJA_MOV";
             query += @" WHERE CodProd_Mov ='" + codProduto.ToString() + "'";
 
-            query += parametros[0] == true ? " AND TP = 1" : " ";
-            query += parametros[1] == true ? " AND TP = 2" : " ";
-            query += parametros[2] == true ? " AND TP = 3" : " ";
+            string tipos = (parametros[0] == true ? ",1" : "") + (parametros[1] == true ? ",2" : "") + (parametros[2] == true ? ",3" : "");
+            query += tipos != "" ? " AND Result.tipo IN (" + tipos.Substring(1) + ")" : " ";
 
             query += " ORDER BY CodProd_Mov,Tp,Data_Mov";
             return db.GetDataTable(DbHelper.CriarComando(query, 120, CommandType.Text), false);
