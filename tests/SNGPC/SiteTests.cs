@@ -304,7 +304,7 @@ namespace Tests.SNGPC
             Entrar(76);
             const string pagina = "Telas/WebCadLogin.aspx";
             Resposta tela = Escolher(pagina, Clicar(pagina, Pedir(pagina), "TolPesquisar"), "loja76");
-            Assert.Equal("loja76", Valor(tela, "txtUsr"));
+            Assert.Equal(new[] { "loja76", "76" }, new[] { Valor(tela, "txtUsr"), Valor(tela, "txtLoja") });
             Clicar(pagina, tela, "TolGravar", M + "txtLoja", "77");
 
             Assert.Equal(77, Convert.ToInt32(SngpcFixture.Sql("SELECT Loja_Usr FROM SNGPC..Usuarios WHERE Login_Usr = 'loja76'")));
