@@ -569,6 +569,17 @@ namespace Tests.SNGPC
             SngpcFixture.Sql("INSERT INTO SNGPC..Controle (Loja_Ctr, DataIni_Ctr, DataFim_Ctr, Status_Ctr) VALUES (86, @p0, @p1, 2)", DateTime.Today.AddDays(-20), DateTime.Today.AddDays(-10));
             tela = Acionar(pagina, Acionar(pagina, tela, "LinkButton1", ""), "Timer1", "");
             Assert.Contains("Produto com ms inválido. CodProduto : 9086", tela.Texto);
+
+            // the registration is mended, and one sale's two lines carry different dates: the period's errors list it
+            SngpcFixture.Produto(9086, "1234567890186");
+            SngpcFixture.Sql("INSERT INTO SNGPC..Inventario (Loja_Inv, Numero_Inv, Data_Inv, CodProduto_Inv, Lote_Inv, Quantidade_Inv, Status_Inv) VALUES (86, 986, @p0, 9086, 'G1', 5, 1)", DateTime.Today.AddDays(-15));
+            SngpcFixture.Sql("INSERT INTO SNGPC..Movimentacoes (Loja_Mov, Id_Mov, Tipo_Mov, Data_Mov, NumDocumento_Mov, CodProd_Mov, Lote_Mov, Quantidade_Mov, Status_Mov, AConfirm_Mov) VALUES (86, 90087, 2, @p0, 987, 9086, 'G1', 1, 0, 0), (86, 90088, 2, @p1, 987, 9086, 'G1', 1, 0, 0)", DateTime.Today.AddDays(-2), DateTime.Today.AddDays(-1));
+            tela = Acionar(pagina, Acionar(pagina, Pedir(pagina), "LinkButton1", "", M + "txtDataF", DateTime.Today.ToString("dd/MM/yyyy")), "Timer1", "");
+            Assert.Contains("Existem erros no periodo", tela.Texto);
+            Dictionary<string, string> relatorio = Campos(tela.Texto);
+            relatorio["__EVENTTARGET"] = M + "LinkButton2";
+            Assert.Equal(HttpStatusCode.Found, Pedir(pagina, relatorio).StatusCode);
+            Assert.Contains("DATAS DIVERGENTES NOS PRODUTOS", Encoding.GetEncoding("ISO-8859-1").GetString(Pedir("TelasRel/WebRelatorio.aspx").Corpo));
         }
 
         [Fact]
