@@ -261,6 +261,16 @@ namespace Tests.Distribuidoras
             Assert.Contains(dialogos, d => d.Contains("Quant. Itens Faturados : 2"));
             AssertAtendido(600);
         }
+
+        [Fact]
+        public void Goyaz_test_order_is_not_sent()
+        {
+            Pedido(10, 602, "779", "");
+            Sql("DELETE FROM Pe_Distribuidores WHERE Distribuidor_ped = 10; INSERT INTO Pe_Distribuidores VALUES (10, 1, '127.0.0.1:5002', 'cliente', 'senha')");
+            Enviar(() => _Distribuidoras.RetornaDist(10).GerarArquivo(1, "602", 0, 1, 0, true));
+
+            Assert.All(Itens(602), i => Assert.Equal(0, i.Faturado));
+        }
     }
 
     [Collection("Distribuidoras")]
