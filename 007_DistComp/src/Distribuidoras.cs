@@ -551,7 +551,7 @@ namespace Dist_Comp
             {
                 if (TelaTrans != null) TelaTrans.AtualizarMensagem("Não existe pedido(s) ...");
             }
-            else
+            else if (!PedTeste)
             {
                 if (Funcao == 0)
                 {

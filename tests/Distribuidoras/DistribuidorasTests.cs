@@ -286,6 +286,16 @@ namespace Tests.Distribuidoras
 
             Assert.Contains(dialogos, d => d.Contains("Quant. Itens Faturados : 2"));
         }
+
+        [Fact]
+        public void Web_service_distributor_999_test_order_is_not_sent()
+        {
+            Pedido(999, 603, "780", "");
+            Sql("DELETE FROM Pe_Distribuidores WHERE Distribuidor_ped = 999; INSERT INTO Pe_Distribuidores VALUES (999, 1, '127.0.0.1:5002', 'cliente', 'senha')");
+            var dialogos = Enviar(() => _Distribuidoras.RetornaDist(999).GerarArquivo(1, "603", 0, 1, 0, true));
+
+            Assert.DoesNotContain(dialogos, d => d.Contains("Quant. Itens Faturados"));
+        }
     }
 }
 
