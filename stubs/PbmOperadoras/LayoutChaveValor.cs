@@ -163,6 +163,9 @@ namespace PbmOperadoras
                     registro = Operadora.Buscar(Numero(c, "027-000"));
                     return new List<string> { Linha("009-000", registro != null && registro.Situacao == "CONFIRMADA" ? 0 : 1) };
                 case "52":
+                    // The reversal amount is in cents, digits only, like every amount field.
+                    if (!Campo(c, "003-000").All(char.IsDigit))
+                        return new List<string> { Linha("009-000", 1), Linha("030-000", "VALOR INVALIDO") };
                     registro = Operadora.Cancelar(Numero(c, "027-000"), out motivo);
                     return registro == null ? new List<string> { Linha("009-000", 1), Linha("030-000", motivo) }
                                             : new List<string> { Linha("009-000", 0), Linha("030-000", "ESTORNO AUTORIZADO") };

@@ -519,9 +519,7 @@ namespace PBM.Gerenciadores
                 ArqWrite.WriteLine("000-000 = CRT");
                 ArqWrite.WriteLine("011-000 = 52");
                 ArqWrite.WriteLine("001-000 = " + _Geral.FormatNumeric(PreAuto.NumTransInter, 8));
-                // The total is formatted with "F" before padding, so this value keeps its decimal
-                // separator.
-                ArqWrite.WriteLine("003-000 = " + _Geral.FormatNumeric(PreAuto.Produtos.Sum(i => (Decimal)i.Quantidade * i.ValorLiq).ToString("F"), 12));
+                ArqWrite.WriteLine("003-000 = " + _Geral.FormatNumericSP(PreAuto.Produtos.Sum(i => (Decimal)i.Quantidade * i.ValorLiq), 12));
                 ArqWrite.WriteLine("025-000 = " + _Geral.FormatNumeric(PreAuto.NumTrans, 12));
                 ArqWrite.WriteLine("026-000 = " + DateTime.Now.ToString("ddMMyyyy"));
                 ArqWrite.WriteLine("027-000 = " + _Geral.FormatNumeric(PreAuto.NSU, 12));
