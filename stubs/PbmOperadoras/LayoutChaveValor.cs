@@ -34,6 +34,12 @@ namespace PbmOperadoras
             return valor == "" ? 0 : Convert.ToInt64(valor);
         }
 
+        // The prescriber type of each item, as the authorisation and its confirmation carry it.
+        private static string Prescritores(Dictionary<string, string> campos)
+        {
+            return string.Join(",", campos.Where(k => k.Key.StartsWith("314-")).OrderBy(k => k.Key).Select(k => k.Value.Trim()));
+        }
+
         private static string Linha(string chave, object valor)
         {
             return chave + " = " + valor;
@@ -138,6 +144,7 @@ namespace PbmOperadoras
                     registro = Operadora.Autorizar(Campo(c, "098-000"), itens, out motivo);
                     if (registro == null)
                         return new List<string> { Linha("009-000", 1), Linha("030-000", motivo) };
+                    registro.Prescritor = Prescritores(c);
                     // 304 is what the customer pays for what was granted; per item, 325 is 0 when
                     // granted in full, 8 when refused and 1 when the quantity was cut.
                     var retorno = new List<string> { Linha("009-000", 0), Linha("012-000", registro.Nsu), Linha("300-000", registro.Nsu),
@@ -156,6 +163,10 @@ namespace PbmOperadoras
                                             : new List<string> { Linha("009-000", 0), Linha("012-000", registro.Nsu), Linha("030-000", registro.Situacao) };
                 case "041":
                     var numTrans = Numero(c, "300-000");
+                    // The confirmation must carry the prescription that was authorised.
+                    registro = Operadora.Buscar(numTrans);
+                    if (registro != null && registro.Prescritor != Prescritores(c))
+                        return new List<string> { Linha("009-000", 1), Linha("030-000", "PRESCRITOR DIVERGENTE") };
                     registro = Operadora.Confirmar(numTrans, Campo(c, "002-000"), out motivo);
                     return registro == null ? new List<string> { Linha("009-000", 1), Linha("030-000", motivo) }
                                             : new List<string> { Linha("009-000", 0), Linha("013-000", numTrans), Linha("030-000", "VENDA CONFIRMADA") };

@@ -26,6 +26,7 @@ namespace PbmOperadoras
         public List<Item> Itens;
         public string Situacao = "AUTORIZADA";
         public string Cupom;
+        public string Prescritor;
     }
 
     /// <summary>

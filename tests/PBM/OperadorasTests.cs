@@ -208,6 +208,7 @@ namespace Tests.PBM
         {
             global::PBM.Gerenciadores.PBM funcional = new _FuncionalCard();
             var pre = Pedido(501, "4111111111111111");
+            pre.TipoPrescritor = 1;
             pre.Produtos[0] = new ProdAutorizacao { Ean = "7891234567895", Quantidade = 2, PMaximo = 25.00m, ValorBase = 20.00m };
 
             Assert.True(funcional.SolicitaAutorizacao(ref pre, out var mensagem), mensagem);

@@ -351,8 +351,7 @@ namespace PBM.Gerenciadores
                 for (Int32 i = 0; i < PreAuto.Produtos.Count; i++)
                 {
                     ArqWrite.WriteLine("313-" + _Geral.FormatNumeric(i + 1, 3) + " = " + PreAuto.DataReceita.ToString("ddMMyyyy"));
-                    // Here TipoPrescritor is sent as it is.
-                    ArqWrite.WriteLine("314-" + _Geral.FormatNumeric(i + 1, 3) + " = " + (PreAuto.TipoPrescritor).ToString());
+                    ArqWrite.WriteLine("314-" + _Geral.FormatNumeric(i + 1, 3) + " = " + (PreAuto.TipoPrescritor - 1).ToString());
                     ArqWrite.WriteLine("315-" + _Geral.FormatNumeric(i + 1, 3) + " = " + PreAuto.Crm.ToString());
                     ArqWrite.WriteLine("316-" + _Geral.FormatNumeric(i + 1, 3) + " = " + PreAuto.UfCrm);
                     ArqWrite.WriteLine("317-" + _Geral.FormatNumeric(i + 1, 3) + " = 01");
