@@ -168,6 +168,39 @@ namespace Tests.SelroVia
         }
 
         [Fact]
+        public void A_barcode_of_several_products_loads_the_one_double_clicked_in_their_list()
+        {
+            long primeiro = BancoEvveTia.NovoCodigo(), segundo = BancoEvveTia.NovoCodigo();
+            string barra = "793" + primeiro;
+            foreach (long codigo in new[] { primeiro, segundo })
+                ChamadasComunsTests.SqlCommandComParametros("INSERT INTO DETNEW..Produto (CodProduto, DescricaoProduto, CodBarra) VALUES (" + codigo + ", 'DUPLICADO', @Barra)", "@Barra", barra);
+            // The one that the search text itself finds is not the one chosen.
+            long escolhido = Produto.RetornaBuscaProduto(barra).CodProduto == primeiro ? segundo : primeiro;
+            using (var tela = new frmProduto("TESTE"))
+            using (var atendente = new Atendente("btnSim"))
+            {
+                tela.Show();
+                Application.DoEvents();
+                var escolha = new Timer { Interval = 50 };
+                escolha.Tick += (s, e) =>
+                {
+                    if (!(Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Produtos com Código Barra Duplicado") is Form lista)) return;
+                    escolha.Stop();
+                    var grade = lista.Controls.OfType<Janus.Windows.GridEX.GridEX>().Single();
+                    int linha = Enumerable.Range(0, grade.Rows.Count).Single(l => ((ProdCodBarra)grade.Rows[l].DataBoundItem).CodProduto == escolhido);
+                    typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grade, new object[] { new DataGridViewCellEventArgs(0, linha) });
+                };
+                escolha.Start();
+                Campo<BarEditItem>(tela, "txtPesquisarProduto").EditValue = barra;
+                Chamar(tela, "btnTxtPesquisarProduto_KeyDown", new ButtonEdit { EditValue = barra }, new KeyEventArgs(Keys.Return));
+                escolha.Dispose();
+                Assert.Empty(atendente.Mensagens);
+                Assert.Equal(escolhido.ToString(), Campo<ButtonEdit>(tela, "txtCodProduto").EditValue);
+                Assert.Equal(escolhido, Campo<global::SelroVia._FormsProdutos._Compras.UcProdutoDemostrativoComprasProduto>(tela, "ucProdutoDemostrativoComprasProduto1")._codProduto);
+            }
+        }
+
+        [Fact]
         public void The_tax_data_of_a_new_product_comes_from_imendes_by_its_barcode()
         {
             string barra = "793" + BancoEvveTia.NovoCodigo();

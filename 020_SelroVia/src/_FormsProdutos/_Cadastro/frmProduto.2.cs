@@ -453,9 +453,11 @@ namespace SelroVia._FormsProdutos._Cadastro
 
 					grid.RowDoubleClick += (object sender, Janus.Windows.GridEX.RowActionEventArgs args) =>
 					{
-                        // Reloads through the search text, then closes the list.
-                        var produto = Produto.RetornaBuscaProduto(txtPesquisarProduto.EditValue?.ToString());
+                        // Loads the product of the double-clicked row, then closes the list.
+                        var produto = Produto.RetornaBuscaProduto(((ProdCodBarra)args.Row.DataRow).CodProduto.ToString());
 						CarregarDados(produto);
+						ucProdutoDemostrativoComprasProduto1._codProduto = CodigoProduto;
+						ucProdutoDemostrativoComprasProduto1.CarregarDataSource();
 						frm.Close();
 					};
 

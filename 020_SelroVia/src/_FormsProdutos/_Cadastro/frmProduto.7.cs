@@ -224,8 +224,8 @@ namespace SelroVia._FormsProdutos._Cadastro
 
                         if (produtoLimpar != null)
                         {
-                            // When the duplicate check returns nonzero, the product found by code
-                            // is still loaded below and the search dialog is skipped.
+                            // When the duplicate check returns nonzero, the list has loaded the
+                            // product the user double-clicked, so nothing more is loaded here.
                             if (CarregarFormCodBarraDuplicados() == 0)
                             {
                                 CarregarDados(produtoLimpar);
@@ -233,6 +233,7 @@ namespace SelroVia._FormsProdutos._Cadastro
                                 ucProdutoDemostrativoComprasProduto1.CarregarDataSource();
                                 return;
                             }
+                            return;
                         }
                     }
 
