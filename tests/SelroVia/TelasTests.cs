@@ -181,6 +181,25 @@ namespace Tests.SelroVia
         }
     
         [Fact]
+        public void A_returned_quantity_typed_twice_then_ticked_scales_the_discount_and_taxes_once_to_the_last_quantity()
+        {
+            var item = new global::EvveTia.Classes.Notas.NfEntradaItens { Quantidade = 3, QtdComer = 3, ValorUnitario = 10, ValorDesconto = 6, ValorIcms = 9, LotesProduto = new System.Collections.Generic.List<global::EvveTia.Classes.Notas.NFBaseItensLote>() };
+            // as the product register's "Consulta Itens Cadastro" opens it
+            using (var tela = new frmPesqNFeItensEntradaSaida { Text = "Consulta Itens Cadastro", TipoMov = "DEVOLUCAO CLIENTE", DataSource = new System.Collections.Generic.List<global::EvveTia.Classes.Notas.NfEntradaItens> { item } })
+            {
+                tela.Show();
+                // the grid's events as the library raises them for a typed or ticked cell
+                foreach (var (coluna, valor) in new[] { ("Quantidade", (object)2f), ("Quantidade", 1f), ("OK", true) })
+                {
+                    var celula = new Janus.Windows.GridEX.GridEXColumn(coluna);
+                    global::Tests.Soldaren.FrmAdministrativoTests.Chamar(tela, "gridConsultaNota_UpdatingCell", tela.gridConsultaNota, new Janus.Windows.GridEX.UpdatingCellEventArgs(celula, null, valor));
+                    global::Tests.Soldaren.FrmAdministrativoTests.Chamar(tela, "gridConsultaNota_CellUpdated", tela.gridConsultaNota, new Janus.Windows.GridEX.ColumnActionEventArgs(celula));
+                }
+                Assert.Equal((1f, 10f, 2f, 3f), (item.Quantidade, item.TotalItem, item.ValorDesconto, item.ValorIcms));
+            }
+        }
+    
+        [Fact]
         public void An_offer_changed_in_the_offers_screen_is_saved_to_the_store_price()
         {
             int produto = BancoEvveTia.NovoCodigo();
