@@ -188,12 +188,15 @@ namespace Tests.SelroVia
             using (var tela = new frmPesqNFeItensEntradaSaida { Text = "Consulta Itens Cadastro", TipoMov = "DEVOLUCAO CLIENTE", DataSource = new System.Collections.Generic.List<global::EvveTia.Classes.Notas.NfEntradaItens> { item } })
             {
                 tela.Show();
-                // the grid's events as the library raises them for a typed or ticked cell
-                foreach (var (coluna, valor) in new[] { ("Quantidade", (object)2f), ("Quantidade", 1f), ("OK", true) })
+                // each value typed, or the box ticked, in the item's row
+                var grade = tela.gridConsultaNota;
+                foreach (var (coluna, valor) in new[] { ("Quantidade", "2"), ("Quantidade", "1"), ("OK", "True") })
                 {
-                    var celula = new Janus.Windows.GridEX.GridEXColumn(coluna);
-                    global::Tests.Soldaren.FrmAdministrativoTests.Chamar(tela, "gridConsultaNota_UpdatingCell", tela.gridConsultaNota, new Janus.Windows.GridEX.UpdatingCellEventArgs(celula, null, valor));
-                    global::Tests.Soldaren.FrmAdministrativoTests.Chamar(tela, "gridConsultaNota_CellUpdated", tela.gridConsultaNota, new Janus.Windows.GridEX.ColumnActionEventArgs(celula));
+                    grade.Col = grade.RootTable.Columns.IndexOf(grade.RootTable.Columns[coluna]);
+                    grade.BeginEdit(true);
+                    if (grade.EditingControl != null) grade.EditingControl.Text = valor;
+                    else { ((IDataGridViewEditingCell)grade.CurrentCell).EditingCellFormattedValue = true; grade.NotifyCurrentCellDirty(true); }
+                    grade.EndEdit();
                 }
                 Assert.Equal((1f, 10f, 2f, 3f), (item.Quantidade, item.TotalItem, item.ValorDesconto, item.ValorIcms));
             }
