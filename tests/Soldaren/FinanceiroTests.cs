@@ -131,22 +131,22 @@ namespace Tests.Soldaren
                 Campo<DevExpress.XtraEditors.LookUpEdit>(tela, "cbbBancos").EditValue = banco;
                 Campo<Control>(tela, "txt_Descricao").Text = "CONTA " + banco;
                 Campo<DevExpress.XtraEditors.TextEdit>(tela, "txt_Agencia").EditValue = "1234";
-                Campo<DevExpress.XtraEditors.TextEdit>(tela, "txt_DvAgencia").EditValue = "5";
+                Campo<DevExpress.XtraEditors.TextEdit>(tela, "txt_DvAgencia").EditValue = "0";
                 Campo<DevExpress.XtraEditors.TextEdit>(tela, "txt_Conta").EditValue = "98765";
-                Campo<DevExpress.XtraEditors.TextEdit>(tela, "txt_DvConta").EditValue = "0";
+                Campo<DevExpress.XtraEditors.TextEdit>(tela, "txt_DvConta").EditValue = "";
                 Campo<DevExpress.XtraEditors.TextEdit>(tela, "txt_ConvPagamento").EditValue = "777";
                 Campo<DevExpress.XtraEditors.TextEdit>(tela, "txtSaldoInicial").EditValue = "100";
                 tela.GetType().GetMethod("btnGravar_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tela, new object[] { tela, System.EventArgs.Empty });
                 Assert.Contains(mensagens, m => m.Contains("DIGITE UM DIGITO VERIFICADOR VÁLIDO PARA CONTA!"));
                 Assert.DoesNotContain(DadosBancarios.Buscar(banco), c => c.Descricao == "CONTA " + banco);
 
-                Campo<DevExpress.XtraEditors.TextEdit>(tela, "txt_DvConta").EditValue = "3";
+                Campo<DevExpress.XtraEditors.TextEdit>(tela, "txt_DvConta").EditValue = "0"; // a real check digit
                 tela.ValidateChildren();
                 tela.GetType().GetMethod("btnGravar_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tela, new object[] { tela, System.EventArgs.Empty });
                 DadosBancarios conta = DadosBancarios.Buscar(banco).SingleOrDefault(c => c.Descricao == "CONTA " + banco);
                 Assert.True(conta != null, string.Join(" | ", mensagens));
                 Assert.Equal("BANCO TESTE", conta.NomeBanco);
-                Assert.Equal("98765", conta.NumConta);
+                Assert.Equal(("0", "98765", "0"), (conta.DVAgencia, conta.NumConta, conta.DVConta));
                 Assert.Equal("777", conta.ConvenioPag);
 
                 // deleted while current, the list reloads without it

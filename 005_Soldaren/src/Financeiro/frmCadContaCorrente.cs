@@ -219,9 +219,8 @@ namespace Soldaren.Financeiro
                     return;
                 }
 
-                // The check digits must convert to a positive integer. A digit of 0, or text that
-                // converts to 0, is rejected.
-                if (txt_DvAgencia.EditValue.ToInt32() <= 0)
+                // The check digits must be filled in; 0 is a check digit like any other.
+                if (string.IsNullOrWhiteSpace(txt_DvAgencia.Text))
                 {
                     Mbox.Show("Digite um Digito Verificador para agência!", MboxImg.Informacao, MboxTamanho.Padrao, MboxRedimensionar.NaoRedimensionar);
                     return;
@@ -232,7 +231,7 @@ namespace Soldaren.Financeiro
                     return;
                 }
 
-                if (txt_DvConta.EditValue.ToInt32() <= 0)
+                if (string.IsNullOrWhiteSpace(txt_DvConta.Text))
                 {
                     Mbox.Show("Digite um Digito Verificador válido para conta!", MboxImg.Informacao, MboxTamanho.Padrao, MboxRedimensionar.NaoRedimensionar);
                     return;
