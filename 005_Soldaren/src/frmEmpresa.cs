@@ -500,6 +500,13 @@ namespace Soldaren
         }
         private void buttonItem2_Click(object sender, EventArgs e)
         {
+            // Replicating goes to the company loaded by a double click; the code of a new one
+            // (form load or Novo) is no company yet.
+            if (!chkNReplic.Checked && !lstEmpresa.Any(l => l.CodEmpresa == txtCodEmpresa.Text.ToInt32()))
+            {
+                Message.Show("Para replicar os parâmetros para uma Empresa dê um Clique Duplo no Grid para carregar os dados da Empresa !!!", TipoMensagem.Erro);
+                return;
+            }
 
             // The dictionary is the one stored in the tab's Tag by CarregarParametros, so the
             // Parametros tab must have been clicked first; without that the cast yields null and
@@ -518,8 +525,7 @@ namespace Soldaren
             foreach (string chave in lstKeys)
             {
                 // When chkNReplic is checked the value goes through GravarConfigGeral; otherwise
-                // GravarConfigGeralRe receives the code in txtCodEmpresa, so the target store is
-                // whichever company was last loaded or the next free code set by Novo.
+                // GravarConfigGeralRe receives the code in txtCodEmpresa, the company last loaded.
                 if (chkNReplic.Checked)            
                     Gerenciador.GravarConfigGeral(chave, lstParametros[chave]);
                 else

@@ -109,6 +109,24 @@ namespace Tests.Soldaren
         }
 
         [Fact]
+        public void The_old_company_screen_replicates_its_parameters_to_no_company_before_one_is_loaded()
+        {
+            var mensagens = new List<string>();
+            Ui.Run(() =>
+            {
+                var tela = new global::Soldaren.frmEmpresa();
+                using (Responder(mensagens))
+                {
+                    tela.Show();
+                    Chamar(tela, "superTabItem2_Click");
+                    Chamar(tela, "buttonItem2_Click"); // the code shown is the next free one
+                }
+                tela.Dispose();
+            });
+            Assert.Contains(mensagens, m => m.ToUpper().Contains("CLIQUE DUPLO NO GRID"));
+        }
+
+        [Fact]
         public void The_company_screen_finds_a_company_by_its_trade_name_while_another_company_has_none()
         {
             int codigo = BancoEvveTia.NovoCodigo();
