@@ -69,6 +69,9 @@ namespace Tests.Soldaren
                             Chamar(tela, "btnGravarNovaEmpresa_Click");
 
                             Chamar(tela, "superTabItem2_Click");
+                            Chamar(tela, "buttonItem2_Click"); // the code shown is the next free one, set by the save's Novo
+                            Chamar(tela, "btnSalvarLogo_Click_1");
+                            Assert.Equal(2, mensagens.Count(m => m.ToUpper().Contains("CLIQUE DUPLO NO GRID")));
                             Campo<CheckBoxX>(tela, "chkNReplic").Checked = true;
                             Campo<CheckBoxX>(tela, "checkBoxX65").Checked = true;
                             Chamar(tela, "buttonItem2_Click");

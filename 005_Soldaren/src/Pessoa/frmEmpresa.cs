@@ -146,9 +146,14 @@ namespace Soldaren.Pessoa {
         #region config gerais
         /// <summary>
         /// With chkNReplic checked, the values are saved locally only. Otherwise they are saved per
-        /// company under the code in txtCodEmpresa.
+        /// company under the code in txtCodEmpresa, which must be a company loaded from the grid:
+        /// the code of a new one (form load or Novo) is no company yet.
         /// </summary>
         private void btnSalvarLogo_Click_1(object sender, EventArgs e) {
+            if (!chkNReplic.Checked && !lstEmpresa.Any(l => l.CodEmpresa == txtCodEmpresa.Text.ToInt32())) {
+                SelroVia._ClassesUtil.Mbox.Show("Para replicar os parâmetros para uma Empresa dê um Clique Duplo no Grid para carregar os dados da Empresa !!!");
+                return;
+            }
             if (chkNReplic.Checked) {
                 DataBaseExtensoes.GravarConfigGeral("W_EndServEstoque", textBoxX5.Text);
                 DataBaseExtensoes.GravarConfigGeral("W_BancoCentralReplic", (checkBoxX1.Checked == true) ? "1" : "0");
@@ -162,6 +167,10 @@ namespace Soldaren.Pessoa {
         }
 
         private void buttonItem2_Click(object sender, EventArgs e) {
+            if (!chkNReplic.Checked && !lstEmpresa.Any(l => l.CodEmpresa == txtCodEmpresa.Text.ToInt32())) {
+                SelroVia._ClassesUtil.Mbox.Show("Para replicar os parâmetros para uma Empresa dê um Clique Duplo no Grid para carregar os dados da Empresa !!!");
+                return;
+            }
             try {
                 // The parameter dictionary travels in the tab's Tag. Every key it holds after the
                 // panels are processed is written.
