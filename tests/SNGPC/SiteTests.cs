@@ -392,10 +392,11 @@ namespace Tests.SNGPC
             Assert.Equal(9063, Convert.ToInt32(SngpcFixture.Sql("SELECT Comprador_Rec FROM SNGPC..Receitas WHERE Loja_Rec = 63")));
             Assert.Equal(3, Convert.ToInt32(SngpcFixture.Sql("SELECT Quantidade_Est FROM SNGPC..Prod_Estoque WHERE Loja_Est = 63 AND Lote_Est = 'R1'")));
 
-            // loaded again with the patient's CID and phone, and saved again in an open period: the phone stays
+            // loaded again with the patient's CID and phone, a buyer code typed as letters, and saved again in an open period: the phone stays
             SngpcFixture.Sql("UPDATE SNGPC..Receitas SET NomePac_Rec = 'PACIENTE SITE', CIDPac_Rec = 'J11', Telefone_rec = '6233330063' WHERE Loja_Rec = 63");
             SngpcFixture.Sql("INSERT INTO SNGPC..Controle (Loja_Ctr, DataIni_Ctr, DataFim_Ctr, Status_Ctr) VALUES (63, @p0, @p1, 2)", DateTime.Today.AddDays(-20), DateTime.Today.AddDays(-10));
             tela = Acionar(pagina, tela, "txtControle", "", M + "txtControle", Convert.ToString(SngpcFixture.Sql("SELECT Id_Rec FROM SNGPC..Receitas WHERE Loja_Rec = 63")));
+            tela = Acionar(pagina, Postar(pagina, tela, M + "Button1", "Button1"), "txtCodCom", "", M + "txtCodCom", "abc");
             Assert.Contains("Controle : ", Clicar(pagina, tela, "TolGravar").Texto);
             Assert.Equal("J11|6233330063", SngpcFixture.Sql("SELECT CIDPac_Rec + '|' + Telefone_rec FROM SNGPC..Receitas WHERE Loja_Rec = 63"));
         }

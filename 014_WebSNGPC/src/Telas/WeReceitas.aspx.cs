@@ -56,16 +56,18 @@ namespace WebSNGPC.Telas
                     }
                 }
             }
-            // With no buyer yet, or a code in txtCodCom that differs from the stored buyer, the
-            // buyer is rebuilt from the form. When the code matches, VerificaComprador saves a new
-            // row only if the name or document changed.
+            // With no buyer yet, or a code in txtCodCom that differs from the stored buyer (an
+            // empty or non-numeric code reads as 0), the buyer is rebuilt from the form. When the
+            // code matches, VerificaComprador saves a new row only if the name or document changed.
             if (((SNGPC.COMP.Receitas)Session["RecAtu"]).Comprador == null)
             {
                 CarregarComprador();
             }
             else
             {
-                if (((SNGPC.COMP.Receitas)Session["RecAtu"]).Comprador.Id != Convert.ToInt32("0" + txtCodCom.Text))
+                int nCodCom;
+                int.TryParse(txtCodCom.Text, out nCodCom);
+                if (((SNGPC.COMP.Receitas)Session["RecAtu"]).Comprador.Id != nCodCom)
                     CarregarComprador();
                 else
                 {
