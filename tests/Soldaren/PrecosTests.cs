@@ -90,6 +90,33 @@ namespace Tests.Soldaren
             });
         }
         [Fact]
+        public void The_factory_cost_margin_shown_after_a_cost_is_typed_gives_that_cost_back()
+        {
+            long codigo = Produto(BancoEvveTia.NovoCodigo(), "PrecoCusto", 10, 12, 20); // factory 20
+            Ui.Run(() =>
+            {
+                Controle.ultLoja = 1;
+                var tela = new frmProdAltMargens();
+                tela.Show();
+                using (Responder(new List<string>()))
+                {
+                    Campo<ButtonItem>(tela, "btnCarregarProdutos").RaiseClick();
+                    GridEX grade = tela.gridConsulta;
+                    grade.MoveToRowIndex(grade.Rows.Cast<DataGridViewRow>().First(l => Convert.ToInt64(((DataRowView)l.DataBoundItem)["CodProduto"]) == codigo).Index);
+                    DataRowView linha = (DataRowView)grade.CurrentRow.DataRow;
+                    foreach (string coluna in new[] { "PrecoCusto", "MargemFabrCusto" })
+                    {
+                        grade.Col = grade.RootTable.Columns.IndexOf(grade.RootTable.Columns[coluna]);
+                        grade.BeginEdit(true);
+                        grade.EditingControl.Text = coluna == "PrecoCusto" ? "16" : Convert.ToDecimal(linha["MargemFabrCusto"]).ToString();
+                        grade.EndEdit();
+                    }
+                    Assert.Equal(16m, Convert.ToDecimal(linha["PrecoCusto"]));
+                }
+                tela.Dispose();
+            });
+        }
+        [Fact]
         public void A_new_margin_on_a_product_priced_from_its_maximum_takes_the_margin_off_the_maximum()
         {
             long codigo = Produto(BancoEvveTia.NovoCodigo(), "PrecoMaximo", 10, 12, 20);

@@ -269,11 +269,11 @@ namespace Soldaren.Produtos
                         {
                             if (lerow["PrecoFabrica"].ToDecimal() > 0 && lerow["PrecoCusto"].ToDecimal() > 0)
                             {
-                                // Here the margin is recalculated as a percentage of PrecoCusto
-                                // and is not rounded. With PrecoFabrica 100.00 and PrecoCusto
-                                // 80.00, it gives 25. The guard keeps the division off a zero
-                                // cost.
-                                lerow["MargemFabrCusto"] = (lerow["PrecoFabrica"].ToDecimal() - lerow["PrecoCusto"].ToDecimal()) / lerow["PrecoCusto"].ToDecimal() * 100;
+                                // Here the margin is recalculated as a percentage of
+                                // PrecoFabrica, as the MargemFabrCusto case applies it, and is not
+                                // rounded. With PrecoFabrica 100.00 and PrecoCusto 80.00, it gives
+                                // 20.
+                                lerow["MargemFabrCusto"] = (lerow["PrecoFabrica"].ToDecimal() - lerow["PrecoCusto"].ToDecimal()) / lerow["PrecoFabrica"].ToDecimal() * 100;
                             }
                             else
                             {
