@@ -372,6 +372,18 @@ namespace Tests.Soldaren
             Assert.Equal(8f, PrecoVenda(codigo));
         }
         [Fact]
+        public void The_factory_cost_margin_shown_after_a_maximum_is_typed_on_the_entry_repricing_gives_the_cost_back()
+        {
+            long codigo = Produto(BancoEvveTia.NovoCodigo(), "PrecoCusto", 5, 6.5f, 20); // factory 20
+            NaEntrada(Nota(codigo, out _), (tela, grade) =>
+            {
+                grade.FocusedRowHandle = 0;
+                grade.SetRowCellValue(0, grade.Columns["PrecoMaximo"], 25m);
+                grade.SetRowCellValue(0, grade.Columns["MargemFabrCusto"], grade.GetDataRow(0)["MargemFabrCusto"]);
+                Assert.Equal(5m, Convert.ToDecimal(grade.GetDataRow(0)["PrecoCusto"]));
+            });
+        }
+        [Fact]
         public void Items_of_an_entry_invoice_chosen_on_the_repricing_screen_become_a_return_invoice_that_refers_to_it()
         {
             long codigo = Produto(BancoEvveTia.NovoCodigo(), "PrecoCusto", 5, 6.5f, 20);

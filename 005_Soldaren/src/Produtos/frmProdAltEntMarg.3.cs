@@ -177,10 +177,10 @@ namespace Soldaren.Produtos
                         {
                             if (Extension.ToDecimal(selectedRow["PrecoFabrica"]) > 0 && Extension.ToDecimal(selectedRow["PrecoCusto"]) > 0)
                             {
-                                // Unlike the formula in the MargemFabrCusto case, this margin is
-                                // measured against cost and is not rounded: factory 50.00 and cost
-                                // 40.00 give 25, not 20.
-                                selectedRow["MargemFabrCusto"] = ((decimal)selectedRow["PrecoFabrica"].ToDecimal() - (decimal)selectedRow["PrecoCusto"].ToDecimal()) / (decimal)selectedRow["PrecoCusto"].ToDecimal() * 100;
+                                // Like the formula in the MargemFabrCusto case, this margin is
+                                // measured against the factory price; it is not rounded: factory
+                                // 50.00 and cost 40.00 give 20.
+                                selectedRow["MargemFabrCusto"] = ((decimal)selectedRow["PrecoFabrica"].ToDecimal() - (decimal)selectedRow["PrecoCusto"].ToDecimal()) / (decimal)selectedRow["PrecoFabrica"].ToDecimal() * 100;
                             }
                             else
                             {
