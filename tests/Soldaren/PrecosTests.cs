@@ -90,7 +90,7 @@ namespace Tests.Soldaren
             });
         }
         [Fact]
-        public void The_factory_cost_margin_shown_after_a_cost_is_typed_gives_that_cost_back()
+        public void The_factory_cost_margin_shown_on_loading_and_after_a_cost_is_typed_gives_that_cost_back()
         {
             long codigo = Produto(BancoEvveTia.NovoCodigo(), "PrecoCusto", 10, 12, 20); // factory 20
             Ui.Run(() =>
@@ -104,14 +104,15 @@ namespace Tests.Soldaren
                     GridEX grade = tela.gridConsulta;
                     grade.MoveToRowIndex(grade.Rows.Cast<DataGridViewRow>().First(l => Convert.ToInt64(((DataRowView)l.DataBoundItem)["CodProduto"]) == codigo).Index);
                     DataRowView linha = (DataRowView)grade.CurrentRow.DataRow;
-                    foreach (string coluna in new[] { "PrecoCusto", "MargemFabrCusto" })
+                    // the margin shown on loading, then a cost and the margin shown after it
+                    foreach (var (coluna, custo) in new[] { ("MargemFabrCusto", 10m), ("PrecoCusto", 16m), ("MargemFabrCusto", 16m) })
                     {
                         grade.Col = grade.RootTable.Columns.IndexOf(grade.RootTable.Columns[coluna]);
                         grade.BeginEdit(true);
                         grade.EditingControl.Text = coluna == "PrecoCusto" ? "16" : Convert.ToDecimal(linha["MargemFabrCusto"]).ToString();
                         grade.EndEdit();
+                        Assert.Equal(custo, Convert.ToDecimal(linha["PrecoCusto"]));
                     }
-                    Assert.Equal(16m, Convert.ToDecimal(linha["PrecoCusto"]));
                 }
                 tela.Dispose();
             });

@@ -156,7 +156,7 @@ namespace EvveTia.Classes.Produtos
         /// <summary>
         /// A tabela da alteração de preços: as margens de cada preço sobre a referência da
         /// precificação (sobre o PrecoMaximo a margem é desconto), a margem do máximo sobre a sua
-        /// base (RefCalcPmaximo), a da fábrica sobre o custo e a da promoção sobre a venda. Com
+        /// base (RefCalcPmaximo), a do custo abaixo da fábrica e a da promoção sobre a venda. Com
         /// sugerir, também os preços sugeridos pela margemSugerida (nula: a da precificação).
         /// </summary>
         internal static DataTable TabelaAltPrecos(System.Data.SqlClient.SqlCommand comando, bool sugerir, decimal? margemSugerida = null)
@@ -178,7 +178,7 @@ namespace EvveTia.Classes.Produtos
                 foreach (string n in new[] { "", "2", "3", "4" })
                     linha["MargemVenda" + n + "Perc"] = Margem(Convert.ToDecimal(linha["PrecoVenda" + n]), Convert.ToDecimal(linha[referencia]), sinal);
                 linha["MargemMaximoPerc"] = Margem(Convert.ToDecimal(linha["PrecoMaximo"]), Convert.ToDecimal(linha[linha["RefCalcPmaximo"].ToString()]), 1);
-                linha["MargemFabrCusto"] = Margem(Convert.ToDecimal(linha["PrecoFabrica"]), Convert.ToDecimal(linha["PrecoCusto"]), 1);
+                linha["MargemFabrCusto"] = Margem(Convert.ToDecimal(linha["PrecoCusto"]), Convert.ToDecimal(linha["PrecoFabrica"]), -1);
                 linha["MargemPromocaoPerc"] = promocao > 0 && venda > 0 ? Math.Round((venda - promocao) / venda * 100, 2) : 0;
                 linha["Alterado"] = false;
                 if (!sugerir) continue;
