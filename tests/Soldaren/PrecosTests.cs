@@ -175,6 +175,42 @@ namespace Tests.Soldaren
         }
 
         [Fact]
+        public void Products_loaded_by_date_after_an_invoice_by_key_are_saved_without_that_invoice_s_price_groups()
+        {
+            int precificacao = BancoEvveTia.NovoCodigo(), grupo = BancoEvveTia.NovoCodigo();
+            long daNota = Produto(precificacao, "PrecoCusto", 5, 6.5f, 20), doGrupo = Produto(precificacao, "PrecoCusto", 5, 6.5f, 20), doPeriodo = Produto(precificacao, "PrecoCusto", 5, 6.5f, 20);
+            var db = new DataBaseHelper();
+            db.ExecuteNonQuery($"UPDATE DETNEW..Produto SET CodGrupoPreco = {grupo} WHERE CodProduto IN ({daNota}, {doGrupo})");
+            db.ExecuteNonQuery($"UPDATE DETNEW..ProdPreco SET PrecoPromocao = 6 WHERE CodEmpresa = 1 AND CodProduto = {daNota}");
+            string chave = Nota(daNota, out _);
+            Nota(doPeriodo, out int numLanc);
+            db.ExecuteNonQuery($"UPDATE DETNEW..NFEntradaCab SET DataLanc = '2003-04-05' WHERE CodEmpresa = 1 AND NumLanc = {numLanc}");
+            Ui.Run(() =>
+            {
+                Controle.LoginAtual = "TESTE";
+                var tela = new frmProdAltPrecosGlobal();
+                tela.Show();
+                using (Responder(new List<string>()))
+                {
+                    // the invoice by its key, then the date range, which hides the key box
+                    var chaveNfe = Campo<Control>(tela, "txtChaveNFe");
+                    chaveNfe.Text = chave;
+                    tela.GetType().GetMethod("txtChaveNFe_KeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(tela, new object[] { chaveNfe, new KeyPressEventArgs('\r') });
+                    Campo<ComboBox>(tela, "cmbEscFil").SelectedIndex = 1;
+                    Campo<DateTimePicker>(tela, "DtDataIni").Value = Campo<DateTimePicker>(tela, "DtDataFim").Value = new DateTime(2003, 4, 5);
+                    Campo<Button>(tela, "btnGData").PerformClick();
+                    Selecionar(tela.gridConsulta, doPeriodo);
+                    Campo<ButtonItem>(tela, "btnAlterarPrecos").RaiseClick();
+                    Campo<ButtonItem>(tela, "btnGravar").RaiseClick();
+                }
+                tela.Dispose();
+            });
+            Assert.Equal(7.8f, PrecoVenda(doPeriodo));
+            Assert.Equal(0f, Convert.ToSingle(db.ExecuteScalar("SELECT PrecoPromocao FROM DETNEW..ProdPreco WHERE CodEmpresa = 1 AND CodProduto = " + doGrupo)));
+        }
+
+        [Fact]
         public void A_pricing_rule_is_saved_with_its_commission_bands_and_a_store_row_for_each_store()
         {
             var mensagens = new List<string>();

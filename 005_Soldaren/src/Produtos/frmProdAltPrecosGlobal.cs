@@ -287,10 +287,10 @@ namespace Soldaren.Produtos
                             Geral.NumeroLoja = 0;
                             Geral.NumeroLoja = 0;
 
-                            // Looks up the invoice again from the key text instead of using
-                            // txtChaveNFe.Tag. In date mode the key box is hidden, so whatever
-                            // text is left in it is what gets used.
-                            NfEntradaCab NfEnt = NfEntradaCab.GetFindNFe(txtChaveNFe.Text);
+                            // The price groups come from the invoice loaded by its key
+                            // (txtChaveNFe.Tag). Rows loaded by date come from no one invoice,
+                            // so they take no price groups.
+                            NfEntradaCab NfEnt = txtChaveNFe.Tag as NfEntradaCab ?? new NfEntradaCab();
 
                             List<ProdPreco> LsPrePromo = NfEntradaItens.GetGrupoPrecoItensNfe(NfEnt);
 
@@ -959,6 +959,7 @@ namespace Soldaren.Produtos
         {
             DataTable Dat = NfEntradaItens.GetAltPrecosItensNfe(DtDataIni.Value, DtDataFim.Value);
             this.gridConsulta.DataSource = Dat;
+            this.txtChaveNFe.Tag = null;
 
             cmbTipoPreco_SelectedIndexChanged(sender, e);
         }
