@@ -175,16 +175,29 @@ namespace Tests.Soldaren
         }
 
         [Fact]
-        public void Products_loaded_by_date_after_an_invoice_by_key_are_saved_without_that_invoice_s_price_groups()
+        public void Products_loaded_by_date_after_an_invoice_by_key_take_neither_that_invoice_s_price_groups_nor_its_store()
         {
             int precificacao = BancoEvveTia.NovoCodigo(), grupo = BancoEvveTia.NovoCodigo();
             long daNota = Produto(precificacao, "PrecoCusto", 5, 6.5f, 20), doGrupo = Produto(precificacao, "PrecoCusto", 5, 6.5f, 20), doPeriodo = Produto(precificacao, "PrecoCusto", 5, 6.5f, 20);
             var db = new DataBaseHelper();
-            db.ExecuteNonQuery($"UPDATE DETNEW..Produto SET CodGrupoPreco = {grupo} WHERE CodProduto IN ({daNota}, {doGrupo})");
-            db.ExecuteNonQuery($"UPDATE DETNEW..ProdPreco SET PrecoPromocao = 6 WHERE CodEmpresa = 1 AND CodProduto = {daNota}");
-            string chave = Nota(daNota, out _);
+            db.ExecuteNonQuery($"UPDATE DETNEW..Produto SET CodGrupoPreco = {grupo} WHERE CodProduto IN ({daNota}, {doGrupo}, {doPeriodo})");
+            // the invoice by key is store 2's, where the first product of the group has a promotion
+            db.ExecuteNonQuery($"INSERT INTO DETNEW..ProdPreco (CodEmpresa, CodProduto, PrecoFabrica, PrecoCusto, PrecoVenda, PrecoMaximo, PrecoPromocao) SELECT 2, CodProduto, 20, 5, 6.5, 20, CASE WHEN CodProduto = {daNota} THEN 6 ELSE 0 END FROM DETNEW..Produto WHERE CodProduto IN ({daNota}, {doGrupo})");
+            string chave = Nota(daNota, out int daChave);
+            db.ExecuteNonQuery($"UPDATE DETNEW..NFEntradaCab SET CodEmpresa = 2 WHERE NumLanc = {daChave}");
+            db.ExecuteNonQuery($"UPDATE DETNEW..NFEntradaItens SET CodEmpresa = 2 WHERE NumLanc = {daChave}");
             Nota(doPeriodo, out int numLanc);
             db.ExecuteNonQuery($"UPDATE DETNEW..NFEntradaCab SET DataLanc = '2003-04-05' WHERE CodEmpresa = 1 AND NumLanc = {numLanc}");
+            var grupoListado = new List<long>();
+            var consulta = new Timer { Interval = 50 };
+            consulta.Tick += (s, e) =>
+            {
+                foreach (var lista in Application.OpenForms.OfType<global::EvveTia.FrmConsulta<ProdPreco>>().Where(f => f.Visible).ToList())
+                {
+                    grupoListado.AddRange(lista.DataSource.Select(p => p.CodProduto));
+                    lista.Close();
+                }
+            };
             Ui.Run(() =>
             {
                 Controle.LoginAtual = "TESTE";
@@ -201,13 +214,17 @@ namespace Tests.Soldaren
                     Campo<DateTimePicker>(tela, "DtDataIni").Value = Campo<DateTimePicker>(tela, "DtDataFim").Value = new DateTime(2003, 4, 5);
                     Campo<Button>(tela, "btnGData").PerformClick();
                     Selecionar(tela.gridConsulta, doPeriodo);
+                    consulta.Start();
+                    Campo<ButtonItem>(tela, "btnGrupoPreco").RaiseClick();
+                    consulta.Stop();
                     Campo<ButtonItem>(tela, "btnAlterarPrecos").RaiseClick();
                     Campo<ButtonItem>(tela, "btnGravar").RaiseClick();
                 }
                 tela.Dispose();
             });
+            Assert.Equal(new[] { daNota, doGrupo, doPeriodo }.OrderBy(c => c), grupoListado.OrderBy(c => c)); // the store's prices, the period's product with them
             Assert.Equal(7.8f, PrecoVenda(doPeriodo));
-            Assert.Equal(0f, Convert.ToSingle(db.ExecuteScalar("SELECT PrecoPromocao FROM DETNEW..ProdPreco WHERE CodEmpresa = 1 AND CodProduto = " + doGrupo)));
+            Assert.Equal(0f, Convert.ToSingle(db.ExecuteScalar("SELECT PrecoPromocao FROM DETNEW..ProdPreco WHERE CodEmpresa = 2 AND CodProduto = " + doGrupo)));
         }
 
         [Fact]

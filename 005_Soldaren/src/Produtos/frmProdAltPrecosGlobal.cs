@@ -920,7 +920,7 @@ namespace Soldaren.Produtos
 
         /// <summary>
         /// Shows the products sharing the current row's price group. The company comes from the
-        /// invoice matching the key text, falling back to the current store when that company is 0.
+        /// invoice loaded by its key, falling back to the current store when none is loaded.
         /// With no current row this throws, because there is no try block here.
         /// </summary>
         private void btnGrupoPreco_Click(object sender, EventArgs e)
@@ -928,7 +928,7 @@ namespace Soldaren.Produtos
             DataRowView Dr = (DataRowView)gridConsulta.CurrentRow.DataRow;
             if (Convert.ToInt32("0" + Dr["CodGrupoPreco"]) > 1)
             {
-                NfEntradaCab NfEnt = NfEntradaCab.GetFindNFe(txtChaveNFe.Text);
+                NfEntradaCab NfEnt = txtChaveNFe.Tag as NfEntradaCab ?? new NfEntradaCab();
                 FrmConsulta<ProdPreco> FrmCon = new FrmConsulta<ProdPreco>();
                 FrmCon.SourceMenber = "DescricaoProduto";
                 FrmCon.DataSource = ProdPreco.GetItenGrupoPreco(NfEnt.CodEmpresa == 0 ? Geral.NumeroLoja : NfEnt.CodEmpresa, Convert.ToInt32("0" + Dr["CodGrupoPreco"]));
