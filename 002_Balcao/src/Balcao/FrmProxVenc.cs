@@ -571,13 +571,14 @@ namespace Balcao.Balcao
                 txtProduto.EditValue = null;
                 return;
             }
-            // Quantidade, QuantAtual and QuantAtualOrg all start equal. Later partial uses
+            // Quantidade, QuantAtual and QuantAtualOrg all start equal; an edit moves QuantAtual by
+            // the change in Quantidade, so units already used stay used. Later partial uses
             // subtract from QuantAtualOrg.
             _solAtu.CodEmpresa = Geral.Loja;
             _solAtu.DescricaoProduto = _produto.DescricaoProduto;
             _solAtu.CodProduto = _produto.CodProduto;
+            _solAtu.QuantAtual += Convert.ToInt32(TxtQuantidade.EditValue) - _solAtu.Quantidade;
             _solAtu.Quantidade = Convert.ToInt32(TxtQuantidade.EditValue);
-            _solAtu.QuantAtual = _solAtu.Quantidade;
             _solAtu.QuantAtualOrg = _solAtu.QuantAtual;
             _solAtu.DataVencimento = DtpDataVencimento.DateTime;
 

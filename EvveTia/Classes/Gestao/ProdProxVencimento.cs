@@ -35,8 +35,16 @@ namespace EvveTia.Classes.Gestao
             return lista;
         }
 
+        /// <summary>
+        /// Inclui o lançamento com o código seguinte; um já gravado (com Id) é alterado.
+        /// </summary>
         public static void Gravar(ref ProdProxVencimento lancamento)
         {
+            if (lancamento.Id > 0)
+            {
+                Update(lancamento);
+                return;
+            }
             lancamento.Id = Convert.ToInt32(DAL.ExecuteScalar(CommandSql.Select("SELECT COALESCE(MAX(Id), 0) + 1 FROM DETNEW..ProdProxVencimento")));
             DAL.ExecuteNonQuery(ProdutoSql.Comando("INSERT INTO DETNEW..ProdProxVencimento (Id, CodEmpresa, CodProduto, DescricaoProduto, DataVencimento, Quantidade, QuantAtual) VALUES (@Id, @CodEmpresa, @CodProduto, @DescricaoProduto, @DataVencimento, @Quantidade, @QuantAtual)",
                 "@Id", lancamento.Id, "@CodEmpresa", lancamento.CodEmpresa, "@CodProduto", lancamento.CodProduto, "@DescricaoProduto", lancamento.DescricaoProduto, "@DataVencimento", lancamento.DataVencimento, "@Quantidade", lancamento.Quantidade, "@QuantAtual", lancamento.QuantAtual));

@@ -390,6 +390,31 @@ namespace Tests.Balcao.PreVenda
         }
 
         [Fact]
+        public void A_near_expiry_row_edited_keeps_its_one_record_with_the_new_quantity_less_the_units_already_used()
+        {
+            NaTela((tela, atendente) =>
+            {
+                long produto = NovoProduto("DIPIRONA EDITADA");
+                var lote = new global::EvveTia.Classes.Gestao.ProdProxVencimento { CodEmpresa = 1, CodProduto = produto, DescricaoProduto = "DIPIRONA EDITADA", DataVencimento = DateTime.Today.AddDays(10), Quantidade = 20, QuantAtual = 15 };
+                global::EvveTia.Classes.Gestao.ProdProxVencimento.Gravar(ref lote);
+                var vencimentos = Geral.AbrirForm("Balcao.Balcao.FrmProxVenc");
+                vencimentos.MdiParent = tela.MdiParent;
+                vencimentos.Show();
+                var grade = Telas.Campo<Janus.Windows.GridEX.GridEX>(vencimentos, "gridConsulta");
+                Telas.Selecionar(grade, Array.FindIndex(grade.GetRows(), r => ((global::EvveTia.Classes.Gestao.ProdProxVencimento)r.DataRow).Id == lote.Id));
+                Telas.Acionar(vencimentos, "gridConsulta_RowDoubleClick", grade, null);
+                var campoProduto = Telas.Campo<DevExpress.XtraEditors.ButtonEdit>(vencimentos, "txtProduto");
+                campoProduto.EditValue = produto.ToString();
+                Telas.Acionar(vencimentos, "txtProduto_KeyPress", campoProduto, new KeyPressEventArgs('\r'));
+                Telas.Campo<DevExpress.XtraEditors.SpinEdit>(vencimentos, "TxtQuantidade").EditValue = 25;
+                Telas.Campo<DevExpress.XtraEditors.SimpleButton>(vencimentos, "BtnAddProdutoVencido").PerformClick();
+
+                Func<string, int> valor = coluna => Convert.ToInt32(Escalar("SELECT " + coluna + " FROM DETNEW..ProdProxVencimento WHERE CodProduto = @p0", produto));
+                Assert.Equal(new[] { 1, 25, 20 }, new[] { valor("COUNT(*)"), valor("MAX(Quantidade)"), valor("MAX(QuantAtual)") });
+            });
+        }
+
+        [Fact]
         public void A_follow_up_customer_with_no_earlier_pre_sale_gets_a_pre_sale_of_the_boxes_last_bought()
         {
             NaTela((tela, atendente) =>
