@@ -527,8 +527,7 @@ namespace Balcao.Balcao
                 var _descricao = gridConsulta.CurrentRow.Cells["DescricaoProduto"].Value;
 
                 // While editing, the user is asked to confirm only when the recorded quantity is
-                // over 10 and part of it has already been used. In every other edit case nothing
-                // is saved.
+                // over 10 and part of it has already been used. Every other edit is saved at once.
                 if ((int)_quantidade > 10 && (int)_quantidade > (int)_quantidadeAtual)
                 {
                     var result = Mbox.Show($"O item {_descricao} foi registrado com uma quantidade de {_quantidade}, e alguns já foram vendidos, gostaria de editar este produto?", MboxBtn.YesNo, MboxImg.Question);
@@ -552,6 +551,11 @@ namespace Balcao.Balcao
                     }
                     else
                         return;
+                }
+                else
+                {
+                    Gravar();
+                    _edicao = false;
                 }
             }
             else

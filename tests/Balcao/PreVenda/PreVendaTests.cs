@@ -394,23 +394,33 @@ namespace Tests.Balcao.PreVenda
         {
             NaTela((tela, atendente) =>
             {
-                long produto = NovoProduto("DIPIRONA EDITADA");
-                var lote = new global::EvveTia.Classes.Gestao.ProdProxVencimento { CodEmpresa = 1, CodProduto = produto, DescricaoProduto = "DIPIRONA EDITADA", DataVencimento = DateTime.Today.AddDays(10), Quantidade = 20, QuantAtual = 15 };
-                global::EvveTia.Classes.Gestao.ProdProxVencimento.Gravar(ref lote);
+                // quantity, current, edited to, current after: over 10 with some used, which asks first; none used, which does not
+                int[][] casos = { new[] { 20, 15, 25, 20 }, new[] { 3, 3, 5, 5 } };
+                var lotes = casos.Select(caso =>
+                {
+                    long codigo = NovoProduto("DIPIRONA EDITADA");
+                    var lote = new global::EvveTia.Classes.Gestao.ProdProxVencimento { CodEmpresa = 1, CodProduto = codigo, DescricaoProduto = "DIPIRONA EDITADA", DataVencimento = DateTime.Today.AddDays(10), Quantidade = caso[0], QuantAtual = caso[1] };
+                    global::EvveTia.Classes.Gestao.ProdProxVencimento.Gravar(ref lote);
+                    return lote;
+                }).ToArray();
                 var vencimentos = Geral.AbrirForm("Balcao.Balcao.FrmProxVenc");
                 vencimentos.MdiParent = tela.MdiParent;
                 vencimentos.Show();
                 var grade = Telas.Campo<Janus.Windows.GridEX.GridEX>(vencimentos, "gridConsulta");
-                Telas.Selecionar(grade, Array.FindIndex(grade.GetRows(), r => ((global::EvveTia.Classes.Gestao.ProdProxVencimento)r.DataRow).Id == lote.Id));
-                Telas.Acionar(vencimentos, "gridConsulta_RowDoubleClick", grade, null);
-                var campoProduto = Telas.Campo<DevExpress.XtraEditors.ButtonEdit>(vencimentos, "txtProduto");
-                campoProduto.EditValue = produto.ToString();
-                Telas.Acionar(vencimentos, "txtProduto_KeyPress", campoProduto, new KeyPressEventArgs('\r'));
-                Telas.Campo<DevExpress.XtraEditors.SpinEdit>(vencimentos, "TxtQuantidade").EditValue = 25;
-                Telas.Campo<DevExpress.XtraEditors.SimpleButton>(vencimentos, "BtnAddProdutoVencido").PerformClick();
+                for (int i = 0; i < casos.Length; i++)
+                {
+                    long produto = lotes[i].CodProduto;
+                    Telas.Selecionar(grade, Array.FindIndex(grade.GetRows(), r => ((global::EvveTia.Classes.Gestao.ProdProxVencimento)r.DataRow).Id == lotes[i].Id));
+                    Telas.Acionar(vencimentos, "gridConsulta_RowDoubleClick", grade, null);
+                    var campoProduto = Telas.Campo<DevExpress.XtraEditors.ButtonEdit>(vencimentos, "txtProduto");
+                    campoProduto.EditValue = produto.ToString();
+                    Telas.Acionar(vencimentos, "txtProduto_KeyPress", campoProduto, new KeyPressEventArgs('\r'));
+                    Telas.Campo<DevExpress.XtraEditors.SpinEdit>(vencimentos, "TxtQuantidade").EditValue = casos[i][2];
+                    Telas.Campo<DevExpress.XtraEditors.SimpleButton>(vencimentos, "BtnAddProdutoVencido").PerformClick();
 
-                Func<string, int> valor = coluna => Convert.ToInt32(Escalar("SELECT " + coluna + " FROM DETNEW..ProdProxVencimento WHERE CodProduto = @p0", produto));
-                Assert.Equal(new[] { 1, 25, 20 }, new[] { valor("COUNT(*)"), valor("MAX(Quantidade)"), valor("MAX(QuantAtual)") });
+                    Func<string, int> valor = coluna => Convert.ToInt32(Escalar("SELECT " + coluna + " FROM DETNEW..ProdProxVencimento WHERE CodProduto = @p0", produto));
+                    Assert.Equal(new[] { 1, casos[i][2], casos[i][3] }, new[] { valor("COUNT(*)"), valor("MAX(Quantidade)"), valor("MAX(QuantAtual)") });
+                }
             });
         }
 
