@@ -616,6 +616,7 @@ namespace Balcao.Balcao
         {
             AbiDesControles(false);
             _edicao = true;
+            _produto = null;
         }
 
         private void txtProduto_KeyPress(object sender, KeyPressEventArgs e)

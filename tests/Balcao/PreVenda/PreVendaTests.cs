@@ -421,6 +421,12 @@ namespace Tests.Balcao.PreVenda
                     Func<string, int> valor = coluna => Convert.ToInt32(Escalar("SELECT " + coluna + " FROM DETNEW..ProdProxVencimento WHERE CodProduto = @p0", produto));
                     Assert.Equal(new[] { 1, casos[i][2], casos[i][3] }, new[] { valor("COUNT(*)"), valor("MAX(Quantidade)"), valor("MAX(QuantAtual)") });
                 }
+                // an edit whose product was not looked up again keeps its product, not the one looked up last
+                Telas.Selecionar(grade, Array.FindIndex(grade.GetRows(), r => ((global::EvveTia.Classes.Gestao.ProdProxVencimento)r.DataRow).Id == lotes[0].Id));
+                Telas.Acionar(vencimentos, "gridConsulta_RowDoubleClick", grade, null);
+                Telas.Campo<DevExpress.XtraEditors.SpinEdit>(vencimentos, "TxtQuantidade").EditValue = 30;
+                Telas.Campo<DevExpress.XtraEditors.SimpleButton>(vencimentos, "BtnAddProdutoVencido").PerformClick();
+                Assert.Equal(lotes[0].CodProduto, Convert.ToInt64(Escalar("SELECT CodProduto FROM DETNEW..ProdProxVencimento WHERE Id = @p0", lotes[0].Id)));
             });
         }
 
