@@ -643,14 +643,14 @@ namespace Balcao
         }
 
         /// <summary>
-        /// Reloads the shared current client from the database; this runs on every activation, so
-        /// edits not yet saved are replaced whenever the form gets focus again.
+        /// Reloads the shared current client from the database; a current client no longer stored
+        /// (deleted, or renumbered by a benefit card) leaves the person on screen.
         /// </summary>
         public void DetalharCliAtu()
         {
-            if (Geral.CliAtual != null)
+            if (Geral.CliAtual != null && EvveTia.Classes.Geral.Pessoa.Buscar(Geral.CliAtual.CodPessoa) is EvveTia.Classes.Geral.Pessoa pessoa)
             {
-                Pess = EvveTia.Classes.Geral.Pessoa.Buscar(Geral.CliAtual.CodPessoa);
+                Pess = pessoa;
                 CarregarDados();
 
             }
@@ -873,7 +873,10 @@ namespace Balcao
 
         private void FrmCadPessoa_Activated(object sender, EventArgs e)
         {
-            DetalharCliAtu();
+            // Only a current client other than the person on screen is loaded, so edits not yet
+            // saved stay when the form gets focus again.
+            if (Geral.CliAtual?.CodPessoa != Pess?.CodPessoa)
+                DetalharCliAtu();
         }
 
         private void btnAdmConv_Click(object sender, EventArgs e)

@@ -645,6 +645,46 @@ namespace Tests.Balcao.PreVenda
             Assert.Equal(0, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM DETNEW..CartaoPessoa WHERE NumCartao = @p0", cartao)));
         }
 
+        [Fact]
+        public void The_record_of_the_current_customer_getting_focus_again_keeps_the_phone_typed_and_the_customer_renumbered_by_a_card()
+        {
+            int cliente = new Random().Next(1000000, int.MaxValue), beneficio = cliente % 100000 + 700000, cartao = cliente % 16000000;
+            Sql("INSERT INTO DETNEW..Cidades (CodMunicipio, Nome, UF) VALUES (@p0, 'ANAPOLIS', 'GO')", cliente);
+            Sql("INSERT INTO DETNEW..Pessoa (CodPessoa, Nome, Tipo, UF, CodCidade, Status, TelFixo) VALUES (@p0, 'CLIENTE FONE', 0, 'GO', @p0, 0, '6230001111')", cliente);
+            Sql("INSERT INTO DETNEW..Beneficios (CodBeneficio, Descricao) VALUES (@p0, 'CARTAO CLUBE')", beneficio);
+            var mensagens = new System.Collections.Generic.List<string>();
+            Ui.Run(() =>
+            {
+                using (var principal = new Form { IsMdiContainer = true })
+                using (Tests.Soldaren.CadastrosTests.Responder(mensagens))
+                {
+                    principal.Show();
+                    Geral.CliAtual = global::EvveTia.Classes.Geral.Pessoa.Buscar(cliente);
+                    var registro = (global::Balcao.FrmCadPessoa)Geral.AbrirForm("Balcao.FrmCadPessoa");
+                    registro.MdiParent = principal;
+                    registro.Show();
+                    var outra = new Form { MdiParent = principal };
+                    outra.Show();
+                    // another screen of the main window, then the record again
+                    Action voltar = () => { outra.Activate(); Application.DoEvents(); registro.Activate(); Application.DoEvents(); };
+                    Telas.Campo<Control>(registro, "txtTelefoneFixo").Text = "6239998888";
+                    voltar();
+                    // the first card saves the screen under a new code and deletes the old record; then a second card
+                    foreach (int numero in new[] { cartao, cartao + 1 })
+                    {
+                        Telas.Campo<ComboBox>(registro, "cmbBendeficio").SelectedValue = beneficio;
+                        Telas.Campo<Control>(registro, "txtNumCartBen").Text = numero.ToString();
+                        Telas.Acionar(registro, "btnAdicionar_Click", null, EventArgs.Empty);
+                        voltar();
+                    }
+                    principal.Close();
+                }
+            });
+            Assert.Empty(mensagens);
+            Assert.Equal("6239998888 2", Convert.ToString(Escalar("SELECT MAX(p.TelFixo) FROM DETNEW..CartaoPessoa c JOIN DETNEW..Pessoa p ON p.CodPessoa = c.CodPessoa WHERE c.NumCartao IN (@p0, @p0 + 1)", cartao))
+                + " " + Escalar("SELECT COUNT(*) FROM DETNEW..CartaoPessoa WHERE NumCartao IN (@p0, @p0 + 1)", cartao));
+        }
+
         /// <summary>The customer record of the person, as the ribbon's code 7 opens it with the current customer: the benefit's card added.</summary>
         private static void NoCartaoDaPessoa(int pessoa, int beneficio, string cartao, System.Collections.Generic.List<string> mensagens)
         {
