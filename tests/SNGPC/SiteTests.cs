@@ -543,10 +543,13 @@ namespace Tests.SNGPC
             SngpcFixture.Produto(9067, "1234567890167");
             SngpcFixture.Sql("INSERT INTO SNGPC..Prod_Estoque (Loja_Est, CodProd_Est, Lote_Est, Quantidade_Est) VALUES (67, 9067, 'M1', 4)");
             SngpcFixture.Sql("INSERT INTO SNGPC..Movimentacoes (Loja_Mov, Id_Mov, Tipo_Mov, Data_Mov, NumDocumento_Mov, CodProd_Mov, Lote_Mov, Quantidade_Mov, Status_Mov, AConfirm_Mov) VALUES (67, 90067, 1, @p0, 967, 9067, 'M1', 4, 0, 0)", DateTime.Today);
+            // an exit by note, stamped later on the search's last day
+            SngpcFixture.Sql("INSERT INTO SNGPC..Movimentacoes (Loja_Mov, Id_Mov, Tipo_Mov, Data_Mov, NumDocumento_Mov, CodProd_Mov, Lote_Mov, Quantidade_Mov, Status_Mov, AConfirm_Mov) VALUES (67, 91067, 4, @p0, 9670, 9067, 'M1', 1, 0, 0)", DateTime.Today.AddHours(15));
             Entrar(67);
             const string pagina = "Telas/WebManMov.aspx";
 
             Resposta tela = Postar(pagina, Pedir(pagina), M + "txtCodPro", "9067", M + "txtNumReg", "M1", M + "txtDataI", DateTime.Today.ToString("dd/MM/yyyy"), M + "txtDataF", DateTime.Today.ToString("dd/MM/yyyy"), M + "Button1", "Button1");
+            Assert.Matches("<td>91067</td><td>[^<]+</td><td>Nota Saida</td>", Regex.Replace(tela.Texto, "\\s+<", "<"));
             tela = Acionar(pagina, tela, "dgProdutos", "Select$0");
             Assert.Contains("AbrirModal2();", tela.Texto);
             Assert.Contains("function AbrirModal2() { window.open('/Telas/WebMovimentacao.aspx'", tela.Texto);

@@ -306,7 +306,7 @@ namespace SNGPC.COMP.Gerenciadores
             DataTable Tab = new DataTable();
             // The end bound is midnight after DatF, so every movement on that day falls inside
             // the range.
-            OleDbDataReader Obj = _Persistencia.ExeculteReader("SET DATEFORMAT DMY;Select id_Mov,Data_Mov,case Tipo_mov WHEN 1 THEN 'Entrada' WHEN 2 THEN 'Saida' WHEN 3 THEN 'Perda' END as Tipo, NumDocumento_Mov,Lote_Mov,Quantidade_Mov,case When Status_Mov = 0 THEN 'Lib' ELSE 'Bloq.' END AS Status from SNGPC..Movimentacoes  where Loja_mov = " + Loja.ToString() + " AND CodProd_Mov='" + _Geral.EscaparSql(Codigo) + "' and Lote_Mov ='" + _Geral.EscaparSql(Lote) + "' AND Data_Mov >= '" + DataI.ToString("dd/MM/yyyy 00:00:00") + "' AND Data_Mov < '" + DatF.AddDays(1).ToString("dd/MM/yyyy 00:00:00") + "'");
+            OleDbDataReader Obj = _Persistencia.ExeculteReader("SET DATEFORMAT DMY;Select id_Mov,Data_Mov,case Tipo_mov WHEN 1 THEN 'Entrada' WHEN 2 THEN 'Saida' WHEN 3 THEN 'Perda' WHEN 4 THEN 'Nota Saida' END as Tipo, NumDocumento_Mov,Lote_Mov,Quantidade_Mov,case When Status_Mov = 0 THEN 'Lib' ELSE 'Bloq.' END AS Status from SNGPC..Movimentacoes  where Loja_mov = " + Loja.ToString() + " AND CodProd_Mov='" + _Geral.EscaparSql(Codigo) + "' and Lote_Mov ='" + _Geral.EscaparSql(Lote) + "' AND Data_Mov >= '" + DataI.ToString("dd/MM/yyyy 00:00:00") + "' AND Data_Mov < '" + DatF.AddDays(1).ToString("dd/MM/yyyy 00:00:00") + "'");
             Tab.Load(Obj);            
             return Tab;
         }
