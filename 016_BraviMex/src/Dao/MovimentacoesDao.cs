@@ -389,13 +389,14 @@ namespace BraviMex.Dao
        
         public DataTable BuscarMovimento(int Loja, string Codigo, DateTime DataI, DateTime DatF,string Lote)
         {
-          // Types outside 1 to 3 give a NULL Tipo label. Status 0 is shown as released and
+          // Types outside 1 to 4 give a NULL Tipo label. Status 0 is shown as released and
           // anything else as blocked.
           return db.GetDataTable(DbHelper.CriarComando("SET DATEFORMAT DMY;Select id_Mov,Data_Mov,"+
                                                         "case Tipo_mov "+
                                                               "WHEN 1 THEN 'Entrada' "+
 				                                              "WHEN 2 THEN 'Saida' "+
 				                                              "WHEN 3 THEN 'Perda' "+ 
+				                                              "WHEN 4 THEN 'Nota Saida' "+
                                                         "END as Tipo, NumDocumento_Mov,Lote_Mov,Quantidade_Mov,"+
 			                                            " case When Status_Mov = 0 THEN 'Lib' ELSE 'Bloq.' END AS Status "+
                                                         " from SNGPC..Movimentacoes  where Loja_mov = " + Loja.ToString() + " AND CodProd_Mov="+ Literal(Codigo) + " and Lote_Mov ="+Literal(Lote)+" AND Data_Mov Between '"+DataI.ToString("dd/MM/yyyy 00:00:00")+"' AND '"+DatF.ToString("dd/MM/yyyy 23:59:59")+ "'",120,System.Data.CommandType.Text),false);
