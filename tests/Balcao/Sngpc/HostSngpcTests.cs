@@ -204,6 +204,19 @@ namespace Tests.Balcao.Sngpc
         }
 
         [Fact]
+        public void A_store_with_no_inventory_yet_is_checked_and_its_entries_since_the_last_file_await_confirmation()
+        {
+            using (var janela = new Form())
+            {
+                UcEnviarArquivoSngpc tela = Periodo(44, 8, janela);
+                SngpcFixture.Sql("DELETE FROM SNGPC..Inventario WHERE Loja_Inv = 44; UPDATE SNGPC..Movimentacoes SET UsoProlo_Mov = 'N' WHERE Loja_Mov = 44");
+                Telas.Acionar(tela, "btnValidarArquivo_ItemClick", null, null);
+                Geral.Loja = 1;
+                Assert.Contains("'Movimentação - Primeira Mov' sem comfirmação", Telas.Campo<MemoEdit>(tela, "txtRetornoEnvio").Text);
+            }
+        }
+
+        [Fact]
         public void A_period_longer_than_seven_days_is_not_sent()
         {
             using (var atendente = new Atendente())
