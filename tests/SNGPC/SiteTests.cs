@@ -559,6 +559,18 @@ namespace Tests.SNGPC
         }
 
         [Fact]
+        public void PrimeiraMovimentacaoDeUmaLojaAindaSemInventarioListaAEntradaDepoisDoUltimoArquivo()
+        {
+            SngpcFixture.Limpar(88);
+            SngpcFixture.Produto(9088, "1234567890188");
+            SngpcFixture.Sql("INSERT INTO SNGPC..Controle (Loja_Ctr, DataIni_Ctr, DataFim_Ctr, Status_Ctr) VALUES (88, @p0, @p1, 2)", DateTime.Today.AddDays(-20), DateTime.Today.AddDays(-10));
+            SngpcFixture.Sql("INSERT INTO SNGPC..Movimentacoes (Loja_Mov, Id_Mov, Tipo_Mov, Data_Mov, NumDocumento_Mov, CodProd_Mov, Lote_Mov, Quantidade_Mov, Status_Mov, AConfirm_Mov, UsoProlo_Mov) VALUES (88, 91088, 1, @p0, 988, 9088, 'P1', 2, 0, 0, 'N')", DateTime.Today.AddDays(-2));
+            Entrar(88);
+
+            Assert.Contains("PRODUTO 9088", Pedir("Telas/WebPrimMov.aspx").Texto);
+        }
+
+        [Fact]
         public void EnvioRecusadoETentadoDeNovoNaMesmaTelaVerificaOPeriodoOutraVez()
         {
             SngpcFixture.Limpar(86);
