@@ -599,6 +599,20 @@ namespace Tests.SNGPC
         }
 
         [Fact]
+        public void EnvioDeUmaLojaAindaSemInventarioContaOEstoqueDoZeroEApontaAPerdaMaiorQueEle()
+        {
+            SngpcFixture.Limpar(89);
+            SngpcFixture.Produto(9089, "1234567890189");
+            SngpcFixture.Sql("INSERT INTO SNGPC..Controle (Loja_Ctr, DataIni_Ctr, DataFim_Ctr, Status_Ctr) VALUES (89, @p0, @p1, 2)", DateTime.Today.AddDays(-20), DateTime.Today.AddDays(-10));
+            SngpcFixture.Sql("INSERT INTO SNGPC..Movimentacoes (Loja_Mov, Id_Mov, Tipo_Mov, Data_Mov, NumDocumento_Mov, CodProd_Mov, Lote_Mov, Quantidade_Mov, Status_Mov, AConfirm_Mov) VALUES (89, 90089, 3, @p0, 989, 9089, 'G1', 1, 0, 0)", DateTime.Today.AddDays(-2));
+            Entrar(89);
+            const string pagina = "Telas/WebGerArqSNGPC.aspx";
+
+            Resposta tela = Acionar(pagina, Acionar(pagina, Pedir(pagina), "LinkButton1", "", M + "txtDataF", DateTime.Today.ToString("dd/MM/yyyy")), "Timer1", "");
+            Assert.Contains("Existem erros no periodo", tela.Texto);
+        }
+
+        [Fact]
         public void PrimeiraConexaoDoReplicadorEGravadaEApareceNaGrade()
         {
             Entrar(60);
