@@ -279,12 +279,21 @@ namespace Tests.SNGPC
                 SngpcFixture.Sql("INSERT INTO SNGPC..Receitas (Loja_Rec, Id_Rec, Numero_Rec, Tipo_Rec, Data_Rec, Prescritor_Rec, NomePac_Rec) VALUES (70, @p0, @p1, 5, @p2, 970, @p3)", id, id == 972 ? 88972 : 88970, DateTime.Today, "PACIENTE " + id);
                 SngpcFixture.Sql("INSERT INTO SNGPC..Movimentacoes (Loja_Mov, Id_Mov, Tipo_Mov, Data_Mov, NumDocumento_Mov, CodProd_Mov, Lote_Mov, Quantidade_Mov, Status_Mov, AConfirm_Mov) VALUES (70, @p0, 2, @p1, @p2, 9070, 'D1', 1, 0, 0)", 90000 + id, DateTime.Today, id);
             }
+            // the store has no inventory yet: an entry since the last file, and a lot whose stock is off
+            SngpcFixture.Sql("INSERT INTO SNGPC..Movimentacoes (Loja_Mov, Id_Mov, Tipo_Mov, Data_Mov, NumDocumento_Mov, CodProd_Mov, Lote_Mov, Quantidade_Mov, Status_Mov, AConfirm_Mov, UsoProlo_Mov) VALUES (70, 90070, 1, @p0, 970, 9070, 'D1', 2, 0, 0, 'N')", DateTime.Today.AddDays(-1));
+            SngpcFixture.Sql("INSERT INTO SNGPC..Prod_Estoque (Loja_Est, CodProd_Est, Lote_Est, Quantidade_Est) VALUES (70, 9070, 'D1', 5)");
             Entrar(70);
 
-            string pdf = Relatorio("TelasRel/WebRelRecDupl.aspx");
+            const string pagina = "TelasRel/WebRelRecDupl.aspx";
+            string pdf = Relatorio(pagina);
             Assert.Contains("PACIENTE 970", pdf);
             Assert.Contains("PACIENTE 971", pdf);
             Assert.DoesNotContain("PACIENTE 972", pdf);
+            foreach (string botao in new[] { "Button3", "Button4" })
+            {
+                Assert.Contains("AbrirJanela3('WebRelatorio.aspx'", Postar(pagina, Pedir(pagina), M + botao, botao).Texto);
+                Assert.Contains("PRODUTO 9070", Encoding.GetEncoding("ISO-8859-1").GetString(Pedir("TelasRel/WebRelatorio.aspx").Corpo));
+            }
         }
 
         [Fact]

@@ -124,11 +124,11 @@ namespace WebSNGPC.TelasRel
             string str_sql = "";
 
             WebSNGPC.Relatorios.DataRelator dsUsuario = new WebSNGPC.Relatorios.DataRelator();
-            // MAX over the store's inventories. When the store has none, the scalar comes back as
-            // DBNull, and this conversion and the next one will throw.
-            DateTime DataInv = Convert.ToDateTime(_Persistencia.ExeculteScalar("SELECT MAX(Data_Inv) from Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString()));
+            // MAX over the store's inventories. When the store has none, COALESCE gives 1753-01-01
+            // and inventory 0, so every movement counts from zero.
+            DateTime DataInv = Convert.ToDateTime(_Persistencia.ExeculteScalar("SELECT COALESCE(MAX(Data_Inv),'17530101') from Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString()));
 
-            int NumInv = Convert.ToInt32(_Persistencia.ExeculteScalar("SELECT MAX(Numero_Inv) from Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString()));
+            int NumInv = Convert.ToInt32(_Persistencia.ExeculteScalar("SELECT COALESCE(MAX(Numero_Inv),0) from Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString()));
 
 
 
@@ -189,7 +189,7 @@ namespace WebSNGPC.TelasRel
             // Lists products received after the last closed control period that had no entry
             // between the last closed inventory and that period, and that are not in the latest
             // inventory. In other words, these are first receipts with no earlier record.
-            int NumInv = Convert.ToInt32(_Persistencia.ExeculteScalar("SELECT MAX(Numero_Inv) from Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString()));
+            int NumInv = Convert.ToInt32(_Persistencia.ExeculteScalar("SELECT COALESCE(MAX(Numero_Inv),0) from Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString()));
 
             str_sql = "declare @DataUltInv as datetime " +
                         " declare @loja int =" + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString() +
