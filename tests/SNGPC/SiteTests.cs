@@ -234,6 +234,12 @@ namespace Tests.SNGPC
             string pdf = Relatorio("TelasRel/WebRelTriAnual.aspx", M + "txtDataI", DateTime.Today.AddDays(-10).ToString("dd/MM/yyyy"), M + "txtDataF", DateTime.Today.ToString("dd/MM/yyyy"), M + "chkListaA", "on");
             foreach (string texto in new[] { "DROGA9069", "10MG CX 9069", "77969", "13 CX" })
                 Assert.Contains(texto, pdf);
+
+            // a store with no inventory at all has none before the start date either
+            SngpcFixture.Sql("DELETE FROM SNGPC..Inventario WHERE Loja_Inv = 69");
+            const string pagina = "TelasRel/WebRelTriAnual.aspx";
+            Resposta tela = Postar(pagina, Pedir(pagina), M + "txtDataI", DateTime.Today.AddDays(-10).ToString("dd/MM/yyyy"), M + "txtDataF", DateTime.Today.ToString("dd/MM/yyyy"), M + "chkListaA", "on", M + "Button1", "Button1");
+            Assert.Contains("Não existe inventário anterior à data inicial.", tela.Texto);
         }
 
         [Fact]

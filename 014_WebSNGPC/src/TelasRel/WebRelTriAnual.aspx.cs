@@ -46,7 +46,9 @@ namespace WebSNGPC.TelasRel
                 return;
 
             int NumInv = 0;
-            DateTime DataInv = Convert.ToDateTime(_Persistencia.ExeculteScalar("SELECT MAX(Data_Inv) from SNGPC..Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString()));
+            // A store with no inventory at all gets the end of time, so the branch below tells the
+            // user that no inventory precedes the start date.
+            DateTime DataInv = Convert.ToDateTime(_Persistencia.ExeculteScalar("SELECT COALESCE(MAX(Data_Inv),'99991231') from SNGPC..Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString()));
 
 
             // Picks the inventory used as the opening balance. When the start date is on or after
