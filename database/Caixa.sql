@@ -39,7 +39,7 @@ CREATE TABLE CupomFormaPagto (
 )
 GO
 -- CAIXA: point-of-sale database. NFC-e sale record, its configuration, SEFAZ service table and
--- the payment-form / SiTef-brand tables that 011_NFCeClassesNFE reads and writes.
+-- the payment-form / SiTef-brand tables that NFCe.Classes reads and writes.
 
 CREATE TABLE NFCeCab (
     CodEmpresa int NOT NULL,

@@ -18,8 +18,8 @@ namespace Tests.Balcao
 
         public BalcaoFixture()
         {
-            wspbm = Servir("--applications /:stubs/Wspbm,/wspbm:stubs/Wspbm,/SNGPC:014_WebSNGPC", 8092);
-            site = Servir("--root 014_WebSNGPC", 8090);
+            wspbm = Servir("--applications /:stubs/Wspbm,/wspbm:stubs/Wspbm,/SNGPC:WebSNGPC", 8092);
+            site = Servir("--root WebSNGPC", 8090);
         }
 
         private static Process Servir(string opcoes, int porta)

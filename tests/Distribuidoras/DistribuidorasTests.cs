@@ -217,7 +217,7 @@ namespace Tests.Distribuidoras
             Sql("DELETE FROM DETNEW..ItensDist WHERE CodDist = 2; INSERT INTO DETNEW..ItensDist (CodDist, CodProduto, CodBarra) VALUES (2, '3890', '7890000003890'), (2, '3891', '7890000003891')");
             string pasta = Environment.CurrentDirectory;
             // Soldaren's folder, whose FrmPedidos sends it, under MONO_IOMAP: c:\PanPharma\Epan\Envio is c:/PanPharma/Epan/Envio there.
-            Environment.CurrentDirectory = Path.Combine(StandIn.Raiz, "005_Soldaren", "bin", "Debug");
+            Environment.CurrentDirectory = Path.Combine(StandIn.Raiz, "Soldaren", "bin", "Debug");
             try
             {
                 var dialogos = Enviar(() => _Distribuidoras.RetornaDist(2).GerarArquivo(1, "514", 0, 1, 0, false));

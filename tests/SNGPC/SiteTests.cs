@@ -373,7 +373,7 @@ namespace Tests.SNGPC
             }
             finally
             {
-                File.Delete(Path.Combine(StandIn.Raiz, "014_WebSNGPC", "ArqTEMP", "InventarioL62.xml"));
+                File.Delete(Path.Combine(StandIn.Raiz, "WebSNGPC", "ArqTEMP", "InventarioL62.xml"));
             }
         }
 

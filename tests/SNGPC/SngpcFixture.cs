@@ -24,7 +24,7 @@ namespace Tests.SNGPC
             // The site reads the controlled products once a run: the prescription tests' antibiotic is there before it.
             Produto(9003, "1234567890125");
             Sql("UPDATE DETNEW..ProdSngpc SET TipoRec = 5 WHERE CodProduto = 9003");
-            site = Servir("014_WebSNGPC", 8090);
+            site = Servir("WebSNGPC", 8090);
         }
 
         private static Process Servir(string raiz, int porta)

@@ -29,7 +29,7 @@ namespace Tests.Soldaren
         {
             BancoEvveTia.Ligar();
             // Soldaren's folder, as the README starts it under MONO_IOMAP: C:\SpedFiscal is C:/SpedFiscal there.
-            Environment.CurrentDirectory = Path.Combine(StandIn.Raiz, "005_Soldaren", "bin", "Debug");
+            Environment.CurrentDirectory = Path.Combine(StandIn.Raiz, "Soldaren", "bin", "Debug");
         }
 
         public void Dispose() { Environment.CurrentDirectory = _pastaAnterior; }

@@ -77,7 +77,7 @@ namespace Tests.Soldaren
         [Fact]
         public void With_the_shipped_connection_list_the_PBM_server_and_WsSNGPC_it_names_answer()
         {
-            File.Copy(Path.Combine(StandIn.Raiz, "005_Soldaren", "XmlMultiConexoes.xml"), "XmlMultiConexoes.xml", true);
+            File.Copy(Path.Combine(StandIn.Raiz, "Soldaren", "XmlMultiConexoes.xml"), "XmlMultiConexoes.xml", true);
             Ui.Run(() =>
             {
                 FrmAdministrativo adm = Abrir();
@@ -98,7 +98,7 @@ namespace Tests.Soldaren
         [Fact]
         public void Started_in_its_folder_as_the_README_starts_it_the_window_saves_its_skin_on_closing()
         {
-            Environment.CurrentDirectory = Path.Combine(StandIn.Raiz, "005_Soldaren", "bin", "Debug");
+            Environment.CurrentDirectory = Path.Combine(StandIn.Raiz, "Soldaren", "bin", "Debug");
             if (File.Exists("C:/Soldaren/ConfigTerminal.json")) File.Delete("C:/Soldaren/ConfigTerminal.json");
             Ui.Run(() =>
             {

@@ -22,7 +22,7 @@ namespace Tests.Soldaren
         {
             BancoEvveTia.Ligar();
             // Soldaren's folder, as the README starts it under MONO_IOMAP: c:\SpedContrib is c:/SpedContrib there.
-            Environment.CurrentDirectory = Path.Combine(StandIn.Raiz, "005_Soldaren", "bin", "Debug");
+            Environment.CurrentDirectory = Path.Combine(StandIn.Raiz, "Soldaren", "bin", "Debug");
         }
 
         public void Dispose() { Environment.CurrentDirectory = _pastaAnterior; }

@@ -90,7 +90,7 @@ namespace Tests.Balcao.Restrito
             long produto = NovoProduto("EXP", "ALGODAO");
             string pasta = Environment.CurrentDirectory;
             // The counter's folder under MONO_IOMAP: C:\SOLDAREN\PRODUTOSBALANCO.txt is C:/SOLDAREN/PRODUTOSBALANCO.txt there.
-            Environment.CurrentDirectory = System.IO.Path.Combine(StandIn.Raiz, "002_Balcao", "bin", "Debug");
+            Environment.CurrentDirectory = System.IO.Path.Combine(StandIn.Raiz, "Balcao", "bin", "Debug");
             try
             {
                 using (var atendente = new Atendente())
