@@ -1,3 +1,3 @@
--- Electronic order model (018, EF6 DbContexto on "DefaultConnection"). Its tables (Distribuidora,
+-- Electronic order model (PedidoEletronicoModel, EF6 DbContexto on "DefaultConnection"). Its tables (Distribuidora,
 -- DistribuidoraProduto, CorrelacaoProdutoDistribudoraLoja, CabecalhoPedido, ItensPedido and
 -- __MigrationHistory) are created by the context's automatic migrations on first use.

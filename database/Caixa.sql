@@ -1,4 +1,4 @@
--- EvveTia core: the sale lines that a customer's purchase history reads; 011 NFCe.Classes also
+-- EvveTia core: the sale lines that a customer's purchase history reads; NFCe.Classes also
 -- writes the legacy cupom rows of each NFC-e sale here.
 CREATE TABLE CupomFiscal (
     NroEcf_cf varchar(20) NULL,
@@ -338,7 +338,7 @@ CREATE TABLE PDV_FarmaPopAutorizacao (
     Impresso bit NOT NULL
 )
 GO
--- 004 dashboards: the till's log of sales, each value stored encrypted, and the time of each
+-- TelaPrincipal dashboards: the till's log of sales, each value stored encrypted, and the time of each
 -- logged sale.
 CREATE TABLE LogCaixa (
     CodEmpresa_Lc int NOT NULL,
@@ -366,7 +366,7 @@ CREATE TABLE LogCaixaSoldaren (
     Col3_Lcf varbinary(256) NULL
 )
 GO
--- The same payment lines of the deliveries' own till (020 FrmEntregas' transfer between operators).
+-- The same payment lines of the deliveries' own till (SelroVia FrmEntregas' transfer between operators).
 CREATE TABLE LogCaixaDet (
     CodEmpresa_Lcf int NOT NULL,
     Numero_Lcf int NOT NULL,
@@ -375,7 +375,7 @@ CREATE TABLE LogCaixaDet (
     Col2_Lcf varbinary(256) NULL
 )
 GO
--- 002 Restrito, fechamento de caixa: os operadores, a marca de caixa fechado, as recargas de
+-- Balcao Restrito, fechamento de caixa: os operadores, a marca de caixa fechado, as recargas de
 -- celular vendidas no caixa e a fila de comprovantes a imprimir.
 CREATE TABLE usuarios (
     Codigo_usr int NOT NULL PRIMARY KEY,
@@ -406,7 +406,7 @@ CREATE TABLE Impressoes (
     Data datetime NULL
 )
 GO
--- 005 Soldaren: the E14 records (one per fiscal coupon) imported from the printers' Cat52 files.
+-- Soldaren: the E14 records (one per fiscal coupon) imported from the printers' Cat52 files.
 CREATE TABLE Cat52RegE14 (
     NumeroFabricante varchar(20) NOT NULL,
     Modelo varchar(20) NULL,
@@ -425,7 +425,7 @@ CREATE TABLE Cat52RegE14 (
     PRIMARY KEY (NumeroFabricante, COO)
 )
 GO
--- 002 FrmTabComissoes: the profit report's working copy of the period's sales.
+-- Balcao FrmTabComissoes: the profit report's working copy of the period's sales.
 CREATE TABLE TMPcupomfiscal (
     CodEmpresa_cf int NULL,
     Cliente_cf numeric(18,0) NULL,

@@ -67,7 +67,7 @@ CREATE TABLE Cidades (
     UF varchar(2) NULL
 )
 GO
--- One municipality per state, the capitals under their IBGE codes (the UF lists of 014's screens,
+-- One municipality per state, the capitals under their IBGE codes (the UF lists of WebSNGPC's screens,
 -- the cities of the people and company registers).
 INSERT INTO Cidades (CodMunicipio, Nome, UF) VALUES
     (1200401, 'RIO BRANCO', 'AC'), (2704302, 'MACEIO', 'AL'), (1600303, 'MACAPA', 'AP'), (1302603, 'MANAUS', 'AM'),
@@ -199,7 +199,7 @@ CREATE TABLE Enumeradores (
 GO
 -- The SNGPC lists that the prescription and controlled-product screens read (WsSNGPC BuscaEnumGeral):
 -- 1 prescription type, 3 prescriber's council, 6 buyer's document, 8 its issuer, 9 sex, 10 age unit;
--- the codes are those of ANVISA's SNGPC file (009 xmlMS.SNGPC).
+-- the codes are those of ANVISA's SNGPC file (SNGPC.COMP xmlMS.SNGPC).
 INSERT INTO Enumeradores (Numero, CodEnum, Descricao) VALUES
     (1, '1', 'RECEITA DE CONTROLE ESPECIAL EM 2 VIAS'),
     (1, '2', 'NOTIFICACAO DE RECEITA B'),
@@ -227,13 +227,13 @@ INSERT INTO Enumeradores (Numero, CodEnum, Descricao) VALUES
     (10, '1', 'ANOS'),
     (10, '2', 'MESES')
 GO
--- 4: the reasons of a loss (other exits: 014 WebOutrasS, 002 UcMovimentacaoOutrasSaidas), SNGPC's motivoPerda codes.
+-- 4: the reasons of a loss (other exits: WebSNGPC WebOutrasS, Balcao UcMovimentacaoOutrasSaidas), SNGPC's motivoPerda codes.
 INSERT INTO Enumeradores (Numero, CodEnum, Descricao) VALUES
     (4, '1', 'FURTO/ROUBO'), (4, '2', 'AVARIA'), (4, '3', 'VENCIMENTO'), (4, '4', 'APREENSAO/RECOLHIMENTO PELA VISA'),
     (4, '5', 'PERDA NO PROCESSO'), (4, '6', 'COLETA PARA CONTROLE DE QUALIDADE'), (4, '7', 'PERDA DE EXCLUSAO DA PORTARIA 344'),
     (4, '8', 'POR DESVIO DE QUALIDADE'), (4, '9', 'RECOLHIMENTO DO FABRICANTE')
 GO
--- 7: CID-10 codes that a prescription gives (014 WeReceitas' CID look-up), a short list.
+-- 7: CID-10 codes that a prescription gives (WebSNGPC WeReceitas' CID look-up), a short list.
 INSERT INTO Enumeradores (Numero, CodEnum, Descricao) VALUES
     (7, 'A09', 'DIARREIA E GASTROENTERITE DE ORIGEM INFECCIOSA PRESUMIVEL'), (7, 'E11', 'DIABETES MELLITUS NAO-INSULINO-DEPENDENTE'),
     (7, 'F32', 'EPISODIOS DEPRESSIVOS'), (7, 'F41', 'OUTROS TRANSTORNOS ANSIOSOS'), (7, 'G40', 'EPILEPSIA'),
@@ -256,7 +256,7 @@ CREATE TABLE Funcionario (
     DataAdm datetime NULL
 )
 GO
--- NFC-e (011): NFCeItens.FindVenda reads the maximum price of each item.
+-- NFC-e (NFCe.Classes): NFCeItens.FindVenda reads the maximum price of each item.
 CREATE TABLE ProdPreco (
     CodEmpresa int NOT NULL,
     CodProduto bigint NOT NULL,
@@ -278,7 +278,7 @@ CREATE TABLE ProdPreco (
     PRIMARY KEY (CodEmpresa, CodProduto)
 )
 GO
--- SNGPC (009, 014, 016): controlled products, the store's invoices and pre-sales.
+-- SNGPC (SNGPC.COMP, WebSNGPC, BraviMex): controlled products, the store's invoices and pre-sales.
 CREATE TABLE ProdSngpc (
     CodProduto bigint NOT NULL PRIMARY KEY,
     Un tinyint NULL,
@@ -1008,7 +1008,7 @@ CREATE TABLE CartaoPessoa (
 )
 GO
 
--- 021 PBM: the benefit operators' programmes and refusal reasons (stored when an operator starts),
+-- PBM: the benefit operators' programmes and refusal reasons (stored when an operator starts),
 -- and the older programme table that Renrilio reads.
 CREATE TABLE PBMConvenios (
     CodPbm int NOT NULL,
@@ -1030,7 +1030,7 @@ CREATE TABLE Convenios (
     Tipo_Conv tinyint NULL
 )
 GO
--- Distributor orders (007 Distribuidoras, 017): distributors, their settings per store, the order
+-- Distributor orders (Distribuidoras, Compras): distributors, their settings per store, the order
 -- items with what each reply billed, and the older electronic-order tables.
 CREATE TABLE Distribuidores (
     Codigo int NOT NULL PRIMARY KEY,
@@ -1134,8 +1134,8 @@ CREATE TABLE Pe_Retornos (
     DataEnvio_Pret datetime NULL
 )
 GO
--- A distributor's catalogue (its code, the barcode and name of each product; 005 FrmPedidos) and the
--- store's suggested orders with their items (002 FrmCritica).
+-- A distributor's catalogue (its code, the barcode and name of each product; Soldaren FrmPedidos) and the
+-- store's suggested orders with their items (Balcao FrmCritica).
 CREATE TABLE ItensDist (
     CodDist int NOT NULL,
     CodProduto varchar(20) NOT NULL,
@@ -1161,7 +1161,7 @@ CREATE TABLE PedidoItens (
     PRIMARY KEY (CodEmpresa, NumPedido, CodProduto)
 )
 GO
--- 001 FarmaciasApp offers screen: the offers sent to the marketplace, one row per product.
+-- ApiFarmaciasApp offers screen: the offers sent to the marketplace, one row per product.
 CREATE TABLE OfertasFarmaciasApp (
     CodProduto bigint NOT NULL PRIMARY KEY,
     PrecoApp decimal(15,2) NULL,
@@ -1176,7 +1176,7 @@ CREATE TABLE ConveniadoLoja (
     PRIMARY KEY (CodPessoa, CodLoja)
 )
 GO
--- 004 dashboards: the items of a pre-sale (returns are pre-sales with Status 'D') and each store's
+-- TelaPrincipal dashboards: the items of a pre-sale (returns are pre-sales with Status 'D') and each store's
 -- ABC-curve review windows per line.
 CREATE TABLE PreVendaProd (
     CodEmpresa int NOT NULL,
@@ -1248,7 +1248,7 @@ CREATE TABLE NfEntradaPedido (
     PRIMARY KEY (CodEmpresa, NumLanc, NumPedido, CodProduto)
 )
 GO
--- Contas a receber (002 Restrito, 005 Financeiro): as parcelas das vendas a prazo, pelo cupom.
+-- Contas a receber (Balcao Restrito, Soldaren Financeiro): as parcelas das vendas a prazo, pelo cupom.
 CREATE TABLE ContasAReceber (
     CodEmpresa int NOT NULL,
     NumeroLanc int NOT NULL,
@@ -1273,7 +1273,7 @@ CREATE TABLE ContasAReceber (
     PRIMARY KEY (CodEmpresa, NumeroLanc)
 )
 GO
--- Marcas gerais por chave (002 Restrito: W_CAIXAFECHA, o caixa do operador fechado no dia).
+-- Marcas gerais por chave (Balcao Restrito: W_CAIXAFECHA, o caixa do operador fechado no dia).
 CREATE TABLE TEMPGERAL (
     Chave varchar(60) NULL,
     Valor1 varchar(100) NULL,
@@ -1282,7 +1282,7 @@ CREATE TABLE TEMPGERAL (
     Valor4 varchar(100) NULL
 )
 GO
--- Work rows of 002 Restrito: FrmOrganizaEstoque's last count per product (Chave, Chavedata, Chave3)
+-- Work rows of Balcao Restrito: FrmOrganizaEstoque's last count per product (Chave, Chavedata, Chave3)
 -- and FrmBalanco's collector file (code or barcode in Chave2, quantity in Chave3).
 CREATE TABLE Temp (
     Chave bigint NULL,
@@ -1291,7 +1291,7 @@ CREATE TABLE Temp (
     Chave3 varchar(50) NULL
 )
 GO
--- 002 Balcao pre-sale: temporary unblock of an agreement member's limit for one pre-sale.
+-- Balcao pre-sale: temporary unblock of an agreement member's limit for one pre-sale.
 CREATE TABLE ConveniadoDesbloqueioTemp (
     IdDesbloqTemp uniqueidentifier NOT NULL PRIMARY KEY,
     IdLoja int NOT NULL,
@@ -1306,14 +1306,14 @@ CREATE TABLE ConveniadoDesbloqueioTemp (
     StatusDesbloq varchar(1) NULL
 )
 GO
--- 002 Balcao pre-sale: the numbered basket that carries a pre-sale to the till.
+-- Balcao pre-sale: the numbered basket that carries a pre-sale to the till.
 CREATE TABLE CestasVinculadas (
     NumCesta varchar(20) NOT NULL,
     NumPrevenda bigint NOT NULL,
     CodEmpresa int NOT NULL
 )
 GO
--- 002 Balcao pre-sale: the customer's benefit plans, their extra discount by pricing group, and
+-- Balcao pre-sale: the customer's benefit plans, their extra discount by pricing group, and
 -- the cards that carry them.
 CREATE TABLE Beneficios (
     CodBeneficio int NOT NULL PRIMARY KEY,
@@ -1380,7 +1380,7 @@ CREATE TABLE PreVendaInfoPrecoPbm (
     NumPrevenda bigint NULL
 )
 GO
--- 002 Balcao pre-sale: the items of a pre-sale, its delivery and payments (written by the PBM
+-- Balcao pre-sale: the items of a pre-sale, its delivery and payments (written by the PBM
 -- server), the coupon it carries and the store prices when it was saved.
 CREATE TABLE PreVendaEntrega (
     CodLoja int NOT NULL,
@@ -1422,7 +1422,7 @@ CREATE TABLE PreVendaProdPrecoAtual (
     PrecoMaximo real NULL
 )
 GO
--- 002 Balcao pre-sale returns (written by the PBM server): the pre-sales that are returns, their
+-- Balcao pre-sale returns (written by the PBM server): the pre-sales that are returns, their
 -- link to the pre-sale they return, and the quantities given back.
 CREATE TABLE PreVendaDevolucao (
     CodLoja int NOT NULL,
@@ -1490,20 +1490,20 @@ CREATE TABLE AvaliacaoPedidoRetorno (
     PRIMARY KEY (NumPedido, CodEmpresa, CodProduto)
 )
 GO
--- 005 Soldaren: the banks that a bank account (DadosBancarios) can belong to.
+-- Soldaren: the banks that a bank account (DadosBancarios) can belong to.
 CREATE TABLE Bancos (
     NumBanco int NOT NULL PRIMARY KEY,
     NomeBanco varchar(60) NULL
 )
 GO
--- 005 Soldaren: the products of an entry invoice whose prices the invoice already changed.
+-- Soldaren: the products of an entry invoice whose prices the invoice already changed.
 CREATE TABLE NfeModificada (
     CodProduto bigint NOT NULL,
     Chave varchar(44) NOT NULL,
     Modificado bit NULL
 )
 GO
--- 002 Notas: events that SEFAZ registered on notes (correction letters, recipient's manifestations).
+-- Balcao Notas: events that SEFAZ registered on notes (correction letters, recipient's manifestations).
 CREATE TABLE NFeEventos (
     ChaveNFe varchar(44) NOT NULL,
     CodEvento int NOT NULL,
@@ -1518,7 +1518,7 @@ CREATE TABLE NFeEventos (
     PRIMARY KEY (ChaveNFe, CodEvento, SeqEvento)
 )
 GO
--- 002 Notas: NF-e issued to a store, read from the national distribution service (frmNFeDestinadas).
+-- Balcao Notas: NF-e issued to a store, read from the national distribution service (frmNFeDestinadas).
 CREATE TABLE NFeDestinadas (
     CodEmpresa int NOT NULL,
     chNFe varchar(44) NOT NULL,
@@ -1536,7 +1536,7 @@ CREATE TABLE NFeDestinadas (
     PRIMARY KEY (CodEmpresa, chNFe)
 )
 GO
--- 020 FrmTrocaPontoBen: what a benefit gives for its points.
+-- SelroVia FrmTrocaPontoBen: what a benefit gives for its points.
 CREATE TABLE BeneficioProduto (
     CodBeneficio int NOT NULL,
     Id int NOT NULL,
@@ -1550,7 +1550,7 @@ CREATE TABLE BeneficioProduto (
     PRIMARY KEY (CodBeneficio, Id)
 )
 GO
--- ABCFarma price table, imported by the administrative program (005 frmImportarABCFARMA).
+-- ABCFarma price table, imported by the administrative program (Soldaren frmImportarABCFARMA).
 CREATE TABLE AbcFarma (
     MED_ABC varchar(20) NULL,
     MED_BARRA varchar(20) NULL,
@@ -1591,7 +1591,7 @@ CREATE TABLE RecImsItens (
     PRIMARY KEY (CodEmpresa, NumLanc, SeqItem)
 );
 GO
--- Benefit programmes (005 Pessoa.FrmCadBeneficio): points by sale value.
+-- Benefit programmes (Soldaren Pessoa.FrmCadBeneficio): points by sale value.
 CREATE TABLE BeneficioFaixaPontuacao (
     CodBeneficio int NOT NULL,
     VendasAcimaIgual decimal(15,2) NOT NULL,
@@ -1599,7 +1599,7 @@ CREATE TABLE BeneficioFaixaPontuacao (
     PRIMARY KEY (CodBeneficio, VendasAcimaIgual)
 )
 GO
--- SPED Contribuições (005 frmGeracaoSpedContrib): rates, previous credit balances and the energy and
+-- SPED Contribuições (Soldaren frmGeracaoSpedContrib): rates, previous credit balances and the energy and
 -- rent cost centres of a company's period (yyyyMM), and the chart of accounts of register 0500.
 CREATE TABLE SpedContribParametrizacao (
     CodEmpresa int NOT NULL,
@@ -1622,7 +1622,7 @@ CREATE TABLE SpedPlanoContasContabeis (
     Nivel int NULL
 )
 GO
--- A seller's commission on profit per pricing profile (005 Pessoa.frmVendedor).
+-- A seller's commission on profit per pricing profile (Soldaren Pessoa.frmVendedor).
 CREATE TABLE ComissaoLucro (
     CodEmpresa int NOT NULL,
     CodVendedor int NOT NULL,
@@ -1631,7 +1631,7 @@ CREATE TABLE ComissaoLucro (
     PRIMARY KEY (CodEmpresa, CodVendedor, CodPrecificacao)
 )
 GO
--- 005 Soldaren: the order lines that an account from the order critique charges (Status A awaiting, B received).
+-- Soldaren: the order lines that an account from the order critique charges (Status A awaiting, B received).
 CREATE TABLE ContasVinculadas (
     CodConta int NOT NULL,
     CodFornecedor int NULL,
@@ -1641,19 +1641,19 @@ CREATE TABLE ContasVinculadas (
     Status char(1) NULL
 )
 GO
--- 005 Soldaren: the incentive a seller earns per unit sold of a product (FrmProdIncentivo).
+-- Soldaren: the incentive a seller earns per unit sold of a product (FrmProdIncentivo).
 CREATE TABLE ProdIncentivo (
     CodProduto bigint NOT NULL PRIMARY KEY,
     ValorIncentivo numeric(15,2) NULL
 )
 GO
--- 005 Soldaren: the generic bought for each molecule (FrmPreferenciaGenericos, FrmSugGenMolec).
+-- Soldaren: the generic bought for each molecule (FrmPreferenciaGenericos, FrmSugGenMolec).
 CREATE TABLE PreferenciaGenericos (
     CodMolecula int NOT NULL PRIMARY KEY,
     CodProduto bigint NOT NULL
 )
 GO
--- 002 FrmTabComissoes: the commission of each discount band of a pricing group for the
+-- Balcao FrmTabComissoes: the commission of each discount band of a pricing group for the
 -- salespeople of a commission group, and the PBM programme of a pre-sale (its items take the lowest band).
 CREATE TABLE GrupoComissaoPrecificacaoFaixa (
     CodGrupoComissao int NOT NULL,
@@ -1669,7 +1669,7 @@ CREATE TABLE PreVendaPBM (
     CodPrograma int NULL
 )
 GO
--- 005 FrmAdministrativo's RMD button (EvveTia RMD): the store's figures from its sales (the receipts of
+-- Soldaren FrmAdministrativo's RMD button (EvveTia RMD): the store's figures from its sales (the receipts of
 -- CAIXA..CupomFiscal that are not cancelled) and purchases. RMD_Diario holds the daily counts, each
 -- procedure replacing its own rows; RMD_Indices holds this month's indicators (RENTABILIDADE_DIARIA:
 -- today's), emptied by LimparIndices and filled by the procedures run after it.
@@ -1834,7 +1834,7 @@ CREATE TABLE PbmTransacao (
 GO
 INSERT INTO PbmTransacao (Ultima) VALUES (0)
 GO
--- 020 SelroVia frmNFeEnviarWS: the ranges of note numbers that SEFAZ voided (inutilização).
+-- SelroVia frmNFeEnviarWS: the ranges of note numbers that SEFAZ voided (inutilização).
 CREATE TABLE NFeInutilizadas (
     CodLoja int NOT NULL,
     ModeloNf varchar(2) NOT NULL,

@@ -104,7 +104,7 @@ CREATE TABLE ComprasConvenio (
     PRIMARY KEY (CodEmpresa, CodPessoa, Autorizacao, Parcela)
 )
 GO
--- 021 PBM: the manager on shift (Statica.BuscarGerente/SetarGerente).
+-- PBM: the manager on shift (Statica.BuscarGerente/SetarGerente).
 CREATE TABLE HistoricoTurno (
     Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CodEmpresa int NULL,
@@ -113,7 +113,7 @@ CREATE TABLE HistoricoTurno (
 )
 GO
 
--- Ponto eletrônico (002 Ponto): as marcações do dia de cada funcionário e o banco de horas do mês.
+-- Ponto eletrônico (Balcao Ponto): as marcações do dia de cada funcionário e o banco de horas do mês.
 CREATE TABLE ControlePonto (
     CodFuncionario int NOT NULL,
     Data date NOT NULL,
@@ -135,7 +135,7 @@ CREATE TABLE BancoHorasPonto (
     HorasExtra int NULL
 )
 GO
--- 002 Restrito: o fechamento confirmado do operador, o valor informado de cada forma de pagamento.
+-- Balcao Restrito: o fechamento confirmado do operador, o valor informado de cada forma de pagamento.
 CREATE TABLE FechaCaixa (
     Codigo int NULL,
     Operador int NULL,
@@ -146,7 +146,7 @@ CREATE TABLE FechaCaixa (
     Gerente varchar(30) NULL
 )
 GO
--- 002 Balcao pre-sale: each earlier version of a pre-sale's items, numbered per pre-sale.
+-- Balcao pre-sale: each earlier version of a pre-sale's items, numbered per pre-sale.
 CREATE TABLE HistPreVendaProd (
     NumLanc int NOT NULL,
     NumPrevenda bigint NOT NULL,
@@ -178,7 +178,7 @@ CREATE TABLE ProdComprasConv (
     Status varchar(1) NULL
 )
 GO
--- 005 Soldaren: the scheduled tasks that FrmPesquisaTarefa lists.
+-- Soldaren: the scheduled tasks that FrmPesquisaTarefa lists.
 CREATE TABLE TarefaAgendada (
     id int NOT NULL PRIMARY KEY,
     nome varchar(100) NULL,
@@ -193,7 +193,7 @@ CREATE TABLE TarefaAgendada (
     tentativas int NULL
 )
 GO
--- Supplier quotations of an order (005 EvveTiaras.FrmLancCot, EvveTia GerCotacao) and their closing.
+-- Supplier quotations of an order (Soldaren EvveTiaras.FrmLancCot, EvveTia GerCotacao) and their closing.
 CREATE TABLE LancamentosCot (
     CodEmpresa int NOT NULL,
     NumCotacao varchar(30) NOT NULL,
@@ -212,7 +212,7 @@ CREATE TABLE CotacoesFechadas (
     PRIMARY KEY (CodEmpresa, NumCotacao, DataPedido)
 )
 GO
--- 020 FrmTrocaPontoBen: each item exchanged for a card's points (Feito 1: a product handed over).
+-- SelroVia FrmTrocaPontoBen: each item exchanged for a card's points (Feito 1: a product handed over).
 CREATE TABLE TrocaPontoBen (
     CodEmpresa int NOT NULL,
     Id int NOT NULL,
@@ -227,12 +227,12 @@ CREATE TABLE TrocaPontoBen (
     PRIMARY KEY (CodEmpresa, Id)
 )
 GO
--- 002 FrmTabComissoes: agreements whose members' purchases earn no commission.
+-- Balcao FrmTabComissoes: agreements whose members' purchases earn no commission.
 CREATE TABLE ExcessoesConvenio (
     CodConvenio int NOT NULL PRIMARY KEY
 )
 GO
--- 005 FrmEstoqueMes: each store's stock per product at the close of a period.
+-- Soldaren FrmEstoqueMes: each store's stock per product at the close of a period.
 CREATE TABLE ProdEstoqueMes (
     CodEmpresa int NOT NULL,
     CodProduto bigint NOT NULL,
@@ -241,7 +241,7 @@ CREATE TABLE ProdEstoqueMes (
     PRIMARY KEY (CodEmpresa, CodProduto, Periodo)
 )
 GO
--- 002 Compartilha/FrmLoginRemoto: a store's requests for a manager's approval (P pending, A approved,
+-- Balcao Compartilha/FrmLoginRemoto: a store's requests for a manager's approval (P pending, A approved,
 -- N refused) and who answered.
 CREATE TABLE SolicitaLiberacao (
     Id int NOT NULL,
@@ -255,13 +255,13 @@ CREATE TABLE SolicitaLiberacao (
     PRIMARY KEY (Id, CodEmpresa)
 )
 GO
--- Televendas' follow-ups of a person (002 FrmCadPessoa moves them when the person is renumbered).
+-- Televendas' follow-ups of a person (Balcao FrmCadPessoa moves them when the person is renumbered).
 CREATE TABLE FOLLOWUP (
     CODFOLLOW int NOT NULL PRIMARY KEY,
     CODPESSOA int NULL
 )
 GO
--- 002 FrmJustificarDesc: the reason given for a discount, by the pre-sale's Guid until it is numbered.
+-- Balcao FrmJustificarDesc: the reason given for a discount, by the pre-sale's Guid until it is numbered.
 CREATE TABLE PrevendaJustDesc (
     CodEmpresa int NOT NULL,
     NumPrevenda int NULL,

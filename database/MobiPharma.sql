@@ -1,4 +1,4 @@
--- The deliveries' app: the delivery status of each pre-sale it handles (020 SelroVia's delivery board).
+-- The deliveries' app: the delivery status of each pre-sale it handles (SelroVia's delivery board).
 CREATE TABLE PreVendaStatusEntrega (
     CodEmpresa int NOT NULL,
     NumPreVendaSist int NOT NULL,

@@ -1,4 +1,4 @@
--- NSSistema: the Televendas system's sales, deliveries and phone sales of each person (002
+-- NSSistema: the Televendas system's sales, deliveries and phone sales of each person (Balcao
 -- FrmCadPessoa moves them to the person's new code).
 CREATE TABLE VENDA (
     NUMPV int NOT NULL PRIMARY KEY,

@@ -1,4 +1,4 @@
--- SNGPC: the controlled-drug book of each store (009 SNGPC.COMP, 016 BraviMex, 014 WebSNGPC).
+-- SNGPC: the controlled-drug book of each store (SNGPC.COMP, BraviMex, WebSNGPC).
 CREATE TABLE Movimentacoes (
     Loja_Mov int NOT NULL,
     Id_Mov bigint NOT NULL,
@@ -154,7 +154,7 @@ CREATE TABLE Prod_CadAnvisa (
     ClasseTer_anv tinyint NULL
 );
 
--- ANVISA's stock of the store's controlled products (016 InventarioDao): registry number, batch and
+-- ANVISA's stock of the store's controlled products (BraviMex InventarioDao): registry number, batch and
 -- quantity; Loja_EstA takes the matching product's code.
 CREATE TABLE Prod_Estoque_ANVISA (
     Loja_EstA bigint NULL,

@@ -6,7 +6,7 @@ CREATE TABLE ConfigGeral (
     Valor_Cfg varchar(max) NULL
 )
 GO
--- 001 FarmaciasApp offers screen: the store's products, prices, stock, line and pricing group.
+-- ApiFarmaciasApp offers screen: the store's products, prices, stock, line and pricing group.
 CREATE VIEW Produto AS SELECT * FROM DETNEW..Produto
 GO
 CREATE VIEW ProdPreco AS SELECT * FROM DETNEW..ProdPreco
@@ -19,14 +19,14 @@ CREATE VIEW ProdLinha AS SELECT * FROM DETNEW..ProdLinha
 GO
 CREATE VIEW ProdPrecificacao AS SELECT * FROM DETNEW..ProdPrecificacao
 GO
--- 004 dashboards: the stores, the sellers and the pre-sales sold through a PBM programme.
+-- TelaPrincipal dashboards: the stores, the sellers and the pre-sales sold through a PBM programme.
 CREATE VIEW EmpresaNf AS SELECT * FROM DETNEW..EmpresaNf
 GO
 CREATE VIEW Vendedor AS SELECT * FROM DETNEW..Vendedor
 GO
 CREATE VIEW PreVendaPBM AS SELECT * FROM DETNEW..PreVendaPBM
 GO
--- The store's tables that 002, 005, 007, 018, 011 and SelroVia name without a database.
+-- The store's tables that Balcao, Soldaren, Distribuidoras, PedidoEletronicoModel, NFCe.Classes and SelroVia name without a database.
 CREATE VIEW Usuario AS SELECT * FROM DETNEW..Usuario
 GO
 CREATE VIEW Cidades AS SELECT * FROM DETNEW..Cidades

@@ -1,5 +1,5 @@
 // Stand-in for the distributors' PE order web API ("api/pe/<distributor>/..."), which is not in
-// the tree and can't be reached. It plays the distributor's side for TestesPE (and 018): an
+// the tree and can't be reached. It plays the distributor's side for TestesPE (and PedidoEletronicoModel): an
 // order is written as a file to the folder that stands for ConfigFtp.UrlEnv, each item is
 // served, cut or refused from this stand-in's own stock (estoque.csv), and the reply is written
 // to the folder of ConfigFtp.UrlRet, where the fetch, list and delete calls find it.

@@ -1,6 +1,6 @@
 // Stand-in for SEFAZ's NF-e / NFC-e web services (authorisation, its return, protocol query,
 // events, number voiding, status, DF-e distribution, registry query), which can't be reached
-// from here. It answers the SOAP 1.2 messages that NFeLib (010) and NFCe.Classes (011) send, on
+// from here. It answers the SOAP 1.2 messages that NFeLib and NFCe.Classes send, on
 // any path: the operation is the root of the message inside the body. It does the work from the
 // message: checks the XML signature and the access key's check digit, numbers and records each
 // authorisation and event in its data folder, answers queries from what it recorded and refuses

@@ -17,7 +17,7 @@ using Xunit;
 
 namespace Tests.SelroVia
 {
-    /// <summary>020's own SEFAZ worker against the SEFAZ stand-in.</summary>
+    /// <summary>SelroVia's own SEFAZ worker against the SEFAZ stand-in.</summary>
     [Collection("SEFAZ")]
     public class NFeEnviarWSTests
     {

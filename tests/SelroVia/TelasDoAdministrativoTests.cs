@@ -19,7 +19,7 @@ using Ui = Tests.ValdaRo.Ui;
 
 namespace Tests.SelroVia
 {
-    /// <summary>SelroVia's screens as 005's main window opens them from its ribbon.</summary>
+    /// <summary>SelroVia's screens as Soldaren's main window opens them from its ribbon.</summary>
     public class TelasDoAdministrativoTests : IClassFixture<BalcaoFixture>, IDisposable
     {
         private readonly string _pastaAnterior = Environment.CurrentDirectory;

@@ -190,7 +190,7 @@ namespace Tests.Soldaren
             Assert.Equal("SUBST.TRIB", tributacao);
         }
 
-        /// <summary>002's and 020's correlation of entry-note items (SelroVia's when selroVia).</summary>
+        /// <summary>Balcao's and SelroVia's correlation of entry-note items (SelroVia's when selroVia).</summary>
         [Theory]
         [InlineData(false)]
         [InlineData(true)]

@@ -84,7 +84,7 @@ namespace Tests.Soldaren
                 try
                 {
                     Assert.Contains("Data Source=127.0.0.1,1433", Controle.Ws.ConnectionString());
-                    // 002's client of WsSNGPC.asmx, at the address the counter opened from here is given
+                    // Balcao's client of WsSNGPC.asmx, at the address the counter opened from here is given
                     Assert.NotEmpty(new global::Balcao.WsSngpc.WsSNGPC { Url = Controle.WsSn.Url }.BuscaEnumGeral("1").Rows);
                 }
                 finally

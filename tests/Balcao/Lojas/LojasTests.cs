@@ -95,7 +95,7 @@ namespace Tests.Balcao.Lojas
                 Pendente(tela, cod);
                 tela.Close();
             }
-            // The older screen that 005's frmMdiFacil opens lists it the same way.
+            // The older screen that Soldaren's frmMdiFacil opens lists it the same way.
             using (var tela = new global::Balcao.FrmSolCompra())
             {
                 tela.Show();

@@ -24,7 +24,7 @@ namespace Tests.Balcao.Notas
 
             using (var atendente = new Atendente()
                 .Quando<global::SelroVia._FormsReport.frmViewReport>(relatorio => { etiquetas = (DataTable)relatorio.DgcConsulta.DataSource; relatorio.Close(); }))
-            using (var tela = (frmNFEntrada)global::Soldaren.Geral.Controle.AbrirForm("Balcao.Notas.frmNFEntrada")) // as the menus of 005 name it
+            using (var tela = (frmNFEntrada)global::Soldaren.Geral.Controle.AbrirForm("Balcao.Notas.frmNFEntrada")) // as the menus of Soldaren name it
             {
                 tela.Show();
                 tela.txtChaveNFe.Text = chave;
@@ -53,7 +53,7 @@ namespace Tests.Balcao.Notas
                 if (escolher) Telas.Acionar(pesquisa.gridPessoa, "OnDoubleClick", EventArgs.Empty);
                 else pesquisa.Close();
             }))
-            using (var tela = (frmNFEntrada)global::Soldaren.Geral.Controle.AbrirForm("Balcao.Notas.frmNFEntrada")) // as the menus of 005 name it
+            using (var tela = (frmNFEntrada)global::Soldaren.Geral.Controle.AbrirForm("Balcao.Notas.frmNFEntrada")) // as the menus of Soldaren name it
             {
                 tela.Show();
                 Telas.Acionar(tela, "PesquisarFornecedor");
@@ -76,7 +76,7 @@ namespace Tests.Balcao.Notas
             Telas.Executar("IF NOT EXISTS (SELECT 1 FROM DETNEW..ProdCstIcms WHERE Cst = '10') INSERT INTO DETNEW..ProdCstIcms (Cst, Descricao) VALUES ('10', 'TRIBUTADA COM COBRANCA DE ICMS POR ST')");
 
             using (new Atendente())
-            using (var tela = (frmNFEntrada)global::Soldaren.Geral.Controle.AbrirForm("Balcao.Notas.frmNFEntrada")) // as the menus of 005 name it
+            using (var tela = (frmNFEntrada)global::Soldaren.Geral.Controle.AbrirForm("Balcao.Notas.frmNFEntrada")) // as the menus of Soldaren name it
             {
                 tela.Show();
                 tela.txtDataEmissao.Text = tela.txtDataLanc.Text = DateTime.Today.ToString("dd/MM/yyyy");

@@ -139,7 +139,7 @@ namespace Tests.Balcao.Notas
             using var atendente = new Atendente();
             using var previa = new Timer { Interval = 50 };
             previa.Tick += (o, e) => Application.OpenForms.OfType<global::SelroVia._FormsReport.frmRptPrint>().FirstOrDefault()?.Close();
-            // as 005's frmMdiFacil "Gerar CCe" opens it: the key typed, each line typed in the grid's new row
+            // as Soldaren's frmMdiFacil "Gerar CCe" opens it: the key typed, each line typed in the grid's new row
             using (var tela = new frmCCe())
             {
                 tela.Show();
