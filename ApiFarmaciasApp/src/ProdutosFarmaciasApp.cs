@@ -57,10 +57,10 @@ namespace ApiFarmaciasApp.Forms
             _requestHeader.Scope = "partner_all";
             _requestHeader.GrantType = "client_credentials";
             
-            string clientIdChave = ((object)DataBaseExtensoes.GetValorChaveConfiguracao("W_CLIENTE_ID_FARMACIAS_APP"))?.ToString();
-            string clientSecretChave = ((object)DataBaseExtensoes.GetValorChaveConfiguracao("W_CLIENTE_SECRET_FARMACIAS_APP"))?.ToString();
-            string modoChave = ((object)DataBaseExtensoes.GetValorChaveConfiguracao("W_MODO_FARMACIAS_APP"))?.ToString();
-            string cnpjChave = ((object)DataBaseExtensoes.GetValorChaveConfiguracao("W_CNPJ_FARMACIAS_APP"))?.ToString();
+            string clientIdChave = DataBaseExtensoes.GetValorChaveConfiguracao("W_CLIENTE_ID_FARMACIAS_APP")?.ToString();
+            string clientSecretChave = DataBaseExtensoes.GetValorChaveConfiguracao("W_CLIENTE_SECRET_FARMACIAS_APP")?.ToString();
+            string modoChave = DataBaseExtensoes.GetValorChaveConfiguracao("W_MODO_FARMACIAS_APP")?.ToString();
+            string cnpjChave = DataBaseExtensoes.GetValorChaveConfiguracao("W_CNPJ_FARMACIAS_APP")?.ToString();
             if(string.IsNullOrEmpty(clientIdChave))
             {
                 Mbox.Show("O CLIENTE ID DEVE SER CONFIGURADO");
@@ -282,7 +282,7 @@ namespace ApiFarmaciasApp.Forms
             {
                 // This is a discount below the maximum price and is not rounded. For example, a
                 // maximum of 20.00 at 10% gives 18.00.
-                double valorCalculado = Convert.ToDouble(row[_precoReferencia]) - Convert.ToDouble(((Convert.ToDouble(spinValor.EditValue) / 100) * Convert.ToDouble(row[_precoReferencia])));
+                double valorCalculado = Convert.ToDouble(row[_precoReferencia]) - (Convert.ToDouble(spinValor.EditValue) / 100) * Convert.ToDouble(row[_precoReferencia]);
                 row[lblCampoAlterar.Text] = valorCalculado;
             }
 
@@ -376,8 +376,7 @@ namespace ApiFarmaciasApp.Forms
         }
         private async void btnEnviarOfertas_Click(object sender, EventArgs e)
         {
-            var t = EnviarOfertas();
-            await t;
+            await EnviarOfertas();
         }
         private async System.Threading.Tasks.Task EnviarOfertas()
         {
