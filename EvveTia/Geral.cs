@@ -136,7 +136,7 @@ namespace EvveTia
         Question,
         Interrogacao,
         Confirmacao,
-        // 020 FrmListaSep's name for an error.
+        // SelroVia's FrmListaSep's name for an error.
         Error = Erro
     }
 

@@ -1,4 +1,4 @@
-// Stand-in for the "Farmácias App" marketplace's partner API, which ApiFarmaciasApp's offers screen
+// Stand-in for the "Farmácias App" marketplace's partner API, which the offers screen
 // (ApiFarmaciasApp.Forms.ProdutosFarmaciasApp) calls through ApiFarmaciasApp.Servicos.RequisicaoAPI.
 // It hands out OAuth2 client_credentials tokens, takes offers in lots (PUT, a JSON list), keeps
 // each offer by CNPJ and EAN, refuses a whole lot when one offer lacks an EAN or a positive price,

@@ -10,7 +10,7 @@ namespace EvveTia.Classes.Notas.NFE
         DownloadXmlNFe,
         CCeNFe,
         Inutilizar,
-        // The other names that 020 SelroVia's frmNFeEnviarWS uses.
+        // The other names that SelroVia's frmNFeEnviarWS uses.
         Emitir = GerarNFe,
         Cancelar = CancelarNFe,
         Consultar = ConsultaNFe,
