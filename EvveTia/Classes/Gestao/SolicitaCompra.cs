@@ -33,7 +33,7 @@ namespace EvveTia.Classes.Gestao
         public string Obs { get; set; }
         public int Status { get; set; }
         /// <summary>O status por extenso, que a lista de pedidos da pré-venda mostra.</summary>
-        public string StatusFull => Status == 0 ? "PENDENTE" : Status == 1 ? "PEDIDO FEITO" : Status == 2 ? "FINALIZADO" : "";
+        public string StatusFull => Status == (int)Situacao.Pendente ? "PENDENTE" : Status == (int)Situacao.PedidoFeito ? "PEDIDO FEITO" : Status == (int)Situacao.Finalizado ? "FINALIZADO" : "";
 
         private static List<SolicitaCompra> Listar(string where, params object[] nomesValores)
         {
