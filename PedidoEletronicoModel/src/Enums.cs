@@ -7,7 +7,7 @@ namespace BRINOFEN.PedidoEletronicoModel
     {
         AlnoNix = 1,
         ProcFit,
-        // The American distributor's name in 019's screens (distributor 1).
+        // The American distributor's name in PedidoEletronicoView's screens (distributor 1).
         DistrAfjFarma = AlnoNix
     }
     public enum ePersistencia

@@ -2,7 +2,7 @@ namespace SNGPC.COMP
 {
     using BraviMex.Models;
 
-    // 009's names for the SNGPC models that 016 BraviMex holds.
+    // SNGPC.COMP's names for the SNGPC models that BraviMex holds.
     public class Nota : NotaModel { }
     public class Movimentacoes : MovimentacoesModel { }
     public class Produto : ProdutoModel { }

@@ -9,7 +9,7 @@ using BraviMex.Models.Enuns;
 namespace BraviMex.Dao
 {
     /// <summary>
-    /// Movement maintenance (002 UcManutencaoMov): the confirmed movements of a period grouped by
+    /// Movement maintenance (Balcao UcManutencaoMov): the confirmed movements of a period grouped by
     /// document, and the change of their lots and quantities with the lot stock kept in step.
     /// </summary>
     public static class ManutencaoMovDao

@@ -24,7 +24,7 @@ namespace NFeLib.NFE.Utils
         CienciaOperacao = 210210,
         DesconhecimentoOperacao = 210220,
         OperacaoNaoRealizada = 210240,
-        // The names that the counter's (002) event screens use for the same codes.
+        // The names that the counter's (Balcao) event screens use for the same codes.
         CartaCorretiva = CartaCorrecao,
         ConfirmacaoDaOperacao = ConfirmacaoOperacao,
         CienciaDaOperacao = CienciaOperacao,

@@ -70,7 +70,7 @@ namespace SNGPC.COMP.Gerenciadores
         }
 
         /// <summary>
-        /// The line keeps its registration at ANVISA, or the product's when it brings none, as 016 does.
+        /// The line keeps its registration at ANVISA, or the product's when it brings none, as BraviMex does.
         /// </summary>
         private void GravarRegistroMs(int Loja, Inventario Pr)
         {

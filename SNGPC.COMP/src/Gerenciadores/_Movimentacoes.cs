@@ -75,7 +75,7 @@ namespace SNGPC.COMP.Gerenciadores
                 }
             }
             _Persistencia.ExeculteNoQuery("SET DATEFORMAT DMY;INSERT INTO SNGPC..Movimentacoes(Loja_Mov,Tipo_Mov,Data_Mov,NumDocumento_Mov,CodProd_Mov,Lote_Mov,Quantidade_Mov,Status_Mov,AConfirm_Mov,Id_Mov,UsoProlo_Mov) Values(" + Loja.ToString() + ",'" + Mov.Tipo.ToString() + "','" + Mov.Data.ToString("dd/MM/yyyy") + "','" + _Geral.EscaparSql(Mov.NumDocumento) + "','" + _Geral.EscaparSql(Mov.CodProduto) + "','" + _Geral.EscaparSql(Mov.Lote.ToUpper()) + "'," + Mov.Quantidade.ToString() + "," + Mov.Status.ToString() + "," + Mov.Aconfirmar.ToString() + "," + Mov.Id.ToString() + ",'" + _Geral.EscaparSql(Convert.ToString(Mov.UsoProlongado)) + "')");
-            // The movement keeps its registration at ANVISA, or the product's when it brings none, as 016 does.
+            // The movement keeps its registration at ANVISA, or the product's when it brings none, as BraviMex does.
             _Persistencia.ExeculteNoQuery("UPDATE SNGPC..Movimentacoes SET NumRegistroMs_Mov = COALESCE(NULLIF(?, ''), (SELECT NumRegistroMS FROM DETNEW..Produto WHERE CodProduto = CodProd_Mov)) WHERE Loja_Mov = ? AND Id_Mov = ?", Mov.NumRegistroMs, Loja, Mov.Id);
             if (AtuData)
             {
@@ -153,7 +153,7 @@ namespace SNGPC.COMP.Gerenciadores
                     _Persistencia.ExeculteNoQuery("INSERT INTO SNGPC..Prod_Estoque(Loja_Est,CodProd_est,Lote_Est,Quantidade_Est) Values(" + Loja.ToString() + ",'" + _Geral.EscaparSql(Mov.CodProduto) + "','" + _Geral.EscaparSql(Mov.Lote) + "'," + Mov.Quantidade.ToString() + ")");
                 }
             }            
-            // The lot's row carries the registration at ANVISA, as 016 writes it.
+            // The lot's row carries the registration at ANVISA, as BraviMex writes it.
             _Persistencia.ExeculteNoQuery("UPDATE SNGPC..Prod_Estoque SET NumRegistroMs_Est = COALESCE(NULLIF(?, ''), (SELECT NumRegistroMS FROM DETNEW..Produto WHERE CodProduto = CodProd_Est)) WHERE Loja_Est = ? AND CodProd_Est = ? AND Lote_Est = ? AND COALESCE(NumRegistroMs_Est, '') = ''", Mov.NumRegistroMs, Loja, Convert.ToInt64(Mov.CodProduto), Mov.Lote);
         }
 

@@ -1,5 +1,5 @@
 // Stand-in for the Cyotek ImageBox control, an outside library that no package registry serves:
-// written from what 002's atlas screen (frmListaBulario) uses, beside the ImageBox enums 006 holds.
+// written from what Balcao's atlas screen (frmListaBulario) uses, beside the ImageBox enums ValdaRo holds.
 using System;
 using System.ComponentModel;
 using System.Drawing;
