@@ -30,7 +30,6 @@ namespace Soldaren.Produtos {
 		/// </summary>
 		private DataTable ListaInformacoes(string dataInicial="", string dataFinal="") 
 		{
-			StringBuilder comm = new StringBuilder();
 			string SQL = $@"
 DECLARE @Pedido TABLE (
 	DataEmissao DATE
@@ -272,13 +271,11 @@ ORDER BY numpedido
 	,descricaoproduto
 	,chavenfe
  ";
-			comm.Append(SQL);
-
 			// The two dates are passed as strings, so SQL Server converts them to DATE. They must
 			// therefore be in a format the server accepts.
 			var d = DAL.ObjectCommand();
 
-			d.CommandText = comm.ToString();
+			d.CommandText = SQL;
 			d.Parameters.Add(DAL.ObjectParameter("@DataInicial", dataInicial));
 			d.Parameters.Add(DAL.ObjectParameter("@DataFinal", dataFinal));
 			return DAL.GetDataTable(d);
@@ -389,12 +386,9 @@ ORDER BY numpedido
 		/// </summary>
 		private DataTable VerificarVinculadas(int CodFornecedor, long NumPedido, long CodProduto)
 		{
-			StringBuilder comm = new StringBuilder();
-			comm.Append(" select CodConta, CodFornecedor, CodPedido, CodProduto from DETNEW..Contasvinculadas where CodFornecedor = @CodFornecedor and CodPedido = @NumPedido and CodProduto = @CodProduto");
-
 			var d = DAL.ObjectCommand();
 
-			d.CommandText = comm.ToString();
+			d.CommandText = " select CodConta, CodFornecedor, CodPedido, CodProduto from DETNEW..Contasvinculadas where CodFornecedor = @CodFornecedor and CodPedido = @NumPedido and CodProduto = @CodProduto";
 			d.Parameters.Add(DAL.ObjectParameter("@CodFornecedor", CodFornecedor));
 			d.Parameters.Add(DAL.ObjectParameter("@NumPedido", NumPedido));
 			d.Parameters.Add(DAL.ObjectParameter("@CodProduto", CodProduto));

@@ -68,8 +68,7 @@ namespace Soldaren.Produtos
 
                     // Rows already linked to a receivable are skipped silently and neither counted
                     // nor rejected, so reselecting them does not bill the same difference twice.
-                    var existeVinculacao = VerificarVinculacao(infoPedido);
-                    if (existeVinculacao != 0)
+                    if (VerificarVinculacao(infoPedido) != 0)
                         continue;
 
                     // DescDif is negative when the order was billed above the agreed price, so it
@@ -95,8 +94,7 @@ namespace Soldaren.Produtos
             var lista = CentroCusto.Listar(1);
             // The configured value is used as a list position, not as a cost-centre code; an empty
             // setting becomes "0" and picks the first entry.
-            var indice = iCentPred;
-            var iCentro = lista[indice].CodCusto;
+            var iCentro = lista[iCentPred].CodCusto;
 
 
 
@@ -105,7 +103,7 @@ namespace Soldaren.Produtos
             // date and instalments before anything is posted.
             var cp = new ContasAReceber
             {
-                CodFornecedor = Convert.ToInt32(lstPedido[0].CodFornecedor),
+                CodFornecedor = lstPedido[0].CodFornecedor,
                 DataLancamento = DateTime.Now,
                 DataVencimento = DateTime.Now.AddDays(30),
                 ValorTotal = (float)vlPedido,

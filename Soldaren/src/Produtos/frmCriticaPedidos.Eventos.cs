@@ -277,11 +277,11 @@ namespace Soldaren.Produtos
             List<ContasVinculadas> listPedidos = new List<ContasVinculadas>();
             decimal vlTotal = 0;
 
-            var rowHandless = dgv.GetSelectedRows();
+            var rowHandles = dgv.GetSelectedRows();
 
-            for (int i = 0; i < rowHandless.Length; i++)
+            for (int i = 0; i < rowHandles.Length; i++)
             {
-                var handle = rowHandless[i];
+                var handle = rowHandles[i];
                 //pegar o row e o table
                 DataRowView linha = (DataRowView)dgv.GetRow(handle);
                 if (linha == null)
@@ -336,7 +336,7 @@ namespace Soldaren.Produtos
             //preencher do objeto Conta
             ContasAReceber conta = new ContasAReceber
             {
-                CodFornecedor = Convert.ToInt32(listPedidos[0].CodFornecedor),
+                CodFornecedor = listPedidos[0].CodFornecedor,
                 DataLancamento = DateTime.Now,
                 DataVencimento = DateTime.Now.AddMonths(1),
                 ValorTotal = (float)vlTotal,
@@ -379,8 +379,7 @@ namespace Soldaren.Produtos
             cmd.Parameters.Add(DAL.ObjectParameter("@CodPedido", conta.CodPedido));
             cmd.Parameters.Add(DAL.ObjectParameter("@CodProduto", conta.CodProduto));
 
-            int count = Convert.ToInt32(DAL.GetDataTable(cmd).Rows.Count);
-            return count;
+            return DAL.GetDataTable(cmd).Rows.Count;
         }
         private string RetornaToolTipPrecoCusto()
         {
@@ -451,11 +450,10 @@ namespace Soldaren.Produtos
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // Exceptions are swallowed so that a hover over a bad row never interrupts the
                 // user.
-                var error = ex;
             }
         }
 
