@@ -180,7 +180,7 @@ namespace Soldaren.Produtos
                                 // Like the formula in the MargemFabrCusto case, this margin is
                                 // measured against the factory price; it is not rounded: factory
                                 // 50.00 and cost 40.00 give 20.
-                                selectedRow["MargemFabrCusto"] = ((decimal)selectedRow["PrecoFabrica"].ToDecimal() - (decimal)selectedRow["PrecoCusto"].ToDecimal()) / (decimal)selectedRow["PrecoFabrica"].ToDecimal() * 100;
+                                selectedRow["MargemFabrCusto"] = (selectedRow["PrecoFabrica"].ToDecimal() - selectedRow["PrecoCusto"].ToDecimal()) / selectedRow["PrecoFabrica"].ToDecimal() * 100;
                             }
                             else
                             {
@@ -348,7 +348,7 @@ namespace Soldaren.Produtos
             decimal precoVendaOri = Convert.ToDecimal(((System.Data.DataRowView)dgv.GetRow(dgv.FocusedRowHandle))["PrecoVenda"]);
             decimal precoFabricaOri = Convert.ToDecimal(((System.Data.DataRowView)dgv.GetRow(dgv.FocusedRowHandle))["PrecoFabrica"]);
             decimal precoMaximoOri = Convert.ToDecimal(((System.Data.DataRowView)dgv.GetRow(dgv.FocusedRowHandle))["PrecoMaximo"]);
-            char tipoMagem = Convert.ToChar(((System.Data.DataRowView)dgv.GetRow(dgv.FocusedRowHandle))["TipoMargem"]);
+            char tipoMargem = Convert.ToChar(((System.Data.DataRowView)dgv.GetRow(dgv.FocusedRowHandle))["TipoMargem"]);
 
             ColumnView view = sender as ColumnView;
             GridColumn column = (e as EditFormValidateEditorEventArgs)?.Column ?? view?.FocusedColumn;
@@ -380,7 +380,7 @@ namespace Soldaren.Produtos
                         e.Valid = false;
                         e.ErrorText = "ESTE VALOR NÃO PODE SER MENOR QUE R$ 0,00 OU MAIOR QUE O PREÇO MAXIMO.";
                     }
-                    else if (tipoMagem == 'F')
+                    else if (tipoMargem == 'F')
                     {
                         e.Valid = false;
                         e.ErrorText = "ESTE VALOR NÃO PODE SER ALTERADO QUANDO A MARGEM DA PRECIFICAÇÃO QUE O PRODUTO ESTA VINCULADO FOR FIXA.";
@@ -389,7 +389,7 @@ namespace Soldaren.Produtos
                 case "PrecoVenda2":
                 case "PrecoVenda3":
                 case "PrecoVenda4":
-                    if (tipoMagem == 'F')
+                    if (tipoMargem == 'F')
                     {
                         e.Valid = false;
                         e.ErrorText = "ESTE VALOR NÃO PODE SER ALTERADO QUANDO A MARGEM DA PRECIFICAÇÃO QUE O PRODUTO ESTA VINCULADO FOR FIXA.";
@@ -401,7 +401,7 @@ namespace Soldaren.Produtos
                 case "MargemVenda3Perc":
                 case "MargemVenda4Perc":
                 case "MargemFabrCusto":
-                    if (tipoMagem == 'F')
+                    if (tipoMargem == 'F')
                     {
                         e.Valid = false;
                         e.ErrorText = "ESTE VALOR NÃO PODE SER ALTERADO QUANDO A MARGEM DA PRECIFICAÇÃO QUE O PRODUTO ESTA VINCULADO FOR FIXA.";
@@ -453,11 +453,11 @@ namespace Soldaren.Produtos
                         // fields and discount percentage set.
                         if (itemPed.Demanda >= 0)
                         {
-                            itemNF.IpiValor = (float)itemPed.TipoPed;
+                            itemNF.IpiValor = itemPed.TipoPed;
                             if (itemPed.TipoPed == 1)
                                 itemNF.ValorDesconto = itemNF.ValorUnitario;
-                            itemNF.ValorProd = Convert.ToSingle(itemPed.Demanda);
-                            itemNF.QuantPedido = (float)itemPed.QuantPend;
+                            itemNF.ValorProd = itemPed.Demanda;
+                            itemNF.QuantPedido = itemPed.QuantPend;
                             itemNF.PrecoPromocao = itemPed.BProdPreco.PrecoCusto;
 
                             ItensNota[cont] = itemNF;
@@ -521,8 +521,7 @@ namespace Soldaren.Produtos
 
         private void ObterListaZonas()
         {
-            List<ZonaPreco> ListZonas = ZonaPreco.Buscar();
-            cmbMaisZonas.Properties.DataSource = ListZonas;
+            cmbMaisZonas.Properties.DataSource = ZonaPreco.Buscar();
         }
 
 

@@ -24,7 +24,7 @@ namespace Soldaren.Produtos
         private void GerarNfe()
         {
             List<NFSaidaItens> notaItens = new List<NFSaidaItens>();
-            NfEntradaItens itensNota = new NfEntradaItens();
+            NfEntradaItens itemNota = new NfEntradaItens();
             List<DataRowView> LinhasSelecionadas = new List<DataRowView>();
             List<string> NfeSelecionada = new List<string>();
 
@@ -63,7 +63,7 @@ namespace Soldaren.Produtos
                 // observation text below.
                 nfe = NfEntradaCab.GetFindNFe(Convert.ToString(row["ChaveNFE"]));
                 ItensNota = NfEntradaItens.GetItensNfe(nfe.NumLanc, nfe.CodEmpresa);
-                EvveTia.Classes.Geral.Pessoa c = EvveTia.Classes.Geral.Pessoa.Buscar(nfe.CodPessoa);
+                EvveTia.Classes.Geral.Pessoa fornecedor = EvveTia.Classes.Geral.Pessoa.Buscar(nfe.CodPessoa);
                 // Sets the store number used elsewhere in the program to the invoice's company,
                 // and it stays changed after the return is prepared.
                 EvveTia.Classes.Geral.Geral.NumeroLoja = nfe.CodEmpresa;
@@ -72,44 +72,44 @@ namespace Soldaren.Produtos
                 EmpresaNf emp = EmpresaNf.GetFindEmpresa(Convert.ToInt32(row["CodEmpresa"]));
                 // Find returns null when the product is not on the invoice, and the next line then
                 // throws; duplicate products on one invoice always match the first.
-                itensNota = ItensNota.Find(i=> i.CodProduto == pg.BProduto.CodProduto);
+                itemNota = ItensNota.Find(i=> i.CodProduto == pg.BProduto.CodProduto);
                 // This writes the returned quantity into the item object taken from ItensNota, so
                 // the loaded invoice items keep the changed quantity after this method.
-                itensNota.Quantidade = Convert.ToInt32(row["Quantidade"]);
+                itemNota.Quantidade = Convert.ToInt32(row["Quantidade"]);
 
-                float PreTotal = Extension.RoundFloat(itensNota.TotalItem / itensNota.QtdComer * itensNota.Quantidade, 2);
+                float PreTotal = Extension.RoundFloat(itemNota.TotalItem / itemNota.QtdComer * itemNota.Quantidade, 2);
                 // Unit price is the prorated total divided by the returned quantity. A quantity of
                 // zero in the row gives an infinite unit price.
-                float PreUnit = Extension.RoundFloat(PreTotal / itensNota.Quantidade, 2);
+                float PreUnit = Extension.RoundFloat(PreTotal / itemNota.Quantidade, 2);
                 float BaseIcms = 0;
                 float ValorIcms = 0;
 
-                if (itensNota.AliquotaIcms == 0)
+                if (itemNota.AliquotaIcms == 0)
                 {
                     ValorIcms = 0;
                     BaseIcms = 0;
                 }
                 else
                 {
-                    if (itensNota.CST == "20" && itensNota.PercRedBCIcms == 0)
+                    if (itemNota.CST == "20" && itemNota.PercRedBCIcms == 0)
                     {
                         // CST 20 with no reduction percent stored: derive it from how far the ICMS
                         // base falls below the product value. Example: base 60.00 on product
                         // 100.00 gives (60/100 - 1) * 100 * -1 = 40.00 percent. A zero ValorProd
                         // here divides by zero in float and yields infinity or NaN, not an
                         // exception.
-                        itensNota.PercRedBCIcms = Extension.RoundFloat((itensNota.ValorBCIcms / itensNota.ValorProd - 1) * 100 * -1, 2);
+                        itemNota.PercRedBCIcms = Extension.RoundFloat((itemNota.ValorBCIcms / itemNota.ValorProd - 1) * 100 * -1, 2);
                     }
 
-                    if (itensNota.PercRedBCIcms == 0)
+                    if (itemNota.PercRedBCIcms == 0)
                     {
                         BaseIcms = PreTotal;
-                        ValorIcms = Extension.RoundFloat(PreTotal * (itensNota.AliquotaIcms / 100), 2);
+                        ValorIcms = Extension.RoundFloat(PreTotal * (itemNota.AliquotaIcms / 100), 2);
                     }
                     else
                     {
-                        BaseIcms = Extension.RoundFloat(PreTotal - PreTotal * (itensNota.PercRedBCIcms / 100), 2);
-                        ValorIcms = Extension.RoundFloat(BaseIcms * (itensNota.AliquotaIcms / 100), 2);
+                        BaseIcms = Extension.RoundFloat(PreTotal - PreTotal * (itemNota.PercRedBCIcms / 100), 2);
+                        ValorIcms = Extension.RoundFloat(BaseIcms * (itemNota.AliquotaIcms / 100), 2);
                     }
                 }
                 item++;
@@ -117,34 +117,34 @@ namespace Soldaren.Produtos
                 {
                     SeqItem = item,
                     IdItem = item,
-                    AliquotaIcms = itensNota.AliquotaIcms,
+                    AliquotaIcms = itemNota.AliquotaIcms,
                     AliquotaIcmsSubstTrib = 0,
-                    CFOP = emp.UF == c.UF ? "5202" : "6202",
+                    CFOP = emp.UF == fornecedor.UF ? "5202" : "6202",
                     ChaveNFE = string.Empty,
                     CodEmpresa = 0,
-                    CodProduto = itensNota.CodProduto,
-                    CodBarra = itensNota.CodBarra,
-                    CodNCM = itensNota.CodNCM,
-                    CEST = itensNota.CEST,
-                    CofinsAliquota = itensNota.PisCofins == "S" ? 7.60f : 0.00f,
-                    CofinsBaseCalculo = itensNota.PisCofins == "S" ? PreTotal : 0.00f,
-                    CofinsCST = itensNota.PisCofins == "S" ? "01" : "04",
-                    CofinsValor = itensNota.PisCofins == "S" ? Extension.RoundFloat(PreTotal * 0.076f, 2) : 0.00f,
-                    CST = emp.RegimeTrib == 1 ? "900" :itensNota.CST,
-                    DescricaoProduto = itensNota.DescricaoProduto,
-                    DescrProdFornec = itensNota.DescricaoProduto,
+                    CodProduto = itemNota.CodProduto,
+                    CodBarra = itemNota.CodBarra,
+                    CodNCM = itemNota.CodNCM,
+                    CEST = itemNota.CEST,
+                    CofinsAliquota = itemNota.PisCofins == "S" ? 7.60f : 0.00f,
+                    CofinsBaseCalculo = itemNota.PisCofins == "S" ? PreTotal : 0.00f,
+                    CofinsCST = itemNota.PisCofins == "S" ? "01" : "04",
+                    CofinsValor = itemNota.PisCofins == "S" ? Extension.RoundFloat(PreTotal * 0.076f, 2) : 0.00f,
+                    CST = emp.RegimeTrib == 1 ? "900" :itemNota.CST,
+                    DescricaoProduto = itemNota.DescricaoProduto,
+                    DescrProdFornec = itemNota.DescricaoProduto,
                     IpiAliquota = 0.00f,
                     IpiBaseCalculo = 0.00f,
                     IpiCST = "0",
                     IpiValor = 0.00f,
                     NumLanc = 0,
                     NumNF = "0",
-                    PercRedBCIcms = itensNota.PercRedBCIcms,
-                    PisAliquota = itensNota.PisCofins == "S" ? 1.65f : 0.00f,
-                    PisBaseCalculo = itensNota.PisCofins == "S" ? PreTotal : 0.00f,
-                    PisCST = itensNota.PisCofins == "S" ? "01" : "04",
-                    PisValor = itensNota.PisCofins == "S" ? Extension.RoundFloat(PreTotal * 0.0165f, 2) : 0.00f,
-                    Quantidade = itensNota.Quantidade,
+                    PercRedBCIcms = itemNota.PercRedBCIcms,
+                    PisAliquota = itemNota.PisCofins == "S" ? 1.65f : 0.00f,
+                    PisBaseCalculo = itemNota.PisCofins == "S" ? PreTotal : 0.00f,
+                    PisCST = itemNota.PisCofins == "S" ? "01" : "04",
+                    PisValor = itemNota.PisCofins == "S" ? Extension.RoundFloat(PreTotal * 0.0165f, 2) : 0.00f,
+                    Quantidade = itemNota.Quantidade,
                     TotalItem = PreTotal,
                     ValorProd = PreTotal,
                     ValorBCIcms = BaseIcms,
@@ -153,25 +153,22 @@ namespace Soldaren.Produtos
                     ValorIcms = ValorIcms,
                     ValorIcmsSubstTrib = 0,
                     ValorOutro = 0,
-                    UniComer = itensNota.UniComer,
+                    UniComer = itemNota.UniComer,
                     ValorUnitario = PreUnit
                 };
 
-                // nitem and nsitem are the same object, so the changes below land in the item
-                // added to notaItens.
-                NFSaidaItens nitem = nsitem;
                 // These per-quantity values overwrite the ones set in the initializer just above:
                 // ValorProd, ValorBCIcms and ValorIcms end up prorated from the entry invoice, so
                 // the rate-based figures computed earlier survive only in TotalItem, ValorUnitario
                 // and the PIS/COFINS fields. Example: ValorIcms 18.00 over QtdComer 10 with 4
                 // returned gives 7.20.
-                nitem.ValorBCSubstTrib = Extension.RoundFloat(itensNota.ValorBCSubstTrib / itensNota.QtdComer * itensNota.Quantidade, 2);
-                nitem.ValorIcmsSubstTrib = Extension.RoundFloat(itensNota.ValorIcmsSubstTrib / itensNota.QtdComer * itensNota.Quantidade, 2);
-                nitem.AliquotaIcmsSubstTrib = itensNota.AliquotaIcmsSubstTrib;
-                nitem.ValorAcrescimo = Extension.RoundFloat(itensNota.ValorAcrescimo / itensNota.QtdComer * itensNota.Quantidade, 2);
-                nitem.ValorProd = Extension.RoundFloat(itensNota.ValorProd / itensNota.QtdComer * itensNota.Quantidade, 2);
-                nitem.ValorBCIcms = Extension.RoundFloat(itensNota.ValorBCIcms / itensNota.QtdComer * itensNota.Quantidade, 2);
-                nitem.ValorIcms = Extension.RoundFloat(itensNota.ValorIcms / itensNota.QtdComer * itensNota.Quantidade, 2);
+                nsitem.ValorBCSubstTrib = Extension.RoundFloat(itemNota.ValorBCSubstTrib / itemNota.QtdComer * itemNota.Quantidade, 2);
+                nsitem.ValorIcmsSubstTrib = Extension.RoundFloat(itemNota.ValorIcmsSubstTrib / itemNota.QtdComer * itemNota.Quantidade, 2);
+                nsitem.AliquotaIcmsSubstTrib = itemNota.AliquotaIcmsSubstTrib;
+                nsitem.ValorAcrescimo = Extension.RoundFloat(itemNota.ValorAcrescimo / itemNota.QtdComer * itemNota.Quantidade, 2);
+                nsitem.ValorProd = Extension.RoundFloat(itemNota.ValorProd / itemNota.QtdComer * itemNota.Quantidade, 2);
+                nsitem.ValorBCIcms = Extension.RoundFloat(itemNota.ValorBCIcms / itemNota.QtdComer * itemNota.Quantidade, 2);
+                nsitem.ValorIcms = Extension.RoundFloat(itemNota.ValorIcms / itemNota.QtdComer * itemNota.Quantidade, 2);
 
                 // A barcode that fails EAN validation after converting to a number is cleared
                 // rather than sent.
@@ -285,7 +282,7 @@ namespace Soldaren.Produtos
 
         private void toolTipController_GetActiveObjectInfo(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e)
 		{
-            if (e.Info == null && e.SelectedControl == (Control)dgc)
+            if (e.Info == null && e.SelectedControl == dgc)
             {
                 DevExpress.XtraGrid.Views.Grid.GridView view = dgc.FocusedView as DevExpress.XtraGrid.Views.Grid.GridView;
                 GridHitInfo info = view.CalcHitInfo(e.ControlMousePosition);
@@ -316,7 +313,7 @@ namespace Soldaren.Produtos
                     txtChaveNFe.Text = NFe.ChaveNFE;
                     // Simulates Enter so the chosen invoice loads through the same path as typed
                     // keys.
-                    txtChaveNFe_KeyPress(txtChaveNFe, new KeyPressEventArgs(Convert.ToChar(13)));
+                    txtChaveNFe_KeyPress(txtChaveNFe, new KeyPressEventArgs(Convert.ToChar(Keys.Return)));
                 }
 
                 frm.Dispose();
@@ -358,8 +355,7 @@ namespace Soldaren.Produtos
                     parChave.ParameterName = "@ChaveNfe";
                     parChave.Value = nfe.ChaveNFE ?? string.Empty;
                     cmdPedido.Parameters.Add(parChave);
-                    int NumPedido = Convert.ToInt32(new DbHelper().ExecuteScalar(cmdPedido, false));
-                    BuscarPedidoNota(NumPedido);
+                    BuscarPedidoNota(Convert.ToInt32(new DbHelper().ExecuteScalar(cmdPedido, false)));
                 }
 
                 _codEmpresa = nfe.CodEmpresa;

@@ -56,7 +56,7 @@ namespace Soldaren.Produtos
                     DataTable dt;
                     string[] ListChaveNFe;
 
-                    dt = ProdutoBase.GetAltPrecosEntNF(Convert.ToInt32(Geral.NumeroLoja), string.Empty, out ListChaveNFe,
+                    dt = ProdutoBase.GetAltPrecosEntNF(Geral.NumeroLoja, string.Empty, out ListChaveNFe,
                        DtDataIni.Value.ToString("dd/MM/yyyy"), DtDataFim.Value.ToString("dd/MM/yyyy"));
                     // For each invoice key in the range, ItensNota and ItensPed are rebuilt from
                     // scratch, so the comparison in FazerCritica only ever sees one invoice's
@@ -80,7 +80,6 @@ namespace Soldaren.Produtos
                     // without the comparison columns.
                     if (retItensnota.Count > 0)
                     {
-                        ItensNota = new List<NfEntradaItens>();
                         ItensNota = retItensnota;
                         PreencherCritica(ref dt);
                     }
@@ -299,7 +298,7 @@ namespace Soldaren.Produtos
                             else
                             {
                                 ProdPreco.GravarAlteracaoPrecosMargens(dados, new List<ProdPreco>(),
-                       Controle.LoginAtual, Convert.ToInt32(v), true, 0);
+                       Controle.LoginAtual, zonainterna, true, 0);
 
                             }
                         }
@@ -430,7 +429,7 @@ namespace Soldaren.Produtos
                 return;
 
             //CRIA A LISTAGEM DO PEDIDO PARA BUSCAR O ÚLTIMO PEDIDO E PEGAR O QUE MAIS FOI BAIXADO PARA O FORNECEDOR
-            List<String2D> numPedido = new List<String2D>();
+            List<String2D> pedidosCandidatos = new List<String2D>();
             // The candidate orders are those sent for this company from seven days before the
             // invoice's issue date up to that date that contain any of the invoice's products,
             // sorted by how many matching lines they have, the most first.
@@ -445,30 +444,30 @@ namespace Soldaren.Produtos
             // When an order from the invoice's own supplier exists, the highest ranked one is
             // taken and the order lines are also filtered by that supplier; otherwise the best
             // order from any supplier is used.
-            var DrRes3 = DAL.GetDataReader(CommandSql.Select(vsql));
+            var drPedidos = DAL.GetDataReader(CommandSql.Select(vsql));
 
-            while (DrRes3.Read())
+            while (drPedidos.Read())
             {
-                numPedido.Add(new String2D()
+                pedidosCandidatos.Add(new String2D()
                 {
-                    Chave = DrRes3[0],
-                    Valor1 = DrRes3[1]
+                    Chave = drPedidos[0],
+                    Valor1 = drPedidos[1]
                 });
             }
 
-            if (numPedido.Count > 0)
+            if (pedidosCandidatos.Count > 0)
             {
                 //BUSCA O FORNECEDOR DA NOTA ATUAL
-                var indexCodForn = numPedido.FindIndex(i => Convert.ToInt32(i.Chave) == nfe.CodPessoa);
+                var indexCodForn = pedidosCandidatos.FindIndex(i => Convert.ToInt32(i.Chave) == nfe.CodPessoa);
 
                 if (indexCodForn >= 0)
                 {
-                    NumPedido = Convert.ToInt32(numPedido[indexCodForn].Valor1);
+                    NumPedido = Convert.ToInt32(pedidosCandidatos[indexCodForn].Valor1);
                     buscConsFornecedor = true;
                 }
                 else
                 {
-                    NumPedido = Convert.ToInt32(numPedido[0].Valor1);
+                    NumPedido = Convert.ToInt32(pedidosCandidatos[0].Valor1);
                 }
 
             }
