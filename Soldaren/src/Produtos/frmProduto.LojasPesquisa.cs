@@ -95,7 +95,7 @@ namespace Soldaren.Produtos
         {
             try
             {
-                bool flag = false;
+                bool alteracoesRegistradas = false;
                 if (gridProdLoja.RecordCount > 0)
                 {
                     // A true result from the validation means the input was rejected, and nothing
@@ -111,8 +111,7 @@ namespace Soldaren.Produtos
                     int i = 0;
                     while (i < Produtos.Count)
                     {
-                        ProdutoBase Produto = new ProdutoBase();
-                        Produto = Produtos[i];
+                        ProdutoBase Produto = Produtos[i];
                         // Only the selected store's row is rebuilt from the form, keeping its
                         // stock, entry and exit dates and registration date. It must then have
                         // every child record stamped with the store code, because
@@ -172,7 +171,7 @@ namespace Soldaren.Produtos
                             // every store gets the same values. If only the selected store exists,
                             // nothing is logged. A failed comparison is ignored so that the grid
                             // still updates.
-                            if (!flag)
+                            if (!alteracoesRegistradas)
                             {
                                 try
                                 {
@@ -182,7 +181,7 @@ namespace Soldaren.Produtos
                                     Alteracoes.AddRange(EvveTia.Classes.AcessoDados.CommandSql.Compare<ProdRevisoes>(ProdutoAux.BProdRevisoes, Produto.BProdRevisoes, Produto.BProdLoja.CodProduto, Controle.LoginAtual));
                                 }
                                 catch { }
-                                flag = true;
+                                alteracoesRegistradas = true;
                             }
                             Produtos[i] = Produto;
                         }
@@ -270,14 +269,14 @@ namespace Soldaren.Produtos
         {
             try
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     Produto produto = new Produto();
                     // A search runs only for numeric text on Enter. It tries the product code
                     // first, and then the barcode.
                     if (txtPesquisaProduto.Text.IsNumeric())
                     {
-                        produto = Produto.Buscar((long)txtPesquisaProduto.Text.ToInt64());
+                        produto = Produto.Buscar(txtPesquisaProduto.Text.ToInt64());
                         if (produto != null)
                         {
                             // A count other than zero means the duplicate picker already handled
@@ -290,7 +289,7 @@ namespace Soldaren.Produtos
                         }
                         else
                         {
-                            produto = Produto.BuscarCodBarra((long)txtPesquisaProduto.Text.ToInt64());
+                            produto = Produto.BuscarCodBarra(txtPesquisaProduto.Text.ToInt64());
                             if (produto != null)
                             {
                                 if (CarregarFormCodBarraDuplicados() == 0)
@@ -334,12 +333,12 @@ namespace Soldaren.Produtos
                 { 
                     #region Form Produtos Duplicados
                     OfficeForm frm = new OfficeForm();
-                    ((Form)frm).Text = "Produtos com Código Barra Duplicado";
-                    ((Form)frm).MinimizeBox = false;
-                    ((Form)frm).MaximizeBox = false;
-                    ((Form)frm).StartPosition = FormStartPosition.CenterScreen;
-                    ((Form)frm).FormBorderStyle = FormBorderStyle.FixedSingle;
-                    ((Form)frm).Size = new Size(380, 300);
+                    frm.Text = "Produtos com Código Barra Duplicado";
+                    frm.MinimizeBox = false;
+                    frm.MaximizeBox = false;
+                    frm.StartPosition = FormStartPosition.CenterScreen;
+                    frm.FormBorderStyle = FormBorderStyle.FixedSingle;
+                    frm.Size = new Size(380, 300);
                     Janus.Windows.GridEX.GridEX gridEX = new Janus.Windows.GridEX.GridEX();
                     gridEX.ScrollBars = Janus.Windows.GridEX.ScrollBars.Vertical;
                     gridEX.GroupByBoxVisible = false;
@@ -356,12 +355,12 @@ namespace Soldaren.Produtos
                     gridEX.RowDoubleClick += (object sender , Janus.Windows.GridEX.RowActionEventArgs args) =>
                     {
                         // A double-click loads the product of the row that was clicked.
-                        Produto o = Produto.Buscar((long)((ProdCodBarra)args.Row.DataRow).CodProduto);
+                        Produto o = Produto.Buscar(((ProdCodBarra)args.Row.DataRow).CodProduto);
                         CarregarDados(o);
-                        ((Form)frm).Close();
+                        frm.Close();
                     };
-                    ((Control)frm).Controls.Add((Control)gridEX);
-                    ((Form)frm).ShowDialog();
+                    frm.Controls.Add(gridEX);
+                    frm.ShowDialog();
                     // The count is returned whether or not a row was picked, so a closed dialog
                     // still suppresses the normal load.
                     count = listcodbarra.Count;
@@ -386,7 +385,7 @@ namespace Soldaren.Produtos
                 frmPesquisaProduto frmPesquisa = new frmPesquisaProduto();
                 frmPesquisa.Origem = 0;
                 frmPesquisa.ExibeDesativados = true;
-                ((Form)frmPesquisa).ShowDialog();
+                frmPesquisa.ShowDialog();
                 Produto produto = null;
                 // The selection is read only after the dialog closes, and before Dispose. The
                 // product is reloaded by code so that its full data is available.
@@ -394,9 +393,9 @@ namespace Soldaren.Produtos
                 {
                     produto = (Produto)frmPesquisa.gridProduto.CurrentRow.DataRow;
                     if (produto != null)
-                        produto = Produto.Buscar((long)produto.CodProduto);
+                        produto = Produto.Buscar(produto.CodProduto);
                 }
-                ((Component)frmPesquisa).Dispose();
+                frmPesquisa.Dispose();
                 if (produto != null)
                 {
                     CarregarDados(produto);
@@ -460,7 +459,7 @@ namespace Soldaren.Produtos
         
         private void txtPrecoMaximo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == (int)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProdPrecificacao rPrecificacao = (ProdPrecificacao)cmbPrecificacao.GetSelectedDataRow();
                 // With no main margin, nothing is recalculated and the four sale price fields keep
