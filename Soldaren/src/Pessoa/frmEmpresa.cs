@@ -565,7 +565,7 @@ namespace Soldaren.Pessoa {
             // The chosen mode is saved with the other Quero data.
         }
 
-        /// <summary>The marketplace integration (001 ProdutosFarmaciasApp) reads these four settings.</summary>
+        /// <summary>The marketplace integration (ApiFarmaciasApp ProdutosFarmaciasApp) reads these four settings.</summary>
         private void btnSalvarConfigFarmaciasApp_Click(object sender, EventArgs e) {
             GravarServico(("W_CLIENTE_ID_FARMACIAS_APP", txtClientId.Text), ("W_CLIENTE_SECRET_FARMACIAS_APP", txtClienteSecret.Text),
                 ("W_MODO_FARMACIAS_APP", cmbIntegracao.Text), ("W_CNPJ_FARMACIAS_APP", new string(maskCNPJ.Text.Where(char.IsDigit).ToArray())));
