@@ -198,10 +198,7 @@ namespace SelroVia._FormsNotas
                 string classeTipo = (e.Row.RowIndex >= 0) ? gridItensNota.GetRow().DataRow.GetType().Name : String.Empty;
                 if (gridItensNota.RecordCount > 0 && classeTipo == "NfEntradaItens")
                 {
-                    NfEntradaItens itens = new NfEntradaItens();
-                    // The item bound to the clicked row replaces the new instance, so the edit
-                    // fields show that row's own values.
-                    itens = (NfEntradaItens)e.Row.DataRow;
+                    NfEntradaItens itens = (NfEntradaItens)e.Row.DataRow;
 
                     txtCodProduto.Text = itens.CodProduto.ToString();
                     // The product code is set first and the LostFocus handler is run by hand, so
@@ -255,10 +252,6 @@ namespace SelroVia._FormsNotas
                     cmbCstIcms.ItemIndex = 0;
                 }
                 string cst = cmbCstIcms.Properties.GetDataSourceValue("Cst", indice).ToString();
-                var CSTList = new List<decimal>()
-                {
-                      1.25m, 3.48m, 3.07m, 7,10,19,12,17,25
-                };
                 // For these CST codes the ICMS base, ICMS value and IPI checks below are skipped,
                 // so a zero base is accepted for them. Every check tests cmbCstIcms.Text against
                 // this list, not the cst value read from the data source.

@@ -392,7 +392,7 @@ namespace SelroVia._FormsNotas
 							UsuarioLanc = "Usuario Sistema",
 							EstacaoLanc = SystemInformation.ComputerName,
 							Status = "F",
-							BoletoNF = gridFatura.RecordCount > 0 ? true : false,
+							BoletoNF = gridFatura.RecordCount > 0,
 							ConfConferente = string.Empty,
 							ConfData = Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")),
 							ConfHora = DateTime.Now.ToString("HH:mm:ss"),

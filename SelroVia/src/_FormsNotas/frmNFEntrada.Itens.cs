@@ -265,7 +265,7 @@ namespace SelroVia._FormsNotas
                 {
                     // Convert.ToInt64 throws on empty or non-numeric text. The handler's catch
                     // then shows the error and no item is added.
-                    contador = Convert.ToInt32(itensDeNota.Count(l => l.CodProduto == Convert.ToInt64(this.txtCodProduto.Text)));
+                    contador = itensDeNota.Count(l => l.CodProduto == Convert.ToInt64(this.txtCodProduto.Text));
                 }
                 else
                 {
@@ -305,8 +305,7 @@ namespace SelroVia._FormsNotas
                     item.ValorIcmsSubstTrib = this.txtValorIcmsSubst.Text.ToFloat();
                     item.AliquotaIcmsSubstTrib = this.txtAliquotaIcmsSubst.Text.ToFloat();
 
-                    var itemNota = item;
-                    itensDeNota.Add(itemNota);
+                    itensDeNota.Add(item);
                     // The grid is given a new List copy. Later casts of DataSource to
                     // List<NfEntradaItens> depend on it staying a List.
                     this.gridItensNota.DataSource = itensDeNota.ToList();
@@ -343,7 +342,6 @@ namespace SelroVia._FormsNotas
             {
                 if (gridItensNota.RecordCount > 0)
                 {
-                    GridEXRow itemSelecionado = gridItensNota.CurrentRow;
                     // The current row is removed through the grid. The totals are then rebuilt
                     // from the remaining items.
                     gridItensNota.CurrentRow.Delete();

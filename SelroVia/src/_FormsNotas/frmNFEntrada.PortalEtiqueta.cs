@@ -119,7 +119,6 @@ namespace SelroVia._FormsNotas
                 var objNota = NfEntradaCab.GetFindNFe(txtChaveNFe.Text);
                 
                 var semCorrelacao = NfEntradaItens.GetProdutosSemCorrelacao(chaveNfe);
-                var itensSemCorrelacao=  new List<NfEntradaItens>();
 
                 if (semCorrelacao.Count() <= 0) return false;
 
@@ -134,7 +133,7 @@ namespace SelroVia._FormsNotas
                 // The dialog is left undisposed on this early return.
                 if (!f.Permitido) return true;
 
-                itensSemCorrelacao = f.ItensSemCorrelacao;
+                var itensSemCorrelacao = f.ItensSemCorrelacao;
                 f.Dispose();
 
                 // Links are saved only when every item received a product, so a partial linking is

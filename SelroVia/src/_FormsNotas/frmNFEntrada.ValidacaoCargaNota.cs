@@ -14,16 +14,12 @@ namespace SelroVia._FormsNotas {
 		/// only the first problem found is reported.
 		/// </summary>
 		private bool ValidarGravacaoNF() {
-			List<NfEntradaBoletoItens> lstDuplicataFatura;
 			List<NfEntradaItens> lstItensNota;
 
 			try {
 				// Filters are removed first so RecordCount and the bound list cover every item,
 				// not only the rows currently visible.
 				gridItensNota.RootTable.RemoveFilter();
-
-				lstDuplicataFatura = new List<NfEntradaBoletoItens>();
-				lstItensNota = new List<NfEntradaItens>();
 
 				// The grid's DataSource must be a List<NfEntradaItens>; any other bound type makes
 				// this cast throw, which the catch turns into a blocking message.
@@ -207,7 +203,7 @@ namespace SelroVia._FormsNotas {
 				// ToList binds a new list rather than the caller's, so edits made in the grid do
 				// not change the list that was passed in.
 				gridItensNota.DataSource = lstItensNota.ToList();
-				CarregarDadosFornecedor(Pessoa.Buscar((long)notaCab.CodPessoa));
+				CarregarDadosFornecedor(Pessoa.Buscar(notaCab.CodPessoa));
 
 				btnGravarNota.Enabled = false;
 

@@ -127,9 +127,9 @@ namespace SelroVia._FormsProdutos._Cadastro
                         this.CarregarInfoFP(produto.CodProduto);
 					}
 
-					this.listaProdutosAntigos = ProdutoBase.Buscar(produto.CodProduto.ToString().ToInt64());
+					this.listaProdutosAntigos = ProdutoBase.Buscar(produto.CodProduto);
 
-					produtoBaseBindingSource.DataSource = ProdutoBase.Buscar(produto.CodProduto.ToString().ToInt64());
+					produtoBaseBindingSource.DataSource = ProdutoBase.Buscar(produto.CodProduto);
 					// Current is null when the product has no store rows, which throws into the
 					// outer catch. When no row matches the store, produtoBase is null and the
 					// pricing lookup resolves to -1.
@@ -208,10 +208,10 @@ namespace SelroVia._FormsProdutos._Cadastro
                 if (produtoAntigo is null || produtoModificado is null)
                     return;
 
-				_alteracoes.AddRange(CommandSql.CompararObjetos(produtoAntigo.BProdLoja, produtoModificado.BProdLoja, (long)produtoModificado.BProdLoja.CodProduto, _loginAtual,produtoModificado.BProdLoja.CodEmpresa));
-                _alteracoes.AddRange(CommandSql.CompararObjetos(produtoAntigo.BProdTributacao, produtoModificado.BProdTributacao, (long)produtoModificado.BProdLoja.CodProduto, _loginAtual, produtoModificado.BProdLoja.CodEmpresa));
-				_alteracoes.AddRange(CommandSql.CompararObjetos(produtoAntigo.BProdPreco, produtoModificado.BProdPreco, (long)produtoModificado.BProdLoja.CodProduto, _loginAtual,produtoModificado.BProdLoja.CodEmpresa));
-				_alteracoes.AddRange(CommandSql.CompararObjetos(produtoAntigo.BProdRevisoes, produtoModificado.BProdRevisoes, (long)produtoModificado.BProdLoja.CodProduto, _loginAtual, produtoModificado.BProdLoja.CodEmpresa));
+				_alteracoes.AddRange(CommandSql.CompararObjetos(produtoAntigo.BProdLoja, produtoModificado.BProdLoja, produtoModificado.BProdLoja.CodProduto, _loginAtual,produtoModificado.BProdLoja.CodEmpresa));
+                _alteracoes.AddRange(CommandSql.CompararObjetos(produtoAntigo.BProdTributacao, produtoModificado.BProdTributacao, produtoModificado.BProdLoja.CodProduto, _loginAtual, produtoModificado.BProdLoja.CodEmpresa));
+				_alteracoes.AddRange(CommandSql.CompararObjetos(produtoAntigo.BProdPreco, produtoModificado.BProdPreco, produtoModificado.BProdLoja.CodProduto, _loginAtual,produtoModificado.BProdLoja.CodEmpresa));
+				_alteracoes.AddRange(CommandSql.CompararObjetos(produtoAntigo.BProdRevisoes, produtoModificado.BProdRevisoes, produtoModificado.BProdLoja.CodProduto, _loginAtual, produtoModificado.BProdLoja.CodEmpresa));
             }
 			catch
 			{
@@ -401,8 +401,7 @@ namespace SelroVia._FormsProdutos._Cadastro
 
                 this.gridProdCorrelacao.DataSource = new List<ProdCorrelCodBarra>();
 
-                var lista = ZonaPreco.Buscar();
-                this.zonaPrecoBindingSource.DataSource = lista.OrderBy(o => o.CodZona).ToList();
+                this.zonaPrecoBindingSource.DataSource = ZonaPreco.Buscar().OrderBy(o => o.CodZona).ToList();
             }
             catch (Exception ex)
             {

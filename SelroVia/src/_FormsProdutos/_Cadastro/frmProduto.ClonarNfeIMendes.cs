@@ -131,21 +131,15 @@ namespace SelroVia._FormsProdutos._Cadastro
             frmPesquisaNFEntrada f = new frmPesquisaNFEntrada(true) { Empresa = Geral.NumeroLoja, TipoConsulta = 1, WindowState = FormWindowState.Normal, StartPosition = FormStartPosition.CenterScreen };
             f.ShowDialog();
 
-            NfEntradaCab produtoNota;
-
-            NfEntradaCab NFCab = f.dgvNotas.GetRow(f.dgvNotas.FocusedRowHandle) as NfEntradaCab;
-            if (NFCab != null)
-            {
-                produtoNota = NFCab;
-            }
-            else
+            NfEntradaCab notaEntrada = f.dgvNotas.GetRow(f.dgvNotas.FocusedRowHandle) as NfEntradaCab;
+            if (notaEntrada == null)
                 return;
 
             frmPesqNFeItensEntradaSaida frmCons = new frmPesqNFeItensEntradaSaida()
             {
                 Text = "Consulta Itens Cadastro",
                 TipoMov = "DEVOLUCAO CLIENTE",
-                DataSource = NfEntradaItens.GetProdutosSemCorrelacao(produtoNota.ChaveNFE)
+                DataSource = NfEntradaItens.GetProdutosSemCorrelacao(notaEntrada.ChaveNFE)
             };
             frmCons.ShowDialog();
             frmCons.gridConsultaNota.UpdateData();
@@ -406,8 +400,7 @@ namespace SelroVia._FormsProdutos._Cadastro
 
         private produto CrieProdutoParaEnviarParaIMendesPeloCodigoDeBarras()
         {
-            produto prod = new produto(txtCodBarra.Text, "", txtDescricaoProduto.Text, EnumTipoDeCodigo.CodigoDeBarras);
-            return prod;
+            return new produto(txtCodBarra.Text, "", txtDescricaoProduto.Text, EnumTipoDeCodigo.CodigoDeBarras);
         }
 
         private produto CrieProdutoParaEnviarParaIMendesPeloCodigoiMendes(EvveTia.Classes.iMendes.Servicos.DescrProdutos.produto produto)
@@ -415,8 +408,7 @@ namespace SelroVia._FormsProdutos._Cadastro
             if (produto == null)
                 return null;
 
-            produto prod = new produto("", produto.id, produto.descricao, EnumTipoDeCodigo.CodigoiMendes);
-            return prod;
+            return new produto("", produto.id, produto.descricao, EnumTipoDeCodigo.CodigoiMendes);
         }
 
         private void AtualizarFormularioIMendes(EvveTia.Classes.iMendes.Retorno.Retorno ProdIMendes)
@@ -573,8 +565,8 @@ namespace SelroVia._FormsProdutos._Cadastro
             if (e.KeyChar == Convert.ToChar(Keys.Return))
             {
                 // The discount is a percentage of the maximum price: 10 off 50 gives 45.
-                decimal desconto = Convert.ToDecimal(txtDesconto.Value) / 100;
-                decimal precoMaximo = Convert.ToDecimal(txtPrecoMaximo.Value);
+                decimal desconto = txtDesconto.Value / 100;
+                decimal precoMaximo = txtPrecoMaximo.Value;
                 txtPrecoVenda.Value = precoMaximo - (desconto * precoMaximo);
             }
         }

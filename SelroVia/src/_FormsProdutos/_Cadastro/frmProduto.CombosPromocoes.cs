@@ -348,7 +348,7 @@ namespace SelroVia._FormsProdutos._Cadastro
             var MaiorQtd = _promocoes.Max(i => i.PPromMultiplo);
             var MultiploMaior = _promocoes.Find(i => i.PPromMultiplo == MaiorQtd);
             this.txtMulPromocao.EditValue = MultiploMaior.PPromMultiplo.ToString();
-            this.txtPrecoPromocao.EditValue = MultiploMaior.PrecoPromocao.ToString("0.00").ToString();
+            this.txtPrecoPromocao.EditValue = MultiploMaior.PrecoPromocao.ToString("0.00");
             this.txtDataValPromo.Text = (!MultiploMaior.DataValPromocao.HasValue ? string.Empty : MultiploMaior.DataValPromocao.Value.ToString("dd/MM/yyyy"));
         }
 
@@ -416,11 +416,11 @@ namespace SelroVia._FormsProdutos._Cadastro
 
             // A zero secondary margin blanks that price instead of leaving it equal to the
             // reference.
-            if ((double)prodPreco.MargemLucro2 == 0.0)
+            if (prodPreco.MargemLucro2 == 0)
                 txtPrecoVenda2.EditValue = ("0,00");
-            if ((double)prodPreco.MargemLucro3 == 0.0)
+            if (prodPreco.MargemLucro3 == 0)
                 txtPrecoVenda3.EditValue = ("0,00");
-            if ((double)prodPreco.MargemLucro4 == 0.0)
+            if (prodPreco.MargemLucro4 == 0)
                 txtPrecoVenda4.EditValue = ("0,00");
 
             // Only when there is a maximum price. num1 is the sale price's discount from it as a
@@ -429,14 +429,14 @@ namespace SelroVia._FormsProdutos._Cadastro
             if (this.txtPrecoMaximo.EditValue.ToDecimal() > 0.0M)
             {
                 decimal num1 = (Convert.ToDecimal(txtPrecoMaximo.EditValue) - Convert.ToDecimal(txtPrecoVenda.EditValue)) / Convert.ToDecimal(txtPrecoMaximo.EditValue);
-                var precoMaximo = Convert.ToDecimal(txtPrecoMaximo.Value);
+                var precoMaximo = txtPrecoMaximo.Value;
 
-                txtPrecoVenda.Value = Convert.ToDecimal((precoMaximo - precoMaximo * num1));
-                txtDesconto.Value = num1 * new decimal(100);
+                txtPrecoVenda.Value = precoMaximo - precoMaximo * num1;
+                txtDesconto.Value = num1 * 100m;
             }
 
-            var PrecoVenda = Convert.ToDecimal(txtPrecoVenda.Value);
-            var PrecoCusto = Convert.ToDecimal(txtPrecoCusto.Value);
+            var PrecoVenda = txtPrecoVenda.Value;
+            var PrecoCusto = txtPrecoCusto.Value;
 
             // The profit is a fraction of cost, not a percentage: a cost of 10.00 and a sale price
             // of 13.00 give 0.3. A zero cost gives 0, which avoids dividing by zero.

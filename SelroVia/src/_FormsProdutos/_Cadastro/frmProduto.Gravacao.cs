@@ -379,8 +379,8 @@ namespace SelroVia._FormsProdutos._Cadastro
                 ProdutoBase.GravarCadastro(
                     prod,
                     listaProdutosAtuais,
-                    (ProdSngpc)null,
-                    (ProdFpopular)null,
+                    null,
+                    null,
                     prodPbm,
                     prodBarra,
                     listaProdCorrelCodBarras,

@@ -176,7 +176,6 @@ namespace SelroVia._FormsProdutos._Cadastro
                             l.BProdTributacao.CstPis = cmbCstPis.Text;
 
                             if (l.BProdPreco == null) l.BProdPreco = new ProdPreco();
-                            if (l.BProdPreco == null) l.BProdPreco = new ProdPreco();
                             l.BProdPreco.PrecoFabrica = txtPrecoFabrica.Value.ToFloat();
                             l.BProdPreco.PrecoCusto = txtPrecoCusto.Value.ToFloat();
                             l.BProdPreco.PrecoMaximo = txtPrecoMaximo.Value.ToFloat();

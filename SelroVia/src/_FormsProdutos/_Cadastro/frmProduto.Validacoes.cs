@@ -278,13 +278,13 @@ namespace SelroVia._FormsProdutos._Cadastro
             // The margin is a percentage of cost. For example, a cost of 10 and a margin of 30
             // give a sale price of 13. With a maximum of 20, the discount becomes (20 - 13) / 20 *
             // 100 = 35.
-            decimal dLucro = Convert.ToDecimal(txtLucro.Value / 100);
-            decimal dCustoVlr = Convert.ToDecimal(txtPrecoCusto.Value);
+            decimal dLucro = txtLucro.Value / 100;
+            decimal dCustoVlr = txtPrecoCusto.Value;
 
-            txtPrecoVenda.Value = dCustoVlr + (dLucro.ToDecimal() * dCustoVlr);
-            if (Convert.ToDecimal(txtPrecoMaximo.Value) != 0)
-                txtDesconto.Value = ((Convert.ToDecimal(txtPrecoMaximo.Value) - Convert.ToDecimal(txtPrecoVenda.Value)) /
-                                     Convert.ToDecimal(txtPrecoMaximo.Value)) *
+            txtPrecoVenda.Value = dCustoVlr + (dLucro * dCustoVlr);
+            if (txtPrecoMaximo.Value != 0)
+                txtDesconto.Value = ((txtPrecoMaximo.Value - txtPrecoVenda.Value) /
+                                     txtPrecoMaximo.Value) *
                                     100;
         }
 
@@ -292,17 +292,17 @@ namespace SelroVia._FormsProdutos._Cadastro
         {
             if (e.KeyChar != (char)Keys.Enter) return;
 
-            decimal dVenda = Convert.ToDecimal(txtPrecoVenda.Value);
-            decimal dCusto = Convert.ToDecimal(txtPrecoCusto.Value);
+            decimal dVenda = txtPrecoVenda.Value;
+            decimal dCusto = txtPrecoCusto.Value;
 
             // Inverse of the margin calculation: a sale price of 13 and a cost of 10 give a margin
             // of (13 - 10) / 10 * 100 = 30.
             if (dCusto != 0)
                 txtLucro.Value = ((dVenda - dCusto) / dCusto) * 100;
 
-            if (Convert.ToDecimal(txtPrecoMaximo.Value) != 0)
-                txtDesconto.Value = ((Convert.ToDecimal(txtPrecoMaximo.Value) - Convert.ToDecimal(txtPrecoVenda.Value)) /
-                                     Convert.ToDecimal(txtPrecoMaximo.Value)) *
+            if (txtPrecoMaximo.Value != 0)
+                txtDesconto.Value = ((txtPrecoMaximo.Value - txtPrecoVenda.Value) /
+                                     txtPrecoMaximo.Value) *
                                     100;
         }
         #endregion
