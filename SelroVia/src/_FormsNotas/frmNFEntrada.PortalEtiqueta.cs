@@ -162,7 +162,7 @@ namespace SelroVia._FormsNotas
         {
             try
             {
-                if (Convert.ToInt32(e.KeyChar) == 13)
+                if (e.KeyChar == (char)Keys.Return)
                 {
                     if (txtFaturaCodBarra.Text.Length == 44) // Este codigo pode ser digitado normal sem a necessidade de remover os caracteres
                     {

@@ -379,8 +379,8 @@ namespace SelroVia._FormsProdutos._Cadastro
 
         private void txtPrecoMaximo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Recalculates only when Enter (char 13) is pressed.
-            if (Convert.ToInt32(e.KeyChar) != 13)
+            // Recalculates only when Enter is pressed.
+            if (e.KeyChar != (char)Keys.Enter)
                 return;
 
             var prodPreco = (ProdPrecificacao)cmbPrecificacao.GetSelectedDataRow();
