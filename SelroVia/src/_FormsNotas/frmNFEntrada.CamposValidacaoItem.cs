@@ -23,58 +23,58 @@ namespace SelroVia._FormsNotas
         /// Sets the colour and enabled state of every entry field and action button listed here in
         /// one pass. Fields not listed keep their current state.
         /// </summary>
-        private void BloquearDesbloquearCampos(Color ColorBackColor, bool TrueFalse)
+        private void BloquearDesbloquearCampos(Color corFundo, bool habilitado)
         {
             try
             {
-                txtFornCodigo.BackColor = ColorBackColor;
-                txtFornCodigo.Enabled = TrueFalse;
-                cmbEmpresaCodigo.BackColor = ColorBackColor;
-                cmbEmpresaCodigo.Enabled = TrueFalse;
-                txtChaveNFe.BackColor = ColorBackColor;
-                txtChaveNFe.Enabled = TrueFalse;
-                txtDataLanc.BackColor = ColorBackColor;
-                txtDataLanc.Enabled = TrueFalse;
-                txtCodProduto.BackColor = ColorBackColor;
-                txtCodProduto.Enabled = TrueFalse;
-                txtQuantidadeProduto.BackColor = ColorBackColor;
-                txtQuantidadeProduto.Enabled = TrueFalse;
-                txtValorUnitarioItem.BackColor = ColorBackColor;
-                txtValorUnitarioItem.Enabled = TrueFalse;
-                txtTotalItem.BackColor = ColorBackColor;
-                txtTotalItem.Enabled = TrueFalse;
-                cmbCstIcms.BackColor = ColorBackColor;
-                cmbCstIcms.Enabled = TrueFalse;
-                txtCFOPItem.BackColor = ColorBackColor;
-                txtCFOPItem.Enabled = TrueFalse;
-                txtAliquotaIcms.BackColor = ColorBackColor;
-                txtAliquotaIcms.Enabled = TrueFalse;
-                txtBCIcms.BackColor = ColorBackColor;
-                txtBCIcms.Enabled = TrueFalse;
-                txtValorIcms.BackColor = ColorBackColor;
-                txtValorIcms.Enabled = TrueFalse;
-                txtAliquotaIPI.BackColor = ColorBackColor;
-                txtAliquotaIPI.Enabled = TrueFalse;
-                txtValorIPI.BackColor = ColorBackColor;
-                txtValorIPI.Enabled = TrueFalse;
-                txtBaseIcmsSubst.BackColor = ColorBackColor;
-                txtBaseIcmsSubst.Enabled = TrueFalse;
-                txtValorIcmsSubst.BackColor = ColorBackColor;
-                txtValorIcmsSubst.Enabled = TrueFalse;
-                txtFaturaCodBarra.BackColor = ColorBackColor;
-                txtFaturaCodBarra.Enabled = TrueFalse;
-                txtFaturaValor.BackColor = ColorBackColor;
-                txtFaturaValor.Enabled = TrueFalse;
-                txtFaturaVencimento.BackColor = ColorBackColor;
-                txtFaturaVencimento.Enabled = TrueFalse;
-                btnIncluirItem.Enabled = TrueFalse;
-                btnExcluirItem.Enabled = TrueFalse;
-                btnFaturaIncluirItem.Enabled = TrueFalse;
-                btnFaturaExcluirItem.Enabled = TrueFalse;
-                btnGravarNota.Enabled = TrueFalse;
-                btnConsultarNota.Enabled = TrueFalse;
-                btnExcluirNota.Enabled = TrueFalse;
-                btnAlterarItem.Enabled = TrueFalse;
+                txtFornCodigo.BackColor = corFundo;
+                txtFornCodigo.Enabled = habilitado;
+                cmbEmpresaCodigo.BackColor = corFundo;
+                cmbEmpresaCodigo.Enabled = habilitado;
+                txtChaveNFe.BackColor = corFundo;
+                txtChaveNFe.Enabled = habilitado;
+                txtDataLanc.BackColor = corFundo;
+                txtDataLanc.Enabled = habilitado;
+                txtCodProduto.BackColor = corFundo;
+                txtCodProduto.Enabled = habilitado;
+                txtQuantidadeProduto.BackColor = corFundo;
+                txtQuantidadeProduto.Enabled = habilitado;
+                txtValorUnitarioItem.BackColor = corFundo;
+                txtValorUnitarioItem.Enabled = habilitado;
+                txtTotalItem.BackColor = corFundo;
+                txtTotalItem.Enabled = habilitado;
+                cmbCstIcms.BackColor = corFundo;
+                cmbCstIcms.Enabled = habilitado;
+                txtCFOPItem.BackColor = corFundo;
+                txtCFOPItem.Enabled = habilitado;
+                txtAliquotaIcms.BackColor = corFundo;
+                txtAliquotaIcms.Enabled = habilitado;
+                txtBCIcms.BackColor = corFundo;
+                txtBCIcms.Enabled = habilitado;
+                txtValorIcms.BackColor = corFundo;
+                txtValorIcms.Enabled = habilitado;
+                txtAliquotaIPI.BackColor = corFundo;
+                txtAliquotaIPI.Enabled = habilitado;
+                txtValorIPI.BackColor = corFundo;
+                txtValorIPI.Enabled = habilitado;
+                txtBaseIcmsSubst.BackColor = corFundo;
+                txtBaseIcmsSubst.Enabled = habilitado;
+                txtValorIcmsSubst.BackColor = corFundo;
+                txtValorIcmsSubst.Enabled = habilitado;
+                txtFaturaCodBarra.BackColor = corFundo;
+                txtFaturaCodBarra.Enabled = habilitado;
+                txtFaturaValor.BackColor = corFundo;
+                txtFaturaValor.Enabled = habilitado;
+                txtFaturaVencimento.BackColor = corFundo;
+                txtFaturaVencimento.Enabled = habilitado;
+                btnIncluirItem.Enabled = habilitado;
+                btnExcluirItem.Enabled = habilitado;
+                btnFaturaIncluirItem.Enabled = habilitado;
+                btnFaturaExcluirItem.Enabled = habilitado;
+                btnGravarNota.Enabled = habilitado;
+                btnConsultarNota.Enabled = habilitado;
+                btnExcluirNota.Enabled = habilitado;
+                btnAlterarItem.Enabled = habilitado;
             }
             catch (Exception ex)
             {
@@ -255,7 +255,7 @@ namespace SelroVia._FormsNotas
                 // For these CST codes the ICMS base, ICMS value and IPI checks below are skipped,
                 // so a zero base is accepted for them. Every check tests cmbCstIcms.Text against
                 // this list, not the cst value read from the data source.
-                var CSTListBC_Og = new List<string>()
+                var CSTListSemBC = new List<string>()
                 {
                     "30","40","41","50","60","70","90"
                 };
@@ -298,7 +298,7 @@ namespace SelroVia._FormsNotas
                     return true;
                 }
                 // A base of zero or less is rejected unless the CST is in the exempt list.
-                if(txtBCIcms.Text.ToDecimal() <= 0 && !CSTListBC_Og.Contains(cmbCstIcms.Text))
+                if(txtBCIcms.Text.ToDecimal() <= 0 && !CSTListSemBC.Contains(cmbCstIcms.Text))
                 {
                     Mbox.Show("Base Calculo Icms inválida!!!", MboxBtn.Ok, MboxImg.Informacao, MboxTamanho.Pequena, MboxRedimensionar.Nao);
                     txtBCIcms.Focus();
@@ -306,19 +306,19 @@ namespace SelroVia._FormsNotas
                 }
                 // The base may equal the item total but not exceed it. For example, total 100.00
                 // with base 100.00 passes, while base 100.01 fails.
-                if (txtBCIcms.Text.ToDecimal() > txtTotalItem.Text.ToDecimal() && !CSTListBC_Og.Contains(cmbCstIcms.Text))
+                if (txtBCIcms.Text.ToDecimal() > txtTotalItem.Text.ToDecimal() && !CSTListSemBC.Contains(cmbCstIcms.Text))
                 {
                     Mbox.Show("Base Calculo Icms não pode  ser maior que o Total Item!!!", MboxBtn.Ok, MboxImg.Informacao, MboxTamanho.Pequena, MboxRedimensionar.Nao);
                     txtBCIcms.Focus();
                     return true;
                 }
-                if (txtValorIcms.Text.ToDecimal() <= 0 && !CSTListBC_Og.Contains(cmbCstIcms.Text))
+                if (txtValorIcms.Text.ToDecimal() <= 0 && !CSTListSemBC.Contains(cmbCstIcms.Text))
                 {
                     Mbox.Show("Valor Icms inválida!!!", MboxBtn.Ok, MboxImg.Informacao, MboxTamanho.Pequena, MboxRedimensionar.Nao);
                     txtValorIcms.Focus();
                     return true;
                 }
-                if (txtValorIcms.Text.ToDecimal() >= txtTotalItem.Text.ToDecimal() || txtValorIcms.Text.ToDecimal() >= txtBCIcms.Text.ToDecimal() && !CSTListBC_Og.Contains(cmbCstIcms.Text))
+                if (txtValorIcms.Text.ToDecimal() >= txtTotalItem.Text.ToDecimal() || txtValorIcms.Text.ToDecimal() >= txtBCIcms.Text.ToDecimal() && !CSTListSemBC.Contains(cmbCstIcms.Text))
                 {
                     Mbox.Show("Valor Icms não pode ser maior que Base de Calculo ou Total Item!!!", MboxBtn.Ok, MboxImg.Informacao, MboxTamanho.Pequena, MboxRedimensionar.Nao);
                     txtValorIcms.Focus();
@@ -345,19 +345,19 @@ namespace SelroVia._FormsNotas
                     return true;
                 }
                 // Zero IPI is allowed here. Only negative amounts are refused.
-                if (txtValorIPI.Text.ToDecimal() < 0 && !CSTListBC_Og.Contains(cmbCstIcms.Text))
+                if (txtValorIPI.Text.ToDecimal() < 0 && !CSTListSemBC.Contains(cmbCstIcms.Text))
                 {
                     Mbox.Show("Valor Valor IPI não pode ser menor que zero!!!", MboxBtn.Ok, MboxImg.Informacao, MboxTamanho.Pequena, MboxRedimensionar.Nao);
                     txtValorIPI.Focus();
                     return true;
                 }
-                if (txtAliquotaIPI.Text.ToDecimal() < 0 && !CSTListBC_Og.Contains(cmbCstIcms.Text))
+                if (txtAliquotaIPI.Text.ToDecimal() < 0 && !CSTListSemBC.Contains(cmbCstIcms.Text))
                 {
                     Mbox.Show("Aliquota IPI não pode ser menor que zero!!!", MboxBtn.Ok, MboxImg.Informacao, MboxTamanho.Pequena, MboxRedimensionar.Nao);
                     txtAliquotaIPI.Focus();
                     return true;
                 }
-                if (txtValorIPI.Text.ToDecimal() > txtTotalItem.Text.ToDecimal() && !CSTListBC_Og.Contains(cmbCstIcms.Text))
+                if (txtValorIPI.Text.ToDecimal() > txtTotalItem.Text.ToDecimal() && !CSTListSemBC.Contains(cmbCstIcms.Text))
                 {
                     Mbox.Show("Valor IPI não pode ser maior que o Total do Item!!!", MboxBtn.Ok, MboxImg.Informacao, MboxTamanho.Pequena, MboxRedimensionar.Nao);
                     txtValorIPI.Focus();
@@ -366,13 +366,13 @@ namespace SelroVia._FormsNotas
                 // This check and the next one require the IPI rate and the IPI value to be either
                 // both zero or both positive. A rate of 5 with a value of 0 is rejected, and so is
                 // the reverse.
-                if(txtAliquotaIPI.Text.ToDecimal() > 0 && txtValorIPI.Text.ToDecimal() == 0 && !CSTListBC_Og.Contains(cmbCstIcms.Text))
+                if(txtAliquotaIPI.Text.ToDecimal() > 0 && txtValorIPI.Text.ToDecimal() == 0 && !CSTListSemBC.Contains(cmbCstIcms.Text))
                 {
                     Mbox.Show("Valor IPI inválido!!!", MboxBtn.Ok, MboxImg.Informacao, MboxTamanho.Pequena, MboxRedimensionar.Nao);
                     txtValorIPI.Focus();
                     return true;
                 }
-                if(txtValorIPI.Text.ToDecimal() > 0 && txtAliquotaIPI.Text.ToDecimal() == 0 && !CSTListBC_Og.Contains(cmbCstIcms.Text))
+                if(txtValorIPI.Text.ToDecimal() > 0 && txtAliquotaIPI.Text.ToDecimal() == 0 && !CSTListSemBC.Contains(cmbCstIcms.Text))
                 {
                     Mbox.Show("Aliquota IPI inválida!!!", MboxBtn.Ok, MboxImg.Informacao, MboxTamanho.Pequena, MboxRedimensionar.Nao);
                     txtAliquotaIPI.Focus();

@@ -174,10 +174,10 @@ namespace SelroVia._FormsNotas
                         {
                             // The last 14 digits hold 4 for the due-date factor and 10 for the
                             // amount in cents, so "0000012345" gives 123.45.
-                            var cB = txtFaturaCodBarra.Text.Right(14);
+                            var fatorVencimentoValor = txtFaturaCodBarra.Text.Right(14);
                             //linha digitável ficaria 4 + 1/4/7 + 4/7/10 + 1 + 14
-                            txtFaturaVencimento.Text = cB.Left(4).ToInt32().ConvertDateFatorVencBoleto().ToString("dd/MM/yyyy");
-                            txtFaturaValor.Text = (cB.Right(10).ToFloat() / 100).RoundFloat(2).ToString("0.00");
+                            txtFaturaVencimento.Text = fatorVencimentoValor.Left(4).ToInt32().ConvertDateFatorVencBoleto().ToString("dd/MM/yyyy");
+                            txtFaturaValor.Text = (fatorVencimentoValor.Right(10).ToFloat() / 100).RoundFloat(2).ToString("0.00");
                             btnFaturaIncluirItem.Focus();
                         }
                     }
@@ -220,8 +220,8 @@ namespace SelroVia._FormsNotas
                     // its computed check digit appended, reproduces the typed key.
                     if (txtChaveNFe.Text.Length == 44 && txtNumLanc.Text == "0")
                     {
-                        var digito = txtChaveNFe.Text.Substring(0, 43).ChaveNfe();
-                        if (digito == txtChaveNFe.Text)
+                        var chaveCalculada = txtChaveNFe.Text.Substring(0, 43).ChaveNfe();
+                        if (chaveCalculada == txtChaveNFe.Text)
                         {
                             LeituraChaveNFe();
                         }

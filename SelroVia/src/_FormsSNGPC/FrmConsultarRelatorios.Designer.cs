@@ -22,7 +22,7 @@ namespace SelroVia._FormsSNGPC {
         /// so sizes apply once. The form opens on Balancete Trimestral.
         /// </summary>
         private void InitializeComponent() {
-            ComponentResourceManager a = new ComponentResourceManager(typeof(FrmConsultarRelatorios));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(FrmConsultarRelatorios));
             this.txtResponsavelTecnico = new DevExpress.XtraEditors.TextEdit();
             this.dtFinalMensal = new DevExpress.XtraEditors.DateEdit();
             this.dtInicialMensal = new DevExpress.XtraEditors.DateEdit();
@@ -568,7 +568,7 @@ namespace SelroVia._FormsSNGPC {
             // 
             this.btnFichaEstoqueGerar.Appearance.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnFichaEstoqueGerar.Appearance.Options.UseFont = true;
-            this.btnFichaEstoqueGerar.ImageOptions.Image = ((System.Drawing.Image)(a.GetObject("btnFichaEstoqueGerar.ImageOptions.Image")));
+            this.btnFichaEstoqueGerar.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("btnFichaEstoqueGerar.ImageOptions.Image")));
             this.btnFichaEstoqueGerar.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
             this.btnFichaEstoqueGerar.Location = new System.Drawing.Point(24, 501);
             this.btnFichaEstoqueGerar.Margin = new System.Windows.Forms.Padding(2);
@@ -677,7 +677,7 @@ namespace SelroVia._FormsSNGPC {
             this.btnGerarRelatorio.Appearance.Options.UseFont = true;
             this.btnGerarRelatorio.Appearance.Options.UseTextOptions = true;
             this.btnGerarRelatorio.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.btnGerarRelatorio.ImageOptions.Image = ((System.Drawing.Image)(a.GetObject("btnGerarRelatorio.ImageOptions.Image")));
+            this.btnGerarRelatorio.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("btnGerarRelatorio.ImageOptions.Image")));
             this.btnGerarRelatorio.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
             this.btnGerarRelatorio.Location = new System.Drawing.Point(24, 404);
             this.btnGerarRelatorio.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
@@ -970,7 +970,7 @@ namespace SelroVia._FormsSNGPC {
             // 
             this.btnConsultarErrosPeriodo.Appearance.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnConsultarErrosPeriodo.Appearance.Options.UseFont = true;
-            this.btnConsultarErrosPeriodo.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(a.GetObject("btnConsultarErrosPeriodo.ImageOptions.SvgImage")));
+            this.btnConsultarErrosPeriodo.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("btnConsultarErrosPeriodo.ImageOptions.SvgImage")));
             this.btnConsultarErrosPeriodo.Location = new System.Drawing.Point(24, 96);
             this.btnConsultarErrosPeriodo.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.btnConsultarErrosPeriodo.Name = "btnConsultarErrosPeriodo";
@@ -2039,7 +2039,7 @@ namespace SelroVia._FormsSNGPC {
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1127, 686);
             this.Controls.Add(this.layoutControl1);
-            this.Icon = ((System.Drawing.Icon)(a.GetObject("$this.Icon")));
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.Name = "FrmConsultarRelatorios";
             this.Text = "Relatórios SNGPC";

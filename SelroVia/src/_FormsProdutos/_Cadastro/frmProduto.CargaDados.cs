@@ -262,16 +262,16 @@ namespace SelroVia._FormsProdutos._Cadastro
             {
                 // Order matters: index 0 "NÃO" is the default, and the medication and PBM combos
                 // match against these exact texts.
-                List<string> tipoMotivoFp = new()
+                List<string> opcoesNaoSim = new()
                 { "NÃO", "SIM" };
 
-                cmbPisCofins.Properties.DataSource = tipoMotivoFp;
+                cmbPisCofins.Properties.DataSource = opcoesNaoSim;
                 cmbPisCofins.ItemIndex = 0;
 
-                cmbMedControlado.Properties.DataSource = tipoMotivoFp;
+                cmbMedControlado.Properties.DataSource = opcoesNaoSim;
                 cmbMedControlado.ItemIndex = 0;
 
-                cmbProdPbm.Properties.DataSource = tipoMotivoFp;
+                cmbProdPbm.Properties.DataSource = opcoesNaoSim;
                 cmbProdPbm.ItemIndex = 0;
 
                 List<string> tipoEmbalagem = new()

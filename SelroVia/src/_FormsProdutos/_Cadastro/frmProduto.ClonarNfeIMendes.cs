@@ -49,25 +49,25 @@ namespace SelroVia._FormsProdutos._Cadastro
 
                 _frm.ShowDialog();
 
-                Produto produtoLimpar = null;
+                Produto produtoOrigem = null;
 
                 if (_frm.gridProduto.RecordCount > 0 && _frm.Retorno?.CodProduto > 0)
                 {
-                    produtoLimpar = (Produto)_frm.gridProduto.CurrentRow.DataRow;
+                    produtoOrigem = (Produto)_frm.gridProduto.CurrentRow.DataRow;
 
-                    if (produtoLimpar != null)
-                        produtoLimpar = Produto.RetornaBuscaProduto(produtoLimpar.CodProduto.ToString());
+                    if (produtoOrigem != null)
+                        produtoOrigem = Produto.RetornaBuscaProduto(produtoOrigem.CodProduto.ToString());
                 }
 
                 // The selected row is read before the dialog is disposed.
                 _frm.Dispose();
 
-                if (produtoLimpar is null)
+                if (produtoOrigem is null)
                     return;
 
-                produtoLimpar.DataCadastro = DateTime.Now;
+                produtoOrigem.DataCadastro = DateTime.Now;
 
-                CarregarDados(produtoLimpar);
+                CarregarDados(produtoOrigem);
 
                 // Written after CarregarDados so the loaded code is replaced. For example, a
                 // maximum of 1520 gives the clone 1521. The barcode is cleared so the clone does
@@ -210,20 +210,20 @@ namespace SelroVia._FormsProdutos._Cadastro
 
                 if (e.KeyCode == Keys.Return)
                 {
-                    Produto produtoLimpar = null;
+                    Produto produtoEncontrado = null;
 
                     if ((((ButtonEdit)sender).EditValue?.ToString() ?? "").IsNumeric())
                     {
-                        produtoLimpar = Produto.RetornaBuscaProduto(((ButtonEdit)sender).EditValue?.ToString());
+                        produtoEncontrado = Produto.RetornaBuscaProduto(((ButtonEdit)sender).EditValue?.ToString());
 
-                        if (produtoLimpar != null)
+                        if (produtoEncontrado != null)
                         {
                             // When the duplicate check returns nonzero, the list has loaded the
                             // product the user double-clicked, so nothing more is loaded here.
                             if (CarregarFormCodBarraDuplicados() == 0)
                             {
-                                CarregarDados(produtoLimpar);
-                                ucProdutoDemostrativoComprasProduto1._codProduto = produtoLimpar.CodProduto;
+                                CarregarDados(produtoEncontrado);
+                                ucProdutoDemostrativoComprasProduto1._codProduto = produtoEncontrado.CodProduto;
                                 ucProdutoDemostrativoComprasProduto1.CarregarDataSource();
                                 return;
                             }
@@ -233,7 +233,7 @@ namespace SelroVia._FormsProdutos._Cadastro
 
                     // Reached for non-numeric text or a code that was not found. The typed text
                     // seeds the search dialog.
-                    if (produtoLimpar is null)
+                    if (produtoEncontrado is null)
                     {
                         var TelaPesquisaProduto = new frmPesquisaProduto()
                         {
@@ -249,14 +249,14 @@ namespace SelroVia._FormsProdutos._Cadastro
                         if (!(TelaPesquisaProduto.Retorno?.CodProduto > 0))
                             return;
 
-                        produtoLimpar = Produto.RetornaBuscaProduto(TelaPesquisaProduto.Retorno.CodProduto.ToString());
+                        produtoEncontrado = Produto.RetornaBuscaProduto(TelaPesquisaProduto.Retorno.CodProduto.ToString());
 
                     }
 
-                    if (produtoLimpar != null)
+                    if (produtoEncontrado != null)
                     {
-                        CarregarDados(produtoLimpar);
-                        ucProdutoDemostrativoComprasProduto1._codProduto = produtoLimpar.CodProduto;
+                        CarregarDados(produtoEncontrado);
+                        ucProdutoDemostrativoComprasProduto1._codProduto = produtoEncontrado.CodProduto;
                         ucProdutoDemostrativoComprasProduto1.CarregarDataSource();
                     }
                     else

@@ -130,14 +130,14 @@ namespace SelroVia._FormsProdutos._Cadastro
             List<ProdPromocaoMult> promocoesLoja = _promocoes.FindAll(i => i.CodProduto == CodProduto && i.CodEmpresa == _lojaSelecionada);
             List<EmpresaNf> empresas = EmpresaNf.Buscar();
 
-            foreach (var prodPromoLoja in empresas)
+            foreach (var empresa in empresas)
             {
-                if (prodPromoLoja.CodEmpresa == _lojaSelecionada)
+                if (empresa.CodEmpresa == _lojaSelecionada)
                     continue;
 
                 foreach (var prodPromMult in promocoesLoja)
                 {
-                    var promocaoMult = _promocoes.Find(o => o.CodProduto == prodPromMult.CodProduto && o.PPromMultiplo == prodPromMult.PPromMultiplo && o.CodEmpresa == prodPromoLoja.CodEmpresa);
+                    var promocaoMult = _promocoes.Find(o => o.CodProduto == prodPromMult.CodProduto && o.PPromMultiplo == prodPromMult.PPromMultiplo && o.CodEmpresa == empresa.CodEmpresa);
 
                     if (promocaoMult != null)
                     {
@@ -145,7 +145,7 @@ namespace SelroVia._FormsProdutos._Cadastro
                     }
                     _promocoes.Add(new ProdPromocaoMult
                     {
-                        CodEmpresa = prodPromoLoja.CodEmpresa,
+                        CodEmpresa = empresa.CodEmpresa,
                         CodProduto = prodPromMult.CodProduto,
                         PPromMultiplo = prodPromMult.PPromMultiplo,
                         PrecoPromocao = prodPromMult.PrecoPromocao,

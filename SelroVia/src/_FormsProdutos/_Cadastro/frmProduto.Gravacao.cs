@@ -280,19 +280,19 @@ namespace SelroVia._FormsProdutos._Cadastro
                         Mbox.Show("Já houve o cadastro de um produto com esse código, o sistema irá mudar para o próximo código disponível.".ToUpper(),
                             MboxBtn.Ok, MboxImg.Informacao, MboxTamanho.Pequena, MboxRedimensionar.Nao);
                         txtCodProduto.EditValue = (Produto.MaxCodigo() + 1).ToString();
-                        var cP = txtCodProduto.EditValue.ToInt64();
+                        var novoCodProduto = txtCodProduto.EditValue.ToInt64();
                         foreach (var produtoBase in listaProdutosAtuais)
                         {
-                            produtoBase.BProdEstoque.CodProduto = cP;
-                            produtoBase.BProdLoja.CodProduto = cP.ToInt32();
-                            produtoBase.BProdPreco.CodProduto = cP.ToInt32();
+                            produtoBase.BProdEstoque.CodProduto = novoCodProduto;
+                            produtoBase.BProdLoja.CodProduto = novoCodProduto.ToInt32();
+                            produtoBase.BProdPreco.CodProduto = novoCodProduto.ToInt32();
                             produtoBase.BProdPreco.PrecoDelimitador = 0f;
-                            produtoBase.BProdTributacao.CodProduto = cP.ToInt32();
-                            produtoBase.BProdRevisoes.CodProduto = cP;
+                            produtoBase.BProdTributacao.CodProduto = novoCodProduto.ToInt32();
+                            produtoBase.BProdRevisoes.CodProduto = novoCodProduto;
                         }
                         foreach (var codBarra in prodBarra)
                         {
-                            codBarra.CodProduto = cP.ToInt32();
+                            codBarra.CodProduto = novoCodProduto.ToInt32();
                         }
                     }
                 }
@@ -337,9 +337,9 @@ namespace SelroVia._FormsProdutos._Cadastro
                 };
 
                 // The pricing rule chosen in the combo is copied to every store row.
-                foreach (var cP in listaProdutosAtuais)
+                foreach (var produtoLoja in listaProdutosAtuais)
                 {
-                    cP.BProdLoja.CodPrecificacao = ((ProdPrecificacao)cmbPrecificacao.GetSelectedDataRow()).CodPrecificacao;
+                    produtoLoja.BProdLoja.CodPrecificacao = ((ProdPrecificacao)cmbPrecificacao.GetSelectedDataRow()).CodPrecificacao;
                 }
 
                 // The PBM record is built only when PBM is "SIM" and a program is selected.

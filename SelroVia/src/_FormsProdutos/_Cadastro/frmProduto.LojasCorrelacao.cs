@@ -30,22 +30,22 @@ namespace SelroVia._FormsProdutos._Cadastro
                     var status = (sender as SimpleButton).Name == "btnIncluirItenLoja" ? "A" : (cmbStatusLoja.ItemIndex == 0 ? "A" : "C");
                     // Each company gets its own record built from the current form fields. The
                     // company and zone keys are set on it right after.
-                    var _ = ProdutoLojaDadosForm(status);
+                    var produtoLoja = ProdutoLojaDadosForm(status);
 
-                    _.BProdLoja.CodEmpresa = l.CodEmpresa;
-                    _.BProdTributacao.CodEmpresa = l.CodEmpresa;
-                    _.BProdPreco.CodEmpresa = l.CodEmpresa;
-                    _.BProdEstoque.CodEmpresa = l.CodEmpresa;
-                    _.BProdRevisoes.CodEmpresa = l.CodEmpresa;
+                    produtoLoja.BProdLoja.CodEmpresa = l.CodEmpresa;
+                    produtoLoja.BProdTributacao.CodEmpresa = l.CodEmpresa;
+                    produtoLoja.BProdPreco.CodEmpresa = l.CodEmpresa;
+                    produtoLoja.BProdEstoque.CodEmpresa = l.CodEmpresa;
+                    produtoLoja.BProdRevisoes.CodEmpresa = l.CodEmpresa;
                     // The zone comes from the company. The edit handler later uses this zone to
                     // choose which records to change.
-                    _.BProdPreco.CodZonaPreco = l.CodZona;
+                    produtoLoja.BProdPreco.CodZonaPreco = l.CodZona;
 
                     // A quantity of zero or less becomes 1. For example, "0" or "-3" gives 1. An
                     // invalid registration date becomes today, and the format-and-parse round trip
                     // drops the time of day. MedFP is set for the first PBM program, MedPBM for
                     // any other, and both stay "N" unless the product is marked "SIM".
-                    _.BProduto = new Produto
+                    produtoLoja.BProduto = new Produto
                     {
                         CodProduto = txtCodProduto.EditValue.ToInt32(),
                         CodBarra = txtCodBarra.EditValue?.ToString(),
@@ -77,7 +77,7 @@ namespace SelroVia._FormsProdutos._Cadastro
                         Fracionado = checkFracionado.Checked ? 1 : 0
                     };
 
-                    lstProduto.Add(_);
+                    lstProduto.Add(produtoLoja);
                 });
 
                 // Replaces the whole list, so any earlier per-store edits are discarded.
@@ -118,8 +118,8 @@ namespace SelroVia._FormsProdutos._Cadastro
                 // a message.
                 if (!(dgvProdutoLoja.RowCount > 0)) return;
 
-                var zonaS = ((ZonaPreco)cbbZonaPreco.GetSelectedDataRow());
-                if (zonaS == null)
+                var zonaSelecionada = ((ZonaPreco)cbbZonaPreco.GetSelectedDataRow());
+                if (zonaSelecionada == null)
                 {
                     Mbox.Show("EMPRESA SEM ZONA SELECIONADA." + Environment.NewLine + Environment.NewLine +
                         "SERÁ NECESSÁRIO CADASTRAR UMA ZONA DE PREÇO E VINCULAR A EMPRESA.", MboxImg.Informacao, MboxTamanho.Pequena,
@@ -130,7 +130,7 @@ namespace SelroVia._FormsProdutos._Cadastro
                 // A zone code of zero or less is refused only when the zone list has more than two
                 // entries. With two or fewer, the edit goes ahead and matches records by that
                 // code.
-                if (zonaS.CodZona <= 0 && ((List<ZonaPreco>)cbbZonaPreco.Properties.DataSource).Count > 2)
+                if (zonaSelecionada.CodZona <= 0 && ((List<ZonaPreco>)cbbZonaPreco.Properties.DataSource).Count > 2)
                 {
                     Mbox.Show("SELECIONE UMA ZONA DE PREÇO", MboxTamanho.Pequena, MboxRedimensionar.Nao);
                     return;
@@ -238,14 +238,14 @@ namespace SelroVia._FormsProdutos._Cadastro
             {
                 // The grid must be bound to a List<ProdCorrelCodBarra>. Otherwise this is null and
                 // the add further down throws, which the catch reports.
-                var correlcion = gridProdCorrelacao.DataSource as List<ProdCorrelCodBarra>;
+                var correlacoes = gridProdCorrelacao.DataSource as List<ProdCorrelCodBarra>;
 
                 var pes = cmbPessoaCorrel.GetSelectedDataRow() as Pessoa;
 
                 // The correlation is built before validation because the duplicate checks below
                 // compare against it. If no supplier is selected, pes is null and the exception
                 // goes to the catch below.
-                var _ = new ProdCorrelCodBarra
+                var novaCorrelacao = new ProdCorrelCodBarra
                 {
                     CodPessoa = (int)pes.CodPessoa,
                     CodProduto = txtCodProduto.EditValue.ToInt32(),
@@ -283,7 +283,7 @@ namespace SelroVia._FormsProdutos._Cadastro
                     Mbox.Show("Código Produto Fornecedor inválido!!! ".ToUpper(), MboxBtn.Ok, MboxImg.Informacao, MboxTamanho.Pequena, MboxRedimensionar.Nao);
                     txtCodProdFornCorrel.Focus();
                 }
-                else if (ProdCorrelCodBarra.ExistCorrelacao(_))
+                else if (ProdCorrelCodBarra.ExistCorrelacao(novaCorrelacao))
                 {
                     Mbox.Show("Já existe um Produto Correlacionado com esse Código Produto e Código de Barra!!! ".ToUpper(), MboxBtn.Ok, MboxImg.Informacao, MboxTamanho.Pequena, MboxRedimensionar.Nao);
                     txtCodBarraCorrel.Focus();
@@ -293,17 +293,17 @@ namespace SelroVia._FormsProdutos._Cadastro
                     Mbox.Show("Embalagem de Compra inválida!!! ".ToUpper(), MboxBtn.Ok, MboxImg.Informacao, MboxTamanho.Pequena, MboxRedimensionar.Nao);
                     txtEmbalagemCompra.Focus();
                 }
-                else if (correlcion.Where(l => l.CodProduto == _.CodProduto && l.CodBarra == _.CodBarra && l.CodPessoa == _.CodPessoa).ToList().Count > 0)
+                else if (correlacoes.Where(l => l.CodProduto == novaCorrelacao.CodProduto && l.CodBarra == novaCorrelacao.CodBarra && l.CodPessoa == novaCorrelacao.CodPessoa).ToList().Count > 0)
                 {
                     Mbox.Show("Já existe um Produto Correlacionado com esse Código Produto e Código de Barra!!! ".ToUpper(), MboxBtn.Ok, MboxImg.Informacao, MboxTamanho.Pequena, MboxRedimensionar.Nao);
                     txtCodBarraCorrel.Focus();
                 }
                 else
                 {
-                    correlcion.Add(_);
+                    correlacoes.Add(novaCorrelacao);
 
                     // ToList hands the grid a new list instance, so it picks up the added row.
-                    gridProdCorrelacao.DataSource = correlcion.ToList();
+                    gridProdCorrelacao.DataSource = correlacoes.ToList();
                     gridProdCorrelacao.UpdateData();
                     gridProdCorrelacao.Refetch();
 
@@ -342,8 +342,8 @@ namespace SelroVia._FormsProdutos._Cadastro
         {
             // Ignores a null or unexpected current item, which can happen while the data source is
             // being replaced.
-            if (!(produtoBaseBindingSource.Current is ProdutoBase atributo)) return;
-            PreecherDadosTextBoxsLojas(atributo);
+            if (!(produtoBaseBindingSource.Current is ProdutoBase produtoLoja)) return;
+            PreecherDadosTextBoxsLojas(produtoLoja);
         }
     }
 }
