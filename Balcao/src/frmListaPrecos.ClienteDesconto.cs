@@ -177,8 +177,7 @@ namespace Balcao
             }
             else
             {
-                string col = "";
-                col = "BProdPreco.PrecoVenda";
+                string col = "BProdPreco.PrecoVenda";
                 EvveTia.Classes.Convenio.Conveniados convdados = new EvveTia.Classes.Convenio.Conveniados();
                 convdados = convdados.Buscar(Convert.ToInt32(txtCodCli.Text));
                 if (convdados != null)
@@ -643,7 +642,7 @@ namespace Balcao
 
                 AlteracoesProd alt = new AlteracoesProd();
                 alt.CodEmpresa = Geral.Loja;
-                alt.CodProduto = Convert.ToInt64(Prd.BProduto.CodProduto);
+                alt.CodProduto = Prd.BProduto.CodProduto;
                 alt.DescCampo = "Status";
                 alt.DataAlt = DateTime.Now;
                 alt.HoraAlt = DateTime.Now.ToString("HH:mm:ss");

@@ -142,17 +142,15 @@ namespace Balcao
                         {
                             if (ValoresDesc.ContainsKey(Convert.ToInt64(itemOrc.Codigo)))
                             {
-                                // The factor x is fixed at 1. The credit requested is the
-                                // discount recorded for this code divided by the current
-                                // quantity, so each extra unit reserves the per-unit amount and
-                                // the stored total grows by that amount.
-                                int x = 1;
+                                // The credit requested is the discount recorded for this code
+                                // divided by the current quantity, so each extra unit reserves
+                                // the per-unit amount and the stored total grows by that amount.
                                 double descUnitario = ValoresDesc[Convert.ToInt64(itemOrc.Codigo)] / itemOrc.Quantidade;
 
                                 // SolicitaCredito returning false means the store's monthly
                                 // discount limit would be exceeded. In that case the quantity is
                                 // not incremented and the quote is left unchanged.
-                                if (!Pld.SolicitaCredito(Geral.Loja, descUnitario * x))
+                                if (!Pld.SolicitaCredito(Geral.Loja, descUnitario))
                                 {
                                     Geral.Messa.Show("Desconto excede o limite mensal para a sua loja!", EvveTia.TipoMensagem.Erro);
                                     return;
@@ -160,7 +158,7 @@ namespace Balcao
 
                                 // Here the per-unit discount is added to the total recorded for
                                 // the code.
-                                ValoresDesc[Convert.ToInt64(itemOrc.Codigo)] = ValoresDesc[Convert.ToInt64(itemOrc.Codigo)] + (descUnitario * x);
+                                ValoresDesc[Convert.ToInt64(itemOrc.Codigo)] = ValoresDesc[Convert.ToInt64(itemOrc.Codigo)] + descUnitario;
                             }
                         }
                         itemOrc.Quantidade += 1;
@@ -211,7 +209,7 @@ namespace Balcao
                         itemOrc.Quantidade = 1;
                         itemOrc.ValorBase = Convert.ToDouble(ProdGe.BProdPreco.PrecoMaximo.ToString("F"));
 
-                        itemOrc.PMaximo = (float)ProdGe.BProdPreco.PrecoMaximo;
+                        itemOrc.PMaximo = ProdGe.BProdPreco.PrecoMaximo;
 
                         // For a multiple-unit promotion the first unit starts at PrecoVenda,
                         // because the promotion applies only once a full multiple is reached. A
@@ -226,7 +224,7 @@ namespace Balcao
                             }
                             else
                             {
-                                Preco = Convert.ToSingle(ProdGe.BProdPreco.PrecoPromocao);
+                                Preco = ProdGe.BProdPreco.PrecoPromocao;
                             }
                         }
                         else
@@ -252,7 +250,7 @@ namespace Balcao
                                     Preco -= (Preco * (BenAtual.BenGrupos[indexg].DescAdicional / 100));
                                 }
                                 else if (BenAtual.ConsPV == 1)
-                                    Preco = Convert.ToSingle(ProdGe.BProdPreco.PrecoVenda);
+                                    Preco = ProdGe.BProdPreco.PrecoVenda;
                             }
                         }
 

@@ -17,7 +17,7 @@ namespace Balcao.Balcao
 
         private void FrmTabComissoes_Load(object sender, EventArgs e)
         {
-            int TipoComissao = 0;
+            int TipoComissao;
             // If the setting is missing or not a number, TryParse leaves TipoComissao at 0. That
             // falls into the default branch, so every tab stays hidden and an error is shown.
             int.TryParse(DataBaseExtensoes.GetConfiguracaoGeral("W_TIPOCOMISSAOHABIL"), out TipoComissao);

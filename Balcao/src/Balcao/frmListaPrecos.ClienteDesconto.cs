@@ -80,7 +80,7 @@ namespace Balcao.Balcao
 
                     // The source store is notified because it is the one that has to send the
                     // goods.
-                    MensDepart.Gravar(Convert.ToInt32(tra.CodOrigem), "Existe uma nova solicitação de transferência para loja :" + tra.CodDestino,
+                    MensDepart.Gravar(tra.CodOrigem, "Existe uma nova solicitação de transferência para loja :" + tra.CodDestino,
                         "Balcao.FrmTransferencia");
                 }
                 else if (TipoSol == 1) //SOLICITAÇÃO
@@ -96,7 +96,7 @@ namespace Balcao.Balcao
                         CodProduto = ((ProdutoGeral) dgvListaProduto.GetRow(dgvListaProduto.FocusedRowHandle)).BProduto.CodProduto,
                         Quantidade = Convert.ToInt32(txtQuantSol.Text),
                         Data = DateTime.Now,
-                        Status = 0
+                        Status = (int)SolicitaCompra.Situacao.Pendente
                     };
 
                     // Only open requests (status 0) for this store and product count as
@@ -165,8 +165,7 @@ namespace Balcao.Balcao
             }
             else
             {
-                var Col = "";
-                Col = "BProdPreco.PrecoVenda";
+                var Col = "BProdPreco.PrecoVenda";
 
                 var cnv = new Conveniados();
                 cnv = cnv.Buscar(Convert.ToInt32(txtCodCli.Text));
@@ -499,9 +498,8 @@ namespace Balcao.Balcao
             {
                 foreach (var itensOrc in ItensOrc)
                 {
-                    // Total is (base - discount) * quantity for each item. Any conversion failure
-                    // stops the loop and leaves the remaining totals unchanged.
-                    itensOrc.Total = Convert.ToDouble((Convert.ToDouble(itensOrc.ValorBase) - Convert.ToDouble(itensOrc.ValorSubs))*Convert.ToDouble(itensOrc.Quantidade));
+                    // Total is (base - discount) * quantity for each item.
+                    itensOrc.Total = (itensOrc.ValorBase - itensOrc.ValorSubs) * itensOrc.Quantidade;
                 }
             }
             catch
@@ -529,7 +527,7 @@ namespace Balcao.Balcao
                 var alte = new AlteracoesProd
                 {
                     CodEmpresa = Geral.Loja,
-                    CodProduto = Convert.ToInt64(y.BProduto.CodProduto),
+                    CodProduto = y.BProduto.CodProduto,
                     DescCampo = "Status",
                     DataAlt = DateTime.Now,
                     HoraAlt = DateTime.Now.ToString("HH:mm:ss"),
@@ -572,14 +570,13 @@ namespace Balcao.Balcao
             // Stock rows with a quantity near expiry are shown in aqua.
             if (xFarm.QuantEstVenc > 0)
             {
-                var stileX = new GridEXFormatStyle { BackColor = Color.Aqua };
-                e.Row.RowStyle = stileX;
+                e.Row.RowStyle = new GridEXFormatStyle { BackColor = Color.Aqua };
             }
         }
 
         public void superTabItem4_Click(object sender, EventArgs e)
         {
-            dgEstDist.DataSource = ProdEstoque.BuscarDistribuidorServ(Convert.ToInt64(((ProdutoGeral)(dgvListaProduto.GetRow(dgvListaProduto.FocusedRowHandle))).BProduto.CodProduto));
+            dgEstDist.DataSource = ProdEstoque.BuscarDistribuidorServ(((ProdutoGeral)dgvListaProduto.GetRow(dgvListaProduto.FocusedRowHandle)).BProduto.CodProduto);
         }
 
         public void frmListaPrecos_Leave(object sender, EventArgs e)
@@ -620,7 +617,7 @@ namespace Balcao.Balcao
 
                 // ATUALIZA O TIPO COMISSÃO
 
-                var precificacao = ProdPrecificacao.Buscar(Convert.ToInt32(p.BProdLoja.CodPrecificacao));
+                var precificacao = ProdPrecificacao.Buscar(p.BProdLoja.CodPrecificacao);
                 if (precificacao != null)
                 {
                     txtTipoComissao.EditValue = precificacao.DescricaoPrecificacao;

@@ -80,10 +80,9 @@ namespace Balcao.Balcao
 
             if (!string.IsNullOrWhiteSpace(p.BProdLoja.Texto))
             {
-                string _pbm = String.Format("PROGRAMA PBM.: {0}. ESTOQUE {1}", p.BProdLoja.Texto, p.EstAnt);
                 lblInfo.Appearance.BackColor = Color.Gold;
                 lblInfo.Appearance.ForeColor = Color.FromArgb(32, 31, 53);
-                lblInfo.Text = _pbm;
+                lblInfo.Text = String.Format("PROGRAMA PBM.: {0}. ESTOQUE {1}", p.BProdLoja.Texto, p.EstAnt);
             }
             else if (p.BProdPreco.PrecoPromocao > 0)
             {
@@ -103,13 +102,11 @@ namespace Balcao.Balcao
                 {
                     if (lstMultProm[0].PPromMultiplo > 1)
                     {
-                        string _prom = String.Format("EM PROMOÇÃO, {0} POR {1:C}. ESTOQUE {2}", lstMultProm[0].PPromMultiplo, lstMultProm[0].PrecoPromocao, p.EstAnt);
-                        lblInfo.Text = _prom;
+                        lblInfo.Text = String.Format("EM PROMOÇÃO, {0} POR {1:C}. ESTOQUE {2}", lstMultProm[0].PPromMultiplo, lstMultProm[0].PrecoPromocao, p.EstAnt);
                     }
                     else
                     {
-                        string _prom = String.Format("EM PROMOÇÃO, VALOR {0:C}. ESTOQUE {1}", lstMultProm[0].PrecoPromocao, p.EstAnt);
-                        lblInfo.Text = _prom;
+                        lblInfo.Text = String.Format("EM PROMOÇÃO, VALOR {0:C}. ESTOQUE {1}", lstMultProm[0].PrecoPromocao, p.EstAnt);
                     }
                 }
                 else
@@ -121,22 +118,19 @@ namespace Balcao.Balcao
             }
             else if (p.BProduto.MedControlado == "S" || p.BProduto.MedAntibiotico == "S")
             {
-                string _control = "ESTE PRODUTO É CONTROLADO.";
-                lblInfo.Text = _control;
+                lblInfo.Text = "ESTE PRODUTO É CONTROLADO.";
                 lblInfo.Appearance.BackColor = Color.Black;
                 lblInfo.Appearance.ForeColor = Color.White;
             }
             else if (p.EstAnt < 0)
             {
-                string _estoque = String.Format("ESTOQUE NEGATIVO. ESTOQUE {0}", p.EstAnt);
-                lblInfo.Text = _estoque;
+                lblInfo.Text = String.Format("ESTOQUE NEGATIVO. ESTOQUE {0}", p.EstAnt);
                 lblInfo.Appearance.BackColor = Color.Coral;
                 lblInfo.Appearance.ForeColor = Color.FromArgb(32, 31, 53);
             }
             else if (p.EstProxVenc)
             {
-                string _estoque = String.Format("PROXIMO AO VENCIMENTO. ESTOQUE {0}", p.EstAnt);
-                lblInfo.Text = _estoque;
+                lblInfo.Text = String.Format("PROXIMO AO VENCIMENTO. ESTOQUE {0}", p.EstAnt);
                 lblInfo.Appearance.BackColor = Color.Aqua;
                 lblInfo.Appearance.ForeColor = Color.FromArgb(32, 31, 53);
             }

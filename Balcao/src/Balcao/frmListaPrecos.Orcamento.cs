@@ -70,20 +70,19 @@ namespace Balcao.Balcao
                         {
                             if (ValoresDesc.ContainsKey(Convert.ToInt64(Item.Codigo)))
                             {
-                                var Indice = 1;
                                 var DescUnitario = ValoresDesc[Convert.ToInt64(Item.Codigo)] / Item.Quantidade;
 
-                                // Indice is 1, so the credit asked for is the amount stored for
-                                // the product divided by its quantity, one unit's share. When the
-                                // request succeeds, the stored amount grows by that share; for
-                                // example, 5.00 over 2 units becomes 7.50.
-                                if (!Pld.SolicitaCredito(Geral.Loja, DescUnitario * Indice))
+                                // The credit asked for is the amount stored for the product
+                                // divided by its quantity, one unit's share. When the request
+                                // succeeds, the stored amount grows by that share; for example,
+                                // 5.00 over 2 units becomes 7.50.
+                                if (!Pld.SolicitaCredito(Geral.Loja, DescUnitario))
                                 {
                                     Mbox.Show("Desconto excede o limite mensal para a sua loja!");
                                     return;
                                 }
                                 else
-                                    ValoresDesc[Convert.ToInt64(Item.Codigo)] = ValoresDesc[Convert.ToInt64(Item.Codigo)] + (DescUnitario * Indice);
+                                    ValoresDesc[Convert.ToInt64(Item.Codigo)] = ValoresDesc[Convert.ToInt64(Item.Codigo)] + DescUnitario;
                             }
                         }
 
@@ -115,7 +114,7 @@ namespace Balcao.Balcao
                         Item.ValorBase = Convert.ToDouble(ProdGe.BProdPreco.PrecoMaximo.ToString("F"));
                         Item.PMaximo = ProdGe.BProdPreco.PrecoMaximo;
 
-                        var PrecoUsar = (float)0.0;
+                        float PrecoUsar = 0;
 
                         if (ProdGe.BProdPreco.PrecoPromocao > 0)
                         {
@@ -125,7 +124,7 @@ namespace Balcao.Balcao
                             if (ProdGe.BProdPreco.PPromMultiplo > 1)
                                 PrecoUsar = ProdGe.BProdPreco.PrecoVenda;
                             else
-                                PrecoUsar = Convert.ToSingle(ProdGe.BProdPreco.PrecoPromocao);
+                                PrecoUsar = ProdGe.BProdPreco.PrecoPromocao;
                         }
                         else
                         {
@@ -162,7 +161,7 @@ namespace Balcao.Balcao
                                     // With no matching group and ConsPV equal to 1, the plan price
                                     // is dropped and the plain sale price is used.
                                     if (BenAtual.ConsPV == 1)
-                                        PrecoUsar = Convert.ToSingle(ProdGe.BProdPreco.PrecoVenda);
+                                        PrecoUsar = ProdGe.BProdPreco.PrecoVenda;
                                 }
 
                             }
@@ -576,11 +575,10 @@ namespace Balcao.Balcao
 
             // The stock panel opens even when no product is focused; in that case the stock grid
             // is left unchanged.
-            if (!((dgvListaProduto.GetRow(dgvListaProduto.FocusedRowHandle) as ProdutoGeral) is ProdutoGeral dr)) return;
+            if (!(dgvListaProduto.GetRow(dgvListaProduto.FocusedRowHandle) is ProdutoGeral dr)) return;
 
-            var codProduto = dr.BProduto.CodProduto.ToInt64();
             // Stock at other stores is looked up remotely by product code.
-            gdEstLoja.DataSource = ProdEstoque.BuscarServ(codProduto);
+            gdEstLoja.DataSource = ProdEstoque.BuscarServ(dr.BProduto.CodProduto);
         }
 
         public void TolEstLoja2_Click(object sender, EventArgs e)
@@ -588,7 +586,7 @@ namespace Balcao.Balcao
             if (!(dgvSemelhante.SelectedRowsCount > 0)) return;
             panelEst2.Visible = true;
 
-            var cp = Convert.ToInt64((dgvSemelhante.GetRow(dgvSemelhante.FocusedRowHandle) as ProdutoGeral).BProduto.CodProduto);
+            var cp = (dgvSemelhante.GetRow(dgvSemelhante.FocusedRowHandle) as ProdutoGeral).BProduto.CodProduto;
             // The similar-products list uses a different lookup, which depends on the user's admin
             // access.
             gdEst2.DataSource = ProdEstoque.Buscar(cp, Geral.AcessoADM);
@@ -598,7 +596,7 @@ namespace Balcao.Balcao
         /// Same rules as AdicionarItemOrcamento, but it takes the product from the similar-products
         /// grid.
         /// </summary>
-        public void AdicionarItemOrcamentoSemelhante(float PrecoUsado = (float)0.0, int TipoPrecoUsa = -1)
+        public void AdicionarItemOrcamentoSemelhante(float PrecoUsado = 0, int TipoPrecoUsa = -1)
         {
             try
             {
@@ -626,18 +624,17 @@ namespace Balcao.Balcao
                         {
                             if (ValoresDesc.ContainsKey(Convert.ToInt64(Item.Codigo)))
                             {
-                                var Indice = 1;
                                 var DescUnitario = ValoresDesc[Convert.ToInt64(Item.Codigo)] / Item.Quantidade;
 
-                                // Indice is 1. One unit's share of the stored amount is requested
-                                // as credit and added to it when the request is granted.
-                                if (!Pld.SolicitaCredito(Geral.Loja, DescUnitario * Indice))
+                                // One unit's share of the stored amount is requested as credit
+                                // and added to it when the request is granted.
+                                if (!Pld.SolicitaCredito(Geral.Loja, DescUnitario))
                                 {
                                     Mbox.Show("Desconto excede o limite mensal para a sua loja!");
                                     return;
                                 }
                                 else
-                                    ValoresDesc[Convert.ToInt64(Item.Codigo)] = ValoresDesc[Convert.ToInt64(Item.Codigo)] + (DescUnitario * Indice);
+                                    ValoresDesc[Convert.ToInt64(Item.Codigo)] = ValoresDesc[Convert.ToInt64(Item.Codigo)] + DescUnitario;
                             }
                         }
 
@@ -663,14 +660,14 @@ namespace Balcao.Balcao
                         Item.ValorBase = Convert.ToDouble(ProdGe.BProdPreco.PrecoMaximo.ToString("F"));
                         Item.PMaximo = ProdGe.BProdPreco.PrecoMaximo;
 
-                        var PrecoUsar = (float)0.0;
+                        float PrecoUsar = 0;
 
                         if (ProdGe.BProdPreco.PrecoPromocao > 0)
                         {
                             if (ProdGe.BProdPreco.PPromMultiplo > 1)
                                 PrecoUsar = ProdGe.BProdPreco.PrecoVenda;
                             else
-                                PrecoUsar = Convert.ToSingle(ProdGe.BProdPreco.PrecoPromocao);
+                                PrecoUsar = ProdGe.BProdPreco.PrecoPromocao;
                         }
                         else
                         {
@@ -698,7 +695,7 @@ namespace Balcao.Balcao
                                 else
                                 {
                                     if (BenAtual.ConsPV == 1)
-                                        PrecoUsar = Convert.ToSingle(ProdGe.BProdPreco.PrecoVenda);
+                                        PrecoUsar = ProdGe.BProdPreco.PrecoVenda;
                                 }
 
                             }

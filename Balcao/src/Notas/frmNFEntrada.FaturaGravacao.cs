@@ -307,8 +307,7 @@ namespace Balcao.Notas
                 {
                     if (Mbox.Show("Confirma Excluir o Lançamento Boleto Selecionado ???", MboxBtn.YesNo, MboxImg.Interrogacao) == DialogResult.Yes)
                     {
-                        var removeRow = gridFatura.CurrentRow;
-                        removeRow.Delete();
+                        gridFatura.CurrentRow.Delete();
                     }
                 }
                 else

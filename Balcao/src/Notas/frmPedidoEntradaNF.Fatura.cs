@@ -171,8 +171,7 @@ namespace Balcao.Notas
                     {
                         // Removes only the currently selected slip; instalment numbers of the
                         // others are not renumbered.
-                        var papeBack = gridFatura.CurrentRow;
-                        papeBack.Delete();
+                        gridFatura.CurrentRow.Delete();
                     }
                 }
                 else
