@@ -151,8 +151,8 @@ namespace Balcao
             if (sqlSource.Retorno != null)
             {
                 int codigo = Convert.ToInt32(sqlSource.Retorno);
-                Pessoa buscador = Pessoa.Buscar(codigo);
-                Geral.CliAtual = buscador;
+                Pessoa pessoa = Pessoa.Buscar(codigo);
+                Geral.CliAtual = pessoa;
                 DetalharCliAtu();
             }   
         }
@@ -257,14 +257,14 @@ namespace Balcao
                 BenAtual = new Beneficios();
                 // Buscar may return null, or a Pessoa with CodPessoa 0, for an unknown code. Both
                 // are treated as not found.
-                Pessoa buscador = Pessoa.Buscar(Convert.ToInt32(("0" + txtCodCli.Text)));
-                if (buscador != null)
+                Pessoa pessoa = Pessoa.Buscar(Convert.ToInt32(("0" + txtCodCli.Text)));
+                if (pessoa != null)
                 {
-                    if (buscador.CodPessoa > 0)
+                    if (pessoa.CodPessoa > 0)
                     {
-                        Geral.CliAtual = buscador;
+                        Geral.CliAtual = pessoa;
 
-                        List<CartaoPessoa> cartao = CartaoPessoa.Buscar(buscador.CodPessoa);
+                        List<CartaoPessoa> cartao = CartaoPessoa.Buscar(pessoa.CodPessoa);
                         txtCartaoPessoa.Text = "";
                         if (cartao.Count > 0)
                         {
@@ -527,7 +527,7 @@ namespace Balcao
                     {
                         if (Produto.BProdPreco.PPromMultiplo > 1)
                         {
-                            int indece = ItensOrc.FindIndex(i => i.Codigo == Prd.Codigo);
+                            int indice = ItensOrc.FindIndex(i => i.Codigo == Prd.Codigo);
                             int quant = Convert.ToInt32(e.Value);
                             // Complete groups of PPromMultiplo units cost PrecoPromocao each, and
                             // the rest cost PrecoVenda. For example, with multiple 3, promotion
@@ -542,7 +542,7 @@ namespace Balcao
                             Prd.ValorSubs = Prd.ValorSubs = Convert.ToDouble((Prd.ValorBase - (final / quant)).ToString("F"));
                             Prd.ValorLiq = Convert.ToDouble((Prd.ValorBase - Prd.ValorSubs).ToString("F"));
                             Prd.Total = final;
-                            ItensOrc[indece] = Prd;
+                            ItensOrc[indice] = Prd;
                         }
                     }
                 }

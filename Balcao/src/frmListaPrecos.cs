@@ -152,7 +152,7 @@ namespace Balcao
         private List<ProdutoGeral> lstFiltroCopia = new List<ProdutoGeral>();
 
         private bool LimiteDes = false;
-        private bool TiporpecoBen { get; set; }
+        private bool TipoPrecoBen { get; set; }
         private ProdPrecificacaoLmtDes Pld = new ProdPrecificacaoLmtDes();
         private Beneficios BenAtual = new Beneficios();
         private byte TipoSol = 0;

@@ -57,7 +57,7 @@ namespace Balcao.Balcao
 
         public bool AtualizacaoConcluida = true;
         public bool Custom001 { get; set; }
-        public bool TiporpecoBen { get; set; }
+        public bool TipoPrecoBen { get; set; }
         public bool UsaSmart { get; set; }
 
         public bool FiltroAtivo = false;

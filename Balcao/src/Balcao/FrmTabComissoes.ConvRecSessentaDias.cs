@@ -25,7 +25,7 @@ namespace Balcao.Balcao
             DalviZa.Db.DbHelper Banco = new DalviZa.Db.DbHelper();
             // The dates are written as dd/MM/yyyy to match SET DATEFORMAT dmy. If one changes
             // without the other, the server reads day and month swapped.
-            string SELECT = $@"DECLARE @ComissaoPreciDataVenda AS VARCHAR(1) = (SELECT COALESCE(Valor_cfg, '0') FROM DETNEW..ConfigGeral WHERE CHAVE_CFG = 'W_USACOMISSAOVENDA')
+            string sql = $@"DECLARE @ComissaoPreciDataVenda AS VARCHAR(1) = (SELECT COALESCE(Valor_cfg, '0') FROM DETNEW..ConfigGeral WHERE CHAVE_CFG = 'W_USACOMISSAOVENDA')
 
 								SET DATEFORMAT dmy;
 								DECLARE @DataInicial date = '{dataInicial.ToString("dd/MM/yyyy")}'
@@ -318,7 +318,7 @@ namespace Balcao.Balcao
             // The UPDATE and INSERT statements return no rows, so the final SELECT is the table
             // bound here. Its columns are CodPrecificacao, DescricaoPrecificacao, Faixa,
             // Percentual, Total and Comissao.
-            dgcConvRecSessentaDias.DataSource = Banco.GetDataTable(DalviZa.Db.DbHelper.CriarComando(SELECT, 120, CommandType.Text), false);
+            dgcConvRecSessentaDias.DataSource = Banco.GetDataTable(DalviZa.Db.DbHelper.CriarComando(sql, 120, CommandType.Text), false);
         }
     }
 }

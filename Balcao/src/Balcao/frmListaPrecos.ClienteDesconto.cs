@@ -566,9 +566,9 @@ namespace Balcao.Balcao
 
         public void gdEstLoja_FormattingRow(object sender, RowLoadEventArgs e)
         {
-            var xFarm = (ProdEstoque)e.Row.DataRow;
+            var estoque = (ProdEstoque)e.Row.DataRow;
             // Stock rows with a quantity near expiry are shown in aqua.
-            if (xFarm.QuantEstVenc > 0)
+            if (estoque.QuantEstVenc > 0)
             {
                 e.Row.RowStyle = new GridEXFormatStyle { BackColor = Color.Aqua };
             }

@@ -144,17 +144,17 @@ namespace Balcao.Balcao
                                 // An extra percentage applies only when the plan has a group for
                                 // this product's pricing code. For example, 10 on a 20.00 price
                                 // gives 18.00.
-                                var Iindice = BenAtual.BenGrupos.FindIndex(b => b.CodPrecificacao == ProdGe.BProdLoja.CodPrecificacao);
+                                var IndiceGrupo = BenAtual.BenGrupos.FindIndex(b => b.CodPrecificacao == ProdGe.BProdLoja.CodPrecificacao);
 
                                 // Adiciona ou remove desconto adicional            
-                                if (Iindice >= 0)
+                                if (IndiceGrupo >= 0)
                                 {
                                     // Price type 5 adds the extra percentage instead of
                                     // subtracting it. For example, 20.00 with 10 becomes 22.00.
                                     if (BenAtual.TipoPreco == 5)
-                                        PrecoUsar = PrecoUsar + (PrecoUsar * (BenAtual.BenGrupos[Iindice].DescAdicional / 100));
+                                        PrecoUsar = PrecoUsar + (PrecoUsar * (BenAtual.BenGrupos[IndiceGrupo].DescAdicional / 100));
                                     else
-                                        PrecoUsar = PrecoUsar - (PrecoUsar * (BenAtual.BenGrupos[Iindice].DescAdicional / 100));
+                                        PrecoUsar = PrecoUsar - (PrecoUsar * (BenAtual.BenGrupos[IndiceGrupo].DescAdicional / 100));
                                 }
                                 else
                                 {
@@ -680,17 +680,17 @@ namespace Balcao.Balcao
                                 Item.TipoPreco = BenAtual.TipoPreco - 1;     // Novo Cod. Preco Order
                                 if (Item.TipoPreco < 0) Item.TipoPreco = 0;
 
-                                var Iindice = BenAtual.BenGrupos.FindIndex(b => b.CodPrecificacao == ProdGe.BProdLoja.CodPrecificacao);
+                                var IndiceGrupo = BenAtual.BenGrupos.FindIndex(b => b.CodPrecificacao == ProdGe.BProdLoja.CodPrecificacao);
 
                                 // Adiciona ou remove desconto adicional            
-                                if (Iindice >= 0)
+                                if (IndiceGrupo >= 0)
                                 {
                                     // Price type 5 adds the group's extra percentage; any other
                                     // type subtracts it.
                                     if (BenAtual.TipoPreco == 5)
-                                        PrecoUsar = PrecoUsar + (PrecoUsar * (BenAtual.BenGrupos[Iindice].DescAdicional / 100));
+                                        PrecoUsar = PrecoUsar + (PrecoUsar * (BenAtual.BenGrupos[IndiceGrupo].DescAdicional / 100));
                                     else
-                                        PrecoUsar = PrecoUsar - (PrecoUsar * (BenAtual.BenGrupos[Iindice].DescAdicional / 100));
+                                        PrecoUsar = PrecoUsar - (PrecoUsar * (BenAtual.BenGrupos[IndiceGrupo].DescAdicional / 100));
                                 }
                                 else
                                 {

@@ -28,8 +28,8 @@ namespace Balcao.Notas
                         // The first 43 characters go through ChaveNfe and the result is compared
                         // with the typed key, so a key whose check digit does not match is ignored
                         // without any message.
-                        string strCaclChaveNFe = txtChaveNFE.Text.Substring(0, 43).ChaveNfe();
-                        if (strCaclChaveNFe == txtChaveNFE.Text)
+                        string strCalcChaveNFe = txtChaveNFE.Text.Substring(0, 43).ChaveNfe();
+                        if (strCalcChaveNFe == txtChaveNFE.Text)
                         {
 
                             LeituraChaveNfe();

@@ -403,14 +403,14 @@ namespace Balcao.Notas
                                                                   ).ToList();
                     if (lstDifLotes.Count > 0)
                     {
-                        List<NfEntradaProdLotes> lstDifancementoLotes = lstLotesProdContrAntim.Where(l => lstDifLotes.Exists(x => x.CodProduto == l.CodProduto)).ToList();
+                        List<NfEntradaProdLotes> lstDifLancamentoLotes = lstLotesProdContrAntim.Where(l => lstDifLotes.Exists(x => x.CodProduto == l.CodProduto)).ToList();
 
                         bNaoGravarConf = true;
 
                         Geral.Messa.Show("Há Medicamentos Controlados/Antimicróbiano cuja quantidade Lotes está diferente da quantidade do Item da Nota.", TipoMensagem.Erro);
                         // Mostra Tela para corrigir problema de Lote que está com quantidade diferente.
                         frmNFLotesProduto Fr = new frmNFLotesProduto();
-                        Fr.gridLotesProd.DataSource = lstDifancementoLotes;
+                        Fr.gridLotesProd.DataSource = lstDifLancamentoLotes;
                         Fr.ShowDialog();
                         return;
                     }
