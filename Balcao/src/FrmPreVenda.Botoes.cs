@@ -510,7 +510,7 @@ namespace Balcao
                 // value.
                 pAut.PrecoCad = (pp != null) ? pp.PrecoFabrica.ToDecimal() : pAut.ValorBase;
                 pAut.PMaximo = (pp != null) ? pp.PrecoMaximo.ToDecimal() : pAut.ValorBase;
-                pAut.Total = Convert.ToDecimal((pAut.Quantidade * pAut.ValorBase).ToDecimal());
+                pAut.Total = pAut.Quantidade * pAut.ValorBase;
                 pAut.QuantPresc = prod.QuantPresc;
 
                 prods.Add(pAut);

@@ -296,7 +296,7 @@ namespace Balcao
                     {
                         // Payments that add up to more than the net total are discarded, so the
                         // member flow below rebuilds them.
-                        if (Convert.ToDouble(FechaAtual.Sum(b => b.Valor).ToDecimal()) >
+                        if (Convert.ToDouble(FechaAtual.Sum(b => b.Valor)) >
                             Convert.ToDouble(txtValorLiquido.EditValue))
                         {
                             FechaAtual = new List<ApiWsPbmBalcao.DadosFechamento>();
@@ -409,7 +409,7 @@ namespace Balcao
                                         Fechamento(valor);
                                     }
                                     // Several code-4 lines are added together before the compare.
-                                    if (Convert.ToDouble(FechaAtual.FindAll(i => i.CodFormaPagto == 4).Sum(b => b.Valor).ToDecimal()) >
+                                    if (Convert.ToDouble(FechaAtual.FindAll(i => i.CodFormaPagto == 4).Sum(b => b.Valor)) >
                                             Convert.ToDouble(conveniado.Saldo.ToString("0.00"))
                                         && !_isDevolucao && !Strutura._desbloqConvTemp)
                                     {
@@ -458,7 +458,7 @@ namespace Balcao
 
                     foreach (var item in PreVendaAtu.Produtos)
                     {
-                        var i = ProdutoGeral.Buscar(Geral.Loja, (long)Convert.ToInt64(item.Codigo));
+                        var i = ProdutoGeral.Buscar(Geral.Loja, Convert.ToInt64(item.Codigo));
                         if (i.BProduto.MedPBM != "S")
                             continue;
 

@@ -234,7 +234,7 @@ namespace Balcao
                     // percentage, applied to the current net, so ValidaDesconto can judge the new
                     // price. On approval it is recomputed from ValorBase instead.
                     PrdAtual.ValorLiq = PrdAtual.ValorLiq -
-                                        (valor - descDigitado) / 100 * PrdAtual.ValorLiq.ToDecimal();
+                                        (valor - descDigitado) / 100 * PrdAtual.ValorLiq;
 
                     var solicitou = false;
                     if (LimiteDes && ValoresDesc.ContainsKey(Convert.ToInt64(PrdAtual.Codigo)))
@@ -415,7 +415,7 @@ namespace Balcao
                             PreVendaAtu.UsrAprovou = user.Login;
                             PrdAtual.TipoPreco = 9;
                             PrdAtual.ValorSubs = txtDescontoReal.EditValue.ToDecimal();
-                            PrdAtual.ValorLiq = PrdAtual.ValorBase - PrdAtual.ValorSubs.ToDecimal();
+                            PrdAtual.ValorLiq = PrdAtual.ValorBase - PrdAtual.ValorSubs;
                             _descontoAdicional?.Add(new Retorno5Chaves { Index = PrdAtual.Codigo, Valor1 = PrdAtual.ValorSubs.ToString("C"), Valor2 = user.Login });
                             AlteraProduto();
                             return;
@@ -427,7 +427,7 @@ namespace Balcao
                     }
 
                     PrdAtual.ValorSubs = txtDescontoReal.EditValue.ToDecimal();
-                    PrdAtual.ValorLiq = PrdAtual.ValorBase - PrdAtual.ValorSubs.ToDecimal();
+                    PrdAtual.ValorLiq = PrdAtual.ValorBase - PrdAtual.ValorSubs;
                     AlteraProduto();
                 }
                 else

@@ -48,7 +48,7 @@ namespace Balcao
             {
                 Name = "frmVendedor",
                 Text = "ITENS DE PERFUMARIA IDENTIFICADO NA PREVENDA, SELECIONE O VENDEDOR DA PERFUMARIA",
-                Font = new Font("Microsoft Sans Serif", 7.753846F, FontStyle.Bold, GraphicsUnit.Point, ((byte)0)),
+                Font = new Font("Microsoft Sans Serif", 7.753846F, FontStyle.Bold, GraphicsUnit.Point, 0),
                 ControlBox = true,
                 TopLevel = true,
                 FormBorderStyle = FormBorderStyle.Fixed3D,
@@ -102,7 +102,7 @@ namespace Balcao
                         // 2 gives qtd 3.
                         int index = Produtos.FindIndex(i => i.Codigo == PrdAtual.Codigo);
                         if (index >= 0)
-                            qtd = Convert.ToInt32(Produtos[index].Quantidade) + (PrdAtual.Quantidade > 0 ? 0 : 1);
+                            qtd = Produtos[index].Quantidade + (PrdAtual.Quantidade > 0 ? 0 : 1);
                         else
                             qtd = 1;
 

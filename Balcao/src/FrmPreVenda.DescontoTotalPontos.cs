@@ -67,9 +67,9 @@ namespace  Balcao
             {
                 // Discount shown is relative to the maximum price, not the base price. For
                 // example, ValorLiq 8 against PMaximo 10 gives (80 - 100) * -1 = 20%.
-                txtDescontoPercentual.EditValue = ((PrdAtual.ValorLiq / PrdAtual.PMaximo * 100 - 100) * -1).ToDecimal();
-                lblMessagem.Text = PrdAtual.Descricao + "  DE : " + PrdAtual.PMaximo.ToDecimal() +
-                                   " POR : " + PrdAtual.ValorLiq.ToDecimal() + " DESC.: " +
+                txtDescontoPercentual.EditValue = (PrdAtual.ValorLiq / PrdAtual.PMaximo * 100 - 100) * -1;
+                lblMessagem.Text = PrdAtual.Descricao + "  DE : " + PrdAtual.PMaximo +
+                                   " POR : " + PrdAtual.ValorLiq + " DESC.: " +
                                    txtDescontoPercentual.EditValue.ToDecimal().ToString("N2") + "%";
             }
             else
@@ -79,9 +79,9 @@ namespace  Balcao
                 // value.
                 if (PrdAtual.ValorLiq < PrdAtual.ValorBase)
                 {
-                    txtDescontoPercentual.EditValue = ((PrdAtual.ValorLiq / PrdAtual.ValorBase * 100 - 100) * -1).ToDecimal();
-                    lblMessagem.Text = PrdAtual.Descricao + "  DE : " + PrdAtual.ValorBase.ToDecimal() +
-                                       " POR : " + PrdAtual.ValorLiq.ToDecimal() + " DESC.: " +
+                    txtDescontoPercentual.EditValue = (PrdAtual.ValorLiq / PrdAtual.ValorBase * 100 - 100) * -1;
+                    lblMessagem.Text = PrdAtual.Descricao + "  DE : " + PrdAtual.ValorBase +
+                                       " POR : " + PrdAtual.ValorLiq + " DESC.: " +
                                        txtDescontoPercentual.EditValue.ToDecimal().ToString("N2") + "%";
                 }
             }
@@ -423,7 +423,7 @@ namespace  Balcao
                                             }
                                         }
                                         float precoProd = prd.BProdPreco.PrecoVenda;
-                                        PrdAtual.ValorLiq = PrdAtual.ValorLiq - ((aplicarDescPerc - descprd) / 100M * PrdAtual.ValorLiq.ToDecimal());
+                                        PrdAtual.ValorLiq = PrdAtual.ValorLiq - ((aplicarDescPerc - descprd) / 100M * PrdAtual.ValorLiq);
                                         // The final net value is recomputed from ValorBase and the
                                         // benefit percentage, replacing the value from the line
                                         // above.

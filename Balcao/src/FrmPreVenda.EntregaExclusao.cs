@@ -85,7 +85,7 @@ namespace Balcao
 
             // The net value is passed in so the delivery control can work with the sale total, for
             // example when change is entered.
-            this._ucEntrega.ValorLiquido = (decimal)txtValorLiquido.EditValue.ToDecimal();
+            this._ucEntrega.ValorLiquido = txtValorLiquido.EditValue.ToDecimal();
 
             this._ucEntrega.Visible = true;
             this._ucEntrega.txtContato.Focus();

@@ -337,7 +337,7 @@ namespace Balcao
                                                     // example, 2 units at ValorLiq 10.50 give 21.00.
                                                     // With two or more entries, each keeps the amount
                                                     // the user typed.
-                                                    dadosFechamento.Valor = PreVendaAtu.Produtos.Sum(o => o.ValorLiq * o.Quantidade).ToDecimal();
+                                                    dadosFechamento.Valor = PreVendaAtu.Produtos.Sum(o => o.ValorLiq * o.Quantidade);
                                                 }
                                             }
                                             Geral.ApiWsPbm.GravaFechamento(this.PreVendaAtu.Fechamento);
@@ -347,7 +347,7 @@ namespace Balcao
                                         // returns.
                                         if (this._beneficioTrocaPontos != null && !_isDevolucao)
                                         {
-                                            this._beneficioTrocaPontos.TotalVenda = Produtos.Sum(o => o.Total).ToDecimal();
+                                            this._beneficioTrocaPontos.TotalVenda = Produtos.Sum(o => o.Total);
                                             this._beneficioTrocaPontos.NumPrevenda = NumPrevenda;
                                             this._beneficioTrocaPontos.IsConcluido = false;
                                             EvveTia.Classes.Beneficios.BeneficioTrocaPontos.TrocaPontosInserir(this._beneficioTrocaPontos);
@@ -454,8 +454,8 @@ namespace Balcao
                                                         IdLoja = Geral.Loja,
                                                         DataHoraDesbloq = DateTime.Now,
                                                         IdCliente = PreVendaAtu.CodCliPV,
-                                                        QtdeItens = PreVendaAtu.Produtos.ToList().Sum(o => o.Quantidade).ToInt32(),
-                                                        ValorCompra = PreVendaAtu.Produtos.ToList().Sum(o => o.Total).ToDecimal(),
+                                                        QtdeItens = PreVendaAtu.Produtos.ToList().Sum(o => o.Quantidade),
+                                                        ValorCompra = PreVendaAtu.Produtos.ToList().Sum(o => o.Total),
                                                         IdDesbloqTemp = _Guid.OidGuid(),
                                                         NumPrevenda = NumPrevenda,
                                                         StatusDesbloq = "A"
@@ -495,8 +495,8 @@ namespace Balcao
                                                         $"PV:{NumPrevenda} CLI: {Geral.CliAtual?.CodPessoa} {Geral.CliAtual?.Nome}");
                                             _login = "";
                                             _conveniadoDesbloqueioTemp.DataHoraDesbloq = DateTime.Now;
-                                            _conveniadoDesbloqueioTemp.QtdeItens = PreVendaAtu.Produtos.ToList().Sum(o => o.Quantidade).ToInt32();
-                                            _conveniadoDesbloqueioTemp.ValorCompra = PreVendaAtu.Produtos.ToList().Sum(o => o.Total).ToDecimal();
+                                            _conveniadoDesbloqueioTemp.QtdeItens = PreVendaAtu.Produtos.ToList().Sum(o => o.Quantidade);
+                                            _conveniadoDesbloqueioTemp.ValorCompra = PreVendaAtu.Produtos.ToList().Sum(o => o.Total);
                                             ConveniadoDesbloqueioTemp.EditarConveniadosDesbloqueioTemp(_conveniadoDesbloqueioTemp);
                                             _updateConvDesbloqueTemp = false;
                                         }
@@ -512,8 +512,8 @@ namespace Balcao
                                                     IdLoja = Geral.Loja,
                                                     DataHoraDesbloq = DateTime.Now,
                                                     IdCliente = PreVendaAtu.CodCliPV,
-                                                    QtdeItens = PreVendaAtu.Produtos.ToList().Sum(o => o.Quantidade).ToInt32(),
-                                                    ValorCompra = PreVendaAtu.Produtos.ToList().Sum(o => o.Total).ToDecimal(),
+                                                    QtdeItens = PreVendaAtu.Produtos.ToList().Sum(o => o.Quantidade),
+                                                    ValorCompra = PreVendaAtu.Produtos.ToList().Sum(o => o.Total),
                                                     IdDesbloqTemp = _Guid.OidGuid(),
                                                     NumPrevenda = NumPrevenda,
                                                     StatusDesbloq = "A"

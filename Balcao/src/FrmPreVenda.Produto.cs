@@ -34,7 +34,7 @@ namespace Balcao
                         PrdAtual.Lote = lote;
                     }
 
-                    PrdAtual.CodPrecificacao = Convert.ToInt32(prd.BProdLoja.CodPrecificacao);
+                    PrdAtual.CodPrecificacao = prd.BProdLoja.CodPrecificacao;
                 }
 
                 // Prices are worked out again only while the quantity is zero and the product has a
@@ -102,7 +102,7 @@ namespace Balcao
                         var index = Produtos.FindIndex(i => i.Codigo == PrdAtual.Codigo);
 
                         if (index >= 0)
-                            indexProdQuantidade = Convert.ToInt32(Produtos[index].Quantidade) +
+                            indexProdQuantidade = Produtos[index].Quantidade +
                                               (PrdAtual.Quantidade > 0 ? 0 : 1);
                         else
                             indexProdQuantidade = 1;
@@ -111,9 +111,9 @@ namespace Balcao
 
                 }
 
-                txtPreco.EditValue = PrdAtual.ValorBase.ToDecimal();
-                txtDescontoReal.EditValue = PrdAtual.ValorSubs.ToDecimal();
-                txtTotalItem.EditValue = PrdAtual.ValorLiq.ToDecimal();
+                txtPreco.EditValue = PrdAtual.ValorBase;
+                txtDescontoReal.EditValue = PrdAtual.ValorSubs;
+                txtTotalItem.EditValue = PrdAtual.ValorLiq;
                 if (PrdAtual.CodVendedor > 0) cbbVendedor.EditValue = PrdAtual.CodVendedor;
                 txtQuantidade.EditValue = PrdAtual.Quantidade.ToDecimal();
                 // The net price is taken again from base minus discount, so that it matches the
@@ -121,8 +121,8 @@ namespace Balcao
                 // the percentage below never starts from zero.
                 PrdAtual.ValorLiq = PrdAtual.ValorBase - PrdAtual.ValorSubs;
                 if (PrdAtual.ValorLiq == 0) PrdAtual.ValorLiq = 0.01m;
-                PrdAtual.Total = (decimal)PrdAtual.Quantidade * PrdAtual.ValorLiq;
-                txtTotalItem.EditValue = ((decimal)PrdAtual.Quantidade * PrdAtual.ValorLiq).ToDecimal();
+                PrdAtual.Total = PrdAtual.Quantidade * PrdAtual.ValorLiq;
+                txtTotalItem.EditValue = PrdAtual.Quantidade * PrdAtual.ValorLiq;
 
                 if (PrdAtual.PMaximo > 0)
                 {
@@ -137,12 +137,12 @@ namespace Balcao
                 else
                 {
                     txtDescontoPercentual.EditValue = 0;
-                    lblMessagem.Text = PrdAtual.Descricao + " PREÇO : " + PrdAtual.ValorLiq.ToDecimal();
+                    lblMessagem.Text = PrdAtual.Descricao + " PREÇO : " + PrdAtual.ValorLiq;
                     if (PrdAtual.ValorLiq < PrdAtual.ValorBase)
                     {
                         // Without a ceiling price, the percentage is measured against the base
                         // price, and only when net is below base.
-                        txtDescontoPercentual.EditValue = ((((PrdAtual.ValorLiq / PrdAtual.ValorBase) * 100) - 100) * -1).ToDecimal();
+                        txtDescontoPercentual.EditValue = (((PrdAtual.ValorLiq / PrdAtual.ValorBase) * 100) - 100) * -1;
                         lblMessagem.Text = PrdAtual.Descricao + "  DE : "
                                                 + PrdAtual.ValorBase.ToString("F2")
                                                 + " POR : " + PrdAtual.ValorLiq.ToString("F2")
@@ -172,7 +172,7 @@ namespace Balcao
 
             // Pricing code -1 on the current item picks the -1 pricing record instead of the
             // store's record.
-            var _prodPreci = (PrdAtual != null && PrdAtual.CodPrecificacao == -1) ? ProdPrecificacao.Buscar(-1) : ProdPrecificacao.Buscar(Convert.ToInt32(produto.BProdLoja.CodPrecificacao));
+            var _prodPreci = (PrdAtual != null && PrdAtual.CodPrecificacao == -1) ? ProdPrecificacao.Buscar(-1) : ProdPrecificacao.Buscar(produto.BProdLoja.CodPrecificacao);
             
             if (_prodPreci != null) txtDetalheComissao.EditValue = _prodPreci.DescricaoPrecificacao;
 
@@ -254,7 +254,7 @@ namespace Balcao
                 }
 
                 foreach (var pmulti in lprodutocpromomult)
-                    txtDetalhePrecoPromocao.Properties.Items.Add(Convert.ToString(pmulti.PPromMultiplo + " por " + pmulti.PrecoPromocao.ToString("0.00")));
+                    txtDetalhePrecoPromocao.Properties.Items.Add(pmulti.PPromMultiplo + " por " + pmulti.PrecoPromocao.ToString("0.00"));
             }
 
             txtDetalheCurva.EditValue = produto.BProdLoja.Classe;

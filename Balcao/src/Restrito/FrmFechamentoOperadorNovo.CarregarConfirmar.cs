@@ -358,7 +358,7 @@ namespace Balcao.Restrito
                 {
                     if (item.Descricao == "DINHEIRO")
                     {
-                        item.Valor = vlrTotal.ToDecimal();
+                        item.Valor = vlrTotal;
                     }
                 }
             }
@@ -443,7 +443,7 @@ namespace Balcao.Restrito
                 EvveTia.Classes.Caixa.Movimentacao Mov = new EvveTia.Classes.Caixa.Movimentacao();
                 Mov.Codigo = 6;
                 Mov.Data = _abertFechamentoCaixa.DataAbertura.AddSeconds(2);
-                Mov.Operador = Convert.ToInt32(Operador);
+                Mov.Operador = Operador;
                 Mov.Descricao = "RECARGA ATE 0000";
                 Mov.Valor = vlrRecarga;
                 Mov.Completa = 1;

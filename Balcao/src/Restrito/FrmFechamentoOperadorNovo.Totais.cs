@@ -71,17 +71,17 @@ namespace Balcao.Restrito
             {
                 // Codigo 1 is the cash payment type; the same code means sangria in the movement
                 // list, which is a separate collection.
-                totalDinheiro = GetCamposFechamentoCaixa().Where(o => o.Codigo == 1).Sum(o => o.Total).ToDecimal();
-                totalSistema = GetCamposFechamentoCaixa().Sum(o => o.Total).ToDecimal();
-                totalOperador = GetCamposFechamentoCaixa().Sum(o => o.Valor).ToDecimal();
+                totalDinheiro = GetCamposFechamentoCaixa().Where(o => o.Codigo == 1).Sum(o => o.Total);
+                totalSistema = GetCamposFechamentoCaixa().Sum(o => o.Total);
+                totalOperador = GetCamposFechamentoCaixa().Sum(o => o.Valor);
                 // Positive means the operator declared more than the system recorded. This sign
                 // drives the colour of lblDiferencas below: blue for over, red for short, dark
                 // green for exact.
                 diferenca = totalOperador - totalSistema;
                 // Payment types are grouped by substring of their description. A type whose name
                 // contains both "CHEQU" and "CART" is counted in both totals.
-                totalCheque = GetCamposFechamentoCaixa().Where(o => o.Descricao.Contains("CHEQU")).Sum(o => o.Total).ToDecimal();
-                totalCartao = GetCamposFechamentoCaixa().Where(o => o.Descricao.Contains("CART")).Sum(o => o.Total).ToDecimal();
+                totalCheque = GetCamposFechamentoCaixa().Where(o => o.Descricao.Contains("CHEQU")).Sum(o => o.Total);
+                totalCartao = GetCamposFechamentoCaixa().Where(o => o.Descricao.Contains("CART")).Sum(o => o.Total);
             }
 
             // Tipo 1 rows are inflows and Tipo 0 rows are outflows. IsPos false is split as à
