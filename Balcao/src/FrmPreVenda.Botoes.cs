@@ -274,7 +274,7 @@ namespace Balcao
             txtNumPrevenda.EditValue = frm.Retorno;
             // A search result other than a quote is opened by simulating Enter on the pre-sale
             // number field.
-            txtNumPrevenda_KeyPress(txtNumPrevenda, new KeyPressEventArgs(Convert.ToChar(13)));
+            txtNumPrevenda_KeyPress(txtNumPrevenda, new KeyPressEventArgs((char)Keys.Enter));
         }
 
         private void btnReceitas_ItemClick(object sender, ItemClickEventArgs e)
@@ -550,8 +550,8 @@ namespace Balcao
 
         private void cbbDetalheCodBarra_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Only Enter (char 13) applies the typed barcode.
-            if (Convert.ToInt32(e.KeyChar) != 13) return;
+            // Only Enter applies the typed barcode.
+            if (e.KeyChar != (char)Keys.Enter) return;
             if (!(_ucGridItensPreVenda.dgvListaProdutoPreVenda.SelectedRowsCount > 0))
                 return;
 

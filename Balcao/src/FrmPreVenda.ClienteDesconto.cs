@@ -69,7 +69,7 @@ namespace Balcao
         }
         public void txtCodCliente_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if ((Convert.ToInt32(e.KeyChar) == 13))
+            if (e.KeyChar == (char)Keys.Enter)
             {
                
                     if (_isTrocaDePonto)
@@ -157,7 +157,7 @@ namespace Balcao
 
         private void txtCodVendedor_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if ((Convert.ToInt32(e.KeyChar) != 13)) return;
+            if (e.KeyChar != (char)Keys.Enter) return;
             SetarVendedor(false);
         }
 
@@ -181,7 +181,7 @@ namespace Balcao
 
         private void txtDescontoPercentual_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Without a selected product there is nothing to discount.
                 if (PrdAtual.Codigo == null) return;
@@ -324,7 +324,7 @@ namespace Balcao
 
         private void txtDescontoReal_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (PrdAtual.Codigo == null) return;
 
@@ -448,7 +448,7 @@ namespace Balcao
                 return;
             }            
 
-            if (Convert.ToInt32(e.KeyChar) != 13) return;
+            if (e.KeyChar != (char)Keys.Enter) return;
 
             string prevenda = txtNumPrevenda.EditValue?.ToString();
             try

@@ -258,7 +258,7 @@ public partial class FrmPreVenda : XtraForm
     private void txtCartao_KeyPress(object sender, KeyPressEventArgs e)
     {
         // SE TECLA FOR DIFERENTE DE ENTER RETORNAR
-        if (Convert.ToInt32(e.KeyChar) != 13 || !(txtCartao.EditValue ?? "").IsNumeric()) return;
+        if (e.KeyChar != (char)Keys.Enter || !(txtCartao.EditValue ?? "").IsNumeric()) return;
 
         // After a points-for-benefit exchange the customer is locked to the pre-sale; the card can
         // only change by clearing it.
@@ -303,7 +303,7 @@ public partial class FrmPreVenda : XtraForm
 
         // Leaving the field with a code typed in runs the same validation as pressing Enter, so a
         // seller cannot be skipped by tabbing away.
-        if (!string.IsNullOrEmpty((txtCodVendedor.EditValue)?.ToString() ?? string.Empty)) txtCodVendedor_KeyPress(txtCodVendedor, new KeyPressEventArgs((char)13));
+        if (!string.IsNullOrEmpty((txtCodVendedor.EditValue)?.ToString() ?? string.Empty)) txtCodVendedor_KeyPress(txtCodVendedor, new KeyPressEventArgs((char)Keys.Enter));
     }
 
     private bool ExcluirReceitasVinculadasAPrevenda(string receitas)

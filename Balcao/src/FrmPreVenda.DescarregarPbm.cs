@@ -372,9 +372,9 @@ namespace Balcao
             if (PreVendaAtu.CodCliPV > 0)
             {
                 txtCodCliente.EditValue = PreVendaAtu.CodCliPV.ToString();
-                // Simulates Enter (char 13) so the customer is loaded through the same handler the
+                // Simulates Enter so the customer is loaded through the same handler the
                 // operator triggers by typing.
-                txtCodCliente_KeyPress(txtCodCliente, new KeyPressEventArgs(Convert.ToChar(13)));
+                txtCodCliente_KeyPress(txtCodCliente, new KeyPressEventArgs((char)Keys.Enter));
             }
 
             txtCodVendedor.Enabled = true;
@@ -404,7 +404,7 @@ namespace Balcao
             txtCodVendedor.EditValue = PreVendaAtu.NumVendedorPv.ToString();
             // Same Enter simulation as for the customer, so the seller combo resolves from the
             // code field.
-            txtCodVendedor_KeyPress(txtCodVendedor, new KeyPressEventArgs(Convert.ToChar(13)));
+            txtCodVendedor_KeyPress(txtCodVendedor, new KeyPressEventArgs((char)Keys.Enter));
             txtNumCesta.EditValue = CestasVinculadas.BuscarCestaVinculada(PreVendaAtu.Numero);
 
             // The list is rebuilt on every load. Entrega, Devolucao and Fechamento are only

@@ -28,7 +28,7 @@ namespace Balcao
 
         private void txtPreco_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13 && PrdAtual.Codigo != null)
+            if (e.KeyChar == (char)Keys.Enter && PrdAtual.Codigo != null)
             {
                 if (PreVendaAtu.Status.IN("B", "C", "D") || _isDevolucao)
                 {
@@ -199,7 +199,7 @@ namespace Balcao
         }
         private void txtTotalItem_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13 && PrdAtual.Codigo != null)
+            if (e.KeyChar == (char)Keys.Enter && PrdAtual.Codigo != null)
             {
                 if (PreVendaAtu.Status.IN("B", "C", "D") || _isDevolucao)
                 {
@@ -604,7 +604,7 @@ namespace Balcao
                 return;
             txtPesquisaProduto.EditValue = linha?.BProduto.CodProduto;
             // A simulated Enter runs the normal product lookup and add path.
-            txtPesquisaProduto_KeyPress(txtPesquisaProduto, new KeyPressEventArgs(Convert.ToChar(13)));
+            txtPesquisaProduto_KeyPress(txtPesquisaProduto, new KeyPressEventArgs((char)Keys.Enter));
         }
 
         #endregion

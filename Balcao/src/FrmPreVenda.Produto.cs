@@ -186,7 +186,7 @@ namespace Balcao
                     if (((List<ProdCodBarra>)cbbDetalheCodBarra.Properties.DataSource).Count > 0)
                     {
                         cbbDetalheCodBarra.ItemIndex = 0;
-                        cbbDetalheCodBarra_KeyPress(cbbDetalheCodBarra, new System.Windows.Forms.KeyPressEventArgs(Convert.ToChar(13)));
+                        cbbDetalheCodBarra_KeyPress(cbbDetalheCodBarra, new System.Windows.Forms.KeyPressEventArgs((char)System.Windows.Forms.Keys.Enter));
                     }
                 }
                 else

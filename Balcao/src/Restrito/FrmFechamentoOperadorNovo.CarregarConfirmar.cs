@@ -339,8 +339,8 @@ namespace Balcao.Restrito
             if (dgvPrincipal.RowCount <= 0)
                 return;
 
-            // The change is only applied on Enter (character 13).
-            if (Convert.ToInt32(e.KeyChar) != 13)
+            // The change is only applied on Enter.
+            if (e.KeyChar != (char)Keys.Enter)
                 return;
 
             decimal output = ("0" + txtValorEspecieOperador.Value.ToString()).ToDecimal();

@@ -247,9 +247,9 @@ namespace Balcao.Restrito
                 }
             }
 
-            // A simulated Enter key press (char 13) pushes the reloaded value through the same
+            // A simulated Enter key press pushes the reloaded value through the same
             // path as typed input, so totals are recalculated.
-            txtValorEspecieOperador_KeyPress(txtValorEspecieOperador, new KeyPressEventArgs(Convert.ToChar(13)));
+            txtValorEspecieOperador_KeyPress(txtValorEspecieOperador, new KeyPressEventArgs((char)Keys.Enter));
         }
 
         #endregion
