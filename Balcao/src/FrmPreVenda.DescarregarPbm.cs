@@ -145,9 +145,9 @@ namespace Balcao
 
             // The id decides the dialog. 3 and 5 open FrmOrizon; 1, 2, 4, 6, 8, 9 and 10 open
             // FrmEP with the same id as Convenio and Banner. Any other id does nothing.
-            if (id == 3)
+            if (id == (int)EnumPBM.Orizon)
             {
-                FrmOrizon frm = new FrmOrizon { Convenio = 3 };
+                FrmOrizon frm = new FrmOrizon { Convenio = (int)EnumPBM.Orizon };
 
                 CarregarDados(true);
                 Geral.AutorAtual = PreVendaAtu;
@@ -222,9 +222,9 @@ namespace Balcao
 
             // Unlike id 3, this path does not check items or call CarregarDados before opening the
             // dialog.
-            if (id == 5)
+            if (id == (int)EnumPBM.Vidalink)
             {
-                FrmOrizon frm = new FrmOrizon { Convenio = 5 };
+                FrmOrizon frm = new FrmOrizon { Convenio = (int)EnumPBM.Vidalink };
                 Geral.AutorAtual = PreVendaAtu;
                 frm.ShowDialog();
                 PreVendaAtu = Geral.AutorAtual;
