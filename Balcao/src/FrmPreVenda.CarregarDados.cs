@@ -76,23 +76,22 @@ namespace Balcao
                     // Controlled items are left out here. They are handled by the prescription
                     // check below.
                     var prodnegativos = Produtos.FindAll(b => b.Controlado == false);
-                    foreach (var itagns in prodnegativos)
+                    foreach (var produto in prodnegativos)
                     {
-                        var itags = itagns;
-                        var idb = ProdEstoque.Buscar(Convert.ToInt64(itags.Codigo), Geral.Loja, Geral.AcessoADM);
-                        if (idb != null)
-                            if (itags.Quantidade > idb.Quantidade)
+                        var estoque = ProdEstoque.Buscar(Convert.ToInt64(produto.Codigo), Geral.Loja, Geral.AcessoADM);
+                        if (estoque != null)
+                            if (produto.Quantidade > estoque.Quantidade)
                             {
                                 // Lote "1" flags the item for display after AtualizarProdutos. The
                                 // same marker is used for items a seller may not sell.
-                                itags.Lote = "1";
+                                produto.Lote = "1";
                                 // Builds the text for the permission log, e.g. "Cod.123 Est.Ant:2
                                 // Qtd.Vend:5;" for each item sold beyond stock.
-                                resultastring.Append("Cod." + itags.Codigo + " Est.Ant:" + idb.Quantidade +
-                                                     " Qtd.Vend:" + itags.Quantidade + ";");
-                                var findwepro = Produtos.FindIndex(b => b.Codigo == itagns.Codigo);
-                                if (findwepro >= 0)
-                                    Produtos[findwepro] = itags;
+                                resultastring.Append("Cod." + produto.Codigo + " Est.Ant:" + estoque.Quantidade +
+                                                     " Qtd.Vend:" + produto.Quantidade + ";");
+                                var indice = Produtos.FindIndex(b => b.Codigo == produto.Codigo);
+                                if (indice >= 0)
+                                    Produtos[indice] = produto;
                                 AtualizarProdutos();
                                 bloqvendegrupo = true;
                             }
@@ -193,9 +192,9 @@ namespace Balcao
                 }
                 if (produtoPerf)
                 {
-                    foreach (var itagns in Produtos.Where(prod => prodPrecificacaosTemp.Any(x => x.CodPrecificacao == prod.CodPrecificacao)))
+                    foreach (var produto in Produtos.Where(prod => prodPrecificacaosTemp.Any(x => x.CodPrecificacao == prod.CodPrecificacao)))
                     {
-                        itagns.CodVendedor = vendperf;
+                        produto.CodVendedor = vendperf;
                     }
                 }
             }
@@ -217,9 +216,7 @@ namespace Balcao
                         // the seller's group.
                         if (GrupVendLib.FindIndex(b => b.CodPrecificacao == pr.BProdLoja.CodPrecificacao) < 0)
                         {
-                            var t = Produtos[i];
-                            t.Lote = "1";
-                            Produtos[i] = t;
+                            Produtos[i].Lote = "1";
                             bloqprodVendedor = true;
                         }
                     }

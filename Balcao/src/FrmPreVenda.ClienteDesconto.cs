@@ -439,10 +439,9 @@ namespace Balcao
 
         private void txtNumPrevenda_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int teste;
             // Any non-integer content is cleared on every key press, before Enter is checked, so
             // letters never stay in the field.
-            if (int.TryParse(txtNumPrevenda.EditValue?.ToString(), out teste) == false)
+            if (int.TryParse(txtNumPrevenda.EditValue?.ToString(), out _) == false)
             {
                 txtNumPrevenda.EditValue = string.Empty;
                 return;
@@ -587,8 +586,8 @@ namespace Balcao
                     }
                     else
                     {
-                        var ax = _ucGridItensPreVenda.dgvListaProdutoPreVenda.LocateByValue("Codigo", _ultimoProdutoSelecionado.ToString());
-                        if (ax != int.MinValue) _ucGridItensPreVenda.dgvListaProdutoPreVenda.FocusedRowHandle = ax;
+                        var linhaProduto = _ucGridItensPreVenda.dgvListaProdutoPreVenda.LocateByValue("Codigo", _ultimoProdutoSelecionado.ToString());
+                        if (linhaProduto != int.MinValue) _ucGridItensPreVenda.dgvListaProdutoPreVenda.FocusedRowHandle = linhaProduto;
                         else _ucGridItensPreVenda.dgvListaProdutoPreVenda.Focus();
                     }                    
                     // The remembered product is used once, then reset.

@@ -110,23 +110,22 @@ namespace  Balcao
 
         private void RetornaPrecoPromoMult(ProdutoGeral Prd, int Qtd)
         {
-            int local_qtde = Qtd;
             // A zero quantity is treated as one unit so the promotional total can be divided per
             // unit below.
-            if (local_qtde == 0)
-                local_qtde = 1;
+            if (Qtd == 0)
+                Qtd = 1;
             // Promotion tiers are passed ordered by PPromMultiplo from highest to lowest. A
             // product with no tiers gets an empty list.
             List<ProdPromocaoMult> listaMultiplo = ProdPromocaoMult.ListaGeral.ContainsKey(Prd.BProduto.CodProduto) ? ProdPromocaoMult.ListaGeral[Prd.BProduto.CodProduto].OrderByDescending(b => b.PPromMultiplo).ToList() : new List<ProdPromocaoMult>();
             int index = Produtos.FindIndex(i => i.Codigo == PrdAtual.Codigo);
-            decimal prcPromocao = (decimal)ProdPromocaoMult.RetoraPrecoProm(Prd, local_qtde, listaMultiplo);
+            decimal prcPromocao = (decimal)ProdPromocaoMult.RetoraPrecoProm(Prd, Qtd, listaMultiplo);
             // When no promotion applies, the regular selling price times the quantity is used as the total.
             if (prcPromocao == 0)
-                prcPromocao = Prd.BProdPreco.PrecoVenda.ToDecimal() * local_qtde;
+                prcPromocao = Prd.BProdPreco.PrecoVenda.ToDecimal() * Qtd;
             PrdAtual.ValorBase = Prd.BProdPreco.PrecoMaximo.ToDecimal();
             // The discount is the maximum price minus the promotional price per unit. For example,
             // PrecoMaximo 10 and a promotion of 18 for 2 units give 10 - 9 = 1, so ValorLiq is 9.
-            PrdAtual.ValorSubs = Prd.BProdPreco.PrecoMaximo.ToDecimal() - (prcPromocao / local_qtde);
+            PrdAtual.ValorSubs = Prd.BProdPreco.PrecoMaximo.ToDecimal() - (prcPromocao / Qtd);
             PrdAtual.ValorLiq = PrdAtual.ValorBase - PrdAtual.ValorSubs;
             // The stored row is synchronised only when a product with this code is already in the
             // list.
@@ -376,8 +375,7 @@ namespace  Balcao
                                     {
                                         // A value voucher is converted to a percentage of the
                                         // total. For example, 20 off a total of 200 gives 10%.
-                                        decimal val = (_beneficioTrocaPontos.Valor * 100) / totalPrdSistema;
-                                        aplicarDescPerc = val;
+                                        aplicarDescPerc = (_beneficioTrocaPontos.Valor * 100) / totalPrdSistema;
                                     }
                                 } else if(_beneficioTrocaPontos.TipoTroca.ToLower() == "desconto percentual")
                                 {

@@ -39,8 +39,7 @@ namespace Balcao
             {
                 // Editing is refused while the till is closing this pre-sale, so the counter and
                 // the till never write it at the same time. The form is cleared.
-                bool flag = Pdv.BuscaRetornoPreVendasAndamento(this.PreVendaAtu.Numero.ToInt64(), GerenciadorStatico.NumeroLoja);
-                if (flag)
+                if (Pdv.BuscaRetornoPreVendasAndamento(this.PreVendaAtu.Numero.ToInt64(), GerenciadorStatico.NumeroLoja))
                 {
                     Mbox.Show("A pré-venda não pode ser alterada neste momento.\r\n\r\nSeu fechamento está em andamento no caixa.", MboxTamanho.Grande);
                     this.Limpar();

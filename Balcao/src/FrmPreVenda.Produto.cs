@@ -97,16 +97,16 @@ namespace Balcao
                         // This is the quantity used to pick a multi-unit promotion tier. It is the
                         // quantity already in the grid plus one for an item not yet counted, or 1
                         // when the product is not listed.
-                        var indexProdQuantidade = 0;
+                        var quantidadePromocao = 0;
 
                         var index = Produtos.FindIndex(i => i.Codigo == PrdAtual.Codigo);
 
                         if (index >= 0)
-                            indexProdQuantidade = Produtos[index].Quantidade +
+                            quantidadePromocao = Produtos[index].Quantidade +
                                               (PrdAtual.Quantidade > 0 ? 0 : 1);
                         else
-                            indexProdQuantidade = 1;
-                        RetornaPrecoPromoMult(prd, indexProdQuantidade);
+                            quantidadePromocao = 1;
+                        RetornaPrecoPromoMult(prd, quantidadePromocao);
                     }
 
                 }

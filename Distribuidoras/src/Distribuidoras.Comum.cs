@@ -279,9 +279,7 @@ namespace Dist_Comp
 
         public static string RetornaNomeDist(int Codigo)
         {
-            string Nome = "";
-            Nome = Convert.ToString(DAL.ExecuteScalar(CommandSql.Select("Select Nome_Dpe From DETNEW..Distribuidores Where Codigo ='" + Codigo.ToString() + "'")));
-            return Nome;
+            return Convert.ToString(DAL.ExecuteScalar(CommandSql.Select("Select Nome_Dpe From DETNEW..Distribuidores Where Codigo ='" + Codigo.ToString() + "'")));
         }
 
         private static string EscaparSql(object Valor)

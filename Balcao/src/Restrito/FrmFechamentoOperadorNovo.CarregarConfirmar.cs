@@ -343,11 +343,11 @@ namespace Balcao.Restrito
             if (e.KeyChar != (char)Keys.Enter)
                 return;
 
-            decimal output = ("0" + txtValorEspecieOperador.Value.ToString()).ToDecimal();
+            decimal valorEspecie = ("0" + txtValorEspecieOperador.Value.ToString()).ToDecimal();
 
             // Example: 100 counted + 20 cash exits + 30 withdrawals − 50 cash entries = 100 for
             // the DINHEIRO row. This turns the counted cash back into the amount of cash sales.
-            decimal vlrTotal = output
+            decimal vlrTotal = valorEspecie
                 + totalSaidaAvista
                 + totalSangria
                 - totalEntradaAvista;
@@ -528,11 +528,11 @@ namespace Balcao.Restrito
             if (!ghitInfo.InRow)
                 return;
 
-            EvveTia.Classes.Caixa.CamposFechamentoCaixa roww = dgvPrincipal.GetRow(dgvPrincipal.FocusedRowHandle) as EvveTia.Classes.Caixa.CamposFechamentoCaixa;
-            if (roww == null)
+            EvveTia.Classes.Caixa.CamposFechamentoCaixa campo = dgvPrincipal.GetRow(dgvPrincipal.FocusedRowHandle) as EvveTia.Classes.Caixa.CamposFechamentoCaixa;
+            if (campo == null)
                 return;
 
-            DataTable formaPgto = EvveTia.Classes.Caixa.FechamentoCaixaPDV.DetalhaFormaPagto(Geral.Loja, Operador, _abertFechamentoCaixa.DataAbertura, roww.Codigo.ToString(),Strutura.OclVendFI);
+            DataTable formaPgto = EvveTia.Classes.Caixa.FechamentoCaixaPDV.DetalhaFormaPagto(Geral.Loja, Operador, _abertFechamentoCaixa.DataAbertura, campo.Codigo.ToString(),Strutura.OclVendFI);
 
             FrmAlterarMoeda frm = new FrmAlterarMoeda(formaPgto);
             frm.ShowDialog();

@@ -192,7 +192,7 @@ namespace Balcao.Restrito
 
         private void GravaFechamento(string Gerente)
         {
-            StringBuilder x = new StringBuilder();
+            StringBuilder valores = new StringBuilder();
             var codigoSeq = 0;
 
             // With no payment rows the routine stops before the DELETE, so an existing saved
@@ -207,10 +207,10 @@ namespace Balcao.Restrito
             // building the VALUES list. Only the manager name has its quotes doubled; the other
             // values are inserted as formatted.
             foreach (var i in GetCamposFechamentoCaixa())
-                x.Append(string.Format(",({0}, {1}, '{2:dd/MM/yyyy}', {3}, '{4}', '{5}', '{6}')", codigoSeq, Operador, Convert.ToDateTime(barItemDataFechamento.EditValue), i.Codigo, EvveTia.Classes.Geral.Geral.FormatarPrecoSQL(Convert.ToDouble(i.Valor)), Geral.Loja, Gerente?.Replace("'", "''")));
+                valores.Append(string.Format(",({0}, {1}, '{2:dd/MM/yyyy}', {3}, '{4}', '{5}', '{6}')", codigoSeq, Operador, Convert.ToDateTime(barItemDataFechamento.EditValue), i.Codigo, EvveTia.Classes.Geral.Geral.FormatarPrecoSQL(Convert.ToDouble(i.Valor)), Geral.Loja, Gerente?.Replace("'", "''")));
 
 
-            if (x.Length > 0)
+            if (valores.Length > 0)
             {
                 //LIMPA OS DADOS DE FECHAMENTOS DO DIA (PARA GERAR O FECHAMENTO NOVAMENTE, QUANDO FOR PARA REPROCESSAR O FECHAMENTO),
                 //NO CASO DE NÃO EXISTIR NEH UM REGISTRO É RETORNADO 0 E NÃO OCASSIONA EM UM ERRO.
@@ -218,9 +218,9 @@ namespace Balcao.Restrito
 
                 // This strips the leading comma of the first tuple. Example: ",(a),(b)" becomes
                 // "(a),(b)".
-                x.Remove(0, 1);
+                valores.Remove(0, 1);
 
-                DAL.ExecuteNonQuery(CommandSql.Select(string.Format("INSERT INTO Historico..FechaCaixa VALUES {0}", x)));
+                DAL.ExecuteNonQuery(CommandSql.Select(string.Format("INSERT INTO Historico..FechaCaixa VALUES {0}", valores)));
             }
         }
 
