@@ -230,7 +230,7 @@ namespace BraviMex.Dao
             if (id > 0)
             {
                 nota = Buscar(loja, id);
-                Itens = daoItens.Buscar(loja, 1, id);
+                Itens = daoItens.Buscar(loja, (int)TipoMov.Entrada, id);
             }
             else
             {
@@ -260,7 +260,7 @@ namespace BraviMex.Dao
                     // Int32 range.
                     item.Quantidade = Convert.ToInt32(read.GetValue(9));
                     item.Data = DateTime.Now;
-                    item.Tipo = 1;
+                    item.Tipo = (int)TipoMov.Entrada;
                     lstItem.Add(item);
                 }
                 Itens = lstItem;

@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.OleDb;
 using SNGPC.COMP;
 using System.Collections.Generic;
+using BraviMex.Models.Enuns;
 using static SNGPC.COMP.Gerenciadores._Geral;
 namespace SNGPC.COMP.Gerenciadores
 {
@@ -157,7 +158,7 @@ namespace SNGPC.COMP.Gerenciadores
                     M.Quantidade = Convert.ToInt32(xm.GetValue(9));
                     // Movement dates are set to the time of import, not to the invoice date.
                     M.Data = DateTime.Now;
-                    M.Tipo = 1;
+                    M.Tipo = (int)TipoMov.Entrada;
                     It.Add(M);
                     
                 }
@@ -311,7 +312,7 @@ namespace SNGPC.COMP.Gerenciadores
                     M.Data = DateTime.Now;
                     // Imported exit items are tagged as movement type 4, which is also the type
                     // Excluir checks.
-                    M.Tipo = 4;
+                    M.Tipo = (int)TipoMov.NotaSaida;
                     It.Add(M);
 
                 }

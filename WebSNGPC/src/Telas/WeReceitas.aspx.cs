@@ -7,6 +7,7 @@ using System.Web.UI.WebControls;
 using DalviZa;
 using SNGPC.COMP.Gerenciadores;
 using EvveTia;
+using BraviMex.Models.Enuns;
 namespace WebSNGPC.Telas
 {
     public partial class WeReceitas : System.Web.UI.Page
@@ -368,7 +369,7 @@ namespace WebSNGPC.Telas
                     {
                         case 0:
                             Session["RecAtu"] = ((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Rec.Buscar(((Comunicacao)Session["Comunicacao"]).LojaAtual, Convert.ToInt32(((Comunicacao)Session["Comunicacao"]).RetornoConsulta));
-                            Session["ProdRec"] = ((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Mov.Buscar(((Comunicacao)Session["Comunicacao"]).LojaAtual, 2, Convert.ToInt32(((Comunicacao)Session["Comunicacao"]).RetornoConsulta));
+                            Session["ProdRec"] = ((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Mov.Buscar(((Comunicacao)Session["Comunicacao"]).LojaAtual, (int)TipoMov.Saida, Convert.ToInt32(((Comunicacao)Session["Comunicacao"]).RetornoConsulta));
                             ((Comunicacao)Session["Comunicacao"]).RetornoConsulta = null;
                             DescarregarRec();
                             break;
@@ -514,7 +515,7 @@ namespace WebSNGPC.Telas
                 Mov.Lote = cmbLote.Text;
                 Mov.Descricao = txtDescricao.Text;
                 Mov.Quantidade = Convert.ToInt32(txtQuant.Text);
-                Mov.Tipo = 2;
+                Mov.Tipo = (int)TipoMov.Saida;
                 Mov.UsoProlongado = cmbUsoPro.SelectedValue;
                 if (!string.IsNullOrEmpty(txtDataEm.Text))
                     Mov.Data = Convert.ToDateTime(txtDataEm.Text);
@@ -643,7 +644,7 @@ namespace WebSNGPC.Telas
             if (!int.TryParse(txtControle.Text, out nCont))
                 return;
             Session["RecAtu"] = ((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Rec.Buscar(((Comunicacao)Session["Comunicacao"]).LojaAtual, nCont);
-            Session["ProdRec"] = ((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Mov.Buscar(((Comunicacao)Session["Comunicacao"]).LojaAtual, 2, nCont);
+            Session["ProdRec"] = ((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Mov.Buscar(((Comunicacao)Session["Comunicacao"]).LojaAtual, (int)TipoMov.Saida, nCont);
             ((Comunicacao)Session["Comunicacao"]).RetornoConsulta = null;
             lblMensagem.Text = "";
             if (((SNGPC.COMP.Receitas)Session["RecAtu"]).Id > 0)

@@ -1,4 +1,5 @@
 using SNGPC.COMP;
+using BraviMex.Models.Enuns;
 using System;
 using System.Collections.Generic;
 using System.Web;
@@ -13,7 +14,7 @@ namespace WebSNGPC.Telas
         {
             if (!IsPostBack)
             {
-                Session["ProdAc"] = ((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Mov.BuscarAConfirm(((Comunicacao)Session["Comunicacao"]).LojaAtual, 2);
+                Session["ProdAc"] = ((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Mov.BuscarAConfirm(((Comunicacao)Session["Comunicacao"]).LojaAtual, (int)TipoMov.Saida);
                 LimparProd();
 
             }

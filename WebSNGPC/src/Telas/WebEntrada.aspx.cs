@@ -161,7 +161,7 @@ namespace WebSNGPC.Telas
 				_mov.Descricao = txtDescricao.Text;
 				
 				_mov.Quantidade = Convert.ToInt32(txtQuant.Text);
-				_mov.Tipo = 1;
+				_mov.Tipo = (int)Tipo.Entrada;
 				_mov.Data = !string.IsNullOrEmpty(txtDataEnt.Text) ? Convert.ToDateTime(txtDataEnt.Text) : DateTime.Now;
 				_mov.Aconfirmar = 0;
 

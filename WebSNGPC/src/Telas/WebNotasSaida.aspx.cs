@@ -10,6 +10,7 @@ using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 using System.Xml.Serialization;
 using SNGPC.COMP;
+using BraviMex.Models.Enuns;
 
 
 namespace WebSNGPC.Telas
@@ -155,7 +156,7 @@ namespace WebSNGPC.Telas
                 Mov.Lote = txtLote.Text.ToUpper();
                 Mov.Descricao = txtDescricao.Text;
                 Mov.Quantidade = Convert.ToInt32(txtQuant.Text);
-                Mov.Tipo = 4;
+                Mov.Tipo = (int)TipoMov.NotaSaida;
                 if (!string.IsNullOrEmpty(txtDataEnt.Text))
                     Mov.Data = Convert.ToDateTime(txtDataEnt.Text);
                 else
@@ -230,7 +231,7 @@ namespace WebSNGPC.Telas
                     {
                         case 0:
                             Session["NotaAtu"] = ((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).NotSai.Buscar(((Comunicacao)Session["Comunicacao"]).LojaAtual, Convert.ToInt32(((Comunicacao)Session["Comunicacao"]).RetornoConsulta));
-                            Session["ProdNota"] = ((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Mov.Buscar(((Comunicacao)Session["Comunicacao"]).LojaAtual, 4, Convert.ToInt32(((Comunicacao)Session["Comunicacao"]).RetornoConsulta));
+                            Session["ProdNota"] = ((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Mov.Buscar(((Comunicacao)Session["Comunicacao"]).LojaAtual, (int)TipoMov.NotaSaida, Convert.ToInt32(((Comunicacao)Session["Comunicacao"]).RetornoConsulta));
                             ((Comunicacao)Session["Comunicacao"]).RetornoConsulta = null;
                             DescarregarNota();
                             break;

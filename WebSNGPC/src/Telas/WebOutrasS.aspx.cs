@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using WebSNGPC.Classes;
+using BraviMex.Models.Enuns;
 
 namespace WebSNGPC.Telas
 {
@@ -162,7 +163,7 @@ namespace WebSNGPC.Telas
                 Objeto.Quantidade = Convert.ToInt32(txtQuant.Text);
                 // Type 3 marks these as other outgoing movements; Timer1_Tick loads a note's items
                 // with the same type.
-                Objeto.Tipo = 3;
+                Objeto.Tipo = (int)TipoMov.Inventario;
                 Objeto.Obs = txtObs.Text;
                 // Without an issue date the item takes the current time.
                 if (!string.IsNullOrEmpty(txtDataEm.Text)) Objeto.Data = Convert.ToDateTime(txtDataEm.Text); else Objeto.Data = DateTime.Now;
@@ -283,7 +284,7 @@ namespace WebSNGPC.Telas
                 if (Convert.ToInt32(((Comunicacao)Session["Comunicacao"]).RetornoConsulta) > 0)
                 {
                     Session["NotaAtuP"] = ((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).OutS.Buscar(((Comunicacao)Session["Comunicacao"]).LojaAtual, Convert.ToInt32(((Comunicacao)Session["Comunicacao"]).RetornoConsulta));
-                    Session["ProdNotaP"] = ((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Mov.Buscar(((Comunicacao)Session["Comunicacao"]).LojaAtual, 3, Convert.ToInt32(((Comunicacao)Session["Comunicacao"]).RetornoConsulta));
+                    Session["ProdNotaP"] = ((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Mov.Buscar(((Comunicacao)Session["Comunicacao"]).LojaAtual, (int)TipoMov.Inventario, Convert.ToInt32(((Comunicacao)Session["Comunicacao"]).RetornoConsulta));
                     ((Comunicacao)Session["Comunicacao"]).RetornoConsulta = null;
                     DescarregarNota();
                 }
