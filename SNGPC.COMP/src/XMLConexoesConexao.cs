@@ -106,7 +106,7 @@ namespace SNGPC.COMP
                 settings.Encoding = encoding;
                 XmlWriter xmlWriter = XmlWriter.Create(stream, settings);
                 XMLConexoesConexao.Serializer.Serialize(xmlWriter, this);
-                stream.Seek((long)0, SeekOrigin.Begin);
+                stream.Seek(0, SeekOrigin.Begin);
                 streamReader = new StreamReader(stream);
                 return streamReader.ReadToEnd();
             }

@@ -165,7 +165,7 @@ namespace DalviZa.Util
         public static int NumeroPaginaLista<T>(this IEnumerable<T> lstPagina, int itensPagina)
         {
             // Count() enumerates the whole sequence once. For a deferred query, this runs it.
-            var paginacao = (decimal)lstPagina.Count() / (decimal)itensPagina;
+            var paginacao = (decimal)lstPagina.Count() / itensPagina;
             return (paginacao.RoundDecimalToIntHigh());
         }
 

@@ -22,7 +22,7 @@ namespace SNGPC.COMP.Gerenciadores
             if (Pr.Id > 0)
             {
                 _Persistencia.ExeculteNoQuery("UPDATE SNGPC..Prescritores SET Nome_Presc=?,Registro_Presc=?,Uf_Presc=?,Conselho_Presc=? where Id_Presc =" + Pr.Id.ToString(), Pr.Nome, Pr.Registro, Pr.Uf, Pr.Conselho);
-                int Indice = ListaGeral.FindIndex(i => (Int32)i.Id == (Int32)Pr.Id);
+                int Indice = ListaGeral.FindIndex(i => i.Id == Pr.Id);
                 if (Indice >= 0)
                     ListaGeral[Indice] = Pr;
                 return Pr.Id;
@@ -65,7 +65,7 @@ namespace SNGPC.COMP.Gerenciadores
                 else
                 {
                     _Persistencia.ExeculteNoQuery("DELETE FROM SNGPC..Prescritores where Id_Presc =" + Pr.Id.ToString());
-                    ListaGeral.RemoveAll(i => (Int32)i.Id == (Int32)Pr.Id);
+                    ListaGeral.RemoveAll(i => i.Id == Pr.Id);
                     Mensagem = "";
                     return true;
 

@@ -38,7 +38,7 @@ namespace WebSNGPC.Telas
             // Types 2, 3 and 4 require a prescription number and, for a new record only (Id <= 0),
             // ValidaReceita checks it for the current store. Records that are already saved skip
             // that check, so editing one does not fail against its own number.
-            if (L.Tipo > (byte)1 & L.Tipo < (byte)5)
+            if (L.Tipo > 1 & L.Tipo < 5)
             {
                 // The "0" prefix makes an empty box parse as zero rather than throw.
                 // Convert.ToInt64 above uses the same prefix, so an empty box reaches this check.
@@ -50,7 +50,7 @@ namespace WebSNGPC.Telas
                 string res = "";
                 if (L.Id <= 0)
                 {
-                    if (!((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Rec.ValidaReceita(((Comunicacao)Session["Comunicacao"]).LojaAtual, (int)L.Tipo, Convert.ToInt32("0" + txtNumRec.Text), out res))
+                    if (!((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Rec.ValidaReceita(((Comunicacao)Session["Comunicacao"]).LojaAtual, L.Tipo, Convert.ToInt32("0" + txtNumRec.Text), out res))
                     {
                         lblMensagem.Text = res;
                         return false;
@@ -131,9 +131,9 @@ namespace WebSNGPC.Telas
             SNGPC.COMP.Comprador CompOld = (SNGPC.COMP.Comprador)((SNGPC.COMP.Receitas)Session["RecAtu"]).Comprador;
             Comp.Nome = txtNomeCom.Text;
             Comp.NumDoc = txtNumDoc.Text;
-            Comp.OrgaoDoc = Convert.ToString(cmbOrgaoDoc.SelectedValue);
+            Comp.OrgaoDoc = cmbOrgaoDoc.SelectedValue;
             Comp.TipoDoc = Convert.ToByte(cmbTipoDoc.SelectedValue);
-            Comp.UfDoc = Convert.ToString(cmbUFDoc.Text);
+            Comp.UfDoc = cmbUFDoc.Text;
 
             // Only name and document count as a change. A change to document type, issuer or state
             // alone keeps the old buyer object and is not saved.
@@ -309,10 +309,10 @@ namespace WebSNGPC.Telas
             string res = "";
             for (int i = 0; i < L.Count; i++)
             {
-                Mv = (SNGPC.COMP.Movimentacoes)L[i];
+                Mv = L[i];
                 if (string.IsNullOrEmpty(L[i].NumDocumento))
                 {
-                    Mv = (SNGPC.COMP.Movimentacoes)L[i];
+                    Mv = L[i];
                     Mv.NumDocumento = N.ToString();
                 }
                 // A filled issue date overrides the date on every line, including lines that were

@@ -19,7 +19,7 @@ namespace WebSNGPC.Telas
         {
             SNGPC.COMP.Produto p = new SNGPC.COMP.Produto();
            
-            p.Codigo = Convert.ToString(txtCodigo.Text);
+            p.Codigo = txtCodigo.Text;
             p.Descricao = txtDescricao.Text;
             p.ClasseTer = Convert.ToByte(cmbClasse.SelectedValue);
             p.Ms = txtMs.Text;
