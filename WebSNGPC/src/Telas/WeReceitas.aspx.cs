@@ -119,8 +119,7 @@ namespace WebSNGPC.Telas
             // in memory with Id 0 and the prescription carries an unsaved buyer.
             if (!string.IsNullOrEmpty(Comp.Nome) & !string.IsNullOrEmpty(Comp.NumDoc))
             {
-                int nId = SNGPC.COMP.Gerenciadores._Geral.Comp.Gravar(Comp);
-                Comp.Id = nId;
+                Comp.Id = SNGPC.COMP.Gerenciadores._Geral.Comp.Gravar(Comp);
             }
             ((SNGPC.COMP.Receitas)Session["RecAtu"]).Comprador = Comp;
         }
@@ -144,8 +143,7 @@ namespace WebSNGPC.Telas
                     // The old Id is passed so Gravar can update the existing buyer, and the Id it
                     // returns replaces it.
                     Comp.Id = ((SNGPC.COMP.Receitas)Session["RecAtu"]).Comprador.Id;
-                    int nId = SNGPC.COMP.Gerenciadores._Geral.Comp.Gravar(Comp);
-                    Comp.Id = nId;
+                    Comp.Id = SNGPC.COMP.Gerenciadores._Geral.Comp.Gravar(Comp);
                 }
             }
             else
@@ -304,7 +302,7 @@ namespace WebSNGPC.Telas
             // The prescription is saved first so that its returned control number N can fill in
             // the document number of product lines that have none yet.
             Int64 N = ((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Rec.Gravar(((Comunicacao)Session["Comunicacao"]).LojaAtual, (SNGPC.COMP.Receitas)Session["RecAtu"]);
-            SNGPC.COMP.Movimentacoes Mv = new SNGPC.COMP.Movimentacoes();
+            SNGPC.COMP.Movimentacoes Mv;
             List<SNGPC.COMP.Movimentacoes> L = ((List<SNGPC.COMP.Movimentacoes>)Session["ProdRec"]);
             string res = "";
             for (int i = 0; i < L.Count; i++)
@@ -312,7 +310,6 @@ namespace WebSNGPC.Telas
                 Mv = L[i];
                 if (string.IsNullOrEmpty(L[i].NumDocumento))
                 {
-                    Mv = L[i];
                     Mv.NumDocumento = N.ToString();
                 }
                 // A filled issue date overrides the date on every line, including lines that were
@@ -662,7 +659,7 @@ namespace WebSNGPC.Telas
 
         protected void btnApliQtdPR_Click(object sender, EventArgs e)
         {
-            SNGPC.COMP.Movimentacoes Mov = new SNGPC.COMP.Movimentacoes();
+            SNGPC.COMP.Movimentacoes Mov;
             lblMensagem0.Text = "";
             int ind = -1;
             if (Session["IndAtual"] != null)

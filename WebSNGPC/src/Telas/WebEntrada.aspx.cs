@@ -111,7 +111,7 @@ namespace WebSNGPC.Telas
 				NovaNota = true;
 			int IdNota = ((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Not.Gravar(((Comunicacao)Session["Comunicacao"]).LojaAtual, (Nota)Session["NotaAtu"]);
 		
-			Movimentacoes _mov = new Movimentacoes();
+			Movimentacoes _mov;
 			List<Movimentacoes> rows = (List<Movimentacoes>)Session["ProdNota"];
 			for (int i = 0; i < rows.Count; i++)
 			{
@@ -265,7 +265,7 @@ namespace WebSNGPC.Telas
 
 		protected void txtChave_TextChanged(object sender, EventArgs e)
 		{
-			List<Movimentacoes> rows = new List<Movimentacoes>();
+			List<Movimentacoes> rows;
 			Session["NotaAtu"] = ((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Not.BuscarChave(((Comunicacao)Session["Comunicacao"]).LojaAtual, txtChave.Text,out rows);
 			Session["ProdNota"] = rows;
 			((Comunicacao)Session["Comunicacao"]).RetornoConsulta = null;
@@ -275,7 +275,7 @@ namespace WebSNGPC.Telas
 
 		protected void btnExcluir_Click(object sender, EventArgs e)
 		{
-			Movimentacoes Mov = new Movimentacoes();
+			Movimentacoes Mov;
 			int index = -1;
 			//verifico se é edição
 			if (Session["IndAtual"] != null)

@@ -110,7 +110,7 @@ namespace WebSNGPC.Telas
 
 
 
-                Movimentacoes Mov = new Movimentacoes();
+                Movimentacoes Mov;
                 List<Movimentacoes> Movimentacoes = (List<Movimentacoes>)Session["ProdNota"];
                 String Retorno = "";
                 for (int i = 0; i < Movimentacoes.Count; i++)
@@ -255,7 +255,7 @@ namespace WebSNGPC.Telas
 
         protected void txtChave_TextChanged(object sender, EventArgs e)
         {
-            var Movimentacoes = new List<Movimentacoes>();
+            List<Movimentacoes> Movimentacoes;
             Session["NotaAtu"] = ((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).NotSai.BuscarChave(((Comunicacao)Session["Comunicacao"]).LojaAtual, txtChave.Text, out Movimentacoes);
             Session["ProdNota"] = Movimentacoes;
             ((Comunicacao)Session["Comunicacao"]).RetornoConsulta = null;
@@ -265,7 +265,7 @@ namespace WebSNGPC.Telas
 
         protected void btnExcluir_Click(object sender, EventArgs e)
         {
-            Movimentacoes Mov = new Movimentacoes();
+            Movimentacoes Mov;
             int Ind = -1;
             if (Session["IndAtual"] != null && Convert.ToInt32(Session["IndAtual"]) >= 0)
             {

@@ -114,7 +114,7 @@ namespace WebSNGPC.Telas
             // The note header is saved first because its id becomes the document number of every
             // new item.
             int Idnota = ((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).OutS.Gravar(((Comunicacao)Session["Comunicacao"]).LojaAtual, (SNGPC.COMP.Nota)Session["NotaAtuP"]);
-            SNGPC.COMP.Movimentacoes Objeto = new SNGPC.COMP.Movimentacoes();
+            SNGPC.COMP.Movimentacoes Objeto;
             List<SNGPC.COMP.Movimentacoes> Lista = (List<SNGPC.COMP.Movimentacoes>)Session["ProdNotaP"];
             string Retorno = "";
             for (int I=0; I<Lista.Count;I++) 
