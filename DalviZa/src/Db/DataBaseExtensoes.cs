@@ -358,10 +358,10 @@ namespace DalviZa.Db
                 {
                     coluna.VALOR =(int)coluna.VALOR;
                 }
-                char usarVirugala = conteComando < fields.Count ? ',' : ')';
+                char usarVirgula = conteComando < fields.Count ? ',' : ')';
                 if (coluna.VALOR == null) continue;
-                sCommand.Append(coluna.NOME + "" + usarVirugala);
-                sValues.Append("@" + coluna.NOME + "" + usarVirugala);
+                sCommand.Append(coluna.NOME + "" + usarVirgula);
+                sValues.Append("@" + coluna.NOME + "" + usarVirgula);
                 comando.AddParametros(@"@" + coluna.NOME, coluna.VALOR);
             }
             if (!sCommand.ToString().Contains(")"))
@@ -745,10 +745,10 @@ namespace DalviZa.Db
                 {
                     coluna.VALOR = (int)coluna.VALOR;
                 }
-                char usarVirugala = conteComando < fields.Count ? ',' : ')';
+                char usarVirgula = conteComando < fields.Count ? ',' : ')';
                 if (coluna.VALOR == null) continue;
-                sCommand.Append(coluna.NOME + "" + usarVirugala);
-                sValues.Append("@" + coluna.NOME + "" + usarVirugala);
+                sCommand.Append(coluna.NOME + "" + usarVirgula);
+                sValues.Append("@" + coluna.NOME + "" + usarVirgula);
                 comando.AddParametros(@"@" + coluna.NOME, coluna.VALOR);
             }
             if (!sCommand.ToString().Contains(")"))
@@ -782,8 +782,8 @@ namespace DalviZa.Db
                 foreach (var coluna in listaCampos)
                 {
                     conteComando1++;
-                    var usarVirugala = conteComando1 < listaCampos.Count ? @"," : @")";
-                    commandSql.Append($@"{coluna.NOME}{usarVirugala}");
+                    var usarVirgula = conteComando1 < listaCampos.Count ? @"," : @")";
+                    commandSql.Append($@"{coluna.NOME}{usarVirgula}");
                 }
                 commandSql.Append(@" VALUES ");
                 foreach (var x in novaListaPaginada)
@@ -795,22 +795,22 @@ namespace DalviZa.Db
                     foreach (var coluna in listaCampos)
                     {
                         conteComando1++;
-                        var usarVirugala = conteComando1 < total ? @"," : @" ";
+                        var usarVirgula = conteComando1 < total ? @"," : @" ";
                         if (coluna.VALOR is decimal || coluna.VALOR is float || coluna.VALOR is double)
                         {
-                            commandSql.Append($@"{coluna.VALOR.ToString().Replace(",", ".")}{usarVirugala}");
+                            commandSql.Append($@"{coluna.VALOR.ToString().Replace(",", ".")}{usarVirgula}");
                         }
                         else if (coluna.VALOR is DateTime)
                         {
-                            commandSql.Append($@"'{Convert.ToDateTime(coluna.VALOR.ToString()).ToString("dd/MM/yyyy HH:mm:ss")}'{usarVirugala}");
+                            commandSql.Append($@"'{Convert.ToDateTime(coluna.VALOR.ToString()).ToString("dd/MM/yyyy HH:mm:ss")}'{usarVirgula}");
                         }
                         else if (coluna.VALOR is string)
                         {
-                            commandSql.Append($@"'{coluna.VALOR.ToString().TrataStringSql()}'{usarVirugala}");
+                            commandSql.Append($@"'{coluna.VALOR.ToString().TrataStringSql()}'{usarVirgula}");
                         }
                         else
                         {
-                            commandSql.Append($@"'{FormatarValorSql(coluna.VALOR)}'{usarVirugala}");
+                            commandSql.Append($@"'{FormatarValorSql(coluna.VALOR)}'{usarVirgula}");
                         }
                     }
                     commandSql.Append(conteComando < novaListaPaginada.Count ? @")," : @")");

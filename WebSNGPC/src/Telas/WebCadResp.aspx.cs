@@ -65,9 +65,9 @@ namespace WebSNGPC.Telas
             if (((Comunicacao)Session["Comunicacao"]).RetornoConsulta != null)
             {
                 Timer1.Enabled = false;
-                var aux = ((Site)Session["Geral"]).Resp.Buscar(Convert.ToInt32( ((Comunicacao)Session["Comunicacao"]).RetornoConsulta));
+                var responsavel = ((Site)Session["Geral"]).Resp.Buscar(Convert.ToInt32( ((Comunicacao)Session["Comunicacao"]).RetornoConsulta));
                 ((Comunicacao)Session["Comunicacao"]).RetornoConsulta = null;
-                Descarregar(aux);
+                Descarregar(responsavel);
                 ((Comunicacao)Session["Comunicacao"]).RetornoConsulta = null;
             }
         }
