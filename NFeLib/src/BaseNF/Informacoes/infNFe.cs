@@ -59,12 +59,9 @@ namespace NFeLib.NFE.BaseNF.Informacoes
         /// </summary>
         public infNFe()
         {
-            var _ide = new ide();
-            this.ide = _ide;
-            var _emit = new emit();
-            this.emit = _emit;
-            var _soldaren = new List<soldaren>();
-            this.soldaren = _soldaren;
+            this.ide = new ide();
+            this.emit = new emit();
+            this.soldaren = new List<soldaren>();
         }
     }
 }

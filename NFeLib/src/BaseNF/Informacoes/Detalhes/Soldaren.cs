@@ -12,8 +12,7 @@ namespace NFeLib.NFE.BaseNF.Informacoes.Detalhes
     {
         public soldaren()
         {
-            var pProd = new prod();
-            prod = pProd;
+            prod = new prod();
             imposto = new imposto();
         }
 

@@ -22,8 +22,7 @@ namespace NFeLib.NFE.BaseNF.Servicos.Autorizacao
 
         public enviNFe()
         {
-            var _NFe = new List<NFe>();
-            this.NFe = _NFe;
+            this.NFe = new List<NFe>();
         }
 
     }

@@ -35,8 +35,7 @@ namespace NFeLib.NFE.BaseNF.Servicos.Autorizacao
         /// </summary>
         public retEnviNFe()
         {
-            var _infRec = new infRec();
-            this.infRec = _infRec;
+            this.infRec = new infRec();
         }
     }
 }

@@ -20,10 +20,8 @@ namespace NFeLib.NFE.BaseNF.Servicos.DPEC
 
         public infDPEC()
         {
-            var _ideDec = new ideDec();
-            this.ideDec = _ideDec;
-            var _resNFe = new List<resNFe>();
-            this.resNFe = _resNFe;
+            this.ideDec = new ideDec();
+            this.resNFe = new List<resNFe>();
         }
 
     }

@@ -14,8 +14,7 @@ namespace NFeLib.NFE.BaseNF.Servicos.DistribuicaoDFe
 
         public loteDistDFeInt()
         {
-            var _docZip = new List<docZip>();
-            this.docZip = _docZip;
+            this.docZip = new List<docZip>();
         }
     }
 }

@@ -20,8 +20,7 @@ namespace NFeLib.NFE.BaseNF.Servicos.RecepcaoEvento
         /// </summary>
         public retEvento()
         {
-            var _infEventoRet = new infEventoRet();
-            this.infEvento = _infEventoRet;
+            this.infEvento = new infEventoRet();
         }
 
 
