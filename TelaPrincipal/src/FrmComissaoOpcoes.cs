@@ -78,11 +78,9 @@ namespace TelaPrincipal
                     // construction sees this form's value, not one left by an earlier call.
                     DashComisssaoPorPrecificacao.conexao = conexao;
                     DashComisssaoPorPrecificacao dash = new DashComisssaoPorPrecificacao();
-                    // The dashboard class is cast to Dashboard so the viewer can accept it.
-                    Dashboard dashboard = (Dashboard)dash;
                     // Assigning a new Dashboard replaces the one currently shown. The parameters
                     // form opened next therefore lists this dashboard's parameters.
-                    dashboardViewer1.Dashboard = dashboard;
+                    dashboardViewer1.Dashboard = dash;
                     // Asks for the report parameters right away, so the report opens filtered by
                     // the user's choice.
                     dashboardViewer1.ShowDashboardParametersForm();
@@ -92,8 +90,7 @@ namespace TelaPrincipal
                 {
                     DashComissaoPorGrupo.conexao = conexao;
                     DashComissaoPorGrupo dash = new DashComissaoPorGrupo();
-                    Dashboard dashboard = (Dashboard)dash;
-                    dashboardViewer1.Dashboard = dashboard;
+                    dashboardViewer1.Dashboard = dash;
                     dashboardViewer1.ShowDashboardParametersForm();
                     dashboardViewer1.BringToFront();
                 }
@@ -101,8 +98,7 @@ namespace TelaPrincipal
                 {
                     DashComissaoPorGrupoConvDataBaixa.conexao = conexao;
                     DashComissaoPorGrupoConvDataBaixa dash = new DashComissaoPorGrupoConvDataBaixa();
-                    Dashboard dashboard = (Dashboard)dash;
-                    dashboardViewer1.Dashboard = dashboard;
+                    dashboardViewer1.Dashboard = dash;
                     dashboardViewer1.ShowDashboardParametersForm();
                     dashboardViewer1.BringToFront();
                 }
@@ -110,8 +106,7 @@ namespace TelaPrincipal
                 {
                      DashComissaoPorLucratividade.conexao = conexao;
                     DashComissaoPorLucratividade dash = new DashComissaoPorLucratividade();
-                    Dashboard dashboard = (Dashboard)dash;
-                    dashboardViewer1.Dashboard = dashboard;
+                    dashboardViewer1.Dashboard = dash;
                     dashboardViewer1.ShowDashboardParametersForm();
                     dashboardViewer1.BringToFront();
                 }
@@ -119,8 +114,7 @@ namespace TelaPrincipal
                 {
                     DashComPorPrecRecConvDataBaixaUltSessentaDias.conexao = conexao;
                     DashComPorPrecRecConvDataBaixaUltSessentaDias dash = new DashComPorPrecRecConvDataBaixaUltSessentaDias();
-                    Dashboard dashboard = (Dashboard)dash;
-                    dashboardViewer1.Dashboard = dashboard;
+                    dashboardViewer1.Dashboard = dash;
                     dashboardViewer1.ShowDashboardParametersForm();
                     dashboardViewer1.BringToFront();
                 }
@@ -128,8 +122,7 @@ namespace TelaPrincipal
                 {
                     DashComPorPrecRecConvDataBaixa.conexao = conexao;
                     DashComPorPrecRecConvDataBaixa dash = new DashComPorPrecRecConvDataBaixa();
-                    Dashboard dashboard = (Dashboard)dash;
-                    dashboardViewer1.Dashboard = dashboard;
+                    dashboardViewer1.Dashboard = dash;
                     dashboardViewer1.ShowDashboardParametersForm();
                     dashboardViewer1.BringToFront();
                 }
@@ -154,8 +147,7 @@ namespace TelaPrincipal
                 {
                     DashComissaoPorPrecificacaoProduto.conexao = conexao;
                     DashComissaoPorPrecificacaoProduto dash = new DashComissaoPorPrecificacaoProduto();
-                    Dashboard dashboard = (Dashboard)dash;
-                    dashboardViewer1.Dashboard = dashboard;
+                    dashboardViewer1.Dashboard = dash;
                     dashboardViewer1.ShowDashboardParametersForm();
                     dashboardViewer1.BringToFront();
                 }
@@ -163,8 +155,7 @@ namespace TelaPrincipal
                 {
                     DashComissaoPorGrupoProduto.conexao = conexao;
                     DashComissaoPorGrupoProduto dash = new DashComissaoPorGrupoProduto();
-                    Dashboard dashboard = (Dashboard)dash;
-                    dashboardViewer1.Dashboard = dashboard;
+                    dashboardViewer1.Dashboard = dash;
                     dashboardViewer1.ShowDashboardParametersForm();
                     dashboardViewer1.BringToFront();
                 }
@@ -172,8 +163,7 @@ namespace TelaPrincipal
                 {
                     DashComissaoPorLucratividadeProduto.conexao = conexao;
                     DashComissaoPorLucratividadeProduto dash = new DashComissaoPorLucratividadeProduto();
-                    Dashboard dashboard = (Dashboard)dash;
-                    dashboardViewer1.Dashboard = dashboard;
+                    dashboardViewer1.Dashboard = dash;
                     dashboardViewer1.ShowDashboardParametersForm();
                     dashboardViewer1.BringToFront();
                 }
@@ -181,8 +171,7 @@ namespace TelaPrincipal
                 {
                     DashComPorPrecRecConvDataBaixaUltSessentaDiasProduto.conexao = conexao;
                     DashComPorPrecRecConvDataBaixaUltSessentaDiasProduto dash = new DashComPorPrecRecConvDataBaixaUltSessentaDiasProduto();
-                    Dashboard dashboard = (Dashboard)dash;
-                    dashboardViewer1.Dashboard = dashboard;
+                    dashboardViewer1.Dashboard = dash;
                     dashboardViewer1.ShowDashboardParametersForm();
                     dashboardViewer1.BringToFront();
                 }
@@ -190,8 +179,7 @@ namespace TelaPrincipal
                 {
                     DashComPorPrecRecConvDataBaixaProduto.conexao = conexao;
                     DashComPorPrecRecConvDataBaixaProduto dash = new DashComPorPrecRecConvDataBaixaProduto();
-                    Dashboard dashboard = (Dashboard)dash;
-                    dashboardViewer1.Dashboard = dashboard;
+                    dashboardViewer1.Dashboard = dash;
                     dashboardViewer1.ShowDashboardParametersForm();
                     dashboardViewer1.BringToFront();
                 }
@@ -199,8 +187,7 @@ namespace TelaPrincipal
                 {
                     DashComissaoPorGrupoProdutoConvDataBaixa.conexao = conexao;
                     DashComissaoPorGrupoProdutoConvDataBaixa dash = new DashComissaoPorGrupoProdutoConvDataBaixa();
-                    Dashboard dashboard = (Dashboard)dash;
-                    dashboardViewer1.Dashboard = dashboard;
+                    dashboardViewer1.Dashboard = dash;
                     dashboardViewer1.ShowDashboardParametersForm();
                     dashboardViewer1.BringToFront();
                 }
@@ -221,8 +208,7 @@ namespace TelaPrincipal
                 {
                     DashComissaoSintetica.conexao = conexao;
                     DashComissaoSintetica dash = new DashComissaoSintetica();
-                    Dashboard dashboard = (Dashboard)dash;
-                    dashboardViewer1.Dashboard = dashboard;
+                    dashboardViewer1.Dashboard = dash;
                     dashboardViewer1.ShowDashboardParametersForm();
                     dashboardViewer1.BringToFront();
                 }
@@ -230,8 +216,7 @@ namespace TelaPrincipal
                 {
                     DashComissaoPorGrupoSintetico.conexao = conexao;
                     DashComissaoPorGrupoSintetico dash = new DashComissaoPorGrupoSintetico();
-                    Dashboard dashboard = (Dashboard)dash;
-                    dashboardViewer1.Dashboard = dashboard;
+                    dashboardViewer1.Dashboard = dash;
                     dashboardViewer1.ShowDashboardParametersForm();
                     dashboardViewer1.BringToFront();
                 }
@@ -239,8 +224,7 @@ namespace TelaPrincipal
                 {
                     DashComissaoPorGrupoConvDataBaixaSintetico.conexao = conexao;
                     DashComissaoPorGrupoConvDataBaixaSintetico dash = new DashComissaoPorGrupoConvDataBaixaSintetico();
-                    Dashboard dashboard = (Dashboard)dash;
-                    dashboardViewer1.Dashboard = dashboard;
+                    dashboardViewer1.Dashboard = dash;
                     dashboardViewer1.ShowDashboardParametersForm();
                     dashboardViewer1.BringToFront();
                 }
@@ -248,8 +232,7 @@ namespace TelaPrincipal
                 {
                     DashComissaoPorLucratividadeSintetico.conexao = conexao;
                     DashComissaoPorLucratividadeSintetico dash = new DashComissaoPorLucratividadeSintetico();
-                    Dashboard dashboard = (Dashboard)dash;
-                    dashboardViewer1.Dashboard = dashboard;
+                    dashboardViewer1.Dashboard = dash;
                     dashboardViewer1.ShowDashboardParametersForm();
                     dashboardViewer1.BringToFront();
                 }
@@ -257,8 +240,7 @@ namespace TelaPrincipal
                 {
                     DashComPorPrecRecConvDataBaixaUltSessentaDiasSintetico.conexao = conexao;
                     DashComPorPrecRecConvDataBaixaUltSessentaDiasSintetico dash = new DashComPorPrecRecConvDataBaixaUltSessentaDiasSintetico();
-                    Dashboard dashboard = (Dashboard)dash;
-                    dashboardViewer1.Dashboard = dashboard;
+                    dashboardViewer1.Dashboard = dash;
                     dashboardViewer1.ShowDashboardParametersForm();
                     dashboardViewer1.BringToFront();
                 }
@@ -266,8 +248,7 @@ namespace TelaPrincipal
                 {
                     DashComPorPrecRecConvDataBaixaSintetico.conexao = conexao;
                     DashComPorPrecRecConvDataBaixaSintetico dash = new DashComPorPrecRecConvDataBaixaSintetico();
-                    Dashboard dashboard = (Dashboard)dash;
-                    dashboardViewer1.Dashboard = dashboard;
+                    dashboardViewer1.Dashboard = dash;
                     dashboardViewer1.ShowDashboardParametersForm();
                     dashboardViewer1.BringToFront();
                 }
