@@ -361,7 +361,7 @@ namespace SitefLib
         /// </summary>
         private bool ColetaDados(int comando, int tipoCampo, byte[] buffer, ref int continua)
         {
-            var infomacaoBuffer = Encoding.UTF8.GetString(buffer);
+            var informacaoBuffer = Encoding.UTF8.GetString(buffer);
             var comandoSitef = ComandoSitef.Comando(comando);
             
             _tabMensagemCliente.Visible = true;
@@ -376,18 +376,18 @@ namespace SitefLib
                 {
                     #region Comandos
                     case EnumComandoSitef.Comando1:
-                        lblMensagemOperador.Text = infomacaoBuffer;
+                        lblMensagemOperador.Text = informacaoBuffer;
                         Application.DoEvents();
                         return true;
                     case EnumComandoSitef.Comando2:
                         Application.DoEvents();
                         return true;
                     case EnumComandoSitef.Comando3:
-                        lblMensagemOperador.Text = infomacaoBuffer;
+                        lblMensagemOperador.Text = informacaoBuffer;
                         Application.DoEvents();
                         return true;
                     case EnumComandoSitef.Comando4:
-                        lblTituloMenuOpcoes.Text = infomacaoBuffer;
+                        lblTituloMenuOpcoes.Text = informacaoBuffer;
                         Application.DoEvents();
                         return true;
                     case EnumComandoSitef.Comando11:
@@ -421,7 +421,7 @@ namespace SitefLib
                             continua = -1;
                             return true;
                         }
-                        var result = MessageBox.Show(infomacaoBuffer.Split('\0')[0], "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                        var result = MessageBox.Show(informacaoBuffer.Split('\0')[0], "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
                         // Yes answers "0" and No answers "1", both NUL-padded like the option
                         // buffer in ContinuaFuncao.
@@ -447,8 +447,8 @@ namespace SitefLib
                         // everything from the last ';' on is dropped. At least one ';' is
                         // required. For example, "1:Credito;2:Debito;" lists "0001 - Credito" and
                         // "0002 - Debito".
-                        infomacaoBuffer = infomacaoBuffer.Remove(infomacaoBuffer.LastIndexOf(';'));
-                        var menuopcao = infomacaoBuffer.Split(';');
+                        informacaoBuffer = informacaoBuffer.Remove(informacaoBuffer.LastIndexOf(';'));
+                        var menuopcao = informacaoBuffer.Split(';');
 
                         foreach (string opcao in menuopcao)
                         {
@@ -466,7 +466,7 @@ namespace SitefLib
 
                         return false;
                     case EnumComandoSitef.Comando22:
-                        MessageBox.Show(infomacaoBuffer.Split('\0')[0], "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(informacaoBuffer.Split('\0')[0], "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         
                         Application.DoEvents();
                         return true;
@@ -476,8 +476,8 @@ namespace SitefLib
                         // No clears the flag and carries on.
                         if (_interromperFluxo && continua == 0)
                         {
-                            var result22 = MessageBox.Show("Confirma cancelar a operação ?", "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                            if (result22 == DialogResult.Yes)
+                            var respostaCancelamento = MessageBox.Show("Confirma cancelar a operação ?", "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                            if (respostaCancelamento == DialogResult.Yes)
                             {
                                 continua = -1;
                             }
@@ -503,7 +503,7 @@ namespace SitefLib
                         btnRetornarMenuAnterior.Visible = true;
 
                         txtCampoSerLido.MaxLength = _tamanhoMaximo;
-                        lblCampoSerLido.Text = infomacaoBuffer.Replace("\n", " ");
+                        lblCampoSerLido.Text = informacaoBuffer.Replace("\n", " ");
                         txtCampoSerLido.Focus();
                         txtCampoSerLido.Text = string.Empty;
 
@@ -658,12 +658,12 @@ namespace SitefLib
         {
             if (!_gravarLogArquivo) return;
 
-            var cupfsc = _tipoOperacaoSitef == TipoOperacaoSitef.Venda
+            var numeroNota = _tipoOperacaoSitef == TipoOperacaoSitef.Venda
                             ? _iniciaFuncaoSiTef.CupomFiscal.ToInt64()
                             : _iniciaFuncaoSiTef.NumeroLancamento.ToInt64();
 
             var gerenciadorTef = new GerenciadorTef();
-            gerenciadorTef.GravaColetaArquivoLocal(texto , cupfsc , _tipoOperacaoSitef);
+            gerenciadorTef.GravaColetaArquivoLocal(texto , numeroNota , _tipoOperacaoSitef);
         }
     }
 }

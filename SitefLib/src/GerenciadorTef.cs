@@ -57,7 +57,7 @@ namespace SitefLib
         public string ConfiguraSitef(ConfiguraSitef configuraSitef, string paramAdic)
         {
             if (!ExistDllSiTef()) return "Erro";
-            short modo = (short)0;
+            short modo = 0;
             var retorno = CliSiTef2.ConfiguraIntSiTefInterativo(configuraSitef.IpSiTef, configuraSitef.IdLoja,
                                                               configuraSitef.IdTerminal, modo);
             var enumRetorno = RetConfigSitef.Retorno(retorno);
@@ -106,9 +106,7 @@ namespace SitefLib
         /// </summary>
         public int FinalizarTransacaoSiTef(string cupomFiscal, string dataFiscal, string horaFiscal, ConfirmaTransacaoTef confirmaTransacao)
         {
-            var confirmaSitef = (short)confirmaTransacao;
-            var finalizaFuncaoSiTef = CliSiTef2.FinalizaFuncaoSiTefInterativo(confirmaSitef, cupomFiscal, dataFiscal, horaFiscal,"");
-            return finalizaFuncaoSiTef;
+            return CliSiTef2.FinalizaFuncaoSiTefInterativo((short)confirmaTransacao, cupomFiscal, dataFiscal, horaFiscal,"");
 
         }
         #endregion
