@@ -428,7 +428,7 @@ namespace NFCe.Classes.NFE
             {
                 // Everything appended to _sql (header, items, payments, cupom and cupom payments)
                 // commits or rolls back together through this ambient scope.
-                using (var scpoped = new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Required, transactionOptions))
+                using (var scope = new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Required, transactionOptions))
                 {
                     IDbCommand cmd = DAL.ObjectCommand(_sql.ToString());
                     DAL.ExecuteNonQuery(cmd);
@@ -436,7 +436,7 @@ namespace NFCe.Classes.NFE
                     // Complete only marks the scope. The commit happens at Dispose when the using
                     // block ends, so a failure at commit still surfaces as an exception after this
                     // line.
-                    scpoped.Complete();
+                    scope.Complete();
 
                     nfce.NFCeCab = nfceCab;
                     nfce.NFCeItens = lstItensNFCe;

@@ -71,15 +71,15 @@ namespace NFCe.Classes.NFE.Processos
             //coloca o xml do evento dentro do xml do evento processado
             xmlProcEvento.DocumentElement.AppendChild(xmlProcEvento.ImportNode(XmlDocAssinado.FirstChild, true));
             //remove o cabeçalho do xml do retorno do evento
-            var xmlElementtRetorno = FuncoesNFe.Serializar(RetornoSefaz.retEvento[0], null);
+            var xmlElementoRetorno = FuncoesNFe.Serializar(RetornoSefaz.retEvento[0], null);
             // Without this step, FirstChild would be the declaration instead of the retEvento
             // element.
-            if (xmlElementtRetorno.FirstChild is XmlDeclaration)
+            if (xmlElementoRetorno.FirstChild is XmlDeclaration)
             {
-                xmlElementtRetorno.RemoveChild(xmlElementtRetorno.FirstChild);
+                xmlElementoRetorno.RemoveChild(xmlElementoRetorno.FirstChild);
             }
 
-            xmlProcEvento.DocumentElement.AppendChild(xmlProcEvento.ImportNode(xmlElementtRetorno.FirstChild, true));
+            xmlProcEvento.DocumentElement.AppendChild(xmlProcEvento.ImportNode(xmlElementoRetorno.FirstChild, true));
             XmlEventoProcessado = xmlProcEvento;
         }
     }

@@ -466,12 +466,12 @@ namespace PBM.Gerenciadores
                 tAux.FORMAPAGTOSpecified = true;
                 tAux.VALORAUTSpecified = true;
             }
-            string reult = WsBig.MFecharTransacao(tAux.Serialize());
-            var treult = tFecharTransacaoRet.Deserialize(reult);
+            string retorno = WsBig.MFecharTransacao(tAux.Serialize());
+            var tRetorno = tFecharTransacaoRet.Deserialize(retorno);
              
-            if (treult.STATUS == "0")
+            if (tRetorno.STATUS == "0")
             {
-                var ret = RetornaDic(treult.Items, treult.ItemsElementName.Select(t => Convert.ToString(t)).ToArray());
+                var ret = RetornaDic(tRetorno.Items, tRetorno.ItemsElementName.Select(t => Convert.ToString(t)).ToArray());
                 var cupomaut = (tCupomaut)ret["CUPOMAUT"];
                 // The coupon lines are joined with '@' as the separator. An empty coupon becomes
                 // "@ " so that Cupom is never empty.
@@ -487,9 +487,9 @@ namespace PBM.Gerenciadores
             else
             {
                 // On failure the first returned item is taken as the error text.
-                Mensagem = Convert.ToString(treult.Items[0]);
+                Mensagem = Convert.ToString(tRetorno.Items[0]);
             }
-            return treult.STATUS == "0";
+            return tRetorno.STATUS == "0";
         }
 
         public bool ConfirmaImpressao(ref Autorizacao PreAuto, out string Mensagem)
@@ -504,11 +504,11 @@ namespace PBM.Gerenciadores
                 TRANSID = PreAuto.NSU,
                 DOCFISCAL = Convert.ToUInt32(PreAuto.NumCupom)
             };
-            string reult = WsBig.MConfirmarTransacao(tConf.Serialize());
-            var treult = tConfirmarTransacaoRet.Deserialize(reult);
+            string retorno = WsBig.MConfirmarTransacao(tConf.Serialize());
+            var tRetorno = tConfirmarTransacaoRet.Deserialize(retorno);
 
-            Mensagem = treult.STATUS != "0" ? Convert.ToString(treult.Item) : "";
-            return treult.STATUS == "0";
+            Mensagem = tRetorno.STATUS != "0" ? Convert.ToString(tRetorno.Item) : "";
+            return tRetorno.STATUS == "0";
         }
 
         public bool CancelaAutorizacao(ref Autorizacao PreAuto, out string Mensagem)
