@@ -31,16 +31,16 @@ namespace BRINOFEN.PedidoEletronicoModel
         /// </summary>
         public Dictionary<long, string> ListaProdutoLoja()
         {
-            var listaly = new Dictionary<long, string>();
+            var produtosLoja = new Dictionary<long, string>();
 
             IDataReader retDados;
             retDados = DAL.GetDataReader(CommandSql.Select(
                 $"SELECT P.CODPRODUTO, P.CODBARRA FROM DETNEW..Produto P WHERE LEN(CODBARRA) > 8;"));
             while (retDados.Read())
             {
-                listaly.Add(retDados.GetValue(0).ToInt64(), retDados.GetValue(1).ToString());
+                produtosLoja.Add(retDados.GetValue(0).ToInt64(), retDados.GetValue(1).ToString());
             }
-            return listaly;
+            return produtosLoja;
         }
 
         public List<CorrelacaoProdutoDistribudoraLoja> CorrelacionarProdutos(
@@ -55,7 +55,7 @@ namespace BRINOFEN.PedidoEletronicoModel
                 {
                     CodDistribuidora = o.item.CodDistribuidora,
                     CodProduto = o.item.CodProduto,
-                    CodProdutoLoja = (long)o.prod.Key
+                    CodProdutoLoja = o.prod.Key
                 }).ToList();
         }
 

@@ -65,7 +65,7 @@ namespace BRINOFEN.PedidoEletronicoView
                 {
                     // LocateByValue returns int.MinValue when the store product is not in the
                     // grid, so focus is left unchanged.
-                    var idx = (int)dgvProdLoja.LocateByValue(colCodProdutoLoja.FieldName, item.CorrelacaoProduto.CodProdutoLoja);
+                    var idx = dgvProdLoja.LocateByValue(colCodProdutoLoja.FieldName, item.CorrelacaoProduto.CodProdutoLoja);
                     if (idx != int.MinValue)
                         dgvProdLoja.FocusedRowHandle = idx;
 

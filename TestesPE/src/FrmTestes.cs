@@ -151,18 +151,18 @@ namespace TestesPE
 
                 // Reached only after the 20 000 ms pause above. That pause runs on the UI thread,
                 // so the window does not repaint or take clicks for those 20 seconds.
-                var mensagems = string.Empty;
+                var mensagens = string.Empty;
                 // The reply is looked up by the client code taken from the header of the order
                 // just sent, with 0 as the second code. PharmaLink's flow instead keys the lookup
                 // on the electronic order number.
-                var retorno = peAmerican.Retorno(remessa.RemessaCab.CodigoClienteDistrib, 0, out mensagems);
+                var retorno = peAmerican.Retorno(remessa.RemessaCab.CodigoClienteDistrib, 0, out mensagens);
 
                 // The out message is checked first, and any non-empty text wins. Otherwise a reply
                 // whose Mensagem is not exactly "OK" is shown, and the comparison is
                 // case-sensitive. A null reply also counts as not OK, because retorno?.Mensagem is
                 // then null.
-                if (mensagems.Length > 0)
-                    MessageBox.Show(mensagems);
+                if (mensagens.Length > 0)
+                    MessageBox.Show(mensagens);
                 else if (retorno?.Mensagem != "OK")
                     MessageBox.Show(retorno?.Mensagem);
             }
@@ -253,11 +253,11 @@ namespace TestesPE
                 //Espera (ms) para realizar verificação dos retornos.
                 System.Threading.Thread.Sleep(20000);
 
-                var mensagems = string.Empty;
-                var retorno = peProcFit.Retorno(remessa.RemessaCab.CodigoClienteDistrib, 0, out mensagems);
+                var mensagens = string.Empty;
+                var retorno = peProcFit.Retorno(remessa.RemessaCab.CodigoClienteDistrib, 0, out mensagens);
 
-                if (mensagems.Length > 0)
-                    MessageBox.Show(mensagems);
+                if (mensagens.Length > 0)
+                    MessageBox.Show(mensagens);
                 else if (retorno?.Mensagem != "OK")
                     MessageBox.Show(retorno?.Mensagem);
             }
@@ -334,13 +334,13 @@ namespace TestesPE
                 //Espera (ms) para realizar verificação dos retornos.
                 System.Threading.Thread.Sleep(20000);
 
-                var mensagems = string.Empty;
+                var mensagens = string.Empty;
                 // PharmaLink's Retorno takes the electronic order number from the sent header
                 // instead of the two client/distributor codes the other distributors use.
-                var retorno = pePharmaLink.Retorno(remessa.RemessaCab.NumPedEletronico, out mensagems);
+                var retorno = pePharmaLink.Retorno(remessa.RemessaCab.NumPedEletronico, out mensagens);
 
-                if (mensagems.Length > 0)
-                    MessageBox.Show(mensagems);
+                if (mensagens.Length > 0)
+                    MessageBox.Show(mensagens);
                 else if (retorno?.Mensagem != "OK")
                     MessageBox.Show(retorno?.Mensagem);
             }
@@ -350,7 +350,7 @@ namespace TestesPE
         {
             // Fixed test order number. Replies for other orders are only reached through the
             // fetch-all action.
-            var numPedEletronico = (long)1;
+            long numPedEletronico = 1;
 
             var pePharmaLink = new PePharmaLink();
             var mensagem = string.Empty;
