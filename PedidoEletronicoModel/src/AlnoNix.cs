@@ -14,7 +14,7 @@ namespace BRINOFEN.PedidoEletronicoModel
     {
         public AlnoNix()
         {
-            CodDistribuidora = 1;
+            CodDistribuidora = (long)eDistribuidora.AlnoNix;
             Nome = "ALNONIX";
         }
 
@@ -90,7 +90,7 @@ namespace BRINOFEN.PedidoEletronicoModel
         {
             PeAmerican peAmerican = new PeAmerican();
             var ret = peAmerican.DicionarioPrecos(out var erro);
-            var m = new AlnoNix() {CodDistribuidora = 1, Nome = "ALNONIX"};
+            var m = new AlnoNix() {CodDistribuidora = (long)eDistribuidora.AlnoNix, Nome = "ALNONIX"};
 
             // On a transport error an empty AlnoNix is returned, with no code, name or
             // message, and nothing is saved.

@@ -13,7 +13,7 @@ namespace BRINOFEN.PedidoEletronicoModel
     {
         public ProcFit()
         {
-            CodDistribuidora = 2;
+            CodDistribuidora = (long)eDistribuidora.ProcFit;
             Nome = "PROCFIT";
         }
         /// <summary>

@@ -35,7 +35,7 @@ namespace BRINOFEN.PedidoEletronicoView
         private void btnDeletarInfo_Click(object sender, EventArgs e)
         {
             CorrelacaoProdutoDistribudoraLoja itens = new CorrelacaoProdutoDistribudoraLoja();
-            var listaItens = itens.CorrelaciarProdDistribuidora(x => x.CodDistribuidora == 1);
+            var listaItens = itens.CorrelaciarProdDistribuidora(x => x.CodDistribuidora == (long)eDistribuidora.DistrAfjFarma);
 
             itens.DeletarListaCorrelacoes(listaItens);
             itens.SalvarListaCorrelacoes(listaItens);
