@@ -350,19 +350,19 @@ namespace TelaPrincipal.DashBoard.DashBoardVendas
 
         private void dtFinalConsulta_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            // Key 13 is Enter and key 9 is Tab. Both move focus to the query button.
-            if (e.KeyChar == (char)13)
+            // Enter or Tab moves focus to the query button.
+            if (e.KeyChar == (char)System.Windows.Forms.Keys.Enter)
                 btnConsultar.Focus();
-            if (e.KeyChar == (char)9)
+            if (e.KeyChar == (char)System.Windows.Forms.Keys.Tab)
                 btnConsultar.Focus();
         }
 
         private void dtInicialConsulta_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             // Enter or Tab in the initial date moves focus to the final date.
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)System.Windows.Forms.Keys.Enter)
                 dtFinalConsulta.Focus();
-            if (e.KeyChar == (char)9)
+            if (e.KeyChar == (char)System.Windows.Forms.Keys.Tab)
                 dtFinalConsulta.Focus();
         }
 

@@ -212,7 +212,7 @@ namespace TelaPrincipal.DashBoard.DashBoardVendas
         {
             // Enter (13) moves focus through the chain of companies, then lines, then days, then
             // Consultar.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 btnMarcarCheckLinha.Focus();
         }
 
@@ -229,7 +229,7 @@ namespace TelaPrincipal.DashBoard.DashBoardVendas
 
         private void btnMarcarCheckLinha_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 seQtdDias.Focus();
         }
 
@@ -256,7 +256,7 @@ namespace TelaPrincipal.DashBoard.DashBoardVendas
 
         private void seQtdDias_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 btnConsultar.Focus();
         }
     }
