@@ -38,7 +38,7 @@ namespace ValdaRo.Controls.Menu
     public SoldarenToolStripProgressBar()
     {
       this.InitializeComponent();
-      this.fColorScheme = (VisualStyleBase) new VS2010VisualStyle();
+      this.fColorScheme = new VS2010VisualStyle();
       this.fMax = 100;
       this.fStep = 10;
       this.fBarColor = BrogressBarColor.Green;
@@ -251,7 +251,7 @@ namespace ValdaRo.Controls.Menu
     {
       if (this.ValueChanged == null)
         return;
-      this.ValueChanged((object) this, e);
+      this.ValueChanged(this, e);
     }
 
     [Browsable(false)]
@@ -519,7 +519,7 @@ namespace ValdaRo.Controls.Menu
     {
       Rectangle rectangle1 = new Rectangle(0, 0, this.Width, this.Height);
       using (SolidBrush solidBrush = new SolidBrush(Color.Transparent))
-        e.Graphics.FillRectangle((Brush) solidBrush, rectangle1);
+        e.Graphics.FillRectangle(solidBrush, rectangle1);
       e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
       using (GraphicsPath path = new GraphicsPath())
       {
@@ -553,7 +553,7 @@ namespace ValdaRo.Controls.Menu
               1f
             }
           };
-          e.Graphics.FillPath((Brush) gradientBrush, path);
+          e.Graphics.FillPath(gradientBrush, path);
         }
         // The fill and the shine are drawn only when Value is above 1.
         if (this.fValue > 1)
@@ -591,7 +591,7 @@ namespace ValdaRo.Controls.Menu
                 1f
               }
             };
-            e.Graphics.FillPath((Brush) gradientBrush, path);
+            e.Graphics.FillPath(gradientBrush, path);
           }
           // The moving shine uses a PathGradientBrush and is drawn only when not running on Mono.
           // The constructor also keeps timer2 off there, so the animation never starts.
@@ -603,10 +603,10 @@ namespace ValdaRo.Controls.Menu
               {
                 Color.Transparent
               };
-              pathGradientBrush.CenterColor = Color.FromArgb(200, (int) byte.MaxValue, (int) byte.MaxValue, (int) byte.MaxValue);
+              pathGradientBrush.CenterColor = Color.FromArgb(200, byte.MaxValue, byte.MaxValue, byte.MaxValue);
               // fTick is the horizontal centre of the shine in pixels. It can be negative while
               // the shine enters from the left edge.
-              pathGradientBrush.CenterPoint = (PointF) new Point(this.fTick, this.Height / 2);
+              pathGradientBrush.CenterPoint = new Point(this.fTick, this.Height / 2);
               pathGradientBrush.FocusScales = new PointF(0.1f, 1f);
               // With these factors the path is transparent up to 70% of the way from the edge to
               // the centre. Only a narrow band around CenterPoint brightens. FocusScales 0.1 by 1
@@ -640,7 +640,7 @@ namespace ValdaRo.Controls.Menu
                   1f
                 }
               };
-              e.Graphics.FillPath((Brush) pathGradientBrush, path);
+              e.Graphics.FillPath(pathGradientBrush, path);
             }
           }
         }
@@ -700,7 +700,7 @@ namespace ValdaRo.Controls.Menu
 
     private void InitializeComponent()
     {
-      this.components = (IContainer) new System.ComponentModel.Container();
+      this.components = new System.ComponentModel.Container();
       this.timer1 = new Timer(this.components);
       this.timer2 = new Timer(this.components);
       this.timer1.Tick += new EventHandler(this.timer1_Tick);
