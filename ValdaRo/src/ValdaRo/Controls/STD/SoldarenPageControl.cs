@@ -44,7 +44,7 @@ namespace ValdaRo.Controls.STD
         private System.ComponentModel.IContainer components = null;
 
         private bool fTransparentNoActiveTab;
-        private bool fClosseAll;
+        private bool fClosingAll;
 
         private bool fPageDispose = false;
 
@@ -603,7 +603,7 @@ namespace ValdaRo.Controls.STD
             OnPageClosed(sender, e);
             // CloseAll sets this so each closed page does not activate a neighbour or scroll while
             // the rest are still closing.
-            if (!fClosseAll)
+            if (!fClosingAll)
             {
                 SoldarenPage page = sender as SoldarenPage;
                 ActivateNextPage(page);
@@ -824,7 +824,7 @@ namespace ValdaRo.Controls.STD
 
         public void CloseAll()
         {
-            fClosseAll = true;
+            fClosingAll = true;
             // The finally clears the flag even if a page's Close throws, so later single closes
             // behave normally again.
             try
@@ -836,7 +836,7 @@ namespace ValdaRo.Controls.STD
             }
             finally
             {
-                fClosseAll = false;
+                fClosingAll = false;
                 Invalidate();
             }
         }
