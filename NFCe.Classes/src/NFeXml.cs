@@ -201,9 +201,9 @@ namespace NFCe.Classes.NFE
 
 
 
-                var soldaren = new soldaren { nItem = item.SeqItem.ToString() };
+                var det = new det { nItem = item.SeqItem.ToString() };
 
-                soldaren.prod = new prod
+                det.prod = new prod
                 {
                     cProd = item.CodProduto.ToString(),
                     cEAN = item.CodBarra.Length > 8 ? item.CodBarra : "",
@@ -228,7 +228,7 @@ namespace NFCe.Classes.NFE
                 // value" text, after the real description has been set.
                 if (NFCeConfig.TipoAmbiente == "2")
                 {
-                    soldaren.prod.xProd = "NOTA FISCAL EMITIDA EM AMBIENTE DE HOMOLOGACAO - SEM VALOR FISCAL";
+                    det.prod.xProd = "NOTA FISCAL EMITIDA EM AMBIENTE DE HOMOLOGACAO - SEM VALOR FISCAL";
                 }
 
 
@@ -238,7 +238,7 @@ namespace NFCe.Classes.NFE
                 decimal? itemPFCP = Convert.ToDecimal(item.AliquotaFCP).RoundDecimal(2) > 0 ? Convert.ToDecimal(item.AliquotaFCP).RoundDecimal(2) : (decimal?)null;
                 decimal? itemVFCP = itemPFCP > 0 ? Convert.ToDecimal(item.ValorFCP).RoundDecimal(2) : (decimal?)null;
 
-                soldaren.prod.med = null;
+                det.prod.med = null;
                 var imposto = new imposto();
 
                 // The CST/CSOSN code picks exactly one ICMS group; any code not listed here falls
@@ -479,9 +479,9 @@ namespace NFCe.Classes.NFE
 
                 #endregion
 
-                soldaren.imposto = imposto;
+                det.imposto = imposto;
 
-                nfe.infNFe.soldaren.Add(soldaren);
+                nfe.infNFe.det.Add(det);
             }
             #endregion
 
@@ -542,7 +542,7 @@ namespace NFCe.Classes.NFE
             // Deve-se preencher a seguinte forma:
             // Preenche-se no campo de tag com informação da Forma de Pagamento, indicando qual meio de pagamento foi utilizado,  
             // Para o exemplo acima, como é dinheiro, indica-se no campo com a tag "tPag" o número 01.
-            // No campo vPag da tag <pag><soldarenPag>, informa o valor da operação. Ë na tag <vPag> que é informado quanto do total foi recebido/pago. 
+            // No campo vPag da tag <pag><detPag>, informa o valor da operação. Ë na tag <vPag> que é informado quanto do total foi recebido/pago. 
             // Na venda em si está sendo paga com uma nota entregue de R$ 50,00. Este valor informado na tag <vPag> indica que o cliente "passou o cartão de débito", ou seja  
             // o cliente pagou R$ 50 no valor "Cash"
 
@@ -554,24 +554,24 @@ namespace NFCe.Classes.NFE
 
             var pag = new pag
             {
-                soldarenPag = new System.Collections.Generic.List<soldarenPag>()
+                detPag = new System.Collections.Generic.List<detPag>()
             };
 
-            // Each payment becomes one soldarenPag line; their sum should match vNF, and no vTroco is
+            // Each payment becomes one detPag line; their sum should match vNF, and no vTroco is
             // filled here.
             foreach (var item in nfceBase.NFCeFormaPagto)
             {
-                var soldarenPag = new soldarenPag
+                var detPag = new detPag
                 {
                     tPag = item.TipoPagto
                 };
                 decimal vPag = Convert.ToDecimal($"{item.ValorPagto:F2}");
-                soldarenPag.vPag = vPag;
+                detPag.vPag = vPag;
 
                 // Caso a forma de pagamento seja em Cartão (Tag = 03 | 04 |)
                 if (item.TipoPagto.IN("03", "04"))
                 {
-                    soldarenPag.card = new card
+                    detPag.card = new card
                     {
                         
                         cAut = item.NSU,
@@ -583,8 +583,8 @@ namespace NFCe.Classes.NFE
                         tpIntegra = item.TipoIntegra.ToString()
                     };
                 }
-                else soldarenPag.card = null;
-                pag.soldarenPag.Add(soldarenPag);
+                else detPag.card = null;
+                pag.detPag.Add(detPag);
             }
 
             nfe.infNFe.pag = pag;

@@ -41,7 +41,7 @@ namespace Tests.NFe
             var ns = new XmlNamespaceManager(xml.NameTable);
             ns.AddNamespace("n", "http://www.portalfiscal.inf.br/nfe");
             Assert.Equal("NFe" + chave, xml.SelectSingleNode("n:NFe/n:infNFe/@Id", ns).Value);
-            Assert.Equal("00", xml.SelectSingleNode("n:NFe/n:infNFe/n:soldaren[@nItem='1']/n:imposto/n:ICMS/n:ICMS00/n:CST", ns).InnerText);
+            Assert.Equal("00", xml.SelectSingleNode("n:NFe/n:infNFe/n:det[@nItem='1']/n:imposto/n:ICMS/n:ICMS00/n:CST", ns).InnerText);
             Assert.Equal("10.00", xml.SelectSingleNode("n:NFe/n:infNFe/n:total/n:ICMSTot/n:vNF", ns).InnerText);
 
             var assinado = CertificadoDigital.Assinar(xml, "infNFe", _sefaz.Certificado, out XmlElement assinatura, out string msg);
@@ -147,10 +147,10 @@ namespace Tests.NFe
                     nSeqEvento = "1", verEvento = "1.00"
                 }
             };
-            evento.infEvento.soldarenEvento.versao = "1.00";
-            evento.infEvento.soldarenEvento.descEvento = "Cancelamento";
-            evento.infEvento.soldarenEvento.nProt = nProt;
-            evento.infEvento.soldarenEvento.xJust = "VENDA CANCELADA A PEDIDO DO CLIENTE";
+            evento.infEvento.detEvento.versao = "1.00";
+            evento.infEvento.detEvento.descEvento = "Cancelamento";
+            evento.infEvento.detEvento.nProt = nProt;
+            evento.infEvento.detEvento.xJust = "VENDA CANCELADA A PEDIDO DO CLIENTE";
             var assinado = CertificadoDigital.Assinar(evento.Serializar(), "infEvento", _sefaz.Certificado, out _, out _);
             var recepcao = new NFeRecepcaoEvento(assinado, false)
             {
@@ -212,7 +212,7 @@ namespace Tests.NFe
                 enderEmit = new enderEmit { xLgr = "RUA A", nro = "1", xBairro = "CENTRO", cMun = "3550308", xMun = "SAO PAULO", UF = "SP", CEP = "01001000", cPais = "1058", xPais = "BRASIL" }
             };
             nota.infNFe.dest = new dest { CPF = "12345678909", xNome = "NF-E EMITIDA EM AMBIENTE DE HOMOLOGACAO - SEM VALOR FISCAL", indIEDest = "9" };
-            var item = new soldaren { nItem = "1" };
+            var item = new det { nItem = "1" };
             item.prod = new prod
             {
                 cProd = "1", cEAN = "SEM GTIN", xProd = "DIPIRONA 500MG", NCM = "30049099", CFOP = "5102", uCom = "UN", qCom = 1, vUnCom = 10,
@@ -221,10 +221,10 @@ namespace Tests.NFe
             item.imposto.ICMS.ICMS00 = new ICMS00 { orig = "0", CST = "00", modBC = "3", vBC = 10.00m, pICMS = 18.00m, vICMS = 1.80m };
             item.imposto.PIS = new PIS { PISNT = new PISNT { CST = "07" } };
             item.imposto.COFINS = new COFINS { COFINSNT = new COFINSNT { CST = "07" } };
-            nota.infNFe.soldaren.Add(item);
+            nota.infNFe.det.Add(item);
             nota.infNFe.total = new total { ICMSTot = new ICMSTot { vBC = 10.00m, vICMS = 1.80m, vProd = 10.00m, vNF = 10.00m } };
             nota.infNFe.transp = new transp { modFrete = "9" };
-            nota.infNFe.pag = new pag { soldarenPag = new List<soldarenPag> { new soldarenPag { tPag = "01", vPag = 10.00m } } };
+            nota.infNFe.pag = new pag { detPag = new List<detPag> { new detPag { tPag = "01", vPag = 10.00m } } };
             return nota;
         }
 

@@ -107,9 +107,9 @@ namespace Balcao.Notas
                             // Incoming notes always get a single payment entry covering TotalNF.
                             var pagamento = new NFeLib.NFE.BaseNF.Informacoes.PagCobranca.pag
                             {
-                                soldarenPag = new List<NFeLib.NFE.BaseNF.Informacoes.PagCobranca.soldarenPag>()
+                                detPag = new List<NFeLib.NFE.BaseNF.Informacoes.PagCobranca.detPag>()
                                                             {
-                                                                new NFeLib.NFE.BaseNF.Informacoes.PagCobranca.soldarenPag()
+                                                                new NFeLib.NFE.BaseNF.Informacoes.PagCobranca.detPag()
                                                                 {
                                                                     tPag = "99",
                                                                     vPag = Convert.ToDecimal(nf.TotalNF)
@@ -230,9 +230,9 @@ namespace Balcao.Notas
 
                             var pagamento = new NFeLib.NFE.BaseNF.Informacoes.PagCobranca.pag
                             {
-                                soldarenPag = new List<NFeLib.NFE.BaseNF.Informacoes.PagCobranca.soldarenPag>()
+                                detPag = new List<NFeLib.NFE.BaseNF.Informacoes.PagCobranca.detPag>()
                                                             {
-                                                                new NFeLib.NFE.BaseNF.Informacoes.PagCobranca.soldarenPag()
+                                                                new NFeLib.NFE.BaseNF.Informacoes.PagCobranca.detPag()
                                                                 {
                                                                     // When the code is "4", the payment is written with
                                                                     // a zero value. In every other case, one entry

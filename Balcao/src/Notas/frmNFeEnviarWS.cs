@@ -1002,10 +1002,10 @@ namespace Balcao.Notas
 
                 // These fields are cleared so that the acknowledgement event is serialized with
                 // only the fields it uses.
-                eventoNFe.infEvento.soldarenEvento.nProt = null;
-                eventoNFe.infEvento.soldarenEvento.xJust = null;
-                eventoNFe.infEvento.soldarenEvento.xCorrecao = null;
-                eventoNFe.infEvento.soldarenEvento.xCondUso = null;
+                eventoNFe.infEvento.detEvento.nProt = null;
+                eventoNFe.infEvento.detEvento.xJust = null;
+                eventoNFe.infEvento.detEvento.xCorrecao = null;
+                eventoNFe.infEvento.detEvento.xCondUso = null;
 
                 CertificadoDigital certDigital = new CertificadoDigital();
                 string msgCertificado = string.Empty;
@@ -1272,14 +1272,14 @@ namespace Balcao.Notas
                 evento eventoNFe = FuncoesNFe.EventoNFe(nfeConfig, eventoCCeChaveNFe, urlWs.CodigoUF, eventoCCeCnpjEmpresa
                     , eventoCCeSeqEvento.ToString(), "Carta de Correção", TipoEvento.CartaCorretiva);
 
-                eventoNFe.infEvento.soldarenEvento.nProt = null;
-                eventoNFe.infEvento.soldarenEvento.xJust = null;
+                eventoNFe.infEvento.detEvento.nProt = null;
+                eventoNFe.infEvento.detEvento.xJust = null;
                 // The correction text goes through LimparTexto before it is sent. The original,
                 // unchanged text is what gets stored in eventoCCe.Texto.
-                eventoNFe.infEvento.soldarenEvento.xCorrecao = eventoCCeTextoCorrecao.LimparTexto();
+                eventoNFe.infEvento.detEvento.xCorrecao = eventoCCeTextoCorrecao.LimparTexto();
                 // xCondUso is sent as fixed text. It is part of the signed infEvento, so changing
                 // even one character changes what gets signed and validated against CCe_v1.00.xsd.
-                eventoNFe.infEvento.soldarenEvento.xCondUso = "A Carta de Correção é disciplinada pelo § 1º-A do art. 7º do Convênio S/N, de 15 de dezembro de 1970 e " +
+                eventoNFe.infEvento.detEvento.xCondUso = "A Carta de Correção é disciplinada pelo § 1º-A do art. 7º do Convênio S/N, de 15 de dezembro de 1970 e " +
                 "pode ser utilizada para regularização de erro ocorrido na emissão de documento fiscal, desde que o erro não esteja relacionado com: " +
                 "I - as variáveis que determinam o valor do imposto tais como: base de cálculo, alíquota, diferença de preço, quantidade, " +
                 "valor da operação ou da prestação; II - a correção de dados cadastrais que implique mudança do remetente ou do destinatário; " +

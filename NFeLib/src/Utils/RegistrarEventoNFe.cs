@@ -65,10 +65,10 @@ namespace NFeLib.NFE.Utils
             manifestacaoEvento.infEvento.tpEvento = codEvento;
             manifestacaoEvento.infEvento.verEvento = versaoEvento;
 
-            manifestacaoEvento.infEvento.soldarenEvento.versao = versaoEvento;
-            manifestacaoEvento.infEvento.soldarenEvento.descEvento = descEvento;
-            manifestacaoEvento.infEvento.soldarenEvento.xCorrecao = null;
-            manifestacaoEvento.infEvento.soldarenEvento.xCondUso =  null;
+            manifestacaoEvento.infEvento.detEvento.versao = versaoEvento;
+            manifestacaoEvento.infEvento.detEvento.descEvento = descEvento;
+            manifestacaoEvento.infEvento.detEvento.xCorrecao = null;
+            manifestacaoEvento.infEvento.detEvento.xCondUso =  null;
             return manifestacaoEvento;
         }
     }

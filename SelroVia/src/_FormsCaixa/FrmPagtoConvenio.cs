@@ -106,7 +106,7 @@ namespace SelroVia._FormsCaixa
                 if (a.Contains("|"))
                     a = a.Substring(0, a.IndexOf('|'));
 
-                ComprasConvenioPagamentoDetalhe soldaren = new ComprasConvenioPagamentoDetalhe
+                ComprasConvenioPagamentoDetalhe detalhe = new ComprasConvenioPagamentoDetalhe
                 {
                     Autorizacao = a.ToInt32(),
                     CodEmpresa = Geral.NumeroLoja,
@@ -122,7 +122,7 @@ namespace SelroVia._FormsCaixa
                     FpUsado = cmbFormPagto.Text
                 };
 
-                _comprasConvenioPagamentoDetalhes.Add(soldaren);
+                _comprasConvenioPagamentoDetalhes.Add(detalhe);
             }
 
             return x;

@@ -443,9 +443,9 @@ namespace SelroVia._FormsNotas
             //grava o objeto a baixo como opção de pagamento normal
             pag pagamento = new pag
             {
-                soldarenPag = new List<soldarenPag>
+                detPag = new List<detPag>
                 {
-                    new soldarenPag { tPag =  tpag, vPag = Convert.ToDecimal(_notaCab.TotalNF), }
+                    new detPag { tPag =  tpag, vPag = Convert.ToDecimal(_notaCab.TotalNF), }
                 }
             };
 
@@ -928,10 +928,10 @@ namespace SelroVia._FormsNotas
             int tipoNumerico = (int)eventoManifDestTipo;
             evento eventoManifestacao = FuncoesNFe.EventoNFe(_nfeConfig, eventoManifDestChaveNFe, config.CodigoUf, eventoManifDestCnpjEmpresa, eventoManifDestSequencia, eventoManifDestDescricao, eventoManifDestTipo);
             // These detail fields are nulled so they are left out of this event's XML.
-            eventoManifestacao.infEvento.soldarenEvento.nProt = null;
-            eventoManifestacao.infEvento.soldarenEvento.xJust = null;
-            eventoManifestacao.infEvento.soldarenEvento.xCorrecao = null;
-            eventoManifestacao.infEvento.soldarenEvento.xCondUso = null;
+            eventoManifestacao.infEvento.detEvento.nProt = null;
+            eventoManifestacao.infEvento.detEvento.xJust = null;
+            eventoManifestacao.infEvento.detEvento.xCorrecao = null;
+            eventoManifestacao.infEvento.detEvento.xCondUso = null;
 
             CertificadoDigital certifcado = new CertificadoDigital();
             // For example, an event type of 210240 gives
@@ -1114,14 +1114,14 @@ namespace SelroVia._FormsNotas
                 // The UF code comes from _emitente, so DadosEnvioNFe must have been called before
                 // this process. The endpoint, by contrast, uses UFEmissaoNFe.
                 evento eventoCarta = FuncoesNFe.EventoNFe(_nfeConfig, eventoCCeChaveNFe, _emitente.CodUf.ToString(), eventoCCeCnpjEmpresa, eventoCCeSeqEvento.ToString(), "Carta de Correção", TipoEvento.CartaCorrecao);
-                eventoCarta.infEvento.soldarenEvento.nProt = null;
-                eventoCarta.infEvento.soldarenEvento.xJust = null;
+                eventoCarta.infEvento.detEvento.nProt = null;
+                eventoCarta.infEvento.detEvento.xJust = null;
                 // Accents are removed from the user's correction text before it goes into the XML.
                 // The original text is what gets stored in Texto below.
-                eventoCarta.infEvento.soldarenEvento.xCorrecao = Extension.RemoverAcentos(eventoCCeTextoCorrecao);
+                eventoCarta.infEvento.detEvento.xCorrecao = Extension.RemoverAcentos(eventoCCeTextoCorrecao);
                 // This condition-of-use text is sent verbatim. Any change must match the schema
                 // and the text the service expects character for character.
-                eventoCarta.infEvento.soldarenEvento.xCondUso = "A Carta de Correção é disciplinada pelo § 1º-A do art. 7º do Convênio S/N, de 15 de dezembro de 1970 e pode ser utilizada para regularização de erro ocorrido na emissão de documento fiscal, desde que o erro não esteja relacionado com: I - as variáveis que determinam o valor do imposto tais como: base de cálculo, alíquota, diferença de preço, quantidade, valor da operação ou da prestação; II - a correção de dados cadastrais que implique mudança do remetente ou do destinatário; III - a data de emissão ou de saída.";
+                eventoCarta.infEvento.detEvento.xCondUso = "A Carta de Correção é disciplinada pelo § 1º-A do art. 7º do Convênio S/N, de 15 de dezembro de 1970 e pode ser utilizada para regularização de erro ocorrido na emissão de documento fiscal, desde que o erro não esteja relacionado com: I - as variáveis que determinam o valor do imposto tais como: base de cálculo, alíquota, diferença de preço, quantidade, valor da operação ou da prestação; II - a correção de dados cadastrais que implique mudança do remetente ou do destinatário; III - a data de emissão ou de saída.";
 
                 if (!File.Exists(_pathNFe + @"\SchemasNFe4\CCe\CCe_v1.00.xsd"))
                 {

@@ -31,10 +31,10 @@ namespace NFeLib.NFE.BaseNF.Informacoes
         public dest dest { get; set; }
 
         /// <summary>
-        /// soldaren items appear inline, one element per item, with no wrapper.
+        /// det items appear inline, one element per item, with no wrapper.
         /// </summary>
         [XmlElement("")]
-        public List<soldaren> soldaren { get; set; }
+        public List<det> det { get; set; }
 
         public total total { get; set; }
 
@@ -55,13 +55,13 @@ namespace NFeLib.NFE.BaseNF.Informacoes
         public infAdic infAdic { get; set; }
 
         /// <summary>
-        /// Pre-creates ide, emit and soldaren; dest stays null until a caller sets it.
+        /// Pre-creates ide, emit and det; dest stays null until a caller sets it.
         /// </summary>
         public infNFe()
         {
             this.ide = new ide();
             this.emit = new emit();
-            this.soldaren = new List<soldaren>();
+            this.det = new List<det>();
         }
     }
 }

@@ -38,8 +38,8 @@ namespace EvveTia.Classes.Notas.NFE.FuncoesDiversas
             evento.infEvento.tpEvento = codEvento;
             evento.infEvento.nSeqEvento = seqEvento;
             evento.infEvento.verEvento = "1.00";
-            evento.infEvento.soldarenEvento.versao = "1.00";
-            evento.infEvento.soldarenEvento.descEvento = descEvento;
+            evento.infEvento.detEvento.versao = "1.00";
+            evento.infEvento.detEvento.descEvento = descEvento;
             return evento;
         }
 
@@ -47,8 +47,8 @@ namespace EvveTia.Classes.Notas.NFE.FuncoesDiversas
         public static evento NFeEventoCancelamento(NFeConfig config, string chaveNFe, string cOrgao, string cnpj, string numProtAut, string motivo)
         {
             var evento = EventoNFe(config, chaveNFe, cOrgao, cnpj, "1", "Cancelamento", TipoEvento.Cancelamento);
-            evento.infEvento.soldarenEvento.nProt = numProtAut;
-            evento.infEvento.soldarenEvento.xJust = motivo;
+            evento.infEvento.detEvento.nProt = numProtAut;
+            evento.infEvento.detEvento.xJust = motivo;
             return evento;
         }
 

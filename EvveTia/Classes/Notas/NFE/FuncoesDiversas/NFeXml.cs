@@ -88,7 +88,7 @@ namespace EvveTia.Classes.Notas.NFE.FuncoesDiversas
             foreach (var item in itens.OrderBy(i => i.SeqItem))
             {
                 var saida = item as NFSaidaItens;
-                var det = new soldaren { nItem = item.SeqItem.ToString() };
+                var det = new det { nItem = item.SeqItem.ToString() };
                 string ean = item.CodBarra != null && item.CodBarra.Length > 8 ? item.CodBarra : "SEM GTIN";
                 det.prod = new prod
                 {
@@ -131,7 +131,7 @@ namespace EvveTia.Classes.Notas.NFE.FuncoesDiversas
                 if (item.IpiValor > 0)
                     imposto.IPI = new IPI { cEnq = "999", IPITrib = new IPITrib { CST = string.IsNullOrEmpty(item.IpiCST) ? "00" : item.IpiCST, pIPI = Valor(item.IpiAliquota), vBC = Valor(saida != null ? saida.IpiBaseCalculo : item.ValorProd), vIPI = Valor(item.IpiValor) } };
                 det.imposto = imposto;
-                nfe.infNFe.soldaren.Add(det);
+                nfe.infNFe.det.Add(det);
             }
             nfe.infNFe.total = new total
             {

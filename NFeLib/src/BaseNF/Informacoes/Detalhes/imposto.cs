@@ -45,7 +45,7 @@ namespace NFeLib.NFE.BaseNF.Informacoes.Detalhes
     }
 
     /// <summary>Export data of the item.</summary>
-    public class soldarenExport
+    public class detExport
     {
         public string nDraw { get; set; }
     }

@@ -76,8 +76,8 @@ namespace NFeLib.NFE.BaseNF.Informacoes.Detalhes
         public string indTot { get; set; }
         [XmlElement("DI")]
         public List<DI> DI { get; set; }
-        [XmlElement("soldarenExport")]
-        public List<soldarenExport> soldarenExport { get; set; }
+        [XmlElement("detExport")]
+        public List<detExport> detExport { get; set; }
         public string xPed { get; set; }
         public int? nItemPed { get; set; }
         /// <summary>
@@ -97,7 +97,7 @@ namespace NFeLib.NFE.BaseNF.Informacoes.Detalhes
         public comb comb { get; set; }
 
         /// <summary>
-        /// Only med starts as an empty list. DI, soldarenExport and rastro stay null until a caller
+        /// Only med starts as an empty list. DI, detExport and rastro stay null until a caller
         /// assigns them.
         /// </summary>
         public prod()

@@ -3,11 +3,11 @@ using System.Xml.Serialization;
 
 namespace NFeLib.NFE.BaseNF.Informacoes.PagCobranca
 {
-    /// <summary>Payments: one soldarenPag per form of payment, and the change given.</summary>
+    /// <summary>Payments: one detPag per form of payment, and the change given.</summary>
     public class pag
     {
-        [XmlElement("soldarenPag")]
-        public List<soldarenPag> soldarenPag { get; set; }
+        [XmlElement("detPag")]
+        public List<detPag> detPag { get; set; }
         public decimal? vTroco { get; set; }
         public bool ShouldSerializevTroco() { return vTroco != null; }
     }

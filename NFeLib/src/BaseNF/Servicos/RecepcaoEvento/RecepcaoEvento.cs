@@ -33,16 +33,16 @@ namespace NFeLib.NFE.BaseNF.Servicos.RecepcaoEvento
         public string tpEvento { get; set; }
         public string nSeqEvento { get; set; }
         public string verEvento { get; set; }
-        public soldarenEvento soldarenEvento { get; set; }
+        public detEvento detEvento { get; set; }
 
         public infEventoEnv()
         {
-            soldarenEvento = new soldarenEvento();
+            detEvento = new detEvento();
         }
     }
 
     /// <summary>Event detail; the texts that a type of event doesn't use stay null.</summary>
-    public class soldarenEvento
+    public class detEvento
     {
         [XmlAttribute]
         public string versao { get; set; }

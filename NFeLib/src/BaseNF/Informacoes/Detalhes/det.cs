@@ -8,16 +8,16 @@ namespace NFeLib.NFE.BaseNF.Informacoes.Detalhes
     /// One invoice line. prod and imposto are created up front so callers can fill them in
     /// directly.
     /// </summary>
-    public class soldaren
+    public class det
     {
-        public soldaren()
+        public det()
         {
             prod = new prod();
             imposto = new imposto();
         }
 
         /// <summary>
-        /// nItem is written as an attribute of soldaren, not as a child element.
+        /// nItem is written as an attribute of det, not as a child element.
         /// </summary>
         [XmlAttribute]
         public string nItem { get; set; }

@@ -5,7 +5,7 @@ namespace NFeLib.NFE.BaseNF.Informacoes.PagCobranca
     /// <summary>
     /// One payment entry. vPag is always written; card is written only when set.
     /// </summary>
-    public class soldarenPag
+    public class detPag
     {
         public string tPag { get; set; }
         public decimal vPag { get; set; }
