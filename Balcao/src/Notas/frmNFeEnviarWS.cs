@@ -1363,7 +1363,7 @@ namespace Balcao.Notas
                                     eventoCCe.Status = retorno.retEvento[0].infEvento.cStat.ToString();
                                     // The event code stored here is fixed. It does not come from
                                     // the TipoEvento value used to build the event.
-                                    eventoCCe.CodEvento = 110110;
+                                    eventoCCe.CodEvento = NFeEventos.CodEventoCCe;
                                     // The sequence number stored is the one the caller supplied.
                                     // The caller is responsible for giving each correction on the
                                     // same key a new number.
