@@ -175,7 +175,7 @@ namespace Balcao
 
         private void txtQuant_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 cmbTipo.Focus();
             }
@@ -325,7 +325,7 @@ namespace Balcao
 
         private void cmbTipo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtObs.Focus();
             }
@@ -333,7 +333,7 @@ namespace Balcao
 
         private void txtObs_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 button2_Click(tolGravar, null);
             }

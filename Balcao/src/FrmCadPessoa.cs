@@ -841,7 +841,7 @@ namespace Balcao
         /// </summary>
         private void txtNumCartBen_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 btnAdicionar_Click(btnAdicionar, null);
             }

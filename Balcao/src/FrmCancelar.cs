@@ -142,7 +142,7 @@ namespace Balcao
         private void txtNsu_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Enter (carriage return) triggers the lookup, and the NSU text must parse as Int64.
-            if (Convert.ToInt32(e.KeyChar)==13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 AutorTemp = Geral.ApiWsPbm.BuscaAutorizacao(Convert.ToInt64(txtNsu.Text));
                 Carregar();

@@ -150,7 +150,7 @@ namespace Balcao
     {
       // Character 13 is Enter, which moves focus along the entry order: quantity, then date, then
       // the add button.
-      if (Convert.ToInt32(e.KeyChar) == 13)
+      if (e.KeyChar == (char)Keys.Enter)
       {
         dtDataVenc.Focus();
       }
@@ -158,7 +158,7 @@ namespace Balcao
 
     private void dtDataVenc_KeyPress(object sender, KeyPressEventArgs e)
     {
-      if (Convert.ToInt32(e.KeyChar) == 13)
+      if (e.KeyChar == (char)Keys.Enter)
       {
         btnConsultar.Focus();
       }

@@ -273,7 +273,7 @@ namespace Balcao
         {
             // 13 is the Enter key. Enter moves focus along the form's entry order: quantity,
             // customer, note, save.
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtCliente.Focus(); 
             }
@@ -286,7 +286,7 @@ namespace Balcao
 
         private void txtObs_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 btnConsultar.Focus(); 
             }

@@ -447,7 +447,7 @@ namespace Balcao
         /// </summary>
         private void txtCodProd_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 try
                 {
@@ -483,7 +483,7 @@ namespace Balcao
                         if (pcb.CodProduto > 0)
                         {
                             txtCodProd.Text = pcb.CodProduto.ToString();
-                            txtCodProd_KeyPress(txtCodProd, new KeyPressEventArgs((char)13));
+                            txtCodProd_KeyPress(txtCodProd, new KeyPressEventArgs((char)Keys.Enter));
                             return;
                         }
                     }
@@ -541,7 +541,7 @@ namespace Balcao
 
         private void txtQuant_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 btnOrcamentoIncluir_Click(btnOrcamentoIncluir, null);
             }
@@ -622,8 +622,8 @@ namespace Balcao
         /// </summary>
         private void txtRemessa_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 27) { grpRemessa.Visible = false; return; }
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Escape) { grpRemessa.Visible = false; return; }
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Text that is not numeric is ignored.
                 float numRemessa;

@@ -19,7 +19,7 @@ namespace Balcao
         /// </summary>
         public void txtPesquisaProduto_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 27)
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 if (_ucGridProdutos.Visible)
                 {
@@ -32,7 +32,7 @@ namespace Balcao
 
             // Enter with an empty box does nothing, and in return mode no product can be added
             // from here.
-            if (!(Convert.ToInt32(e.KeyChar) == 13 && txtPesquisaProduto.Text.Trim().Length > 0) || _isDevolucao) return;
+            if (!(e.KeyChar == (char)Keys.Enter && txtPesquisaProduto.Text.Trim().Length > 0) || _isDevolucao) return;
             // Pre-sales with status B, C or D are closed to new items.
             if (PreVendaAtu.Status.IN("B", "C", "D")) return;
 
@@ -91,7 +91,7 @@ namespace Balcao
                         // once. That second pass goes through the code lookup and all the checks
                         // below.
                         txtPesquisaProduto.EditValue = prodcodbarra.CodProduto.ToString();
-                        txtPesquisaProduto_KeyPress(txtPesquisaProduto, new KeyPressEventArgs(Convert.ToChar(13)));
+                        txtPesquisaProduto_KeyPress(txtPesquisaProduto, new KeyPressEventArgs((char)Keys.Enter));
                         return;
                     }
                 }
@@ -160,7 +160,7 @@ namespace Balcao
         public void AbrirPreVenda(long CodPreVenda)
         {
             txtNumPrevenda.Text = CodPreVenda.ToString();
-            txtNumPrevenda_KeyPress(txtNumPrevenda, new KeyPressEventArgs(Convert.ToChar(13)));
+            txtNumPrevenda_KeyPress(txtNumPrevenda, new KeyPressEventArgs((char)Keys.Enter));
         }
 
         /// <summary>

@@ -91,9 +91,9 @@ namespace Balcao
 
                 FrmPreVenda.Instancia.txtPesquisaProduto.EditValue = item?.BProduto.CodProduto;
                 // Insere no carrinho o item
-                FrmPreVenda.Instancia.txtPesquisaProduto_KeyPress(FrmPreVenda.Instancia.txtPesquisaProduto, new KeyPressEventArgs(Convert.ToChar(13)));
+                FrmPreVenda.Instancia.txtPesquisaProduto_KeyPress(FrmPreVenda.Instancia.txtPesquisaProduto, new KeyPressEventArgs((char)Keys.Enter));
                 // Fechar o gride
-                FrmPreVenda.Instancia.txtPesquisaProduto_KeyPress(FrmPreVenda.Instancia.txtPesquisaProduto, new KeyPressEventArgs(Convert.ToChar(27)));
+                FrmPreVenda.Instancia.txtPesquisaProduto_KeyPress(FrmPreVenda.Instancia.txtPesquisaProduto, new KeyPressEventArgs((char)Keys.Escape));
             }
             else if (e.KeyCode == Keys.Left)
             {
@@ -102,7 +102,7 @@ namespace Balcao
             }
             else if (e.KeyCode == Keys.Escape)
             {
-                FrmPreVenda.Instancia.txtPesquisaProduto_KeyPress(FrmPreVenda.Instancia.txtPesquisaProduto, new KeyPressEventArgs(Convert.ToChar(27)));
+                FrmPreVenda.Instancia.txtPesquisaProduto_KeyPress(FrmPreVenda.Instancia.txtPesquisaProduto, new KeyPressEventArgs((char)Keys.Escape));
                 FrmPreVenda.Instancia.txtPesquisaProduto.Focus();
                 e.SuppressKeyPress = true;
             }

@@ -47,7 +47,7 @@ namespace Balcao
         private void txtQuantidadeSolicitacao_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Only Enter acts; other keys return early. The confirm button reuses this path by
-            // passing (char)13, so changing this check also changes what Confirmar does.
+            // passing (char)Keys.Enter, so changing this check also changes what Confirmar does.
             if (Convert.ToInt32(e.KeyChar) != (int)Keys.Enter) return;
 
             int quantidade;
@@ -123,7 +123,7 @@ namespace Balcao
         {
             try
             {
-                txtQuantidadeSolicitacao_KeyPress(txtQuantidadeSolicitacao, new KeyPressEventArgs((char)13));
+                txtQuantidadeSolicitacao_KeyPress(txtQuantidadeSolicitacao, new KeyPressEventArgs((char)Keys.Enter));
                 lblInformacao.Text = "Sua solicitação do prodututo " + _produto.DescricaoProduto +
                                      " foi realizada";
 

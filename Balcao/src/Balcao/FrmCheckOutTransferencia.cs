@@ -55,7 +55,7 @@ namespace Balcao.Balcao
         {
             // Sends a carriage return so the button goes through the same path as pressing Enter
             // in the box.
-            txtProduto_KeyPress(txtProduto, new KeyPressEventArgs((char)13));
+            txtProduto_KeyPress(txtProduto, new KeyPressEventArgs((char)Keys.Enter));
         }
 
         private void btnConfirmarCheckout_Click(object sender, EventArgs e)
@@ -86,13 +86,13 @@ namespace Balcao.Balcao
                 txtProduto.EditValue = fpro.Retorno.CodProduto.ToString();
                 // The chosen product code is put in the box and processed as if typed, so search
                 // results get the same counting and warnings.
-                txtProduto_KeyPress(txtProduto, new KeyPressEventArgs((char)13));
+                txtProduto_KeyPress(txtProduto, new KeyPressEventArgs((char)Keys.Enter));
             }
         }
 
         private void txtProduto_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != (char) 13) return;
+            if (e.KeyChar != (char)Keys.Enter) return;
 
             if (string.IsNullOrEmpty(txtProduto.Text) && string.IsNullOrWhiteSpace(txtProduto.Text)) return;
 

@@ -44,7 +44,7 @@ namespace Balcao.Balcao
             // key field.
             if (!String.IsNullOrEmpty(Convert.ToString(TxtChaveNfe.EditValue)))
             {
-                TxtChaveNfe_KeyPress(TxtChaveNfe, new KeyPressEventArgs(Convert.ToChar(13)));
+                TxtChaveNfe_KeyPress(TxtChaveNfe, new KeyPressEventArgs((char)Keys.Enter));
             }
         }
 
@@ -336,7 +336,7 @@ namespace Balcao.Balcao
         /// </summary>
         private void TxtChaveNfe_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 BuscarDadosNota();
                 BuscarPedido();

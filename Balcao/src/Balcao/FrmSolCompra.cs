@@ -249,7 +249,7 @@ namespace Balcao.Balcao
         {
             // Key code 13 is Enter. Enter moves focus through quantity, customer, note and then
             // the save button.
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtCliente.Focus();
             }
@@ -262,7 +262,7 @@ namespace Balcao.Balcao
 
         private void txtObs_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 btnConsultar.Focus();
             }

@@ -177,7 +177,7 @@ namespace Balcao.Balcao
 
         private void txtQuant_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 this.cmbTipo.Focus();
             }
@@ -347,7 +347,7 @@ namespace Balcao.Balcao
 
         private void cmbTipo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 this.txtObs.Focus();
             }
@@ -355,7 +355,7 @@ namespace Balcao.Balcao
 
         private void txtObs_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 button2_Click(tolGravar, null);
             }

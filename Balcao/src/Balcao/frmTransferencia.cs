@@ -1062,7 +1062,7 @@ namespace Balcao.Balcao
         /// </summary>
         private void txtProduto_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) != 13) return;
+            if (e.KeyChar != (char)Keys.Enter) return;
             try
             {
                 if (string.IsNullOrEmpty(txtProduto.Text) && string.IsNullOrWhiteSpace(txtProduto.Text))

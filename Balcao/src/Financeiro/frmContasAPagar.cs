@@ -213,7 +213,7 @@ namespace Balcao.Financeiro
 
         private void textBox1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 string.Format("{0,00}0.00", txtDesconto.Text);
                 // Net value = total − discount + surcharge. For example, 100 − 5 + 2 = 97.
@@ -224,7 +224,7 @@ namespace Balcao.Financeiro
 
         private void textBox4_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 string.Format("{0,00}0.00", txtDesconto.Text);
                 // Net value = total − discount + surcharge. For example, 100 − 5 + 2 = 97.
@@ -370,7 +370,7 @@ namespace Balcao.Financeiro
 
         private void txtCodBarra_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // A 44-character barcode is turned into the 47-character typed line first, so both
                 // scanned and typed input go through the length-47 branch below.
@@ -427,7 +427,7 @@ namespace Balcao.Financeiro
                             txtValTot.Text = (txtNota.Right(10).ToFloat() / 100).RoundFloat(2).ToString("0.00");
                             // Reuses the Enter handler of the total box so the net value is
                             // recalculated from the scanned amount.
-                            textBox1_KeyPress(txtValTot, new KeyPressEventArgs(Convert.ToChar(13)));
+                            textBox1_KeyPress(txtValTot, new KeyPressEventArgs((char)Keys.Enter));
                             txtValTot.SelectAll();
                             txtValTot.Focus();
                         }
@@ -494,7 +494,7 @@ namespace Balcao.Financeiro
         }
         private void txtAcrescimo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 string.Format("{0,00}0.00", txtDesconto.Text);
                 // Uses the same formula as the discount box, so the net value matches whichever

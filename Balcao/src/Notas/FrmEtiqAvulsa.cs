@@ -175,7 +175,7 @@ namespace Balcao.Notas
 
         private void txtQuant_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (System.Convert.ToInt32(e.KeyChar) == (int)13)
+            if (e.KeyChar == (char)System.Windows.Forms.Keys.Enter)
             {
                 // Enter with an empty, zero or negative quantity resets it to 1 before the item is
                 // added.
@@ -230,7 +230,7 @@ namespace Balcao.Notas
         {
             // The search button next to the product box behaves as if Enter had been pressed in
             // it.
-            txtProduto_KeyPress(txtProduto, new System.Windows.Forms.KeyPressEventArgs((char)13));
+            txtProduto_KeyPress(txtProduto, new System.Windows.Forms.KeyPressEventArgs((char)System.Windows.Forms.Keys.Enter));
         }
 
         private void PesquisarPorProduto()
@@ -573,7 +573,7 @@ namespace Balcao.Notas
 
         private void txtProduto_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (System.Convert.ToInt32(e.KeyChar) == (int)13)
+            if (e.KeyChar == (char)System.Windows.Forms.Keys.Enter)
             {
                 if (rbProduto.Checked)
                     this.PesquisarPorProduto();

@@ -259,7 +259,7 @@ namespace Balcao.Notas
         {
             try
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     // A lookup only runs when Enter is pressed and the text is exactly 44
                     // characters long. Any other length is ignored without a message.

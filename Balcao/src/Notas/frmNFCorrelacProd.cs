@@ -239,7 +239,7 @@ namespace Balcao.Notas
             {
                 // Enter in the search box moves focus to the results grid so the user can pick a
                 // row.
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     this.gridPesquisaProdutos.Focus();
                 }
@@ -447,7 +447,7 @@ namespace Balcao.Notas
             // with Enter (char 13), as though the user had confirmed the field. This lets the form
             // run its own processing for that field.
             var txtPrecoMaximo_KeyPress_method = frm.GetType().GetMethod("txtPrecoMaximo_KeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            object[] parameters = new object[] { txtPrecoMaximo, new KeyPressEventArgs((char)13) };
+            object[] parameters = new object[] { txtPrecoMaximo, new KeyPressEventArgs((char)Keys.Enter) };
             txtPrecoMaximo_KeyPress_method.Invoke(frm, parameters);
         }
 

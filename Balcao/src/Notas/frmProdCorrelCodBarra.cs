@@ -225,7 +225,7 @@ namespace Balcao.Notas
         {
             try
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     // Enter on an empty field or on "0" does nothing, so the field is not cleared
                     // on its own.

@@ -120,7 +120,7 @@ namespace Balcao.PBMS
 
 		private void txtAutorizacao_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (Convert.ToInt32(e.KeyChar) == 13)
+			if (e.KeyChar == (char)Keys.Enter)
 			{
 				Geral.AutorAtual.NumTransInter = Geral.ApiWsPbm.GetProxTrans();
 				Geral.AutorAtual.NSU = this.txtAutorizacao.Text;

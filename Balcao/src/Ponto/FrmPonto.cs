@@ -89,7 +89,7 @@ namespace Balcao.Ponto
         {
             // Only Enter (char 13) triggers the lookup. Other keys reach the text box unchanged,
             // so the tax ID can be typed with or without punctuation.
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 {
                 FuncAtual = EvveTia.Classes.Geral.Funcionario.Buscar(Geral.FiltrarNumeros(txtCpf.Text));
                 if (FuncAtual == null)

@@ -236,7 +236,7 @@ namespace Balcao.Restrito
         private void txtCodigoBarra_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             // 13 is the Enter key, which the scanner sends after each barcode.
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)System.Windows.Forms.Keys.Enter)
             {
                 int QuantRow = -1;
                 EvveTia.Classes.Produtos.ProdCodBarra cod = EvveTia.Classes.Produtos.ProdCodBarra.Buscar(txtCodigoBarra.Text);

@@ -62,7 +62,7 @@ namespace Balcao.SNGPC
         /// </summary>
         private void txtCodProd_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 try
                 {
@@ -94,7 +94,7 @@ namespace Balcao.SNGPC
                         {
                             //Atribui o código do produto
                             txtCodProd.Text = p.CodProduto.ToString();
-                            txtCodProd_KeyPress(txtCodProd, new KeyPressEventArgs(Convert.ToChar(13)));
+                            txtCodProd_KeyPress(txtCodProd, new KeyPressEventArgs((char)Keys.Enter));
                             return;
                         }
                     }
@@ -155,7 +155,7 @@ namespace Balcao.SNGPC
 
         private void txtQuant_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 btnOrcamentoIncluir_Click(btnOrcamentoIncluir, null);
             }
@@ -284,7 +284,7 @@ namespace Balcao.SNGPC
             txtCodProd.Text = Convert.ToString(dgEstInv.CurrentRow.Cells[0].Value);
 
             // Sends Enter through the normal lookup, so the top grid shows that product's batches.
-            txtCodProd_KeyPress(txtCodProd, new KeyPressEventArgs(Convert.ToChar(13)));
+            txtCodProd_KeyPress(txtCodProd, new KeyPressEventArgs((char)Keys.Enter));
         }
     }
 }

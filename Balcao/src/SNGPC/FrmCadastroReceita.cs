@@ -212,7 +212,7 @@ namespace Balcao.SNGPC
 
 
             txtControle.Text = Convert.ToString(_FrmConsultaSql.Retorno);
-            txtControle_KeyPress(txtControle, new KeyPressEventArgs(Convert.ToChar(13)));
+            txtControle_KeyPress(txtControle, new KeyPressEventArgs((char)Keys.Enter));
 
 
         }
@@ -233,7 +233,7 @@ namespace Balcao.SNGPC
             try
             {
                 txtControle.EditValue = controleReceita;
-                txtControle_KeyPress(txtControle, new KeyPressEventArgs(Convert.ToChar(13)));
+                txtControle_KeyPress(txtControle, new KeyPressEventArgs((char)Keys.Enter));
             }
             catch (Exception erro)
             {
@@ -250,7 +250,7 @@ namespace Balcao.SNGPC
         {
             Limpar();
             txtCodProduto.Text = codigo;
-            txtCodProduto_KeyPress(txtCodProduto, new KeyPressEventArgs(Convert.ToChar(13)));
+            txtCodProduto_KeyPress(txtCodProduto, new KeyPressEventArgs((char)Keys.Enter));
             txtQuantidade.Text = quantidade.ToString();
         }
 
@@ -1061,7 +1061,7 @@ namespace Balcao.SNGPC
             string mens = string.Empty;
 
             // Only Enter (13) triggers the lookup; other keys pass through.
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 int chave;
 
@@ -1079,7 +1079,7 @@ namespace Balcao.SNGPC
                             {
                                 txtCodProduto.Text = cd.CodProduto.ToString();
                                 _evitaLup = true;
-                                txtCodProduto_KeyPress(txtCodProduto.Text, new KeyPressEventArgs(Convert.ToChar(13)));
+                                txtCodProduto_KeyPress(txtCodProduto.Text, new KeyPressEventArgs((char)Keys.Enter));
                             }
                         }
                     }
@@ -1335,7 +1335,7 @@ namespace Balcao.SNGPC
 
         private void txtControle_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
 
                 if (string.IsNullOrEmpty(txtControle.Text))
@@ -1394,7 +1394,7 @@ namespace Balcao.SNGPC
             {
                 e.Handled = true;
             }
-            else if (Convert.ToInt32(e.KeyChar) == 13)
+            else if (e.KeyChar == (char)Keys.Enter)
             {
                 EvveTia.Classes.Geral.Prescritores p = (loeNomePrescritor.Properties.DataSource as List<EvveTia.Classes.Geral.Prescritores>).Find(
                     i => i.ConselhoPresc == loeConselho.Text &

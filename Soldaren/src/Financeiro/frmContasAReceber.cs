@@ -347,7 +347,7 @@ namespace Soldaren.Financeiro
         /// </summary>
         private void txtValTot_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 String texto = String.Format("{0,00}0.00", txtDesconto.Text);
                 txtValor.Text = Convert.ToString(Convert.ToDouble(txtValTot.Text) - Convert.ToDouble(txtDesconto.Text));
@@ -357,7 +357,7 @@ namespace Soldaren.Financeiro
 
         private void txtDesconto_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 String texto = String.Format("{0,00}0.00", txtDesconto.Text);
                 txtValor.Text = Convert.ToString(Convert.ToDouble(txtValTot.Text) - Convert.ToDouble(txtDesconto.Text));
