@@ -345,7 +345,7 @@ namespace Balcao.SNGPC
                     NumDoc = txtNumeroDocumentoComprador.Text,
                     OrgaoDoc = Convert.ToString(loeOrgaoExpeditorComprador.GetColumnValue("CodEnum")),
                     TipoDoc = Convert.ToByte(loeTipoDocumentoComprador.GetColumnValue("CodEnum")),
-                    UfDoc = Convert.ToString(loeUfDocumentoComprador.Text)
+                    UfDoc = loeUfDocumentoComprador.Text
                 };
 
             _recAtu.Comprador = comprador;
@@ -1255,7 +1255,7 @@ namespace Balcao.SNGPC
                 mov.Quantidade = Convert.ToInt32(txtQuantidade.EditValue);
 
                 mov.Tipo = 2;
-                mov.UsoProlongado = Convert.ToString(loeUsuProlongado.Text);
+                mov.UsoProlongado = loeUsuProlongado.Text;
                 // DateTime.ToString never returns empty, so the registration date is always used
                 // here.
                 if (!string.IsNullOrEmpty(dtpDataCadastroReceita.DateTime.ToString()))
@@ -1294,7 +1294,7 @@ namespace Balcao.SNGPC
 
                 mov.Lote = loteAtual;
                 mov.Quantidade = Convert.ToInt32(txtQuantidade.EditValue);
-                mov.UsoProlongado = Convert.ToString(loeUsuProlongado.Text);
+                mov.UsoProlongado = loeUsuProlongado.Text;
                 _prodRec[i] = mov;
             }
 

@@ -71,7 +71,7 @@ namespace Balcao.SNGPC
                 NumDoc = txtNumeroDocumentoComprador.EditValue?.ToString() ?? "",
                 OrgaoDoc = Convert.ToString(loeOrgaoExpeditorComprador.GetColumnValue("CodEnum")),
                 TipoDoc = Convert.ToByte(loeTipoDocumentoComprador.GetColumnValue("CodEnum")),
-                UfDoc = Convert.ToString(loeUfDocumentoComprador.Text),
+                UfDoc = loeUfDocumentoComprador.Text,
             };
 
             try
