@@ -515,10 +515,10 @@ namespace Soldaren
                 return;
             }
 
-            var lblC = new frmRptViewDesigner();
+            var frm = new frmRptViewDesigner();
 
-            lblC.MdiParent = this;
-            lblC.Show();
+            frm.MdiParent = this;
+            frm.Show();
 
         }
 
@@ -530,9 +530,9 @@ namespace Soldaren
             {
                 return;
             }
-            var lblC = new frmViewReport();
-            lblC.MdiParent = this;
-            lblC.Show();
+            var frm = new frmViewReport();
+            frm.MdiParent = this;
+            frm.Show();
 
         }
 
@@ -544,11 +544,11 @@ namespace Soldaren
             {
                 return;
             }
-            var lblC = new FrmReportFacil();
-            lblC.MdiParent = this;
-            Controle.AbrirForm(lblC);
+            var frm = new FrmReportFacil();
+            frm.MdiParent = this;
+            Controle.AbrirForm(frm);
 
-            lblC.Show();
+            frm.Show();
         }
 
         private void ribbonControlPrincipal_Click(object sender, EventArgs e)
@@ -566,9 +566,9 @@ namespace Soldaren
                 return;
             }
 
-            Balcao.Notas.frmPesquisaNFEntrada lblBalcao = new Balcao.Notas.frmPesquisaNFEntrada();
-            lblBalcao.MdiParent = this;
-            lblBalcao.Show();
+            Balcao.Notas.frmPesquisaNFEntrada frm = new Balcao.Notas.frmPesquisaNFEntrada();
+            frm.MdiParent = this;
+            frm.Show();
         }
 
 
@@ -581,10 +581,10 @@ namespace Soldaren
                 return;
             }
 
-            var lblC = new frmImportarCat52();
+            var frm = new frmImportarCat52();
 
-            lblC.MdiParent = this;
-            lblC.Show();
+            frm.MdiParent = this;
+            frm.Show();
         }
 
         private void btnFechaCaixa_Click(object sender, EventArgs e)
@@ -617,10 +617,10 @@ namespace Soldaren
                 return;
             }
 
-            var lblC = new frmImportarABCFARMA();
+            var frm = new frmImportarABCFARMA();
 
-            lblC.MdiParent = this;
-            lblC.Show();
+            frm.MdiParent = this;
+            frm.Show();
         }
 
         private void lblVersao_Click(object sender, EventArgs e)
@@ -738,11 +738,11 @@ namespace Soldaren
                 return;
             }
 
-            var lblC = new Soldaren.Convenio.FrmConfCompras();
+            var frm = new Soldaren.Convenio.FrmConfCompras();
 
-            lblC.MdiParent = this;
-            Controle.AbrirForm(lblC);
-            lblC.Show();
+            frm.MdiParent = this;
+            Controle.AbrirForm(frm);
+            frm.Show();
         }
 
         private void tabVenda_Click(object sender, EventArgs e)
@@ -757,18 +757,18 @@ namespace Soldaren
 
         private void btnGerarCCe_Click(object sender, EventArgs e)
         {
-            Balcao.Notas.frmCCe lblC = new Balcao.Notas.frmCCe();
+            Balcao.Notas.frmCCe frm = new Balcao.Notas.frmCCe();
 
-            lblC.MdiParent = this;
-            lblC.Show();
+            frm.MdiParent = this;
+            frm.Show();
         }
 
         private void btnConsultarCCe_Click(object sender, EventArgs e)
         {
-            Balcao.Notas.frmCCePesquisa lblC = new Balcao.Notas.frmCCePesquisa();
+            Balcao.Notas.frmCCePesquisa frm = new Balcao.Notas.frmCCePesquisa();
 
-            lblC.MdiParent = this;
-            lblC.Show();
+            frm.MdiParent = this;
+            frm.Show();
         }
 
         private string RetornaTela(int Codigo)
@@ -824,25 +824,25 @@ namespace Soldaren
                         return null;
                     }
 
-                    frmViewReport lblC = new frmViewReport(true);
-                    lblC.MdiParent = this;
-                    lblC.Show();
+                    frmViewReport frmRelatorios = new frmViewReport(true);
+                    frmRelatorios.MdiParent = this;
+                    frmRelatorios.Show();
                     break;
                 case 19:
                     return "Balcao.Restrito.FrmOrganizaEstoque";
                 case 20:
-                    Balcao.Notas.frmProdCorrelCodBarra lblBalcao = new Balcao.Notas.frmProdCorrelCodBarra();
-                    lblBalcao.MdiParent = this;
-                    lblBalcao.Show();
+                    Balcao.Notas.frmProdCorrelCodBarra frmCorrelCodBarra = new Balcao.Notas.frmProdCorrelCodBarra();
+                    frmCorrelCodBarra.MdiParent = this;
+                    frmCorrelCodBarra.Show();
                     break;
                 case 21:
                     ProcessStartInfo psi2 = new ProcessStartInfo(Controle.WsSn.Url.ToUpper().Replace(@"SNGPC/WS/WSSNGPC.ASMX", @"CONVENIO/DEFAULT.ASPX"));
                     Process.Start(psi2);
                     break;
                 case 22:
-                    Form lblC22 = Controle.AbrirForm((Form)new SelroVia._FormsCaixa.FrmEntregas());
-                    lblC22.MdiParent = this;
-                    lblC22.Show();
+                    Form frmEntregas = Controle.AbrirForm(new SelroVia._FormsCaixa.FrmEntregas());
+                    frmEntregas.MdiParent = this;
+                    frmEntregas.Show();
                     break;
                 case 23:
                     return "Balcao.SNGPC.FrmDiverEstAnvisa";
@@ -880,7 +880,7 @@ namespace Soldaren
 
         private void txtOpAta_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToChar(e.KeyChar) == '\r')
+            if (e.KeyChar == '\r')
             {
                 foreach (var item in pnAtalhos.Controls)
                 {
