@@ -485,7 +485,7 @@ namespace Balcao.Financeiro
         {
             if (e.Row.DataRow == null) return;
             // Confirmed bills ("C") are painted green. Other rows keep the grid's default style.
-            if (((ContasAPagar)(ContasAPagar)e.Row.DataRow).Status == "C")
+            if (((ContasAPagar)e.Row.DataRow).Status == "C")
             {
                 GridEXFormatStyle _Style = new GridEXFormatStyle();
                 _Style.BackColor = System.Drawing.Color.LimeGreen;

@@ -551,7 +551,7 @@ namespace Balcao.Notas
             int index = lstAdd.FindIndex(i => i.CodProduto == this._produto.CodProduto);
             if (index >= 0)
             {
-                Transferencia tr = (Transferencia)lstAdd[index];
+                Transferencia tr = lstAdd[index];
                 tr.Quantidade = tr.Quantidade + System.Convert.ToInt32(this.txtQuant.Text);
                 lstAdd[index] = tr;
             }

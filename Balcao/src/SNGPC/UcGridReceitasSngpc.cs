@@ -73,15 +73,13 @@ namespace Balcao.SNGPC
 
         private void FindRemoveItem(GridViewMenu menu, GridStringId gridStringId)
         {
-            // The cast assumes every grid menu passed in is a DXSubMenuItem. Any other menu type
-            // throws an InvalidCastException here.
-            foreach (DXMenuItem item in ((DXSubMenuItem)menu).Items)
+            foreach (DXMenuItem item in menu.Items)
             {
                 // The loop returns right after the removal because changing Items while the
                 // foreach is still running would throw. Only the first item whose caption matches
                 // the localized text is removed.
                 if (item.Caption != GridLocalizer.Active.GetLocalizedString(gridStringId)) continue;
-                ((DXSubMenuItem)menu).Items.Remove(item);
+                menu.Items.Remove(item);
                 return;
             }
         }

@@ -190,7 +190,7 @@ namespace Soldaren.Geral
                 if (c is DevExpress.XtraEditors.LookUpEdit)
                 {
                     c.Enter += new EventHandler(txt_Enter);
-                    ((DevExpress.XtraEditors.BaseEdit)((DevExpress.XtraEditors.LookUpEdit)c)).EnterMoveNextControl = true;
+                    ((DevExpress.XtraEditors.LookUpEdit)c).EnterMoveNextControl = true;
                 }
                 if (c is DataGridView)
                 {

@@ -218,7 +218,7 @@ namespace Soldaren.Pessoa {
             try {
                 // On failure the previous list stays in place for the duplicate check and the
                 // filter.
-                lstEmpresa = (List<EmpresaNf>)EmpresaNf.Buscar();
+                lstEmpresa = EmpresaNf.Buscar();
             }
             catch (Exception ex) {
                 SelroVia._ClassesUtil.Mbox.Show("Erro " + ex.Message);
