@@ -972,8 +972,7 @@ namespace Soldaren
                 // required and must also pass its check.
                 if (this.txtCNPJ.Text != string.Empty)
                 {
-                    bool flag = Comp.Extension.ValidadeCnpj(this.txtCNPJ.Text);
-                    if (!flag)
+                    if (!Comp.Extension.ValidadeCnpj(this.txtCNPJ.Text))
                     {
                         Comp.Geral.Message.Show("Número CNPJ inválido!!!", Comp.TipoMensagem.Erro);
                         this.txtCNPJ.Focus();

@@ -544,8 +544,7 @@ namespace Soldaren.Geral
             {
                 image.Save(ms, format);
                 byte[] imageBytes = ms.ToArray();
-                string base64String = Convert.ToBase64String(imageBytes);
-                return base64String;
+                return Convert.ToBase64String(imageBytes);
             }
 
         }
@@ -560,8 +559,7 @@ namespace Soldaren.Geral
             MemoryStream ms = new MemoryStream(imageBytes, 0, imageBytes.Length);
 
             ms.Write(imageBytes, 0, imageBytes.Length);
-            Image image = Image.FromStream(ms, true);
-            return image;
+            return Image.FromStream(ms, true);
 
         }
 
