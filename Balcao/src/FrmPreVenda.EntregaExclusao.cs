@@ -150,7 +150,7 @@ namespace Balcao
                     return;
                 }
 
-                //Bug 167850 - Pegar isso do PDV_FarmaPopAutorizacao e não mais PreVenda...
+                //Pegar isso do PDV_FarmaPopAutorizacao e não mais PreVenda...
                 if (PreVendaAtu.CodPBM == 1 && Pdv.FarmPopAutorizadaAnteriormente(PreVendaAtu.Numero.ToInt64(), GerenciadorStatico.NumeroLoja))
                 {
                     Mbox.Show("A pré-venda possui um Registro de Farm. Popular autorizada e não impressa não é possível excluir sem estornar a autorização no caixa");
@@ -218,7 +218,6 @@ namespace Balcao
                                 PreVendaAtu.Numero.ToString().PadLeft(9, '0') +
                                 "';", 120, CommandType.Text), eTipoReplicacao.Lojas, null, true);
 
-                    //Bug 275623
                     if (_beneficioTrocaPontos != null)
                     {
                         BeneficioTrocaPontos.TrocaPontosRemover(GerenciadorStatico.NumeroLoja, PreVendaAtu.Numero);
