@@ -108,8 +108,7 @@ namespace DevExpress.Data
         }
         static PropertyDescriptor FindProperty(object row, string field)
         {
-            var props = TypeDescriptor.GetProperties(row);
-            return props.Find(field, true);
+            return TypeDescriptor.GetProperties(row).Find(field, true);
         }
         public static object ToType(object value, Type type)
         {

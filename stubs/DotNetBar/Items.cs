@@ -97,8 +97,7 @@ namespace DevComponents.DotNetBar
         /// <summary>Makes the control that shows this item on a bar.</summary>
         internal virtual Control CreateView()
         {
-            var l = new Label { AutoSize = true, Margin = new Padding(3, 4, 3, 0) };
-            return l;
+            return new Label { AutoSize = true, Margin = new Padding(3, 4, 3, 0) };
         }
 
         internal virtual void UpdateView(Control c)

@@ -700,8 +700,7 @@ class Translator
         int gi = items.FindIndex(x => x is Grp);
         if (gi < 0) return Level(items);
         var cols = ColumnDefs(((Grp)items[gi]).Items);
-        var r = new List<object> { Raw("CREATE"), Raw(name.S.StartsWith("tmp_") || name.S.StartsWith("pg_temp.") ? "TEMP TABLE" : "TABLE"), name, cols };
-        return r;
+        return new List<object> { Raw("CREATE"), Raw(name.S.StartsWith("tmp_") || name.S.StartsWith("pg_temp.") ? "TEMP TABLE" : "TABLE"), name, cols };
     }
 
     /// <summary>A CREATE TABLE column list: types mapped, IDENTITY made a generated column.</summary>
