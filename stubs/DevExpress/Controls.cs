@@ -162,8 +162,7 @@ namespace DevExpress.XtraEditors
                 b.Width = TextRenderer.MeasureText(b.Text ?? "", b.Font).Width + 12;
                 right -= b.Width;
                 b.Location = new Point(right, 1);
-                var button = hb;
-                b.Click += (s, e) => CustomButtonClick?.Invoke(this, new DevExpress.XtraBars.Docking2010.BaseButtonEventArgs(button));
+                b.Click += (s, e) => CustomButtonClick?.Invoke(this, new DevExpress.XtraBars.Docking2010.BaseButtonEventArgs(hb));
                 Controls.Add(b);
                 b.BringToFront();
             }
@@ -311,8 +310,7 @@ namespace DevExpress.XtraEditors
                     int w = it.ItemSize == TileItemSize.Wide || it.ItemSize == TileItemSize.Large ? ItemSize * 2 : ItemSize;
                     var b = new Button { Text = System.Text.RegularExpressions.Regex.Replace((it.Text ?? "").Replace("<br>", "\n"), "<[^>]+>", ""), Width = w, Height = ItemSize, Tag = it, Enabled = it.Enabled };
                     it.AppearanceItem.Normal.ApplyTo(b);
-                    var item = it;
-                    b.Click += (s, e) => RaiseItemClick(item);
+                    b.Click += (s, e) => RaiseItemClick(it);
                     Controls.Add(b);
                 }
             }

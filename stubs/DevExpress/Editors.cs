@@ -322,8 +322,7 @@ namespace DevExpress.XtraEditors
             {
                 if (!b.Visible) continue;
                 var btn = new Button { Text = b.FaceText, Dock = DockStyle.Right, Width = b.Width > 0 ? b.Width : Math.Max(20, TextRenderer.MeasureText(b.FaceText, Font).Width + 8), Enabled = b.Enabled, Tag = b, TabStop = false, FlatStyle = FlatStyle.Flat, Image = b.ImageOptions.Image };
-                var eb = b;
-                btn.Click += (s, e) => PerformClick(eb);
+                btn.Click += (s, e) => PerformClick(b);
                 buttonPanel.Controls.Add(btn);
                 btn.BringToFront();
                 w += btn.Width;
