@@ -174,7 +174,7 @@ namespace SelroVia._FormsBalcao
 
         private void txtCodBarra_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 AtualizarContagem();
             }

@@ -70,7 +70,7 @@ where Status = 0 and CodEmpresa = {CodEmpresa}";
 
         private void cmbLogin_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != 13) return;
+            if (e.KeyChar != (char)Keys.Enter) return;
             txtSenha.Focus();
         }
 
@@ -103,7 +103,7 @@ where Status = 0 and CodEmpresa = {CodEmpresa}";
 
         private void txtSenha_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != 13) return;
+            if (e.KeyChar != (char)Keys.Enter) return;
             // Enter in the password box runs the same check as the confirm button.
             btnConfirmarLogin_Click(btnConfirmarLogin, null);
         }

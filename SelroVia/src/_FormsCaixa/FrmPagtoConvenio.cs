@@ -527,17 +527,17 @@ namespace SelroVia._FormsCaixa
             TxtIdConveniado.EditValue = fp.CodCliente;
             // This simulates Enter so that picking from the search runs the same lookup and store
             // check as typing a code.
-            TxtIdConveniado_KeyPress(TxtIdConveniado, new KeyPressEventArgs(Convert.ToChar(13)));
+            TxtIdConveniado_KeyPress(TxtIdConveniado, new KeyPressEventArgs((char)Keys.Enter));
         }
 
         private void TxtIdConveniado_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Only digits, control keys and Enter reach the editor.
-            if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar.ToInt32() != 13)
+            if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Enter)
                 e.Handled = true;
 
             // The lookup runs only on Enter.
-            if (Convert.ToInt32(e.KeyChar) != 13)
+            if (e.KeyChar != (char)Keys.Enter)
                 return;
 
             try

@@ -250,7 +250,7 @@ unchecked ((btnAbertas.Checked ? "A" : "%")),
 
         private void txtChaveNf_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 PesquisarFatura();
             }
@@ -312,7 +312,7 @@ unchecked ((btnAbertas.Checked ? "A" : "%")),
 
         private void dgcNotas_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) SelecionarNota();
+            if (e.KeyChar == (char)Keys.Enter) SelecionarNota();
         }
 
         private void dgvNotas_CustomColumnDisplayText(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventArgs e)

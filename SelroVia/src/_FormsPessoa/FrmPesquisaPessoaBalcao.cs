@@ -124,7 +124,7 @@ namespace SelroVia._FormsPessoa
 
         private void Dgv_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != 13) return;
+            if (e.KeyChar != (char)Keys.Enter) return;
 
             SelecionarPessoa();
         }
@@ -279,7 +279,7 @@ namespace SelroVia._FormsPessoa
         {
             // Enter in the filter combo sends focus back to the search box with its text selected,
             // so the next typing replaces it.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtCriterioPesquisa.Focus();
                 txtCriterioPesquisa.SelectAll();

@@ -326,7 +326,7 @@ namespace SelroVia._FormsProdutos._Produtos
         {
             lblInfoPrecoProduto.Text = string.Empty;
             // Confere se o enter foi acionado e se o campo codigo do produto esta preenchido
-            if (e.KeyChar != 13) return;
+            if (e.KeyChar != (char)Keys.Enter) return;
             if ((string.IsNullOrEmpty(txtProduto.Text)) && (string.IsNullOrWhiteSpace(txtProduto.Text))) return;
             _produto = Produto.RetornaBuscaProduto(txtProduto.EditValue.ToString());
             // Se o produto nao existe, ou o campo estoja em branco, abre a janela e faz a busca na mesma
@@ -373,7 +373,7 @@ namespace SelroVia._FormsProdutos._Produtos
             if (!(pesquisa.Retorno?.CodProduto > 0)) return;
             txtProduto.EditValue = pesquisa.Retorno.CodProduto.ToString();
             _codProduto = Convert.ToInt64(txtProduto.EditValue);
-            txtProduto_KeyPress(txtProduto, new KeyPressEventArgs((char)13));
+            txtProduto_KeyPress(txtProduto, new KeyPressEventArgs((char)Keys.Enter));
         }
 
         /// <summary>
@@ -783,7 +783,7 @@ namespace SelroVia._FormsProdutos._Produtos
             HabilitarCampos(false);
 
             txtProduto.EditValue = preco.Produto.CodProduto;
-            txtProduto_KeyPress(txtProduto, new KeyPressEventArgs((char)13));
+            txtProduto_KeyPress(txtProduto, new KeyPressEventArgs((char)Keys.Enter));
             txtQuantidade.EditValue = preco.Preco.PPromMultiplo;
             txtValor.EditValue = preco.Preco.PrecoPromocao;
 

@@ -450,7 +450,7 @@ namespace SelroVia._FormsProdutos._Produtos
             // 13) so it runs its own handling of the maximum price just filled in. If that method
             // is renamed or its signature changes, GetMethod returns null and Invoke throws.
             MethodInfo theMethod = frm.GetType().GetMethod("txtPrecoMaximo_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
-            object[] parametersArray = { txt, new KeyPressEventArgs((char)13) };
+            object[] parametersArray = { txt, new KeyPressEventArgs((char)Keys.Enter) };
             theMethod.Invoke(frm, parametersArray);
         }
     }
