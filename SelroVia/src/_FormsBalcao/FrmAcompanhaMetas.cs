@@ -678,8 +678,7 @@ namespace SelroVia._FormsBalcao
             // culture's date order and separators.
             DateTime data01 = DateTime.Parse("01" + Data.ToString("/ MM / yyyy"));
             DateTime dProximoMes = data01.AddMonths(1);
-            DateTime retorno = dProximoMes.AddDays(-1);
-            return retorno;
+            return dProximoMes.AddDays(-1);
 
         }
 

@@ -480,8 +480,7 @@ namespace SelroVia._FormsNotas
             var config = ConfigWsUrls.ConfigServico("1", _emitente.UF, _ambienteNFe, "55", TipoServico.NFeAutorizacao);
 
             var NFeWebServices = new WebService(certDig, config);
-            NFeAutorizacao nfeAutorizacao = NFeWebServices.NFeAutorizacao(xmlAssinado);
-            return nfeAutorizacao;
+            return NFeWebServices.NFeAutorizacao(xmlAssinado);
         }
         
         /// <summary>

@@ -186,7 +186,7 @@ namespace SelroVia._FormsProdutos._Produtos
 
         private void Args_Showing(object sender, XtraMessageShowingArgs e)
         {
-            ((Form)e.Form).Icon = this.Icon;
+            e.Form.Icon = this.Icon;
         }
 
         /// <summary>
