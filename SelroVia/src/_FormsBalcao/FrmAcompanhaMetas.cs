@@ -35,12 +35,12 @@ namespace SelroVia._FormsBalcao
 
         private string _codVendedor = "";
 
-        bool TesteThread1 = false;
-        bool TesteThread2 = false;
-        bool TesteThread3 = false;
-        bool TesteThread4 = false;
-        bool TesteThread5 = false;
-        bool TesteThread6 = false;
+        bool apontadoresCarregados = false;
+        bool graficoCategoriasCarregado = false;
+        bool graficoVendedoresCarregado = false;
+        bool graficoPrecifCarregado = false;
+        bool metasVendasCarregadas = false;
+        bool gridCarregado = false;
 
         /// <summary>
         /// Read once when the form is constructed, so a store change after that is not picked up by
@@ -222,8 +222,8 @@ namespace SelroVia._FormsBalcao
                 // setting that makes CarregarGrid show the whole month.
                 if (DalviZa.Util.ConfiguracaoGeral.W_VISUALIZARAPENASMETADIARIA == "0") GroupSum();
 
-                // These TesteThread flags are set only when a load finishes without throwing.
-                TesteThread5 = true;
+                // These loaded flags are set only when a load finishes without throwing.
+                metasVendasCarregadas = true;
             }
             catch (Exception ex)
             {
@@ -313,7 +313,7 @@ namespace SelroVia._FormsBalcao
                 nomesMetas.Add("Meta");
                 nomesMetas.Add("Venda");
 
-                TesteThread1 = true;
+                apontadoresCarregados = true;
             }
             catch (Exception ex)
             {
@@ -353,7 +353,7 @@ namespace SelroVia._FormsBalcao
             porcentagens.Add(Math.Round(((dr["G1PERF"].ToDouble() / (dr["G1PERF"].ToDouble() + dr["G2PERF"].ToDouble())) * 100).ToDouble(), 2));
             porcentagens.Add(Math.Round(((dr["G2PERF"].ToDouble() / (dr["G1PERF"].ToDouble() + dr["G2PERF"].ToDouble())) * 100).ToDouble(), 2));
 
-            TesteThread2 = true;
+            graficoCategoriasCarregado = true;
         }
 
         private void CarregarGraficoVendedores()
@@ -368,7 +368,7 @@ namespace SelroVia._FormsBalcao
             List<double> valoresGraficoVendedores = dtGraficoVendedor.Rows.Cast<DataRow>().Select(row => row["Vendas"].ToDouble()).ToList();
             List<string> NomesGraficoVendedores = dtGraficoVendedor.Rows.Cast<DataRow>().Select(row => row["nomevendedor"].ToString()).ToList();
 
-            TesteThread3 = true;
+            graficoVendedoresCarregado = true;
         }
 
         private void CarregarGraficoPrecif()
@@ -382,7 +382,7 @@ namespace SelroVia._FormsBalcao
             List<string> NomesGraficoPrecificacao = dtGraficoPrecificacao.Rows.Cast<DataRow>().Select(row => row["DescricaoPrecificacao"].ToString()).ToList();
             List<double> valoresGraficoPrecificacao = dtGraficoPrecificacao.Rows.Cast<DataRow>().Select(row => row["MB"].ToDouble()).ToList();
 
-            TesteThread4 = true;
+            graficoPrecifCarregado = true;
         }
 
         /// <summary>
@@ -610,7 +610,7 @@ namespace SelroVia._FormsBalcao
                 // With the setting "0", the whole month replaces the line above.
                 if (DalviZa.Util.ConfiguracaoGeral.W_VISUALIZARAPENASMETADIARIA == "0") dgcMetas.DataSource = lsVendedorMeta.ToList();
 
-                TesteThread6 = true;
+                gridCarregado = true;
             }
             catch (Exception ex)
             {
@@ -625,11 +625,11 @@ namespace SelroVia._FormsBalcao
         /// </summary>
         private double CalcularMetaDoDia(double metaGeral, double metaAcumulada, double totalVenda, int diasRestantesNoMes)
         {
-            double aux1 = metaGeral - metaAcumulada - totalVenda;
+            double metaRestante = metaGeral - metaAcumulada - totalVenda;
 
-            if (aux1 > 0)
+            if (metaRestante > 0)
             {
-                return aux1 / diasRestantesNoMes;
+                return metaRestante / diasRestantesNoMes;
             }
             else { return 0; }
         }
@@ -697,7 +697,7 @@ namespace SelroVia._FormsBalcao
 
             // The thread is aborted only if all six loaders have set their flags. The flags are
             // never reset, so after one full success this test stays true.
-            if (TesteThread1 && TesteThread2 && TesteThread3 && TesteThread4 && TesteThread5 && TesteThread6)
+            if (apontadoresCarregados && graficoCategoriasCarregado && graficoVendedoresCarregado && graficoPrecifCarregado && metasVendasCarregadas && gridCarregado)
                 t.Abort();
 
             Close_Form();

@@ -85,32 +85,32 @@ namespace SelroVia._FormsCaixa
 
             // This builds a quoted, comma-separated list, for example '12','15'. The trailing
             // comma is removed below, and no selection gives an empty string.
-            var x = rows.Cast<DataRow>().Aggregate("", (current, row) => current + string.Format("'{0}',", row["autorizacao"]));
+            var autorizacoes = rows.Cast<DataRow>().Aggregate("", (current, row) => current + string.Format("'{0}',", row["autorizacao"]));
 
-            if (x.Length > 0)
+            if (autorizacoes.Length > 0)
             {
-                x = x.Remove(x.Length - 1);
+                autorizacoes = autorizacoes.Remove(autorizacoes.Length - 1);
             }
 
             _comprasConvenioPagamentoDetalhes = new List<ComprasConvenioPagamentoDetalhe>();
             _comprasConvenioPagamentoDetalhes.Clear();
 
             // One id is shared by every detail row, which ties them to a single grouped payment.
-            string Gu = _Guid.OidGuid().ToString();
+            string codPagamento = _Guid.OidGuid().ToString();
 
             foreach (DataRow dr in rows)
             {
-                string a = dr["autorizacao"].ToString();
+                string autorizacao = dr["autorizacao"].ToString();
                 // An authorisation value can carry a "|" suffix. Only the part before it is used
                 // as the number.
-                if (a.Contains("|"))
-                    a = a.Substring(0, a.IndexOf('|'));
+                if (autorizacao.Contains("|"))
+                    autorizacao = autorizacao.Substring(0, autorizacao.IndexOf('|'));
 
                 ComprasConvenioPagamentoDetalhe detalhe = new ComprasConvenioPagamentoDetalhe
                 {
-                    Autorizacao = a.ToInt32(),
+                    Autorizacao = autorizacao.ToInt32(),
                     CodEmpresa = Geral.NumeroLoja,
-                    CodPagamento = Gu,
+                    CodPagamento = codPagamento,
                     CodPessoa = _idCliente,
                     PagamentoAgrupado = rows.Count,
                     Operador = 0,
@@ -125,7 +125,7 @@ namespace SelroVia._FormsCaixa
                 _comprasConvenioPagamentoDetalhes.Add(detalhe);
             }
 
-            return x;
+            return autorizacoes;
         }
 
         /// <summary>
@@ -261,17 +261,17 @@ namespace SelroVia._FormsCaixa
 
         private void ExibirItens()
         {
-            string a = Convert.ToString(DgvComprasAPagar.GetRowCellValue(DgvComprasAPagar.FocusedRowHandle, colAutorizacao));
+            string autorizacao = Convert.ToString(DgvComprasAPagar.GetRowCellValue(DgvComprasAPagar.FocusedRowHandle, colAutorizacao));
 
-            if (a.Contains("|"))
-                a = a.Substring(0, a.IndexOf('|'));
+            if (autorizacao.Contains("|"))
+                autorizacao = autorizacao.Substring(0, autorizacao.IndexOf('|'));
 
             var frmCons = new FrmCons
             {
                 DataSource = new DbHelper().GetDataTable(
                     DbHelper.CriarComando(
                         "select produto.codproduto,DescricaoProduto,quant,PrecoUnitario,PrecoTotal from historico..prodcomprasconv left join detnew..produto on produto.codproduto = prodcomprasconv.codproduto " +
-                        " where autorizacao = " + Convert.ToInt64(a) + " and codpessoa = " + _idCliente.ToString(), 120, CommandType.Text), false)
+                        " where autorizacao = " + Convert.ToInt64(autorizacao) + " and codpessoa = " + _idCliente.ToString(), 120, CommandType.Text), false)
             };
             frmCons.ShowDialog();
         }
@@ -514,8 +514,8 @@ namespace SelroVia._FormsCaixa
             // in the field.
             if (_conveniadoLojas.Count > 0)
             {
-                var teste = _conveniadoLojas.Find(o => o.CodLoja == GerenciadorStatico.NumeroLoja);
-                if (teste == null)
+                var lojaAtual = _conveniadoLojas.Find(o => o.CodLoja == GerenciadorStatico.NumeroLoja);
+                if (lojaAtual == null)
                 {
                     Mbox.Show("Este cliente não pode pagar no convênio nesta loja.", MboxImg.Informacao, MboxTamanho.Pequena,
                         MboxRedimensionar.Nao);
@@ -542,10 +542,10 @@ namespace SelroVia._FormsCaixa
 
             try
             {
-                int a = Convert.ToInt32(TxtIdConveniado.EditValue);
-                _conveniadoLojas = ConveniadoLoja.GetConveniadoLojas(a.ToInt64());
+                int codConveniado = Convert.ToInt32(TxtIdConveniado.EditValue);
+                _conveniadoLojas = ConveniadoLoja.GetConveniadoLojas(codConveniado.ToInt64());
 
-                var cliente = Pessoa.Buscar(a);
+                var cliente = Pessoa.Buscar(codConveniado);
                 if (cliente == null)
                 {
                     Mbox.Show("ESTE CÓDIGO NÃO PERTENCE A NENHUM CONVENIADO!",                         
@@ -558,8 +558,8 @@ namespace SelroVia._FormsCaixa
                 // current store.
                 if (_conveniadoLojas.Count > 0)
                 {
-                    var teste = _conveniadoLojas.Find(o => o.CodLoja == GerenciadorStatico.NumeroLoja);
-                    if (teste == null)
+                    var lojaAtual = _conveniadoLojas.Find(o => o.CodLoja == GerenciadorStatico.NumeroLoja);
+                    if (lojaAtual == null)
                     {
                         Mbox.Show("Este cliente não pode pagar no convênio nesta loja.", MboxImg.Informacao, MboxTamanho.Pequena,
                             MboxRedimensionar.Nao);
@@ -570,7 +570,7 @@ namespace SelroVia._FormsCaixa
 
                 TxtNomeConveniado.EditValue = cliente.Nome;
                 // _idCliente changes only after the customer exists and passes the store check.
-                _idCliente = a;
+                _idCliente = codConveniado;
                 BuscarAutorizacoes();
             }
             catch

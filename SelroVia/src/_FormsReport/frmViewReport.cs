@@ -74,7 +74,7 @@ namespace SelroVia._FormsReport
             {
                 // Stops silently when no row is current or the row is not a ReportView, so the
                 // result grid stays as the caller left it.
-                if (!(gridRelatorio.CurrentRow?.DataRow is ReportView c))
+                if (!(gridRelatorio.CurrentRow?.DataRow is ReportView relatorio))
                     return;
                 // Commits any cell still being edited, so the last typed parameter value reaches
                 // the DataTable before it is read.
@@ -88,12 +88,12 @@ namespace SelroVia._FormsReport
                     if (Parametros.ValidarParametroGrid(dtb)) return;
                     // Backticks in the stored SQL become single quotes before the query runs, with
                     // the parameter table passed along.
-                    DgcConsulta.DataSource = ReportView.DataTableDinamico(c.StringSql.Replace("`", "'"), dtb);
+                    DgcConsulta.DataSource = ReportView.DataTableDinamico(relatorio.StringSql.Replace("`", "'"), dtb);
                 }
                 else
                 {
                     // With no parameter rows the query runs with null parameters.
-                    DgcConsulta.DataSource = ReportView.DataTableDinamico(c.StringSql.Replace("`", "'"), null);
+                    DgcConsulta.DataSource = ReportView.DataTableDinamico(relatorio.StringSql.Replace("`", "'"), null);
                 }
             }
             catch (Exception ex)
@@ -112,9 +112,9 @@ namespace SelroVia._FormsReport
             {
                 if (DgvConsulta.RowCount > 0)
                 {
-                    if (!(gridRelatorio.CurrentRow?.DataRow is ReportView c))
+                    if (!(gridRelatorio.CurrentRow?.DataRow is ReportView relatorio))
                         return;
-                    var xml = new MemoryStream(Encoding.UTF8.GetBytes(c.XmlReport));
+                    var xml = new MemoryStream(Encoding.UTF8.GetBytes(relatorio.XmlReport));
                     
                     var report = new XtraReport();
                     report.LoadLayoutFromXml(xml);
@@ -122,7 +122,7 @@ namespace SelroVia._FormsReport
                     // The pages must be built before the PrintingSystem is handed to the preview
                     // form, or the preview has nothing to show.
                     report.CreateDocument();
-                    var fpr = new frmRptPrint { Text = c.NomeRelatorio, printControlReport = { PrintingSystem = report.PrintingSystem } };
+                    var fpr = new frmRptPrint { Text = relatorio.NomeRelatorio, printControlReport = { PrintingSystem = report.PrintingSystem } };
                     fpr.ShowDialog();
                     // This is safe only after ShowDialog returns, because the modal preview no
                     // longer uses the report's PrintingSystem.
@@ -150,9 +150,9 @@ namespace SelroVia._FormsReport
             {
                 if (DgvConsulta.RowCount > 0)
                 {
-                    if (gridRelatorio.CurrentRow.DataRow is ReportView c)
+                    if (gridRelatorio.CurrentRow.DataRow is ReportView relatorio)
                     {
-                        var xml = new MemoryStream(Encoding.UTF8.GetBytes(c.XmlReport));
+                        var xml = new MemoryStream(Encoding.UTF8.GetBytes(relatorio.XmlReport));
                         var report = new XtraReport();
                         report.LoadLayoutFromXml(xml);
                         report.DataSource = DgcConsulta.DataSource;
@@ -226,11 +226,11 @@ namespace SelroVia._FormsReport
                 // parameter XML.
                 if (gridRelatorio.RecordCount > 0 && gridRelatorio.CurrentRow.DataRow != null)
                 {
-                    if (gridRelatorio.CurrentRow.DataRow is ReportView c)
+                    if (gridRelatorio.CurrentRow.DataRow is ReportView relatorio)
                     {
-                        Parametros.GerarParametroGrid(c.XmlParametros, gridParametrosView); 
+                        Parametros.GerarParametroGrid(relatorio.XmlParametros, gridParametrosView); 
                         // The filter editor button appears only for reports that have a base SQL.
-                        BtnAltFiltro.Visible = !string.IsNullOrEmpty(c.SqlBase);
+                        BtnAltFiltro.Visible = !string.IsNullOrEmpty(relatorio.SqlBase);
                     }
                     Refresh();
                 }
@@ -248,8 +248,8 @@ namespace SelroVia._FormsReport
         {
             if (gridRelatorio.RecordCount > 0)
             {
-                if (!(gridRelatorio.CurrentRow.DataRow is ReportView c)) return;
-                Parametros.GerarParametroGrid(c.XmlParametros, gridParametrosView);
+                if (!(gridRelatorio.CurrentRow.DataRow is ReportView relatorio)) return;
+                Parametros.GerarParametroGrid(relatorio.XmlParametros, gridParametrosView);
             }
         }
 
@@ -259,8 +259,8 @@ namespace SelroVia._FormsReport
             if (gridRelatorio.CurrentRow.DataRow == null) return;
             // The cast may give null if the row is not a ReportView, and FrmReportFacil then
             // receives null.
-            var c = gridRelatorio.CurrentRow.DataRow as ReportView;
-            var frm = new FrmReportFacil(c) {MdiParent = MdiParent};
+            var relatorio = gridRelatorio.CurrentRow.DataRow as ReportView;
+            var frm = new FrmReportFacil(relatorio) {MdiParent = MdiParent};
             frm.Show();
         }
 

@@ -337,11 +337,11 @@ namespace SelroVia._FormsUtil
                                 try
                                 {
                                     PropertyInfo prop = objeto.GetType().GetProperty(Convert.ToString(Linha2["Key"]));
-                                    var temp = prop?.PropertyType;
+                                    var tipoPropriedade = prop?.PropertyType;
                                     // The formula result is turned into the property's type
                                     // through its TypeConverter. When the Key names no property,
-                                    // temp is null and the call throws, which the catch skips.
-                                    var converter = TypeDescriptor.GetConverter(temp);
+                                    // tipoPropriedade is null and the call throws, which the catch skips.
+                                    var converter = TypeDescriptor.GetConverter(tipoPropriedade);
                                     var convertedValue = converter.ConvertFromString(RetornaValorFormula(Linha, Convert.ToString(Linha2["formula"].ToString().Replace(",", ".")), Convert.ToString(Linha2["ColunasUsadas"])));
 
                                     prop?.SetValue(objeto, convertedValue);
@@ -430,8 +430,8 @@ namespace SelroVia._FormsUtil
                                 {
                                     PropertyInfo prop = objeto.GetType().GetProperty(Convert.ToString(Linha2["Key"]));
 
-                                    var temp = prop?.PropertyType;
-                                    var converter = TypeDescriptor.GetConverter(temp);
+                                    var tipoPropriedade = prop?.PropertyType;
+                                    var converter = TypeDescriptor.GetConverter(tipoPropriedade);
                                     var convertedValue = converter.ConvertFromString(RetornaValorFormula(Linha, Convert.ToString(Linha2["formula"].ToString().Replace(",", ".")), Convert.ToString(Linha2["ColunasUsadas"])));
 
                                     prop?.SetValue(objeto, convertedValue);
@@ -571,9 +571,9 @@ namespace SelroVia._FormsUtil
             }
             else
             {
-                var v1 = item.GetType().GetProperty(campoAlterar).GetValue(item);
+                var valorAtual = item.GetType().GetProperty(campoAlterar).GetValue(item);
 
-                if (v1.ToString().Equals(valorAntigo))
+                if (valorAtual.ToString().Equals(valorAntigo))
                 {
                     item.Alterado = false;
                     return;
