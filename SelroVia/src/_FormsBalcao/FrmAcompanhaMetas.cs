@@ -206,8 +206,8 @@ namespace SelroVia._FormsBalcao
         {
             try
             {
-                int CodMes = Convert.ToInt32(dtData.DateTime.Month);
-                int CodAno = Convert.ToInt32(dtData.DateTime.Year);
+                int CodMes = dtData.DateTime.Month;
+                int CodAno = dtData.DateTime.Year;
 
                 // Cleared before loading so the grid never shows the previous month's rows if the
                 // load fails.
@@ -256,13 +256,11 @@ namespace SelroVia._FormsBalcao
             LimparApontadores();
             try
             {
-                int CodMes = Convert.ToInt32(dtData.DateTime.Month);
-                int CodAno = Convert.ToInt32(dtData.DateTime.Year);               
+                int CodMes = dtData.DateTime.Month;
+                int CodAno = dtData.DateTime.Year;               
 
                 DataTable dtMetas = new DataTable();
                 dtMetas.Load(MetaVenda.BuscarMetas(CodEmpresa, CodMes, CodAno));
-
-                int n = dtMetas.AsEnumerable().Count();
 
                 var metas = dtMetas.AsEnumerable().Select(x => new
                 {
@@ -329,8 +327,8 @@ namespace SelroVia._FormsBalcao
         /// </summary>
         private void CarregarGraficoCategorias()
         {
-            int CodMes = Convert.ToInt32(dtData.DateTime.Month);
-            int CodAno = Convert.ToInt32(dtData.DateTime.Year);
+            int CodMes = dtData.DateTime.Month;
+            int CodAno = dtData.DateTime.Year;
 
             //Grafico categorias
             DataTable dtGraficos = new DataTable();
@@ -358,8 +356,8 @@ namespace SelroVia._FormsBalcao
 
         private void CarregarGraficoVendedores()
         {
-            int CodMes = Convert.ToInt32(dtData.DateTime.Month);
-            int CodAno = Convert.ToInt32(dtData.DateTime.Year);
+            int CodMes = dtData.DateTime.Month;
+            int CodAno = dtData.DateTime.Year;
 
             //grafico vendedores
             DataTable dtGraficoVendedor = new DataTable();
@@ -373,8 +371,8 @@ namespace SelroVia._FormsBalcao
 
         private void CarregarGraficoPrecif()
         {
-            int CodMes = Convert.ToInt32(dtData.DateTime.Month);
-            int CodAno = Convert.ToInt32(dtData.DateTime.Year);
+            int CodMes = dtData.DateTime.Month;
+            int CodAno = dtData.DateTime.Year;
 
             DataTable dtGraficoPrecificacao = new DataTable();
             dtGraficoPrecificacao.Load(MetaVenda.BuscarMB(CodEmpresa, CodMes, CodAno));
@@ -400,8 +398,8 @@ namespace SelroVia._FormsBalcao
 
                 List<int> diasDeFolga = new List<int>();
 
-                int CodMes = Convert.ToInt32(dtData.DateTime.Month);
-                int CodAno = Convert.ToInt32(dtData.DateTime.Year);
+                int CodMes = dtData.DateTime.Month;
+                int CodAno = dtData.DateTime.Year;
 
                 // The string is built day-first, so the parse depends on the current culture
                 // reading d/M/yyyy.

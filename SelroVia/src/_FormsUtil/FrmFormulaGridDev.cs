@@ -342,7 +342,7 @@ namespace SelroVia._FormsUtil
                                     // through its TypeConverter. When the Key names no property,
                                     // tipoPropriedade is null and the call throws, which the catch skips.
                                     var converter = TypeDescriptor.GetConverter(tipoPropriedade);
-                                    var convertedValue = converter.ConvertFromString(RetornaValorFormula(Linha, Convert.ToString(Linha2["formula"].ToString().Replace(",", ".")), Convert.ToString(Linha2["ColunasUsadas"])));
+                                    var convertedValue = converter.ConvertFromString(RetornaValorFormula(Linha, Linha2["formula"].ToString().Replace(",", "."), Convert.ToString(Linha2["ColunasUsadas"])));
 
                                     prop?.SetValue(objeto, convertedValue);
                                     PropertyInfo prop2 = objeto.GetType().GetProperty("Alterado");
@@ -379,7 +379,7 @@ namespace SelroVia._FormsUtil
                                     // which also clears the flag set by an earlier formula on the
                                     // same row.
                                     Linha3.BeginEdit();
-                                    Linha3[Convert.ToString(Linha2["Key"])] = RetornaValorFormula(Linha3, Convert.ToString(Linha2["formula"].ToString().Replace(",", ".")), Convert.ToString(Linha2["ColunasUsadas"]));
+                                    Linha3[Convert.ToString(Linha2["Key"])] = RetornaValorFormula(Linha3, Linha2["formula"].ToString().Replace(",", "."), Convert.ToString(Linha2["ColunasUsadas"]));
                                     MarcarAlterado(Linha3, true);
                                     Linha3.EndEdit();
                                 }
@@ -432,7 +432,7 @@ namespace SelroVia._FormsUtil
 
                                     var tipoPropriedade = prop?.PropertyType;
                                     var converter = TypeDescriptor.GetConverter(tipoPropriedade);
-                                    var convertedValue = converter.ConvertFromString(RetornaValorFormula(Linha, Convert.ToString(Linha2["formula"].ToString().Replace(",", ".")), Convert.ToString(Linha2["ColunasUsadas"])));
+                                    var convertedValue = converter.ConvertFromString(RetornaValorFormula(Linha, Linha2["formula"].ToString().Replace(",", "."), Convert.ToString(Linha2["ColunasUsadas"])));
 
                                     prop?.SetValue(objeto, convertedValue);
                                     PropertyInfo prop2 = objeto.GetType().GetProperty("Alterado");
