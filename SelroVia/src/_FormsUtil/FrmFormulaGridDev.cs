@@ -291,9 +291,7 @@ namespace SelroVia._FormsUtil
             // The result is a culture-formatted string. Callers either assign it to a DataRowView
             // cell or pass it to a TypeConverter, so its format must suit the target column or
             // property type.
-            string valor = tb.Compute(ff, null).ToString();
-
-            return valor;
+            return tb.Compute(ff, null).ToString();
         }
         /// <summary>
         /// Applies every formula row in dgResultado to the DevExpress grid, either to the selected
