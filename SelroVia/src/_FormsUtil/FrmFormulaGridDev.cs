@@ -287,11 +287,11 @@ namespace SelroVia._FormsUtil
             DataTable tb = new DataTable("tb");
             // The whole formula gets a second comma-to-dot pass, so any comma the user typed in
             // the formula is read as a decimal point, never as a separator.
-            string ff = formula.Replace(",", ".");
+            string formulaCalculo = formula.Replace(",", ".");
             // The result is a culture-formatted string. Callers either assign it to a DataRowView
             // cell or pass it to a TypeConverter, so its format must suit the target column or
             // property type.
-            return tb.Compute(ff, null).ToString();
+            return tb.Compute(formulaCalculo, null).ToString();
         }
         /// <summary>
         /// Applies every formula row in dgResultado to the DevExpress grid, either to the selected
@@ -316,17 +316,17 @@ namespace SelroVia._FormsUtil
                         // For object lists, each bound object is copied into a one-row DataTable.
                         // The formula reads its values from that copy, while the result is written
                         // back to the object itself through reflection.
-                        List<object> lAux1 = _gridDevexpress.GetSelectedRows().Select(i => _gridDevexpress.GetRow(i)).ToList();
+                        List<object> linhasSelecionadas = _gridDevexpress.GetSelectedRows().Select(i => _gridDevexpress.GetRow(i)).ToList();
 
-                        for (Int32 i = 0; i < lAux1.Count; i++)
+                        for (Int32 i = 0; i < linhasSelecionadas.Count; i++)
                         {
                             // ConvertTo is called on each formula pass with the values captured
                             // before any formula ran. A later formula that refers to a column
                             // changed by an earlier one still sees the old value.
-                            DataTable tb = ConvertTo(_type, lAux1.ToArray()[i]);
+                            DataTable tb = ConvertTo(_type, linhasSelecionadas.ToArray()[i]);
                             DataRowView Linha = tb.DefaultView[0];
 
-                            object objeto = lAux1.ToArray()[i];
+                            object objeto = linhasSelecionadas.ToArray()[i];
 
                             for (int c = 0; c < dgResultado.RowCount; c++)
                             {
@@ -405,20 +405,20 @@ namespace SelroVia._FormsUtil
                         // Selecting every row is what lets GetSelectedRows stand for "all rows"
                         // here. The user's selection is replaced as a side effect.
                         _gridDevexpress.SelectAll();
-                        List<object> lAux1 = _gridDevexpress.GetSelectedRows().Select(i => _gridDevexpress.GetRow(i)).ToList();
+                        List<object> linhasSelecionadas = _gridDevexpress.GetSelectedRows().Select(i => _gridDevexpress.GetRow(i)).ToList();
 
-                        if (lAux1.Count <= 0)
+                        if (linhasSelecionadas.Count <= 0)
                         {
                             Mbox.Show("Não há dados para modificação!!!", MboxTamanho.Pequena, MboxRedimensionar.Nao);
                             return;
                         }
 
-                        for (int i = 0; i < lAux1.Count; i++)
+                        for (int i = 0; i < linhasSelecionadas.Count; i++)
                         {
-                            DataTable tb = ConvertTo(_type, lAux1.ToArray()[i]);
+                            DataTable tb = ConvertTo(_type, linhasSelecionadas.ToArray()[i]);
                             DataRowView Linha = tb.DefaultView[0];
 
-                            object objeto = lAux1.ToArray()[i];
+                            object objeto = linhasSelecionadas.ToArray()[i];
 
                             for (int c = 0; c < dgResultado.RowCount; c++)
                             {
