@@ -68,7 +68,7 @@ namespace Balcao
         }
         private void txtCodProd_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13)//enter
+            if (e.KeyChar == (char)Keys.Enter)//enter
             {
                 long codProd;
                 if (!long.TryParse(txtCodProd.Text, out codProd) || codProd < 0)

@@ -380,7 +380,7 @@ namespace Balcao
             this.txtCodVendedor.EditValue = NumVendedor.ToString();
             this.txtPesquisaProduto.EditValue = CodProduto;
             // Character 13 is Enter. The key-press handler treats it as a confirmed search.
-            txtPesquisaProduto_KeyPress(txtPesquisaProduto, new KeyPressEventArgs(Convert.ToChar(13)));
+            txtPesquisaProduto_KeyPress(txtPesquisaProduto, new KeyPressEventArgs((char)Keys.Enter));
         }
         public void NovaVenda()
         {

@@ -19,7 +19,7 @@ namespace Balcao
     {
         private void txtQuantSol_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13) 
+            if (e.KeyChar == (char)Keys.Enter) 
             {
                 // An empty, non-numeric or zero quantity makes Enter do nothing.
                 int quantidade;
@@ -252,7 +252,7 @@ namespace Balcao
         }
         private void txtCodCli_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 BenAtual = new Beneficios();
                 // Buscar may return null, or a Pessoa with CodPessoa 0, for an unknown code. Both
@@ -288,7 +288,7 @@ namespace Balcao
         }
         private void txtCartaoPessoa_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 EvveTia.Classes.Geral.CartaoPessoa CartaoPes;
                 float numCartao;
@@ -358,7 +358,7 @@ namespace Balcao
         }
         private void txtDescP_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
 
                 var PrdAtual = ((ProdAutorizacao)gridOrcamento.CurrentRow.DataRow);
@@ -450,7 +450,7 @@ namespace Balcao
                 pnDescP.Visible = false;
             }
             // Esc closes the discount panel without applying anything.
-            if (Convert.ToInt32(e.KeyChar) == 27)
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 txtDescP.Text = "0";
                 pnDescP.Visible = false;

@@ -669,7 +669,7 @@ namespace Balcao
         {
             try
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     // Pressing Enter searches only when the text is numeric. Non-numeric text is
                     // already searched on every change in the text-changed handler.
@@ -679,7 +679,7 @@ namespace Balcao
                     }
                     gridListaPrecos.Focus();
                 }
-                if (e.KeyChar == 27)
+                if (e.KeyChar == (char)Keys.Escape)
                 {
                     txtCriteriosPesquisa.Text = String.Empty;
                 }
@@ -693,7 +693,7 @@ namespace Balcao
         {
             try
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     gridOrcamento.UpdateData();
                 }

@@ -35,7 +35,7 @@ namespace Balcao.Balcao
     {
         public void txtQuantSol_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 int i;
                 if (!int.TryParse(txtQuantSol.Text, out i)) return;
@@ -244,7 +244,7 @@ namespace Balcao.Balcao
 
         public void txtCodCli_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 BenAtual = new Beneficios();
                 var p = Pessoa.Buscar(Convert.ToInt32("0" + txtCodCli.Text));
@@ -278,7 +278,7 @@ namespace Balcao.Balcao
 
         public void txtCartaoPessoa_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 float numCartao;
                 // Enter with empty or non-numeric text is ignored.
@@ -311,7 +311,7 @@ namespace Balcao.Balcao
 
         public void txtDescP_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt32(e.KeyChar) == 27)
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 pnDescP.Visible = false;
             }
@@ -325,7 +325,7 @@ namespace Balcao.Balcao
                 return;
             }
 
-            if (Convert.ToInt32(e.KeyChar) == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 decimal d;
                 if (!decimal.TryParse(txtDescP.Text, out d)) return;
@@ -485,7 +485,7 @@ namespace Balcao.Balcao
                 pnDescP.Visible = false;
             }
 
-            if (Convert.ToInt32(e.KeyChar) == 27)
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 txtDescP.Text = "0";
                 pnDescP.Visible = false;

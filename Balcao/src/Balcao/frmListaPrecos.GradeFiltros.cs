@@ -305,7 +305,7 @@ namespace Balcao.Balcao
                     }
                     dgvListaProduto.Focus();
                 }
-                if (e.KeyChar == 27)
+                if (e.KeyChar == (char)Keys.Escape)
                 {
                     txtCriterioPesquisaProduto.EditValue = string.Empty;
                 }

@@ -530,7 +530,7 @@ namespace Balcao.Balcao
             {
                 // Enter runs the search only for numeric input. Text input already searches on
                 // every change through TextChanged.
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     if (txtCriterioPesquisaProduto.EditValue.ToString().IsNumeric())
                     {
@@ -541,7 +541,7 @@ namespace Balcao.Balcao
                 }
 
                 // Escape clears the search box.
-                if (e.KeyChar == 27)
+                if (e.KeyChar == (char)Keys.Escape)
                 {
                     txtCriterioPesquisaProduto.EditValue = string.Empty;
                 }

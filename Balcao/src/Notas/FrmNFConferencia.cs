@@ -157,7 +157,7 @@ namespace Balcao.Notas
                 // Enter so the usual key-press path loads the invoice.
                 if (string.IsNullOrEmpty(_chaveNfe)) return;
                 txtChaveNFE.Text = _chaveNfe;
-                txtChaveNFE_KeyPress(txtChaveNFE, new System.Windows.Forms.KeyPressEventArgs(Convert.ToChar(13)));
+                txtChaveNFE_KeyPress(txtChaveNFE, new System.Windows.Forms.KeyPressEventArgs((char)Keys.Enter));
 
             }
             catch (Exception ex)

@@ -250,7 +250,7 @@ namespace Balcao.Notas
         {
             try
             {
-                if (Convert.ToInt32(e.KeyChar) == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     // The "0" prefix lets empty text parse as 0 instead of throwing. For example,
                     // "" becomes "0" and "12" becomes "012", which is 12.

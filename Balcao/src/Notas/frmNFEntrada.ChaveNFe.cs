@@ -359,7 +359,7 @@ namespace Balcao.Notas
         {
             try
             {
-                if (Convert.ToInt32(e.KeyChar) == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     // Enter (char 13) with a length of 44 is a scanned barcode. A length of 47 is
                     // a typed line. Any other length is ignored.
@@ -418,7 +418,7 @@ namespace Balcao.Notas
         {
             try
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     if (txtChaveNFe.Text.Length == 44)
                     {

@@ -204,7 +204,7 @@ namespace Balcao.Notas
                     txtChaveNFe.Text = nf.ChaveNFE;
                     // Simulates pressing Enter (char 13) in the key field so the invoice is loaded
                     // by the same path as typing the key.
-                    txtChaveNFe_KeyPress(txtChaveNFe,  new KeyPressEventArgs(Convert.ToChar(13)));
+                    txtChaveNFe_KeyPress(txtChaveNFe,  new KeyPressEventArgs((char)Keys.Enter));
                 }
                 else
                 {

@@ -437,7 +437,7 @@ namespace Balcao.Notas
             try
             {
                 // Key code 13 is Enter, which ends barcode entry.
-                if (Convert.ToInt32(e.KeyChar) == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     // A 44-digit bank slip barcode is converted to its 47-digit typeable line
                     // before it is read.

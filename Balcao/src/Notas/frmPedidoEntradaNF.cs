@@ -110,7 +110,7 @@ namespace Balcao.Notas
         {
             try
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     // Only a full 44-character access key triggers the lookup. Shorter or longer
                     // input on Enter does nothing, with no message.

@@ -452,7 +452,7 @@ namespace SelroVia._FormsSNGPC {
         private void txtProduto_ButtonClick(object sender, ButtonPressedEventArgs e) => txtProduto_KeyPress(txtProduto, new System.Windows.Forms.KeyPressEventArgs((char)13));
 
         private void txtProduto_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) {
-            if (e.KeyChar == (char)13) {
+            if (e.KeyChar == (char)System.Windows.Forms.Keys.Enter) {
                 try {
                     Produto produto = null;
                     // Only numeric text is looked up directly as a product code. Other text, or a

@@ -259,7 +259,7 @@ namespace Soldaren.Produtos
                         // key press (char 13) on that box; otherwise it reruns the date-range
                         // search.
                         if (cmbEscFil.SelectedIndex == 0)
-                            txtChaveNFe_KeyPress(txtChaveNFe, new KeyPressEventArgs(Convert.ToChar(13)));
+                            txtChaveNFe_KeyPress(txtChaveNFe, new KeyPressEventArgs((char)Keys.Enter));
                         else
                             btnGData_Click(btnGData, null);
 

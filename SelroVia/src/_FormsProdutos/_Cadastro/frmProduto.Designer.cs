@@ -18,7 +18,7 @@ namespace SelroVia._FormsProdutos._Cadastro
 
         private void seValorFP_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)System.Windows.Forms.Keys.Enter)
             {
                 txtPrecoFP.EditValue = seValorFP.EditValue.ToDecimal() * txtQuantEmbFP.EditValue.ToDecimal();
                 txtPrecoFP.Focus();

@@ -204,7 +204,7 @@ namespace ValdaRo.Controls.STD
 
             // Only digits and backspace (8) are accepted; separators are never typed and are added
             // in OnKeyUp instead.
-            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != 8;
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back;
         }
 
         protected override void OnKeyUp(KeyEventArgs e)

@@ -349,12 +349,12 @@ namespace ValdaRo.Controls.STD
                     e.KeyChar = dDecSeparator;
 
                 // '-' and backspace (8) are always accepted, at any position.
-                if ( e.KeyChar != '-' && e.KeyChar != 8 && e.KeyChar != dDecSeparator )
+                if ( e.KeyChar != '-' && e.KeyChar != (char)Keys.Back && e.KeyChar != dDecSeparator )
                     e.Handled = !Char.IsNumber(e.KeyChar);
             }
             else
             {
-                if ( e.KeyChar != '-' && e.KeyChar != 8 )
+                if ( e.KeyChar != '-' && e.KeyChar != (char)Keys.Back )
                     e.Handled = !Char.IsNumber(e.KeyChar);
             }
         }
