@@ -41,7 +41,7 @@ namespace Balcao
         private static List<EnumeCombos> CarregarData(DataTable Data)
         {
             List<EnumeCombos> Enums = new List<EnumeCombos>();
-            EnumeCombos enumeCombos = new EnumeCombos();
+            EnumeCombos enumeCombos;
             for (int i = 0; i < Data.Rows.Count; i++)
             {
                 enumeCombos = new EnumeCombos()

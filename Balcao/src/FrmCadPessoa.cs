@@ -858,7 +858,7 @@ namespace Balcao
             {
                 EvveTia.LogSistema.GravaLog("EXCLUIRBENEFICIO", ValidacaoSenha, "FrmCadPessoa",
                         "Excluir a pessoa " + Pess.CodPessoa + " do Beneficio");
-                CartaoPessoa car = new CartaoPessoa();
+                CartaoPessoa car;
                 Janus.Windows.GridEX.GridEXRow[] rows = dgCartoes.GetCheckedRows();
                 foreach (Janus.Windows.GridEX.GridEXRow row in rows)
                 {
@@ -1138,7 +1138,7 @@ namespace Balcao
                 // ValorBase is the maximum price and falls back to the sale price when it is 0.
                 // The promotion price is used in place of the sale price when it is above 0.
                 prod.ValorBase = Convert.ToDouble(ProdGeral.BProdPreco.PrecoMaximo.ToString("F"));
-                float precoVenda = 0;
+                float precoVenda;
                 if (ProdGeral.BProdPreco.PrecoPromocao > 0)
                 {
                     precoVenda = ProdGeral.BProdPreco.PrecoPromocao;

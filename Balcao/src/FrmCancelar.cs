@@ -131,8 +131,7 @@ namespace Balcao
 
         private void btnInserir_Click(object sender, EventArgs e)
         {
-            var novoItem = new ProdAutorizacao();
-            novoItem = Geral.ApiWsPbm.BuscaProduto(txtean.Text);
+            var novoItem = Geral.ApiWsPbm.BuscaProduto(txtean.Text);
             novoItem.Quantidade = Convert.ToInt32(txtQuant.Text);
             Prods.Add(novoItem);
             dgProdutos.DataSource = null;

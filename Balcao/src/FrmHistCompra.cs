@@ -113,7 +113,7 @@ namespace Balcao
 
                 // A promotional price above zero wins over the normal selling price. Zero or
                 // negative means no promotion.
-                float vpromo = 0;
+                float vpromo;
                 if (pbusca.BProdPreco.PrecoPromocao > 0)
                 {
                     vpromo = pbusca.BProdPreco.PrecoPromocao;

@@ -67,10 +67,9 @@ namespace Balcao
 
         private void buttonX4_Click(object sender, EventArgs e)
         {
-            string Error = "";
             // When permission is denied the dialog stays open and Retorno stays false, so the
             // clerk can cancel or try again.
-            if (SelroVia._ClassesUtil.ConfigPermissao.Validar("PREVENDA", "DESCONTOAMAIS", out Error))
+            if (SelroVia._ClassesUtil.ConfigPermissao.Validar("PREVENDA", "DESCONTOAMAIS"))
             {
                 Retorno = true;
                 EvveTia.Classes.AcessoDados.DAL.ExecuteNonQuery(CommandSql.Select("INSERT INTO Historico..PrevendaJustDesc(CodEmpresa,NumPrevenda,CodProduto,CodJust,Preco,Obs,Guid)" +

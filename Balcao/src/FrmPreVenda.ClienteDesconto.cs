@@ -211,7 +211,6 @@ namespace Balcao
                 // here.
                 decimal valor = Convert.ToDecimal(txtDescontoPercentual.EditValue, CultureInfo.InvariantCulture);
                 decimal backupVlLiq = PrdAtual.ValorLiq;
-                decimal backupVlBase = PrdAtual.ValorBase;
 
                 // Percentage discount currently on the line, derived from net against maximum
                 // price. Example: PMaximo 50, ValorLiq 40 gives (40/50*100-100)*-1 = 20. If the
@@ -523,7 +522,7 @@ namespace Balcao
             }
             else
             {
-                if (Int64.TryParse(txtPesquisaProduto.Text, out long codigo)) return;
+                if (Int64.TryParse(txtPesquisaProduto.Text, out _)) return;
 
                 if (txtPesquisaProduto.Text.Length <= 0) return;
 

@@ -68,14 +68,12 @@ namespace Balcao
                 frm.Close();
 
                 ucVendedor.Dispose();
-                ucVendedor = null;
                 return retorno;
             }
             else
             {
                 frm.Close();
                 ucVendedor.Dispose();
-                ucVendedor = null;
                 return 0;
             }
         }

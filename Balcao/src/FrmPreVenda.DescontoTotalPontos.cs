@@ -477,14 +477,12 @@ namespace  Balcao
                 int idCadCartao = ucCartoes.cartaoSelecionado;
                 forms.Close();
                 ucCartoes.Dispose();
-                ucCartoes = null;
                 return idCadCartao;
             }
             else
             {
                 forms.Close();
                 ucCartoes.Dispose();
-                ucCartoes = null;
                 return 0;
             }
         }

@@ -149,8 +149,7 @@ namespace Balcao
                             Mbox.Show(("Desconto excedido..." + Environment.NewLine + "Valor mínimo para esse produto é: R$ ").ToUpper() + PrecoLimitador.ToDecimal(), iconMensagem: MboxImg.Warning,
                                 msgTamanho: MboxTamanho.Auto);
 
-                            EvveTia.Classes.Geral.Usuario usuarioPermissao;
-                            if (!ConfigPermissao.Validar("PREVENDA", "EXCEDERPRECOLIMITADOR", out usuarioPermissao, null))
+                            if (!ConfigPermissao.Validar("PREVENDA", "EXCEDERPRECOLIMITADOR", out _, null))
                             {
                                 NaoPermite = true;
                                 return false;
@@ -418,7 +417,7 @@ namespace Balcao
         }
         private void ExcluirReceitas(string Usr)
         {
-            string Erro = "";
+            string Erro;
             string pvd = PreVendaAtu.Receita;
             // Receita holds prescription ids separated by ';'. An empty or non-numeric part makes
             // Convert.ToInt32 throw and stops the remaining deletions.

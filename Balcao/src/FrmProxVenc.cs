@@ -180,7 +180,7 @@ namespace Balcao
         StringBuilder notas = new StringBuilder();
         // Only checked rows are acted on, not selected ones.
         GridEXRow[] rows = gridConsulta.GetCheckedRows();
-        ProdProxVencimento obj = new ProdProxVencimento();
+        ProdProxVencimento obj;
         foreach (GridEXRow row in rows)
         {
           obj = (ProdProxVencimento)row.DataRow;
@@ -232,8 +232,7 @@ namespace Balcao
         produto.Quantidade = Convert.ToInt32(row.Cells["QuantAtual"].Value);
 
         produto.ValorBase = Convert.ToDouble(prod.BProdPreco.PrecoMaximo.ToString("F"));
-        float preco = 0f;
-        preco = prod.BProdPreco.PrecoVenda;
+        float preco = prod.BProdPreco.PrecoVenda;
         // Any PrecoReferencia other than these three keeps PrecoVenda as the reference price.
         switch (PrecVencidos.PrecoReferencia)
         {
@@ -456,7 +455,6 @@ namespace Balcao
       string usr = "";
       if (ConfigPermissao.Validar("FRMPROXVENC", "EMITIRNOTAOUPREVENDA", ref usr))
       {
-        StringBuilder notas = new StringBuilder();
         GridEXRow[] rows = gridConsulta.GetCheckedRows();
         foreach (GridEXRow row in rows)
         {

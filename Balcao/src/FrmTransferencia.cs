@@ -153,7 +153,7 @@ namespace Balcao
         private void btnConfirma_Click(object sender, EventArgs e)
         {
             EvveTia.Classes.Geral.HistTransf Hist = new EvveTia.Classes.Geral.HistTransf();
-            EvveTia.Classes.Geral.Transferencia Trans = new EvveTia.Classes.Geral.Transferencia();
+            EvveTia.Classes.Geral.Transferencia Trans;
             bool res = false;
             GridEXRow[] rows = this.dgTransferencias.GetCheckedRows();
             float remessa = 0;

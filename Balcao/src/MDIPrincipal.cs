@@ -54,8 +54,7 @@ namespace Balcao
                 case 17:
                     return "Balcao.SNGPC.FrmAjusteLote";
                 case 18:
-                    string msgErro = "";
-                    if (!ConfigPermissao.Validar("RELATORIOBALCAO", "ENTRAR", out msgErro)) { break; }
+                    if (!ConfigPermissao.Validar("RELATORIOBALCAO", "ENTRAR")) { break; }
                     frmViewReport frmRepo = new frmViewReport(true) { MdiParent = this };
                     frmRepo.Show(); break;
                 case 19: return "Balcao.Restrito.FrmOrganizaEstoque";
@@ -232,7 +231,7 @@ namespace Balcao
 
         private void ribbon_SelectedPageChanging(object sender, RibbonPageChangingEventArgs e)
         {
-            string msg = string.Empty;
+            string msg;
             if (e.Page.Name == "rpRestrito")
             {
                 if (ConfigPermissao.Validar("BALCAO", "MENURESTRITO", out msg)) Geral.UsrHabilitado = msg; else { e.Cancel = true; ribbon.SelectedPage = ribbon.Pages[0]; }

@@ -43,7 +43,7 @@ namespace Balcao
         private UcGridProdutos()
         {
             InitializeComponent();
-            Task atualiza = AtualizarListaPrecos();
+            _ = AtualizarListaPrecos();
             // 300,000 ms is 5 minutes. This overrides the 1000 ms set in InitializeComponent.
             tmBuscaProduto.Interval = 300_000;
             tmBuscaProduto.Enabled = true;
@@ -268,7 +268,7 @@ namespace Balcao
         #region Timer
         private void tmBuscaProduto_Tick(object sender, EventArgs e)
         {
-            Task atualiza = AtualizarListaPrecos();
+            _ = AtualizarListaPrecos();
         }
         #endregion
 

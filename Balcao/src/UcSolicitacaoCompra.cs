@@ -50,11 +50,9 @@ namespace Balcao
             // passing (char)Keys.Enter, so changing this check also changes what Confirmar does.
             if (Convert.ToInt32(e.KeyChar) != (int)Keys.Enter) return;
 
-            int quantidade;
-
             // The text is parsed only as a gate: a non-integer entry returns without saving. The
             // stored quantity comes from the spin editor's Value, not from this parse.
-            if (!int.TryParse(txtQuantidadeSolicitacao.Text, out quantidade)) return;
+            if (!int.TryParse(txtQuantidadeSolicitacao.Text, out _)) return;
 
             var solicitacao = new SolicitaCompra
             {

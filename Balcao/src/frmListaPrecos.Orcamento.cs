@@ -527,7 +527,6 @@ namespace Balcao
             catch (Exception er)
             {
                 wait.WaitStop();
-                wait = null;
                 MessageBox.Show("Erro " + er.Message, "Atenção", MessageBoxButtons.OK,
                 MessageBoxIcon.Error);
             }

@@ -203,7 +203,7 @@ namespace Balcao.Balcao
             {
                 // Showing the expected quantities needs a permission, while hiding them again
                 // needs none.
-                if (ConfigPermissao.Validar("FRMTRANSFERENCIA", "MOSTRARQUANT", out string u))
+                if (ConfigPermissao.Validar("FRMTRANSFERENCIA", "MOSTRARQUANT"))
                 {
                     colQuantidade.Visible = true;
                 }
@@ -304,7 +304,7 @@ namespace Balcao.Balcao
             else
             {
                 // Turning manual editing on needs a permission, while turning it off needs none.
-                var sucesso = ConfigPermissao.Validar("FRMTRANSFERENCIA", "EDITARCONFMANUAL", out string u);
+                var sucesso = ConfigPermissao.Validar("FRMTRANSFERENCIA", "EDITARCONFMANUAL");
 
                 if (sucesso)
                 {

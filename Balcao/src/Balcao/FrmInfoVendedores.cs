@@ -39,7 +39,7 @@ namespace Balcao.Balcao
         private void Assinar()
         {
             if (!(dgLogs.DataSource is List<LogSistema> logs) || logs.Count == 0) return;
-            if (!SelroVia._ClassesUtil.ConfigPermissao.Validar("FECHAMENTOCAIXA", "ASSINARLOG", out EvveTia.Classes.Geral.Usuario usuario)) return;
+            if (!SelroVia._ClassesUtil.ConfigPermissao.Validar("FECHAMENTOCAIXA", "ASSINARLOG")) return;
             foreach (LogSistema log in logs)
             {
                 var comando = CommandSql.Select("UPDATE HISTORICO..LogSistema SET Assinado = 1 WHERE CodLog = @CodLog");

@@ -102,10 +102,8 @@ namespace Balcao.Balcao
         /// </summary>
         private void tolNovo_Click(object sender, EventArgs e)
         {
-            string usuario;
-            // Every action on this screen checks a permission first. The user name returned here
-            // is what gets written to the log.
-            if (!ConfigPermissao.Validar("FRMPROXVENC", "ADDPROD", out usuario)) return;
+            // Every action on this screen checks a permission first.
+            if (!ConfigPermissao.Validar("FRMPROXVENC", "ADDPROD")) return;
                 // A new record starts with quantity 0, so it has to be changed before
                 // BtnAddProdutoVencido_Click accepts it.
                 TxtQuantidade.EditValue = 0;
@@ -190,9 +188,7 @@ namespace Balcao.Balcao
                 valores.Quantidade = Convert.ToInt32(item.Cells["QuantAtual"].Value);
                 valores.ValorBase = Convert.ToDouble(prod.BProdPreco.PrecoMaximo.ToString("F"));
 
-                float temp = 0f;
-
-                temp = prod.BProdPreco.PrecoVenda;
+                float temp = prod.BProdPreco.PrecoVenda;
 
                 // The switch starts from PrecoVenda, so any PrecoReferencia not listed here prices
                 // the item from the sale price.
@@ -447,9 +443,7 @@ namespace Balcao.Balcao
             if (idTransferenciaPadrao <= 0)
                 return;
 
-            string usuario;
-
-            if (ConfigPermissao.Validar("FRMPROXVENC", "EMITIRNOTAOUPREVENDA", out usuario))
+            if (ConfigPermissao.Validar("FRMPROXVENC", "EMITIRNOTAOUPREVENDA"))
             {
                 Janus.Windows.GridEX.GridEXRow[] rows = gridConsulta.GetCheckedRows();
 

@@ -55,8 +55,7 @@ namespace Balcao.Balcao
                         Mbox.Show("Loja atual invalida! Selecione uma empresa válida no administrativo.");
                         return;
                     }
-                    string msg;
-                    if (!ConfigPermissao.Validar("FRMTRANSFERENCIA", "SOLICITAR", out msg))
+                    if (!ConfigPermissao.Validar("FRMTRANSFERENCIA", "SOLICITAR"))
                     {
                         return;
                     }
@@ -516,8 +515,7 @@ namespace Balcao.Balcao
         public void solicitaBloqueiCompraToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (dgvListaProduto.SelectedRowsCount <= 0) return;
-            string msg = "";
-            if (ConfigPermissao.Validar("LISTAPRODUTO", "SOLBLOQCOMPRA", out msg))
+            if (ConfigPermissao.Validar("LISTAPRODUTO", "SOLBLOQCOMPRA", out string msg))
             {
                 var y = (ProdutoGeral)dgvListaProduto.GetRow(dgvListaProduto.FocusedRowHandle);
                 // The status is written straight to the table. The audit record below assumes the

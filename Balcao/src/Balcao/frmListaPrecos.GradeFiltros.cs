@@ -369,7 +369,7 @@ namespace Balcao.Balcao
         /// </summary>
         public void llblMovimentacoes_Click(object sender, EventArgs e)
         {
-            if (!long.TryParse(txtCodigoProduto.EditValue?.ToString(), out long CodigoProduto)) return;
+            if (!long.TryParse(txtCodigoProduto.EditValue?.ToString(), out _)) return;
 
             FrmMovProduto mov = new FrmMovProduto(txtCodigoProduto.EditValue.ToString().ToInt64(), txtTipoProduto.EditValue.ToString().Contains("Med.Controlado".ToUpper()));
             mov.ShowDialog();
@@ -460,10 +460,9 @@ namespace Balcao.Balcao
                 SelroVia._ClassesUtil.Mbox.Show("Valor Inválido");
                 return;
             }
-            string erro;
             // Price levels 3 and 4 need the PREVENDA/DESCONTOAMAIS permission. Without it the
             // click does nothing.
-            if (!ConfigPermissao.Validar("PREVENDA", "DESCONTOAMAIS", out erro)) return;
+            if (!ConfigPermissao.Validar("PREVENDA", "DESCONTOAMAIS")) return;
 
             // The mode is 2 here and 3 for level 4, or -1 when the chosen price matches the
             // current sale price.
@@ -481,8 +480,7 @@ namespace Balcao.Balcao
                 return;
             }
 
-            string erro;
-            if (!ConfigPermissao.Validar("PREVENDA", "DESCONTOAMAIS", out erro)) return;
+            if (!ConfigPermissao.Validar("PREVENDA", "DESCONTOAMAIS")) return;
 
             AdicionarItemOrcamento(Convert.ToSingle(llblPvenda4.Text), llblPvenda4.Text != txtPrecoVenda.EditValue.ToString() ? 3 : -1);
             gpPrecoExtra.Visible = gpPrecoExtra.Visible ? false : true;

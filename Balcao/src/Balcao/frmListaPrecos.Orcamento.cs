@@ -389,7 +389,6 @@ namespace Balcao.Balcao
             catch (Exception ex)
             {
                 wait.WaitStop();
-                wait = null;
                 Mbox.Show("Erro " + ex.Message, MboxImg.Warning);
             }
         }

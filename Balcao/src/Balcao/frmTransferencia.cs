@@ -175,7 +175,7 @@ namespace Balcao.Balcao
         private void btnConfirma_Click(object sender, EventArgs e)
         {
             HistTransf Hist = new HistTransf();
-            Transferencia Trans = new Transferencia();
+            Transferencia Trans;
             bool Aux = false;
 
             Janus.Windows.GridEX.GridEXRow[] lstRow = dgTransferencias.GetCheckedRows();
@@ -564,14 +564,13 @@ namespace Balcao.Balcao
         private void tolNegar_Click(object sender, EventArgs e)
         {
             txtConfCanc.Enabled = true;
-            string NomeUsuario = "";
             if (Convert.ToInt32(cmbOrigem.SelectedValue) != Geral.Loja)
             {
                 SelroVia._ClassesUtil.Mbox.Show("So a loja de origem pode realizar esse procedimento!");
                 return;
             }
 
-            if (SelroVia._ClassesUtil.ConfigPermissao.Validar("FRMTRANSFERENCIA", "NEGAR", out NomeUsuario))
+            if (SelroVia._ClassesUtil.ConfigPermissao.Validar("FRMTRANSFERENCIA", "NEGAR", out string NomeUsuario))
             {
                 LogSistema.GravaLog("NEGARTRANSFER", NomeUsuario, "FRMTRANSFERENCIA", " ", Convert.ToSingle(0));
                 tabControl1.SelectedIndex = 1;
@@ -739,8 +738,7 @@ namespace Balcao.Balcao
 
         private void tolAdd_Click(object sender, EventArgs e)
         {
-            String NomeUsuario;
-            if (!SelroVia._ClassesUtil.ConfigPermissao.Validar("FRMTRANSFERENCIA", "ADICIONAR", out NomeUsuario))
+            if (!SelroVia._ClassesUtil.ConfigPermissao.Validar("FRMTRANSFERENCIA", "ADICIONAR"))
                 return;
             // New transfers always originate from the logged-in store, go to a valid destination,
             // and never go to the same store they come from.
@@ -937,8 +935,7 @@ namespace Balcao.Balcao
         /// </summary>
         private void tolPRevenda_Click(object sender, EventArgs e)
         {
-            var NomeUsuario = "";
-            if (!SelroVia._ClassesUtil.ConfigPermissao.Validar("FRMTRANSFERENCIA", "EMITIRNOTAOUPREVENDA", out NomeUsuario))
+            if (!SelroVia._ClassesUtil.ConfigPermissao.Validar("FRMTRANSFERENCIA", "EMITIRNOTAOUPREVENDA", out string NomeUsuario))
                 return;
             LogSistema.GravaLog("EMITIRNOTAOUPREVENDA", NomeUsuario, "FRMTRANSFERENCIA", " Gerou Dados para prevenda ", Convert.ToSingle(0));
             List<WSPBM.ProdAutorizacao> prods = new List<WSPBM.ProdAutorizacao> { };

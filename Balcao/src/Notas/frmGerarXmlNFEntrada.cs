@@ -365,11 +365,9 @@ namespace Balcao.Notas
 
         private List<NFSaidaCab> ListaNFSaidaCab()
         {
-            var listaNfOut = new List<NFSaidaCab>();
-
             // Index 1 queries NF-e with "%" wildcards for the last two filters. Any other index
             // queries NFC-e. Index 0 never reaches this method.
-            listaNfOut = cmbTipoNota.SelectedIndex == 1 ?
+            var listaNfOut = cmbTipoNota.SelectedIndex == 1 ?
                                                     NFSaidaCab.ConsultaNFe(txtDataInicial.Text.ToDateTime(),
                                                                             txtDataFinal.Text.ToDateTime(),
                                                                             empresa.CodEmpresa,
@@ -380,7 +378,7 @@ namespace Balcao.Notas
         }
         private List<NFSaidaItens> ListaNFSaidaItens(NFSaidaCab nfCab)
         {
-            var listaNfItensOut = new List<NFSaidaItens>();
+            List<NFSaidaItens> listaNfItensOut;
 
             // Items are read with the lookup that matches the selected type. For NFC-e, the note
             // is identified by company, entry number and note number.
@@ -406,7 +404,7 @@ namespace Balcao.Notas
         }
         private Pessoa DadosTransportadora(NFeTransporte transporte)
         {
-            Pessoa transportadora = null;
+            Pessoa transportadora;
 
             if (cmbTipoNota.SelectedIndex == 1 && transporte != null)
             {

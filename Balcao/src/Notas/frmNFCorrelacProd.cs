@@ -167,8 +167,7 @@ namespace Balcao.Notas
             int numNota = Convert.ToInt32(item.NumNF);
             if (Mbox.Show("Confirma a exclusão da nota nº " + numNota + "?", MboxBtn.YesNo, MboxImg.Question) == DialogResult.Yes)
             {
-                string strPermissao = "";
-                if (ConfigPermissao.Validar("NFENTRADA", "EXCLUIRNOTA", out strPermissao))
+                if (ConfigPermissao.Validar("NFENTRADA", "EXCLUIRNOTA", out string strPermissao))
                 {
                     NfEntradaCab nf = NfEntradaCab.GetFindNFe(item.ChaveNFE);
                     NfEntradaCab.DeleteNF(nf);
@@ -266,7 +265,7 @@ namespace Balcao.Notas
         /// </summary>
         private void frmNFCorrelacProd_FormClosing(object sender, FormClosingEventArgs e)
         {
-            string strPermissao = "";
+            string strPermissao;
             Permitido = true;
             if (!ConfigPermissao.Validar("NFENTRADA", "GRAVARCORRELACAO", out strPermissao))
             {

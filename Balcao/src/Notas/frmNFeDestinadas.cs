@@ -455,8 +455,7 @@ namespace Balcao.Notas
             EvveTia.Classes.Notas.NFE.NFeConfig NFeConfigs = NFeConfig.Config(emp.CodEmpresa, 0);
 
             int processou = 0;
-            string errorMSGCertificado = string.Empty;
-            X509Certificate2 cert = CertificadoDigital.BuscaCertificado(out errorMSGCertificado, NFeConfigs.SerieCertificado);
+            X509Certificate2 cert = CertificadoDigital.BuscaCertificado(out _, NFeConfigs.SerieCertificado);
             if (cert != null)
             {
                 List<resConsDest> resConsDests = new List<resConsDest>();

@@ -143,7 +143,7 @@ namespace Balcao.Notas
 
         private void btnConsultarNota_Click(object sender, EventArgs e)
         {
-            List<EvveTia.Classes.Notas.NfEntradaCab> lstNFBaseCab = new List<EvveTia.Classes.Notas.NfEntradaCab>();
+            List<EvveTia.Classes.Notas.NfEntradaCab> lstNFBaseCab;
 
             try
             {

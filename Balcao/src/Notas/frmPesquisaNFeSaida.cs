@@ -40,7 +40,7 @@ namespace Balcao.Notas
                     btnEnviarEmail.Enabled = true;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
@@ -75,7 +75,7 @@ namespace Balcao.Notas
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
@@ -107,7 +107,7 @@ namespace Balcao.Notas
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }

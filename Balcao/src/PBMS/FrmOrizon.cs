@@ -141,7 +141,6 @@ namespace Balcao.PBMS
 					Geral.AutorAtual.NumCartao = "";
 
 				List<ApiWsPbmBalcao.ProdAutorizacao> ProdBalcao = new List<ApiWsPbmBalcao.ProdAutorizacao>();
-				ApiWsPbmBalcao.ProdAutorizacao ProdAtual = new ApiWsPbmBalcao.ProdAutorizacao();
 				// Works on a copy but writes through the same index k, so both lists must keep the
 				// same order.
 				ProdBalcao.AddRange(Geral.AutorAtual.Produtos);
@@ -172,10 +171,9 @@ namespace Balcao.PBMS
 						Geral.AutorAtual.Produtos[k].Quantidade = (int)Geral.AutorAtual.Produtos[k].QuantAut;
 						Geral.AutorAtual.Produtos[k].ValorSubs = Geral.AutorAtual.Produtos[k].ValorBase - Geral.AutorAtual.Produtos[k].ValorLiq;
 
-						decimal vLiqCompApr = 0;
 						// Net price from the local maximum price and the authorized discount, e.g.
 						// PMaximo 50.00 with Desconto 20 gives 40.00.
-						vLiqCompApr = Prod.PMaximo - (Prod.PMaximo * (Geral.AutorAtual.Produtos[k].Desconto / 100m));
+						decimal vLiqCompApr = Prod.PMaximo - (Prod.PMaximo * (Geral.AutorAtual.Produtos[k].Desconto / 100m));
 
 						if (!string.IsNullOrEmpty(Prod.Codigo) && vLiqCompApr < Geral.AutorAtual.Produtos[k].ValorLiq)
 						{

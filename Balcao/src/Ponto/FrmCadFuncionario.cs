@@ -197,8 +197,7 @@ namespace Balcao.Ponto
                 txtHorSai.Focus();
                 return true;
             }
-            int local;
-            if (txtLocal.Text == string.Empty || (txtLocal.Text.Trim() != "" && !int.TryParse(txtLocal.Text, out local)))
+            if (txtLocal.Text == string.Empty || (txtLocal.Text.Trim() != "" && !int.TryParse(txtLocal.Text, out _)))
             {
                 Mbox.Show("Local deve ser informado, se não houver, informe 0!!!");
                 txtLocal.Focus();

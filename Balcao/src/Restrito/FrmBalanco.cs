@@ -155,8 +155,7 @@ namespace Balcao.Restrito
             // Deletion requires a loaded count and the BALANCO/EXCLUIR permission.
             if (BalAtual != null && BalAtual.Count > 0)
             {
-                string log = "";
-                if (SelroVia._ClassesUtil.ConfigPermissao.Validar("BALANCO", "EXCLUIR", out log))
+                if (SelroVia._ClassesUtil.ConfigPermissao.Validar("BALANCO", "EXCLUIR"))
                 {
                     EvveTia.Classes.Produtos.Balanco.Deletar(BalAtual[0]);
                 }

@@ -247,7 +247,7 @@ namespace Balcao.Restrito
 
         private void btnLiberarCaixa_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (SelroVia._ClassesUtil.ConfigPermissao.Validar("FECHAMENTOCAIXA", "LIBERARCAIXA", out EvveTia.Classes.Geral.Usuario u))
+            if (SelroVia._ClassesUtil.ConfigPermissao.Validar("FECHAMENTOCAIXA", "LIBERARCAIXA"))
             {
                 panel1.Enabled = true;
             }

@@ -290,9 +290,7 @@ namespace Balcao.Restrito
 
         private void dOCLVToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Usuario user;
-
-            if (!ConfigPermissao.Validar("FECHAMENTOCAIXA", "ENTRAR", out user, null))
+            if (!ConfigPermissao.Validar("FECHAMENTOCAIXA", "ENTRAR", out _, null))
                 return;
 
             // This runs only after the permission check passes; if it is denied, the flag and the

@@ -64,7 +64,7 @@ namespace Balcao.Restrito
                         return;
                     }
 
-                    EvveTia.Classes.Geral.Transferencia item = new EvveTia.Classes.Geral.Transferencia();
+                    EvveTia.Classes.Geral.Transferencia item;
                     // Only ticked rows are written. Rows that are listed but unticked are left
                     // alone.
                     var rows = dgBalanco.GetCheckedRows();

@@ -119,8 +119,7 @@ namespace Balcao.SNGPC
         {
             if(e.Column.Index == 3)
             {
-                string Desc = "";
-                if (ConfigPermissao.Validar("AJUSTELOTE", "MUDARSEMNECESSIDADE", out Desc))
+                if (ConfigPermissao.Validar("AJUSTELOTE", "MUDARSEMNECESSIDADE", out string Desc))
                 {
                     LogSistema.GravaLog("MUDARSEMNECESSIDADE", Desc, "AJUSTELOTE", " Alterou estoque do lote :" + dgBalanco.CurrentRow.Cells[2].Value + " Para: " + dgBalanco.CurrentRow.Cells[3].Value, 0);
 
@@ -179,8 +178,8 @@ namespace Balcao.SNGPC
             
             if (existeInv > 0)
             {
-                string strSQL = "";
-                int numInventario = 0;
+                string strSQL;
+                int numInventario;
                
                 // Stays at the current time only when every inventory date is null.
                 DateTime DataInv = DateTime.Now;

@@ -113,7 +113,7 @@ namespace Balcao.SNGPC
 
             _recAtu.Id = wIdRet;
 
-            Movimentacoes mov = new Movimentacoes();
+            Movimentacoes mov;
             List<Movimentacoes> movi = _prodRec;
             string mens = string.Empty;
 
@@ -151,8 +151,7 @@ namespace Balcao.SNGPC
         {
             string mens = "";
 
-            string AUTOR = "";
-            if (ConfigPermissao.Validar("RECEITAS", "EXCLUIR", out AUTOR))
+            if (ConfigPermissao.Validar("RECEITAS", "EXCLUIR", out string AUTOR))
             {
 
             }
@@ -1058,14 +1057,12 @@ namespace Balcao.SNGPC
 
         private void txtCodProduto_KeyPress(object sender, KeyPressEventArgs e)
         {
-            string mens = string.Empty;
+            string mens;
 
             // Only Enter (13) triggers the lookup; other keys pass through.
             if (e.KeyChar == (char)Keys.Enter)
             {
-                int chave;
-
-                if (int.TryParse(txtCodProduto.Text, out chave))
+                if (int.TryParse(txtCodProduto.Text, out _))
                 {
                     if (!_evitaLup)
                     {
