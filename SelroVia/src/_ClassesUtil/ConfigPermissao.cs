@@ -44,7 +44,7 @@ namespace SelroVia._ClassesUtil
         /// </summary>
         public static bool Validar(string Tela, string Funcao)
         {
-            return Validar(Tela, Funcao, out Usuario usuario);
+            return Validar(Tela, Funcao, out Usuario _);
         }
 
         /// <summary>

@@ -67,10 +67,9 @@ namespace SelroVia._FormsBalcao
                 {
                     base.Close();
                 }
-                Usuario usuario;
                 // The permission is checked at every F12 press. The column is toggled so counting
                 // can be done without seeing the expected quantities.
-                if (e.KeyCode == Keys.F12 && ConfigPermissao.Validar("LISTASEPARACAO", "F12CONFERENCIA", out usuario))
+                if (e.KeyCode == Keys.F12 && ConfigPermissao.Validar("LISTASEPARACAO", "F12CONFERENCIA"))
                 {
                     this.gridItensSeparacao.RootTable.Columns["Quantidade"].Visible = !this.gridItensSeparacao.RootTable.Columns["Quantidade"].Visible;
                 }
@@ -413,12 +412,11 @@ namespace SelroVia._FormsBalcao
             if (e.Column.Key == "QuantidadeConf")
             {
                 ListaSeparacao itemLista = this.gridItensSeparacao.CurrentRow.DataRow as ListaSeparacao;
-                Usuario usuario;
                 if (e.Value.ToInt32() > itemLista.Quantidade || e.Value.ToInt32() < 0)
                 {
                     e.Value = e.InitialValue;
                 }
-                else if (!ConfigPermissao.Validar("LISTASEPARACAO", "F12CONFERENCIA", out usuario))
+                else if (!ConfigPermissao.Validar("LISTASEPARACAO", "F12CONFERENCIA"))
                 {
                     e.Value = e.InitialValue;
                 }

@@ -774,8 +774,7 @@ CodEntregas, Geral.NumeroLoja, OpOrigem), 120, CommandType.Text), eTipoReplicaca
 
         private void BtnAgrupar_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            Usuario User;
-            if (!ConfigPermissao.Validar("ENTREGA", "AGRUPAR", out User))
+            if (!ConfigPermissao.Validar("ENTREGA", "AGRUPAR"))
                 return;
 
             Int32 Agrup = Convert.ToInt32("0" + DAL.ExecuteScalar(CommandSql.Select("SELECT MAX(Agrupador_ent) FROM CAIXA..Entregas where CodEmpresa_ent =" + Geral.NumeroLoja.ToString()))) + 1;

@@ -703,8 +703,7 @@ namespace SelroVia._FormsCaixa
         {
             int idCliente = _idCliente;
             if (idCliente <= 0) return;
-            long idClientLong;
-            if (!long.TryParse(idCliente.ToString(), out idClientLong)) return;
+            if (!long.TryParse(idCliente.ToString(), out _)) return;
             using (var f =
                 new FrmHistoricoPagamentosConvenio { _idConveniado = idCliente.ToInt32(), _origem = -1, WindowState = FormWindowState.Maximized })
             {

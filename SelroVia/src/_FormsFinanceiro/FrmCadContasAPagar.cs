@@ -237,7 +237,7 @@ namespace SelroVia._FormsFinanceiro
         {
             // Edit mode starts only when the focused row is a bill. With no rows or a non-data row
             // focused, nothing happens.
-            if (!(dgv.GetRow(dgv.FocusedRowHandle) is EvveTia.Classes.Financeiro.ContasAPagar contas))
+            if (!(dgv.GetRow(dgv.FocusedRowHandle) is EvveTia.Classes.Financeiro.ContasAPagar))
             {
                 return;
             }

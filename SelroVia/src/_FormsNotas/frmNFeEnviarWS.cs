@@ -823,8 +823,7 @@ namespace SelroVia._FormsNotas
             // Cleared first, so ConsultaSitacaoNFe stays null after any failure, including a
             // missing certificate or a communication error.
             consultaSitacaoNFe = null;
-            consSitNFe consulta = new consSitNFe();
-            retConsSitNFe retConsulta = null;
+            retConsSitNFe retConsulta;
 
             listBoxMsg.Items.Clear();
 
@@ -920,8 +919,7 @@ namespace SelroVia._FormsNotas
 
 
             WebService NFeWebServices = new WebService(certDigital,config);
-            XmlDocument xmlLoteEvento = new XmlDocument();
-            retEnvEvento retEvento = null;
+            retEnvEvento retEvento;
             // The numeric value of the event type picks the schema file name and is stored as
             // CodEvento.
             int tipoNumerico = (int)eventoManifDestTipo;
@@ -932,7 +930,6 @@ namespace SelroVia._FormsNotas
             eventoManifestacao.infEvento.detEvento.xCorrecao = null;
             eventoManifestacao.infEvento.detEvento.xCondUso = null;
 
-            CertificadoDigital certifcado = new CertificadoDigital();
             // For example, an event type of 210240 gives
             // xsd\Evento_ManifestaDest_PL_v1.01\e210240_v1.00.xsd under the working directory.
             string pathArqSchema = _pathNFe + @"\xsd\Evento_ManifestaDest_PL_v1.01\e" + tipoNumerico + "_v1.00.xsd";

@@ -495,7 +495,7 @@ namespace SelroVia._FormsUtil
         /// </summary>
         string RetornaPropriedadeAntiga(object obj, string nome)
         {
-            string retorno = string.Empty;
+            string retorno;
             if (nome == "PrecoVenda")
             {
                 retorno = "PrecoVendaAnt";

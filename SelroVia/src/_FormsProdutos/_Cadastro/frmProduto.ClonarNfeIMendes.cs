@@ -292,7 +292,7 @@ namespace SelroVia._FormsProdutos._Cadastro
         {
             if (consultoriaTributaria == EnumConsultoriaTributaria.IMendes)
             {
-                produto produtoParaEnvio = null;
+                produto produtoParaEnvio;
 
                 try
                 {

@@ -129,8 +129,8 @@ namespace EvveTia.Classes.Report
             lstParametros = SerializadorXml.DeserializeStringListT<Parametros>(strXml, "");
 
             var dtbParametros = new DataTable();
-            var dtcColumn = new DataColumn();
-            var dgcColumn = new GridEXColumn();
+            DataColumn dtcColumn;
+            GridEXColumn dgcColumn;
 
             var lstTipos = new[]
             {
@@ -225,8 +225,8 @@ namespace EvveTia.Classes.Report
         public static void GerarSubParametroGrid(GridEX gridParametros, List<Parametros> lstParametros)
         {
             var dtbParametros = new DataTable();
-            var dtcColumn = new DataColumn();
-            var dgcColumn = new GridEXColumn();
+            DataColumn dtcColumn;
+            GridEXColumn dgcColumn;
 
             var lstTipos = new[]
             {
