@@ -269,7 +269,7 @@ namespace Soldaren
         private bool ValidarUserAcessoTela(object sender)
         {
             var Tela = ((BarButtonItem)sender).AccessibleDescription;
-            return SelroVia._ClassesUtil.ConfigPermADM.Validar(Tela, Controle.DepartAtual, out Usuario _usuario); ;
+            return SelroVia._ClassesUtil.ConfigPermADM.Validar(Tela, Controle.DepartAtual, out Usuario _);
         }
 
         //CADASTROS

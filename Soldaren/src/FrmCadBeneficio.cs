@@ -209,7 +209,7 @@ namespace Soldaren
 
         private void btnEcluir_Click(object sender, EventArgs e)
         {
-            EvveTia.Classes.Beneficios.CartoesBeneficio Linha = new EvveTia.Classes.Beneficios.CartoesBeneficio();
+            EvveTia.Classes.Beneficios.CartoesBeneficio Linha;
             Janus.Windows.GridEX.GridEXRow[] rows = dgCartoes.GetCheckedRows();
             // Only rows checked in the grid are deleted, one call per card, then the grid is
             // rebound to show what remains.

@@ -124,7 +124,7 @@ namespace Soldaren
                     MdiClient mdi = (MdiClient)cp;
                     mdi.BackColor = this.BackColor;
                 }
-                catch (InvalidCastException ex) { }
+                catch (InvalidCastException) { }
             }
             Controle.MenuDinamico = contextGeral;
             lblVersao.Text = string.Format("Versao {0}", Assembly.GetExecutingAssembly().GetName().Version.ToString());
@@ -306,7 +306,7 @@ namespace Soldaren
         private void ExcluirFavorito(string Nome)
         {
             Favoritos Ff = new Favoritos();
-            FavoritosItem fI = new FavoritosItem();
+            FavoritosItem fI;
             int Index = -1;
             // Starts at 2 because items 0 and 1 are the "Favoritos" label and the add button. The
             // stored list is rewritten from the remaining buttons, matched by Text.

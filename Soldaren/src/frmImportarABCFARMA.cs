@@ -136,7 +136,7 @@ namespace Soldaren
             str.Append("Join ( ");
             str.Append("Values ");
 
-            string Virgula = "";
+            string Virgula;
             for (int i = 0; i < gridConsulta.RowCount; i++)
             {
                 // Moving the grid's current row is what makes CurrentRow point at row i for the

@@ -240,7 +240,7 @@ namespace Soldaren
             }
             if (sb.Length > 0)
             {
-                sb = sb.Remove(0, 1);
+                sb.Remove(0, 1);
                 lblStatusBar.Text = "Ativando cupons cancelados ";Application.DoEvents();
                 // Related pre-sale orders for this store are set to 'D', while those coupons still
                 // hold 'C'. This is limited to the store in Geral.NumeroLoja.

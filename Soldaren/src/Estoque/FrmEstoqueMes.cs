@@ -30,7 +30,6 @@ namespace Soldaren.Estoque
             int Existe, iEmpresa;
             decimal Percentual;
             
-            Existe = 0;
             iEmpresa = ((EvveTia.Classes.Geral.EmpresaNf)cmbEmpresa.GetSelectedDataRow()).CodEmpresa;
             double ValorConvertido = Convert.ToDouble(txtValor.Text);
             // The "0" prefix turns a null or empty scalar into the text "0" before

@@ -76,9 +76,7 @@ namespace EvveTiaras
 
         private void CarregarGrid()
         {
-            String sqlQuery = "";
-
-            sqlQuery = " SELECT LancamentosCot.CodProduto as CodLocal,DescricaoProduto as Descricao ,PrecoUnitario as Preco,PrecoReal,NomeFantasia as Fabricante FROM Historico..LancamentosCot " +
+            String sqlQuery = " SELECT LancamentosCot.CodProduto as CodLocal,DescricaoProduto as Descricao ,PrecoUnitario as Preco,PrecoReal,NomeFantasia as Fabricante FROM Historico..LancamentosCot " +
                        " INNER JOIN DETNEW..Produto ON Produto.CodProduto = LancamentosCot.CodProduto " +
                        " left join DETNEW..ProdFabricante on ProdFabricante.CodFabricante = Produto.CodFabricante " +
                        " WHERE CodEmpresa =" + NumLoja.ToString() + " AND NumCotacao='" + EscaparSql(NumPedido) + "' AND CodDist = " + intDist.ToString() + " ORDER BY DescricaoProduto ";

@@ -388,8 +388,8 @@ namespace Soldaren.Financeiro
         /// </summary>
         private void btnConfBoleto_Click(object sender, EventArgs e)
         {
-            String codBarra = null;
-            string html = "";
+            String codBarra;
+            string html;
             if (FuncaoBoleto == 0)
                 html = ContasAReceber.GerarBoleto(EmpresaNf.GetFindEmpresa(Geral.NumeroLoja), ref this.Temp, (DadosBancarios)cmbConta.SelectedItem, out codBarra);
             else

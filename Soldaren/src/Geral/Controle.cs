@@ -326,7 +326,7 @@ namespace Soldaren.Geral
         {
 
             Strutura.SizePoint SizePoint = new Strutura.SizePoint();
-            float VlrFont = 0f;
+            float VlrFont;
             // Any parse or layout error stops the remaining controls at this level without a
             // message.
             try
@@ -367,13 +367,11 @@ namespace Soldaren.Geral
         public static void FormResize(Form Frm, Size TelaAtual)
         {
             
-            double _propH = 0;
-            double _propW = 0;
             // Scale factors are current size divided by original size, e.g. 1200/800 = 1.5 wide. A
             // stored size of zero would make the factor Infinity and throw in Convert.ToInt32,
             // which is caught here.
-            _propH = (double)Frm.Height / TelaAtual.Height;
-            _propW = (double)Frm.Width / TelaAtual.Width;
+            double _propH = (double)Frm.Height / TelaAtual.Height;
+            double _propW = (double)Frm.Width / TelaAtual.Width;
             ResizeControl(Frm.Controls, _propH, _propW);
         }
 

@@ -295,7 +295,7 @@ namespace Soldaren.Pessoa
 
         private void btnEcluir_Click(object sender, EventArgs e)
         {
-            CartoesBeneficio Car = new CartoesBeneficio();
+            CartoesBeneficio Car;
             // Only the checked rows are deleted, each by benefit code and card number. The grid is
             // then reloaded from storage.
             GridEXRow[] rows = dgCartoes.GetCheckedRows();
@@ -561,7 +561,6 @@ namespace Soldaren.Pessoa
 
                 if (dr["VendasAcimaIgual"] != DBNull.Value)
                 {
-                    Object o = dr["VendasAcimaIgual"];
                     decimal d = Convert.ToDecimal(dr["VendasAcimaIgual"]);
                     decimal s = Convert.ToDecimal(e.Value);
                     if (d == s)
