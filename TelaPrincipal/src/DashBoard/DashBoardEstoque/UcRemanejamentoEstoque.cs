@@ -295,7 +295,7 @@ namespace TelaPrincipal.DashBoard.DashBoardEstoque
             ) as origem";
 
             #endregion
-            Int32 i = Conexao.ExecutarComando(CommandType.Text, sql);
+            Conexao.ExecutarComando(CommandType.Text, sql);
         }
 
         private void CriarDataTable()
@@ -681,7 +681,7 @@ namespace TelaPrincipal.DashBoard.DashBoardEstoque
                 txtDestino.Text = _codEmpresa.ToString();
                 EstMov(Convert.ToInt32(_codEmpresa));
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 txtDestino.Text = null;
                 txtMov.Text = txtDestino.Text;

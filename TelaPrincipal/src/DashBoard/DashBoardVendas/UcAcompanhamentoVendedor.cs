@@ -299,8 +299,6 @@ namespace TelaPrincipal.DashBoard.DashBoardVendas
         /// </summary>
         private void ConsultarInformacoes(string empresa, string precificacao)
         {
-            DbHelper db = new DbHelper();
-
             // The dates are read as edited, with no swap or range check. An initial date later
             // than the final date is passed on unchanged.
             var dtInicial = dtInicialConsulta.EditValue.ToDateTime();
@@ -317,8 +315,6 @@ namespace TelaPrincipal.DashBoard.DashBoardVendas
         /// </summary>
         private void ConsultarInformacoesSintetico(string empresa, string precificacao)
         {
-            DbHelper db = new DbHelper();
-
             var dtInicial = dtInicialConsulta.EditValue.ToDateTime();
             var dtFinal = dtFinalConsulta.EditValue.ToDateTime();
 

@@ -605,7 +605,6 @@ namespace TelaPrincipal.DashBoard.DashBoardVendas
             if (_count == 0)
                 _dif = 0;
 
-            DevExpress.XtraGrid.Views.Grid.GridView view = sender as DevExpress.XtraGrid.Views.Grid.GridView;
             if (e.IsTotalSummary)
             {
                 DevExpress.XtraGrid.GridSummaryItem item = e.Item as DevExpress.XtraGrid.GridSummaryItem;

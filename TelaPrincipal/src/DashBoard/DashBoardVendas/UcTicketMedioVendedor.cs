@@ -532,8 +532,6 @@ namespace TelaPrincipal.DashBoard.DashBoardVendas
 
         private void gridViewResultados_CustomSummaryCalculate(object sender, CustomSummaryEventArgs e)
         {
-            GridView view = sender as GridView;
-
             // Get the Total Summary value.
             if (e.IsTotalSummary)
             {
