@@ -9,10 +9,8 @@ namespace ValdaRo.Controls.Design
         {
             get
             {
-                SelectionRules curRules = base.SelectionRules;
                 // Base rules are discarded: the control can be moved but never resized.
-                curRules = SelectionRules.Moveable;
-                return curRules;
+                return SelectionRules.Moveable;
             }
         }        
     }

@@ -9,10 +9,8 @@ namespace ValdaRo.Controls.Design
         {
             get
             {
-                SelectionRules curRules = base.SelectionRules;
                 // No move or resize handles at all.
-                curRules = SelectionRules.None;
-                return curRules;
+                return SelectionRules.None;
             }
         }
 

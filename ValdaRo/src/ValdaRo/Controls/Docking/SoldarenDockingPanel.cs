@@ -1130,7 +1130,7 @@ namespace ValdaRo.Controls.Docking
 
 		private void EventsManager_FormsEventHandler(object sender, FormEventArgs e)
 		{
-			ValdaRo.Controls.STD.SoldarenPage page = null;
+			ValdaRo.Controls.STD.SoldarenPage page;
 
 			switch (e.Event)
 			{

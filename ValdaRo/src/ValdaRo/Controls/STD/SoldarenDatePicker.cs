@@ -189,9 +189,8 @@ namespace ValdaRo.Controls.STD
         {
             base.OnTextChanged(e);
 
-            DateTime date = new DateTime();
             // Partial or unparseable text leaves the calendar unchanged and raises no DateChange.
-            if (DateTime.TryParse(Text, out date))
+            if (DateTime.TryParse(Text, out DateTime date))
             {
                 fCalendar.Date = date;
                 OnDateChange(e);

@@ -64,8 +64,7 @@ namespace ValdaRo.Controls.STD
             {
                 Size size = TextRenderer.MeasureText(Text, Font);
                 Rectangle caption = new Rectangle(6, 0, Math.Min(size.Width, Math.Max(0, Width - 12)), CaptionHeight);
-                Color begin, end;
-                GetBackColors(out begin, out end);
+                GetBackColors(out Color begin, out _);
                 using (SolidBrush b = new SolidBrush(begin)) e.Graphics.FillRectangle(b, caption);
                 Color color = UseVisualStyle ? (Enabled ? VisualStyle.PanelText : VisualStyle.PanelDisableText) : (Enabled ? ForeColor : SystemColors.GrayText);
                 TextRenderer.DrawText(e.Graphics, Text, Font, caption, color, TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);

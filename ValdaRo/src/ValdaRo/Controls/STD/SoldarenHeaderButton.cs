@@ -187,8 +187,8 @@ namespace ValdaRo.Controls.STD
             // button is disabled, so a replacement colour is used as given.
             color = ea.Color;
 
-            // Stays empty for Close and Toggle, which use fixed pixel insets instead.
-            Size buttonPad = Size.Empty;
+            // Not used by Close and Toggle, which use fixed pixel insets instead.
+            Size buttonPad;
 
             // While the mouse is over the button the glyph is always black, overriding both the
             // chosen colour and any colour a subscriber set.

@@ -68,7 +68,7 @@ namespace ValdaRo.Controls.Styles {
         }
 
         protected override void OnRenderButtonBackground(ToolStripItemRenderEventArgs e) {
-            Rectangle r = Rectangle.Empty;
+            Rectangle r;
             using (GraphicsPath gp = new GraphicsPath()) {
                 // Checked buttons are handled first and return early, so they never get the hover
                 // or pressed paint below.
@@ -112,7 +112,7 @@ namespace ValdaRo.Controls.Styles {
             // Kept in a field because OnRenderToolStripBorder reads it later. It holds the value
             // from whichever menu item was painted last.
             fIsOwnerItem = (e.Item as ToolStripMenuItem).OwnerItem != null && (e.Item as ToolStripMenuItem).OwnerItem is ToolStripMenuItem;
-            Rectangle r = Rectangle.Empty;
+            Rectangle r;
             using (GraphicsPath gp = new GraphicsPath()) {
                 //Selected Without Drop Down
                 if (e.Item.Selected && !e.Item.Pressed && !e.ToolStrip.IsDropDown) {
