@@ -271,7 +271,7 @@ namespace Balcao
             for (int vp = 0; vp < PreVendaAtu.Produtos.Length; vp++)
             {
                 global::Balcao.ApiWsPbmBalcao.ProdAutorizacao CadaItem = PreVendaAtu.Produtos[vp];
-                CadaItem.Total = ((decimal)(CadaItem.Quantidade)) * CadaItem.ValorLiq.ToDecimal();
+                CadaItem.Total = CadaItem.Quantidade * CadaItem.ValorLiq.ToDecimal();
                 PreVendaAtu.Produtos[vp] = CadaItem;
             }
         }
@@ -460,14 +460,14 @@ namespace Balcao
                     else
                         PrdAtual.Quantidade = PrdAtual.Quantidade + Convert.ToInt32(txtQuantidade.EditValue);
 
-                    PrdAtual.Total = ((decimal)PrdAtual.Quantidade) * PrdAtual.ValorLiq.ToDecimal();
+                    PrdAtual.Total = PrdAtual.Quantidade * PrdAtual.ValorLiq.ToDecimal();
                     PrdAtual.CodVendedor = Convert.ToInt32("0" + txtCodVendedor.EditValue?.ToString());
                     Produtos[p] = PrdAtual;
                 }
                 else
                 {
                     PrdAtual.Quantidade = Convert.ToInt32(txtQuantidade.EditValue);
-                    PrdAtual.Total = ((decimal)PrdAtual.Quantidade) * PrdAtual.ValorLiq.ToDecimal();
+                    PrdAtual.Total = PrdAtual.Quantidade * PrdAtual.ValorLiq.ToDecimal();
                     PrdAtual.CodVendedor = Convert.ToInt32("0" + txtCodVendedor.EditValue?.ToString());
                     Produtos.Add(PrdAtual);
                 }
@@ -479,7 +479,7 @@ namespace Balcao
                 if (PrdAtual.Codigo != Produtos[LinhaAtual].Codigo) return;
                 PrdAtual = Produtos[LinhaAtual];
                 PrdAtual.Quantidade = Convert.ToInt32(txtQuantidade.EditValue);
-                PrdAtual.Total = ((decimal)PrdAtual.Quantidade) * PrdAtual.ValorLiq.ToDecimal();
+                PrdAtual.Total = PrdAtual.Quantidade * PrdAtual.ValorLiq.ToDecimal();
                 PrdAtual.CodVendedor = Convert.ToInt32("0" + txtCodVendedor.EditValue?.ToString());
                 Produtos[LinhaAtual] = PrdAtual;
             }

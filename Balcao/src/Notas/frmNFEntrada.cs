@@ -529,7 +529,7 @@ namespace Balcao.Notas
                     // ICMS value is base times rate over 100, rounded to two places. For example,
                     // a base of 250.00 at 18 gives 250.00 * 0.18 = 45.00, and a base of 33.33 at 7
                     // gives 2.3331, stored as 2.33.
-                    txtValorIcms.Text = ((decimal)txtBCIcms.Text.ToDecimal() * ((decimal)txtAliquotaIcms.Text.ToDecimal() / 100)).RoundDecimal(2).ToString();
+                    txtValorIcms.Text = (txtBCIcms.Text.ToDecimal() * (txtAliquotaIcms.Text.ToDecimal() / 100)).RoundDecimal(2).ToString();
                 }
 
             }
