@@ -132,7 +132,7 @@ namespace PBM
 
         public static string FormatNumeric(object Numero, int QuantCasas, byte Aling = 0)
         {
-            if ((Object)Numero == null) Numero = 0;  
+            if (Numero == null) Numero = 0;  
             return Aling == 0 ? Numero.ToString().PadLeft(QuantCasas, Convert.ToChar("0")) : Numero.ToString().PadRight(QuantCasas, Convert.ToChar("0"));
         }
 

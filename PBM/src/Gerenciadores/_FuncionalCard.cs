@@ -108,11 +108,11 @@ namespace PBM.Gerenciadores
                 ArqWrite.WriteLine("001-000 = " + _Geral.FormatNumeric(PreAuto.NumTransInter, 8));
                 // Field 003 and field 304 both carry the gross total, the sum of Quantidade ×
                 // ValorBase.
-                ArqWrite.WriteLine("003-000 = " + _Geral.FormatNumericSP(PreAuto.Produtos.Sum(i => (Decimal)i.Quantidade * i.ValorBase), 12));
+                ArqWrite.WriteLine("003-000 = " + _Geral.FormatNumericSP(PreAuto.Produtos.Sum(i => i.Quantidade * i.ValorBase), 12));
                 ArqWrite.WriteLine("098-000 = " + PreAuto.NumCartao);
                 ArqWrite.WriteLine("301-000 = 000000000000");
                 ArqWrite.WriteLine("302-000 = 00");
-                ArqWrite.WriteLine("304-000 = " + _Geral.FormatNumericSP(PreAuto.Produtos.Sum(i => (Decimal)i.Quantidade * i.ValorBase), 12));
+                ArqWrite.WriteLine("304-000 = " + _Geral.FormatNumericSP(PreAuto.Produtos.Sum(i => i.Quantidade * i.ValorBase), 12));
                 ArqWrite.WriteLine("312-000 = " + _Geral.FormatNumeric(PreAuto.Produtos.Count, 3));
                 // Item fields use a 1-based three-digit suffix, so the first item is 001. That
                 // suffix is the same item number the reply's 318/324/325 lines use.
@@ -229,11 +229,11 @@ namespace PBM.Gerenciadores
                     Mensagem = PreAuto.Mensagem;
                     
                     // Rateio dos valores liquidos gerais para aplicar nos substancias pois eh arredondado
-                    if (Valor > 0M && PreAuto.Produtos.Sum(d => (Decimal)d.QuantAut * d.ValorBase) > 0M)
+                    if (Valor > 0M && PreAuto.Produtos.Sum(d => d.QuantAut * d.ValorBase) > 0M)
                     {
                         // Proration is skipped when every item has QuantAut 0, so the divisor is
                         // never zero here.
-                        Decimal Perc = (Decimal)Valor / PreAuto.Produtos.Sum(d => (Decimal)d.QuantAut * d.ValorBase);
+                        Decimal Perc = Valor / PreAuto.Produtos.Sum(d => d.QuantAut * d.ValorBase);
                         for (Int32 i = 0; i < PreAuto.Produtos.Count; i++)
                         {
                             RespProduto = new ProdAutorizacao();
@@ -343,10 +343,10 @@ namespace PBM.Gerenciadores
                 ArqWrite.WriteLine("011-000 = 041");
                 ArqWrite.WriteLine("001-000 = " + _Geral.FormatNumeric(PreAuto.NumTransInter, 8));
                 ArqWrite.WriteLine("002-000 = " + PreAuto.NumCupom.ToString());
-                ArqWrite.WriteLine("003-000 = " + _Geral.FormatNumericSP(PreAuto.Produtos.Sum(i => (Decimal)i.Quantidade * i.ValorBase), 12));
+                ArqWrite.WriteLine("003-000 = " + _Geral.FormatNumericSP(PreAuto.Produtos.Sum(i => i.Quantidade * i.ValorBase), 12));
                 ArqWrite.WriteLine("098-000 = " + PreAuto.NumCartao);
                 ArqWrite.WriteLine("300-000 = " + _Geral.FormatNumeric(PreAuto.NumTrans, 12));
-                ArqWrite.WriteLine("304-000 = " + _Geral.FormatNumericSP(PreAuto.Produtos.Sum(i => (Decimal)i.Quantidade * i.ValorBase), 12));
+                ArqWrite.WriteLine("304-000 = " + _Geral.FormatNumericSP(PreAuto.Produtos.Sum(i => i.Quantidade * i.ValorBase), 12));
                 ArqWrite.WriteLine("312-000 = " + _Geral.FormatNumeric(PreAuto.Produtos.Count, 3));
                 for (Int32 i = 0; i < PreAuto.Produtos.Count; i++)
                 {
@@ -442,7 +442,7 @@ namespace PBM.Gerenciadores
                     {
                         // This uses the QuantAut values set during SolicitaAutorizacao, so an item
                         // denied there still counts for nothing here.
-                        Decimal Perc = (Decimal)Valor / PreAuto.Produtos.Sum(d => (Decimal)d.QuantAut * d.ValorBase);
+                        Decimal Perc = Valor / PreAuto.Produtos.Sum(d => d.QuantAut * d.ValorBase);
                         for (Int32 i = 0; i < PreAuto.Produtos.Count; i++)
                         {
                             RespProduto = new ProdAutorizacao();
@@ -480,7 +480,7 @@ namespace PBM.Gerenciadores
                 ArqWrite.WriteLine("011-000 = 106");
                 ArqWrite.WriteLine("001-000 = " + _Geral.FormatNumeric(PreAuto.NumTransInter, 8));
                 // This amount uses the net values (Quantidade × ValorLiq), not the gross ones.
-                ArqWrite.WriteLine("003-000 = " + _Geral.FormatNumericSP(PreAuto.Produtos.Sum(i => (Decimal)i.Quantidade * i.ValorLiq), 12));
+                ArqWrite.WriteLine("003-000 = " + _Geral.FormatNumericSP(PreAuto.Produtos.Sum(i => i.Quantidade * i.ValorLiq), 12));
                 ArqWrite.WriteLine("005-000 = 105");
                 ArqWrite.WriteLine("009-000 = 00");
                 ArqWrite.WriteLine("025-000 = " + _Geral.FormatNumeric(PreAuto.NumTransInter, 12));
@@ -518,7 +518,7 @@ namespace PBM.Gerenciadores
                 ArqWrite.WriteLine("000-000 = CRT");
                 ArqWrite.WriteLine("011-000 = 52");
                 ArqWrite.WriteLine("001-000 = " + _Geral.FormatNumeric(PreAuto.NumTransInter, 8));
-                ArqWrite.WriteLine("003-000 = " + _Geral.FormatNumericSP(PreAuto.Produtos.Sum(i => (Decimal)i.Quantidade * i.ValorLiq), 12));
+                ArqWrite.WriteLine("003-000 = " + _Geral.FormatNumericSP(PreAuto.Produtos.Sum(i => i.Quantidade * i.ValorLiq), 12));
                 ArqWrite.WriteLine("025-000 = " + _Geral.FormatNumeric(PreAuto.NumTrans, 12));
                 ArqWrite.WriteLine("026-000 = " + DateTime.Now.ToString("ddMMyyyy"));
                 ArqWrite.WriteLine("027-000 = " + _Geral.FormatNumeric(PreAuto.NSU, 12));
@@ -640,16 +640,16 @@ namespace PBM.Gerenciadores
             Cupom.Append("@");
             // The purchase total uses PMaximo, and the discount is PMaximo minus ValorBase per
             // unit. For example, 2 units at 50.00 sold at 40.00 give 100.00 and 20.00.
-            Cupom.Append("TOTAL DA COMPRA: " + PreAuto.Produtos.Sum(i => (Decimal)i.Quantidade * i.PMaximo).ToString("F") + "@");
-            Cupom.Append("DESCONTO: " + PreAuto.Produtos.Sum(i => (Decimal)i.Quantidade * (i.PMaximo - i.ValorBase)).ToString("F") + "@");
-            Decimal ValorTotal = PreAuto.Produtos.Sum(b => (Decimal)b.Quantidade * b.ValorBase);
+            Cupom.Append("TOTAL DA COMPRA: " + PreAuto.Produtos.Sum(i => i.Quantidade * i.PMaximo).ToString("F") + "@");
+            Cupom.Append("DESCONTO: " + PreAuto.Produtos.Sum(i => i.Quantidade * (i.PMaximo - i.ValorBase)).ToString("F") + "@");
+            Decimal ValorTotal = PreAuto.Produtos.Sum(b => b.Quantidade * b.ValorBase);
             Cupom.Append("TOTAL A PAGAR: " + ValorTotal.ToString("F") + "@");
-            Cupom.Append(toExtenso(Convert.ToDecimal(PreAuto.Produtos.Sum(i => (Decimal)i.Quantidade * i.PMaximo))));
+            Cupom.Append(toExtenso(Convert.ToDecimal(PreAuto.Produtos.Sum(i => i.Quantidade * i.PMaximo))));
             Cupom.Append("@");
-            Decimal ValorAVista = PreAuto.Produtos.Sum(b => (Decimal)b.Quantidade * b.ValorLiq);
+            Decimal ValorAVista = PreAuto.Produtos.Sum(b => b.Quantidade * b.ValorLiq);
             // A cash value at or below 0.01 per unit is the placeholder set when the net value was
             // zero. With 3 units, that means 0.03 or less, which is shown as 0.00.
-            if (ValorAVista <= PreAuto.Produtos.Sum(i => (Decimal)i.Quantidade * 0.01M))
+            if (ValorAVista <= PreAuto.Produtos.Sum(i => i.Quantidade * 0.01M))
             {
                 ValorAVista = 0M;
             }
