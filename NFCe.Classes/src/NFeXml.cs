@@ -172,7 +172,7 @@ namespace NFCe.Classes.NFE
                 }
                 else
                 {
-                    aliqRedBCIcms = (decimal?)null;
+                    aliqRedBCIcms = null;
                 }
 
                 decimal? valorIcmsSt;
@@ -184,7 +184,7 @@ namespace NFCe.Classes.NFE
                 }
                 else
                 {
-                    valorIcmsSt = (decimal?)null;
+                    valorIcmsSt = null;
                 }
 
                 decimal? itemVBCST;
@@ -196,7 +196,7 @@ namespace NFCe.Classes.NFE
                 }
                 else
                 {
-                    itemVBCST = (decimal?)null;
+                    itemVBCST = null;
                 }
 
 

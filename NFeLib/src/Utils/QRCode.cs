@@ -241,7 +241,7 @@ namespace NFeLib.NFE.Utils
             else
             {
                 // When the element itself is missing this throws instead of returning empty.
-                node = (_xmlDocAssinado.SelectSingleNode(path, _ns).Attributes as System.Collections.IEnumerable).OfType<System.Xml.XmlAttribute>().ToList().Find(l => l.Name == attribute);
+                node = _xmlDocAssinado.SelectSingleNode(path, _ns).Attributes.OfType<System.Xml.XmlAttribute>().ToList().Find(l => l.Name == attribute);
             }
             if (node != null)
             {

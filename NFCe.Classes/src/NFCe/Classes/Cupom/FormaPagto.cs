@@ -239,7 +239,7 @@ namespace NFCe.Classes.Cupom
         {
             IDbDataParameter par = comm.CreateParameter();
             par.ParameterName = nome;
-            par.Value = valor ?? (object)DBNull.Value;
+            par.Value = valor ?? DBNull.Value;
             comm.Parameters.Add(par);
         }
     }
