@@ -104,7 +104,7 @@ namespace EvveTia.Classes.Produtos
             {
                 sets.Add(coluna + " = @" + coluna);
                 nomesValores.Add("@" + coluna);
-                nomesValores.Add(linha[coluna] == DBNull.Value || coluna == "DataValPromocao" ? linha[coluna] : (object)Convert.ToSingle(linha[coluna]));
+                nomesValores.Add(linha[coluna] == DBNull.Value || coluna == "DataValPromocao" ? linha[coluna] : Convert.ToSingle(linha[coluna]));
             }
             if (sets.Count == 0) return;
             Executar(ProdutoSql.Comando("UPDATE DETNEW..ProdPreco SET " + string.Join(", ", sets) + " WHERE CodProduto = @CodProduto AND (@CodEmpresa = 0 OR CodEmpresa = @CodEmpresa) AND (@CodZona = 0 OR CodZonaPreco = @CodZona)", nomesValores.ToArray()), replicar);

@@ -85,7 +85,7 @@ namespace EvveTia.Classes.SpedContrib.Blocos
             ContadorReg0200++;
             string ncm = Digitos(produto.CodNCM);
             return SpedLinha.Montar("0200", produto.CodProduto, produto.DescricaoProduto, produto.CodBarra, "", produto.EmbVendaTipo.Trim(), "00", ncm, "",
-                ncm.Length >= 2 ? ncm.Substring(0, 2) : "", "", (decimal)produto.AliquotaIcms);
+                ncm.Length >= 2 ? ncm.Substring(0, 2) : "", "", produto.AliquotaIcms);
         }
 
         public string GerarReg0400(CFOPCad cfop)
