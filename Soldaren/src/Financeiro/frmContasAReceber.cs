@@ -80,8 +80,8 @@ namespace Soldaren.Financeiro
         /// </summary>
         private void DescarregarConta()
         {
-            dtVencimento.Value = (DateTime)cont.DataVencimento;
-            DtEmissao.Value = (DateTime)cont.DataLancamento;
+            dtVencimento.Value = cont.DataVencimento;
+            DtEmissao.Value = cont.DataLancamento;
             txtValTot.Text = cont.ValorTotal.ToString("F");
             txtDesconto.Text = cont.Desconto.ToString("F");
             txtValor.Text = cont.ValorLiquido.ToString("F");

@@ -300,13 +300,13 @@ namespace Soldaren.Produtos
                     Alteracoes = new List<AlteracoesProd>();
                     lblTipoOperacaoCadastro.Text = "Alteração Cadastro";
 
-                    txtCodProduto.Text = ((Produto)(produto)).CodProduto.ToString();
-                    txtCodBarra.Text = ((Produto)(produto)).CodBarra;
+                    txtCodProduto.Text = produto.CodProduto.ToString();
+                    txtCodBarra.Text = produto.CodBarra;
                     // FindIndex returns -1 when the stored code is not in the list.
                     cmbTipoProduto.ItemIndex = ((List<ProdTipo>)cmbTipoProduto.Properties.DataSource).FindIndex(l => l.CodTipoProduto == produto.CodTipoProduto);
                     cmbCodNCM.ItemIndex = ((List<ProdNCM>)cmbCodNCM.Properties.DataSource).FindIndex(l => l.CodNCM == produto.CodNCM);
                     cmbCodCEST.Text = produto.CodCEST;
-                    txtDescricaoProduto.Text = ((Produto)(produto)).DescricaoProduto;
+                    txtDescricaoProduto.Text = produto.DescricaoProduto;
                     cmbGrupoProd.ItemIndex = ((List<ProdGrupo>)cmbGrupoProd.Properties.DataSource).FindIndex(l => l.CodGrupo == produto.CodGrupo);
                     cmbFabricante.ItemIndex = ((List<ProdFabricante>)cmbFabricante.Properties.DataSource).FindIndex(l => l.CodFabricante == produto.CodFabricante);
                     cmbLinhaProd.ItemIndex = ((List<ProdLinha>)cmbLinhaProd.Properties.DataSource).FindIndex(l => l.CodLinha == produto.CodLinha);

@@ -247,7 +247,7 @@ namespace SelroVia._FormsProdutos._Cadastro
                 // goes to the catch below.
                 var novaCorrelacao = new ProdCorrelCodBarra
                 {
-                    CodPessoa = (int)pes.CodPessoa,
+                    CodPessoa = pes.CodPessoa,
                     CodProduto = txtCodProduto.EditValue.ToInt32(),
                     CodBarra = txtCodBarraCorrel.Text,
                     DescricaoProduto = txtDescricaoProduto.Text,
