@@ -33,8 +33,8 @@ namespace TelaPrincipal.DashBoard.DashBoardComissao {
         public DashComissaoPorGrupo() {
             // Must run first: it creates the data source and parameters changed below.
             this.InitializeComponent();
-            ((DevExpress.DataAccess.DataConnectionBase)(((DevExpress.DataAccess.Sql.SqlDataSource)(this.dashboardSqlDataSource1)).Connection)).ConnectionString = conexao;
-            ((SqlDataSource)(this.dashboardSqlDataSource1)).ConnectionOptions.CommandTimeout = 120000;
+            this.dashboardSqlDataSource1.Connection.ConnectionString = conexao;
+            this.dashboardSqlDataSource1.ConnectionOptions.CommandTimeout = 120000;
             // Parameters are taken by index. InitializeComponent adds DataInicial before
             // DataFinal, so reordering them swaps these defaults. Opened on the 10th, the range is
             // the 7th to the 10th, both at midnight.
