@@ -656,8 +656,8 @@ namespace ValdaRo.Controls.Docking
                         {
                             // Divides by Width and Height; a zero size gives Infinity or NaN in
                             // the ratios.
-                            fKf1 = (float)substrate2.Width / (float)Width;
-                            fKf2 = (float)substrate2.Height / (float)Height;
+                            fKf1 = (float)substrate2.Width / Width;
+                            fKf2 = (float)substrate2.Height / Height;
                         }
                 }
 

@@ -561,8 +561,8 @@ namespace ValdaRo.Controls.Menu
           // This is the filled fraction of the range. Max and Min reject values that would make
           // Max - Min zero or negative. Example: Min 0, Max 100, Value 25 gives 0.25, so an 80 px
           // wide item gets a 19 px fill (79 * 0.25, truncated).
-          float num = (float) (this.fValue - this.fMin) / (float) (this.fMax - this.fMin);
-          rectangle1.Width = (int) ((double) rectangle1.Width * (double) num);
+          float num = (float) (this.fValue - this.fMin) / (this.fMax - this.fMin);
+          rectangle1.Width = (int) (rectangle1.Width * (double) num);
           path.Reset();
           GraphicMetods.DrawRoundRect(path, rectangle1, 2);
           // The fill shades from white to the bar colour, using the same blend as the track. The
@@ -670,8 +670,8 @@ namespace ValdaRo.Controls.Menu
     {
       // The same fraction as in OnPaint, but based on the full Width rather than Width - 1.
       // Example: Width 80 at 50% gives 40.
-      float num1 = (float) (this.fValue - this.fMin) / (float) (this.fMax - this.fMin);
-      int num2 = (int) ((double) this.Width * (double) num1);
+      float num1 = (float) (this.fValue - this.fMin) / (this.fMax - this.fMin);
+      int num2 = (int) (this.Width * (double) num1);
       // When the shine has travelled twice the filled width, it is parked at minus the filled
       // width. This timer then stops and timer2 restarts it after its one-second interval, so each
       // sweep is followed by a pause.
