@@ -48,7 +48,7 @@ namespace Tests.SelroVia
                         else if (tela.GetType().Name == "MessageBoxForm")
                         {
                             Mensagens.Add(tela.Controls.OfType<Label>().Select(l => l.Text).FirstOrDefault() ?? tela.Text);
-                            ((IButtonControl)tela.AcceptButton).PerformClick();
+                            tela.AcceptButton.PerformClick();
                         }
                         else if (tela is global::EvveTia.Forms.frmPesquisaProduto || tela is frmRptDesigner)
                             tela.Close();

@@ -151,7 +151,7 @@ namespace Tests.Balcao.Lojas
             try
             {
                 using (var atendente = new Atendente())
-                using (var tela = (Form)global::Balcao.Geral.AbrirForm(nome))
+                using (var tela = global::Balcao.Geral.AbrirForm(nome))
                 {
                     tela.Show();
                     var produto = (global::Controles.TextFieldSql)Campo(tela, "txtProduto");

@@ -32,7 +32,7 @@ namespace Tests.Balcao.Lojas
                 }
             };
             using (var atendente = new Atendente())
-            using (var tela = (Form)global::Balcao.Geral.AbrirForm(nome))
+            using (var tela = global::Balcao.Geral.AbrirForm(nome))
             {
                 tela.Show();
                 Telas.Campo<DevComponents.DotNetBar.ButtonItem>(tela, "tolNovo").RaiseClick();
@@ -72,7 +72,7 @@ namespace Tests.Balcao.Lojas
                 "@Id", EvveTia.BancoEvveTia.NovoCodigo(), "@Cod", produto, "@Desc", "VENC" + produto, "@Venc", DateTime.Today.AddDays(20));
 
             using (var atendente = new Atendente())
-            using (var tela = (Form)global::Balcao.Geral.AbrirForm(Telas.DaFaixa(26)))
+            using (var tela = global::Balcao.Geral.AbrirForm(Telas.DaFaixa(26)))
             {
                 tela.Show();
                 Telas.Campo<GridEX>(tela, "gridConsulta").GetRows().Single(r => ((ProdProxVencimento)r.DataRow).CodProduto == produto).IsChecked = true;

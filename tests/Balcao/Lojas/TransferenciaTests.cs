@@ -34,7 +34,7 @@ namespace Tests.Balcao.Lojas
             Transferencia.Inserir(pedido);
 
             using (var atendente = new Atendente())
-            using (var tela = (Form)global::Balcao.Geral.AbrirForm("Balcao.Balcao.FrmTransferencia")) // the ribbon's code 5
+            using (var tela = global::Balcao.Geral.AbrirForm("Balcao.Balcao.FrmTransferencia")) // the ribbon's code 5
             {
                 tela.Show();
                 Acao(tela, 1, destino, 0, "tolAprovar");
@@ -67,7 +67,7 @@ namespace Tests.Balcao.Lojas
             try
             {
                 using (var atendente = new Atendente())
-                using (var tela = (Form)global::Balcao.Geral.AbrirForm("Balcao.Balcao.FrmTransferencia")) // the ribbon's code 5
+                using (var tela = global::Balcao.Geral.AbrirForm("Balcao.Balcao.FrmTransferencia")) // the ribbon's code 5
                 {
                     tela.Show();
                     Telas.Campo<ComboBox>(tela, "cmbOrigem").SelectedValue = 1;
