@@ -54,7 +54,6 @@ namespace BraviMex.Dao
         public static string Validacoes(int Loja, DateTime FimPeriodo)
         {
             DateTime PrimeiraVenda;
-            PrimeiraVenda = new DateTime();
 
             StringBuilder strRetorno = new StringBuilder();
             try
@@ -414,7 +413,7 @@ namespace BraviMex.Dao
         {
 
             List<ArquivoSnModel> retorno = new List<ArquivoSnModel>();
-            ArquivoSnModel item = new ArquivoSnModel();
+            ArquivoSnModel item;
 
             // The inner TOP 5 picks the newest periods. The outer ORDER BY then sorts them
             // ascending by end date, status and id for display.

@@ -67,7 +67,7 @@ namespace BraviMex.Dao
         public List<InventarioModel> Listar(int Loja, int Numero)
         {
             List<InventarioModel> result = new List<InventarioModel>();
-            InventarioModel dados = new InventarioModel();
+            InventarioModel dados;
 
             IDataReader leitor = db.GetDataReader(DbHelper.CriarComando("Select Numero_Inv,Data_Inv,CodProduto_Inv,DescricaoProduto, Lote_Inv,Quantidade_Inv,Status_Inv from SNGPC..inventario " +
                 " left join DETNEW..Produto on CodProduto = Codproduto_Inv Where Loja_Inv = " + Loja.ToString() + " AND Numero_Inv = " + Numero.ToString() + " order by DescricaoProduto", 120, CommandType.Text), false);

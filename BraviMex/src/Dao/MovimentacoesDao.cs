@@ -235,10 +235,9 @@ namespace BraviMex.Dao
                 // A row stays pending when the batch cannot cover its full quantity. Partial
                 // confirmation is never done.
                 if (dispon < Mov.Quantidade) continue;
-                string  mensagem;
                 // The model has Aconfirmar set to 0, so Gravar takes the pending-to-confirmed
                 // path. Its message and result are not used here.
-                Gravar(Loja,Mov,out mensagem);
+                Gravar(Loja,Mov,out _);
                 // The document number is read from the joined row, and every type 2 row of that
                 // document gets today's date.
                 db.ExecuteNonQuery(DbHelper.CriarComando("Update SNGPC..Movimentacoes set Data_Mov = getdate() WHERE Loja_Mov =" + Loja.ToString() + " AND Tipo_Mov =2 AND NumDocumento_Mov =" + Literal(da.GetValue(2)?.ToString()), 120, System.Data.CommandType.Text),eTipoReplicacao.eTRNull,null,true);
@@ -278,7 +277,7 @@ namespace BraviMex.Dao
         public List<MovimentacoesModel> Buscar (int Loja,int Tipo, int NumDoc)
         {
             List<MovimentacoesModel> lista = new List<MovimentacoesModel>();
-            MovimentacoesModel m = new MovimentacoesModel();
+            MovimentacoesModel m;
             IDataReader d = db.GetDataReader(DbHelper.CriarComando("SET DATEFORMAT DMY;Select Tipo_Mov,Data_Mov,NumDocumento_Mov,CodProd_Mov,Lote_Mov,Quantidade_Mov,Status_Mov,AConfirm_Mov,Id_Mov,DescricaoProduto,Obs_mov, NumRegistroMs_Mov from SNGPC..Movimentacoes left join DETNEW..Produto on CodProduto = Codprod_Mov where Loja_mov = " + Loja.ToString() +" AND Tipo_Mov = " + Tipo.ToString() + " AND NumDocumento_Mov=" + NumDoc.ToString(), 120, System.Data.CommandType.Text),false);
             while(d.Read())
             {
@@ -307,7 +306,7 @@ namespace BraviMex.Dao
         public static List<MovimentacoesModel> BuscarAConfirm(int Loja, int Tipo)
         {
             List<MovimentacoesModel> lista = new List<MovimentacoesModel>();
-            MovimentacoesModel m = new MovimentacoesModel();
+            MovimentacoesModel m;
             IDataReader d = db.GetDataReader(DbHelper.CriarComando(string.Format(@"
                                                                 SET DATEFORMAT DMY;
                                                                 SELECT * FROM (

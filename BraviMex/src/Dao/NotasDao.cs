@@ -80,7 +80,7 @@ namespace BraviMex.Dao
         /// </summary>
         public static Tuple<NotaModel, List<InfoMovimentacoesModel>> BuscarInfoNota(int codEmpresa, string valor, TipoConsultaEntrada tipoConsultaEntrada)
         {
-            NotaModel nota = null;
+            NotaModel nota;
 
             string sql = string.Format(@"SELECT Id_Not, 
                                    Numero_Not,
@@ -220,7 +220,7 @@ namespace BraviMex.Dao
         {
             NotaModel nota = new NotaModel();
             MovimentacoesDao daoItens = new MovimentacoesDao();
-            MovimentacoesModel item = new MovimentacoesModel();
+            MovimentacoesModel item;
             List<MovimentacoesModel> lstItem = new List<MovimentacoesModel>();
 
             bool primeiro = false;

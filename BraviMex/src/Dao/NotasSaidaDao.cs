@@ -73,7 +73,7 @@ namespace BraviMex.Dao
         /// </summary>
         public static Tuple<NotaModel, List<InfoMovimentacoesModel>> BuscarInfoNotaChave(int codEmpresa, string Chave)
         {
-            NotaModel nota = null;
+            NotaModel nota;
 
             IDataReader read = db.GetDataReader(DbHelper.CriarComando(string.Format(@"SELECT Id_Not, 
                                                              Numero_Not,

@@ -32,7 +32,7 @@ namespace BraviMex.Dao
         
             // Null means no stock row was found; otherwise Lotes holds one entry per returned row.
             ProdEstoqueSngpcModel prod = null;
-            List<LoteModel> lotes = null;
+            List<LoteModel> lotes;
             if (reader.Read())
             {
                 prod = new ProdEstoqueSngpcModel();

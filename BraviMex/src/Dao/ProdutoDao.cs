@@ -104,7 +104,7 @@ namespace BraviMex.Dao
         private ProdutoModel BuscarPBM(string Codigo)
         {
             ProdutoModel prod = new ProdutoModel();
-            string Comparacao = "";
+            string Comparacao;
            
             // A comma-separated code is a list, not a single product, so nothing is looked up.
             if (Codigo.Contains(","))
@@ -149,7 +149,7 @@ namespace BraviMex.Dao
         public List<LoteModel> BuscaLote(int Loja,string Codigo)
         {
             List<LoteModel> Lista = new List<LoteModel>();
-            LoteModel lote = new LoteModel();
+            LoteModel lote;
             IDataReader reader;
             // Only batches with positive stock are returned, together with their registration
             // number.
@@ -169,7 +169,7 @@ namespace BraviMex.Dao
         public List<LoteModel> BuscaLoteGeral(int Loja, string Codigo)
         {
             List<LoteModel> Lista = new List<LoteModel>();
-            LoteModel lote = new LoteModel();
+            LoteModel lote;
             IDataReader reader;
             // Unlike BuscaLote, this includes zero and negative batches and leaves out the
             // registration number.
@@ -204,7 +204,7 @@ namespace BraviMex.Dao
         /// </summary>
         private void Carregar()
         {
-            ProdutoModel prod = new ProdutoModel();
+            ProdutoModel prod;
             IDataReader reader = db.GetDataReader(DbHelper.CriarComando(@"Select Produto.CodProduto,DescricaoProduto,NumRegistroMs,Un,ClasseTer,Lista,TipoRec,CodBarra, ProdSNGPC.CodDCB from DETNEW..Produto INNER JOIN DETNEW..ProdSngpc ON ProdSngpc.CodProduto = Produto.CodProduto order by DescricaoProduto", 120, CommandType.Text),false);
 
             while (reader.Read())
@@ -245,7 +245,7 @@ namespace BraviMex.Dao
 
       
 
-            LoteModel lt = new LoteModel();
+            LoteModel lt;
 
             IDataReader reader = db.GetDataReader(DbHelper.CriarComando("Select Lote_est,Quantidade_est from SNGPC..Prod_Estoque where Loja_Est =" + Loja.ToString() + " AND CodProd_Est ='" + Escapar(Codigo) + "' and Lote_Est='"+Escapar(Lote)+ "' AND NumRegistroMs_Est = '" + Escapar(numRegistroMs) + "'", 120, CommandType.Text),false);
             // The cast assumes the helper returns a DataTableReader; if no batch matches, the sale
