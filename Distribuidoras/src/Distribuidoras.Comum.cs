@@ -240,7 +240,7 @@ namespace Dist_Comp
             List<string> Params = new List<string>();
             List<Retorno> Retornos = new List<Retorno>();
             Retorno Ret;
-            int Coddist = 0;
+            int Coddist;
 
             Params.Add(Config[0].Login);
             Params.Add(Config[0].EndEletronico);
@@ -401,9 +401,9 @@ namespace Dist_Comp
 
         public static void UnificarRetornos(List<string> Arquivos, string ArqDestino)
         {
-            StreamReader ArqOrig = null;
+            StreamReader ArqOrig;
             StreamWriter ArqDest = new StreamWriter(ArqDestino);
-            string Linha = "";
+            string Linha;
             for (int I = 0; I < Arquivos.Count; I++)
             {
                 ArqOrig = new StreamReader(Geral.DiretAtual + "\\Download\\" + Arquivos[I] + ".soldaren");

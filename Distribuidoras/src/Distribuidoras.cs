@@ -466,7 +466,7 @@ namespace Dist_Comp
                 }
 
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 Geral.Mensagem("Erro ao enviar pedido para distribuidora " + CodDist.ToString() + " ! Tente novamente!");
                 return;

@@ -41,7 +41,7 @@ namespace Dist_Comp
 
         public void GerarArquivo(int NumLoja, string NumeroPedido, int CodDistAux, int Lugar, byte Func, bool PedidoTeste)
         {
-            int CodDist = 0;
+            int CodDist;
             List<string> ArquivosGerados = new List<string>();
 
             try
@@ -594,7 +594,7 @@ namespace Dist_Comp
 
         public void GerarArquivo(int NumLoja, string NumeroPedido, int CodDistAux, int Lugar, byte Func, bool PedidoTeste)
         {
-            int CodDist = 0;
+            int CodDist;
             List<string> ArquivosGerados = new List<string>();
 
             try

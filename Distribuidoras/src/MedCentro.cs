@@ -35,7 +35,7 @@ namespace Dist_Comp
         /// </summary>
         public void GerarArquivo(int NumLoja, string NumeroPedido, int CodDistAux, int Lugar, byte Func, bool PedidoTeste)
         {
-            int CodDistribuidora = 0;
+            int CodDistribuidora;
             List<string> ArquivosGerados = new List<string>();
             try
             {

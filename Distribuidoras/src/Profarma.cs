@@ -56,7 +56,7 @@ namespace Dist_Comp
         public void GerarArquivo(int NumLoja, string NumeroPedido, int CodDistAux, int Lugar, byte Func, bool PedidoTeste)
         {
             //0 Backoffice - 1 Maximus
-            int CodDist = 0;
+            int CodDist;
             List<string> Arquivos = new List<string>();
             try
             {

@@ -41,7 +41,7 @@ namespace Dist_Comp
         public void GerarArquivo(int NumLoja, string NumeroPedido, int CodDistAux, int Lugar, byte Func, bool PedidoTeste)
         {
 
-            int Distribuidora = 0;
+            int Distribuidora;
             //
             List<string> ArquivosGerados = new List<string>();
             try
