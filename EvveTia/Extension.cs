@@ -67,14 +67,12 @@ namespace EvveTia
 
         public static bool IsNumeric(this object valor)
         {
-            decimal numero;
-            return !Vazio(valor) && decimal.TryParse(Convert.ToString(valor, Cultura), NumberStyles.Number, Cultura, out numero);
+            return !Vazio(valor) && decimal.TryParse(Convert.ToString(valor, Cultura), NumberStyles.Number, Cultura, out _);
         }
 
         public static bool IsDate(this object valor)
         {
-            DateTime data;
-            return valor is DateTime || (!Vazio(valor) && DateTime.TryParse(Convert.ToString(valor, Cultura), Cultura, DateTimeStyles.None, out data));
+            return valor is DateTime || (!Vazio(valor) && DateTime.TryParse(Convert.ToString(valor, Cultura), Cultura, DateTimeStyles.None, out _));
         }
 
         public static decimal RoundDecimal(this decimal valor, int casas = 2)

@@ -32,8 +32,7 @@ namespace EvveTia.Classes.AcessoDados
 
         internal static bool SemReplicacao(IDbCommand comando)
         {
-            object marca;
-            return ComandosSemReplicacao.TryGetValue(comando, out marca);
+            return ComandosSemReplicacao.TryGetValue(comando, out _);
         }
 
         /// <summary>
