@@ -125,7 +125,7 @@ namespace NFCe.Classes.NFE
             }
 
             XmlDocument xmlNFe = NFCe.Classes.NFE.Funcoes.FuncoesNFe.Serializar(NFeXml.GerarNFe(nfceBase, configServWebAut.Versao), null);
-            string msgValidacao = string.Empty;
+            string msgValidacao;
             var xmlRetornoAssinado = new NFCe.Classes.NFE.Processos.ProcWsNFCe(_codEmpresa, _idTerminal, true).ValidarShemaAssinarXml(xmlNFe, out xmlAssDig, 1, out msgValidacao, _codEmpresa, _idTerminal);
 
             // An empty message means validation passed. Any text at all is treated as a failure.

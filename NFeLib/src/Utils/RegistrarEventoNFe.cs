@@ -26,9 +26,9 @@ namespace NFeLib.NFE.Utils
             var configWsUrls = WebServices.ConfigWsUrls.ConfigServico("1", "AN", _paramDowXmlNFe.TipoAmbiente, "55", TipoServico.NFeRecepcaoEvento);
             var evento = EventoNFe();
             var xml = evento.Serializar();
-            // Signs the infEvento element by its Id; the signing failure text in msz is ignored
+            // Signs the infEvento element by its Id; the signing failure text is ignored
             // here.
-            var doc = CertificadoDigital.Assinar(xml, "infEvento", _paramDowXmlNFe.CertificadoDigital, out var digitalSignature, out string msz);
+            var doc = CertificadoDigital.Assinar(xml, "infEvento", _paramDowXmlNFe.CertificadoDigital, out _, out _);
             var nfeManifestacao = new Processos.NFeRecepcaoEvento(doc, false) {CertificadoDigital = _paramDowXmlNFe.CertificadoDigital, ConfigServico = configWsUrls};
             nfeManifestacao.EnviarSefaz();
             RetornoSefaz = nfeManifestacao.RetornoSefaz;

@@ -58,73 +58,55 @@ namespace NFeLib.NFE.WebServices
         public BaseNF.Servicos.Autorizacao.retEnviNFe NFeAutorizacao(XmlDocument xmlDoc)
         {
             _iNfeServico = new NFeAutorizacao4(_ConfigWsUrls.Url, _certDig, _timeout);
-            BaseNF.Servicos.Autorizacao.retEnviNFe retorno = null;
-            retorno = EnviarSefaz<BaseNF.Servicos.Autorizacao.retEnviNFe>(xmlDoc, true);
-            return retorno;
+            return EnviarSefaz<BaseNF.Servicos.Autorizacao.retEnviNFe>(xmlDoc, true);
         }
 
         public BaseNF.Servicos.Autorizacao.retConsReciNFe NFeRetAutorizacao(XmlDocument xmlDoc)
         {
             _iNfeServico = new NfeRetAutorizacao4(_ConfigWsUrls.Url, _certDig, _timeout);
-            BaseNF.Servicos.Autorizacao.retConsReciNFe retorno = null;
-            retorno = EnviarSefaz<BaseNF.Servicos.Autorizacao.retConsReciNFe>(xmlDoc, true);
-            return retorno;
+            return EnviarSefaz<BaseNF.Servicos.Autorizacao.retConsReciNFe>(xmlDoc, true);
         }
 
         public BaseNF.Servicos.ConsSitNFe.retConsSitNFe NFeConsultaProtocolo(XmlDocument xmlDoc)
         {
             _iNfeServico = new NfeConsulta4(_ConfigWsUrls.Url, _certDig, _timeout);
-            BaseNF.Servicos.ConsSitNFe.retConsSitNFe retorno = null;
-            retorno = EnviarSefaz<BaseNF.Servicos.ConsSitNFe.retConsSitNFe>(xmlDoc, true);
-            return retorno;
+            return EnviarSefaz<BaseNF.Servicos.ConsSitNFe.retConsSitNFe>(xmlDoc, true);
         }
 
         public BaseNF.Servicos.RecepcaoEvento.retEnvEvento RecepcaoEvento(XmlDocument xmlDoc)
         {
             _iNfeServico = new RecepcaoEvento4(_ConfigWsUrls.Url, _certDig, _timeout);
-            BaseNF.Servicos.RecepcaoEvento.retEnvEvento retorno = null;
-            retorno = EnviarSefaz<BaseNF.Servicos.RecepcaoEvento.retEnvEvento>(xmlDoc, true);
-            return retorno;
+            return EnviarSefaz<BaseNF.Servicos.RecepcaoEvento.retEnvEvento>(xmlDoc, true);
         }
 
         public BaseNF.Servicos.Inutilizacao.retInutNFe NFeInutilizacao(XmlDocument xmlDoc)
         {
             _iNfeServico = new NFeInutilizacao4(_ConfigWsUrls.Url, _certDig, _timeout);
-            BaseNF.Servicos.Inutilizacao.retInutNFe retorno = null;
-            retorno = EnviarSefaz<BaseNF.Servicos.Inutilizacao.retInutNFe>(xmlDoc, true);
-            return retorno;
+            return EnviarSefaz<BaseNF.Servicos.Inutilizacao.retInutNFe>(xmlDoc, true);
         }
 
         public BaseNF.Servicos.Status.retConsStatServ NFeStatusServico(XmlDocument xmlDoc)
         {
             _iNfeServico = new NfeStatusServico4(_ConfigWsUrls.Url, _certDig, _timeout);
-            BaseNF.Servicos.Status.retConsStatServ retorno = null;
-            retorno = EnviarSefaz<BaseNF.Servicos.Status.retConsStatServ>(xmlDoc, true);
-            return retorno;
+            return EnviarSefaz<BaseNF.Servicos.Status.retConsStatServ>(xmlDoc, true);
         }
 
         public BaseNF.Servicos.DownloadNFe.retDownloadNFe NFeDownloadNF(XmlDocument xmlDoc)
         {
             _iNfeServico = new NfeDownloadNF(_ConfigWsUrls.Url, _certDig, _timeout);
-            BaseNF.Servicos.DownloadNFe.retDownloadNFe retorno = null;
-            retorno = EnviarSefaz<BaseNF.Servicos.DownloadNFe.retDownloadNFe>(xmlDoc, true);
-            return retorno;
+            return EnviarSefaz<BaseNF.Servicos.DownloadNFe.retDownloadNFe>(xmlDoc, true);
         }
 
         public BaseNF.Servicos.DistribuicaoDFe.retDistDFeInt NFeDistribuicaoDFe(XmlDocument xmlDoc)
         {
             _iNfeServico = new NfeDistDFeInteresse(_ConfigWsUrls.Url, _certDig, _timeout);
-            BaseNF.Servicos.DistribuicaoDFe.retDistDFeInt retorno = null;
-            retorno = EnviarSefaz<BaseNF.Servicos.DistribuicaoDFe.retDistDFeInt>(xmlDoc, true);
-            return retorno;
+            return EnviarSefaz<BaseNF.Servicos.DistribuicaoDFe.retDistDFeInt>(xmlDoc, true);
         }
 
         public BaseNF.Servicos.ConsultaCadastro.retConsCad NFeConsultaCadastro(XmlDocument xmlDoc)
         {
             _iNfeServico = new CadConsultaCadastro4(_ConfigWsUrls.Url, _certDig, _timeout);
-            BaseNF.Servicos.ConsultaCadastro.retConsCad retorno = null;
-            retorno = EnviarSefaz<BaseNF.Servicos.ConsultaCadastro.retConsCad>(xmlDoc, true);
-            return retorno;
+            return EnviarSefaz<BaseNF.Servicos.ConsultaCadastro.retConsCad>(xmlDoc, true);
         }
 
         public XmlDocument XmlRetornoSefaz { get; set; }
