@@ -520,7 +520,6 @@ namespace PBM.Gerenciadores
             {
                 return CancelarProdAutor(ref PreAuto, out Mensagem);
             }
-            string mResultado = "";
             ServicePointManager.Expect100Continue = false;
             CriarIdentifica();
             var tCanTrans = new tCancelarTransacaoParam
@@ -529,7 +528,7 @@ namespace PBM.Gerenciadores
                 TRANSID = PreAuto.NSU,
                 OPERADOR = "MELVATRA"
             };
-            mResultado = WsBig.MCancelarTransacao(tCanTrans.Serialize());
+            string mResultado = WsBig.MCancelarTransacao(tCanTrans.Serialize());
             var tTrans = tCancelarTransacaoRet.Deserialize(mResultado);
             Mensagem = tTrans.STATUS != "0" ? Convert.ToString(tTrans.MSG) : "Autorização cancelada com sucesso!";
             return tTrans.STATUS == "0";
@@ -541,7 +540,6 @@ namespace PBM.Gerenciadores
             // the first empty item ends the list.
             string aux = PreAuto.Mensagem.Replace("CANCEL PROD:","");
             var items = aux.Split(';');
-            string mResultado = "";
             ServicePointManager.Expect100Continue = false;
             CriarIdentifica();
             var tCanTrans = new tCancelarProdTransParam
@@ -568,7 +566,7 @@ namespace PBM.Gerenciadores
             }
             tCanTrans.PRODUTOS = prods.PRODUTO;
             tCanTrans.VALORTOTALCANC = Convert.ToUInt32(ValAppu.ToString("F").Replace(",", ""));
-            mResultado = WsBig.MCancelarProdTrans(tCanTrans.Serialize());
+            string mResultado = WsBig.MCancelarProdTrans(tCanTrans.Serialize());
             var tTrans = tCancelarProdTransRet.Deserialize(mResultado);
             Mensagem = tTrans.STATUS != "0" ? Convert.ToString(tTrans.MSG) : "Produtos cancelados com sucesso!";
             return tTrans.STATUS == "0";

@@ -23,7 +23,7 @@ namespace PBM.Gerenciadores
         #region Class methods
         public Boolean Inicializar()
         {
-            string Texto = "";
+            string Texto;
             List<Convenio> conv = new List<Convenio>();
             Convenio convenio;
 
@@ -379,7 +379,7 @@ namespace PBM.Gerenciadores
             }
             else
             {
-                Convenio convenio = new Convenio();
+                Convenio convenio;
                 List<Convenio> lconvenio = new List<Convenio>();
                 // The cached list has only code, description and type, so TipoPrc and ExigeAut
                 // keep their defaults.
@@ -403,7 +403,7 @@ namespace PBM.Gerenciadores
         {
             try
             {
-                string Texto="";
+                string Texto;
                 StreamWriter arquivo = new StreamWriter(_Geral.DirEpharma + "\\ENV\\FECHA.txt");
                 arquivo.WriteLine(_Geral.FormatNumeric(ContSeq, 4, 0) + "1020");
                 arquivo.Close();

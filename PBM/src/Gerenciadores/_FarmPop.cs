@@ -208,7 +208,7 @@ namespace PBM.Gerenciadores
 
         public bool CancelaAutorizacao(ref Autorizacao PreAuto,out string Mensagem)
         {
-            MedicamentoDTO Med = new MedicamentoDTO();
+            MedicamentoDTO Med;
             List<MedicamentoDTO> Meds = new List<MedicamentoDTO>();
             EstornoDTO Estorno = new EstornoDTO();
             System.Net.ServicePointManager.Expect100Continue = false;
@@ -217,7 +217,7 @@ namespace PBM.Gerenciadores
                 PreAuto.NumCupom = Convert.ToInt32(PreAuto.NumTransInter);
 
                 if (!ConfirmaAutorizacao(ref PreAuto, out Mensagem)) return false;
-                ProdAutorizacao Produto = new ProdAutorizacao();
+                ProdAutorizacao Produto;
                 for (int i = 0; i < PreAuto.Produtos.Count; i++)
                 {
                     Produto = PreAuto.Produtos[i];
@@ -273,7 +273,7 @@ namespace PBM.Gerenciadores
 
         public bool ConfirmaImpressao(ref Autorizacao PreAuto, out string Mensagem)
         {
-            MedicamentoDTO Med = new MedicamentoDTO();
+            MedicamentoDTO Med;
             List<MedicamentoDTO> Meds = new List<MedicamentoDTO>();
             RecebimentoDTO Confirma = new RecebimentoDTO();
             CriarLogin(PreAuto);
@@ -346,7 +346,7 @@ namespace PBM.Gerenciadores
             else
             {
                 List<Convenio> Lista = new List<Convenio>();
-                Convenio Conv = new Convenio();
+                Convenio Conv;
                 System.Data.SqlClient.SqlDataReader L = _PersServidor.ExeculteReader("Select CPF,NomeVendedor,Senha FROM Vendedor where COALESCE(CPF,'')<>'' order by NomeVendedor");
                 while (L.Read())
                 {

@@ -25,7 +25,7 @@ namespace PBM.Gerenciadores
 
             retorno Ret = retorno.Deserialize(retorno1);
             List<Convenio> Conve = new List<Convenio>();
-            Convenio C = new Convenio();
+            Convenio C;
 
             for (int i = 0; i < Ret.projetos.Count; i++)
             {
@@ -160,11 +160,9 @@ namespace PBM.Gerenciadores
 
         public bool ConfirmaAutorizacao(ref Autorizacao PreAuto, out String Mensagem)
         {
-            string retorno = "";
+            string retorno;
 
             System.Net.ServicePointManager.Expect100Continue = false;
-
-            retornoPH Ret = new retornoPH();
 
             CriarIdentifica();
             if (PreAuto.NumCartao.Length == 11) PreAuto.TipoCartao = 1;
@@ -177,7 +175,7 @@ namespace PBM.Gerenciadores
                 retorno = WsPh.WS_Fech_Transac(Identifica, PreAuto.Convenio.Codigo, System.DateTime.Now.ToString("ddMMyyyyHHmmss"), "", Convert.ToInt64(PreAuto.NumCartao), Convert.ToInt32(PreAuto.NSU), PreAuto.NumCupom, "");
             }
 
-            Ret = retornoPH.Deserialize(retorno.Replace("retorno", "retornoPH"));
+            retornoPH Ret = retornoPH.Deserialize(retorno.Replace("retorno", "retornoPH"));
 
             for (int i = 0; i < Ret.linhas.Count; i++)
             {
@@ -193,12 +191,10 @@ namespace PBM.Gerenciadores
 
         public bool ConfirmaImpressao(ref Autorizacao PreAuto, out String Mensagem)
         {
-            string retorno = "";
+            string retorno;
             CriarIdentifica();
 
             System.Net.ServicePointManager.Expect100Continue = false;
-
-            retornoPH Ret = new retornoPH();
 
             // Unlike the authorise and close calls, this does not re-derive TipoCartao from the
             // card length, so it relies on the value set earlier on the same Autorizacao.
@@ -211,7 +207,7 @@ namespace PBM.Gerenciadores
                 retorno = WsPh.WS_Conf_Transac(Identifica, PreAuto.Convenio.Codigo, System.DateTime.Now.ToString("ddMMyyyyHHmmss"), "", Convert.ToInt64(PreAuto.NumCartao), Convert.ToInt32(PreAuto.NSU));
             }
 
-            Ret = retornoPH.Deserialize(retorno.Replace("retorno", "retornoPH"));
+            retornoPH Ret = retornoPH.Deserialize(retorno.Replace("retorno", "retornoPH"));
 
             Mensagem = Ret.instrucoes;
 
@@ -220,12 +216,10 @@ namespace PBM.Gerenciadores
 
         public bool CancelaAutorizacao(ref Autorizacao PreAuto, out String Mensagem)
         {
-            string retorno = "";
+            string retorno;
             CriarIdentifica();
 
             System.Net.ServicePointManager.Expect100Continue = false;
-
-            retornoPH Ret = new retornoPH();
 
             if (PreAuto.TipoCartao == 0)
             {
@@ -236,15 +230,14 @@ namespace PBM.Gerenciadores
                 retorno = WsPh.WS_Anul_Transac(Identifica, PreAuto.Convenio.Codigo, System.DateTime.Now.ToString("ddMMyyyyHHmmss"), "", Convert.ToInt64(PreAuto.NumCartao), Convert.ToInt32(PreAuto.NSU));
             }
 
-            Ret = retornoPH.Deserialize(retorno.Replace("retorno", "retornoPH"));
+            retornoPH Ret = retornoPH.Deserialize(retorno.Replace("retorno", "retornoPH"));
 
             // The cancellation steps run only when the annulment returns status 0. They run in the
             // order effect, close, confirm, and each call overwrites retorno.
             if (Ret.status == 0)
             {
-                string produtos = "";
                 Serializadas.produtos produto = new Serializadas.produtos();
-                produtosProduto prod = new produtosProduto();
+                produtosProduto prod;
 
                 for (int i = 0; i < PreAuto.Produtos.Count; i++)
                 {
@@ -259,7 +252,7 @@ namespace PBM.Gerenciadores
                     produto.produto.Add(prod);
                 }
 
-                produtos = produto.Serialize();
+                string produtos = produto.Serialize();
 
                 if (PreAuto.TipoCartao == 0)
                 {
@@ -298,7 +291,7 @@ namespace PBM.Gerenciadores
             {
 
 
-                Convenio Con = new Convenio();
+                Convenio Con;
                 List<Convenio> Conve = new List<Convenio>();
                 var dr = _PersServidor.ExeculteReader("Select CodConv,Descricao,Tipo FROM detnew..PBMConvenios Where CodPbm=" + CodigoConve.ToString());
                 try

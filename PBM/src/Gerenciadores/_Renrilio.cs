@@ -22,7 +22,7 @@ namespace PBM.Gerenciadores
         /// <returns></returns>
         public bool Inicializar()
         {
-            string Texto = "";
+            string Texto;
             List<Convenio> Convenios = new List<Convenio>();
             Convenio convenio;
 
@@ -387,7 +387,7 @@ namespace PBM.Gerenciadores
             }
             else
             {
-                Convenio con = new Convenio();
+                Convenio con;
                 List<Convenio> Convenios = new List<Convenio>();
                 System.Data.SqlClient.SqlDataReader reader;
                 // Only code, description and type are loaded, so TipoPrc and ExigeAut keep their
@@ -423,7 +423,7 @@ namespace PBM.Gerenciadores
         {
             try
             {
-                string Texto = "";
+                string Texto;
                 StreamWriter Arquivo = new StreamWriter(_Geral.DirRenriLio + @"\ENV\FECHA.txt");
 
                 // Close request is the sequence plus operation "1020". Any reply line containing
