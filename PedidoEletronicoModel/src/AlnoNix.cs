@@ -68,7 +68,7 @@ namespace BRINOFEN.PedidoEletronicoModel
                 EvveTia.Classes.AcessoDados.DAL.ExecuteNonQuerySR(EvveTia.Classes.AcessoDados.CommandSql.Select($"DELETE FROM BELTAVIKPED..Distribuidora where CodDistribuidora = {obj.CodDistribuidora}"));
                 return 1;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return 0;
             }

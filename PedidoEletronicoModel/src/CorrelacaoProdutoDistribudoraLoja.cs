@@ -85,7 +85,7 @@ namespace BRINOFEN.PedidoEletronicoModel
                 DAL.ExecuteNonQuerySR(CommandSql.Select(sb.ToString()));
                 return 1;
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 return 0;
             }
@@ -107,7 +107,7 @@ namespace BRINOFEN.PedidoEletronicoModel
                 DAL.ExecuteNonQuerySR(CommandSql.Select(sb.ToString()));
                 return 1;
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 return 0;
             }
@@ -126,7 +126,7 @@ namespace BRINOFEN.PedidoEletronicoModel
                 DAL.ExecuteNonQuerySR(CommandSql.Select(sb.ToString()));
                 return 1;
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 return 0;
             }

@@ -136,8 +136,7 @@ namespace BRINOFEN.PedidoEletronicoModel
         /// </summary>
         private static string ValorLiteral(string valor)
         {
-            decimal numero;
-            if (valor != null && decimal.TryParse(valor, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out numero))
+            if (valor != null && decimal.TryParse(valor, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out _))
                 return valor;
 
             return "'" + (valor ?? string.Empty).Replace("'", "''") + "'";
