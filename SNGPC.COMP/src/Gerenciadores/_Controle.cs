@@ -282,26 +282,26 @@ namespace SNGPC.COMP.Gerenciadores
             mensagemSNGPCCorpo msco = new mensagemSNGPCCorpo();
             mensagemSNGPCCorpoInsumos msi = new mensagemSNGPCCorpoInsumos();
             mensagemSNGPCCorpoMedicamentos msm = new mensagemSNGPCCorpoMedicamentos();
-            mensagemSNGPCCorpoMedicamentosEntradaMedicamentos msem = new mensagemSNGPCCorpoMedicamentosEntradaMedicamentos();
-            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoVendaAoConsumidor msvc = new mensagemSNGPCCorpoMedicamentosSaidaMedicamentoVendaAoConsumidor();
-            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoPerda msp = new mensagemSNGPCCorpoMedicamentosSaidaMedicamentoPerda();
-            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoTransferencia mst = new mensagemSNGPCCorpoMedicamentosSaidaMedicamentoTransferencia();
-            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoTransferenciaMedicamentoTransferencia mstm = new mensagemSNGPCCorpoMedicamentosSaidaMedicamentoTransferenciaMedicamentoTransferencia();
+            mensagemSNGPCCorpoMedicamentosEntradaMedicamentos msem;
+            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoVendaAoConsumidor msvc;
+            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoPerda msp;
+            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoTransferencia mst;
+            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoTransferenciaMedicamentoTransferencia mstm;
 
-            mensagemSNGPCCorpoMedicamentosEntradaMedicamentosMedicamentoEntrada msemm = new mensagemSNGPCCorpoMedicamentosEntradaMedicamentosMedicamentoEntrada();
-            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoVendaAoConsumidorMedicamentoVenda msvcm = new mensagemSNGPCCorpoMedicamentosSaidaMedicamentoVendaAoConsumidorMedicamentoVenda();
-            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoPerdaMedicamentoPerda mspm = new mensagemSNGPCCorpoMedicamentosSaidaMedicamentoPerdaMedicamentoPerda();
-            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoTransferenciaNotaFiscalTransferenciaMedicamento mstnft = new mensagemSNGPCCorpoMedicamentosSaidaMedicamentoTransferenciaNotaFiscalTransferenciaMedicamento();
-            mensagemSNGPCCorpoMedicamentosEntradaMedicamentosNotaFiscalEntradaMedicamento msemnfe = new mensagemSNGPCCorpoMedicamentosEntradaMedicamentosNotaFiscalEntradaMedicamento();
+            mensagemSNGPCCorpoMedicamentosEntradaMedicamentosMedicamentoEntrada msemm;
+            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoVendaAoConsumidorMedicamentoVenda msvcm;
+            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoPerdaMedicamentoPerda mspm;
+            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoTransferenciaNotaFiscalTransferenciaMedicamento mstnft;
+            mensagemSNGPCCorpoMedicamentosEntradaMedicamentosNotaFiscalEntradaMedicamento msemnfe;
 
 
-            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoVendaAoConsumidorCompradorMedicamento msvccom = new mensagemSNGPCCorpoMedicamentosSaidaMedicamentoVendaAoConsumidorCompradorMedicamento();
-            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoVendaAoConsumidorPacienteMedicamento msvcpm = new mensagemSNGPCCorpoMedicamentosSaidaMedicamentoVendaAoConsumidorPacienteMedicamento();
-            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoVendaAoConsumidorPrescritorMedicamento msvcpme = new mensagemSNGPCCorpoMedicamentosSaidaMedicamentoVendaAoConsumidorPrescritorMedicamento();
+            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoVendaAoConsumidorCompradorMedicamento msvccom;
+            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoVendaAoConsumidorPacienteMedicamento msvcpm;
+            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoVendaAoConsumidorPrescritorMedicamento msvcpme;
 
             // Reset for each document and counted per item, so a document with no matching
             // movement rows is left out of the message.
-            int QtdItens =0;
+            int QtdItens;
 
             _Responsavel _R = new _Responsavel();
             Responsavel resp = _R.Buscar(Loja);
@@ -649,8 +649,8 @@ namespace SNGPC.COMP.Gerenciadores
                 mensagemSNGPCInventario ms = new mensagemSNGPCInventario();
                 mensagemSNGPCInventarioCabecalho msc = new mensagemSNGPCInventarioCabecalho();
                 mensagemSNGPCInventarioCorpo msco = new mensagemSNGPCInventarioCorpo();
-                mensagemSNGPCInventarioCorpoEntradaMedicamentos msem = new mensagemSNGPCInventarioCorpoEntradaMedicamentos();
-                mensagemSNGPCInventarioCorpoEntradaMedicamentosMedicamentoEntrada msemm = new mensagemSNGPCInventarioCorpoEntradaMedicamentosMedicamentoEntrada();
+                mensagemSNGPCInventarioCorpoEntradaMedicamentos msem;
+                mensagemSNGPCInventarioCorpoEntradaMedicamentosMedicamentoEntrada msemm;
 
                 //montando cabecalho
                 msc.cpfTransmissor = resp.CPF;
@@ -839,7 +839,7 @@ namespace SNGPC.COMP.Gerenciadores
         public List<ArquivosSN> Listar(int Loja)
         {
             List<ArquivosSN> Retorno = new List<ArquivosSN>();
-            ArquivosSN Arq = new ArquivosSN();
+            ArquivosSN Arq;
 
             // The inner query picks the five rows with the latest end date, with higher status
             // first on ties. The outer ORDER BY re-sorts them ascending, with id as the final
@@ -974,24 +974,24 @@ namespace SNGPC.COMP.Gerenciadores
             mensagemSNGPCCorpo msco = new mensagemSNGPCCorpo();
             mensagemSNGPCCorpoInsumos msi = new mensagemSNGPCCorpoInsumos();
             mensagemSNGPCCorpoMedicamentos msm = new mensagemSNGPCCorpoMedicamentos();
-            mensagemSNGPCCorpoMedicamentosEntradaMedicamentos msem = new mensagemSNGPCCorpoMedicamentosEntradaMedicamentos();
-            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoVendaAoConsumidor msvc = new mensagemSNGPCCorpoMedicamentosSaidaMedicamentoVendaAoConsumidor();
-            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoPerda msp = new mensagemSNGPCCorpoMedicamentosSaidaMedicamentoPerda();
-            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoTransferencia mst = new mensagemSNGPCCorpoMedicamentosSaidaMedicamentoTransferencia();
-            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoTransferenciaMedicamentoTransferencia mstm = new mensagemSNGPCCorpoMedicamentosSaidaMedicamentoTransferenciaMedicamentoTransferencia();
+            mensagemSNGPCCorpoMedicamentosEntradaMedicamentos msem;
+            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoVendaAoConsumidor msvc;
+            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoPerda msp;
+            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoTransferencia mst;
+            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoTransferenciaMedicamentoTransferencia mstm;
 
-            mensagemSNGPCCorpoMedicamentosEntradaMedicamentosMedicamentoEntrada msemm = new mensagemSNGPCCorpoMedicamentosEntradaMedicamentosMedicamentoEntrada();
-            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoVendaAoConsumidorMedicamentoVenda msvcm = new mensagemSNGPCCorpoMedicamentosSaidaMedicamentoVendaAoConsumidorMedicamentoVenda();
-            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoPerdaMedicamentoPerda mspm = new mensagemSNGPCCorpoMedicamentosSaidaMedicamentoPerdaMedicamentoPerda();
-            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoTransferenciaNotaFiscalTransferenciaMedicamento mstnft = new mensagemSNGPCCorpoMedicamentosSaidaMedicamentoTransferenciaNotaFiscalTransferenciaMedicamento();
-            mensagemSNGPCCorpoMedicamentosEntradaMedicamentosNotaFiscalEntradaMedicamento msemnfe = new mensagemSNGPCCorpoMedicamentosEntradaMedicamentosNotaFiscalEntradaMedicamento();
+            mensagemSNGPCCorpoMedicamentosEntradaMedicamentosMedicamentoEntrada msemm;
+            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoVendaAoConsumidorMedicamentoVenda msvcm;
+            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoPerdaMedicamentoPerda mspm;
+            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoTransferenciaNotaFiscalTransferenciaMedicamento mstnft;
+            mensagemSNGPCCorpoMedicamentosEntradaMedicamentosNotaFiscalEntradaMedicamento msemnfe;
 
 
-            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoVendaAoConsumidorCompradorMedicamento msvccom = new mensagemSNGPCCorpoMedicamentosSaidaMedicamentoVendaAoConsumidorCompradorMedicamento();
-            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoVendaAoConsumidorPacienteMedicamento msvcpm = new mensagemSNGPCCorpoMedicamentosSaidaMedicamentoVendaAoConsumidorPacienteMedicamento();
-            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoVendaAoConsumidorPrescritorMedicamento msvcpme = new mensagemSNGPCCorpoMedicamentosSaidaMedicamentoVendaAoConsumidorPrescritorMedicamento();
+            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoVendaAoConsumidorCompradorMedicamento msvccom;
+            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoVendaAoConsumidorPacienteMedicamento msvcpm;
+            mensagemSNGPCCorpoMedicamentosSaidaMedicamentoVendaAoConsumidorPrescritorMedicamento msvcpme;
 
-            int QtdItens = 0;
+            int QtdItens;
 
             _Responsavel _R = new _Responsavel();
             Responsavel resp = _R.Buscar(Loja);

@@ -128,7 +128,7 @@ namespace SNGPC.COMP.Gerenciadores
         public List<Inventario> Listar(int Loja, int Numero)
         {
             List<Inventario> Lista = new List<Inventario>();
-            Inventario PR = new Inventario();
+            Inventario PR;
             OleDbDataReader obj = _Persistencia.ExeculteReader("Select Numero_Inv,Data_Inv,CodProduto_Inv,DescricaoProduto, Lote_Inv,Quantidade_Inv,Status_Inv from SNGPC..inventario  left join DETNEW..Produto on CodProduto = Codproduto_Inv Where Loja_Inv = " + Loja.ToString() + " AND Numero_Inv = " + Numero.ToString() + " order by DescricaoProduto");
             try
             {

@@ -201,8 +201,7 @@ namespace SNGPC.COMP.Gerenciadores
                 int Quant; int.TryParse(_Persistencia.ExeculteScalar("SELECT Quantidade_est From SNGPC..Prod_Estoque where Loja_est =" + Loja.ToString() + " AND CodProd_Est ='" + _Geral.EscaparSql(Mv.CodProduto) + "' AND Lote_Est ='" + _Geral.EscaparSql(Mv.Lote) + "'")?.ToString(), out Quant);
                 // Skipped sales stay pending, to be confirmed by a later note.
                 if (Quant < Mv.Quantidade){continue;}
-                string Mes;
-                this.Gravar(Loja, Mv, out Mes);
+                this.Gravar(Loja, Mv, out _);
                 _Persistencia.ExeculteNoQuery("Update SNGPC..Movimentacoes set Data_Mov = getdate() WHERE Loja_Mov =" + Loja.ToString() + " AND Tipo_Mov =2 AND NumDocumento_Mov ='" + _Geral.EscaparSql(obj.GetValue(2)?.ToString()) + "'");                
             }
         }
@@ -232,7 +231,7 @@ namespace SNGPC.COMP.Gerenciadores
         public List<Movimentacoes> Buscar(int Loja, int Tipo,int NumDoc)
         {
             List<Movimentacoes> Lista = new List<Movimentacoes>();
-            Movimentacoes Pi = new Movimentacoes();
+            Movimentacoes Pi;
             OleDbDataReader obj = _Persistencia.ExeculteReader("SET DATEFORMAT DMY;Select Tipo_Mov,Data_Mov,NumDocumento_Mov,CodProd_Mov,Lote_Mov,Quantidade_Mov,Status_Mov,AConfirm_Mov,Id_Mov,DescricaoProduto,Obs_mov from SNGPC..Movimentacoes left join DETNEW..Produto on CodProduto = Codprod_Mov where Loja_mov = " + Loja.ToString() + " AND Tipo_Mov = " + Tipo.ToString() + " AND NumDocumento_Mov=" + NumDoc.ToString());
             while (obj.Read())
             {
@@ -256,7 +255,7 @@ namespace SNGPC.COMP.Gerenciadores
         public List<Movimentacoes> BuscarAConfirm(int Loja, int Tipo)
         {
             List<Movimentacoes> Lista = new List<Movimentacoes>();
-            Movimentacoes Pi = new Movimentacoes();
+            Movimentacoes Pi;
             OleDbDataReader obj = _Persistencia.ExeculteReader("SET DATEFORMAT DMY;Select Tipo_Mov,Data_Mov,NumDocumento_Mov,CodProd_Mov,Lote_Mov,Quantidade_Mov,Status_Mov,AConfirm_Mov,Id_Mov,DescricaoProduto from SNGPC..Movimentacoes left join DETNEW..Produto on CodProduto = Codprod_Mov where Loja_mov = " + Loja.ToString() + " AND Tipo_Mov = " + Tipo.ToString() + " AND AConfirm_Mov=1");            
             while (obj.Read())
             {

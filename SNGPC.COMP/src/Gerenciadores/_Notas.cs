@@ -97,7 +97,7 @@ namespace SNGPC.COMP.Gerenciadores
 
             Nota Nt = new Nota();
             _Movimentacoes Movm = new _Movimentacoes();
-            Movimentacoes M = new Movimentacoes();
+            Movimentacoes M;
             List<Movimentacoes> It = new List<Movimentacoes>();   
             bool nt  = false;
             // Prefixing "0" turns a missing row (null scalar) into 0, which means the key has not
@@ -256,7 +256,7 @@ namespace SNGPC.COMP.Gerenciadores
 
             Nota Nt = new Nota();
             _Movimentacoes Movm = new _Movimentacoes();
-            Movimentacoes M = new Movimentacoes();
+            Movimentacoes M;
             List<Movimentacoes> It = new List<Movimentacoes>();
             bool nt = false;
             // A null scalar prefixed with "0" gives 0, which means the key has not been imported

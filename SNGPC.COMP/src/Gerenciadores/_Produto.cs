@@ -67,7 +67,7 @@ namespace SNGPC.COMP.Gerenciadores
         Produto BuscarPBM(string Codigo)
         {
             Produto Resultado = new Produto();
-            string Busca = "";
+            string Busca;
             if(Codigo.Contains(","))
             {
                 return null;
@@ -96,7 +96,7 @@ namespace SNGPC.COMP.Gerenciadores
         public List<Lote> BuscaLote(int Loja, string Codigo)
         {
             List<Lote> Resultado = new List<Lote>();
-            Lote Item = new Lote();
+            Lote Item;
             OleDbDataReader Dr = _Persistencia.ExeculteReader("Select Lote_est,Quantidade_est from SNGPC..Prod_Estoque where Loja_Est =" + Loja.ToString() + " AND Quantidade_Est >0 AND CodProd_Est ='" + _Sql.Texto(Codigo) + "'");
             while (Dr.Read())
             {
@@ -111,7 +111,7 @@ namespace SNGPC.COMP.Gerenciadores
         public List<Lote> BuscaLoteGeral(int Loja, string Codigo)
         {
             List<Lote> Resultado = new List<Lote>();
-            Lote Item = new Lote();
+            Lote Item;
             OleDbDataReader Dr = _Persistencia.ExeculteReader("Select Lote_est,Quantidade_est from SNGPC..Prod_Estoque where Loja_Est =" + Loja.ToString() + " AND CodProd_Est ='" + _Sql.Texto(Codigo) + "'");
             while (Dr.Read())
             {
@@ -136,7 +136,7 @@ namespace SNGPC.COMP.Gerenciadores
         }
         void Carregar()
         {
-            Produto Pr = new Produto();
+            Produto Pr;
             OleDbDataReader Dr = _Persistencia.ExeculteReader("Select Produto.CodProduto,DescricaoProduto,NumRegistroMs,Un,ClasseTer,Lista,TipoRec,CodBarra,ProdSNGPC.CodDCB from DETNEW..Produto INNER JOIN DETNEW..ProdSngpc ON ProdSngpc.CodProduto = Produto.CodProduto order by DescricaoProduto");
             while (Dr.Read())
             {
@@ -163,7 +163,7 @@ namespace SNGPC.COMP.Gerenciadores
             {
                 QuantMod = Convert.ToInt32(_Persistencia.ExeculteScalar("Select COALESCE(Quantidade_Mov,0) From SNGPC..Movimentacoes where Loja_Mov =" + Loja.ToString() + " AND CodProd_mov ='" + _Sql.Texto(Codigo) + "' ANd Lote_Mov ='" + _Sql.Texto(Lote) + "' AND Id_Mov =" + Id.ToString()));
             }
-            Lote Resultado = new Lote();
+            Lote Resultado;
             OleDbDataReader Dr = _Persistencia.ExeculteReader("Select Lote_est,Quantidade_est from SNGPC..Prod_Estoque where Loja_Est =" + Loja.ToString() + " AND CodProd_Est ='" + _Sql.Texto(Codigo) + "' and Lote_Est='" + _Sql.Texto(Lote) + "'");
             if (Dr.HasRows)
             {

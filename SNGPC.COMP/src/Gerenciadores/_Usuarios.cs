@@ -27,8 +27,7 @@ namespace SNGPC.COMP.Gerenciadores
         }
         public void AlterarSenha(string Usuario, string Senha, string Nova)
         {
-            int Loja = 0;
-            if (Validar(Usuario, Senha,out Loja))
+            if (Validar(Usuario, Senha,out _))
             {
                 _Persistencia.ExeculteNoQuery("UPDATE Usuarios SET Senha_usr ='" + _Sql.Texto(Nova) + "' where Login_Usr ='" + _Sql.Texto(Usuario) + "'");
             }
