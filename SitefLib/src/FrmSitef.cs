@@ -537,7 +537,6 @@ namespace SitefLib
             // Only the text before the first NUL counts, and the rest of the fixed-size buffer is
             // ignored.
             var informacaoTratada = informacao.Split('\0')[0];
-            var valueParaLog = string.Empty;
 
             // Subscribers receive every step, before the form maps the field.
             OnTrataTipoCampo?.Invoke(this, comando, tipoCampo, informacaoTratada);
@@ -546,60 +545,47 @@ namespace SitefLib
             {
                 case 100:
                     RetOperacaoSitef.ModalidadeTef = informacaoTratada;
-                    valueParaLog = "ModalidadeTef";
                     break;
                 case 105:
                     // Appends rather than assigns, so several 105 fields are concatenated.
                     RetOperacaoSitef.DataHoraTransacao += informacaoTratada;
-                    valueParaLog = "DataHoraTransacao";
                     break;
                 case 121:
                     // Field 121 ends with two line breaks and a '|', while field 122 ends with the
                     // line breaks only. Both append, so "A" then "B" give "A\r\n\r\n|B\r\n\r\n".
                     RetOperacaoSitef.TextoComprovante += informacaoTratada + "\r\n\r\n|";
-                    valueParaLog = "TextoComprovante";
                     break;
                 case 122:
                     RetOperacaoSitef.TextoComprovante += informacaoTratada + "\r\n\r\n";
-                    valueParaLog = "TextoComprovante";
                     break;
                 case 130:
                     // A non-numeric change value is ignored, and any earlier value stays.
                     if (!Extension.IsNumeric(informacaoTratada)) return;
                     RetOperacaoSitef.ValorTroco = informacaoTratada;
-                    valueParaLog = "ValorTroco";
                     break;
                 case 131:
                     RetOperacaoSitef.CodigoRedeTef = informacaoTratada;
-                    valueParaLog = "CodigoRedeTef";
                     break;
                 case 132:
                     RetOperacaoSitef.CodBandeiraTef = informacaoTratada;
-                    valueParaLog = "CodBandeiraTef";
                     break;
                 case 133:
                     RetOperacaoSitef.NsuTef = informacaoTratada;
-                    valueParaLog = "NsuTef";
                     break;
                 case 134:
                     RetOperacaoSitef.NsuHostTef = informacaoTratada;
-                    valueParaLog = "NsuHostTef";
                     break;
                 case 135:
                     RetOperacaoSitef.CodAutorizacaoTef = informacaoTratada;
-                    valueParaLog = "CodAutorizacaoTef";
                     break;
                 case 136:
                     RetOperacaoSitef.NumBinCartaoTef = informacaoTratada;
-                    valueParaLog = "NumBinCartaoTef";
                     break;
                 case 1321:
                     RetOperacaoSitef.NsuCancelamentoTef = informacaoTratada;
-                    valueParaLog = "NsuCancelamentoTef";
                     break;
                 case 2090:
                     RetOperacaoSitef.TipoCartaoLidoTef = informacaoTratada;
-                    valueParaLog = "TipoCartaoLidoTef";
                     break;
                 case 4029:
                     if (!Extension.IsNumeric(informacaoTratada)) return;
@@ -607,10 +593,8 @@ namespace SitefLib
                     // "n2" in the current culture, for example "15,50" under pt-BR.
                     string valorDesconto = (Extension.ToDecimal(informacaoTratada) / 100).ToString("n2");
                     RetOperacaoSitef.ValorDesconto = valorDesconto;
-                    valueParaLog = "ValorDesconto";
                     break;
                 default:
-                    valueParaLog = Convert.ToString(tipoCampo);
                     break;
 
             }
