@@ -151,11 +151,10 @@ namespace TestesPE
 
                 // Reached only after the 20 000 ms pause above. That pause runs on the UI thread,
                 // so the window does not repaint or take clicks for those 20 seconds.
-                var mensagens = string.Empty;
                 // The reply is looked up by the client code taken from the header of the order
                 // just sent, with 0 as the second code. PharmaLink's flow instead keys the lookup
                 // on the electronic order number.
-                var retorno = peAmerican.Retorno(remessa.RemessaCab.CodigoClienteDistrib, 0, out mensagens);
+                var retorno = peAmerican.Retorno(remessa.RemessaCab.CodigoClienteDistrib, 0, out string mensagens);
 
                 // The out message is checked first, and any non-empty text wins. Otherwise a reply
                 // whose Mensagem is not exactly "OK" is shown, and the comparison is
@@ -176,9 +175,8 @@ namespace TestesPE
             var codDistribCli = 0;
 
             var peAmerican = new PeAmerican();
-            var mensagem = string.Empty;
 
-            var retorno = peAmerican.Retorno(codCliDistrib, codDistribCli, out mensagem);
+            var retorno = peAmerican.Retorno(codCliDistrib, codDistribCli, out string mensagem);
             if (mensagem.Length > 0)
                 MessageBox.Show(mensagem);
             else if (retorno?.Mensagem != "OK")
@@ -192,8 +190,7 @@ namespace TestesPE
         private void AmericanBuscarTodosRetornos()
         {
             var peAmerican = new PeAmerican();
-            var mensagem = string.Empty;
-            var retorno = peAmerican.TodosRetorno(out mensagem);
+            var retorno = peAmerican.TodosRetorno(out string mensagem);
             if (mensagem.Length > 0)
                 MessageBox.Show(mensagem);
             else if (retorno?.Mensagem != "OK")
@@ -207,8 +204,7 @@ namespace TestesPE
         private void AmericanListarArqRetFtp()
         {
             var peAmerican = new PeAmerican();
-            string mensagem = string.Empty;
-            var retorno = peAmerican.ListarArquivosRetornoFtp(out mensagem);
+            var retorno = peAmerican.ListarArquivosRetornoFtp(out string mensagem);
             if (mensagem.Length > 0)
                 MessageBox.Show(mensagem);
             else if (retorno?.Mensagem != "OK")
@@ -253,8 +249,7 @@ namespace TestesPE
                 //Espera (ms) para realizar verificação dos retornos.
                 System.Threading.Thread.Sleep(20000);
 
-                var mensagens = string.Empty;
-                var retorno = peProcFit.Retorno(remessa.RemessaCab.CodigoClienteDistrib, 0, out mensagens);
+                var retorno = peProcFit.Retorno(remessa.RemessaCab.CodigoClienteDistrib, 0, out string mensagens);
 
                 if (mensagens.Length > 0)
                     MessageBox.Show(mensagens);
@@ -269,9 +264,8 @@ namespace TestesPE
             var codDistribCli = 0;
 
             var peProcFit = new PeProcFit();
-            var mensagem = string.Empty;
 
-            var retorno = peProcFit.Retorno(codCliDistrib, codDistribCli, out mensagem);
+            var retorno = peProcFit.Retorno(codCliDistrib, codDistribCli, out string mensagem);
             if (mensagem.Length > 0)
                 MessageBox.Show(mensagem);
             else if (retorno?.Mensagem != "OK")
@@ -281,8 +275,7 @@ namespace TestesPE
         private void ProcFitBuscarTodosRetornos()
         {
             var peProcFit = new PeProcFit();
-            var mensagem = string.Empty;
-            var retorno = peProcFit.TodosRetorno(out mensagem);
+            var retorno = peProcFit.TodosRetorno(out string mensagem);
             if (mensagem.Length > 0)
                 MessageBox.Show(mensagem);
             else if (retorno?.Mensagem != "OK")
@@ -292,8 +285,7 @@ namespace TestesPE
         private void ProcFitListarArqRetFtp()
         {
             var peProcFit = new PeProcFit();
-            string mensagem = string.Empty;
-            var retorno = peProcFit.ListarArquivosRetornoFtp(out mensagem);
+            var retorno = peProcFit.ListarArquivosRetornoFtp(out string mensagem);
             if (mensagem.Length > 0)
                 MessageBox.Show(mensagem);
             else if (retorno?.Mensagem != "OK")
@@ -334,10 +326,9 @@ namespace TestesPE
                 //Espera (ms) para realizar verificação dos retornos.
                 System.Threading.Thread.Sleep(20000);
 
-                var mensagens = string.Empty;
                 // PharmaLink's Retorno takes the electronic order number from the sent header
                 // instead of the two client/distributor codes the other distributors use.
-                var retorno = pePharmaLink.Retorno(remessa.RemessaCab.NumPedEletronico, out mensagens);
+                var retorno = pePharmaLink.Retorno(remessa.RemessaCab.NumPedEletronico, out string mensagens);
 
                 if (mensagens.Length > 0)
                     MessageBox.Show(mensagens);
@@ -353,9 +344,8 @@ namespace TestesPE
             long numPedEletronico = 1;
 
             var pePharmaLink = new PePharmaLink();
-            var mensagem = string.Empty;
 
-            var retorno = pePharmaLink.Retorno(numPedEletronico, out mensagem);
+            var retorno = pePharmaLink.Retorno(numPedEletronico, out string mensagem);
             if (mensagem.Length > 0)
                 MessageBox.Show(mensagem);
             else if (retorno?.Mensagem != "OK")
@@ -365,8 +355,7 @@ namespace TestesPE
         private void PharmaLinkBuscarTodosRetornos()
         {
             var pePharmaLink = new PePharmaLink();
-            var mensagem = string.Empty;
-            var retorno = pePharmaLink.TodosRetorno(out mensagem);
+            var retorno = pePharmaLink.TodosRetorno(out string mensagem);
             if (mensagem.Length > 0)
                 MessageBox.Show(mensagem);
             else if (retorno?.Mensagem != "OK")
@@ -376,8 +365,7 @@ namespace TestesPE
         private void PharmaLinkListarArqRetFtp()
         {
             var pePharmaLink = new PePharmaLink();
-            string mensagem = string.Empty;
-            var retorno = pePharmaLink.ListarArquivosRetornoFtp(out mensagem);
+            var retorno = pePharmaLink.ListarArquivosRetornoFtp(out string mensagem);
             if (mensagem.Length > 0)
                 MessageBox.Show(mensagem);
             else if (retorno?.Mensagem != "OK")
@@ -425,10 +413,9 @@ namespace TestesPE
 
         private void AmericanDicPrecos()
         {
-            var mensagem = string.Empty;
 
             var peAmerican = new PeAmerican();
-            var retorno = peAmerican.DicionarioPrecos(out mensagem);
+            var retorno = peAmerican.DicionarioPrecos(out string mensagem);
 
             if (mensagem.Length > 0)
                 MessageBox.Show(mensagem);

@@ -21,7 +21,7 @@ namespace TestesPE
         {
 
             var arrayList = new ArrayList() { _configFtp, remessa };
-            var result = "";
+            string result;
             try
             {
                 var http = new Util().ClientHttp();
@@ -114,7 +114,7 @@ namespace TestesPE
 
         public string ExcluirRetorno(string urlApi, int codigoClienteDistr, int sequenciaArquivo)
         {
-            var result = string.Empty;
+            string result;
 
             var http = new Util().ClientHttp();
             var arrayList = new ArrayList() { _configFtp, codigoClienteDistr, sequenciaArquivo };
@@ -136,7 +136,7 @@ namespace TestesPE
 
         public string ExcluirTodosRetornos(string urlApi)
         {
-            var result = string.Empty;
+            string result;
 
             var http = new Util().ClientHttp();
 
