@@ -33,7 +33,7 @@ namespace WebSNGPC
 
         protected void Login1_Authenticate(object sender, AuthenticateEventArgs e)
         {
-            var LojaAtual = 0;
+            int LojaAtual;
 
             Session["Geral"] = new SNGPC.COMP.Gerenciadores.Site();
             Session["Comunicacao"] = new Comunicacao();  

@@ -47,7 +47,7 @@ namespace WebSNGPC.Telas
                     lblMensagem.Text = "Número da receita obrigatorio para esse tipo!";
                     return false;
                 }
-                string res = "";
+                string res;
                 if (L.Id <= 0)
                 {
                     if (!((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Rec.ValidaReceita(((Comunicacao)Session["Comunicacao"]).LojaAtual, L.Tipo, Convert.ToInt32("0" + txtNumRec.Text), out res))
@@ -304,7 +304,7 @@ namespace WebSNGPC.Telas
             Int64 N = ((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Rec.Gravar(((Comunicacao)Session["Comunicacao"]).LojaAtual, (SNGPC.COMP.Receitas)Session["RecAtu"]);
             SNGPC.COMP.Movimentacoes Mv;
             List<SNGPC.COMP.Movimentacoes> L = ((List<SNGPC.COMP.Movimentacoes>)Session["ProdRec"]);
-            string res = "";
+            string res;
             for (int i = 0; i < L.Count; i++)
             {
                 Mv = L[i];
@@ -552,7 +552,7 @@ namespace WebSNGPC.Telas
 
         protected void TolExcluir_Click(object sender, ImageClickEventArgs e)
         {
-            string res = "";
+            string res;
             // The prescription is deleted before its lines. If a line delete fails, the
             // prescription is already gone and the list is kept.
             if (!((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).Rec.Excluir(((Comunicacao)Session["Comunicacao"]).LojaAtual, (SNGPC.COMP.Receitas)Session["RecAtu"], out res))

@@ -108,7 +108,7 @@ namespace WebSNGPC.Telas
         }
         private void DividirLancamento(Movimentacoes Mov)
         {
-            string Retorno = "";
+            string Retorno;
             for (int i = 0; i < dgDiv.Rows.Count; i++)
             {
                 TextBox txtQuantDIv = (TextBox)dgDiv.Rows[i].FindControl("TextBox1");

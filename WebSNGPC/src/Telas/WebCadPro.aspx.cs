@@ -64,7 +64,7 @@ namespace WebSNGPC.Telas
         protected void TolExcluir_Click(object sender, ImageClickEventArgs e)
         {
             SNGPC.COMP.Produto p = Carregar();
-            String erro = "";
+            String erro;
             if (!SNGPC.COMP.Gerenciadores._Geral.Prod.Excluir(p,out erro))
             {
                 lblMensagem.Text = erro;

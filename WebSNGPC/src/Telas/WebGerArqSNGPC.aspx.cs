@@ -85,7 +85,7 @@ namespace WebSNGPC.Telas
         private bool ErrosPeriodo() 
         {
 
-            string cmd = "";
+            string cmd;
             System.Data.DataTable tbErros = new System.Data.DataTable();
             // Stock is counted from the latest inventory of this store. Its quantities are the
             // base, and movements after its date are added to them.

@@ -62,7 +62,7 @@ namespace WebSNGPC.Telas
         protected void btnSalvar_Click(object sender, EventArgs e)
         {
 
-            string Retorno = "";
+            string Retorno;
             SNGPC.COMP.Movimentacoes Objeto = (SNGPC.COMP.Movimentacoes)Session["MvAltAtu"];
             Objeto.Lote = cmbLote.SelectedValue;
             Objeto.Quantidade = Convert.ToInt32(txtQuant.Text);

@@ -112,7 +112,7 @@ namespace WebSNGPC.Telas
 
                 Movimentacoes Mov;
                 List<Movimentacoes> Movimentacoes = (List<Movimentacoes>)Session["ProdNota"];
-                String Retorno = "";
+                String Retorno;
                 for (int i = 0; i < Movimentacoes.Count; i++)
                 {
                     Mov = Movimentacoes[i];
@@ -180,7 +180,7 @@ namespace WebSNGPC.Telas
 
         protected void TolExcluir_Click(object sender, ImageClickEventArgs e)
         {
-            String Retorno = "";
+            String Retorno;
             if (!((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).NotSai.Excluir(((Comunicacao)Session["Comunicacao"]).LojaAtual, ((Nota)Session["NotaAtu"]), out Retorno))
             {
                 lblMensagem.Text = Retorno;

@@ -116,7 +116,7 @@ namespace WebSNGPC.Telas
             int Idnota = ((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).OutS.Gravar(((Comunicacao)Session["Comunicacao"]).LojaAtual, (SNGPC.COMP.Nota)Session["NotaAtuP"]);
             SNGPC.COMP.Movimentacoes Objeto;
             List<SNGPC.COMP.Movimentacoes> Lista = (List<SNGPC.COMP.Movimentacoes>)Session["ProdNotaP"];
-            string Retorno = "";
+            string Retorno;
             for (int I=0; I<Lista.Count;I++) 
             {
                 // Items loaded from an existing note already carry a document number and keep it;
@@ -203,7 +203,7 @@ namespace WebSNGPC.Telas
         /// </summary>
         protected void TolExcluir_Click(object sender, ImageClickEventArgs e)
         {
-            string Retorno = "";
+            string Retorno;
             if (!((SNGPC.COMP.Gerenciadores.Site)Session["Geral"]).OutS.Excluir(((Comunicacao)Session["Comunicacao"]).LojaAtual, (SNGPC.COMP.Nota)Session["NotaAtuP"], out Retorno))
             {
                 lblMensagem.Text = Retorno;

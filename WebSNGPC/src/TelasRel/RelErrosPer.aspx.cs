@@ -26,7 +26,7 @@ namespace WebSNGPC.TelasRel
         {
 
             
-            string sSQL = "";
+            string sSQL;
             DataRelator oData = new DataRelator();
 
             object oInv = _Persistencia.ExeculteScalar("SELECT MAX(Numero_Inv) from Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString());

@@ -56,7 +56,7 @@ namespace WebSNGPC.TelasRel
         private void MontarRelatorio()
         {
             DataRelator DS = new DataRelator();
-            string SQL = "";
+            string SQL;
             // Only products that moved at the current store within the period are listed, with the
             // day widened from 00:00:00 to 23:59:59 on both ends.
             SQL = "Select Produto.CodProduto,DescricaoProduto,NumRegistroMs,UN,ClasseTer FROM DETNEW..Produto " +

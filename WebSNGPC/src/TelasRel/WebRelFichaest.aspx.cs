@@ -30,13 +30,13 @@ namespace WebSNGPC.TelasRel
 
         private void MontarRelatorio()
         {
-            string SQL = "";
+            string SQL;
             string ProdSQL = "";
             DataRelator DS = new DataRelator();
             OleDbDataAdapter dta;
             OleDbDataAdapter dta1;
 
-            int Num = 0;
+            int Num;
             // MAX over a store with no inventory rows returns NULL; Convert.ToDateTime gives
             // DateTime.MinValue for it, so every start date falls in the first branch and Num
             // becomes 0.

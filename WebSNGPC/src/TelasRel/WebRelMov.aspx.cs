@@ -24,7 +24,7 @@ namespace WebSNGPC.TelasRel
         private void MontarRelatorio()
         {
             DataRelator oData = new DataRelator();
-            string sSQL = "";
+            string sSQL;
             OleDbDataAdapter objDataAdapter;
                 
 

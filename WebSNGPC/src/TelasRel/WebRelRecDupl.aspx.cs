@@ -31,7 +31,7 @@ namespace WebSNGPC.TelasRel
         void MontarRelatorio()
         {
 
-            string str_sql = "";
+            string str_sql;
             WebSNGPC.Relatorios.DataRelator dsUsuario = new WebSNGPC.Relatorios.DataRelator();
 
             // Lists every prescription of the current store that shares a store/ID key with a
@@ -121,7 +121,7 @@ namespace WebSNGPC.TelasRel
         }
         void MontarRelatorio2()
         {
-            string str_sql = "";
+            string str_sql;
 
             WebSNGPC.Relatorios.DataRelator dsUsuario = new WebSNGPC.Relatorios.DataRelator();
             // MAX over the store's inventories. When the store has none, COALESCE gives 1753-01-01
@@ -182,7 +182,7 @@ namespace WebSNGPC.TelasRel
         protected void Button4_Click(object sender, EventArgs e)
         {
             
-            string str_sql = "";
+            string str_sql;
 
             WebSNGPC.Relatorios.DataRelator dsUsuario = new WebSNGPC.Relatorios.DataRelator();
 

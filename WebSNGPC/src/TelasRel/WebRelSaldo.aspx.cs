@@ -34,7 +34,7 @@ namespace WebSNGPC.TelasRel
             WebSNGPC.Relatorios.DataRelator dsUsuario = new WebSNGPC.Relatorios.DataRelator();
             OleDbDataAdapter dt,dt2;
 
-            string str_sql = "";
+            string str_sql;
 
 
 

@@ -34,7 +34,7 @@ namespace WebSNGPC.TelasRel
         {
             
             WebSNGPC.Relatorios.DataRelator dsUsuario = new WebSNGPC.Relatorios.DataRelator();
-            string str_sql = "";
+            string str_sql;
             OleDbDataAdapter dt,dt2;
             OleDbDataAdapter dtestoque;
 
@@ -45,7 +45,7 @@ namespace WebSNGPC.TelasRel
             if (String.IsNullOrEmpty(FiltroListas))
                 return;
 
-            int NumInv = 0;
+            int NumInv;
             // A store with no inventory at all gets the end of time, so the branch below tells the
             // user that no inventory precedes the start date.
             DateTime DataInv = Convert.ToDateTime(_Persistencia.ExeculteScalar("SELECT COALESCE(MAX(Data_Inv),'99991231') from SNGPC..Inventario where Loja_inv = " + ((Comunicacao)Session["Comunicacao"]).LojaAtual.ToString()));
